@@ -54,6 +54,7 @@ using EvraTo.Framework.Budget.View.Start.Maintainer.BudgetAssumption.CommonActio
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption.CommonActions;
 using EvraTo.Framework.Budget.View.Start.Maintainer.GlobalAssumption;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.GlobalAssumption;
+using EvraTo.Framework.Budget.View.Start.Maintainer.PortAgencyMaintainer;
 using EvraTo.Framework.Budget.View.Start.Maintainer.CommonActions;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CommonActions;
 

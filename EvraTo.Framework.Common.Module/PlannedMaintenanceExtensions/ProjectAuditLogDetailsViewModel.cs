@@ -59,5 +59,15 @@ namespace EvraTo.Framework.Common.Module.PlannedMaintenanceExtensions
         }
 
         #endregion
+
+        private string _roleName;
+        /// <summary>
+        /// The name of the role the log row's role identifier stands for.
+        /// </summary>
+        public string RoleName
+        {
+            get { return _roleName; }
+            set { Set(() => RoleName, ref _roleName, value); }
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -19,6 +21,41 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public AcccompanyAuxMainViewModel(AcccompanyAuxMain entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+        }
+
+        /// <summary>
+        /// A row of an auxiliary override list: raiseChanges is called when the row turns dirty
+        /// or clean, so the owner's save and cancel commands follow; isEntity tells an entity's
+        /// row from a vessel's; crewServiceLists are the crew service types the row offers.
+        /// </summary>
+        public AcccompanyAuxMainViewModel(AcccompanyAuxMain entity, INavigationContext navigationContext, Action raiseChanges, bool isEntity, List<CrewServiceTypeResponse> crewServiceLists)
+            : this(entity, navigationContext)
+        {
+            _raiseChanges = raiseChanges;
+            IsEntity = isEntity;
+            CrewServiceLists = crewServiceLists;
+        }
+
+        #endregion
+
+        #region Row state
+
+        private Action _raiseChanges;
+
+        /// <summary>
+        /// True for an entity's row, false for a vessel's.
+        /// </summary>
+        public bool IsEntity { get; }
+
+        /// <summary>
+        /// The crew service types the row offers.
+        /// </summary>
+        public List<CrewServiceTypeResponse> CrewServiceLists { get; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            _raiseChanges?.Invoke();
         }
 
         #endregion
@@ -313,6 +350,44 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AcccompanyAuxMain.DepreciationRate"/>
+        /// </summary>
+        public Single? DepreciationRate
+        {
+            get { return Entity != null ? Entity.DepreciationRate : default(Single?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepreciationRate, value))
+                {
+                    Entity.DepreciationRate = value;
+                    RaisePropertyChanged(() => DepreciationRate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AcccompanyAuxMain.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -253,5 +253,145 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrAcctype"/>
+        /// </summary>
+        public String AcrAcctype
+        {
+            get { return Entity != null ? Entity.AcrAcctype : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrAcctype, value))
+                {
+                    Entity.AcrAcctype = value;
+                    RaisePropertyChanged(() => AcrAcctype);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrAcccurrType"/>
+        /// </summary>
+        public String AcrAcccurrType
+        {
+            get { return Entity != null ? Entity.AcrAcccurrType : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrAcccurrType, value))
+                {
+                    Entity.AcrAcccurrType = value;
+                    RaisePropertyChanged(() => AcrAcccurrType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrAcccurrTypeDesc"/>
+        /// </summary>
+        public string AcrAcccurrTypeDesc
+        {
+            get { return Entity != null ? Entity.AcrAcccurrTypeDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrAcccurrTypeDesc, value))
+                {
+                    Entity.AcrAcccurrTypeDesc = value;
+                    RaisePropertyChanged(() => AcrAcccurrTypeDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrAccpostingDesc"/>
+        /// </summary>
+        public string AcrAccpostingDesc
+        {
+            get { return Entity != null ? Entity.AcrAccpostingDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrAccpostingDesc, value))
+                {
+                    Entity.AcrAccpostingDesc = value;
+                    RaisePropertyChanged(() => AcrAccpostingDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrCurId"/>
+        /// </summary>
+        public String AcrCurId
+        {
+            get { return Entity != null ? Entity.AcrCurId : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrCurId, value))
+                {
+                    Entity.AcrCurId = value;
+                    RaisePropertyChanged(() => AcrCurId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.ChartHeaderId"/>
+        /// </summary>
+        public String ChartHeaderId
+        {
+            get { return Entity != null ? Entity.ChartHeaderId : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderId, value))
+                {
+                    Entity.ChartHeaderId = value;
+                    RaisePropertyChanged(() => ChartHeaderId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrCreatedOn"/>
+        /// </summary>
+        public DateTime? AcrCreatedOn
+        {
+            get { return Entity != null ? Entity.AcrCreatedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrCreatedOn, value))
+                {
+                    Entity.AcrCreatedOn = value;
+                    RaisePropertyChanged(() => AcrCreatedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountRequestMain.AcrCreatedBy"/>
+        /// </summary>
+        public String AcrCreatedBy
+        {
+            get { return Entity != null ? Entity.AcrCreatedBy : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcrCreatedBy, value))
+                {
+                    Entity.AcrCreatedBy = value;
+                    RaisePropertyChanged(() => AcrCreatedBy);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

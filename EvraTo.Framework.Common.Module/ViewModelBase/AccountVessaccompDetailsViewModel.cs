@@ -233,5 +233,94 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccRunMgmtStart"/>
+        /// </summary>
+        public DateTime? VccRunMgmtStart
+        {
+            get { return Entity != null ? Entity.VccRunMgmtStart : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccRunMgmtStart, value))
+                {
+                    Entity.VccRunMgmtStart = value;
+                    RaisePropertyChanged(() => VccRunMgmtStart);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccRunMgmtEnd"/>
+        /// </summary>
+        public DateTime? VccRunMgmtEnd
+        {
+            get { return Entity != null ? Entity.VccRunMgmtEnd : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccRunMgmtEnd, value))
+                {
+                    Entity.VccRunMgmtEnd = value;
+                    RaisePropertyChanged(() => VccRunMgmtEnd);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccMgmtEnd"/>
+        /// </summary>
+        public DateTime? VccMgmtEnd
+        {
+            get { return Entity != null ? Entity.VccMgmtEnd : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccMgmtEnd, value))
+                {
+                    Entity.VccMgmtEnd = value;
+                    RaisePropertyChanged(() => VccMgmtEnd);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVessaccompDetails.VccVcode"/>
+        /// </summary>
+        public string VccVcode
+        {
+            get { return Entity != null ? Entity.VccVcode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VccVcode, value))
+                {
+                    Entity.VccVcode = value;
+                    RaisePropertyChanged(() => VccVcode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -121,5 +121,213 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.VmoId"/>
+        /// </summary>
+        public string VmoId
+        {
+            get { return Entity != null ? Entity.VmoId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VmoId, value))
+                {
+                    Entity.VmoId = value;
+                    RaisePropertyChanged(() => VmoId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.WelnerenManageStart"/>
+        /// </summary>
+        public DateTime? WelnerenManageStart
+        {
+            get { return Entity != null ? Entity.WelnerenManageStart : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WelnerenManageStart, value))
+                {
+                    Entity.WelnerenManageStart = value;
+                    RaisePropertyChanged(() => WelnerenManageStart);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.WelnerenManageEnd"/>
+        /// </summary>
+        public DateTime? WelnerenManageEnd
+        {
+            get { return Entity != null ? Entity.WelnerenManageEnd : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WelnerenManageEnd, value))
+                {
+                    Entity.WelnerenManageEnd = value;
+                    RaisePropertyChanged(() => WelnerenManageEnd);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.WelnerenAlternativeCode"/>
+        /// </summary>
+        public string WelnerenAlternativeCode
+        {
+            get { return Entity != null ? Entity.WelnerenAlternativeCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WelnerenAlternativeCode, value))
+                {
+                    Entity.WelnerenAlternativeCode = value;
+                    RaisePropertyChanged(() => WelnerenAlternativeCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.WelnerenVesselName"/>
+        /// </summary>
+        public string WelnerenVesselName
+        {
+            get { return Entity != null ? Entity.WelnerenVesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WelnerenVesselName, value))
+                {
+                    Entity.WelnerenVesselName = value;
+                    RaisePropertyChanged(() => WelnerenVesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.WelnerenPurchEnd"/>
+        /// </summary>
+        public DateTime? WelnerenPurchEnd
+        {
+            get { return Entity != null ? Entity.WelnerenPurchEnd : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WelnerenPurchEnd, value))
+                {
+                    Entity.WelnerenPurchEnd = value;
+                    RaisePropertyChanged(() => WelnerenPurchEnd);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.VesselManagementOfficeType"/>
+        /// </summary>
+        public AccountVesselManagementOfficeTypeDetail VesselManagementOfficeType
+        {
+            get { return Entity != null ? Entity.VesselManagementOfficeType : default(AccountVesselManagementOfficeTypeDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselManagementOfficeType, value))
+                {
+                    Entity.VesselManagementOfficeType = value;
+                    RaisePropertyChanged(() => VesselManagementOfficeType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.Vessel"/>
+        /// </summary>
+        public AccountVesselDetail Vessel
+        {
+            get { return Entity != null ? Entity.Vessel : default(AccountVesselDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Vessel, value))
+                {
+                    Entity.Vessel = value;
+                    RaisePropertyChanged(() => Vessel);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.CmpId"/>
+        /// </summary>
+        public string CmpId
+        {
+            get { return Entity != null ? Entity.CmpId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmpId, value))
+                {
+                    Entity.CmpId = value;
+                    RaisePropertyChanged(() => CmpId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.VesselResponsibilityServices"/>
+        /// </summary>
+        public SpecialisedObservableCollection<AccountVesselResponsibilityServiceDetail> VesselResponsibilityServices
+        {
+            get { return Entity != null ? Entity.VesselResponsibilityServices : default(SpecialisedObservableCollection<AccountVesselResponsibilityServiceDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselResponsibilityServices, value))
+                {
+                    Entity.VesselResponsibilityServices = value;
+                    RaisePropertyChanged(() => VesselResponsibilityServices);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselManagementDetail.WelnerenOwner"/>
+        /// </summary>
+        public string WelnerenOwner
+        {
+            get { return Entity != null ? Entity.WelnerenOwner : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WelnerenOwner, value))
+                {
+                    Entity.WelnerenOwner = value;
+                    RaisePropertyChanged(() => WelnerenOwner);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

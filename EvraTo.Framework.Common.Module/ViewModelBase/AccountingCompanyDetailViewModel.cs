@@ -100,9 +100,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="AccountingCompanyDetail.POReceivedOnly"/>
         /// </summary>
-        public string POReceivedOnly
+        public bool POReceivedOnly
         {
-            get { return Entity?.POReceivedOnly; }
+            get { return Entity != null && Entity.POReceivedOnly; }
             set
             {
                 if (Entity != null && !Equals(Entity.POReceivedOnly, value))
@@ -168,9 +168,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="AccountingCompanyDetail.PurchaseLedgerCutOffDate"/>
         /// </summary>
-        public DateTime PurchaseLedgerCutOffDate
+        public DateTime? PurchaseLedgerCutOffDate
         {
-            get { return Entity != null ? Entity.PurchaseLedgerCutOffDate : default(DateTime); }
+            get { return Entity?.PurchaseLedgerCutOffDate; }
             set
             {
                 if (Entity != null && !Equals(Entity.PurchaseLedgerCutOffDate, value))
@@ -385,6 +385,99 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.IsMultiVesselCompany"/>
+        /// </summary>
+        public bool IsMultiVesselCompany
+        {
+            get { return Entity != null && Entity.IsMultiVesselCompany; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsMultiVesselCompany, value))
+                {
+                    Entity.IsMultiVesselCompany = value;
+                    RaisePropertyChanged(() => IsMultiVesselCompany);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.SalesLedgerCutOffDate"/>
+        /// </summary>
+        public DateTime? SalesLedgerCutOffDate
+        {
+            get { return Entity != null ? Entity.SalesLedgerCutOffDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SalesLedgerCutOffDate, value))
+                {
+                    Entity.SalesLedgerCutOffDate = value;
+                    RaisePropertyChanged(() => SalesLedgerCutOffDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.CoyAllowCustomCurrencyRates"/>
+        /// </summary>
+        public bool? CoyAllowCustomCurrencyRates
+        {
+            get { return Entity != null ? Entity.CoyAllowCustomCurrencyRates : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyAllowCustomCurrencyRates, value))
+                {
+                    Entity.CoyAllowCustomCurrencyRates = value;
+                    RaisePropertyChanged(() => CoyAllowCustomCurrencyRates);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.InvoiceAccrualControlAccount"/>
+        /// </summary>
+        public string InvoiceAccrualControlAccount
+        {
+            get { return Entity != null ? Entity.InvoiceAccrualControlAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceAccrualControlAccount, value))
+                {
+                    Entity.InvoiceAccrualControlAccount = value;
+                    RaisePropertyChanged(() => InvoiceAccrualControlAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

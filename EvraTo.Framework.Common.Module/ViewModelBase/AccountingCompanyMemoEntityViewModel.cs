@@ -31,6 +31,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public Nullable<System.Int32> AcmReplied
         {
             get { return Entity != null ? Entity.AcmReplied : default(Nullable<System.Int32>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcmReplied, value))
+                {
+                    Entity.AcmReplied = value;
+                    RaisePropertyChanged(() => AcmReplied);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -39,6 +48,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public System.String AcmTo
         {
             get { return Entity != null ? Entity.AcmTo : default(System.String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcmTo, value))
+                {
+                    Entity.AcmTo = value;
+                    RaisePropertyChanged(() => AcmTo);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -47,6 +65,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public System.String CoyId
         {
             get { return Entity != null ? Entity.CoyId : default(System.String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -55,6 +82,49 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public System.String MntId
         {
             get { return Entity != null ? Entity.MntId : default(System.String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MntId, value))
+                {
+                    Entity.MntId = value;
+                    RaisePropertyChanged(() => MntId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyMemoEntity.AcmTitle"/>
+        /// </summary>
+        public System.String AcmTitle
+        {
+            get { return Entity != null ? Entity.AcmTitle : default(System.String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcmTitle, value))
+                {
+                    Entity.AcmTitle = value;
+                    RaisePropertyChanged(() => AcmTitle);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyMemoEntity.AcmMessage"/>
+        /// </summary>
+        public System.String AcmMessage
+        {
+            get { return Entity != null ? Entity.AcmMessage : default(System.String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AcmMessage, value))
+                {
+                    Entity.AcmMessage = value;
+                    RaisePropertyChanged(() => AcmMessage);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         #endregion

@@ -76,5 +76,81 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountingCompanyMemoResponse.ReplyRequired"/>
+        /// </summary>
+        public bool ReplyRequired
+        {
+            get { return Entity != null ? Entity.ReplyRequired : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReplyRequired, value))
+                {
+                    Entity.ReplyRequired = value;
+                    RaisePropertyChanged(() => ReplyRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccountingCompanyMemoResponse.MemoType"/>
+        /// </summary>
+        public string MemoType
+        {
+            get { return Entity != null ? Entity.MemoType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MemoType, value))
+                {
+                    Entity.MemoType = value;
+                    RaisePropertyChanged(() => MemoType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyMemoResponse.SentFrom"/>
+        /// </summary>
+        public string SentFrom
+        {
+            get { return Entity != null ? Entity.SentFrom : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SentFrom, value))
+                {
+                    Entity.SentFrom = value;
+                    RaisePropertyChanged(() => SentFrom);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyMemoResponse.SentTo"/>
+        /// </summary>
+        public string SentTo
+        {
+            get { return Entity != null ? Entity.SentTo : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SentTo, value))
+                {
+                    Entity.SentTo = value;
+                    RaisePropertyChanged(() => SentTo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -184,5 +184,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="AccountingCompanyPreview.LastDepreciationDate"/>: the date depreciation was last posted to.
+        /// </summary>
+        public DateTime? LastDepreciationDate => Entity?.LastDepreciationDate;
     }
 }

@@ -61,5 +61,60 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccrualInvoiceDetail.BaseAmount"/>
+        /// </summary>
+        public decimal BaseAmount
+        {
+            get { return Entity != null ? Entity.BaseAmount : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BaseAmount, value))
+                {
+                    Entity.BaseAmount = value;
+                    RaisePropertyChanged(() => BaseAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccrualInvoiceDetail.NonChartAccountIds"/>
+        /// </summary>
+        public string NonChartAccountIds
+        {
+            get { return Entity != null ? Entity.NonChartAccountIds : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NonChartAccountIds, value))
+                {
+                    Entity.NonChartAccountIds = value;
+                    RaisePropertyChanged(() => NonChartAccountIds);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccrualInvoiceDetail.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -28,5 +28,94 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="AccrualOrderDetail.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity != null ? Entity.OrderNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccrualOrderDetail.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccrualOrderDetail.OrderStatus"/>
+        /// </summary>
+        public PurchaseOrderStatus? OrderStatus
+        {
+            get { return Entity != null ? Entity.OrderStatus : default(PurchaseOrderStatus?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderStatus, value))
+                {
+                    Entity.OrderStatus = value;
+                    RaisePropertyChanged(() => OrderStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccrualOrderDetail.OrderBalanceAmountBaseCurrency"/>
+        /// </summary>
+        public decimal? OrderBalanceAmountBaseCurrency
+        {
+            get { return Entity != null ? Entity.OrderBalanceAmountBaseCurrency : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderBalanceAmountBaseCurrency, value))
+                {
+                    Entity.OrderBalanceAmountBaseCurrency = value;
+                    RaisePropertyChanged(() => OrderBalanceAmountBaseCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccrualOrderDetail.OrderDateSupplierDelivered"/>
+        /// </summary>
+        public DateTime? OrderDateSupplierDelivered
+        {
+            get { return Entity != null ? Entity.OrderDateSupplierDelivered : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderDateSupplierDelivered, value))
+                {
+                    Entity.OrderDateSupplierDelivered = value;
+                    RaisePropertyChanged(() => OrderDateSupplierDelivered);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -92,6 +92,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private int _value;
+        /// <summary>
+        /// The figure of one bar of the overview chart.
+        /// </summary>
+        public int Value
+        {
+            get { return _value; }
+            set { Set(() => Value, ref _value, value); }
+        }
+
         #endregion
     }
 }

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using EvraTo.Contracts.Custom.CrewOBTeamStructure;
+using EvraTo.Framework.Common.Model;
 using System;
 using EvraTo.Contracts.Custom.AppraisalManagement;
 using EvraTo.Framework.Common.Services;
@@ -688,6 +691,211 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.AppraisalStatusId"/>
+        /// </summary>
+        public string AppraisalStatusId
+        {
+            get { return Entity?.AppraisalStatusId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisalStatusId, value))
+                {
+                    Entity.AppraisalStatusId = value;
+                    RaisePropertyChanged(() => AppraisalStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.IsCompletedOnVessel"/>
+        /// </summary>
+        public bool IsCompletedOnVessel
+        {
+            get { return Entity != null ? Entity.IsCompletedOnVessel : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCompletedOnVessel, value))
+                {
+                    Entity.IsCompletedOnVessel = value;
+                    RaisePropertyChanged(() => IsCompletedOnVessel);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.IsCompletedOnOffice"/>
+        /// </summary>
+        public bool IsCompletedOnOffice
+        {
+            get { return Entity != null ? Entity.IsCompletedOnOffice : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCompletedOnOffice, value))
+                {
+                    Entity.IsCompletedOnOffice = value;
+                    RaisePropertyChanged(() => IsCompletedOnOffice);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.LastAppraisalSetId"/>
+        /// </summary>
+        public string LastAppraisalSetId
+        {
+            get { return Entity?.LastAppraisalSetId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastAppraisalSetId, value))
+                {
+                    Entity.LastAppraisalSetId = value;
+                    RaisePropertyChanged(() => LastAppraisalSetId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AppraisalCrewDetailResponse.TotalAppraisalCount"/>
+        /// </summary>
+        public int TotalAppraisalCount
+        {
+            get { return Entity != null ? Entity.TotalAppraisalCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalAppraisalCount, value))
+                {
+                    Entity.TotalAppraisalCount = value;
+                    RaisePropertyChanged(() => TotalAppraisalCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private int _serialNumber;
+        /// <summary>
+        /// The row's number in the list, from 1.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        private KPI _priorityColor;
+        /// <summary>
+        /// The colour of the appraisal's due state.
+        /// </summary>
+        public KPI PriorityColor
+        {
+            get { return _priorityColor; }
+            set { Set(() => PriorityColor, ref _priorityColor, value); }
+        }
+
+        private bool _isJoiningBriefing;
+        /// <summary>
+        /// Whether the joining briefing date came from the server.
+        /// </summary>
+        public bool IsJoiningBriefing
+        {
+            get { return _isJoiningBriefing; }
+            set { Set(() => IsJoiningBriefing, ref _isJoiningBriefing, value); }
+        }
+
+        private bool _isStatusComplete;
+        /// <summary>
+        /// Whether the appraisal was completed on the vessel or in the office.
+        /// </summary>
+        public bool IsStatusComplete
+        {
+            get { return _isStatusComplete; }
+            set { Set(() => IsStatusComplete, ref _isStatusComplete, value); }
+        }
+
+        private bool _isMidTermOverdue;
+        /// <summary>
+        /// Whether a computed mid-term review date has passed.
+        /// </summary>
+        public bool IsMidTermOverdue
+        {
+            get { return _isMidTermOverdue; }
+            set { Set(() => IsMidTermOverdue, ref _isMidTermOverdue, value); }
+        }
+
+        private bool _isJoiningOverdue;
+        /// <summary>
+        /// Whether a computed joining briefing date has passed.
+        /// </summary>
+        public bool IsJoiningOverdue
+        {
+            get { return _isJoiningOverdue; }
+            set { Set(() => IsJoiningOverdue, ref _isJoiningOverdue, value); }
+        }
+
+        private bool _isActiveObj;
+        /// <summary>
+        /// Whether the crew member has active objectives.
+        /// </summary>
+        public bool IsActiveObj
+        {
+            get { return _isActiveObj; }
+            set { Set(() => IsActiveObj, ref _isActiveObj, value); }
+        }
+
+        private bool _isLoginByMaster;
+        /// <summary>
+        /// Whether the signed-in user is the master.
+        /// </summary>
+        public bool IsLoginByMaster
+        {
+            get { return _isLoginByMaster; }
+            set { Set(() => IsLoginByMaster, ref _isLoginByMaster, value); }
+        }
+
+        private bool _isCrewTeamsStructureAccessible;
+        /// <summary>
+        /// Whether the vessel works with crew team structures.
+        /// </summary>
+        public bool IsCrewTeamsStructureAccessible
+        {
+            get { return _isCrewTeamsStructureAccessible; }
+            set { Set(() => IsCrewTeamsStructureAccessible, ref _isCrewTeamsStructureAccessible, value); }
+        }
+
+        private List<TeamResponsibilityDetailsResponse> _crewAppraiseeList;
+        /// <summary>
+        /// The crew the signed-in user may appraise under the team structure.
+        /// </summary>
+        public List<TeamResponsibilityDetailsResponse> CrewAppraiseeList
+        {
+            get { return _crewAppraiseeList; }
+            set { Set(() => CrewAppraiseeList, ref _crewAppraiseeList, value); }
+        }
+
+        private bool _isCurrentUSerLoggedIn;
+        /// <summary>
+        /// Whether the row is the signed-in user.
+        /// </summary>
+        public bool IsCurrentUSerLoggedIn
+        {
+            get { return _isCurrentUSerLoggedIn; }
+            set { Set(() => IsCurrentUSerLoggedIn, ref _isCurrentUSerLoggedIn, value); }
+        }
+
+        private bool _canNavigateCrewAppraisal;
+        /// <summary>
+        /// Whether the signed-in user may open the row's appraisal.
+        /// </summary>
+        public bool CanNavigateCrewAppraisal
+        {
+            get { return _canNavigateCrewAppraisal; }
+            set { Set(() => CanNavigateCrewAppraisal, ref _canNavigateCrewAppraisal, value); }
         }
         #endregion
     }

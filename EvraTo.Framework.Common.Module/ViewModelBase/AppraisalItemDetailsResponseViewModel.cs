@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Model.Marine.AppraisalMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -143,6 +144,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _trainingRequiredCount; }
             set { Set(() => TrainingRequiredCount, ref _trainingRequiredCount, value); }
+        }
+
+        /// <summary>
+        /// Raised when the rating is ticked or unticked.
+        /// </summary>
+        public event Action OnSelectedRatingChanged;
+
+        private bool _isChecked;
+        /// <summary>
+        /// Whether the rating is ticked (a training need raised against it).
+        /// </summary>
+        public bool IsChecked
+        {
+            get { return _isChecked; }
+            set
+            {
+                if (Set(() => IsChecked, ref _isChecked, value))
+                {
+                    AddConditionalIsDirty();
+                    OnSelectedRatingChanged?.Invoke();
+                }
+            }
+        }
+
+        private bool _isLastEvent;
+        /// <summary>
+        /// Whether this is the last rating that calls for training.
+        /// </summary>
+        public bool IsLastEvent
+        {
+            get { return _isLastEvent; }
+            set { Set(() => IsLastEvent, ref _isLastEvent, value); }
         }
         #endregion
     }

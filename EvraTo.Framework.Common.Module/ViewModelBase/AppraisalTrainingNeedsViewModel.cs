@@ -39,6 +39,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.CourseId = value;
                     RaisePropertyChanged(() => CourseId);
                     AddConditionalIsDirty();
+                    OnCourseIdChange?.Invoke(this);
                 }
             }
         }
@@ -358,6 +359,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _tempTndId; }
             set { Set(() => TempTndId, ref _tempTndId, value); }
+        }
+
+        /// <summary>
+        /// Raised when the course changes, so the screen can fill its name and certificates.
+        /// </summary>
+        public event Action<AppraisalTrainingNeedsViewModel> OnCourseIdChange;
+
+        /// <summary>
+        /// Raised when <see cref="IsCourseFound"/> changes.
+        /// </summary>
+        public event Action OnCourseFoundChanged;
+
+        private bool _isCourseFound;
+        /// <summary>
+        /// Whether the need is described by an alternate course or a document rather than a
+        /// catalogue course ("course not found").
+        /// </summary>
+        public bool IsCourseFound
+        {
+            get { return _isCourseFound; }
+            set
+            {
+                if (Set(() => IsCourseFound, ref _isCourseFound, value))
+                {
+                    OnCourseFoundChanged?.Invoke();
+                }
+            }
+        }
+
+        private string _alternateCourse;
+        /// <summary>
+        /// The course named by hand when it is not in the catalogue.
+        /// </summary>
+        public string AlternateCourse
+        {
+            get { return _alternateCourse; }
+            set { Set(() => AlternateCourse, ref _alternateCourse, value); }
         }
         #endregion
     }

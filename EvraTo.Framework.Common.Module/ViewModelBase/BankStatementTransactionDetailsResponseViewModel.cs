@@ -104,5 +104,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BankStatementTransactionDetailsResponse.Date"/>
+        /// </summary>
+        public System.DateTime? Date
+        {
+            get { return Entity != null ? Entity.Date : default(System.DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Date, value))
+                {
+                    Entity.Date = value;
+                    RaisePropertyChanged(() => Date);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BankStatementTransactionDetailsResponse.IsReconcilable"/>
+        /// </summary>
+        public bool? IsReconcilable
+        {
+            get { return Entity != null ? Entity.IsReconcilable : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsReconcilable, value))
+                {
+                    Entity.IsReconcilable = value;
+                    RaisePropertyChanged(() => IsReconcilable);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

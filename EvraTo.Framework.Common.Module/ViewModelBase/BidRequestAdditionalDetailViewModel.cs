@@ -128,5 +128,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.IsWon"/>
+        /// </summary>
+        public bool IsWon
+        {
+            get { return Entity != null ? Entity.IsWon : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsWon, value))
+                {
+                    Entity.IsWon = value;
+                    RaisePropertyChanged(() => IsWon);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.BidBudgetYear"/>
+        /// </summary>
+        public int? BidBudgetYear
+        {
+            get { return Entity != null ? Entity.BidBudgetYear : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidBudgetYear, value))
+                {
+                    Entity.BidBudgetYear = value;
+                    RaisePropertyChanged(() => BidBudgetYear);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.BidRequestId"/>
+        /// </summary>
+        public string BidRequestId
+        {
+            get { return Entity != null ? Entity.BidRequestId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestId, value))
+                {
+                    Entity.BidRequestId = value;
+                    RaisePropertyChanged(() => BidRequestId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.ManagementType"/>
+        /// </summary>
+        public string ManagementType
+        {
+            get { return Entity != null ? Entity.ManagementType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ManagementType, value))
+                {
+                    Entity.ManagementType = value;
+                    RaisePropertyChanged(() => ManagementType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.VesselSubTypeId"/>
+        /// </summary>
+        public string VesselSubTypeId
+        {
+            get { return Entity != null ? Entity.VesselSubTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselSubTypeId, value))
+                {
+                    Entity.VesselSubTypeId = value;
+                    RaisePropertyChanged(() => VesselSubTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.VesselType"/>
+        /// </summary>
+        public string VesselType
+        {
+            get { return Entity != null ? Entity.VesselType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselType, value))
+                {
+                    Entity.VesselType = value;
+                    RaisePropertyChanged(() => VesselType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

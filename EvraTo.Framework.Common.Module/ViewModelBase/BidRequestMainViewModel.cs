@@ -751,5 +751,87 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => OptionCRatingsNationality, ref _optionCRatingsNationality, value); }
         }
         #endregion
+
+        private bool _isAddBidRequest;
+
+        /// <summary>
+        /// True while a new bid request is added (not an existing one edited).
+        /// </summary>
+        public bool IsAddBidRequest
+        {
+            get { return _isAddBidRequest; }
+            set { Set(() => IsAddBidRequest, ref _isAddBidRequest, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedVesselFlag;
+
+        /// <summary>
+        /// The vessel's flag picked.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedVesselFlag
+        {
+            get { return _selectedVesselFlag; }
+            set { Set(() => SelectedVesselFlag, ref _selectedVesselFlag, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedTradingArea;
+
+        /// <summary>
+        /// The trading area picked.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedTradingArea
+        {
+            get { return _selectedTradingArea; }
+            set { Set(() => SelectedTradingArea, ref _selectedTradingArea, value); }
+        }
+
+        private DateTime? _selectedBuiltYear;
+
+        /// <summary>
+        /// The built year picked (its year is saved).
+        /// </summary>
+        public DateTime? SelectedBuiltYear
+        {
+            get { return _selectedBuiltYear; }
+            set { Set(() => SelectedBuiltYear, ref _selectedBuiltYear, value); }
+        }
+
+        /// <summary>
+        /// A new bid request needs its client.
+        /// </summary>
+        public void AddClientValidation()
+        {
+            AddPropertyValidation(() => ClientName, () => string.IsNullOrWhiteSpace(ClientName) ? "Client cannot be blank." : null);
+        }
+
+        /// <summary>
+        /// Copies the officers' and ratings' nationalities picked for options A, B and C into the
+        /// bid request's crew options of those numbers.
+        /// </summary>
+        public void UpdateNationalitiesForCrewOptions()
+        {
+            if (BidRequestsCrewOptions == null)
+            {
+                return;
+            }
+            foreach (var option in BidRequestsCrewOptions)
+            {
+                switch (option.OptionNumber)
+                {
+                    case "A":
+                        option.OfficersNationalityId = OptionAOfficersNationality;
+                        option.RatingsNationalityId = OptionARatingsNationality;
+                        break;
+                    case "B":
+                        option.OfficersNationalityId = OptionBOfficersNationality;
+                        option.RatingsNationalityId = OptionBRatingsNationality;
+                        break;
+                    case "C":
+                        option.OfficersNationalityId = OptionCOfficersNationality;
+                        option.RatingsNationalityId = OptionCRatingsNationality;
+                        break;
+                }
+            }
+        }
     }
 }

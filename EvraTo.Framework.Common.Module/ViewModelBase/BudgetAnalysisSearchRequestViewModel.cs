@@ -246,5 +246,80 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetAnalysisSearchRequest.BudgetToBuiltDate"/>
+        /// </summary>
+        public DateTime? BudgetToBuiltDate
+        {
+            get { return Entity != null ? Entity.BudgetToBuiltDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetToBuiltDate, value))
+                {
+                    Entity.BudgetToBuiltDate = value;
+                    RaisePropertyChanged(() => BudgetToBuiltDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetAnalysisSearchRequest.BudgetFromDate"/>
+        /// </summary>
+        public DateTime? BudgetFromDate
+        {
+            get { return Entity != null ? Entity.BudgetFromDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetFromDate, value))
+                {
+                    Entity.BudgetFromDate = value;
+                    RaisePropertyChanged(() => BudgetFromDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetAnalysisSearchRequest.BudgetToDate"/>
+        /// </summary>
+        public DateTime? BudgetToDate
+        {
+            get { return Entity != null ? Entity.BudgetToDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetToDate, value))
+                {
+                    Entity.BudgetToDate = value;
+                    RaisePropertyChanged(() => BudgetToDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        private BaseScrollItem<EvraTo.DataServices.Shared.Contracts.Common.Lookup> _tempSelectedClient;
+        /// <summary>
+        /// The client picked in the filter before the search is applied.
+        /// </summary>
+        public BaseScrollItem<EvraTo.DataServices.Shared.Contracts.Common.Lookup> TempSelectedClient
+        {
+            get { return _tempSelectedClient; }
+            set { Set(() => TempSelectedClient, ref _tempSelectedClient, value); }
+        }
+
+        private BaseScrollItem<EvraTo.DataServices.Shared.Contracts.Common.CompanySearchResponse> _tempSelectedCompany;
+        /// <summary>
+        /// The company picked in the filter before the search is applied.
+        /// </summary>
+        public BaseScrollItem<EvraTo.DataServices.Shared.Contracts.Common.CompanySearchResponse> TempSelectedCompany
+        {
+            get { return _tempSelectedCompany; }
+            set { Set(() => TempSelectedCompany, ref _tempSelectedCompany, value); }
+        }
     }
 }

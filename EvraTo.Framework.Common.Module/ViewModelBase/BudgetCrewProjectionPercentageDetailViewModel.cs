@@ -100,5 +100,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetCrewProjectionPercentageDetail.ProjectionPercentage"/>
+        /// </summary>
+        public decimal? ProjectionPercentage
+        {
+            get { return Entity != null ? Entity.ProjectionPercentage : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProjectionPercentage, value))
+                {
+                    Entity.ProjectionPercentage = value;
+                    RaisePropertyChanged(() => ProjectionPercentage);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

@@ -41,5 +41,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetCrewTrainingCostsMain.AccId"/>
+        /// </summary>
+        public string AccId
+        {
+            get { return Entity != null ? Entity.AccId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccId, value))
+                {
+                    Entity.AccId = value;
+                    RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetCrewTrainingCostsMain.BtcCost"/>
+        /// </summary>
+        public decimal? BtcCost
+        {
+            get { return Entity != null ? Entity.BtcCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BtcCost, value))
+                {
+                    Entity.BtcCost = value;
+                    RaisePropertyChanged(() => BtcCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

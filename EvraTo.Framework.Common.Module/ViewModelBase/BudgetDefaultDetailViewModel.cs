@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Services;
@@ -346,5 +347,147 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedWageGroup;
+
+        /// <summary>
+        /// The wage group picked.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedWageGroup
+        {
+            get { return _selectedWageGroup; }
+            set { Set(() => SelectedWageGroup, ref _selectedWageGroup, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedWageScale;
+
+        /// <summary>
+        /// The wage scale picked.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedWageScale
+        {
+            get { return _selectedWageScale; }
+            set { Set(() => SelectedWageScale, ref _selectedWageScale, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedTradingArea;
+
+        /// <summary>
+        /// The trading area picked.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedTradingArea
+        {
+            get { return _selectedTradingArea; }
+            set { Set(() => SelectedTradingArea, ref _selectedTradingArea, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedFlag;
+
+        /// <summary>
+        /// The flag picked.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedFlag
+        {
+            get { return _selectedFlag; }
+            set { Set(() => SelectedFlag, ref _selectedFlag, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedCBA;
+
+        /// <summary>
+        /// The CBA picked.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedCBA
+        {
+            get { return _selectedCBA; }
+            set { Set(() => SelectedCBA, ref _selectedCBA, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedCostBasis;
+
+        /// <summary>
+        /// The cost basis picked.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedCostBasis
+        {
+            get { return _selectedCostBasis; }
+            set { Set(() => SelectedCostBasis, ref _selectedCostBasis, value); }
+        }
+
+        private DateTime? _budgetFromYear;
+
+        /// <summary>
+        /// The first budget year (its year is used).
+        /// </summary>
+        public DateTime? BudgetFromYear
+        {
+            get { return _budgetFromYear; }
+            set { Set(() => BudgetFromYear, ref _budgetFromYear, value); }
+        }
+
+        private DateTime? _budgetToYear;
+
+        /// <summary>
+        /// The last budget year (its year is used).
+        /// </summary>
+        public DateTime? BudgetToYear
+        {
+            get { return _budgetToYear; }
+            set { Set(() => BudgetToYear, ref _budgetToYear, value); }
+        }
+
+        private DateTime? _crewBudgetYear;
+
+        /// <summary>
+        /// The crew budget's year (its year is used).
+        /// </summary>
+        public DateTime? CrewBudgetYear
+        {
+            get { return _crewBudgetYear; }
+            set { Set(() => CrewBudgetYear, ref _crewBudgetYear, value); }
+        }
+
+        /// <summary>
+        /// Called when the crew vessel type changes, so the sub types are loaded again.
+        /// </summary>
+        public Action crewVesselTypeChanged;
+
+        /// <summary>
+        /// Called when the crew vessel sub type changes, so the crew complement is loaded again.
+        /// </summary>
+        public Action crewVesselSubTypeChanged;
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedVesselType;
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedSubVesselType;
+
+        /// <summary>
+        /// The crew vessel type picked.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedVesselType
+        {
+            get { return _selectedVesselType; }
+            set
+            {
+                if (Set(() => SelectedVesselType, ref _selectedVesselType, value))
+                {
+                    crewVesselTypeChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The crew vessel sub type picked.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedSubVesselType
+        {
+            get { return _selectedSubVesselType; }
+            set
+            {
+                if (Set(() => SelectedSubVesselType, ref _selectedSubVesselType, value))
+                {
+                    crewVesselSubTypeChanged?.Invoke();
+                }
+            }
+        }
     }
 }

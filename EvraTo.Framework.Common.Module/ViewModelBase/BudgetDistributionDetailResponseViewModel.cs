@@ -1,6 +1,7 @@
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using BudgetDistributionDetailResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Budget.BudgetDistributionDetailResponse;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -71,6 +72,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.Percentage = value;
                     RaisePropertyChanged(() => Percentage);
                     AddConditionalIsDirty();
+                    PercentageChanged?.Invoke();
                 }
             }
         }
@@ -110,5 +112,83 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Called when the user edits the percentage, so the dialog re-totals its rows.
+        /// </summary>
+        public System.Action PercentageChanged { get; set; }
+
+        /// <summary>
+        /// <see cref="BudgetDistributionDetailResponse.DistributionAmount"/>
+        /// </summary>
+        public decimal? DistributionAmount
+        {
+            get { return Entity != null ? Entity.DistributionAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DistributionAmount, value))
+                {
+                    Entity.DistributionAmount = value;
+                    RaisePropertyChanged(() => DistributionAmount);
+                    AddConditionalIsDirty();
+                    AmountChanged?.Invoke();
+                }
+            }
+        }
+
+        private int _budgetYear;
+
+        /// <summary>
+        /// The budget year the periods fall in.
+        /// </summary>
+        public int BudgetYear
+        {
+            get { return _budgetYear; }
+            set { Set(() => BudgetYear, ref _budgetYear, value); }
+        }
+
+        private decimal _principalAmount;
+
+        /// <summary>
+        /// The summary row's amount that the periods share.
+        /// </summary>
+        public decimal PrincipalAmount
+        {
+            get { return _principalAmount; }
+            set { Set(() => PrincipalAmount, ref _principalAmount, value); }
+        }
+
+        private string _periodDisplay;
+
+        /// <summary>
+        /// The period as shown, e.g. Jan 2025.
+        /// </summary>
+        public string PeriodDisplay
+        {
+            get { return _periodDisplay; }
+            set { Set(() => PeriodDisplay, ref _periodDisplay, value); }
+        }
+
+        private decimal? _dailyAmount;
+
+        /// <summary>
+        /// The period's amount per day of its month.
+        /// </summary>
+        public decimal? DailyAmount
+        {
+            get { return _dailyAmount; }
+            set { Set(() => DailyAmount, ref _dailyAmount, value); }
+        }
+
+        private System.Action _amountChanged;
+
+        /// <summary>
+        /// Called when the user edits the period's amount, so the dialog re-totals its rows.
+        /// </summary>
+        public System.Action AmountChanged
+        {
+            get { return _amountChanged; }
+            set { Set(() => AmountChanged, ref _amountChanged, value); }
+        }
     }
 }

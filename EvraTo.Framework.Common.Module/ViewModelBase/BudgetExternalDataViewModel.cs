@@ -71,5 +71,44 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetExternalData.Cost"/>
+        /// </summary>
+        public decimal Cost
+        {
+            get { return Entity != null ? Entity.Cost : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Cost, value))
+                {
+                    Entity.Cost = value;
+                    RaisePropertyChanged(() => Cost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private decimal _totalAldaVan;
+
+        /// <summary>
+        /// The row's category total from the MS (Alda Van) figures.
+        /// </summary>
+        public decimal TotalAldaVan
+        {
+            get { return _totalAldaVan; }
+            set { Set(() => TotalAldaVan, ref _totalAldaVan, value); }
+        }
+
+        private decimal _totalBCG;
+
+        /// <summary>
+        /// The row's category total from the BCG figures.
+        /// </summary>
+        public decimal TotalBCG
+        {
+            get { return _totalBCG; }
+            set { Set(() => TotalBCG, ref _totalBCG, value); }
+        }
     }
 }

@@ -41,5 +41,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetGenericNodeCostDetails.AccId"/>
+        /// </summary>
+        public string AccId
+        {
+            get { return Entity != null ? Entity.AccId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccId, value))
+                {
+                    Entity.AccId = value;
+                    RaisePropertyChanged(() => AccId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetGenericNodeCostDetails.BgcCost"/>
+        /// </summary>
+        public decimal? BgcCost
+        {
+            get { return Entity != null ? Entity.BgcCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BgcCost, value))
+                {
+                    Entity.BgcCost = value;
+                    RaisePropertyChanged(() => BgcCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

@@ -78,5 +78,77 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsDuplicate, ref _isDuplicate, value); }
         }
         #endregion
+
+        private string _templateDataType;
+
+        /// <summary>
+        /// The data type of the assumption's template (integer, decimal, ...), which the key value must match.
+        /// </summary>
+        public string TemplateDataType
+        {
+            get { return _templateDataType; }
+            set { Set(() => TemplateDataType, ref _templateDataType, value); }
+        }
+
+        private bool _isValidKeyValueForDataType;
+
+        /// <summary>
+        /// False when the key value does not match the template's data type.
+        /// </summary>
+        public bool IsValidKeyValueForDataType
+        {
+            get { return _isValidKeyValueForDataType; }
+            set { Set(() => IsValidKeyValueForDataType, ref _isValidKeyValueForDataType, value); }
+        }
+
+        private string _templateName;
+
+        /// <summary>
+        /// The name of the assumption's template.
+        /// </summary>
+        public string TemplateName
+        {
+            get { return _templateName; }
+            set { Set(() => TemplateName, ref _templateName, value); }
+        }
+
+        private int _rowNumber;
+
+        /// <summary>
+        /// The row's number in its grid.
+        /// </summary>
+        public int RowNumber
+        {
+            get { return _rowNumber; }
+            set { Set(() => RowNumber, ref _rowNumber, value); }
+        }
+
+        private Func<BudgetGlobalAssumptionDetailMainViewModel, System.Collections.Generic.IDictionary<string, object>, bool> _validateItem;
+
+        /// <summary>
+        /// The grid's check of the row (duplicates, data type).
+        /// </summary>
+        public Func<BudgetGlobalAssumptionDetailMainViewModel, System.Collections.Generic.IDictionary<string, object>, bool> ValidateItem
+        {
+            get { return _validateItem; }
+            set { Set(() => ValidateItem, ref _validateItem, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedNationalityTrading;
+
+        /// <summary>
+        /// The nationality or trading area picked for the row; its identifier is the row's key value.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedNationalityTrading
+        {
+            get { return _selectedNationalityTrading; }
+            set
+            {
+                if (Set(() => SelectedNationalityTrading, ref _selectedNationalityTrading, value))
+                {
+                    KeyValue = value?.Identifier;
+                }
+            }
+        }
     }
 }

@@ -269,5 +269,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetHeaderDetail.BudgetYear"/>
+        /// </summary>
+        public int BudgetYear
+        {
+            get { return Entity != null ? Entity.BudgetYear : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetYear, value))
+                {
+                    Entity.BudgetYear = value;
+                    RaisePropertyChanged(() => BudgetYear);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

@@ -60,5 +60,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetMenuItem.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity != null ? Entity.AccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMenuItem.Identifier"/>
+        /// </summary>
+        public string Identifier
+        {
+            get { return Entity != null ? Entity.Identifier : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Identifier, value))
+                {
+                    Entity.Identifier = value;
+                    RaisePropertyChanged(() => Identifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetMenuItem.TopMostParentId"/>
+        /// </summary>
+        public string TopMostParentId
+        {
+            get { return Entity != null ? Entity.TopMostParentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TopMostParentId, value))
+                {
+                    Entity.TopMostParentId = value;
+                    RaisePropertyChanged(() => TopMostParentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

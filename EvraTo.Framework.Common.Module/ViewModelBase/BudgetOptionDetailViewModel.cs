@@ -102,5 +102,74 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetOptionDetail.BidBudgetMonth"/>
+        /// </summary>
+        public decimal? BidBudgetMonth
+        {
+            get { return Entity != null ? Entity.BidBudgetMonth : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidBudgetMonth, value))
+                {
+                    Entity.BidBudgetMonth = value;
+                    RaisePropertyChanged(() => BidBudgetMonth);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionDetail.BudgetCurrency"/>
+        /// </summary>
+        public string BudgetCurrency
+        {
+            get { return Entity != null ? Entity.BudgetCurrency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetCurrency, value))
+                {
+                    Entity.BudgetCurrency = value;
+                    RaisePropertyChanged(() => BudgetCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionDetail.ManagementTypeId"/>
+        /// </summary>
+        public string ManagementTypeId
+        {
+            get { return Entity != null ? Entity.ManagementTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ManagementTypeId, value))
+                {
+                    Entity.ManagementTypeId = value;
+                    RaisePropertyChanged(() => ManagementTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionDetail.BidRequestId"/>
+        /// </summary>
+        public string BidRequestId
+        {
+            get { return Entity != null ? Entity.BidRequestId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestId, value))
+                {
+                    Entity.BidRequestId = value;
+                    RaisePropertyChanged(() => BidRequestId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

@@ -273,5 +273,159 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.AdditionalCateringHours"/>
+        /// </summary>
+        public decimal? AdditionalCateringHours
+        {
+            get { return Entity != null ? Entity.AdditionalCateringHours : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AdditionalCateringHours, value))
+                {
+                    Entity.AdditionalCateringHours = value;
+                    RaisePropertyChanged(() => AdditionalCateringHours);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.AdditionalRatingHours"/>
+        /// </summary>
+        public decimal? AdditionalRatingHours
+        {
+            get { return Entity != null ? Entity.AdditionalRatingHours : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AdditionalRatingHours, value))
+                {
+                    Entity.AdditionalRatingHours = value;
+                    RaisePropertyChanged(() => AdditionalRatingHours);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.GuaranteedRatingHours"/>
+        /// </summary>
+        public decimal? GuaranteedRatingHours
+        {
+            get { return Entity != null ? Entity.GuaranteedRatingHours : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GuaranteedRatingHours, value))
+                {
+                    Entity.GuaranteedRatingHours = value;
+                    RaisePropertyChanged(() => GuaranteedRatingHours);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.IsCopyAssumptionData"/>
+        /// </summary>
+        public bool IsCopyAssumptionData
+        {
+            get { return Entity != null ? Entity.IsCopyAssumptionData : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCopyAssumptionData, value))
+                {
+                    Entity.IsCopyAssumptionData = value;
+                    RaisePropertyChanged(() => IsCopyAssumptionData);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.IsFixedOrNonFixedInvoice"/>
+        /// </summary>
+        public bool? IsFixedOrNonFixedInvoice
+        {
+            get { return Entity != null ? Entity.IsFixedOrNonFixedInvoice : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsFixedOrNonFixedInvoice, value))
+                {
+                    Entity.IsFixedOrNonFixedInvoice = value;
+                    RaisePropertyChanged(() => IsFixedOrNonFixedInvoice);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.OverlapOfficer"/>
+        /// </summary>
+        public decimal? OverlapOfficer
+        {
+            get { return Entity != null ? Entity.OverlapOfficer : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverlapOfficer, value))
+                {
+                    Entity.OverlapOfficer = value;
+                    RaisePropertyChanged(() => OverlapOfficer);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.OverlapRating"/>
+        /// </summary>
+        public decimal? OverlapRating
+        {
+            get { return Entity != null ? Entity.OverlapRating : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverlapRating, value))
+                {
+                    Entity.OverlapRating = value;
+                    RaisePropertyChanged(() => OverlapRating);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.WagesGroup"/>
+        /// </summary>
+        public string WagesGroup
+        {
+            get { return Entity != null ? Entity.WagesGroup : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WagesGroup, value))
+                {
+                    Entity.WagesGroup = value;
+                    RaisePropertyChanged(() => WagesGroup);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOptionGeneralDetail.WagesGroupId"/>
+        /// </summary>
+        public string WagesGroupId
+        {
+            get { return Entity != null ? Entity.WagesGroupId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WagesGroupId, value))
+                {
+                    Entity.WagesGroupId = value;
+                    RaisePropertyChanged(() => WagesGroupId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

@@ -202,5 +202,193 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity != null ? Entity.AccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.BidBudgetMonths"/>
+        /// </summary>
+        public decimal BidBudgetMonths
+        {
+            get { return Entity != null ? Entity.BidBudgetMonths : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidBudgetMonths, value))
+                {
+                    Entity.BidBudgetMonths = value;
+                    RaisePropertyChanged(() => BidBudgetMonths);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.BidBudgetYear"/>
+        /// </summary>
+        public int? BidBudgetYear
+        {
+            get { return Entity != null ? Entity.BidBudgetYear : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidBudgetYear, value))
+                {
+                    Entity.BidBudgetYear = value;
+                    RaisePropertyChanged(() => BidBudgetYear);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.BudgetAmount"/>
+        /// </summary>
+        public decimal? BudgetAmount
+        {
+            get { return Entity != null ? Entity.BudgetAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetAmount, value))
+                {
+                    Entity.BudgetAmount = value;
+                    RaisePropertyChanged(() => BudgetAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.BudgetAssumptionCost"/>
+        /// </summary>
+        public decimal? BudgetAssumptionCost
+        {
+            get { return Entity != null ? Entity.BudgetAssumptionCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetAssumptionCost, value))
+                {
+                    Entity.BudgetAssumptionCost = value;
+                    RaisePropertyChanged(() => BudgetAssumptionCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.BudgetSummaryId"/>
+        /// </summary>
+        public string BudgetSummaryId
+        {
+            get { return Entity != null ? Entity.BudgetSummaryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetSummaryId, value))
+                {
+                    Entity.BudgetSummaryId = value;
+                    RaisePropertyChanged(() => BudgetSummaryId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.BudgetYear"/>
+        /// </summary>
+        public int? BudgetYear
+        {
+            get { return Entity != null ? Entity.BudgetYear : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetYear, value))
+                {
+                    Entity.BudgetYear = value;
+                    RaisePropertyChanged(() => BudgetYear);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.ChartTemplateSliptUpDesc"/>
+        /// </summary>
+        public string ChartTemplateSliptUpDesc
+        {
+            get { return Entity != null ? Entity.ChartTemplateSliptUpDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartTemplateSliptUpDesc, value))
+                {
+                    Entity.ChartTemplateSliptUpDesc = value;
+                    RaisePropertyChanged(() => ChartTemplateSliptUpDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.CostBasis"/>
+        /// </summary>
+        public string CostBasis
+        {
+            get { return Entity != null ? Entity.CostBasis : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostBasis, value))
+                {
+                    Entity.CostBasis = value;
+                    RaisePropertyChanged(() => CostBasis);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.CurrencyId"/>
+        /// </summary>
+        public string CurrencyId
+        {
+            get { return Entity != null ? Entity.CurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyId, value))
+                {
+                    Entity.CurrencyId = value;
+                    RaisePropertyChanged(() => CurrencyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetOtherCrewCost.IsITF"/>
+        /// </summary>
+        public bool IsITF
+        {
+            get { return Entity != null ? Entity.IsITF : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsITF, value))
+                {
+                    Entity.IsITF = value;
+                    RaisePropertyChanged(() => IsITF);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

@@ -61,5 +61,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// raiseCommandChanges is called on every change of the note, so the screen's save
+        /// re-evaluates as the text changes.
+        /// </summary>
+        public BudgetSummaryNotesDetailViewModel(BudgetSummaryNotesDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty, System.Action raiseCommandChanges)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            PropertyChanged += (sender, e) => raiseCommandChanges?.Invoke();
+        }
     }
 }

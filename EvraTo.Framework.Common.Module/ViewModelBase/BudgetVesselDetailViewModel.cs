@@ -93,5 +93,50 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => MasterChartItems, ref _masterChartItems, value); }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetVesselDetail.VesTypeGroupId"/>
+        /// </summary>
+        public string VesTypeGroupId
+        {
+            get { return Entity != null ? Entity.VesTypeGroupId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesTypeGroupId, value))
+                {
+                    Entity.VesTypeGroupId = value;
+                    RaisePropertyChanged(() => VesTypeGroupId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetVesselDetail.VesselTypeId"/>
+        /// </summary>
+        public string VesselTypeId
+        {
+            get { return Entity != null ? Entity.VesselTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselTypeId, value))
+                {
+                    Entity.VesselTypeId = value;
+                    RaisePropertyChanged(() => VesselTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private object _backupList;
+
+        /// <summary>
+        /// The budget details step's rows, kept for the summary step.
+        /// </summary>
+        public object BackupList
+        {
+            get { return _backupList; }
+            set { Set(() => BackupList, ref _backupList, value); }
+        }
     }
 }

@@ -145,5 +145,74 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity != null ? Entity.AccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.AssumptionSummaryTotal"/>
+        /// </summary>
+        public decimal? AssumptionSummaryTotal
+        {
+            get { return Entity != null ? Entity.AssumptionSummaryTotal : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssumptionSummaryTotal, value))
+                {
+                    Entity.AssumptionSummaryTotal = value;
+                    RaisePropertyChanged(() => AssumptionSummaryTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.AssumptionVictuallingRate"/>
+        /// </summary>
+        public decimal? AssumptionVictuallingRate
+        {
+            get { return Entity != null ? Entity.AssumptionVictuallingRate : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssumptionVictuallingRate, value))
+                {
+                    Entity.AssumptionVictuallingRate = value;
+                    RaisePropertyChanged(() => AssumptionVictuallingRate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetVictuallingCost.IsCopyFromAssumption"/>
+        /// </summary>
+        public bool IsCopyFromAssumption
+        {
+            get { return Entity != null ? Entity.IsCopyFromAssumption : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCopyFromAssumption, value))
+                {
+                    Entity.IsCopyFromAssumption = value;
+                    RaisePropertyChanged(() => IsCopyFromAssumption);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

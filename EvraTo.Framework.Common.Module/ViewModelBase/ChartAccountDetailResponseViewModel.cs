@@ -78,14 +78,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="ChartAccountDetailResponse.ChartCurrencyType"/>
         /// </summary>
-        public EvraTo.DataServices.Shared.Enumerations.Accounts.ChartDetailCurrencyType ChartCurrencyType
+        public EvraTo.DataServices.Shared.Enumerations.Accounts.ChartDetailCurrencyType? ChartCurrencyType
         {
-            get { return Entity != null ? Entity.ChartCurrencyType : default(EvraTo.DataServices.Shared.Enumerations.Accounts.ChartDetailCurrencyType); }
+            get { return Entity?.ChartCurrencyType; }
             set
             {
-                if (Entity != null && !Equals(Entity.ChartCurrencyType, value))
+                if (Entity != null && value.HasValue && !Equals(Entity.ChartCurrencyType, value.Value))
                 {
-                    Entity.ChartCurrencyType = value;
+                    Entity.ChartCurrencyType = value.Value;
                     RaisePropertyChanged(() => ChartCurrencyType);
                     AddConditionalIsDirty();
                 }

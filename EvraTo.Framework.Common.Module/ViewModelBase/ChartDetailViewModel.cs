@@ -470,6 +470,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ChartDetail.ChdPo"/> as a tick: the account may be used on purchase orders.
+        /// </summary>
+        public bool IsValidForPO
+        {
+            get { return Entity != null && Entity.ChdPo != 0; }
+            set
+            {
+                if (Entity != null && IsValidForPO != value)
+                {
+                    Entity.ChdPo = (byte)(value ? 1 : 0);
+                    RaisePropertyChanged(() => IsValidForPO);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         private bool _isVessel;
         /// <summary>
         /// The account belongs to a vessel chart.

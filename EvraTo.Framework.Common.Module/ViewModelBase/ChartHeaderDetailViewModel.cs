@@ -29,5 +29,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ChartHeaderDetail.ChhId"/>
+        /// </summary>
+        public string ChhId
+        {
+            get { return Entity != null ? Entity.ChhId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChhId, value))
+                {
+                    Entity.ChhId = value;
+                    RaisePropertyChanged(() => ChhId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

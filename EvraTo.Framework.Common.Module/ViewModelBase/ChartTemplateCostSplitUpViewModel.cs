@@ -122,5 +122,110 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="ChartTemplateCostSplitUp.ChartTemplateId"/>
+        /// </summary>
+        public string ChartTemplateId
+        {
+            get { return Entity != null ? Entity.ChartTemplateId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartTemplateId, value))
+                {
+                    Entity.ChartTemplateId = value;
+                    RaisePropertyChanged(() => ChartTemplateId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartTemplateCostSplitUp.ExcludeInAdditionalBonusCalculation"/>
+        /// </summary>
+        public bool? ExcludeInAdditionalBonusCalculation
+        {
+            get { return Entity != null ? Entity.ExcludeInAdditionalBonusCalculation : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExcludeInAdditionalBonusCalculation, value))
+                {
+                    Entity.ExcludeInAdditionalBonusCalculation = value;
+                    RaisePropertyChanged(() => ExcludeInAdditionalBonusCalculation);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ChartTemplateCostSplitUp.IsAfterOverlapPercentage"/>
+        /// </summary>
+        public bool? IsAfterOverlapPercentage
+        {
+            get { return Entity != null ? Entity.IsAfterOverlapPercentage : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAfterOverlapPercentage, value))
+                {
+                    Entity.IsAfterOverlapPercentage = value;
+                    RaisePropertyChanged(() => IsAfterOverlapPercentage);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isChecked;
+
+        /// <summary>
+        /// Whether the row is ticked in the cost element list (select all ticks the new rows).
+        /// </summary>
+        public bool IsChecked
+        {
+            get { return _isChecked; }
+            set { Set(() => IsChecked, ref _isChecked, value); }
+        }
+
+        private bool _isDuplicate;
+
+        /// <summary>
+        /// True when another row of the list has the same description.
+        /// </summary>
+        public bool IsDuplicate
+        {
+            get { return _isDuplicate; }
+            set { Set(() => IsDuplicate, ref _isDuplicate, value); }
+        }
+
+        private bool _isDuplicateSequecne;
+
+        /// <summary>
+        /// True when another row of the list has the same sequence number.
+        /// </summary>
+        public bool IsDuplicateSequecne
+        {
+            get { return _isDuplicateSequecne; }
+            set { Set(() => IsDuplicateSequecne, ref _isDuplicateSequecne, value); }
+        }
+
+        private string _parentViewId;
+
+        /// <summary>
+        /// The top-most budget menu node the row was opened under.
+        /// </summary>
+        public string ParentViewId
+        {
+            get { return _parentViewId; }
+            set { Set(() => ParentViewId, ref _parentViewId, value); }
+        }
+
+        /// <summary>
+        /// Set on a row the user added or changed, so its screen allows saving.
+        /// </summary>
+        public bool isChanged;
+
+        /// <summary>
+        /// Called back by the row's list when its values change, so the screen re-checks its commands.
+        /// </summary>
+        public System.Action valueChanged;
     }
 }

@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -97,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsCompleted = value;
                     RaisePropertyChanged(() => IsCompleted);
                     AddConditionalIsDirty();
+                    IsCompletedChanged?.Invoke();
                 }
             }
         }
@@ -151,6 +156,94 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        #region Display
+
+        /// <summary>
+        /// Raised when the user expands the row, so the screen can collapse the others.
+        /// </summary>
+        public event EventHandler IsExpandedChanged;
+
+        /// <summary>
+        /// Raised when the row is marked or unmarked as completed.
+        /// </summary>
+        public event Action IsCompletedChanged;
+
+        private string _title;
+        /// <summary>
+        /// The row's heading; the account type and currency until set.
+        /// </summary>
+        public string Title
+        {
+            get { return _title ?? string.Format("{0} ({1})", EnumsHelper.GetDescription(AccountType), Currency); }
+            set { Set(() => Title, ref _title, value); }
+        }
+
+        private int _accountId;
+        /// <summary>
+        /// The row's number in the list, from 1.
+        /// </summary>
+        public int AccountId
+        {
+            get { return _accountId; }
+            set { Set(() => AccountId, ref _accountId, value); }
+        }
+
+        private bool _isExpanded;
+        /// <summary>
+        /// Whether the row's details show; expanding it raises <see cref="IsExpandedChanged"/>.
+        /// </summary>
+        public bool IsExpanded
+        {
+            get { return _isExpanded; }
+            set
+            {
+                if (Set(() => IsExpanded, ref _isExpanded, value) && value)
+                {
+                    IsExpandedChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        private bool _isCompletedEnable;
+        /// <summary>
+        /// Whether the completed box can be changed.
+        /// </summary>
+        public bool IsCompletedEnable
+        {
+            get { return _isCompletedEnable; }
+            set { Set(() => IsCompletedEnable, ref _isCompletedEnable, value); }
+        }
+
+        private SpecialisedObservableCollection<OBCrewAccountTransactionDetailViewModel> _accountDetails;
+        /// <summary>
+        /// The account's summary lines.
+        /// </summary>
+        public SpecialisedObservableCollection<OBCrewAccountTransactionDetailViewModel> AccountDetails
+        {
+            get { return _accountDetails; }
+            set { Set(() => AccountDetails, ref _accountDetails, value); }
+        }
+
+        /// <summary>
+        /// Expands or collapses the row without raising <see cref="IsExpandedChanged"/>.
+        /// </summary>
+        public void SetIsExpanded(bool isExpanded)
+        {
+            _isExpanded = isExpanded;
+            RaisePropertyChanged(() => IsExpanded);
+        }
+
+        /// <summary>
+        /// Builds the summary lines from the account's <see cref="ClosingAccountSummary.SummaryDetails"/>.
+        /// </summary>
+        public void GetSummaryFooterDetails()
+        {
+            AccountDetails = new SpecialisedObservableCollection<OBCrewAccountTransactionDetailViewModel>(NavigationContext,
+                Entity?.SummaryDetails == null ? new List<OBCrewAccountTransactionDetailViewModel>() : Entity.SummaryDetails.Select(x => new OBCrewAccountTransactionDetailViewModel(x, NavigationContext)).ToList());
+        }
+
+        #endregion
 
         #endregion
     }

@@ -273,6 +273,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// <see cref="CompanySearchResponse.Fax"/>
+        /// </summary>
+        public string Fax
+        {
+            get { return Entity != null ? Entity.Fax : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Fax, value))
+                {
+                    Entity.Fax = value;
+                    RaisePropertyChanged(() => Fax);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.WebAddress"/>
+        /// </summary>
+        public string WebAddress
+        {
+            get { return Entity != null ? Entity.WebAddress : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WebAddress, value))
+                {
+                    Entity.WebAddress = value;
+                    RaisePropertyChanged(() => WebAddress);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -54,6 +54,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CompanyVesselBudget.BudgetStartEnd"/>
+        /// </summary>
+        public DateTime BudgetStartEnd
+        {
+            get { return Entity != null ? Entity.BudgetStartEnd : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetStartEnd, value))
+                {
+                    Entity.BudgetStartEnd = value;
+                    RaisePropertyChanged(() => BudgetStartEnd);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

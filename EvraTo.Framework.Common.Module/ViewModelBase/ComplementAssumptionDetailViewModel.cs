@@ -83,5 +83,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="ComplementAssumptionDetail.ComplementDetailid"/>
+        /// </summary>
+        public string ComplementDetailid
+        {
+            get { return Entity != null ? Entity.ComplementDetailid : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComplementDetailid, value))
+                {
+                    Entity.ComplementDetailid = value;
+                    RaisePropertyChanged(() => ComplementDetailid);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

@@ -83,5 +83,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="CopyExistingBudgetAccountCodeDetail.MasterAccountCode"/>
+        /// </summary>
+        public string MasterAccountCode
+        {
+            get { return Entity != null ? Entity.MasterAccountCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MasterAccountCode, value))
+                {
+                    Entity.MasterAccountCode = value;
+                    RaisePropertyChanged(() => MasterAccountCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyExistingBudgetAccountCodeDetail.ParentId"/>
+        /// </summary>
+        public string ParentId
+        {
+            get { return Entity != null ? Entity.ParentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentId, value))
+                {
+                    Entity.ParentId = value;
+                    RaisePropertyChanged(() => ParentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyExistingBudgetAccountCodeDetail.SizeId"/>
+        /// </summary>
+        public string SizeId
+        {
+            get { return Entity != null ? Entity.SizeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SizeId, value))
+                {
+                    Entity.SizeId = value;
+                    RaisePropertyChanged(() => SizeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

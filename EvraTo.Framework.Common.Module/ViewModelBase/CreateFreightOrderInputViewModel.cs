@@ -272,6 +272,109 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _currency; }
             set { Set(() => Currency, ref _currency, value); }
         }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.DeliverToAddressId"/>
+        /// </summary>
+        public string DeliverToAddressId
+        {
+            get { return Entity != null ? Entity.DeliverToAddressId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliverToAddressId, value))
+                {
+                    Entity.DeliverToAddressId = value;
+                    RaisePropertyChanged(() => DeliverToAddressId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.IsFileDownload"/>
+        /// </summary>
+        public bool IsFileDownload
+        {
+            get { return Entity != null ? Entity.IsFileDownload : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsFileDownload, value))
+                {
+                    Entity.IsFileDownload = value;
+                    RaisePropertyChanged(() => IsFileDownload);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.IncludeAgent"/>
+        /// </summary>
+        public bool IncludeAgent
+        {
+            get { return Entity != null ? Entity.IncludeAgent : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IncludeAgent, value))
+                {
+                    Entity.IncludeAgent = value;
+                    RaisePropertyChanged(() => IncludeAgent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated.DeliveryAddressDetailsViewModel _deliveryTo;
+        /// <summary>
+        /// The address the freight is delivered to.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated.DeliveryAddressDetailsViewModel DeliveryTo
+        {
+            get { return _deliveryTo; }
+            set { Set(() => DeliveryTo, ref _deliveryTo, value); }
+        }
+
+        private EvraTo.Framework.Common.Module.ViewModel.Lookups.Data.AccountCodeLookupControlViewModel _freightCodeLookup;
+        /// <summary>
+        /// The lookup of the account the freight is charged to.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Lookups.Data.AccountCodeLookupControlViewModel FreightCodeLookup
+        {
+            get { return _freightCodeLookup; }
+            set { Set(() => FreightCodeLookup, ref _freightCodeLookup, value); }
+        }
+        private bool _isPositionList;
+        /// <summary>
+        /// True when the delivery address is picked from the vessel position list.
+        /// </summary>
+        public bool IsPositionList
+        {
+            get { return _isPositionList; }
+            set { Set(() => IsPositionList, ref _isPositionList, value); }
+        }
+
+        /// <summary>
+        /// The freight account picked in <see cref="FreightCodeLookup"/> becomes the order's freight account.
+        /// </summary>
+        public void FreightCodeLookup_SelectedItemChanged(BaseScrollItem<EvraTo.Framework.Common.Module.ViewModel.Lookups.Data.AccountLookupWrapper> selectedItem)
+        {
+            FreightAccountId = selectedItem?.Entity?.Identifier;
+        }
+        /// <summary>
+        /// Handlers the freight order steps hang on the order to re-check its commands (the freight accrual limit).
+        /// </summary>
+        public new Action RaiseCommandChanges { get; set; }
+
+        private System.Collections.Generic.List<WarehouseOrderDetailsViewModel> _selectedOrders;
+        /// <summary>
+        /// The warehouse orders picked as the freight order's cargo.
+        /// </summary>
+        public System.Collections.Generic.List<WarehouseOrderDetailsViewModel> SelectedOrders
+        {
+            get { return _selectedOrders; }
+            set { Set(() => SelectedOrders, ref _selectedOrders, value); }
+        }
+
         #endregion
     }
 }

@@ -55,5 +55,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewEarningDeductionSummaryResponse.CrewStatus"/>
+        /// </summary>
+        public string CrewStatus
+        {
+            get { return Entity != null ? Entity.CrewStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewStatus, value))
+                {
+                    Entity.CrewStatus = value;
+                    RaisePropertyChanged(() => CrewStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

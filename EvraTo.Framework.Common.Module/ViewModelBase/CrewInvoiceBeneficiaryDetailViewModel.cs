@@ -508,6 +508,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isForFinalisePayment; }
             set { Set(() => IsForFinalisePayment, ref _isForFinalisePayment, value); }
         }
+
+        /// <summary>
+        /// The settled amount with the sign of BankAmount, as the payee wrappers show it.
+        /// </summary>
+        public decimal? SettlementAmountReadOnly
+        {
+            get => BankAmount < 0 && SettledAmount != null
+                    ? Math.Abs(SettledAmount.Value) * -1
+                    : SettledAmount;
+            set => SettledAmount = value;
+        }
         #endregion
     }
 }

@@ -21,6 +21,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// An objective of the crew member on the given vessel; IsNewItem marks one added on the
+        /// review screen.
+        /// </summary>
+        public CrewObjectiveReviewViewModel(CrewObjectiveReview entity, INavigationContext navigationContext, bool IsNewItem, string vesselId)
+            : base(entity, navigationContext, IsNewItem, true, true)
+        {
+            VesselId = vesselId;
+        }
+
         #endregion
 
         #region Properties
@@ -282,6 +292,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _id; }
             set { Set(() => Id, ref _id, value); }
         }
+        /// <summary>
+        /// The vessel of the review.
+        /// </summary>
+        public string VesselId { get; private set; }
+
+        private bool _isReviewCompletedCancelled;
+        /// <summary>
+        /// Whether the objective is locked: completed, cancelled, added by office or shown only.
+        /// </summary>
+        public bool IsReviewCompletedCancelled
+        {
+            get { return _isReviewCompletedCancelled; }
+            set { Set(() => IsReviewCompletedCancelled, ref _isReviewCompletedCancelled, value); }
+        }
+
         #endregion
     }
 }

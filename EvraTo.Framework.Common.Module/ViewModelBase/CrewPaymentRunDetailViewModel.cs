@@ -146,6 +146,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewPaymentRunDetail.FunctionalCurrency"/>
+        /// </summary>
+        public string FunctionalCurrency
+        {
+            get { return Entity?.FunctionalCurrency; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FunctionalCurrency, value))
+                {
+                    Entity.FunctionalCurrency = value;
+                    RaisePropertyChanged(() => FunctionalCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

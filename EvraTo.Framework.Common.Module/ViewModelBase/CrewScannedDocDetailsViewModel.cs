@@ -1,6 +1,7 @@
 using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using GalaSoft.MvvmLight.Command;
@@ -35,7 +36,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Fields
 
         private bool _isChangingSelection;
-        private string _displayText;
+        private DisplayTextViewModel _displayText;
         private RelayCommand _viewAttachmentCommand;
 
         #endregion
@@ -66,11 +67,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// The text the row shows for its linked record; the description until the list sets it.
+        /// The text and colour the row shows for its linked record, as the list sets it.
         /// </summary>
-        public string DisplayText
+        public DisplayTextViewModel DisplayText
         {
-            get { return _displayText ?? Description; }
+            get { return _displayText; }
             set { Set(() => DisplayText, ref _displayText, value); }
         }
 

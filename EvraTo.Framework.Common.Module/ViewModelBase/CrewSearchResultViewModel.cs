@@ -152,5 +152,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Vessel
+
+        private string _vesselId;
+
+        /// <summary>
+        /// The vessel the crew member was looked up for.
+        /// </summary>
+        public string VesselId
+        {
+            get { return _vesselId; }
+            set { Set(() => VesselId, ref _vesselId, value); }
+        }
+
+        #endregion
     }
 }

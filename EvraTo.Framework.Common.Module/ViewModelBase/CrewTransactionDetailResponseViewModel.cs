@@ -2,6 +2,9 @@ using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using System.Collections.Generic;
+using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -15,6 +18,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public CrewTransactionDetailResponseViewModel(CrewTransactionDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            PropertyChanged += (sender, e) => IsCollectionChanged?.Invoke();
         }
 
         public CrewTransactionDetailResponseViewModel()
@@ -196,15 +200,103 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
 
-        private bool _isCollectionChanged;
         /// <summary>
-        /// Whether the row's list was changed.
+        /// Run when a value of the row changes.
         /// </summary>
-        public bool IsCollectionChanged
+        public Action IsCollectionChanged { get; set; }
+
+        private DocumentDetailCollectionViewModel _attachmentList;
+        /// <summary>
+        /// The documents attached to the transaction.
+        /// </summary>
+        public DocumentDetailCollectionViewModel AttachmentList
         {
-            get { return _isCollectionChanged; }
-            set { Set(() => IsCollectionChanged, ref _isCollectionChanged, value); }
+            get { return _attachmentList; }
+            set
+            {
+                if (Set(() => AttachmentList, ref _attachmentList, value))
+                {
+                    RaiseIsDocumentAdded();
+                }
+            }
         }
+
+        /// <summary>
+        /// Whether documents were added, changed or removed on the row and are still to be saved.
+        /// </summary>
+        public bool IsDocumentAdded => AttachmentList != null && AttachmentList.IsDirty;
+
+        /// <summary>
+        /// Tells the views that IsDocumentAdded may have changed.
+        /// </summary>
+        public void RaiseIsDocumentAdded()
+        {
+            RaisePropertyChanged(() => IsDocumentAdded);
+        }
+
+        private bool _isVisible;
+        /// <summary>
+        /// Whether the row shows in the tab on view (earnings or deductions).
+        /// </summary>
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set { Set(() => IsVisible, ref _isVisible, value); }
+        }
+
+        private bool _isAccountOpen;
+        /// <summary>
+        /// Whether the account period of the row is open, so the row may be edited.
+        /// </summary>
+        public bool IsAccountOpen
+        {
+            get { return _isAccountOpen; }
+            set { Set(() => IsAccountOpen, ref _isAccountOpen, value); }
+        }
+
+        private List<TransactionThresholdLimit> _thresholdLimits;
+        /// <summary>
+        /// The limits the transaction amount is checked against.
+        /// </summary>
+        public List<TransactionThresholdLimit> ThresholdLimits
+        {
+            get { return _thresholdLimits; }
+            set { Set(() => ThresholdLimits, ref _thresholdLimits, value); }
+        }
+        /// <summary>
+        /// <see cref="CrewTransactionDetailResponse.InterlinkedObaId"/>
+        /// </summary>
+        public string InterlinkedObaId
+        {
+            get { return Entity != null ? Entity.InterlinkedObaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InterlinkedObaId, value))
+                {
+                    Entity.InterlinkedObaId = value;
+                    RaisePropertyChanged(() => InterlinkedObaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTransactionDetailResponse.InterlinkDatId"/>
+        /// </summary>
+        public string InterlinkDatId
+        {
+            get { return Entity != null ? Entity.InterlinkDatId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InterlinkDatId, value))
+                {
+                    Entity.InterlinkDatId = value;
+                    RaisePropertyChanged(() => InterlinkDatId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

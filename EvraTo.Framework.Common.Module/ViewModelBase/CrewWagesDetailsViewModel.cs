@@ -337,6 +337,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.Cost = value;
                     RaisePropertyChanged(() => Cost);
                     AddConditionalIsDirty();
+                    CostChanged?.Invoke(this);
                 }
             }
         }
@@ -362,5 +363,77 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public event Action<CrewWagesDetailsViewModel> SummaryTotalAmountChanged;
         #endregion
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.CrewCostId"/>
+        /// </summary>
+        public string CrewCostId
+        {
+            get { return Entity != null ? Entity.CrewCostId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewCostId, value))
+                {
+                    Entity.CrewCostId = value;
+                    RaisePropertyChanged(() => CrewCostId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWagesDetails.OverlapPercentage"/>
+        /// </summary>
+        public decimal? OverlapPercentage
+        {
+            get { return Entity != null ? Entity.OverlapPercentage : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OverlapPercentage, value))
+                {
+                    Entity.OverlapPercentage = value;
+                    RaisePropertyChanged(() => OverlapPercentage);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isDeleted;
+
+        /// <summary>
+        /// True once the cell is removed; totals leave it out.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set { Set(() => IsDeleted, ref _isDeleted, value); }
+        }
+
+        private decimal _summaryTotalAnnual;
+
+        /// <summary>
+        /// The row's summary total for the year (the monthly total times the months).
+        /// </summary>
+        public decimal SummaryTotalAnnual
+        {
+            get { return _summaryTotalAnnual; }
+            set
+            {
+                if (Set(() => SummaryTotalAnnual, ref _summaryTotalAnnual, value))
+                {
+                    SummaryTotalAnnualChanged?.Invoke(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Raised when the user changes <see cref="Cost"/>, so the row re-totals.
+        /// </summary>
+        public event Action<CrewWagesDetailsViewModel> CostChanged;
+
+        /// <summary>
+        /// Raised when <see cref="SummaryTotalAnnual"/> changes, so the list re-totals.
+        /// </summary>
+        public event Action<CrewWagesDetailsViewModel> SummaryTotalAnnualChanged;
     }
 }

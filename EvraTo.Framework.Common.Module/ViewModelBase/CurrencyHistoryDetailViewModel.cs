@@ -116,5 +116,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryDetail.CrhUpdatedBy"/>
+        /// </summary>
+        public string CrhUpdatedBy
+        {
+            get { return Entity != null ? Entity.CrhUpdatedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrhUpdatedBy, value))
+                {
+                    Entity.CrhUpdatedBy = value;
+                    RaisePropertyChanged(() => CrhUpdatedBy);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -21,6 +21,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// The document's file name without folder or extension.
+        /// </summary>
+        public string ShortFileName
+        {
+            get { return Entity != null ? System.IO.Path.GetFileNameWithoutExtension(Entity.FilePath) : null; }
+        }
         #endregion
     }
 }

@@ -107,5 +107,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 PortCallout = new CommonPortCallHeaderCallout(NavigationContext, VesselId, PosId);
             }
         }
+
+        #region Status
+
+        /// <summary>
+        /// <see cref="DefectWorkBasketResponse.StatusId"/>
+        /// </summary>
+        public string StatusId => Entity?.StatusId;
+
+        /// <summary>
+        /// <see cref="DefectWorkBasketResponse.Status"/>
+        /// </summary>
+        public string Status => Entity?.Status;
+
+        /// <summary>
+        /// <see cref="DefectWorkBasketResponse.StatusDescription"/>
+        /// </summary>
+        public string StatusDescription => Entity?.StatusDescription;
+
+        #endregion
     }
 }

@@ -810,5 +810,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
             base.Cleanup();
         }
+
+        #region View file
+
+        /// <summary>
+        /// Opens the document: a local file as it is, else the stored copy once downloaded.
+        /// </summary>
+        public async Task ViewFile()
+        {
+            if (!string.IsNullOrWhiteSpace(FileName) && File.Exists(FileName))
+            {
+                System.Diagnostics.Process.Start(FileName);
+                return;
+            }
+            if (Entity == null || string.IsNullOrWhiteSpace(Entity.EttId))
+            {
+                return;
+            }
+
+            AddIsBusy();
+            Progress = new ProgressIndicator();
+            ReleaseCurrentCancelationToken();
+            CancellationToken token = CreateCurrentCancelationToken();
+            string documentPath = null;
+            try
+            {
+                string matchedId = !string.IsNullOrWhiteSpace(Entity.SourceId) ? Entity.SourceId : _parameters != null && !string.IsNullOrWhiteSpace(_parameters.SourceId) ? _parameters.SourceId : _parentId;
+                documentPath = await VMService.DataService.DocumentService.DownloadCloudDocument(Entity.EttId, matchedId, _parameters != null ? _parameters.Category : default(EvraTo.DataServices.Shared.Enumerations.Document.DocumentCategory), Progress, token);
+            }
+            catch (OperationCanceledException)
+            {
+            }
+            finally
+            {
+                Progress = null;
+                RemoveIsBusy();
+            }
+
+            if (!string.IsNullOrWhiteSpace(documentPath) && File.Exists(documentPath))
+            {
+                System.Diagnostics.Process.Start(documentPath);
+            }
+            else if (!string.IsNullOrWhiteSpace(documentPath))
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Failure, "Document path is not specified.");
+            }
+        }
+
+        #endregion
     }
 }

@@ -167,5 +167,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// The reference number as shown: the campaign's reference when it has one, else the number.
+        /// </summary>
+        public string ReferenceNumberValue
+        {
+            get { return !string.IsNullOrWhiteSpace(Entity?.CampaignReferenceNumber) ? Entity.CampaignReferenceNumber : Entity?.ReferenceNumber?.ToString(); }
+        }
     }
 }

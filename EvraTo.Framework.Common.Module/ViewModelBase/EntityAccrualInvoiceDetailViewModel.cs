@@ -21,6 +21,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A row of a selectable list: onSelectedItemsChanged is called each time the row is
+        /// ticked or unticked.
+        /// </summary>
+        public EntityAccrualInvoiceDetailViewModel(Action onSelectedItemsChanged, EntityAccrualInvoiceDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(IsSelected))
+                {
+                    onSelectedItemsChanged?.Invoke();
+                }
+            };
+        }
+
+        #endregion
+
+        #region Account checks
+
+        /// <summary>
+        /// True when an account of the invoice is not in the company's chart.
+        /// </summary>
+        public bool IsNonChartAccountIds => Entity != null && Entity.InvalidAccCount > 0;
+
         #endregion
 
         #region Properties

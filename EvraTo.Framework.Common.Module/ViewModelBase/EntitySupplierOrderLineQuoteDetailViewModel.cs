@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -23,6 +24,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             : base(new EntitySupplierOrderLineQuoteDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
         }
+
+        /// <summary>
+        /// A line of a quote being entered; <paramref name="updateTotalAction"/> refreshes the quote's totals when the line's subtotal changes.
+        /// </summary>
+        public EntitySupplierOrderLineQuoteDetailViewModel(INavigationContext navigationContext, EntitySupplierOrderLineQuoteDetail entity, Action updateTotalAction)
+            : this(entity, navigationContext)
+        {
+            _updateTotalAction = updateTotalAction;
+        }
+
+        private Action _updateTotalAction;
 
         #endregion
 
@@ -94,6 +106,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderLineQuoteDetail.Notes"/>
+        /// </summary>
+        public string Notes
+        {
+            get { return Entity != null ? Entity.Notes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Notes, value))
+                {
+                    Entity.Notes = value;
+                    RaisePropertyChanged(() => Notes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderLineQuoteDetail.SupplierOrderLineId"/>
+        /// </summary>
+        public string SupplierOrderLineId
+        {
+            get { return Entity != null ? Entity.SupplierOrderLineId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderLineId, value))
+                {
+                    Entity.SupplierOrderLineId = value;
+                    RaisePropertyChanged(() => SupplierOrderLineId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderLineQuoteDetail.IsSupplierQtyMismatch"/>
+        /// </summary>
+        public bool IsSupplierQtyMismatch
+        {
+            get { return Entity != null ? Entity.IsSupplierQtyMismatch : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSupplierQtyMismatch, value))
+                {
+                    Entity.IsSupplierQtyMismatch = value;
+                    RaisePropertyChanged(() => IsSupplierQtyMismatch);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The line's discount: <see cref="EntitySupplierOrderLineQuoteDetail.DiscountPercent"/>.
+        /// </summary>
+        public decimal? Discounts
+        {
+            get { return Entity != null ? Entity.DiscountPercent : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DiscountPercent, value))
+                {
+                    Entity.DiscountPercent = value;
+                    RaisePropertyChanged(() => Discounts);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private decimal _subTotalBeforeDiscount;
+        /// <summary>
+        /// Unit price times quantity enquired.
+        /// </summary>
+        public decimal SubTotalBeforeDiscount
+        {
+            get { return _subTotalBeforeDiscount; }
+            set { Set(() => SubTotalBeforeDiscount, ref _subTotalBeforeDiscount, value); }
+        }
+
+        private decimal _subTotal;
+        /// <summary>
+        /// The line total after its discount.
+        /// </summary>
+        public decimal SubTotal
+        {
+            get { return _subTotal; }
+            set { Set(() => SubTotal, ref _subTotal, value); }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Recomputes the line's subtotals from its unit price, quantity and discount, then has the quote refresh its totals.
+        /// </summary>
+        public void UpdateSubTotalOnUnitPriceChanged()
+        {
+            SubTotalBeforeDiscount = Math.Round(UnitPrice.GetValueOrDefault() * QuantityEnquired.GetValueOrDefault(), 2);
+            SubTotal = Math.Round(SubTotalBeforeDiscount * (100 - (Entity != null ? Entity.DiscountPercent.GetValueOrDefault() : 0)) / 100, 2);
+            _updateTotalAction?.Invoke();
         }
         #endregion
     }

@@ -127,5 +127,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsSelectionEnabled, ref _isSelectionEnabled, value); }
         }
         #endregion
+
+        private Action<EnvironmentLogbookDischargeEventViewModel> _isSelectionChanged;
+        /// <summary>
+        /// Run with the row when it is ticked or unticked.
+        /// </summary>
+        public Action<EnvironmentLogbookDischargeEventViewModel> IsSelectionChanged
+        {
+            get { return _isSelectionChanged; }
+            set
+            {
+                if (_isSelectionChanged == null && value != null)
+                {
+                    PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(IsSelected)) _isSelectionChanged?.Invoke(this); };
+                }
+                _isSelectionChanged = value;
+            }
+        }
     }
 }

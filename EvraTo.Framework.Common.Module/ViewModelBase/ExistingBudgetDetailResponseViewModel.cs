@@ -229,5 +229,35 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private System.Collections.Generic.List<ExistingBudgetDetailResponseViewModel> _children;
+
+        /// <summary>
+        /// The rows under this one (their parent id is this row's account code).
+        /// </summary>
+        public System.Collections.Generic.List<ExistingBudgetDetailResponseViewModel> Children
+        {
+            get { return _children; }
+            set { Set(() => Children, ref _children, value); }
+        }
+
+        private bool _hasChildren;
+
+        /// <summary>
+        /// True when rows sit under this one.
+        /// </summary>
+        public bool HasChildren
+        {
+            get { return _hasChildren; }
+            set { Set(() => HasChildren, ref _hasChildren, value); }
+        }
+
+        /// <summary>
+        /// A new row; the entity starts empty.
+        /// </summary>
+        public ExistingBudgetDetailResponseViewModel(INavigationContext navigationContext)
+            : base(new ExistingBudgetDetailResponse(), navigationContext, true, true, true)
+        {
+        }
     }
 }

@@ -318,5 +318,60 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdCol"/>
+        /// </summary>
+        public String RmdCol
+        {
+            get { return Entity != null ? Entity.RmdCol : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdCol, value))
+                {
+                    Entity.RmdCol = value;
+                    RaisePropertyChanged(() => RmdCol);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmdId"/>
+        /// </summary>
+        public String RmdId
+        {
+            get { return Entity != null ? Entity.RmdId : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmdId, value))
+                {
+                    Entity.RmdId = value;
+                    RaisePropertyChanged(() => RmdId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FNREPDEFMCHARTDET.RmhId"/>
+        /// </summary>
+        public String RmhId
+        {
+            get { return Entity != null ? Entity.RmhId : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RmhId, value))
+                {
+                    Entity.RmhId = value;
+                    RaisePropertyChanged(() => RmhId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -79,5 +79,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FinPosStmntMappAccount.AccDesc"/>
+        /// </summary>
+        public string AccDesc
+        {
+            get { return Entity != null ? Entity.AccDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccDesc, value))
+                {
+                    Entity.AccDesc = value;
+                    RaisePropertyChanged(() => AccDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

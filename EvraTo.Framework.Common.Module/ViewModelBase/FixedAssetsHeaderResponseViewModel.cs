@@ -316,5 +316,145 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity != null ? Entity.AccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.ChartDescription"/>
+        /// </summary>
+        public string ChartDescription
+        {
+            get { return Entity != null ? Entity.ChartDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartDescription, value))
+                {
+                    Entity.ChartDescription = value;
+                    RaisePropertyChanged(() => ChartDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.Date"/>
+        /// </summary>
+        public DateTime? Date
+        {
+            get { return Entity != null ? Entity.Date : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Date, value))
+                {
+                    Entity.Date = value;
+                    RaisePropertyChanged(() => Date);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.Quantity"/>
+        /// </summary>
+        public int? Quantity
+        {
+            get { return Entity != null ? Entity.Quantity : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Quantity, value))
+                {
+                    Entity.Quantity = value;
+                    RaisePropertyChanged(() => Quantity);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.Value"/>
+        /// </summary>
+        public decimal? Value
+        {
+            get { return Entity != null ? Entity.Value : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Value, value))
+                {
+                    Entity.Value = value;
+                    RaisePropertyChanged(() => Value);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.StatusList"/>
+        /// </summary>
+        public List<FixedAssetStatus> StatusList
+        {
+            get { return Entity != null ? Entity.StatusList : default(List<FixedAssetStatus>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StatusList, value))
+                {
+                    Entity.StatusList = value;
+                    RaisePropertyChanged(() => StatusList);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.NetBookValue"/>
+        /// </summary>
+        public decimal? NetBookValue
+        {
+            get { return Entity != null ? Entity.NetBookValue : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NetBookValue, value))
+                {
+                    Entity.NetBookValue = value;
+                    RaisePropertyChanged(() => NetBookValue);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FixedAssetsHeaderResponse.ParentInvCoyId"/>
+        /// </summary>
+        public string ParentInvCoyId
+        {
+            get { return Entity != null ? Entity.ParentInvCoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentInvCoyId, value))
+                {
+                    Entity.ParentInvCoyId = value;
+                    RaisePropertyChanged(() => ParentInvCoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -63,5 +63,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => ErrorString, ref _errorString, value); }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="FormTemplateOverview.FormTemplateId"/>
+        /// </summary>
+        public string FormTemplateId
+        {
+            get { return Entity?.FormTemplateId; }
+        }
+
+        /// <summary>
+        /// <see cref="FormTemplateOverview.Name"/>
+        /// </summary>
+        public string Name
+        {
+            get { return Entity?.Name; }
+        }
     }
 }

@@ -59,5 +59,70 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FundRequestContactDetails.FctId"/>
+        /// </summary>
+        public string FctId
+        {
+            get { return Entity != null ? Entity.FctId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FctId, value))
+                {
+                    Entity.FctId = value;
+                    RaisePropertyChanged(() => FctId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundRequestContactDetails.FltId"/>
+        /// </summary>
+        public string FltId
+        {
+            get { return Entity != null ? Entity.FltId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FltId, value))
+                {
+                    Entity.FltId = value;
+                    RaisePropertyChanged(() => FltId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundRequestContactDetails.FlnId"/>
+        /// </summary>
+        public string FlnId
+        {
+            get { return Entity != null ? Entity.FlnId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FlnId, value))
+                {
+                    Entity.FlnId = value;
+                    RaisePropertyChanged(() => FlnId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        private SpecialisedObservableCollection<EvraTo.Contracts.Custom.Accounts.FNAttributeLookupCodeDetails> _levelDetails;
+        /// <summary>
+        /// The escalation levels the contact's level is chosen from, shared by the rows of a list.
+        /// </summary>
+        public SpecialisedObservableCollection<EvraTo.Contracts.Custom.Accounts.FNAttributeLookupCodeDetails> LevelDetails
+        {
+            get { return _levelDetails; }
+            set { Set(() => LevelDetails, ref _levelDetails, value); }
+        }
     }
 }

@@ -8,9 +8,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class FurtherControlMeasureCollectionViewModel : SpecialisedObservableCollection<AdditionalControlMeasureViewModel>
     {
+        private bool _isInEditMode;
+
         public FurtherControlMeasureCollectionViewModel(INavigationContext navigationContext)
             : base(navigationContext)
         {
+        }
+
+        /// <summary>
+        /// Whether a row of the measures' grid is being edited; a save waits until it is done.
+        /// </summary>
+        public bool IsInEditMode
+        {
+            get { return _isInEditMode; }
+            set { Set(() => IsInEditMode, ref _isInEditMode, value); }
         }
     }
 }

@@ -187,5 +187,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private EvraTo.Framework.Common.ViewModel.SpecialisedObservableCollection<EvraTo.Contracts.Custom.Risk_Assessment.RiskAssessmentSystemAreaDetail> _systemAreaList;
+        /// <summary>
+        /// The system areas the assessment covers.
+        /// </summary>
+        public EvraTo.Framework.Common.ViewModel.SpecialisedObservableCollection<EvraTo.Contracts.Custom.Risk_Assessment.RiskAssessmentSystemAreaDetail> SystemAreaList
+        {
+            get { return _systemAreaList; }
+            set { Set(() => SystemAreaList, ref _systemAreaList, value); }
+        }
     }
 }

@@ -286,5 +286,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private bool _isInViewMode;
+        /// <summary>
+        /// Whether the component is shown read-only.
+        /// </summary>
+        public bool IsInViewMode
+        {
+            get { return _isInViewMode; }
+            set { Set(() => IsInViewMode, ref _isInViewMode, value); }
+        }
+
+        private bool _isCaptureCounterReadings;
+        /// <summary>
+        /// Whether counter readings are captured for the component (then one counter kind must be
+        /// chosen).
+        /// </summary>
+        public bool IsCaptureCounterReadings
+        {
+            get { return _isCaptureCounterReadings; }
+            set { Set(() => IsCaptureCounterReadings, ref _isCaptureCounterReadings, value); }
+        }
     }
 }

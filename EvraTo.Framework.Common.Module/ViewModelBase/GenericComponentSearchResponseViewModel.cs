@@ -163,5 +163,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => NumberFitted, ref _numberFitted, value); }
         }
         #endregion
+
+        private System.Action<GenericComponentSearchResponseViewModel> _onSelectedComponentChanged;
+        /// <summary>
+        /// Run with the row when it is ticked or unticked.
+        /// </summary>
+        public System.Action<GenericComponentSearchResponseViewModel> OnSelectedComponentChanged
+        {
+            get { return _onSelectedComponentChanged; }
+            set
+            {
+                if (_onSelectedComponentChanged == null && value != null)
+                {
+                    PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(IsSelected)) _onSelectedComponentChanged?.Invoke(this); };
+                }
+                _onSelectedComponentChanged = value;
+            }
+        }
+
+        private bool _isComponentSelectable = true;
+        /// <summary>
+        /// Whether the component can be ticked.
+        /// </summary>
+        public bool IsComponentSelectable
+        {
+            get { return _isComponentSelectable; }
+            set { Set(() => IsComponentSelectable, ref _isComponentSelectable, value); }
+        }
     }
 }

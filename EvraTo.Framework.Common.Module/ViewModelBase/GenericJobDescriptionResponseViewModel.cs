@@ -86,5 +86,58 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsJobSelectable, ref _isJobSelectable, value); }
         }
         #endregion
+
+        private System.Action _selectionChanged;
+        /// <summary>
+        /// Called when the row is ticked or unticked.
+        /// </summary>
+        public System.Action SelectionChanged
+        {
+            get { return _selectionChanged; }
+            set
+            {
+                if (_selectionChanged == null && value != null)
+                {
+                    PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(IsSelected)) _selectionChanged?.Invoke(); };
+                }
+                _selectionChanged = value;
+            }
+        }
+
+        /// <summary>
+        /// Called when the row's values change.
+        /// </summary>
+        public System.Action ExternalChanges { get; set; }
+
+        /// <summary>
+        /// <see cref="GenericJobDescriptionResponse.JobId"/>
+        /// </summary>
+        public string JobId
+        {
+            get { return Entity?.JobId; }
+        }
+
+        /// <summary>
+        /// <see cref="GenericJobDescriptionResponse.JobIntervalTypeId"/>
+        /// </summary>
+        public string JobIntervalTypeId
+        {
+            get { return Entity?.JobIntervalTypeId; }
+        }
+
+        /// <summary>
+        /// True for a job triggered by events.
+        /// </summary>
+        public bool IsEvents { get; set; }
+
+        /// <summary>
+        /// True for a job triggered by running hours.
+        /// </summary>
+        public bool IsRunningHours { get; set; }
+
+        /// <summary>
+        /// True for a job triggered by revolutions.
+        /// </summary>
+        public bool IsRevolution { get; set; }
     }
 }

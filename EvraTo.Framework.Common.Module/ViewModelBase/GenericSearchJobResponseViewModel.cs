@@ -113,5 +113,42 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsRevolution, ref _isRevolution, value); }
         }
         #endregion
+
+        private bool _isRunningHours;
+        /// <summary>
+        /// True for a job triggered by running hours.
+        /// </summary>
+        public bool IsRunningHours
+        {
+            get { return _isRunningHours; }
+            set { Set(() => IsRunningHours, ref _isRunningHours, value); }
+        }
+
+        private bool _isJobSelectable;
+        /// <summary>
+        /// Whether the job can be picked for the component.
+        /// </summary>
+        public bool IsJobSelectable
+        {
+            get { return _isJobSelectable; }
+            set { Set(() => IsJobSelectable, ref _isJobSelectable, value); }
+        }
+
+        private System.Action _selectionChanged;
+        /// <summary>
+        /// Called when the job is ticked or unticked.
+        /// </summary>
+        public System.Action SelectionChanged
+        {
+            get { return _selectionChanged; }
+            set
+            {
+                if (_selectionChanged == null && value != null)
+                {
+                    PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(IsSelected)) _selectionChanged?.Invoke(); };
+                }
+                _selectionChanged = value;
+            }
+        }
     }
 }

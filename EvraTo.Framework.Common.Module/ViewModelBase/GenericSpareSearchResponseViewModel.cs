@@ -394,5 +394,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsPartSelectable, ref _isPartSelectable, value); }
         }
         #endregion
+
+        private bool? _hasMultipleMappedComponents;
+        /// <summary>
+        /// Whether the spare is mapped to more than one component (as set, else from its
+        /// mapped component count).
+        /// </summary>
+        public bool HasMultipleMappedComponents
+        {
+            get { return _hasMultipleMappedComponents ?? MappedComponentsCount > 1; }
+            set { _hasMultipleMappedComponents = value; RaisePropertyChanged(() => HasMultipleMappedComponents); }
+        }
     }
 }

@@ -562,5 +562,60 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #endregion
+
+        #region Risk matrix choice
+
+        private RiskTypeViewModel _selectedLikelihood;
+        private RiskTypeViewModel _selectedSeverity;
+        private RiskTypeViewModel _selectedRiskFactor;
+        private KPI _riskFactorColor;
+        private SpecialisedObservableCollection<RiskTypeDetailMatrixViewModel> _riskMatrix;
+
+        /// <summary>
+        /// The likelihood chosen in the risk matrix.
+        /// </summary>
+        public RiskTypeViewModel SelectedLikelihood
+        {
+            get { return _selectedLikelihood; }
+            set { Set(() => SelectedLikelihood, ref _selectedLikelihood, value); }
+        }
+
+        /// <summary>
+        /// The severity chosen in the risk matrix.
+        /// </summary>
+        public RiskTypeViewModel SelectedSeverity
+        {
+            get { return _selectedSeverity; }
+            set { Set(() => SelectedSeverity, ref _selectedSeverity, value); }
+        }
+
+        /// <summary>
+        /// The risk factor of the chosen matrix cell.
+        /// </summary>
+        public RiskTypeViewModel SelectedRiskFactor
+        {
+            get { return _selectedRiskFactor; }
+            set { Set(() => SelectedRiskFactor, ref _selectedRiskFactor, value); }
+        }
+
+        /// <summary>
+        /// The colour of the chosen risk factor.
+        /// </summary>
+        public KPI RiskFactorColor
+        {
+            get { return _riskFactorColor; }
+            set { Set(() => RiskFactorColor, ref _riskFactorColor, value); }
+        }
+
+        /// <summary>
+        /// The risk matrix the likelihood and severity are chosen from, a row per likelihood.
+        /// </summary>
+        public SpecialisedObservableCollection<RiskTypeDetailMatrixViewModel> RiskMatrix
+        {
+            get { return _riskMatrix; }
+            set { Set(() => RiskMatrix, ref _riskMatrix, value); }
+        }
+
+        #endregion
     }
 }

@@ -98,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsGradingScaleApplicable = value;
                     RaisePropertyChanged(() => IsGradingScaleApplicable);
                     AddConditionalIsDirty();
+                    OnGradingScaleApplicableChanged?.Invoke(value);
                 }
             }
         }
@@ -115,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsPerformanceIndexApplicable = value;
                     RaisePropertyChanged(() => IsPerformanceIndexApplicable);
                     AddConditionalIsDirty();
+                    OnPerformanceIndexApplicableChanged?.Invoke(value);
                 }
             }
         }
@@ -132,6 +134,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsRiskRatingApplicable = value;
                     RaisePropertyChanged(() => IsRiskRatingApplicable);
                     AddConditionalIsDirty();
+                    OnRiskRatingApplicableChanged?.Invoke(value);
                 }
             }
         }
@@ -222,5 +225,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Raised with the new value when the grading scale is switched on or off.
+        /// </summary>
+        public event System.Action<bool> OnGradingScaleApplicableChanged;
+
+        /// <summary>
+        /// Raised with the new value when the performance index is switched on or off.
+        /// </summary>
+        public event System.Action<bool> OnPerformanceIndexApplicableChanged;
+
+        /// <summary>
+        /// Raised with the new value when the risk rating is switched on or off.
+        /// </summary>
+        public event System.Action<bool> OnRiskRatingApplicableChanged;
     }
 }

@@ -18,6 +18,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public InspectionTemplateScaleDetailViewModel(InspectionTemplateScaleDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            CreateValidations();
         }
 
         /// <summary>
@@ -26,6 +27,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public InspectionTemplateScaleDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new InspectionTemplateScaleDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
+            CreateValidations();
         }
 
         #endregion
@@ -270,5 +272,76 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// Asked whether another row of the list has the same colour.
+        /// </summary>
+        public event System.Func<InspectionTemplateScaleDetailViewModel, bool> CheckForDuplicateColor;
+
+        /// <summary>
+        /// Asked whether another row of the list has the same sequence.
+        /// </summary>
+        public event System.Func<InspectionTemplateScaleDetailViewModel, bool> CheckForDuplicateScaleSequence;
+
+        /// <summary>
+        /// Asked whether another row of the list has the same value.
+        /// </summary>
+        public event System.Func<InspectionTemplateScaleDetailViewModel, bool> CheckForDuplicateScaleValue;
+
+        /// <summary>
+        /// Asked whether another row of the list has the same from value.
+        /// </summary>
+        public event System.Func<InspectionTemplateScaleDetailViewModel, bool> CheckForDuplicateScaleFromValue;
+
+        /// <summary>
+        /// Asked whether another row of the list has the same to value.
+        /// </summary>
+        public event System.Func<InspectionTemplateScaleDetailViewModel, bool> CheckForDuplicateScaleToValue;
+
+        /// <summary>
+        /// Whether the row is a risk rating (rather than a grading scale).
+        /// </summary>
+        public bool IsRiskRating { get; set; }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedColor;
+        /// <summary>
+        /// The chosen colour; its identifier is the row's ColorId.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedColor
+        {
+            get { return _selectedColor; }
+            set
+            {
+                if (Set(() => SelectedColor, ref _selectedColor, value))
+                {
+                    ColorId = value?.Identifier;
+                }
+            }
+        }
+
+        private InspectionMaintainerAttributeDetail _selectedScaleType;
+        /// <summary>
+        /// The chosen scale type; its IalId is the row's IALScaleType.
+        /// </summary>
+        public InspectionMaintainerAttributeDetail SelectedScaleType
+        {
+            get { return _selectedScaleType; }
+            set
+            {
+                if (Set(() => SelectedScaleType, ref _selectedScaleType, value))
+                {
+                    IALScaleType = value?.IalId;
+                }
+            }
+        }
+
+        private void CreateValidations()
+        {
+            AddPropertyValidation(() => SelectedColor, () => CheckForDuplicateColor != null && CheckForDuplicateColor(this) ? "Colour is already used." : string.Empty);
+            AddPropertyValidation(() => ScaleSequence, () => CheckForDuplicateScaleSequence != null && CheckForDuplicateScaleSequence(this) ? "Sequence is already used." : string.Empty);
+            AddPropertyValidation(() => ScaleValue, () => CheckForDuplicateScaleValue != null && CheckForDuplicateScaleValue(this) ? "Value is already used." : string.Empty);
+            AddPropertyValidation(() => ScaleFromValue, () => CheckForDuplicateScaleFromValue != null && CheckForDuplicateScaleFromValue(this) ? "From value is already used." : string.Empty);
+            AddPropertyValidation(() => ScaleToValue, () => CheckForDuplicateScaleToValue != null && CheckForDuplicateScaleToValue(this) ? "To value is already used." : string.Empty);
+        }
     }
 }

@@ -195,5 +195,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private int _templateNumber;
+        /// <summary>
+        /// The row's running number in the list.
+        /// </summary>
+        public int TemplateNumber
+        {
+            get { return _templateNumber; }
+            set { Set(() => TemplateNumber, ref _templateNumber, value); }
+        }
+
+        private bool _vesselMappingEnabled;
+        /// <summary>
+        /// Whether the inspection type can be mapped to vessels.
+        /// </summary>
+        public bool VesselMappingEnabled
+        {
+            get { return _vesselMappingEnabled; }
+            set { Set(() => VesselMappingEnabled, ref _vesselMappingEnabled, value); }
+        }
     }
 }

@@ -77,5 +77,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="InterCompanySettlementStatusResponse.IsCommit"/>
+        /// </summary>
+        public byte IsCommit
+        {
+            get { return Entity != null ? Entity.IsCommit : default(byte); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCommit, value))
+                {
+                    Entity.IsCommit = value;
+                    RaisePropertyChanged(() => IsCommit);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InterCompanySettlementStatusResponse.SettlementStatus"/>
+        /// </summary>
+        public string SettlementStatus
+        {
+            get { return Entity != null ? Entity.SettlementStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SettlementStatus, value))
+                {
+                    Entity.SettlementStatus = value;
+                    RaisePropertyChanged(() => SettlementStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -43,5 +43,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => PstId, ref _pstId, value); }
         }
         #endregion
+
+        private string _pjbId;
+        /// <summary>
+        /// The job's id.
+        /// </summary>
+        public string PjbId
+        {
+            get { return _pjbId; }
+            set { Set(() => PjbId, ref _pjbId, value); }
+        }
     }
 }

@@ -150,6 +150,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private bool _isTeamStructureApplicable;
+        /// <summary>
+        /// Whether the vessel works with the crew team structure.
+        /// </summary>
+        public bool IsTeamStructureApplicable
+        {
+            get { return _isTeamStructureApplicable; }
+            set { Set(() => IsTeamStructureApplicable, ref _isTeamStructureApplicable, value); }
+        }
+
         #endregion
     }
 }

@@ -1,3 +1,5 @@
+using EvraTo.Contracts.Custom.JobSafetyAnalysis;
+using EvraTo.Framework.Common.Model.Marine.ManagementOfChange;
 using System.Collections.Generic;
 using System;
 using EvraTo.Contracts.Custom.Common;
@@ -10,7 +12,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// <summary>
     /// A job safety analysis linked to a record, with its permits.
     /// </summary>
-    public class LinkedJsaDetailViewModel : BaseEntityWrapper<LinkedJsaDetail>
+    public class LinkedJsaDetailViewModel : BaseEntityWrapper<LinkedJsaDetail>, ILinkState
     {
         #region Constructors
 
@@ -156,6 +158,59 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public EvraTo.DataServices.Shared.Enumerations.Vessel.JSAStatus JobStatus
         {
             get { return EnumsHelper.TryGetEnumById<EvraTo.DataServices.Shared.Enumerations.Vessel.JSAStatus>(Entity?.StatusId) ?? default(EvraTo.DataServices.Shared.Enumerations.Vessel.JSAStatus); }
+        }
+
+        #endregion
+
+        #region Link state
+
+        private bool _isLink;
+        private bool _isDeleted;
+        private List<MOCLinksDetail> _duplicateLinks;
+
+        /// <summary>
+        /// Whether the item is already linked (read back from the server) rather than newly picked.
+        /// </summary>
+        public bool IsLink
+        {
+            get { return _isLink; }
+            set { Set(() => IsLink, ref _isLink, value); }
+        }
+
+        /// <summary>
+        /// Whether the user removed the link; the item stays in the list until the links are saved.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set
+            {
+                if (Set(() => IsDeleted, ref _isDeleted, value))
+                {
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The other records (the change or its tasks) the item is also linked to.
+        /// </summary>
+        public List<MOCLinksDetail> DuplicateLinks
+        {
+            get { return _duplicateLinks; }
+            set { Set(() => DuplicateLinks, ref _duplicateLinks, value); }
+        }
+
+        #endregion
+
+        #region Permits
+
+        /// <summary>
+        /// <see cref="LinkedJsaDetail.JsaPermitList"/>: the paper permits the analysis holds.
+        /// </summary>
+        public List<JSAAttributeDetail> PermitsList
+        {
+            get { return Entity?.JsaPermitList; }
         }
 
         #endregion

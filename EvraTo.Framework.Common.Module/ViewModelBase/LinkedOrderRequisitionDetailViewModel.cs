@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using EvraTo.Framework.Common.Model.Marine.ManagementOfChange;
 using System;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
@@ -9,7 +11,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// <summary>
     /// An order or requisition linked to a record.
     /// </summary>
-    public class LinkedOrderRequisitionDetailViewModel : BaseEntityWrapper<LinkedOrderRequisitionDetail>
+    public class LinkedOrderRequisitionDetailViewModel : BaseEntityWrapper<LinkedOrderRequisitionDetail>, ILinkState
     {
         #region Constructors
 
@@ -121,6 +123,47 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _vesselId; }
             set { Set(() => VesselId, ref _vesselId, value); }
         }
+        #endregion
+
+        #region Link state
+
+        private bool _isLink;
+        private bool _isDeleted;
+        private List<MOCLinksDetail> _duplicateLinks;
+
+        /// <summary>
+        /// Whether the item is already linked (read back from the server) rather than newly picked.
+        /// </summary>
+        public bool IsLink
+        {
+            get { return _isLink; }
+            set { Set(() => IsLink, ref _isLink, value); }
+        }
+
+        /// <summary>
+        /// Whether the user removed the link; the item stays in the list until the links are saved.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set
+            {
+                if (Set(() => IsDeleted, ref _isDeleted, value))
+                {
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The other records (the change or its tasks) the item is also linked to.
+        /// </summary>
+        public List<MOCLinksDetail> DuplicateLinks
+        {
+            get { return _duplicateLinks; }
+            set { Set(() => DuplicateLinks, ref _duplicateLinks, value); }
+        }
+
         #endregion
     }
 }

@@ -226,23 +226,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// <see cref="MOCHazardDetail.FurtherControlMeasure"/>
-        /// </summary>
-        public string FurtherControlMeasure
-        {
-            get { return Entity?.FurtherControlMeasure; }
-            set
-            {
-                if (Entity != null && !Equals(Entity.FurtherControlMeasure, value))
-                {
-                    Entity.FurtherControlMeasure = value;
-                    AddConditionalIsDirty();
-                    RaisePropertyChanged(() => FurtherControlMeasure);
-                }
-            }
-        }
-
-        /// <summary>
         /// <see cref="MOCHazardDetail.ReportedDate"/>
         /// </summary>
         public DateTime? ReportedDate
@@ -532,16 +515,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// Whether the hazard is active (<see cref="MOCHazardDetail.HazardActive"/>, sent as text).
+        /// Whether the hazard is active (<see cref="MOCHazardDetail.HazardActive"/>).
         /// </summary>
         public bool HazardActive
         {
-            get { return ReadFlag(Entity?.HazardActive); }
+            get { return Entity != null ? Entity.HazardActive : default(bool); }
             set
             {
-                if (Entity != null && HazardActive != value)
+                if (Entity != null && !Equals(Entity.HazardActive, value))
                 {
-                    Entity.HazardActive = value.ToString();
+                    Entity.HazardActive = value;
                     AddConditionalIsDirty();
                     RaisePropertyChanged(() => HazardActive);
                 }
@@ -550,16 +533,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         /// <summary>
         /// Whether the hazard was added to the change by hand rather than taken from a risk
-        /// assessment (<see cref="MOCHazardDetail.IsAdditionalHazard"/>, sent as text).
+        /// assessment (<see cref="MOCHazardDetail.IsAdditionalHazard"/>).
         /// </summary>
         public bool IsAdditionalHazard
         {
-            get { return ReadFlag(Entity?.IsAdditionalHazard); }
+            get { return Entity != null ? Entity.IsAdditionalHazard : default(bool); }
             set
             {
-                if (Entity != null && IsAdditionalHazard != value)
+                if (Entity != null && !Equals(Entity.IsAdditionalHazard, value))
                 {
-                    Entity.IsAdditionalHazard = value.ToString();
+                    Entity.IsAdditionalHazard = value;
                     AddConditionalIsDirty();
                     RaisePropertyChanged(() => IsAdditionalHazard);
                 }
@@ -764,12 +747,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
 
             return riskFactor <= 4 ? KPI.Warning : KPI.Critical;
-        }
-
-        private static bool ReadFlag(string value)
-        {
-            bool flag;
-            return !string.IsNullOrWhiteSpace(value) && (bool.TryParse(value, out flag) ? flag : value.Trim() == "1" || value.Trim().Equals("Y", StringComparison.OrdinalIgnoreCase));
         }
 
         public override void Cleanup()

@@ -10,6 +10,10 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange;
+using AssociationTable = EvraTo.DataServices.Shared.Enumerations.Common.VesselModuleAssociationTable;
+using AssociationType = EvraTo.DataServices.Shared.Enumerations.Common.VesselModuleAssociationType;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -711,6 +715,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsCompleted
         {
             get { return !string.IsNullOrWhiteSpace(StatusId) && StatusId == MocTaskStatus.Completed.GetKeyValue(); }
+            set
+            {
+                if (value)
+                {
+                    StatusId = MocTaskStatus.Completed.GetKeyValue();
+                }
+            }
         }
 
         /// <summary>
@@ -876,7 +887,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             AddPropertyValidation(() => Forename, () => IsThirdParty() && string.IsNullOrWhiteSpace(Forename) ? "Forename cannot be blank." : string.Empty);
             AddPropertyValidation(() => Surname, () => IsThirdParty() && string.IsNullOrWhiteSpace(Surname) ? "Surname cannot be blank." : string.Empty);
             AddPropertyValidation(() => EstCompletionDateTime, () => StartDateTime.HasValue && EstCompletionDateTime.HasValue && EstCompletionDateTime.Value < StartDateTime.Value
-                ? "Estimated completion cannot be before the start." : string.Empty);
+                ? "Estimated completion cannot be before the start."
+                : EstCompletionDateTime.HasValue && ValidateEstimationDateWithProposedDate != null && !ValidateEstimationDateWithProposedDate(EstCompletionDateTime.Value)
+                    ? "Estimated completion cannot be before the change's proposed start."
+                    : EstCompletionDateTime.HasValue && ValidateEstimationDateWithEndDate != null && !ValidateEstimationDateWithEndDate(EstCompletionDateTime.Value)
+                        ? "Estimated completion cannot be after the change's estimated end." : string.Empty);
         }
 
         private bool IsThirdParty()
@@ -1298,6 +1313,349 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             ExternalChanges = null;
             RefreshTab = null;
             base.Cleanup();
+        }
+
+        #endregion
+
+        #region Checklist, links and task states
+
+        private CommonMOCCheckListEditableCollection _checkList;
+        private SpecialisedObservableCollection<LinkedJsaDetailViewModel> _jsaList;
+        private SpecialisedObservableCollection<LinkedDefectWorkOrderDetailViewModel> _defectList;
+        private SpecialisedObservableCollection<LinkedWorkOrderDetailViewModel> _workOrderList;
+        private SpecialisedObservableCollection<LinkedOrderRequisitionDetailViewModel> _requisitionList;
+        private bool _isJSAVisible;
+        private bool _isRequisitionVisible;
+        private bool _isDefectManagerVisible;
+        private bool _isWorkOrderVisible;
+        private bool _isPermitsVisible;
+
+        /// <summary>
+        /// The documents the task asks for (its checklist).
+        /// </summary>
+        public CommonMOCCheckListEditableCollection CheckList
+        {
+            get { return _checkList; }
+            set { Set(() => CheckList, ref _checkList, value); }
+        }
+
+        /// <summary>
+        /// The job safety analyses linked to the task.
+        /// </summary>
+        public SpecialisedObservableCollection<LinkedJsaDetailViewModel> JSAList
+        {
+            get { return _jsaList; }
+            set { Set(() => JSAList, ref _jsaList, value); }
+        }
+
+        /// <summary>
+        /// The defects linked to the task.
+        /// </summary>
+        public SpecialisedObservableCollection<LinkedDefectWorkOrderDetailViewModel> DefectList
+        {
+            get { return _defectList; }
+            set { Set(() => DefectList, ref _defectList, value); }
+        }
+
+        /// <summary>
+        /// The work orders linked to the task.
+        /// </summary>
+        public SpecialisedObservableCollection<LinkedWorkOrderDetailViewModel> WorkOrderList
+        {
+            get { return _workOrderList; }
+            set { Set(() => WorkOrderList, ref _workOrderList, value); }
+        }
+
+        /// <summary>
+        /// The requisitions linked to the task.
+        /// </summary>
+        public SpecialisedObservableCollection<LinkedOrderRequisitionDetailViewModel> RequisitionList
+        {
+            get { return _requisitionList; }
+            set { Set(() => RequisitionList, ref _requisitionList, value); }
+        }
+
+        /// <summary>
+        /// Whether the task has job safety analyses to show.
+        /// </summary>
+        public bool IsJSAVisible
+        {
+            get { return _isJSAVisible; }
+            set { Set(() => IsJSAVisible, ref _isJSAVisible, value); }
+        }
+
+        /// <summary>
+        /// Whether the task has requisitions to show.
+        /// </summary>
+        public bool IsRequisitionVisible
+        {
+            get { return _isRequisitionVisible; }
+            set { Set(() => IsRequisitionVisible, ref _isRequisitionVisible, value); }
+        }
+
+        /// <summary>
+        /// Whether the task has defects to show.
+        /// </summary>
+        public bool IsDefectManagerVisible
+        {
+            get { return _isDefectManagerVisible; }
+            set { Set(() => IsDefectManagerVisible, ref _isDefectManagerVisible, value); }
+        }
+
+        /// <summary>
+        /// Whether the task has work orders to show.
+        /// </summary>
+        public bool IsWorkOrderVisible
+        {
+            get { return _isWorkOrderVisible; }
+            set { Set(() => IsWorkOrderVisible, ref _isWorkOrderVisible, value); }
+        }
+
+        /// <summary>
+        /// Whether the task has permits to show.
+        /// </summary>
+        public bool IsPermitsVisible
+        {
+            get { return _isPermitsVisible; }
+            set { Set(() => IsPermitsVisible, ref _isPermitsVisible, value); }
+        }
+
+        /// <summary>
+        /// Whether the task was escalated (it then cannot be deleted).
+        /// </summary>
+        public bool IsEscalated { get; set; }
+
+        /// <summary>
+        /// Whether the task's escalation was reviewed.
+        /// </summary>
+        public bool IsEscalationReviewed { get; set; }
+
+        /// <summary>
+        /// Whether the task is pending (blank or Pending status), as the task tab counts it.
+        /// </summary>
+        public bool IsPendingTask { get; set; }
+
+        /// <summary>
+        /// Whether the pending task has an expired permit.
+        /// </summary>
+        public bool IsPendingTaskWithPermit { get; set; }
+
+        /// <summary>
+        /// Whether the pending task has a linked requisition.
+        /// </summary>
+        public bool IsPendingTaskWithRequisition { get; set; }
+
+        /// <summary>
+        /// Whether the task is past its estimated completion.
+        /// </summary>
+        public bool IsTaskOverdue { get; set; }
+
+        /// <summary>
+        /// <see cref="MOCTaskBreakDownDetail.IsTaskWithExpiredPermit"/>
+        /// </summary>
+        public bool IsTaskWithExpiredPermit
+        {
+            get { return Entity != null && Entity.IsTaskWithExpiredPermit; }
+        }
+
+        /// <summary>
+        /// <see cref="MOCTaskBreakDownDetail.IsTaskWithExpiredEPermit"/>
+        /// </summary>
+        public bool IsTaskWithExpiredEPermit
+        {
+            get { return Entity != null && Entity.IsTaskWithExpiredEPermit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsTaskWithExpiredEPermit, value))
+                {
+                    Entity.IsTaskWithExpiredEPermit = value;
+                    RaisePropertyChanged(() => IsTaskWithExpiredEPermit);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MOCTaskBreakDownDetail.LinkedRequisition"/>
+        /// </summary>
+        public bool LinkedRequisition
+        {
+            get { return Entity != null && Entity.LinkedRequisition; }
+        }
+
+        /// <summary>
+        /// The texts of the task's call-outs: its permits, e-permits, work orders, requisitions,
+        /// jobs and defects, and its estimated completion time.
+        /// </summary>
+        public string PermitsCallout { get; set; }
+
+        public string TaskEPermits { get; set; }
+
+        public string WorkOrders { get; set; }
+
+        public string Requisitions { get; set; }
+
+        public string LinkedJobs { get; set; }
+
+        public string LinkedDefects { get; set; }
+
+        public string EstCompletionTime { get; set; }
+
+        /// <summary>
+        /// Checks an estimated completion against the change's estimated end; true when it passes.
+        /// </summary>
+        public Func<DateTime, bool> ValidateEstimationDateWithEndDate { get; set; }
+
+        /// <summary>
+        /// Checks an estimated completion against the change's proposed start; true when it passes.
+        /// </summary>
+        public Func<DateTime, bool> ValidateEstimationDateWithProposedDate { get; set; }
+
+        /// <summary>
+        /// Tells the views that the permits (and so their documents) changed.
+        /// </summary>
+        public void RaisePermistHasAttachmentsProperty()
+        {
+            RaisePropertyChanged(() => TaskPermits);
+        }
+
+        /// <summary>
+        /// Puts the checklist into the task, for saving.
+        /// </summary>
+        public void AddCheckListInEntity()
+        {
+            if (Entity != null)
+            {
+                Entity.TaskDocumentChecklist = CheckList != null ? CheckList.Select(item => item.Entity).ToList() : null;
+            }
+        }
+
+        /// <summary>
+        /// Puts the permits, the checklist and the sub-tasks (each made ready the same way) into
+        /// the task, for saving.
+        /// </summary>
+        public void SetChildForSave()
+        {
+            AddPermitsInEntity();
+            AddCheckListInEntity();
+            if (Entity != null)
+            {
+                Entity.ChildDetail = ChildDetail != null
+                    ? ChildDetail.Select(child => { child.SetChildForSave(); return child.Entity; }).ToList()
+                    : null;
+            }
+        }
+
+        /// <summary>
+        /// Shows each kind of link the task (or the server, for a saved task) has, for the task
+        /// and its sub-tasks.
+        /// </summary>
+        public void UpdateLinkedVisibilities()
+        {
+            IsJSAVisible = (JSAList != null && JSAList.Any(x => !x.IsDeleted)) || (Entity != null && Entity.LinkedJSA);
+            IsDefectManagerVisible = (DefectList != null && DefectList.Any(x => !x.IsDeleted)) || (Entity != null && Entity.LinkedDefect);
+            IsWorkOrderVisible = (WorkOrderList != null && WorkOrderList.Any(x => !x.IsDeleted)) || (Entity != null && Entity.LinkedWorkOrder);
+            IsRequisitionVisible = (RequisitionList != null && RequisitionList.Any(x => !x.IsDeleted)) || LinkedRequisition;
+            IsPermitsVisible = (TaskPermits != null && TaskPermits.Any(x => !x.IsDeleted)) || (Entity != null && (Entity.PermitsAvailable || Entity.EPermitsAvailable));
+            ChildDetail?.ToList().ForEach(child => child.UpdateLinkedVisibilities());
+        }
+
+        /// <summary>
+        /// Whether the task or one of its sub-tasks was changed.
+        /// </summary>
+        public bool IsTaskDirty()
+        {
+            return IsDirty || (ChildDetail != null && ChildDetail.Any(child => child.IsTaskDirty()));
+        }
+
+        /// <summary>
+        /// Reads the job safety analyses, defects, work orders and requisitions linked to the saved
+        /// task, each list once; lists the task already holds are kept.
+        /// </summary>
+        public async Task GetLists()
+        {
+            if (string.IsNullOrWhiteSpace(MtdId))
+            {
+                return;
+            }
+
+            AddIsBusy();
+            try
+            {
+                var token = CreateCurrentCancelationToken();
+                var data = VMService.DataService;
+                if (JSAList == null)
+                {
+                    var jsas = await data.VesselJSAService.GetLinkedJsa(LinkRequest(AssociationType.JSA, AssociationTable.VesselJobJsa), token);
+                    JSAList = new SpecialisedObservableCollection<LinkedJsaDetailViewModel>(NavigationContext, (jsas ?? new List<LinkedJsaDetail>()).Select(x => new LinkedJsaDetailViewModel(x, NavigationContext) { VesselId = VesId, VesselName = VesselName, IsLink = true }).ToList());
+                }
+                if (RequisitionList == null)
+                {
+                    var orders = await data.VesselMOCServiceCoreAPI.GetLinkedOrdersForMOC(LinkRequest(AssociationType.PMRequisition, AssociationTable.VesselJob), token);
+                    RequisitionList = new SpecialisedObservableCollection<LinkedOrderRequisitionDetailViewModel>(NavigationContext, (orders ?? new List<LinkedOrderRequisitionDetail>()).Select(x => new LinkedOrderRequisitionDetailViewModel(x, NavigationContext) { VesselId = VesId, IsLink = true }).ToList());
+                }
+                if (WorkOrderList == null)
+                {
+                    var workOrders = await data.VesselPMSService.GetLinkedWorkOrders(LinkRequest(AssociationType.WorkOrder, AssociationTable.VesselPM), token);
+                    WorkOrderList = new SpecialisedObservableCollection<LinkedWorkOrderDetailViewModel>(NavigationContext, (workOrders ?? new List<LinkedWorkOrderDetail>()).Select(x => new LinkedWorkOrderDetailViewModel(x, NavigationContext) { VesselId = VesId, IsLink = true }).ToList());
+                }
+                if (DefectList == null)
+                {
+                    var defects = await data.VesselMOCServiceCoreAPI.GetLinkedDefectWorkOrdersForMOC(LinkRequest(AssociationType.DefectManager, AssociationTable.Dwo), token);
+                    DefectList = new SpecialisedObservableCollection<LinkedDefectWorkOrderDetailViewModel>(NavigationContext, (defects ?? new List<LinkedDefectWorkOrderDetail>()).Select(x => new LinkedDefectWorkOrderDetailViewModel(x, NavigationContext) { VesselId = VesId, IsLink = true }).ToList());
+                }
+            }
+            catch (OperationCanceledException)
+            {
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+        }
+
+        private LinkedModuleDetailRequest LinkRequest(AssociationType type, AssociationTable relatedTo)
+        {
+            return new LinkedModuleDetailRequest
+            {
+                AssociationTypeId = type.GetKeyValue(),
+                RelatedToName = relatedTo.GetKeyValue(),
+                SourceId = MtdId,
+                SourceName = AssociationTable.MocTask.GetKeyValue(),
+                VesselId = VesId
+            };
+        }
+
+        #endregion
+
+        #region Saving changed tasks
+
+        /// <summary>
+        /// The changed tasks (this task, if changed, and its changed sub-tasks at every level), each
+        /// with its permits and checklist, for saving.
+        /// </summary>
+        public List<MOCTaskBreakDownDetail> GetDirtyItemsForSave()
+        {
+            return GetDirtyItemsToUploadAttachments().Select(task =>
+            {
+                task.AddPermitsInEntity();
+                task.AddCheckListInEntity();
+                return task.Entity;
+            }).ToList();
+        }
+
+        /// <summary>
+        /// The changed tasks (this task, if changed, and its changed sub-tasks at every level), whose
+        /// documents are uploaded after saving.
+        /// </summary>
+        public List<MOCTaskBreakDownDetailViewModel> GetDirtyItemsToUploadAttachments()
+        {
+            var result = new List<MOCTaskBreakDownDetailViewModel>();
+            if (IsDirty)
+            {
+                result.Add(this);
+            }
+            ChildDetail?.Where(child => child.IsTaskDirty()).ToList().ForEach(child => result.AddRange(child.GetDirtyItemsToUploadAttachments()));
+            return result;
         }
 
         #endregion

@@ -109,5 +109,61 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// The supplier's records, one per purchasing office it is mapped to.
+        /// </summary>
+        public System.Collections.Generic.List<MakerSupplierDetailViewModel> BindSupplierList { get; set; }
+
+        private System.Collections.Generic.List<string> _selectedOffices;
+        /// <summary>
+        /// The ids of the purchasing offices chosen for the supplier; null for all offices.
+        /// </summary>
+        public System.Collections.Generic.List<string> SelectedOffices
+        {
+            get { return _selectedOffices; }
+            set { Set(() => SelectedOffices, ref _selectedOffices, value); }
+        }
+
+        private int _selectedOfficeCount;
+        /// <summary>
+        /// How many offices are chosen (0: all offices).
+        /// </summary>
+        public int SelectedOfficeCount
+        {
+            get { return _selectedOfficeCount; }
+            set { Set(() => SelectedOfficeCount, ref _selectedOfficeCount, value); }
+        }
+
+        /// <summary>
+        /// Counts the chosen offices.
+        /// </summary>
+        public void SetSelectedOfficeCount()
+        {
+            SelectedOfficeCount = _selectedOffices != null ? _selectedOffices.Count : 0;
+        }
+
+        /// <summary>
+        /// Opens the responsible office dialog for the supplier; the offices it saves (sent with
+        /// this row's id as token) become the row's chosen offices.
+        /// </summary>
+        public void NavigateMappedOffice()
+        {
+            GalaSoft.MvvmLight.Messaging.Messenger.Default.Unregister<System.Collections.Generic.List<string>>(this);
+            GalaSoft.MvvmLight.Messaging.Messenger.Default.Register<System.Collections.Generic.List<string>>(this, ID, OnMappedOfficesSaved);
+            VMService.ModuleNavigationService.MarineMaintenance.NavigateToMapResponsibleOfficeNavigationView(NavigationContext, new EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance.MarineMaintenanceParameter
+            {
+                ParentId = ID,
+                ExistingIds = SelectedOffices,
+                SharedObject = this
+            });
+        }
+
+        private void OnMappedOfficesSaved(System.Collections.Generic.List<string> officeIds)
+        {
+            SelectedOffices = officeIds;
+            SetSelectedOfficeCount();
+            AddIsDirty();
+        }
     }
 }

@@ -669,5 +669,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Summary
+
+        /// <summary>
+        /// Whether the change needs third-party approvals, so that the summary shows their section.
+        /// </summary>
+        public bool ShowApprovalRequired
+        {
+            get { return ApprovalRequiredList != null && ApprovalRequiredList.Any(); }
+        }
+
+        #endregion
     }
 }

@@ -99,5 +99,298 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsCountryUK, ref _isCountryUK, value); }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.Address"/>
+        /// </summary>
+        public string Address
+        {
+            get { return Entity != null ? Entity.Address : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Address, value))
+                {
+                    Entity.Address = value;
+                    RaisePropertyChanged(() => Address);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.BadId"/>
+        /// </summary>
+        public string BadId
+        {
+            get { return Entity != null ? Entity.BadId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BadId, value))
+                {
+                    Entity.BadId = value;
+                    RaisePropertyChanged(() => BadId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.BenificiaryAccountNumber"/>
+        /// </summary>
+        public string BenificiaryAccountNumber
+        {
+            get { return Entity != null ? Entity.BenificiaryAccountNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BenificiaryAccountNumber, value))
+                {
+                    Entity.BenificiaryAccountNumber = value;
+                    RaisePropertyChanged(() => BenificiaryAccountNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.BenificiaryName"/>
+        /// </summary>
+        public string BenificiaryName
+        {
+            get { return Entity != null ? Entity.BenificiaryName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BenificiaryName, value))
+                {
+                    Entity.BenificiaryName = value;
+                    RaisePropertyChanged(() => BenificiaryName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.BranchCode"/>
+        /// </summary>
+        public string BranchCode
+        {
+            get { return Entity != null ? Entity.BranchCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BranchCode, value))
+                {
+                    Entity.BranchCode = value;
+                    RaisePropertyChanged(() => BranchCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.ClientAccId"/>
+        /// </summary>
+        public string ClientAccId
+        {
+            get { return Entity != null ? Entity.ClientAccId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientAccId, value))
+                {
+                    Entity.ClientAccId = value;
+                    RaisePropertyChanged(() => ClientAccId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.CountryId"/>
+        /// </summary>
+        public string CountryId
+        {
+            get { return Entity != null ? Entity.CountryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CountryId, value))
+                {
+                    Entity.CountryId = value;
+                    RaisePropertyChanged(() => CountryId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.Iban"/>
+        /// </summary>
+        public string Iban
+        {
+            get { return Entity != null ? Entity.Iban : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Iban, value))
+                {
+                    Entity.Iban = value;
+                    RaisePropertyChanged(() => Iban);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.Name"/>
+        /// </summary>
+        public string Name
+        {
+            get { return Entity != null ? Entity.Name : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Name, value))
+                {
+                    Entity.Name = value;
+                    RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.OtherDetails"/>
+        /// </summary>
+        public string OtherDetails
+        {
+            get { return Entity != null ? Entity.OtherDetails : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OtherDetails, value))
+                {
+                    Entity.OtherDetails = value;
+                    RaisePropertyChanged(() => OtherDetails);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.PostCode"/>
+        /// </summary>
+        public string PostCode
+        {
+            get { return Entity != null ? Entity.PostCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PostCode, value))
+                {
+                    Entity.PostCode = value;
+                    RaisePropertyChanged(() => PostCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.SortCode"/>
+        /// </summary>
+        public string SortCode
+        {
+            get { return Entity != null ? Entity.SortCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SortCode, value))
+                {
+                    Entity.SortCode = value;
+                    RaisePropertyChanged(() => SortCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.State"/>
+        /// </summary>
+        public string State
+        {
+            get { return Entity != null ? Entity.State : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.State, value))
+                {
+                    Entity.State = value;
+                    RaisePropertyChanged(() => State);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.SwiftCode"/>
+        /// </summary>
+        public string SwiftCode
+        {
+            get { return Entity != null ? Entity.SwiftCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SwiftCode, value))
+                {
+                    Entity.SwiftCode = value;
+                    RaisePropertyChanged(() => SwiftCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.Town"/>
+        /// </summary>
+        public string Town
+        {
+            get { return Entity != null ? Entity.Town : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Town, value))
+                {
+                    Entity.Town = value;
+                    RaisePropertyChanged(() => Town);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.Type"/>
+        /// </summary>
+        public int? Type
+        {
+            get { return Entity != null ? Entity.Type : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Type, value))
+                {
+                    Entity.Type = value;
+                    RaisePropertyChanged(() => Type);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -21,5 +21,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="MonthlyCurrencyHistory.RateMonth"/>
+        /// </summary>
+        public string RateMonth
+        {
+            get { return Entity != null ? Entity.RateMonth : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RateMonth, value))
+                {
+                    Entity.RateMonth = value;
+                    RaisePropertyChanged(() => RateMonth);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -75,9 +75,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.WindSpeed = value;
                     RaisePropertyChanged(() => WindSpeed);
                     AddConditionalIsDirty();
+                    WindSpeedChanged?.Invoke(this, System.EventArgs.Empty);
                 }
             }
         }
+
+        /// <summary>
+        /// Raised when the wind speed changes, so the wind force can follow it.
+        /// </summary>
+        public event System.EventHandler WindSpeedChanged;
         #endregion
     }
 }

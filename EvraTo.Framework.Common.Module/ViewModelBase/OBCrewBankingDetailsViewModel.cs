@@ -1,4 +1,5 @@
 using EvraTo.Contracts.Custom.CrewOnBoard;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
@@ -421,6 +422,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsActive = value;
                     RaisePropertyChanged(() => IsActive);
                     AddConditionalIsDirty();
+                    IsActiveChange?.Invoke();
                 }
             }
         }
@@ -588,6 +590,90 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        private bool _isFromAllotment;
+        /// <summary>
+        /// Whether the allotment is opened from the allotments screen.
+        /// </summary>
+        public bool IsFromAllotment
+        {
+            get { return _isFromAllotment; }
+            set { Set(() => IsFromAllotment, ref _isFromAllotment, value); }
+        }
+
+        private string _contractId;
+        /// <summary>
+        /// The crew member's contract.
+        /// </summary>
+        public string ContractId
+        {
+            get { return _contractId; }
+            set { Set(() => ContractId, ref _contractId, value); }
+        }
+
+        private string _payCentreId;
+        /// <summary>
+        /// The pay centre of the crew member's contract.
+        /// </summary>
+        public string PayCentreId
+        {
+            get { return _payCentreId; }
+            set { Set(() => PayCentreId, ref _payCentreId, value); }
+        }
+
+        private bool? _isInAPS;
+        /// <summary>
+        /// Whether the crew member's payroll runs in APS.
+        /// </summary>
+        public bool? IsInAPS
+        {
+            get { return _isInAPS; }
+            set { Set(() => IsInAPS, ref _isInAPS, value); }
+        }
+
+        private bool? _isShipManOfficePayCentre;
+        /// <summary>
+        /// Whether the pay centre is the ship manager's office one; null when no pay centre is known.
+        /// </summary>
+        public bool? IsShipManOfficePayCentre
+        {
+            get { return _isShipManOfficePayCentre; }
+            set { Set(() => IsShipManOfficePayCentre, ref _isShipManOfficePayCentre, value); }
+        }
+
+        private Lookup _selectedAccountCurrency;
+        /// <summary>
+        /// The account currency picked from the list; it sets AccountCurrency.
+        /// </summary>
+        public Lookup SelectedAccountCurrency
+        {
+            get { return _selectedAccountCurrency; }
+            set
+            {
+                if (Set(() => SelectedAccountCurrency, ref _selectedAccountCurrency, value))
+                {
+                    AccountCurrency = value?.Identifier;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Run when IsActive changes.
+        /// </summary>
+        public Action IsActiveChange { get; set; }
+
+        /// <summary>
+        /// The rules of an allotment paid through the ship manager's office pay centre: while the
+        /// pay centre rules apply (IsPayCentreValidation), the bank name and account number are
+        /// needed.
+        /// </summary>
+        public void SetPayCentreValidations()
+        {
+            RemovePropertyValidation(() => BankName);
+            RemovePropertyValidation(() => AccountNumber);
+            AddPropertyValidation(() => BankName, () => IsPayCentreValidation && IsShipManOfficePayCentre == true && string.IsNullOrWhiteSpace(BankName) ? "Bank name is required." : null);
+            AddPropertyValidation(() => AccountNumber, () => IsPayCentreValidation && IsShipManOfficePayCentre == true && string.IsNullOrWhiteSpace(AccountNumber) ? "Account number is required." : null);
+        }
+
         #endregion
     }
 }

@@ -22,6 +22,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A certificate issued on board the named vessel: it is approved by "Onboard - " and the
+        /// vessel's name, as the certificate is saved.
+        /// </summary>
+        public OBCrewDocumentViewModel(OBCrewDocument entity, INavigationContext navigationContext, string vesselName, bool isStartMarkingDirty)
+            : base(entity, navigationContext, false, isStartMarkingDirty, true)
+        {
+            if (Entity != null && string.IsNullOrWhiteSpace(Entity.ApprovedBy))
+            {
+                Entity.ApprovedBy = "Onboard - " + vesselName;
+            }
+        }
+
         #endregion
 
         #region Properties
@@ -240,6 +253,46 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isPrimaryVisible; }
             set { Set(() => IsPrimaryVisible, ref _isPrimaryVisible, value); }
         }
+        private bool _isNumberEntryChecked;
+        /// <summary>
+        /// Whether a certificate number is entered for the crew members (it is then required).
+        /// </summary>
+        public bool IsNumberEntryChecked
+        {
+            get { return _isNumberEntryChecked; }
+            set
+            {
+                if (Set(() => IsNumberEntryChecked, ref _isNumberEntryChecked, value))
+                {
+                    IsNumberEntryCheckedChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Run when the user ticks or clears IsNumberEntryChecked.
+        /// </summary>
+        public Action IsNumberEntryCheckedChanged { get; set; }
+
+        /// <summary>
+        /// Sets IsNumberEntryChecked without running IsNumberEntryCheckedChanged.
+        /// </summary>
+        public void SetIsNumberEntryChecked(bool isNumberEntryChecked)
+        {
+            _isNumberEntryChecked = isNumberEntryChecked;
+            RaisePropertyChanged(() => IsNumberEntryChecked);
+        }
+
+        private bool _isSingleCrew;
+        /// <summary>
+        /// Whether the document is added for one crew member, not for a list of them.
+        /// </summary>
+        public bool IsSingleCrew
+        {
+            get { return _isSingleCrew; }
+            set { Set(() => IsSingleCrew, ref _isSingleCrew, value); }
+        }
+
         #endregion
     }
 }

@@ -3,6 +3,15 @@ using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
+using EvraTo.Framework.Common.ModuleNavigation.Common;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -21,6 +30,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public OBCrewEarningDeductionDetailResponseViewModel()
         {
         }
+
+        /// <summary>
+        /// A row of the vessel's list for the given transaction type.
+        /// </summary>
+        public OBCrewEarningDeductionDetailResponseViewModel(OBCrewEarningDeductionDetailResponse entity, INavigationContext navigationContext, string vesselId, bool isStartMarkingDirty, OBTransactionType transactionType)
+            : base(entity, navigationContext, false, isStartMarkingDirty, true)
+        {
+            _vesselId = vesselId;
+            _transactionType = transactionType;
+            OldTransctionAmount = entity?.TransactionAmount;
+        }
+
+        private readonly string _vesselId;
+        private readonly OBTransactionType _transactionType;
 
         #endregion
 
@@ -368,6 +391,136 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        private DocumentDetailCollectionViewModel _attachmentList;
+        /// <summary>
+        /// The documents attached to the transaction.
+        /// </summary>
+        public DocumentDetailCollectionViewModel AttachmentList
+        {
+            get { return _attachmentList; }
+            set
+            {
+                if (Set(() => AttachmentList, ref _attachmentList, value))
+                {
+                    RaiseIsDocumentAdded();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Tells the views that IsDocumentAdded may have changed.
+        /// </summary>
+        public void RaiseIsDocumentAdded()
+        {
+            RaisePropertyChanged(() => IsDocumentAdded);
+        }
+
+        private DateTime _selectedMonth;
+        /// <summary>
+        /// The month the list shows.
+        /// </summary>
+        public DateTime SelectedMonth
+        {
+            get { return _selectedMonth; }
+            set { Set(() => SelectedMonth, ref _selectedMonth, value); }
+        }
+
+        /// <summary>
+        /// Run when the row's tick (IsSelected) changes.
+        /// </summary>
+        public Action SelectionChanged { get; set; }
+
+        private bool _isSelected;
+        /// <summary>
+        /// Whether the row is ticked.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    SelectionChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ticks or clears the row without running SelectionChanged.
+        /// </summary>
+        public void SetIsSelected(bool isSelected)
+        {
+            _isSelected = isSelected;
+            RaisePropertyChanged(() => IsSelected);
+        }
+
+        /// <summary>
+        /// Sets the transaction date.
+        /// </summary>
+        public void SetDate(DateTime? date)
+        {
+            TransactionDate = date;
+        }
+
+        /// <summary>
+        /// Loads the documents attached to the transaction (ObaId) into AttachmentList.
+        /// </summary>
+        public async Task InitialiseAttachments()
+        {
+            AttachmentList = new DocumentDetailCollectionViewModel(NavigationContext, new AttachmentParameters
+            {
+                SourceId = Entity?.ObaId,
+                VesselId = _vesselId,
+                DocumentSubModule = _transactionType == OBTransactionType.SalesToCrew ? SubModule.CrewMonthlyWages : SubModule.OnboardCrewing,
+                Category = _transactionType == OBTransactionType.SalesToCrew ? DocumentCategory.SlopChestDocuments : DocumentCategory.OnboardCrewingTransactions,
+                MaxUploadFileCount = 1,
+                EtxId = "GLAS00000102"
+            });
+            await AttachmentList.RefreshAsync();
+            RaiseIsDocumentAdded();
+        }
+
+        private CrewPayrollVCAStatusResponse _crewStatus;
+        /// <summary>
+        /// The crew member's payroll status on the vessel.
+        /// </summary>
+        public CrewPayrollVCAStatusResponse CrewStatus
+        {
+            get { return _crewStatus; }
+            set { Set(() => CrewStatus, ref _crewStatus, value); }
+        }
+
+        /// <summary>
+        /// The crew member's first, middle and last names.
+        /// </summary>
+        public string CrewFullName => string.Join(" ", new[] { FirstName, MiddleName, SurName }.Where(x => !string.IsNullOrWhiteSpace(x)));
+
+        private bool _isCashAdvancePayment;
+        /// <summary>
+        /// Whether the row pays a cash advance.
+        /// </summary>
+        public bool IsCashAdvancePayment
+        {
+            get { return _isCashAdvancePayment; }
+            set { Set(() => IsCashAdvancePayment, ref _isCashAdvancePayment, value); }
+        }
+
+        private List<TransactionThresholdLimit> _thresholdLimits;
+        /// <summary>
+        /// The limits the transaction amount is checked against.
+        /// </summary>
+        public List<TransactionThresholdLimit> ThresholdLimits
+        {
+            get { return _thresholdLimits; }
+            set { Set(() => ThresholdLimits, ref _thresholdLimits, value); }
+        }
+
+        /// <summary>
+        /// The transaction amount as loaded, before any edit.
+        /// </summary>
+        public decimal? OldTransctionAmount { get; private set; }
+
         #endregion
     }
 }

@@ -1,7 +1,11 @@
 using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.GrossPayroll;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -387,6 +391,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             MaxStaticOverTimeHrs = maxOverTimeHrs;
             MaxStaticTravelDays = maxTravelDays;
+        }
+
+        /// <summary>
+        /// The static pay scales (stand-by and the like), loaded once for every earning and
+        /// deduction row.
+        /// </summary>
+        public static List<PayScaleItemResponse> StaticPayScales { get; private set; }
+
+        /// <summary>
+        /// Loads the static pay scales; a cancelled call leaves the earlier list in place.
+        /// </summary>
+        public static async Task LoadStaticPayScale(IViewModelService vmService, CancellationToken token)
+        {
+            try
+            {
+                StaticPayScales = await vmService.DataService.CrewingDataserviceAPI.GetStaticPayscales(token);
+            }
+            catch (OperationCanceledException) { }
         }
         #endregion
     }

@@ -3,6 +3,15 @@ using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.Model.Marine.OnboardCrewing;
+using EvraTo.Framework.Common.ModuleNavigation.Common;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -29,6 +38,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public OBCrewExpensesDetailResponseViewModel()
         {
         }
+
+        /// <summary>
+        /// A row of the vessel's list for the given transaction type.
+        /// </summary>
+        public OBCrewExpensesDetailResponseViewModel(OBCrewExpensesDetailResponse entity, INavigationContext navigationContext, string vesselId, bool isStartMarkingDirty, OBTransactionType transactionType)
+            : base(entity, navigationContext, false, isStartMarkingDirty, true)
+        {
+            _vesselId = vesselId;
+            _transactionType = transactionType;
+        }
+
+        private readonly string _vesselId;
+        private readonly OBTransactionType _transactionType;
 
         #endregion
 
@@ -64,6 +86,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsPaidInCash = value;
                     RaisePropertyChanged(() => IsPaidInCash);
                     AddConditionalIsDirty();
+                    IsPaidInCashChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -461,6 +484,149 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _hasMultipleEntries; }
             set { Set(() => HasMultipleEntries, ref _hasMultipleEntries, value); }
         }
+        private DocumentDetailCollectionViewModel _attachmentList;
+        /// <summary>
+        /// The documents attached to the transaction.
+        /// </summary>
+        public DocumentDetailCollectionViewModel AttachmentList
+        {
+            get { return _attachmentList; }
+            set
+            {
+                if (Set(() => AttachmentList, ref _attachmentList, value))
+                {
+                    RaiseIsDocumentAdded();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether documents were added, changed or removed on the row and are still to be saved.
+        /// </summary>
+        public bool IsDocumentAdded => AttachmentList != null && AttachmentList.IsDirty;
+
+        /// <summary>
+        /// Tells the views that IsDocumentAdded may have changed.
+        /// </summary>
+        public void RaiseIsDocumentAdded()
+        {
+            RaisePropertyChanged(() => IsDocumentAdded);
+        }
+
+        private DateTime _selectedMonth;
+        /// <summary>
+        /// The month the list shows.
+        /// </summary>
+        public DateTime SelectedMonth
+        {
+            get { return _selectedMonth; }
+            set { Set(() => SelectedMonth, ref _selectedMonth, value); }
+        }
+
+        /// <summary>
+        /// Run when the row's tick (IsSelected) changes.
+        /// </summary>
+        public Action SelectionChanged { get; set; }
+
+        private bool _isSelected;
+        /// <summary>
+        /// Whether the row is ticked.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    SelectionChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ticks or clears the row without running SelectionChanged.
+        /// </summary>
+        public void SetIsSelected(bool isSelected)
+        {
+            _isSelected = isSelected;
+            RaisePropertyChanged(() => IsSelected);
+        }
+
+        /// <summary>
+        /// Sets the transaction date.
+        /// </summary>
+        public void SetDate(DateTime? date)
+        {
+            TransactionDate = date;
+        }
+
+        /// <summary>
+        /// Loads the documents attached to the transaction (ObaId) into AttachmentList.
+        /// </summary>
+        public async Task InitialiseAttachments()
+        {
+            AttachmentList = new DocumentDetailCollectionViewModel(NavigationContext, new AttachmentParameters
+            {
+                SourceId = ObaId,
+                VesselId = _vesselId,
+                DocumentSubModule = SubModule.CrewExpense,
+                Category = DocumentCategory.PettyCashExpense,
+                MaxUploadFileCount = 1,
+                EtxId = "GLAS00000102"
+            });
+            await AttachmentList.RefreshAsync();
+            RaiseIsDocumentAdded();
+        }
+
+        private List<Lookup> _statusList;
+        /// <summary>
+        /// The statuses the row may take: they depend on IsPaidInCash.
+        /// </summary>
+        public List<Lookup> StatusList
+        {
+            get { return _statusList; }
+            set { Set(() => StatusList, ref _statusList, value); }
+        }
+
+        /// <summary>
+        /// Raised when IsPaidInCash changes; the sender is the row.
+        /// </summary>
+        public event EventHandler IsPaidInCashChanged;
+
+        /// <summary>
+        /// The rules of an expenses request row: the crew member, date, amount and status are
+        /// needed, and the amount is above zero.
+        /// </summary>
+        public void ResetAndAddValidationsForCrewExpensesRequest()
+        {
+            RemovePropertyValidation(() => CrewId);
+            RemovePropertyValidation(() => TransactionDate);
+            RemovePropertyValidation(() => TransactionAmount);
+            RemovePropertyValidation(() => TransactionStatusId);
+            AddPropertyValidation(() => CrewId, () => string.IsNullOrWhiteSpace(CrewId) ? "Crew is required." : null);
+            AddPropertyValidation(() => TransactionDate, () => TransactionDate == null ? "Date is required." : null);
+            AddPropertyValidation(() => TransactionAmount, () => TransactionAmount == null ? "Amount is required." : TransactionAmount <= 0 ? "Amount must be greater than zero." : null);
+            AddPropertyValidation(() => TransactionStatusId, () => string.IsNullOrWhiteSpace(TransactionStatusId) ? "Status is required." : null);
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewExpensesDetailResponse.TransactionAmount"/>
+        /// </summary>
+        public decimal? TransactionAmount
+        {
+            get { return Entity != null ? Entity.TransactionAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TransactionAmount, value))
+                {
+                    Entity.TransactionAmount = value;
+                    RaisePropertyChanged(() => TransactionAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

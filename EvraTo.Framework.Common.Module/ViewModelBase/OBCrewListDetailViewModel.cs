@@ -3,6 +3,7 @@ using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -47,6 +48,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.OblIdSupplyType = value;
                     RaisePropertyChanged(() => OblIdSupplyType);
                     AddConditionalIsDirty();
+                    OnSupplyTypeChange?.Invoke();
+                    OnValueUpdated?.Invoke();
                 }
             }
         }
@@ -64,6 +67,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsAccessToShipsure = value;
                     RaisePropertyChanged(() => IsAccessToShipsure);
                     AddConditionalIsDirty();
+                    OnAccessToShipsureChanged?.Invoke();
                 }
             }
         }
@@ -115,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.EmailAddress = value;
                     RaisePropertyChanged(() => EmailAddress);
                     AddConditionalIsDirty();
+                    OnValueUpdated?.Invoke();
                 }
             }
         }
@@ -132,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.RankId = value;
                     RaisePropertyChanged(() => RankId);
                     AddConditionalIsDirty();
+                    OnValueUpdated?.Invoke();
                 }
             }
         }
@@ -149,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PcnNumber = value;
                     RaisePropertyChanged(() => PcnNumber);
                     AddConditionalIsDirty();
+                    OnValueUpdated?.Invoke();
                 }
             }
         }
@@ -268,6 +275,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.CrewLastName = value;
                     RaisePropertyChanged(() => CrewLastName);
                     AddConditionalIsDirty();
+                    OnValueUpdated?.Invoke();
                 }
             }
         }
@@ -285,6 +293,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.CrewFirstName = value;
                     RaisePropertyChanged(() => CrewFirstName);
                     AddConditionalIsDirty();
+                    OnValueUpdated?.Invoke();
                 }
             }
         }
@@ -319,6 +328,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.CrewMiddleName = value;
                     RaisePropertyChanged(() => CrewMiddleName);
                     AddConditionalIsDirty();
+                    OnValueUpdated?.Invoke();
                 }
             }
         }
@@ -336,6 +346,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.DateOfBirth = value;
                     RaisePropertyChanged(() => DateOfBirth);
                     AddConditionalIsDirty();
+                    OnValueUpdated?.Invoke();
                 }
             }
         }
@@ -623,7 +634,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsChecked
         {
             get { return _isChecked; }
-            set { Set(() => IsChecked, ref _isChecked, value); }
+            set { if (Set(() => IsChecked, ref _isChecked, value)) SelectionChanged?.Invoke(); }
         }
 
         private bool _dueDateValidateOnCurrentDate;
@@ -643,7 +654,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsCrewSelected
         {
             get { return _isCrewSelected; }
-            set { Set(() => IsCrewSelected, ref _isCrewSelected, value); }
+            set { if (Set(() => IsCrewSelected, ref _isCrewSelected, value)) SelectionChanged?.Invoke(); }
         }
 
         private bool _isDueDateToValidate;
@@ -775,6 +786,407 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="OBCrewListDetail.DepId"/>
+        /// </summary>
+        public string DepId
+        {
+            get { return Entity != null ? Entity.DepId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepId, value))
+                {
+                    Entity.DepId = value;
+                    RaisePropertyChanged(() => DepId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.TeamId"/>
+        /// </summary>
+        public string TeamId
+        {
+            get { return Entity != null ? Entity.TeamId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TeamId, value))
+                {
+                    Entity.TeamId = value;
+                    RaisePropertyChanged(() => TeamId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.TeamName"/>
+        /// </summary>
+        public string TeamName
+        {
+            get { return Entity != null ? Entity.TeamName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TeamName, value))
+                {
+                    Entity.TeamName = value;
+                    RaisePropertyChanged(() => TeamName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.SignOnPort"/>
+        /// </summary>
+        public string SignOnPort
+        {
+            get { return Entity != null ? Entity.SignOnPort : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignOnPort, value))
+                {
+                    Entity.SignOnPort = value;
+                    RaisePropertyChanged(() => SignOnPort);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.PlaceOfBirth"/>
+        /// </summary>
+        public string PlaceOfBirth
+        {
+            get { return Entity != null ? Entity.PlaceOfBirth : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlaceOfBirth, value))
+                {
+                    Entity.PlaceOfBirth = value;
+                    RaisePropertyChanged(() => PlaceOfBirth);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.AgencyName"/>
+        /// </summary>
+        public string AgencyName
+        {
+            get { return Entity != null ? Entity.AgencyName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgencyName, value))
+                {
+                    Entity.AgencyName = value;
+                    RaisePropertyChanged(() => AgencyName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OBCrewListDetail.UserId"/>
+        /// </summary>
+        public string UserId
+        {
+            get { return Entity != null ? Entity.UserId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserId, value))
+                {
+                    Entity.UserId = value;
+                    RaisePropertyChanged(() => UserId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private UnsyncCrewDocumentDetailViewModel _passportDetail;
+        /// <summary>
+        /// The crew member's passport, entered with the crew details.
+        /// </summary>
+        public UnsyncCrewDocumentDetailViewModel PassportDetail
+        {
+            get { return _passportDetail; }
+            set { Set(() => PassportDetail, ref _passportDetail, value); }
+        }
+
+        private UnsyncCrewDocumentDetailViewModel _sribDetail;
+        /// <summary>
+        /// The crew member's seaman's book (SRB) or other identity document, entered with the crew details.
+        /// </summary>
+        public UnsyncCrewDocumentDetailViewModel SribDetail
+        {
+            get { return _sribDetail; }
+            set { Set(() => SribDetail, ref _sribDetail, value); }
+        }
+
+        private int _serialNumber;
+        /// <summary>
+        /// The row number in the list.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        private bool _isUnsycnCrewMember;
+        /// <summary>
+        /// Whether the crew member was added on board and is not synced with the office yet.
+        /// </summary>
+        public bool IsUnsycnCrewMember
+        {
+            get { return _isUnsycnCrewMember; }
+            set { Set(() => IsUnsycnCrewMember, ref _isUnsycnCrewMember, value); }
+        }
+
+        private bool _isNewCrew;
+        /// <summary>
+        /// Whether the crew member is new, not found among existing crew.
+        /// </summary>
+        public bool IsNewCrew
+        {
+            get { return _isNewCrew; }
+            set { Set(() => IsNewCrew, ref _isNewCrew, value); }
+        }
+
+        private string _rank;
+        /// <summary>
+        /// The rank shown in the row.
+        /// </summary>
+        public string Rank
+        {
+            get { return _rank; }
+            set { Set(() => Rank, ref _rank, value); }
+        }
+
+        private string _pcnNumberLabel;
+        /// <summary>
+        /// The label shown for the PCN number.
+        /// </summary>
+        public string PcnNumberLabel
+        {
+            get { return _pcnNumberLabel; }
+            set { Set(() => PcnNumberLabel, ref _pcnNumberLabel, value); }
+        }
+
+        private DateTime? _issueDate;
+        /// <summary>
+        /// The issue date of the certificate being added for the crew member.
+        /// </summary>
+        public DateTime? IssueDate
+        {
+            get { return _issueDate; }
+            set { Set(() => IssueDate, ref _issueDate, value); }
+        }
+
+        private string _certificateNumber;
+        /// <summary>
+        /// The number of the certificate being added for the crew member.
+        /// </summary>
+        public string CertificateNumber
+        {
+            get { return _certificateNumber; }
+            set { Set(() => CertificateNumber, ref _certificateNumber, value); }
+        }
+
+        private DateTime? _crwIssueDate;
+        /// <summary>
+        /// The certificate issue date as sent for the crew member.
+        /// </summary>
+        public DateTime? CrwIssueDate
+        {
+            get { return _crwIssueDate; }
+            set { Set(() => CrwIssueDate, ref _crwIssueDate, value); }
+        }
+
+        private string _certNumber;
+        /// <summary>
+        /// The certificate number as sent for the crew member.
+        /// </summary>
+        public string CertNumber
+        {
+            get { return _certNumber; }
+            set { Set(() => CertNumber, ref _certNumber, value); }
+        }
+
+        private bool _isCrewStructureApplicable;
+        /// <summary>
+        /// Whether the vessel works with the crew team structure.
+        /// </summary>
+        public bool IsCrewStructureApplicable
+        {
+            get { return _isCrewStructureApplicable; }
+            set { Set(() => IsCrewStructureApplicable, ref _isCrewStructureApplicable, value); }
+        }
+
+        private string _crewFullName;
+        /// <summary>
+        /// The crew member's first, middle and last names.
+        /// </summary>
+        public string CrewFullName
+        {
+            get { return _crewFullName; }
+            set { Set(() => CrewFullName, ref _crewFullName, value); }
+        }
+
+        private string _relieverFullName;
+        /// <summary>
+        /// The reliever's first, middle and last names.
+        /// </summary>
+        public string RelieverFullName
+        {
+            get { return _relieverFullName; }
+            set { Set(() => RelieverFullName, ref _relieverFullName, value); }
+        }
+
+        private bool _isDocDetailsToValidate;
+        /// <summary>
+        /// When set, the passport and SRB details are validated.
+        /// </summary>
+        public bool IsDocDetailsToValidate
+        {
+            get { return _isDocDetailsToValidate; }
+            set { Set(() => IsDocDetailsToValidate, ref _isDocDetailsToValidate, value); }
+        }
+
+        private bool _isDocDetailMandatory;
+        /// <summary>
+        /// Whether the passport and SRB details must be given.
+        /// </summary>
+        public bool IsDocDetailMandatory
+        {
+            get { return _isDocDetailMandatory; }
+            set { Set(() => IsDocDetailMandatory, ref _isDocDetailMandatory, value); }
+        }
+
+        private string _notes;
+        /// <summary>
+        /// Notes shown for the row.
+        /// </summary>
+        public string Notes
+        {
+            get { return _notes; }
+            set { Set(() => Notes, ref _notes, value); }
+        }
+
+        private bool _isEmailAddressReadonly;
+        /// <summary>
+        /// Whether the e-mail address cannot be edited.
+        /// </summary>
+        public bool IsEmailAddressReadonly
+        {
+            get { return _isEmailAddressReadonly; }
+            set { Set(() => IsEmailAddressReadonly, ref _isEmailAddressReadonly, value); }
+        }
+
+        private bool _isCrewValid;
+        /// <summary>
+        /// Whether the crew member passed the checks of the screen.
+        /// </summary>
+        public bool IsCrewValid
+        {
+            get { return _isCrewValid; }
+            set { Set(() => IsCrewValid, ref _isCrewValid, value); }
+        }
+
+        private bool _isCrewSignOn;
+        /// <summary>
+        /// Whether the crew member is signed on.
+        /// </summary>
+        public bool IsCrewSignOn
+        {
+            get { return _isCrewSignOn; }
+            set { Set(() => IsCrewSignOn, ref _isCrewSignOn, value); }
+        }
+
+        private bool _isAgencyNameMandatory;
+        /// <summary>
+        /// Whether the agency name must be given (agency supply type).
+        /// </summary>
+        public bool IsAgencyNameMandatory
+        {
+            get { return _isAgencyNameMandatory; }
+            set { Set(() => IsAgencyNameMandatory, ref _isAgencyNameMandatory, value); }
+        }
+
+        private string _extensionUnit;
+        /// <summary>
+        /// The unit of the contract extension.
+        /// </summary>
+        public string ExtensionUnit
+        {
+            get { return _extensionUnit; }
+            set { Set(() => ExtensionUnit, ref _extensionUnit, value); }
+        }
+
+        private int? _extension;
+        /// <summary>
+        /// The contract extension.
+        /// </summary>
+        public int? Extension
+        {
+            get { return _extension; }
+            set { Set(() => Extension, ref _extension, value); }
+        }
+
+        private int? _daysLeft;
+        /// <summary>
+        /// The days left until the due relief date.
+        /// </summary>
+        public int? DaysLeft
+        {
+            get { return _daysLeft; }
+            set { Set(() => DaysLeft, ref _daysLeft, value); }
+        }
+
+        /// <summary>
+        /// Run when the supply type (OblIdSupplyType) changes.
+        /// </summary>
+        public Action OnSupplyTypeChange { get; set; }
+
+        /// <summary>
+        /// Run when the access to Shipsure (IsAccessToShipsure) changes.
+        /// </summary>
+        public Action OnAccessToShipsureChanged { get; set; }
+
+        /// <summary>
+        /// Run when a field the crew search uses changes: supply type, names, birth date, PCN
+        /// number, e-mail address or rank.
+        /// </summary>
+        public Action OnValueUpdated { get; set; }
+
+        /// <summary>
+        /// Run when the row's tick (IsCrewSelected or IsChecked) changes.
+        /// </summary>
+        public Action SelectionChanged { get; set; }
+
+        /// <summary>
+        /// Sets CrewFullName and RelieverFullName from their first, middle and last names.
+        /// </summary>
+        public void SetRelieverAndCrewFullName()
+        {
+            CrewFullName = string.Join(" ", new[] { CrewFirstName, CrewMiddleName, CrewLastName }.Where(x => !string.IsNullOrWhiteSpace(x)));
+            RelieverFullName = string.Join(" ", new[] { RelieverFirstName, RelieverMiddleName, RelieverLastName }.Where(x => !string.IsNullOrWhiteSpace(x)));
+        }
+
+        /// <summary>
+        /// The rules of a crew member synced from the office, edited on board: a user role is
+        /// needed with access to Shipsure, an e-mail address when it is used for login, and the
+        /// due relief date is not before the sign-on.
+        /// </summary>
+        public void CreateValidationForSyncCrew()
+        {
+            AddPropertyValidation(() => RoleIdentifier, () => IsAccessToShipsure && string.IsNullOrWhiteSpace(RoleIdentifier) ? "Role is required." : null);
+            AddPropertyValidation(() => EmailAddress, () => IsEmailUseForLogin && string.IsNullOrWhiteSpace(EmailAddress) ? "Email address is required." : null);
+            AddPropertyValidation(() => CrewDueRelief, () => CrewDueRelief != null && CrewSignOn != null && CrewDueRelief.Value.Date < CrewSignOn.Value.Date ? "Due date cannot be before the sign on date." : null);
+        }
+
         #endregion
     }
 }

@@ -228,7 +228,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="OfficeMOCHazardDetail.FurtherControlMeasure"/>
         /// </summary>
-        public string FurtherControlMeasure
+        public System.Collections.Generic.List<EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeMOCFurtherControlMeasure> FurtherControlMeasure
         {
             get { return Entity?.FurtherControlMeasure; }
             set
@@ -464,16 +464,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// Whether the hazard is active (<see cref="OfficeMOCHazardDetail.HazardActive"/>, sent as text).
+        /// Whether the hazard is active (<see cref="OfficeMOCHazardDetail.HazardActive"/>).
         /// </summary>
         public bool HazardActive
         {
-            get { return ReadFlag(Entity?.HazardActive); }
+            get { return Entity != null && Entity.HazardActive; }
             set
             {
                 if (Entity != null && HazardActive != value)
                 {
-                    Entity.HazardActive = value.ToString();
+                    Entity.HazardActive = value;
                     AddConditionalIsDirty();
                     RaisePropertyChanged(() => HazardActive);
                 }
@@ -714,6 +714,78 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             _activeHazards = null;
             _deActiveHazards = null;
             base.Cleanup();
+        }
+
+        #endregion
+
+        #region Deletion And Definitions
+
+        /// <summary>
+        /// <see cref="OfficeMOCHazardDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null && Entity.IsDeleted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => IsDeleted);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCHazardDetail.SeverityDefinition"/>
+        /// </summary>
+        public string SeverityDefinition
+        {
+            get { return Entity?.SeverityDefinition; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeverityDefinition, value))
+                {
+                    Entity.SeverityDefinition = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => SeverityDefinition);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCHazardDetail.LikelihoodDefinition"/>
+        /// </summary>
+        public string LikelihoodDefinition
+        {
+            get { return Entity?.LikelihoodDefinition; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LikelihoodDefinition, value))
+                {
+                    Entity.LikelihoodDefinition = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => LikelihoodDefinition);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCHazardDetail.RiskFactorDefinition"/>
+        /// </summary>
+        public string RiskFactorDefinition
+        {
+            get { return Entity?.RiskFactorDefinition; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RiskFactorDefinition, value))
+                {
+                    Entity.RiskFactorDefinition = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => RiskFactorDefinition);
+                }
+            }
         }
 
         #endregion

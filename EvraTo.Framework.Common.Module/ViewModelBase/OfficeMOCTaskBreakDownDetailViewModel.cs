@@ -9,6 +9,8 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
+using EvraTo.Framework.OfficeManagementOfChange.ViewModel;
 using OfficeMOCTaskBreakDownCommentHistory = EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeMOCTaskBreakDownCommentHistory;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
@@ -1126,6 +1128,337 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             ExternalChanges = null;
             RefreshTab = null;
             base.Cleanup();
+        }
+
+        #endregion
+
+        #region Checklist, links, attachments and task states
+
+        private CommonOfficeMOCCheckListEditableCollection _checkList;
+        private SpecialisedObservableCollection<LinkedJsaDetailViewModel> _jsaList;
+        private SpecialisedObservableCollection<LinkedDefectWorkOrderDetailViewModel> _defectList;
+        private SpecialisedObservableCollection<LinkedWorkOrderDetailViewModel> _workOrderList;
+        private SpecialisedObservableCollection<LinkedOrderRequisitionDetailViewModel> _requisitionList;
+        private DocumentDetailCollectionViewModel _attachments;
+        private bool _isJSAVisible;
+        private bool _isRequisitionVisible;
+        private bool _isDefectManagerVisible;
+        private bool _isWorkOrderVisible;
+        private bool _isPermitsVisible;
+
+        /// <summary>
+        /// The documents the task asks for (its checklist).
+        /// </summary>
+        public CommonOfficeMOCCheckListEditableCollection CheckList
+        {
+            get { return _checkList; }
+            set { Set(() => CheckList, ref _checkList, value); }
+        }
+
+        /// <summary>
+        /// The job safety analyses linked to the task.
+        /// </summary>
+        public SpecialisedObservableCollection<LinkedJsaDetailViewModel> JSAList
+        {
+            get { return _jsaList; }
+            set { Set(() => JSAList, ref _jsaList, value); }
+        }
+
+        /// <summary>
+        /// The defects linked to the task.
+        /// </summary>
+        public SpecialisedObservableCollection<LinkedDefectWorkOrderDetailViewModel> DefectList
+        {
+            get { return _defectList; }
+            set { Set(() => DefectList, ref _defectList, value); }
+        }
+
+        /// <summary>
+        /// The work orders linked to the task.
+        /// </summary>
+        public SpecialisedObservableCollection<LinkedWorkOrderDetailViewModel> WorkOrderList
+        {
+            get { return _workOrderList; }
+            set { Set(() => WorkOrderList, ref _workOrderList, value); }
+        }
+
+        /// <summary>
+        /// The requisitions linked to the task.
+        /// </summary>
+        public SpecialisedObservableCollection<LinkedOrderRequisitionDetailViewModel> RequisitionList
+        {
+            get { return _requisitionList; }
+            set { Set(() => RequisitionList, ref _requisitionList, value); }
+        }
+
+        /// <summary>
+        /// The task's documents, uploaded under the task's id.
+        /// </summary>
+        public DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
+        /// <summary>
+        /// Called when the task's selection changes (the task list refreshes its commands).
+        /// </summary>
+        public Action OnSelectionChanged { get; set; }
+
+        public bool IsJSAVisible
+        {
+            get { return _isJSAVisible; }
+            set { Set(() => IsJSAVisible, ref _isJSAVisible, value); }
+        }
+
+        public bool IsRequisitionVisible
+        {
+            get { return _isRequisitionVisible; }
+            set { Set(() => IsRequisitionVisible, ref _isRequisitionVisible, value); }
+        }
+
+        public bool IsDefectManagerVisible
+        {
+            get { return _isDefectManagerVisible; }
+            set { Set(() => IsDefectManagerVisible, ref _isDefectManagerVisible, value); }
+        }
+
+        public bool IsWorkOrderVisible
+        {
+            get { return _isWorkOrderVisible; }
+            set { Set(() => IsWorkOrderVisible, ref _isWorkOrderVisible, value); }
+        }
+
+        public bool IsPermitsVisible
+        {
+            get { return _isPermitsVisible; }
+            set { Set(() => IsPermitsVisible, ref _isPermitsVisible, value); }
+        }
+
+        /// <summary>
+        /// Whether the task is pending (blank or Pending status), as the task tab counts it.
+        /// </summary>
+        public bool IsPendingTask { get; set; }
+
+        /// <summary>
+        /// Whether the pending task has an expired permit.
+        /// </summary>
+        public bool IsPendingTaskWithPermit { get; set; }
+
+        /// <summary>
+        /// Whether the pending task has a linked requisition.
+        /// </summary>
+        public bool IsPendingTaskWithRequisition { get; set; }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.IsTaskWithExpiredPermit"/>
+        /// </summary>
+        public bool IsTaskWithExpiredPermit
+        {
+            get { return Entity != null && Entity.IsTaskWithExpiredPermit; }
+        }
+
+        /// <summary>
+        /// <see cref="OfficeMOCTaskBreakDownDetail.LinkedRequisition"/>
+        /// </summary>
+        public bool LinkedRequisition
+        {
+            get { return Entity != null && Entity.LinkedRequisition; }
+        }
+
+        /// <summary>
+        /// Tells the views that the permits (and so their documents) changed.
+        /// </summary>
+        public void RaisePermistHasAttachmentsProperty()
+        {
+            RaisePropertyChanged(() => TaskPermits);
+        }
+
+        /// <summary>
+        /// Puts the checklist into the task, for saving.
+        /// </summary>
+        public void AddCheckListInEntity()
+        {
+            if (Entity != null)
+            {
+                Entity.TaskDocumentChecklist = CheckList != null ? CheckList.Select(item => item.Entity).ToList() : null;
+            }
+        }
+
+        /// <summary>
+        /// Puts the permits, the checklist and the sub-tasks (each made ready the same way) into
+        /// the task, for saving.
+        /// </summary>
+        public void SetChildForSave()
+        {
+            AddPermitsInEntity();
+            AddCheckListInEntity();
+            if (Entity != null)
+            {
+                Entity.ChildDetail = ChildDetail != null
+                    ? ChildDetail.Select(child => { child.SetChildForSave(); return child.Entity; }).ToList()
+                    : null;
+            }
+        }
+
+        /// <summary>
+        /// Shows each kind of link the task (or the server, for a saved task) has, for the task
+        /// and its sub-tasks.
+        /// </summary>
+        public void UpdateLinkedVisibilities()
+        {
+            IsJSAVisible = (JSAList != null && JSAList.Any(x => !x.IsDeleted)) || (Entity != null && Entity.LinkedJSA);
+            IsDefectManagerVisible = (DefectList != null && DefectList.Any(x => !x.IsDeleted)) || (Entity != null && Entity.LinkedDefect);
+            IsWorkOrderVisible = (WorkOrderList != null && WorkOrderList.Any(x => !x.IsDeleted)) || (Entity != null && Entity.LinkedWorkOrder);
+            IsRequisitionVisible = (RequisitionList != null && RequisitionList.Any(x => !x.IsDeleted)) || LinkedRequisition;
+            IsPermitsVisible = (TaskPermits != null && TaskPermits.Any(x => !x.IsDeleted)) || (Entity != null && Entity.PermitsAvailable);
+            ChildDetail?.ToList().ForEach(child => child.UpdateLinkedVisibilities());
+        }
+
+        /// <summary>
+        /// Whether the task or one of its sub-tasks was changed.
+        /// </summary>
+        public bool IsTaskDirty()
+        {
+            return IsDirty || (ChildDetail != null && ChildDetail.Any(child => child.IsTaskDirty()));
+        }
+
+        /// <summary>
+        /// Forgets the saved ids of the task and its sub-tasks (a copied task is saved as new).
+        /// </summary>
+        public void ClearMtdId()
+        {
+            MtdId = null;
+            ChildDetail?.ToList().ForEach(child => child.ClearMtdId());
+        }
+
+        /// <summary>
+        /// Starts marking the task dirty and hands its change callback on to the sub-tasks.
+        /// </summary>
+        public void RegisterExteranalChanges()
+        {
+            SetStartMarkDirty();
+            ChildDetail?.ToList().ForEach(child =>
+            {
+                child.ExternalChanges = ExternalChanges;
+                child.RegisterExteranalChanges();
+            });
+        }
+
+        /// <summary>
+        /// Reads the task's full detail (<see cref="GetOfficeMOCTaskBreakDownDetail"/>).
+        /// </summary>
+        public Task GetMOCTaskBreakDownDetail()
+        {
+            return GetOfficeMOCTaskBreakDownDetail();
+        }
+
+        /// <summary>
+        /// Points the task's documents at the vessel and the saved task.
+        /// </summary>
+        public void SetAttachmentsParameters(string vesselId, string mtdId)
+        {
+            if (Attachments?.Parameters != null)
+            {
+                Attachments.Parameters.VesselId = vesselId;
+                Attachments.Parameters.SourceId = mtdId;
+            }
+        }
+
+        /// <summary>
+        /// Points each permit's documents at its saved permit (matched by id, or by row for a new one).
+        /// </summary>
+        public void SetPermitAttachmentsParameter(List<OfficeMOCTaskPermit> permits)
+        {
+            if (permits == null || TaskPermits == null)
+            {
+                return;
+            }
+
+            foreach (var permit in permits)
+            {
+                TaskPermits.FirstOrDefault(x => string.IsNullOrWhiteSpace(x.MtpId) ? x.RowIdentifier == permit.RowIdentifier : x.MtpId == permit.MtpId)
+                    ?.SetAttachmentsParameters(VesId, permit.MtpId);
+            }
+        }
+
+        /// <summary>
+        /// Points the sub-tasks' (and their permits') documents at the saved sub-tasks.
+        /// </summary>
+        public void SetChildAttachmentParameters(List<OfficeMOCTaskBreakDownDetail> children)
+        {
+            if (children == null || ChildDetail == null)
+            {
+                return;
+            }
+
+            foreach (var child in children)
+            {
+                var item = ChildDetail.FirstOrDefault(x => string.IsNullOrWhiteSpace(x.MtdId) ? x.RowIdentifier == child.RowIdentifier : x.MtdId == child.MtdId);
+                if (item != null)
+                {
+                    item.SetAttachmentsParameters(VesId, child.MtdId);
+                    item.SetPermitAttachmentsParameter(child.TaskPermits);
+                    item.SetChildAttachmentParameters(child.ChildDetail);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Uploads the documents of the task, its permits and its sub-tasks that have a saved id.
+        /// </summary>
+        public async Task UploadAttachments()
+        {
+            if (Attachments?.Parameters != null && !string.IsNullOrWhiteSpace(Attachments.Parameters.SourceId))
+            {
+                await Attachments.UploadAttachments(Attachments.Parameters.VesselId ?? VesId, Attachments.Parameters.SourceId, Attachments.Parameters.Category);
+            }
+
+            foreach (var permit in TaskPermits?.ToList() ?? new List<OfficeMOCTaskPermitViewModel>())
+            {
+                if (!string.IsNullOrWhiteSpace(permit.DocumentItems?.Parameters?.SourceId))
+                {
+                    await permit.UploadAttachments(permit.DocumentItems.Parameters.SourceId);
+                }
+            }
+
+            foreach (var child in ChildDetail?.ToList() ?? new List<OfficeMOCTaskBreakDownDetailViewModel>())
+            {
+                await child.UploadAttachments();
+            }
+        }
+
+        #endregion
+
+        #region Saving changed tasks
+
+        /// <summary>
+        /// The changed tasks (this task, if changed, and its changed sub-tasks at every level), each
+        /// with its permits and checklist, for saving.
+        /// </summary>
+        public List<OfficeMOCTaskBreakDownDetail> GetDirtyItemsForSave()
+        {
+            return GetDirtyItemsToUploadAttachments().Select(task =>
+            {
+                task.AddPermitsInEntity();
+                task.AddCheckListInEntity();
+                return task.Entity;
+            }).ToList();
+        }
+
+        /// <summary>
+        /// The changed tasks (this task, if changed, and its changed sub-tasks at every level),
+        /// whose documents are uploaded after saving.
+        /// </summary>
+        public List<OfficeMOCTaskBreakDownDetailViewModel> GetDirtyItemsToUploadAttachments()
+        {
+            var result = new List<OfficeMOCTaskBreakDownDetailViewModel>();
+            if (IsDirty)
+            {
+                result.Add(this);
+            }
+            ChildDetail?.Where(child => child.IsTaskDirty()).ToList().ForEach(child => result.AddRange(child.GetDirtyItemsToUploadAttachments()));
+            return result;
         }
 
         #endregion

@@ -1,5 +1,8 @@
 using System;
+using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -362,6 +365,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             ExternalChanges = null;
             RaiseExternalCommandChanges = null;
             base.Cleanup();
+        }
+
+        #endregion
+
+        #region Documents
+
+        /// <summary>
+        /// The permit's documents, uploaded under the permit's id.
+        /// </summary>
+        public DocumentDetailCollectionViewModel DocumentItems { get; set; }
+
+        /// <summary>
+        /// Points the permit's documents at the vessel and the saved permit.
+        /// </summary>
+        public void SetAttachmentsParameters(string vesselId, string mtpId)
+        {
+            if (DocumentItems?.Parameters != null)
+            {
+                DocumentItems.Parameters.VesselId = vesselId;
+                DocumentItems.Parameters.SourceId = mtpId;
+            }
+        }
+
+        /// <summary>
+        /// Uploads the permit's new, changed and deleted documents under the saved permit's id.
+        /// </summary>
+        public async Task UploadAttachments(string mtpId)
+        {
+            if (DocumentItems != null)
+            {
+                await DocumentItems.UploadAttachments(VesId ?? DocumentItems.Parameters?.VesselId, mtpId,
+                    DocumentItems.Parameters?.Category ?? DocumentCategory.OfficeMocTaskPermit);
+            }
         }
 
         #endregion

@@ -291,5 +291,87 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Stage
+
+        /// <summary>
+        /// <see cref="OfficeManagementOfChangeDetailResponse.IsMOCEscalated"/>
+        /// </summary>
+        public bool IsMOCEscalated
+        {
+            get { return Entity != null && Entity.IsMOCEscalated; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsMOCEscalated, value))
+                {
+                    Entity.IsMOCEscalated = value;
+                    RaisePropertyChanged(() => IsMOCEscalated);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isMOCAdded;
+        private bool _isApprovalToProceed;
+        private bool _isCreateRA;
+        private bool _isApproveRA;
+        private bool _isImplementChange;
+        private bool _isClose;
+
+        /// <summary>
+        /// True right after the change was added from the start page.
+        /// </summary>
+        public bool IsMOCAdded
+        {
+            get { return _isMOCAdded; }
+            set { Set(() => IsMOCAdded, ref _isMOCAdded, value); }
+        }
+
+        /// <summary>
+        /// The change is at the approval to proceed stage.
+        /// </summary>
+        public bool IsApprovalToProceed
+        {
+            get { return _isApprovalToProceed; }
+            set { Set(() => IsApprovalToProceed, ref _isApprovalToProceed, value); }
+        }
+
+        /// <summary>
+        /// The change is at (or past) the risk assessment stage.
+        /// </summary>
+        public bool IsCreateRA
+        {
+            get { return _isCreateRA; }
+            set { Set(() => IsCreateRA, ref _isCreateRA, value); }
+        }
+
+        /// <summary>
+        /// The change is at the risk assessment approval stage.
+        /// </summary>
+        public bool IsApproveRA
+        {
+            get { return _isApproveRA; }
+            set { Set(() => IsApproveRA, ref _isApproveRA, value); }
+        }
+
+        /// <summary>
+        /// The change is at the implementation stage.
+        /// </summary>
+        public bool IsImplementChange
+        {
+            get { return _isImplementChange; }
+            set { Set(() => IsImplementChange, ref _isImplementChange, value); }
+        }
+
+        /// <summary>
+        /// The change is at the closing stage.
+        /// </summary>
+        public bool IsClose
+        {
+            get { return _isClose; }
+            set { Set(() => IsClose, ref _isClose, value); }
+        }
+
+        #endregion
     }
 }

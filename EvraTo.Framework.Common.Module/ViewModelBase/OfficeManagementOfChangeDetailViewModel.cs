@@ -342,7 +342,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             return moaId == MOCApproverType.Internal.GetKeyValue() || moaId == MOCApproverType.External.GetKeyValue()
                 || moaId == MOCApproverType.InternalStakeholder.GetKeyValue() || moaId == MOCApproverType.ExternalStakeholder.GetKeyValue()
-                || moaId == MOCApproverType.Stakeholder.GetKeyValue();
+                || moaId == MOCApproverType.Stakeholder.GetKeyValue() || moaId == MOCApproverType.STAKEHOLDER.GetKeyValue()
+                || moaId == MOCApproverType.MOCOfficeStakeholder.GetKeyValue();
+        }
+
+        #endregion
+
+        #region Components
+
+        private SpecialisedObservableCollection<HierarchyExplorerMappingDetailViewModel> _componentList;
+        /// <summary>
+        /// The components the change touches (<see cref="OfficeManagementOfChangeDetail.HierarchyExplorerMapping"/>).
+        /// </summary>
+        public SpecialisedObservableCollection<HierarchyExplorerMappingDetailViewModel> ComponentList
+        {
+            get
+            {
+                if (_componentList == null && Entity?.HierarchyExplorerMapping != null)
+                {
+                    _componentList = new SpecialisedObservableCollection<HierarchyExplorerMappingDetailViewModel>(NavigationContext,
+                        Entity.HierarchyExplorerMapping.Select(x => new HierarchyExplorerMappingDetailViewModel(x, NavigationContext)));
+                }
+                return _componentList;
+            }
+            set { Set(() => ComponentList, ref _componentList, value); }
         }
 
         #endregion

@@ -345,6 +345,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// <see cref="OnboardCrewSearchResponse.RankSequenceNumber"/>
+        /// </summary>
+        public int RankSequenceNumber
+        {
+            get { return Entity != null ? Entity.RankSequenceNumber : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankSequenceNumber, value))
+                {
+                    Entity.RankSequenceNumber = value;
+                    RaisePropertyChanged(() => RankSequenceNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
         /// <see cref="OnboardCrewSearchResponse.CrewTempId"/>
         /// </summary>
         public string CrewTempId

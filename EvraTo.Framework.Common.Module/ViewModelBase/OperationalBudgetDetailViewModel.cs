@@ -154,5 +154,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="OperationalBudgetDetail.AccountCode"/>
+        /// </summary>
+        public string AccountCode
+        {
+            get { return Entity != null ? Entity.AccountCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountCode, value))
+                {
+                    Entity.AccountCode = value;
+                    RaisePropertyChanged(() => AccountCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OperationalBudgetDetail.ActualAmount"/>
+        /// </summary>
+        public decimal? ActualAmount
+        {
+            get { return Entity != null ? Entity.ActualAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ActualAmount, value))
+                {
+                    Entity.ActualAmount = value;
+                    RaisePropertyChanged(() => ActualAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

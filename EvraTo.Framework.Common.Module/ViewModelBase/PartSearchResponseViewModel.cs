@@ -138,6 +138,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PartSearchResponse.EstimatedPrice"/>
+        /// </summary>
+        public decimal? EstimatedPrice
+        {
+            get { return Entity != null ? Entity.EstimatedPrice : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EstimatedPrice, value))
+                {
+                    Entity.EstimatedPrice = value;
+                    RaisePropertyChanged(() => EstimatedPrice);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PartSearchResponse.MaxReorderLevelQuantity"/>
+        /// </summary>
+        public decimal? MaxReorderLevelQuantity
+        {
+            get { return Entity != null ? Entity.MaxReorderLevelQuantity : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MaxReorderLevelQuantity, value))
+                {
+                    Entity.MaxReorderLevelQuantity = value;
+                    RaisePropertyChanged(() => MaxReorderLevelQuantity);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

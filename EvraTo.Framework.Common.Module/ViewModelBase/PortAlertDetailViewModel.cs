@@ -288,5 +288,46 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             ExternalChanges?.Invoke();
         }
         #endregion
+
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _attachments;
+        /// <summary>
+        /// The alert's attachments, stored against its PatId.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
+        /// <summary>
+        /// Whether the alert, its attachment list or any attachment changed.
+        /// </summary>
+        public bool IsAlertDirty()
+        {
+            return IsDirty || (_attachments != null && (_attachments.IsDirty || System.Linq.Enumerable.Any(_attachments, attachment => attachment.IsDirty)));
+        }
+
+        /// <summary>
+        /// Uploads the alert's new, changed and deleted attachments under its PatId.
+        /// </summary>
+        public async System.Threading.Tasks.Task UploadAttachments()
+        {
+            if (_attachments?.Parameters != null)
+            {
+                await _attachments.UploadAttachments(_attachments.Parameters.VesselId, PatId, _attachments.Parameters.Category);
+            }
+        }
+
+        /// <summary>
+        /// Gives a new alert the id it was saved under, and its attachments that source id.
+        /// </summary>
+        public void SetSourceId(string patId)
+        {
+            PatId = patId;
+            if (_attachments?.Parameters != null)
+            {
+                _attachments.Parameters.SourceId = patId;
+            }
+        }
     }
 }

@@ -310,5 +310,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsEndDateMandatory, ref _isEndDateMandatory, value); }
         }
         #endregion
+
+        /// <summary>
+        /// Takes the port's mapped services for the save.
+        /// </summary>
+        public void MapServices(List<PortAvailableService> services)
+        {
+            if (Entity != null)
+            {
+                Entity.MappedServices = services;
+            }
+        }
     }
 }

@@ -237,6 +237,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _attachments;
+        /// <summary>
+        /// The documents attached to the vessel's transfer.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
         #endregion
     }
 }

@@ -122,5 +122,95 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="PostedBudgetCostDetail.DailyCost"/>
+        /// </summary>
+        public decimal DailyCost
+        {
+            get { return Entity != null ? Entity.DailyCost : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DailyCost, value))
+                {
+                    Entity.DailyCost = value;
+                    RaisePropertyChanged(() => DailyCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PostedBudgetCostDetail.MonthlyCost"/>
+        /// </summary>
+        public decimal MonthlyCost
+        {
+            get { return Entity != null ? Entity.MonthlyCost : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MonthlyCost, value))
+                {
+                    Entity.MonthlyCost = value;
+                    RaisePropertyChanged(() => MonthlyCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private int _year;
+
+        /// <summary>
+        /// The budget year the line belongs to.
+        /// </summary>
+        public int Year
+        {
+            get { return _year; }
+            set { Set(() => Year, ref _year, value); }
+        }
+
+        private string _coaId;
+
+        /// <summary>
+        /// The budget's chart of accounts.
+        /// </summary>
+        public string CoaId
+        {
+            get { return _coaId; }
+            set { Set(() => CoaId, ref _coaId, value); }
+        }
+
+        private string _vesselImo;
+
+        /// <summary>
+        /// The budget vessel's IMO number.
+        /// </summary>
+        public string VesselImo
+        {
+            get { return _vesselImo; }
+            set { Set(() => VesselImo, ref _vesselImo, value); }
+        }
+
+        private System.Collections.Generic.List<PostedBudgetCostDetailViewModel> _children;
+
+        /// <summary>
+        /// The lines under this one (their parent account code is this line's).
+        /// </summary>
+        public System.Collections.Generic.List<PostedBudgetCostDetailViewModel> Children
+        {
+            get { return _children; }
+            set { Set(() => Children, ref _children, value); }
+        }
+
+        private bool _hasChildren;
+
+        /// <summary>
+        /// True when lines sit under this one.
+        /// </summary>
+        public bool HasChildren
+        {
+            get { return _hasChildren; }
+            set { Set(() => HasChildren, ref _hasChildren, value); }
+        }
+
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -75,6 +77,61 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PurchOrdAccrualConsolidatedRes.OrderStatus"/>
+        /// </summary>
+        public PurchaseOrderStatus? OrderStatus
+        {
+            get { return Entity != null ? Entity.OrderStatus : default(PurchaseOrderStatus?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderStatus, value))
+                {
+                    Entity.OrderStatus = value;
+                    RaisePropertyChanged(() => OrderStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PurchOrdAccrualConsolidatedRes.OrderDateSupplierDelivered"/>
+        /// </summary>
+        public DateTime? OrderDateSupplierDelivered
+        {
+            get { return Entity != null ? Entity.OrderDateSupplierDelivered : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderDateSupplierDelivered, value))
+                {
+                    Entity.OrderDateSupplierDelivered = value;
+                    RaisePropertyChanged(() => OrderDateSupplierDelivered);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PurchOrdAccrualConsolidatedRes.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -111,5 +111,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private System.Action _selectionChanged;
+        /// <summary>
+        /// Raised when the row is ticked or unticked.
+        /// </summary>
+        public event System.Action SelectionChanged
+        {
+            add
+            {
+                if (_selectionChanged == null)
+                {
+                    PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(IsSelected)) _selectionChanged?.Invoke(); };
+                }
+                _selectionChanged += value;
+            }
+            remove { _selectionChanged -= value; }
+        }
     }
 }

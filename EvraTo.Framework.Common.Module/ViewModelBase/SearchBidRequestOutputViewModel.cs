@@ -102,5 +102,176 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.BidRequestNumber"/>
+        /// </summary>
+        public string BidRequestNumber
+        {
+            get { return Entity != null ? Entity.BidRequestNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestNumber, value))
+                {
+                    Entity.BidRequestNumber = value;
+                    RaisePropertyChanged(() => BidRequestNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.BudgetTypeSource"/>
+        /// </summary>
+        public string BudgetTypeSource
+        {
+            get { return Entity != null ? Entity.BudgetTypeSource : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetTypeSource, value))
+                {
+                    Entity.BudgetTypeSource = value;
+                    RaisePropertyChanged(() => BudgetTypeSource);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.ClientName"/>
+        /// </summary>
+        public string ClientName
+        {
+            get { return Entity != null ? Entity.ClientName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientName, value))
+                {
+                    Entity.ClientName = value;
+                    RaisePropertyChanged(() => ClientName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.ManagementType"/>
+        /// </summary>
+        public string ManagementType
+        {
+            get { return Entity != null ? Entity.ManagementType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ManagementType, value))
+                {
+                    Entity.ManagementType = value;
+                    RaisePropertyChanged(() => ManagementType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.OwnerName"/>
+        /// </summary>
+        public string OwnerName
+        {
+            get { return Entity != null ? Entity.OwnerName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OwnerName, value))
+                {
+                    Entity.OwnerName = value;
+                    RaisePropertyChanged(() => OwnerName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.SalesForceLink"/>
+        /// </summary>
+        public string SalesForceLink
+        {
+            get { return Entity != null ? Entity.SalesForceLink : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SalesForceLink, value))
+                {
+                    Entity.SalesForceLink = value;
+                    RaisePropertyChanged(() => SalesForceLink);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.VesselSubType"/>
+        /// </summary>
+        public string VesselSubType
+        {
+            get { return Entity != null ? Entity.VesselSubType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselSubType, value))
+                {
+                    Entity.VesselSubType = value;
+                    RaisePropertyChanged(() => VesselSubType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.VesselSubTypeId"/>
+        /// </summary>
+        public string VesselSubTypeId
+        {
+            get { return Entity != null ? Entity.VesselSubTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselSubTypeId, value))
+                {
+                    Entity.VesselSubTypeId = value;
+                    RaisePropertyChanged(() => VesselSubTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.VesselType"/>
+        /// </summary>
+        public string VesselType
+        {
+            get { return Entity != null ? Entity.VesselType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselType, value))
+                {
+                    Entity.VesselType = value;
+                    RaisePropertyChanged(() => VesselType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchBidRequestOutput.VesselTypeId"/>
+        /// </summary>
+        public string VesselTypeId
+        {
+            get { return Entity != null ? Entity.VesselTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselTypeId, value))
+                {
+                    Entity.VesselTypeId = value;
+                    RaisePropertyChanged(() => VesselTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

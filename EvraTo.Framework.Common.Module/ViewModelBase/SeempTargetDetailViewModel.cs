@@ -171,5 +171,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsTargetAvailble, ref _isTargetAvailble, value); }
         }
         #endregion
+
+        private System.Action _onValueChanged;
+        /// <summary>
+        /// Raised after any value of the target changes.
+        /// </summary>
+        public event System.Action OnValueChanged
+        {
+            add
+            {
+                if (_onValueChanged == null)
+                {
+                    PropertyChanged += (sender, e) => { if (true) _onValueChanged?.Invoke(); };
+                }
+                _onValueChanged += value;
+            }
+            remove { _onValueChanged -= value; }
+        }
     }
 }

@@ -92,6 +92,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private decimal _value;
+        /// <summary>
+        /// The figure of one bar of the overview chart.
+        /// </summary>
+        public decimal Value
+        {
+            get { return _value; }
+            set { Set(() => Value, ref _value, value); }
+        }
+
         #endregion
     }
 }

@@ -2,6 +2,11 @@ using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.ModuleNavigation.Common;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -15,6 +20,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public SlopchestSaleDetailViewModel(SlopchestSaleDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            PropertyChanged += (sender, e) => IsCollectionChanged?.Invoke();
         }
 
         /// <summary>
@@ -23,6 +29,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public SlopchestSaleDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new SlopchestSaleDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
+            PropertyChanged += (sender, e) => IsCollectionChanged?.Invoke();
         }
 
         public SlopchestSaleDetailViewModel()
@@ -117,6 +124,89 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="SlopchestSaleDetail.ObaId"/>
+        /// </summary>
+        public string ObaId
+        {
+            get { return Entity != null ? Entity.ObaId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ObaId, value))
+                {
+                    Entity.ObaId = value;
+                    RaisePropertyChanged(() => ObaId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Run when a value of the row changes.
+        /// </summary>
+        public Action IsCollectionChanged { get; set; }
+
+        private DocumentDetailCollectionViewModel _attachmentList;
+        /// <summary>
+        /// The documents attached to the transaction.
+        /// </summary>
+        public DocumentDetailCollectionViewModel AttachmentList
+        {
+            get { return _attachmentList; }
+            set
+            {
+                if (Set(() => AttachmentList, ref _attachmentList, value))
+                {
+                    RaiseIsDocumentAdded();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether documents were added, changed or removed on the row and are still to be saved.
+        /// </summary>
+        public bool IsDocumentAdded => AttachmentList != null && AttachmentList.IsDirty;
+
+        /// <summary>
+        /// Tells the views that IsDocumentAdded may have changed.
+        /// </summary>
+        public void RaiseIsDocumentAdded()
+        {
+            RaisePropertyChanged(() => IsDocumentAdded);
+        }
+
+        /// <summary>
+        /// Readies a row for editing: a new sale is dated today, and the date and a positive
+        /// amount are required.
+        /// </summary>
+        public void InitialiseData()
+        {
+            if (TransactionDate == null)
+            {
+                TransactionDate = DateTime.Today;
+            }
+            AddPropertyValidation(() => TransactionDate, () => TransactionDate == null ? "Date is required." : null);
+            AddPropertyValidation(() => InputAmount, () => InputAmount == null ? "Amount is required." : InputAmount <= 0 ? "Amount must be greater than zero." : null);
+        }
+
+        /// <summary>
+        /// Loads the documents attached to the transaction (ObaId) into AttachmentList.
+        /// </summary>
+        public async Task InitialiseAttachments()
+        {
+            AttachmentList = new DocumentDetailCollectionViewModel(NavigationContext, new AttachmentParameters
+            {
+                SourceId = ObaId,
+                VesselId = VesselId,
+                DocumentSubModule = SubModule.OnboardCrewing,
+                Category = DocumentCategory.OnboardCrewTransactions,
+                MaxUploadFileCount = 1,
+                EtxId = "GLAS00000102"
+            });
+            await AttachmentList.RefreshAsync();
+            RaiseIsDocumentAdded();
+        }
+
         #endregion
     }
 }

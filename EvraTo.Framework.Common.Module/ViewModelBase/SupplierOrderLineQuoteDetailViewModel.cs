@@ -1,6 +1,8 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -20,6 +22,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             : base(new SupplierOrderLineQuoteDetail(), null, false)
         {
         }
+
+        /// <summary>
+        /// A line of a quote being entered; <paramref name="updateTotalAction"/> refreshes the quote's totals when the line's subtotal changes.
+        /// </summary>
+        public SupplierOrderLineQuoteDetailViewModel(INavigationContext navigationContext, SupplierOrderLineQuoteDetail entity, Action updateTotalAction)
+            : this(entity, navigationContext)
+        {
+            _updateTotalAction = updateTotalAction;
+        }
+
+        private Action _updateTotalAction;
 
         #endregion
 
@@ -93,6 +106,233 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.QuantityEnquired"/>
+        /// </summary>
+        public int? QuantityEnquired
+        {
+            get { return Entity != null ? Entity.QuantityEnquired : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QuantityEnquired, value))
+                {
+                    Entity.QuantityEnquired = value;
+                    RaisePropertyChanged(() => QuantityEnquired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.SupplierOrderLineId"/>
+        /// </summary>
+        public string SupplierOrderLineId
+        {
+            get { return Entity != null ? Entity.SupplierOrderLineId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderLineId, value))
+                {
+                    Entity.SupplierOrderLineId = value;
+                    RaisePropertyChanged(() => SupplierOrderLineId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.DglId"/>
+        /// </summary>
+        public string DglId
+        {
+            get { return Entity != null ? Entity.DglId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DglId, value))
+                {
+                    Entity.DglId = value;
+                    RaisePropertyChanged(() => DglId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.PartDglId"/>
+        /// </summary>
+        public string PartDglId
+        {
+            get { return Entity != null ? Entity.PartDglId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartDglId, value))
+                {
+                    Entity.PartDglId = value;
+                    RaisePropertyChanged(() => PartDglId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.HarmonizedNumber"/>
+        /// </summary>
+        public string HarmonizedNumber
+        {
+            get { return Entity != null ? Entity.HarmonizedNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.HarmonizedNumber, value))
+                {
+                    Entity.HarmonizedNumber = value;
+                    RaisePropertyChanged(() => HarmonizedNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.PartHarmonizedNumber"/>
+        /// </summary>
+        public string PartHarmonizedNumber
+        {
+            get { return Entity != null ? Entity.PartHarmonizedNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartHarmonizedNumber, value))
+                {
+                    Entity.PartHarmonizedNumber = value;
+                    RaisePropertyChanged(() => PartHarmonizedNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.SolDangerousGoods"/>
+        /// </summary>
+        public bool? SolDangerousGoods
+        {
+            get { return Entity != null ? Entity.SolDangerousGoods : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SolDangerousGoods, value))
+                {
+                    Entity.SolDangerousGoods = value;
+                    RaisePropertyChanged(() => SolDangerousGoods);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.PartSolDangerousGoods"/>
+        /// </summary>
+        public bool? PartSolDangerousGoods
+        {
+            get { return Entity != null ? Entity.PartSolDangerousGoods : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartSolDangerousGoods, value))
+                {
+                    Entity.PartSolDangerousGoods = value;
+                    RaisePropertyChanged(() => PartSolDangerousGoods);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.IsSupplierQtyMismatch"/>
+        /// </summary>
+        public bool IsSupplierQtyMismatch
+        {
+            get { return Entity != null ? Entity.IsSupplierQtyMismatch : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSupplierQtyMismatch, value))
+                {
+                    Entity.IsSupplierQtyMismatch = value;
+                    RaisePropertyChanged(() => IsSupplierQtyMismatch);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _harmonizedNo;
+        /// <summary>
+        /// The harmonized number sent with the quote line.
+        /// </summary>
+        public string HarmonizedNo
+        {
+            get { return _harmonizedNo; }
+            set { Set(() => HarmonizedNo, ref _harmonizedNo, value); }
+        }
+
+        private bool _isHazardousCheck;
+        /// <summary>
+        /// True when the line is marked as dangerous goods.
+        /// </summary>
+        public bool IsHazardousCheck
+        {
+            get { return _isHazardousCheck; }
+            set { Set(() => IsHazardousCheck, ref _isHazardousCheck, value); }
+        }
+
+        private string _selectedDGDesc;
+        /// <summary>
+        /// The description of the dangerous goods class chosen.
+        /// </summary>
+        public string SelectedDGDesc
+        {
+            get { return _selectedDGDesc; }
+            set { Set(() => SelectedDGDesc, ref _selectedDGDesc, value); }
+        }
+
+        private DangerousGoodsLookupDetailResponse _selectedDangerousGoodList;
+        /// <summary>
+        /// The dangerous goods class chosen.
+        /// </summary>
+        public DangerousGoodsLookupDetailResponse SelectedDangerousGoodList
+        {
+            get { return _selectedDangerousGoodList; }
+            set { Set(() => SelectedDangerousGoodList, ref _selectedDangerousGoodList, value); }
+        }
+
+        private decimal _subTotalBeforeDiscount;
+        /// <summary>
+        /// Unit price times quantity enquired.
+        /// </summary>
+        public decimal SubTotalBeforeDiscount
+        {
+            get { return _subTotalBeforeDiscount; }
+            set { Set(() => SubTotalBeforeDiscount, ref _subTotalBeforeDiscount, value); }
+        }
+
+        private decimal _subTotal;
+        /// <summary>
+        /// The line total after its discount.
+        /// </summary>
+        public decimal SubTotal
+        {
+            get { return _subTotal; }
+            set { Set(() => SubTotal, ref _subTotal, value); }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Recomputes the line's subtotals from its unit price, quantity and discount, then has the quote refresh its totals.
+        /// </summary>
+        public void UpdateSubTotalOnUnitPriceChanged()
+        {
+            SubTotalBeforeDiscount = Math.Round(UnitPrice.GetValueOrDefault() * QuantityEnquired.GetValueOrDefault(), 2);
+            SubTotal = Math.Round(SubTotalBeforeDiscount * (100 - (Entity != null ? Entity.DiscountPercent.GetValueOrDefault() : 0)) / 100, 2);
+            _updateTotalAction?.Invoke();
+        }
         #endregion
     }
 }

@@ -81,5 +81,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="TechnicalCostDetail.ChartOfAccountId"/>
+        /// </summary>
+        public string ChartOfAccountId
+        {
+            get { return Entity != null ? Entity.ChartOfAccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartOfAccountId, value))
+                {
+                    Entity.ChartOfAccountId = value;
+                    RaisePropertyChanged(() => ChartOfAccountId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="TechnicalCostDetail.ProjectionPercentage"/>
+        /// </summary>
+        public decimal ProjectionPercentage
+        {
+            get { return Entity != null ? Entity.ProjectionPercentage : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProjectionPercentage, value))
+                {
+                    Entity.ProjectionPercentage = value;
+                    RaisePropertyChanged(() => ProjectionPercentage);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="TechnicalCostDetail.ProjectionYear"/>
+        /// </summary>
+        public int ProjectionYear
+        {
+            get { return Entity != null ? Entity.ProjectionYear : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProjectionYear, value))
+                {
+                    Entity.ProjectionYear = value;
+                    RaisePropertyChanged(() => ProjectionYear);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
     }
 }

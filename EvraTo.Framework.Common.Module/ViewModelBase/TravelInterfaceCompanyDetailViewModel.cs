@@ -109,5 +109,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="TravelInterfaceCompanyDetail.IsAPValid"/>
+        /// </summary>
+        public bool? IsAPValid
+        {
+            get { return Entity != null ? Entity.IsAPValid : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAPValid, value))
+                {
+                    Entity.IsAPValid = value;
+                    RaisePropertyChanged(() => IsAPValid);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -183,5 +183,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// A new port agency cost row (isNewModel) or an empty one; the entity starts empty.
+        /// </summary>
+        public TravelPortAgencyCostMainViewModel(INavigationContext navigationContext, bool isNewModel)
+            : base(new TravelPortAgencyCostMain(), navigationContext, isNewModel, true, true)
+        {
+        }
     }
 }

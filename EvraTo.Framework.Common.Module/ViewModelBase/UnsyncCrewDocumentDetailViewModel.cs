@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -78,9 +79,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="UnsyncCrewDocumentDetail.IsSycnCrewDocument"/>
         /// </summary>
-        public string IsSycnCrewDocument
+        public bool IsSycnCrewDocument
         {
-            get { return Entity != null ? Entity.IsSycnCrewDocument : default(string); }
+            get { return Entity != null ? Entity.IsSycnCrewDocument : default(bool); }
             set
             {
                 if (Entity != null && !Equals(Entity.IsSycnCrewDocument, value))
@@ -105,6 +106,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.OblIdDocumentType = value;
                     RaisePropertyChanged(() => OblIdDocumentType);
                     AddConditionalIsDirty();
+                    OnDocumentTypeIdChanged?.Invoke();
                 }
             }
         }
@@ -173,6 +175,145 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isNewDoc; }
             set { Set(() => IsNewDoc, ref _isNewDoc, value); }
         }
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.DocumentNumber"/>
+        /// </summary>
+        public string DocumentNumber
+        {
+            get { return Entity != null ? Entity.DocumentNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentNumber, value))
+                {
+                    Entity.DocumentNumber = value;
+                    RaisePropertyChanged(() => DocumentNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.IssuedDate"/>
+        /// </summary>
+        public DateTime? IssuedDate
+        {
+            get { return Entity != null ? Entity.IssuedDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IssuedDate, value))
+                {
+                    Entity.IssuedDate = value;
+                    RaisePropertyChanged(() => IssuedDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.ExpiryDate"/>
+        /// </summary>
+        public DateTime? ExpiryDate
+        {
+            get { return Entity != null ? Entity.ExpiryDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExpiryDate, value))
+                {
+                    Entity.ExpiryDate = value;
+                    RaisePropertyChanged(() => ExpiryDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.CntId"/>
+        /// </summary>
+        public string CntId
+        {
+            get { return Entity != null ? Entity.CntId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CntId, value))
+                {
+                    Entity.CntId = value;
+                    RaisePropertyChanged(() => CntId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.IsPrimaryDocument"/>
+        /// </summary>
+        public bool IsPrimaryDocument
+        {
+            get { return Entity != null ? Entity.IsPrimaryDocument : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPrimaryDocument, value))
+                {
+                    Entity.IsPrimaryDocument = value;
+                    RaisePropertyChanged(() => IsPrimaryDocument);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UnsyncCrewDocumentDetail.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _countryName;
+        /// <summary>
+        /// The name of the issuing country (CntId) as the country list gives it.
+        /// </summary>
+        public string CountryName
+        {
+            get { return _countryName; }
+            set { Set(() => CountryName, ref _countryName, value); }
+        }
+
+        private bool _isReadOnly;
+        /// <summary>
+        /// Whether the document is only shown: a document synced from the office is not edited here.
+        /// </summary>
+        public bool IsReadOnly
+        {
+            get { return _isReadOnly; }
+            set { Set(() => IsReadOnly, ref _isReadOnly, value); }
+        }
+
+        /// <summary>
+        /// Run when the document type (OblIdDocumentType) changes.
+        /// </summary>
+        public Action OnDocumentTypeIdChanged { get; set; }
+
+        /// <summary>
+        /// Clears what was entered for the former document type: its number, dates and country.
+        /// </summary>
+        public void DocumentTypeChange()
+        {
+            DocumentNumber = null;
+            IssuedDate = null;
+            ExpiryDate = null;
+            CntId = null;
+            CountryName = null;
+        }
+
         #endregion
     }
 }

@@ -320,5 +320,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// A new, empty record.
+        /// </summary>
+        public VesDatabaseMaintainerDetailsResponseViewModel(INavigationContext context)
+            : base(new VesDatabaseMaintainerDetailsResponse(), context, true)
+        {
+        }
+
+        private System.Collections.Generic.List<EvraTo.DataServices.Shared.Contracts.Common.Lookup> _pmsReferenceVessels;
+        /// <summary>
+        /// The reference vessels chosen for the new database.
+        /// </summary>
+        public System.Collections.Generic.List<EvraTo.DataServices.Shared.Contracts.Common.Lookup> PmsReferenceVessels
+        {
+            get { return _pmsReferenceVessels; }
+            set { Set(() => PmsReferenceVessels, ref _pmsReferenceVessels, value); }
+        }
     }
 }

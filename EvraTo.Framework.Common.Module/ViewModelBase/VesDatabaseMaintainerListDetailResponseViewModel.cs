@@ -93,5 +93,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private System.Collections.Generic.List<EvraTo.Framework.Common.Model.PMSBuilder.VesselDatabaseConfigurationResponse> _databaseConfiguration;
+        /// <summary>
+        /// The connection settings of the vessel database.
+        /// </summary>
+        public System.Collections.Generic.List<EvraTo.Framework.Common.Model.PMSBuilder.VesselDatabaseConfigurationResponse> DatabaseConfiguration
+        {
+            get { return _databaseConfiguration; }
+            set { Set(() => DatabaseConfiguration, ref _databaseConfiguration, value); }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -190,5 +191,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private Action<ViewPostedBudgetDetailViewModel> _onIsSelectionChanged;
+        private bool _isSelectionWatched;
+        /// <summary>
+        /// Called with the row each time it is ticked or unticked.
+        /// </summary>
+        public Action<ViewPostedBudgetDetailViewModel> OnIsSelectionChanged
+        {
+            get { return _onIsSelectionChanged; }
+            set
+            {
+                _onIsSelectionChanged = value;
+                if (!_isSelectionWatched)
+                {
+                    _isSelectionWatched = true;
+                    PropertyChanged += (sender, e) =>
+                    {
+                        if (e.PropertyName == nameof(IsSelected))
+                        {
+                            _onIsSelectionChanged?.Invoke(this);
+                        }
+                    };
+                }
+            }
+        }
     }
 }

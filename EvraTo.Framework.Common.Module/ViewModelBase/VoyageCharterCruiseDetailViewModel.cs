@@ -143,6 +143,48 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isPassengerVessel;
+        /// <summary>
+        /// True when the vessel carries passengers, so the row shows its passenger count.
+        /// </summary>
+        public bool IsPassengerVessel
+        {
+            get { return _isPassengerVessel; }
+            set { Set(() => IsPassengerVessel, ref _isPassengerVessel, value); }
+        }
+
+        private bool _isOffShoreVessel;
+        /// <summary>
+        /// True for an offshore vessel, so the row shows its project crew.
+        /// </summary>
+        public bool IsOffShoreVessel
+        {
+            get { return _isOffShoreVessel; }
+            set { Set(() => IsOffShoreVessel, ref _isOffShoreVessel, value); }
+        }
+
+        private bool _isCharterOverlapped;
+        /// <summary>
+        /// True when the charter's period overlaps another charter's, as SetOverlappedValue finds.
+        /// </summary>
+        public bool IsCharterOverlapped
+        {
+            get { return _isCharterOverlapped; }
+            set { Set(() => IsCharterOverlapped, ref _isCharterOverlapped, value); }
+        }
+
+        /// <summary>
+        /// Marks the charter overlapped when its period and the other charter's period share time.
+        /// </summary>
+        public void SetOverlappedValue(DateTime? otherStartDate, DateTime? otherEndDate)
+        {
+            if (StartDate.HasValue && EndDate.HasValue && otherStartDate.HasValue && otherEndDate.HasValue
+                && StartDate.Value < otherEndDate.Value && otherStartDate.Value < EndDate.Value)
+            {
+                IsCharterOverlapped = true;
+            }
+        }
         #endregion
     }
 }

@@ -83,5 +83,77 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsValitalteFenCode, ref _isValitalteFenCode, value); }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VoyageCodeMain.VoyCharter"/>
+        /// </summary>
+        public string VoyCharter
+        {
+            get { return Entity != null ? Entity.VoyCharter : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyCharter, value))
+                {
+                    Entity.VoyCharter = value;
+                    RaisePropertyChanged(() => VoyCharter);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageCodeMain.VoyClosed"/>
+        /// </summary>
+        public string VoyClosed
+        {
+            get { return Entity != null ? Entity.VoyClosed : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyClosed, value))
+                {
+                    Entity.VoyClosed = value;
+                    RaisePropertyChanged(() => VoyClosed);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageCodeMain.VoyCompleted"/>
+        /// </summary>
+        public string VoyCompleted
+        {
+            get { return Entity != null ? Entity.VoyCompleted : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyCompleted, value))
+                {
+                    Entity.VoyCompleted = value;
+                    RaisePropertyChanged(() => VoyCompleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageCodeMain.VoyVoyCode"/>
+        /// </summary>
+        public string VoyVoyCode
+        {
+            get { return Entity != null ? Entity.VoyVoyCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyVoyCode, value))
+                {
+                    Entity.VoyVoyCode = value;
+                    RaisePropertyChanged(() => VoyVoyCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

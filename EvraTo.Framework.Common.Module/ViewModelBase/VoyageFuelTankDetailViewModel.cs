@@ -49,7 +49,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsChecked
         {
             get { return _isChecked; }
-            set { Set(() => IsChecked, ref _isChecked, value); }
+            set
+            {
+                if (Set(() => IsChecked, ref _isChecked, value))
+                {
+                    OnSelectedItemChange?.Invoke();
+                }
+            }
         }
 
         private bool _isSelectionEnable;
@@ -61,6 +67,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isSelectionEnable; }
             set { Set(() => IsSelectionEnable, ref _isSelectionEnable, value); }
         }
+
+        /// <summary>
+        /// Called when the tank is ticked or unticked, so the list can refresh its commands.
+        /// </summary>
+        public System.Action OnSelectedItemChange { get; set; }
         #endregion
     }
 }

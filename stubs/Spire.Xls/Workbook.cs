@@ -128,6 +128,16 @@ namespace Spire.Xls
             }
             cells[System.Tuple.Create(row, column)] = new CellRange(row, column, text, type);
         }
+
+        /// <summary>One entry per column (its first-row cell), from column 1 to the last column that holds a cell.</summary>
+        public CellRange[] Columns
+        {
+            get
+            {
+                int last = cells.Count == 0 ? 0 : cells.Keys.Max(key => key.Item2);
+                return Enumerable.Range(1, last).Select(column => this[1, column]).ToArray();
+            }
+        }
     }
 
     public class CellRange
@@ -148,6 +158,9 @@ namespace Spire.Xls
         public string Value { get; }
 
         internal XlsWorksheet.TRangeValueType ValueType { get; }
+
+        /// <summary>The text shown in the cell.</summary>
+        public string DisplayedText => Value;
     }
 }
 

@@ -36,6 +36,13 @@ namespace Telerik.Windows.Controls.GanttView
         public DateTime End { get { return _end; } set { _end = value; OnPropertyChanged("End"); } }
         public string Title { get { return _title; } set { _title = value; OnPropertyChanged("Title"); } }
         public ObservableCollection<GanttTask> Children { get; } = new ObservableCollection<GanttTask>();
+        public ObservableCollection<Dependency> Dependencies { get; } = new ObservableCollection<Dependency>();
+    }
+
+    /// <summary>A dependency of a task on the task it follows (drawn as an arrow from that task).</summary>
+    public class Dependency
+    {
+        public GanttTask FromTask { get; set; }
     }
 
     /// <summary>Yields one event info per visible task row.</summary>

@@ -241,6 +241,13 @@ namespace Telerik.Windows.Data
         public override string GroupMember { get { return Member; } }
     }
 
+    /// <summary>Groups by the member that a typed expression reads, e.g. x =&gt; x.Name.</summary>
+    public class GroupDescriptor<TElement, TKey, TGroupSortingKey> : GroupDescriptorBase
+    {
+        public System.Linq.Expressions.Expression<Func<TElement, TKey>> GroupingExpression { get; set; }
+        public override string GroupMember { get { return (GroupingExpression?.Body as System.Linq.Expressions.MemberExpression)?.Member.Name; } }
+    }
+
     public class GroupDescriptorCollection : ObservableCollection<IGroupDescriptor>
     {
     }

@@ -42,6 +42,14 @@ namespace Telerik.Windows.Controls
     }
     public abstract class DataControl : ListView
     {
+        /// <summary>Adds the items to the selection.</summary>
+        public void Select(System.Collections.IEnumerable items)
+        {
+            foreach (var item in items)
+            {
+                SelectedItems.Add(item);
+            }
+        }
     }
     public class UploadedFile
     {

@@ -242,5 +242,15 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
             _parameter = null;
             base.Cleanup();
         }
+
+        /// <summary>
+        /// The item selected before the current one; a side list may also set it itself, to
+        /// restore that selection after a reload.
+        /// </summary>
+        public new T PreviousSelectedItem
+        {
+            get { return _previousSelectedItem; }
+            set { _previousSelectedItem = value; }
+        }
     }
 }

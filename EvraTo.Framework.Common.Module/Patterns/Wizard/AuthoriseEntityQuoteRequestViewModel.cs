@@ -212,6 +212,39 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             }
         }
 
+
+        private EvraTo.Framework.Common.Module.ViewModelBase.EntSupDetailsForQuoteAuthorizationViewModel _entSupDetails;
+        /// <summary>
+        /// The quote of the supplier being authorised.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModelBase.EntSupDetailsForQuoteAuthorizationViewModel EntSupDetails
+        {
+            get { return _entSupDetails; }
+            set { Set(() => EntSupDetails, ref _entSupDetails, value); }
+        }
+
+        /// <summary>
+        /// Loads <see cref="EntSupDetails"/> for the supplier order, for the request's account; a cancelled call keeps the current one.
+        /// </summary>
+        public async System.Threading.Tasks.Task GetEntSupDetails(string supplierOrderId)
+        {
+            AddIsBusy();
+            try
+            {
+                ReleaseCurrentCancelationToken();
+                var token = CreateCurrentCancelationToken();
+                var details = await VMService.DataService.PurchasingDataserviceAPI.GetEntSupDetailsForQuoteAuth(new EvraTo.Framework.Common.Model.Purchasing.GetEntSupDetailsForQuoteAuthRequest() { SupplierOrderId = supplierOrderId, AccountId = AccountId }, token);
+                EntSupDetails = new EvraTo.Framework.Common.Module.ViewModelBase.EntSupDetailsForQuoteAuthorizationViewModel(details, NavigationContext);
+            }
+            catch (System.OperationCanceledException)
+            {
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+        }
+
         #endregion
 
         #region Validation

@@ -226,6 +226,13 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             _sharedData = default(T);
             base.Cleanup();
         }
+
+        /// <summary>
+        /// The signed-in user is a vessel office user, as BaseNavigationViewModel.IsVesselOfficeUserView.
+        /// </summary>
+        public bool IsVesselOfficeUserView => VMService.ModuleService.VesselUserDetail != null
+            && !string.IsNullOrWhiteSpace(VMService.ModuleService.VesselUserDetail.CrewId)
+            && VMService.ModuleService.GetSecurityKey(null, "49610780-5685-4A09-88AF-C547A1413B96").Permission;
     }
 
     /// <summary>

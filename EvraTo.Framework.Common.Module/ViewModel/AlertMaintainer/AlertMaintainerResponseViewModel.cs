@@ -219,5 +219,13 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
             }
         }
         #endregion
+
+        /// <summary>
+        /// An alert under review must be given its next review date.
+        /// </summary>
+        public void AddValidationForReviewDate()
+        {
+            AddPropertyValidation(() => ReviewDate, () => ReviewDate == null ? "Review date is required." : string.Empty);
+        }
     }
 }

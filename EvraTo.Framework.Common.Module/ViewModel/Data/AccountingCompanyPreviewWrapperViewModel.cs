@@ -130,15 +130,44 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
 
         public bool IsInactive => IsCoyInactive;
 
-        public bool IsTravelType => Entity != null && Entity.IsTravelType;
+        public bool IsTravelType
+        {
+            get { return Entity != null && Entity.IsTravelType; }
+            set
+            {
+                if (Entity != null && Entity.IsTravelType != value)
+                {
+                    Entity.IsTravelType = value;
+                    RaisePropertyChanged(() => IsTravelType);
+                }
+            }
+        }
 
         public string BaseCurrency => Entity?.BaseCurrency;
 
         public string ChartHeaderId => Entity?.ChartHeaderId;
 
+        public string ChartName => Entity?.ChartName;
+
+        /// <summary>
+        /// Whether the company's chart is deleted; null when the preview does not say.
+        /// </summary>
+        public bool? IsChartDeleted => Entity?.IsChartDeleted;
+
         public string VesselName => Entity?.VesselName;
 
-        public int PrePaymentInvoicesCount => Entity != null ? Entity.PrePaymentInvoicesCount : 0;
+        public int PrePaymentInvoicesCount
+        {
+            get { return Entity != null ? Entity.PrePaymentInvoicesCount : 0; }
+            set
+            {
+                if (Entity != null && Entity.PrePaymentInvoicesCount != value)
+                {
+                    Entity.PrePaymentInvoicesCount = value;
+                    RaisePropertyChanged(() => PrePaymentInvoicesCount);
+                }
+            }
+        }
 
         public int DeferredInvoicesCount
         {
@@ -523,6 +552,37 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         public static explicit operator ViewModelBase.AccountingCompanyPreviewViewModel(AccountingCompanyPreviewWrapperViewModel wrapper)
         {
             return wrapper == null ? null : new ViewModelBase.AccountingCompanyPreviewViewModel(wrapper.Entity, wrapper.NavigationContext);
+        }
+
+        private string _selectedVoucher;
+        private string _childCoyId;
+        private bool _isNegativeAmount;
+
+        /// <summary>
+        /// The voucher of a child company that the consolidated screen opens on.
+        /// </summary>
+        public string SelectedVoucher
+        {
+            get { return _selectedVoucher; }
+            set { Set(() => SelectedVoucher, ref _selectedVoucher, value); }
+        }
+
+        /// <summary>
+        /// The child company of SelectedVoucher.
+        /// </summary>
+        public string ChildCoyId
+        {
+            get { return _childCoyId; }
+            set { Set(() => ChildCoyId, ref _childCoyId, value); }
+        }
+
+        /// <summary>
+        /// Whether the voucher looked up is a negative (credit) amount.
+        /// </summary>
+        public bool IsNegativeAmount
+        {
+            get { return _isNegativeAmount; }
+            set { Set(() => IsNegativeAmount, ref _isNegativeAmount, value); }
         }
     }
 }

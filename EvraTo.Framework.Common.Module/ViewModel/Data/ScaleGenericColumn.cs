@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -57,7 +58,13 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         public bool IsChecked
         {
             get { return _isChecked; }
-            set { Set(() => IsChecked, ref _isChecked, value); }
+            set
+            {
+                if (Set(() => IsChecked, ref _isChecked, value))
+                {
+                    OnCheckedChange?.Invoke();
+                }
+            }
         }
 
         public bool IsTrainingRequired
@@ -74,5 +81,25 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         public string ActId { get; set; }
 
         public string CaiId { get; set; }
+
+        /// <summary>
+        /// Raised when the column is ticked or unticked.
+        /// </summary>
+        public event Action OnCheckedChange;
+
+        private bool _isEnabled = true;
+        /// <summary>
+        /// Whether the column can be ticked.
+        /// </summary>
+        public bool IsEnabled
+        {
+            get { return _isEnabled; }
+            set { Set(() => IsEnabled, ref _isEnabled, value); }
+        }
+
+        /// <summary>
+        /// Set once the form's load has filled the column.
+        /// </summary>
+        public bool IsInitialLoad { get; set; }
     }
 }

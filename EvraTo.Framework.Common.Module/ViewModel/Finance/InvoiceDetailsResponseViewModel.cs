@@ -147,5 +147,25 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
             set { Set(() => VesId, ref _vesId, value); }
         }
         #endregion
+
+        private string _vesselName;
+        /// <summary>
+        /// The invoice's vessel name.
+        /// </summary>
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
+        }
+
+        private string _supplierName;
+        /// <summary>
+        /// The invoice's supplier name.
+        /// </summary>
+        public string SupplierName
+        {
+            get { return _supplierName; }
+            set { Set(() => SupplierName, ref _supplierName, value); }
+        }
     }
 }

@@ -27,6 +27,15 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         }
 
         /// <summary>
+        /// Raised with the typed text each time the search text changes.
+        /// </summary>
+        public event Action<string> SearchTextChanged
+        {
+            add { OnCurrentSearchTextChanged += value; }
+            remove { OnCurrentSearchTextChanged -= value; }
+        }
+
+        /// <summary>
         /// The country whose banks are searched; all when none.
         /// </summary>
         public string CountryId

@@ -32,6 +32,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         private bool _isMandatory;
         private bool _showOnlyManagedVessels;
         private bool _isPostFixtureCoy;
+        private bool _hideVesselAsSelf;
+        private bool _hideVesselIsManagedByAll;
+        private bool _hideManagedVessels;
+        private bool _hideVesselWithNacCategory;
 
         #endregion
 
@@ -105,6 +109,21 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
             : base(context, selectedItemChangedAction, enableFirstResultDefaultSelection)
         {
             _parameter = parameter ?? new VesselLookupParameter();
+        }
+
+        /// <summary>
+        /// The hide flags leave out of the search the vessel as self, the vessels managed by all,
+        /// the managed vessels and the vessels of a NAC category. (Nullable, so that calls giving
+        /// four plain bools keep the crew-transfer form.)
+        /// </summary>
+        public VesselLookupControlViewModel(INavigationContext context, Action<BaseScrollItem<VesselLookupWrapper>> selectedItemChangedAction,
+            bool? hideVesselAsSelf, bool? hideVesselIsManagedByAll, bool? hideManagedVessels, bool? hideVesselWithNacCategory)
+            : this(context, selectedItemChangedAction)
+        {
+            _hideVesselAsSelf = hideVesselAsSelf == true;
+            _hideVesselIsManagedByAll = hideVesselIsManagedByAll == true;
+            _hideManagedVessels = hideManagedVessels == true;
+            _hideVesselWithNacCategory = hideVesselWithNacCategory == true;
         }
 
         #endregion
@@ -204,6 +223,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                 IsFetchForAllLocalCompanies = IncludeAccConnected,
                 AvoidCoyIdCheck = !IsAccessCheckRequired,
                 IsPFDLoy = IsPostFixtureCoy ? true : (bool?)null,
+                HideVesselAsSelf = _hideVesselAsSelf,
+                HideVesselIsManagedByAll = _hideVesselIsManagedByAll,
+                HideManagedVessels = _hideManagedVessels,
+                HideVesselWithNacCategory = _hideVesselWithNacCategory,
             };
         }
 

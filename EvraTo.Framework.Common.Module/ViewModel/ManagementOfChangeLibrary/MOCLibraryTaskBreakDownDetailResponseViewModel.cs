@@ -304,5 +304,17 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
         }
 
         #endregion
+
+        /// <summary>
+        /// Adds the given tasks as sub-tasks.
+        /// </summary>
+        public void AddChildren(List<MOCLibraryTaskBreakDownDetailResponse> children)
+        {
+            if (children != null)
+            {
+                ChildDetail = ChildDetail ?? new List<MOCLibraryTaskBreakDownDetailResponse>();
+                ChildDetail.AddRange(children);
+            }
+        }
     }
 }

@@ -76,5 +76,30 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PMSLibrary
         }
 
         #endregion
+
+        private System.Action _onSelected;
+        /// <summary>
+        /// Called when the vessel is ticked or unticked.
+        /// </summary>
+        public System.Action OnSelected
+        {
+            get { return _onSelected; }
+            set
+            {
+                if (_onSelected == null && value != null)
+                {
+                    PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(IsSelected)) _onSelected?.Invoke(); };
+                }
+                _onSelected = value;
+            }
+        }
+
+        /// <summary>
+        /// Ticks or unticks the vessel (as select-all does).
+        /// </summary>
+        public void SetIsSelected(bool isSelected)
+        {
+            IsSelected = isSelected;
+        }
     }
 }

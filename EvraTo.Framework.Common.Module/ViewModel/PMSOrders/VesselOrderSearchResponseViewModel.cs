@@ -72,5 +72,29 @@ namespace EvraTo.Framework.Common.Module.ViewModel.PMSOrders
             get { return _departmentName; }
             set { Set(() => DepartmentName, ref _departmentName, value); }
         }
+
+        #region Order details
+
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType? PurchaseOrderType => Entity?.PurchaseOrderType;
+
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatus? PurchaseOrderStatus => Entity?.PurchaseOrderStatus;
+
+        public string OrderName => Entity?.OrderName;
+
+        public System.DateTime? RequestedDate => Entity?.RequestedDate;
+
+        public System.DateTime? OrderDate => Entity?.OrderDate;
+
+        public string ExpectedDeliveryPort => Entity?.ExpectedDeliveryPort;
+
+        public System.DateTime? ExpectDeliveryDate => Entity?.ExpectDeliveryDate;
+
+        public string SystemAreaId => Entity?.SystemAreaId;
+
+        public string ComponentId => Entity?.ComponentId;
+
+        public string AccountId => Entity?.AccountId;
+
+        #endregion
     }
 }

@@ -365,5 +365,22 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Port
         }
 
         #endregion
+
+        private System.Action _onValueChange;
+        /// <summary>
+        /// Called after any value of the berth changes.
+        /// </summary>
+        public System.Action OnValueChange
+        {
+            get { return _onValueChange; }
+            set
+            {
+                if (_onValueChange == null && value != null)
+                {
+                    PropertyChanged += (sender, e) => { if (true) _onValueChange?.Invoke(); };
+                }
+                _onValueChange = value;
+            }
+        }
     }
 }

@@ -40,12 +40,31 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Security
 
         public string RoleIdentifier => Entity?.RoleIdentifier;
 
-        public string RoleName => Entity?.RoleName;
+        public string RoleName
+        {
+            get => Entity?.RoleName;
+            set
+            {
+                if (Entity != null && Entity.RoleName != value)
+                {
+                    Entity.RoleName = value;
+                    RaisePropertyChanged(nameof(RoleName));
+                }
+            }
+        }
 
         protected override void OnEntityChanged()
         {
             RaisePropertyChanged(nameof(RoleIdentifier));
             RaisePropertyChanged(nameof(RoleName));
+        }
+
+        /// <summary>
+        /// A role not read from the role list (a placeholder whose name the caller sets).
+        /// </summary>
+        public RoleDetailsViewModel(INavigationContext context)
+            : this(new RoleDetails(), context)
+        {
         }
     }
 }

@@ -194,6 +194,22 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
             }
         }
 
+
+        private EvraTo.Contracts.Custom.VoyageReporting.VoyageAttributeLookup _selectedType;
+        /// <summary>
+        /// The comment category picked in the dropdown; picking one sets <see cref="PlkIdCommentCategory"/>.
+        /// </summary>
+        public EvraTo.Contracts.Custom.VoyageReporting.VoyageAttributeLookup SelectedType
+        {
+            get { return _selectedType; }
+            set
+            {
+                if (Set(() => SelectedType, ref _selectedType, value) && value != null)
+                {
+                    PlkIdCommentCategory = value.PlkId;
+                }
+            }
+        }
         #endregion
     }
 }

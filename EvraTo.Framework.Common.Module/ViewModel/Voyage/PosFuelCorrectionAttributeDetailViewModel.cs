@@ -611,6 +611,15 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
             }
         }
 
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _items;
+        /// <summary>
+        /// The documents attached to the attribute.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel Items
+        {
+            get { return _items; }
+            set { Set(() => Items, ref _items, value); }
+        }
         #endregion
     }
 }

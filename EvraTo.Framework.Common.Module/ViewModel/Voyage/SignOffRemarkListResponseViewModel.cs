@@ -42,6 +42,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
             }
         }
 
+        private bool _isLastRecord;
+        /// <summary>
+        /// True for the last remark of the list, which its view shows without a separator.
+        /// </summary>
+        public bool IsLastRecord
+        {
+            get { return _isLastRecord; }
+            set { Set(() => IsLastRecord, ref _isLastRecord, value); }
+        }
+
         #endregion
     }
 }

@@ -84,5 +84,70 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.AccountMaintenance
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntityChargeBearerDetailsResponse.ccId"/>
+        /// </summary>
+        public int ccId
+        {
+            get { return Entity != null ? Entity.ccId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ccId, value))
+                {
+                    Entity.ccId = value;
+                    RaisePropertyChanged(() => ccId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityChargeBearerDetailsResponse.coyId"/>
+        /// </summary>
+        public string coyId
+        {
+            get { return Entity != null ? Entity.coyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.coyId, value))
+                {
+                    Entity.coyId = value;
+                    RaisePropertyChanged(() => coyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityChargeBearerDetailsResponse.cmpName"/>
+        /// </summary>
+        public string cmpName
+        {
+            get { return Entity != null ? Entity.cmpName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.cmpName, value))
+                {
+                    Entity.cmpName = value;
+                    RaisePropertyChanged(() => cmpName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        private bool _isCommitted;
+        /// <summary>
+        /// True once the row is saved; a committed row is no longer new.
+        /// </summary>
+        public bool IsCommitted
+        {
+            get { return _isCommitted; }
+            set { Set(() => IsCommitted, ref _isCommitted, value); }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -215,6 +216,61 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
                 }
             }
         }
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="EntProjectDetail.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntProjectDetail.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null ? Entity.IsActive : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntProjectDetail.MappedEntityList"/>
+        /// </summary>
+        public List<EntProjectMappingDetail> MappedEntityList
+        {
+            get { return Entity != null ? Entity.MappedEntityList : default(List<EntProjectMappingDetail>); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MappedEntityList, value))
+                {
+                    Entity.MappedEntityList = value;
+                    RaisePropertyChanged(() => MappedEntityList);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

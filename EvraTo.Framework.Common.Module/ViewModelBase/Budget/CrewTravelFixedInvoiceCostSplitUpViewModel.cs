@@ -315,7 +315,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
         public decimal Total
         {
             get { return _total; }
-            set { Set(() => Total, ref _total, value); }
+            set
+            {
+                if (Set(() => Total, ref _total, value))
+                {
+                    SummaryTotalAnnualChanged?.Invoke(this);
+                }
+            }
         }
 
         private decimal _monthlyTotal;
@@ -333,5 +339,55 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
         /// </summary>
         public event Action<CrewTravelFixedInvoiceCostSplitUpViewModel> CostChanged;
         #endregion
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.IsTemplateIncluded"/>
+        /// </summary>
+        public bool IsTemplateIncluded
+        {
+            get { return Entity != null ? Entity.IsTemplateIncluded : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsTemplateIncluded, value))
+                {
+                    Entity.IsTemplateIncluded = value;
+                    RaisePropertyChanged(() => IsTemplateIncluded);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTravelFixedInvoiceCostSplitUp.OriginalCost"/>
+        /// </summary>
+        public decimal OriginalCost
+        {
+            get { return Entity != null ? Entity.OriginalCost : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OriginalCost, value))
+                {
+                    Entity.OriginalCost = value;
+                    RaisePropertyChanged(() => OriginalCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isDeleted;
+
+        /// <summary>
+        /// True once the cell is removed; totals leave it out.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set { Set(() => IsDeleted, ref _isDeleted, value); }
+        }
+
+        /// <summary>
+        /// Raised when the row's yearly <see cref="Total"/> changes, so the list re-totals.
+        /// </summary>
+        public event Action<CrewTravelFixedInvoiceCostSplitUpViewModel> SummaryTotalAnnualChanged;
     }
 }

@@ -25,5 +25,49 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
         #region Properties
 
         #endregion
+
+        private int? _perYear;
+
+        /// <summary>
+        /// Oil tests a year.
+        /// </summary>
+        public int? PerYear
+        {
+            get { return _perYear; }
+            set { Set(() => PerYear, ref _perYear, value); }
+        }
+
+        private decimal? _samplePointsTotal;
+
+        /// <summary>
+        /// The row's sampled points, summed over its columns.
+        /// </summary>
+        public decimal? SamplePointsTotal
+        {
+            get { return _samplePointsTotal; }
+            set { Set(() => SamplePointsTotal, ref _samplePointsTotal, value); }
+        }
+
+        private decimal? _costSampleUSD;
+
+        /// <summary>
+        /// Cost of one sample, in USD.
+        /// </summary>
+        public decimal? CostSampleUSD
+        {
+            get { return _costSampleUSD; }
+            set { Set(() => CostSampleUSD, ref _costSampleUSD, value); }
+        }
+
+        private decimal? _total;
+
+        /// <summary>
+        /// The yearly cost of the analysis: points times tests a year times cost per sample.
+        /// </summary>
+        public decimal? Total
+        {
+            get { return _total; }
+            set { Set(() => Total, ref _total, value); }
+        }
     }
 }

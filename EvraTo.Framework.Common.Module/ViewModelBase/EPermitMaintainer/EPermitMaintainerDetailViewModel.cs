@@ -107,5 +107,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
             set { Set(() => IsInViewMode, ref _isInViewMode, value); }
         }
         #endregion
+
+        /// <summary>
+        /// Whether the permit links the other permit with the given id.
+        /// </summary>
+        public bool HasOtherPermit(string epmParentId)
+        {
+            return Entity?.OtherPermits != null && Entity.OtherPermits.Exists(x => x.EpmParentId == epmParentId && !x.MmaDeleted);
+        }
+
+        /// <summary>
+        /// Takes the selected other permits for the save: links no longer selected are marked
+        /// deleted, newly selected ones are added.
+        /// </summary>
+        public void SetOtherPermitsForSave(List<EvraTo.DataServices.Shared.Contracts.Common.Lookup> permits)
+        {
+            if (Entity == null)
+            {
+                return;
+            }
+
+            if (Entity.OtherPermits == null)
+            {
+                Entity.OtherPermits = new List<EPermitOtherPermitsResponse>();
+            }
+
+            List<string> selectedIds = permits != null ? permits.ConvertAll(x => x.Identifier) : new List<string>();
+            Entity.OtherPermits.ForEach(x => x.MmaDeleted = !selectedIds.Contains(x.EpmParentId));
+            if (permits != null)
+            {
+                permits.FindAll(x => !Entity.OtherPermits.Exists(y => y.EpmParentId == x.Identifier))
+                    .ForEach(x => Entity.OtherPermits.Add(new EPermitOtherPermitsResponse { EpmParentId = x.Identifier, EpmParentName = x.Description, MmaSourceId = EpmId }));
+            }
+            AddConditionalIsDirty();
+        }
     }
 }

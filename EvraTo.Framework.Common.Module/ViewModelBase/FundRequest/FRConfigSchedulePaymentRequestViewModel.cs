@@ -59,5 +59,60 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FRConfigSchedulePaymentRequest.FleetId"/>
+        /// </summary>
+        public string FleetId
+        {
+            get { return Entity != null ? Entity.FleetId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FleetId, value))
+                {
+                    Entity.FleetId = value;
+                    RaisePropertyChanged(() => FleetId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FRConfigSchedulePaymentRequest.Percent"/>
+        /// </summary>
+        public decimal? Percent
+        {
+            get { return Entity != null ? Entity.Percent : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Percent, value))
+                {
+                    Entity.Percent = value;
+                    RaisePropertyChanged(() => Percent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FRConfigSchedulePaymentRequest.IsDeleted"/>
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeleted, value))
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => IsDeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

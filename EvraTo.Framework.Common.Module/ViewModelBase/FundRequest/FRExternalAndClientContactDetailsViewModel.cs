@@ -68,5 +68,60 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FRExternalAndClientContactDetails.FctId"/>
+        /// </summary>
+        public string FctId
+        {
+            get { return Entity != null ? Entity.FctId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FctId, value))
+                {
+                    Entity.FctId = value;
+                    RaisePropertyChanged(() => FctId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FRExternalAndClientContactDetails.FltId"/>
+        /// </summary>
+        public string FltId
+        {
+            get { return Entity != null ? Entity.FltId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FltId, value))
+                {
+                    Entity.FltId = value;
+                    RaisePropertyChanged(() => FltId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FRExternalAndClientContactDetails.FccEmail"/>
+        /// </summary>
+        public string FccEmail
+        {
+            get { return Entity != null ? Entity.FccEmail : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FccEmail, value))
+                {
+                    Entity.FccEmail = value;
+                    RaisePropertyChanged(() => FccEmail);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

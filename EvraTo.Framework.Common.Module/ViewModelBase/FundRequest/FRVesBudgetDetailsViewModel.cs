@@ -23,5 +23,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
         #region Properties
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FRVesBudgetDetails.FrmId"/>
+        /// </summary>
+        public string FrmId
+        {
+            get { return Entity != null ? Entity.FrmId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FrmId, value))
+                {
+                    Entity.FrmId = value;
+                    RaisePropertyChanged(() => FrmId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FRVesBudgetDetails.Amount"/>
+        /// </summary>
+        public decimal? Amount
+        {
+            get { return Entity != null ? Entity.Amount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Amount, value))
+                {
+                    Entity.Amount = value;
+                    RaisePropertyChanged(() => Amount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

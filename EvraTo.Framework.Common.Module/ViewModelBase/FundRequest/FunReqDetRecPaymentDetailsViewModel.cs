@@ -51,5 +51,77 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FunReqDetRecPaymentDetails.ReceivedOn"/>
+        /// </summary>
+        public DateTime? ReceivedOn
+        {
+            get { return Entity != null ? Entity.ReceivedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReceivedOn, value))
+                {
+                    Entity.ReceivedOn = value;
+                    RaisePropertyChanged(() => ReceivedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FunReqDetRecPaymentDetails.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FunReqDetRecPaymentDetails.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FunReqDetRecPaymentDetails.FrpId"/>
+        /// </summary>
+        public string FrpId
+        {
+            get { return Entity != null ? Entity.FrpId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FrpId, value))
+                {
+                    Entity.FrpId = value;
+                    RaisePropertyChanged(() => FrpId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

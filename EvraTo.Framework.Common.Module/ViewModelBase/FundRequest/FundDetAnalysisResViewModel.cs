@@ -56,5 +56,77 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FundDetAnalysisRes.OfficeId"/>
+        /// </summary>
+        public string OfficeId
+        {
+            get { return Entity != null ? Entity.OfficeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfficeId, value))
+                {
+                    Entity.OfficeId = value;
+                    RaisePropertyChanged(() => OfficeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundDetAnalysisRes.ReceivedAmt"/>
+        /// </summary>
+        public decimal? ReceivedAmt
+        {
+            get { return Entity != null ? Entity.ReceivedAmt : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReceivedAmt, value))
+                {
+                    Entity.ReceivedAmt = value;
+                    RaisePropertyChanged(() => ReceivedAmt);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundDetAnalysisRes.RemainingAmt"/>
+        /// </summary>
+        public decimal? RemainingAmt
+        {
+            get { return Entity != null ? Entity.RemainingAmt : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RemainingAmt, value))
+                {
+                    Entity.RemainingAmt = value;
+                    RaisePropertyChanged(() => RemainingAmt);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundDetAnalysisRes.FRClosedPercentage"/>
+        /// </summary>
+        public decimal? FRClosedPercentage
+        {
+            get { return Entity != null ? Entity.FRClosedPercentage : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FRClosedPercentage, value))
+                {
+                    Entity.FRClosedPercentage = value;
+                    RaisePropertyChanged(() => FRClosedPercentage);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

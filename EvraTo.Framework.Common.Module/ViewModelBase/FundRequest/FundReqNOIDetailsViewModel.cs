@@ -103,5 +103,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FundReqNOIDetails.FrdId"/>
+        /// </summary>
+        public string FrdId
+        {
+            get { return Entity != null ? Entity.FrdId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FrdId, value))
+                {
+                    Entity.FrdId = value;
+                    RaisePropertyChanged(() => FrdId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundReqNOIDetails.Amount"/>
+        /// </summary>
+        public decimal? Amount
+        {
+            get { return Entity != null ? Entity.Amount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Amount, value))
+                {
+                    Entity.Amount = value;
+                    RaisePropertyChanged(() => Amount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -49,5 +49,60 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             set { Set(() => TotalPendingAmt, ref _totalPendingAmt, value); }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FundReqVesselDetails.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundReqVesselDetails.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity != null ? Entity.CoyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundReqVesselDetails.FundReceived"/>
+        /// </summary>
+        public decimal? FundReceived
+        {
+            get { return Entity != null ? Entity.FundReceived : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FundReceived, value))
+                {
+                    Entity.FundReceived = value;
+                    RaisePropertyChanged(() => FundReceived);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -142,5 +142,84 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FundRequestPeriodDetails.IsExcludeVesselFromFundRequest"/>
+        /// </summary>
+        public bool IsExcludeVesselFromFundRequest
+        {
+            get { return Entity != null ? Entity.IsExcludeVesselFromFundRequest : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsExcludeVesselFromFundRequest, value))
+                {
+                    Entity.IsExcludeVesselFromFundRequest = value;
+                    RaisePropertyChanged(() => IsExcludeVesselFromFundRequest);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundRequestPeriodDetails.IsOverrideBudgetPeriod"/>
+        /// </summary>
+        public bool IsOverrideBudgetPeriod
+        {
+            get { return Entity != null ? Entity.IsOverrideBudgetPeriod : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOverrideBudgetPeriod, value))
+                {
+                    Entity.IsOverrideBudgetPeriod = value;
+                    RaisePropertyChanged(() => IsOverrideBudgetPeriod);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundRequestPeriodDetails.FrmId"/>
+        /// </summary>
+        public string FrmId
+        {
+            get { return Entity != null ? Entity.FrmId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FrmId, value))
+                {
+                    Entity.FrmId = value;
+                    RaisePropertyChanged(() => FrmId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Called when the days of the period change, with whether to alert the user.
+        /// </summary>
+        public Action<bool> PeriodDaysChanged { get; set; }
+
+        /// <summary>
+        /// <see cref="FundRequestPeriodDetails.OverrideBudgetDays"/>: the days the budget is applied for.
+        /// </summary>
+        public decimal? OverrideDays
+        {
+            get { return Entity?.OverrideBudgetDays; }
+            set
+            {
+                int? days = value.HasValue ? (int?)decimal.ToInt32(value.Value) : null;
+                if (Entity != null && !Equals(Entity.OverrideBudgetDays, days))
+                {
+                    Entity.OverrideBudgetDays = days;
+                    RaisePropertyChanged(() => OverrideDays);
+                    AddConditionalIsDirty();
+                    PeriodDaysChanged?.Invoke(true);
+                }
+            }
+        }
     }
 }

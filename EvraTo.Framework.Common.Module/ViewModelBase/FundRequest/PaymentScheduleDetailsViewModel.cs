@@ -110,5 +110,36 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             }
         }
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="PaymentScheduleDetails.FRPId"/>
+        /// </summary>
+        public string? FRPId
+        {
+            get { return Entity != null ? Entity.FRPId : default(string?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FRPId, value))
+                {
+                    Entity.FRPId = value;
+                    RaisePropertyChanged(() => FRPId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        private decimal? _totalFundRequest;
+        /// <summary>
+        /// The fund request's total amount, which the row's split percent is a share of.
+        /// </summary>
+        public decimal? TotalFundRequest
+        {
+            get { return _totalFundRequest; }
+            set { Set(() => TotalFundRequest, ref _totalFundRequest, value); }
+        }
     }
 }

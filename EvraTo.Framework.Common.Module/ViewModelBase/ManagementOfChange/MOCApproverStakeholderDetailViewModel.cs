@@ -1,4 +1,6 @@
 using System;
+using System.Threading.Tasks;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
@@ -312,6 +314,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
         public bool IsUserTypeInternal
         {
             get { return MoaId == MOCApproverType.InternalStakeholder.GetKeyValue(); }
+        }
+
+        #endregion
+
+        #region Documents
+
+        private DocumentDetailCollectionViewModel _attachments;
+
+        /// <summary>
+        /// The documents the stakeholder adds to the review.
+        /// </summary>
+        public DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
+        /// <summary>
+        /// Uploads the review's documents under the review (its parameters' source, else the row id)
+        /// and the change's vessel.
+        /// </summary>
+        public async Task UploadAttachments()
+        {
+            if (Attachments?.Parameters != null)
+            {
+                await Attachments.UploadAttachments(Attachments.Parameters.VesselId ?? Entity?.VesselId, Attachments.Parameters.SourceId ?? MsaId, Attachments.Parameters.Category);
+            }
         }
 
         #endregion

@@ -57,5 +57,47 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
         }
 
         #endregion
+
+        private System.Action _onNameChanged;
+        /// <summary>
+        /// Called after the new component name changes.
+        /// </summary>
+        public System.Action OnNameChanged
+        {
+            get { return _onNameChanged; }
+            set
+            {
+                if (_onNameChanged == null && value != null)
+                {
+                    PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(NewComponentName)) _onNameChanged?.Invoke(); };
+                }
+                _onNameChanged = value;
+            }
+        }
+
+        private System.Action _externalChanges;
+        /// <summary>
+        /// Called after any value of the copy request changes.
+        /// </summary>
+        public System.Action ExternalChanges
+        {
+            get { return _externalChanges; }
+            set
+            {
+                if (_externalChanges == null && value != null)
+                {
+                    PropertyChanged += (sender, e) => { if (true) _externalChanges?.Invoke(); };
+                }
+                _externalChanges = value;
+            }
+        }
+
+        /// <summary>
+        /// Sets the name the copy is given.
+        /// </summary>
+        public void SetComponentName(string componentName)
+        {
+            NewComponentName = componentName;
+        }
     }
 }

@@ -71,5 +71,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
             }
         }
         #endregion
+
+        private string _mlaParam;
+        /// <summary>
+        /// The parameters of the attribute's lookup (its MlaParams).
+        /// </summary>
+        public string MlaParam
+        {
+            get { return _mlaParam; }
+            set { Set(() => MlaParam, ref _mlaParam, value); }
+        }
     }
 }

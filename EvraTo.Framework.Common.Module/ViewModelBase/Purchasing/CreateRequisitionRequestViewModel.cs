@@ -130,6 +130,186 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity != null ? Entity.AccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.DepartmentId"/>
+        /// </summary>
+        public string DepartmentId
+        {
+            get { return Entity != null ? Entity.DepartmentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentId, value))
+                {
+                    Entity.DepartmentId = value;
+                    RaisePropertyChanged(() => DepartmentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.OrderName"/>
+        /// </summary>
+        public string OrderName
+        {
+            get { return Entity != null ? Entity.OrderName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderName, value))
+                {
+                    Entity.OrderName = value;
+                    RaisePropertyChanged(() => OrderName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.OrderNotes"/>
+        /// </summary>
+        public string OrderNotes
+        {
+            get { return Entity != null ? Entity.OrderNotes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNotes, value))
+                {
+                    Entity.OrderNotes = value;
+                    RaisePropertyChanged(() => OrderNotes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.OrderPriority"/>
+        /// </summary>
+        public PurchaseOrderPriority OrderPriority
+        {
+            get { return Entity != null ? Entity.OrderPriority : default(PurchaseOrderPriority); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderPriority, value))
+                {
+                    Entity.OrderPriority = value;
+                    RaisePropertyChanged(() => OrderPriority);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.ExpectedDeliveryDate"/>
+        /// </summary>
+        public DateTime ExpectedDeliveryDate
+        {
+            get { return Entity != null ? Entity.ExpectedDeliveryDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExpectedDeliveryDate, value))
+                {
+                    Entity.ExpectedDeliveryDate = value;
+                    RaisePropertyChanged(() => ExpectedDeliveryDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.SparePartTypeId"/>
+        /// </summary>
+        public string SparePartTypeId
+        {
+            get { return Entity != null ? Entity.SparePartTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SparePartTypeId, value))
+                {
+                    Entity.SparePartTypeId = value;
+                    RaisePropertyChanged(() => SparePartTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.PatIdPriorityReason"/>
+        /// </summary>
+        public string PatIdPriorityReason
+        {
+            get { return Entity != null ? Entity.PatIdPriorityReason : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PatIdPriorityReason, value))
+                {
+                    Entity.PatIdPriorityReason = value;
+                    RaisePropertyChanged(() => PatIdPriorityReason);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.PriorityJustification"/>
+        /// </summary>
+        public string PriorityJustification
+        {
+            get { return Entity != null ? Entity.PriorityJustification : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PriorityJustification, value))
+                {
+                    Entity.PriorityJustification = value;
+                    RaisePropertyChanged(() => PriorityJustification);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _portName;
+        /// <summary>
+        /// The name of the expected port.
+        /// </summary>
+        public string PortName
+        {
+            get { return _portName; }
+            set { Set(() => PortName, ref _portName, value); }
+        }
+
         #endregion
     }
 }

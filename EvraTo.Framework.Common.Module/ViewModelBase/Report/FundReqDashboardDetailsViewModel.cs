@@ -91,5 +91,77 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Report
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="FundReqDashboardDetails.VesselsCount"/>
+        /// </summary>
+        public int VesselsCount
+        {
+            get { return Entity != null ? Entity.VesselsCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselsCount, value))
+                {
+                    Entity.VesselsCount = value;
+                    RaisePropertyChanged(() => VesselsCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundReqDashboardDetails.SumOfTotalReceived"/>
+        /// </summary>
+        public decimal? SumOfTotalReceived
+        {
+            get { return Entity != null ? Entity.SumOfTotalReceived : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SumOfTotalReceived, value))
+                {
+                    Entity.SumOfTotalReceived = value;
+                    RaisePropertyChanged(() => SumOfTotalReceived);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundReqDashboardDetails.SumOfPendingFunding"/>
+        /// </summary>
+        public decimal? SumOfPendingFunding
+        {
+            get { return Entity != null ? Entity.SumOfPendingFunding : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SumOfPendingFunding, value))
+                {
+                    Entity.SumOfPendingFunding = value;
+                    RaisePropertyChanged(() => SumOfPendingFunding);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FundReqDashboardDetails.EscalationEmailCount"/>
+        /// </summary>
+        public int EscalationEmailCount
+        {
+            get { return Entity != null ? Entity.EscalationEmailCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EscalationEmailCount, value))
+                {
+                    Entity.EscalationEmailCount = value;
+                    RaisePropertyChanged(() => EscalationEmailCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

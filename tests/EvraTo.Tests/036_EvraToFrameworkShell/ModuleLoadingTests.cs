@@ -83,6 +83,8 @@ namespace EvraTo.Tests.Shell
             new object[] { "CompanyMaintainer", "EvraTo.Framework.CompanyMaintainer", "CompanyMaintainerStartView" },
             new object[] { "AccountsReceivable", "EvraTo.Framework.AccountsReceivable", "AccountsReceivableStartView" },
             new object[] { "OfficeHazOcc", "EvraTo.Framework.OfficeHazOcc", "OfficeHazOccStartView" },
+            new object[] { "ManagementOfChange", "EvraTo.Framework.ManagementOfChange", "ManagementOfChangeStartView" },
+            new object[] { "OfficeManagementOfChange", "EvraTo.Framework.OfficeManagementOfChange", "OfficeManagementOfChangeStartView" },
         };
 
         /// <summary>

@@ -25,6 +25,7 @@ using EvraTo.Framework.Common.Model.Accounts;
 using System.Windows;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Budget.ViewModel.Start.Filter;
+using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start
 {

@@ -16,6 +16,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Budget;
+using EvraTo.Framework.Common.IoC;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start
 {

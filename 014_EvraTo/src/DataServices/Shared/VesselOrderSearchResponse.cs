@@ -16,5 +16,9 @@ namespace EvraTo.DataServices.Shared
         public DateTime? ExpectDeliveryDate { get; set; }
         public DateTime? OrderReceivedDate { get; set; }
         public string OrdId { get; set; }
+        public PurchaseOrderType? PurchaseOrderType { get; set; }
+        public string SystemAreaId { get; set; }
+        public string ComponentId { get; set; }
+        public string AccountId { get; set; }
     }
 }

@@ -66,6 +66,15 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
 			this.AutoPage = true;
 		}
 
+        /// <summary>
+        /// The prepayment list's form: the invoices of one status category, none future posted.
+        /// isPostingApprovalRequired is taken for the callers' form; this list does not read it.
+        /// </summary>
+        public PaymentCollectionNSViewModel(INavigationContext context, string accountingCompanyId, bool isFetchAccounts, Action selectionChangeAction, InvoiceStatusCategory approvalViewEnum, bool isPostingApprovalRequired, string selectedVoucher)
+            : this(context, accountingCompanyId, isFetchAccounts, selectionChangeAction, approvalViewEnum, false, selectedVoucher, null)
+        {
+        }
+
         protected override async Task<ScrollResult<List<AvailableForPostingWrapper>>> GetItems(PagedRequest request, CancellationToken token)
         {
             // With no company id or category, nothing is fetched and an empty page is returned.

@@ -278,7 +278,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
                 }));
                 // The handler is attached to every item in the list, not only the newly added
                 // ones.
-                ToList().ForEach(task => task.PropertyChanged += OnPropertyChanged);
+                this.ToList().ForEach(task => task.PropertyChanged += OnPropertyChanged);
             }
             if (managementOfChangeDetail != null && String.IsNullOrWhiteSpace(managementOfChangeDetail.ModId) && managementOfChangeDetail.TaskBreakdownList != null)
             {
@@ -289,7 +289,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
                     return task;
                 }));
 
-                ToList().ForEach(task => task.PropertyChanged += OnPropertyChanged);
+                this.ToList().ForEach(task => task.PropertyChanged += OnPropertyChanged);
             }
             // A null change or null task list leaves the list empty with ItemCount 0.
             SetCount();
@@ -347,7 +347,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
         public void ClearAllItemsIsDirty()
         {
             // Clears each step's dirty flag, then the collection's own flag.
-            ToList().ForEach(obj => obj.ClearIsDirty());
+            this.ToList().ForEach(obj => obj.ClearIsDirty());
             ClearIsDirty();
         }
 

@@ -321,7 +321,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 
 			_staffDetailsTab = new StaffDetailsTabViewModel(NavigationContext,
 				SharedObject,
-				RaiseCommandChanges, _vesselId);
+				RaiseCommandChanges, _vesselId, CloseAndNavigateToInvolvement, _parameter.ModId);
 			_staffDetailsTab.CloseAndNavigateToInvolvement = CloseAndNavigateToInvolvement;
 			_staffDetailsTab.ModId = _parameter.ModId;
 

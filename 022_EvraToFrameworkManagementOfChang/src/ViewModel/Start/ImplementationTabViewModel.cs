@@ -27,8 +27,17 @@ public class ImplementationTabViewModel :
 {
     private string _vesId;
     public Action PropertyChange;
-    private Action CloseAndNavigateToTaskTab;
+    public Action CloseAndNavigateToTaskTab;
     private Action CloseDialog;
+
+    /// <summary>
+    /// Closes the dialog that holds the tab (set by a dialog that builds the tab without it).
+    /// </summary>
+    public Action CloseCurrentTab
+    {
+        get { return CloseDialog; }
+        set { CloseDialog = value; }
+    }
 
     private ManagementOfChangeParameter _refreshParameter;
 

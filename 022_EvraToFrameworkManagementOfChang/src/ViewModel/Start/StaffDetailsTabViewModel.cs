@@ -19,6 +19,15 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         Action PropertyChange;
         public Action<string> CloseAndNavigateToInvolvement;
 
+        /// <summary>
+        /// The change whose participating individuals the tab shows.
+        /// </summary>
+        public string ModId
+        {
+            get { return _modId; }
+            set { _modId = value; }
+        }
+
         ParticipatingIndividualCollection _crewItems;
 
         public ParticipatingIndividualCollection CrewItems

@@ -49,5 +49,8 @@ namespace EvraTo.Contracts.Custom.Accounts
         [DataMember]
         public string ChartOfAccountId { get; set; }
         public DateTime? BudgetFromBuiltDate { get; set; }
+        public DateTime? BudgetToBuiltDate { get; set; }
+        public DateTime? BudgetFromDate { get; set; }
+        public DateTime? BudgetToDate { get; set; }
     }
 }

@@ -55,5 +55,8 @@ namespace EvraTo.Contracts.Custom.Common
         /// </summary>
         [DataMember]
         public string SourceId { get; set; }
+
+        [DataMember]
+        public int? RescheduleCount { get; set; }
     }
 }

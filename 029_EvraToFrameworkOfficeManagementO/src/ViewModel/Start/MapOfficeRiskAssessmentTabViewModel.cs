@@ -89,11 +89,11 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 
         #endregion
         #region Constructor
-        public MapOfficeRiskAssessmentTabViewModel(INavigationContext context) : base(context, header: "RISK ASSESSMENT", createDummy: true)
+        public MapOfficeRiskAssessmentTabViewModel(INavigationContext context) : base(context, header: "RISK ASSESSMENT")
         {
         }
 
-        public MapOfficeRiskAssessmentTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), header: "RISK ASSESSMENT", createDummy: true)
+        public MapOfficeRiskAssessmentTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), header: "RISK ASSESSMENT")
         {
             if (IsInDesignMode)
             {

@@ -781,7 +781,25 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
             /// Represents No Selected All Companies
             /// </summary>
             [EnumValueData(Name = "All Companies", KeyValue = "ALL")]
-            AllCompanies
+            AllCompanies,
+
+            /// <summary>
+            /// Represents No type is selected
+            /// </summary>
+            [EnumValueData(Name = "None", KeyValue = "None")]
+            None,
+
+            /// <summary>
+            /// Represents A type that is not valid
+            /// </summary>
+            [EnumValueData(Name = "Invalid", KeyValue = "Invalid")]
+            Invalid,
+
+            /// <summary>
+            /// Represents No type is selected yet
+            /// </summary>
+            [EnumValueData(Name = "SelectedType", KeyValue = "SelectedType")]
+            SelectedType
         }
 
         /// <summary>

@@ -28,6 +28,10 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.OnboardCrewing.Model;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduction;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
+using CloseTransactionResponse = EvraTo.Contracts.Custom.CrewOnBoard.CloseTransactionResponse;
+using OBCrewEarningDeductionSummaryResponse = EvraTo.Contracts.Custom.CrewOnBoard.OBCrewEarningDeductionSummaryResponse;
+using OBCrewVesselSummary = EvraTo.Framework.Common.Model.Marine.OnboardCrewing.OBCrewVesselSummary;
+using VesselAccountTransactionRequest = EvraTo.Contracts.Custom.CrewOnBoard.VesselAccountTransactionRequest;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
 {

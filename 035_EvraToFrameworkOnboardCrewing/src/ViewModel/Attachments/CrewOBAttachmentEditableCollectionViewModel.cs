@@ -499,7 +499,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Attachments
                             this.AddIsBusy();
                             try
                             {
-                                var response = await this.VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(cloudFileRequest, item.DatId, item.FilePath, item.Title, item.RequiredToSync, extDetail, cancellationToken);
+                                var response = await this.VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(cloudFileRequest, item.DatId, item.FilePath, item.Title, item.RequiredToSync.GetValueOrDefault(), extDetail, cancellationToken);
                                 // isSuccess is overwritten for each record, so the final value
                                 // reflects only the last record processed.
                                 isSuccess = response != null && response.OperationSuccess;

@@ -456,6 +456,44 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
             Day31 = 31
         }
 
+        /// <summary>
+        /// Payroll enumerations.
+        /// </summary>
+        public static class GrossPayroll
+        {
+            /// <summary>
+            /// Whether a crew member is signed on (SasId): 1 on board, 2 signed off.
+            /// </summary>
+            public enum SignOnStatus
+            {
+                [EnumValueData(Name = "Onboard", KeyValue = "Onboard")]
+                Onboard = 1,
+
+                [EnumValueData(Name = "Signed Off", KeyValue = "SignedOff")]
+                SignedOff = 2
+            }
+        }
+
+        /// <summary>
+        /// The status of a crew document; the key is its status id (DocStastusId).
+        /// </summary>
+        public enum CrewDocumentStatus
+        {
+            [EnumValueData(Name = "Valid", KeyValue = "Valid")]
+            Valid
+        }
+
+        /// <summary>
+        /// The entity type ids (EttId) a crew document is filed under.
+        /// </summary>
+        public static class SignificationTypeCodes
+        {
+            /// <summary>
+            /// A document issued on board.
+            /// </summary>
+            public const string Onboard = "Onboard";
+        }
+
 
     }
 }

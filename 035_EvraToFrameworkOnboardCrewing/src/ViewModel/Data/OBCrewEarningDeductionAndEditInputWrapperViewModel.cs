@@ -17,6 +17,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         private bool ? _isExcluded;
         private string _obAccountDetailsStatus;
         private Common.Model.KPI _obAccountDetailsStatusColour;
+        private CrewPayrollVCAStatusResponse _crewStatus;
         
         public SpecialisedObservableCollection<AmountGenericColumn> Columns { get => _columns; set => Set(() => Columns, ref _columns, value); }
         public bool? IsLeaver { get => _isLeaver; set => Set(() => IsLeaver, ref _isLeaver, value); }
@@ -26,6 +27,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         /// </summary>
         public string ObAccountDetailsStatus { get => _obAccountDetailsStatus; set => Set(() => ObAccountDetailsStatus, ref _obAccountDetailsStatus, value); }
         public Common.Model.KPI ObAccountDetailsStatusColour { get => _obAccountDetailsStatusColour; set => Set(() => ObAccountDetailsStatusColour, ref _obAccountDetailsStatusColour, value); }
+        /// <summary>
+        /// The crew member's payroll and VCA status for the period.
+        /// </summary>
+        public CrewPayrollVCAStatusResponse CrewStatus { get => _crewStatus; set => Set(() => CrewStatus, ref _crewStatus, value); }
         /// <summary>
         /// Dirty marking starts by default unless the caller passes false.
         /// </summary>

@@ -152,6 +152,26 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
             }
         }
 
+        private bool _isOverDue;
+        /// <summary>
+        /// Whether the crew member's payroll is still open after the pay period asked for ended.
+        /// </summary>
+        public bool IsOverDue
+        {
+            get { return _isOverDue; }
+            set { Set(() => IsOverDue, ref _isOverDue, value); }
+        }
+
+        /// <summary>
+        /// Sets IsOverDue for the pay period from fromDate to toDate: the period ended before today
+        /// and the payroll is still open.
+        /// </summary>
+        public void SetOverDue(DateTime? fromDate, DateTime? toDate)
+        {
+            IsOverDue = fromDate.HasValue && toDate.HasValue && toDate.Value.Date < DateTime.Today
+                && EnumsHelper.GetKeyValue(PayrollStatus.Open).Equals(CrewStatus);
+        }
+
         /// <summary>
         /// Clears and nulls the payslip list before base cleanup; IsAPSCrewPayslip reads false
         /// afterwards.

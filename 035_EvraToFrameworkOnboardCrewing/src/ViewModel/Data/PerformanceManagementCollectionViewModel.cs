@@ -115,6 +115,13 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
             set => Set(() => IsEnableActiveOBJ, ref _isEnableActiveOBJ, value);
         }
         
+        /// <summary>
+        /// The signed-in user is a vessel office user, as the navigation view models tell it.
+        /// </summary>
+        public bool IsVesselOfficeUserView => VMService.ModuleService.VesselUserDetail != null
+            && !string.IsNullOrWhiteSpace(VMService.ModuleService.VesselUserDetail.CrewId)
+            && VMService.ModuleService.GetSecurityKey(null, "49610780-5685-4A09-88AF-C547A1413B96").Permission;
+
         public bool IsCrewTeamsStructureAccessible
         {
             get => _isCrewTeamsStructureAccessible;

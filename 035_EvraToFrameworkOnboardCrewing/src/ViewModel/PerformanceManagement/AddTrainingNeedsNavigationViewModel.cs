@@ -349,7 +349,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 new MarineLookup(){ Description = "Certificate 1"},
                 new MarineLookup(){ Description = "Certificate 2"}
             };
-            TrainingNeedRecord = new AppraisalTrainingNeedsViewModel(new AppraisalTrainingNeeds(){RaisedBy = "Jordan Doe",RaisedOn = DateTime.Now.AddMonths(3),EstimatedCloseOut = DateTime.Now.AddMonths(2)},Services.Default.NavigationContext.DesignContext());
+            TrainingNeedRecord = new AppraisalTrainingNeedsViewModel(new AppraisalTrainingNeeds(){RaisedBy = "Jordan Doe",RaisedOn = DateTime.Now.AddMonths(3),EstimatedCloseOut = DateTime.Now.AddMonths(2)},Common.Services.Default.NavigationContext.DesignContext());
             TrainingNeedRecord.AlternateCourse = "Crash Course";
         }
 

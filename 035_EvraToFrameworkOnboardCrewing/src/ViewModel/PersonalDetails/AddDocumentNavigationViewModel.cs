@@ -26,6 +26,7 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
 using static EvraTo.Framework.OnboardCrewing.ViewModel.Data.Enumerations;
+using OBCrewVesselSummary = EvraTo.Contracts.Custom.CrewOnBoard.OBCrewVesselSummary;
 
 #endregion using
 

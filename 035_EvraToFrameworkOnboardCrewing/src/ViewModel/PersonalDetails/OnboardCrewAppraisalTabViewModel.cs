@@ -192,27 +192,27 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                 RankDescription = SelectedAppraisal.RankDescription,
                 RankShortCode = SelectedAppraisal.RankShortCode,
                 RnkId = SelectedAppraisal.RankId,
-                RankSequenceNumber = _parameter.SelectedCrew.RankSequenceNumber,
-                DateOfBirth = _parameter.SelectedCrew.BirthDate,
+                RankSequenceNumber = ((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).RankSequenceNumber,
+                DateOfBirth = ((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).BirthDate,
 
 
 
-                FirstName = _parameter.SelectedCrew.FirstName,
-                MiddleName = _parameter.SelectedCrew.MiddleName,
-                SurName = _parameter.SelectedCrew.LastName,
+                FirstName = ((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).FirstName,
+                MiddleName = ((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).MiddleName,
+                SurName = ((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).LastName,
                 SetId = SelectedAppraisal.SetId,
-                PcnNumber = _parameter.SelectedCrew.PersonalCompanyNumber,
-                NatId = _parameter.SelectedCrew.Nationality,
+                PcnNumber = ((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).PersonalCompanyNumber,
+                NatId = ((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).Nationality,
 
-                DepartmentName = _parameter.SelectedCrew.DepartmentDescription,
-                DepartmentShortCode = _parameter.SelectedCrew.DepartmentShortCode,
-                DepId = _parameter.SelectedCrew.DepId,
-
-
+                DepartmentName = ((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).DepartmentDescription,
+                DepartmentShortCode = ((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).DepartmentShortCode,
+                DepId = ((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).DepId,
 
 
 
-                SasId =_parameter.SelectedCrew.SasId
+
+
+                SasId =((OnboardCrewSearchResponseViewModel)_parameter.SelectedCrew).SasId
             };
         }
 

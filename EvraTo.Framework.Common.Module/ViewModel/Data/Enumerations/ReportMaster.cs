@@ -2091,6 +2091,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
         _80CrewingCrewExperienceCertificateMatrixReport,
 
         [EnumValueData(KeyValue = "VoyagePerformanceAnalysisReport")]
-        VoyagePerformanceAnalysisReport
+        VoyagePerformanceAnalysisReport,
+
+        [EnumValueData(KeyValue = "OfficeMocDetailReport")]
+        OfficeMocDetailReport
     }
 }

@@ -34,5 +34,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data.FinanceOverview
         public int ConfirmPaymentInvoiceCount => Entity?.ConfirmPaymentInvoiceCount ?? 0;
 
         public int FinalisePaymentInvoiceCount => Entity?.FinalisePaymentInvoiceCount ?? 0;
+
+        public int DiscountedInvoiceCount => Entity?.DiscountedInvoiceCount ?? 0;
     }
 }

@@ -75,6 +75,40 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
             }
         }
 
+
+        /// <summary>
+        /// <see cref="DigitalVerificationBatchEventDetail.totalConsumption"/>
+        /// </summary>
+        public decimal? TotalConsumption
+        {
+            get { return Entity != null ? Entity.totalConsumption : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.totalConsumption, value))
+                {
+                    Entity.totalConsumption = value;
+                    RaisePropertyChanged(() => TotalConsumption);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationBatchEventDetail.totalDistance"/>
+        /// </summary>
+        public decimal? TotalDistance
+        {
+            get { return Entity != null ? Entity.totalDistance : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.totalDistance, value))
+                {
+                    Entity.totalDistance = value;
+                    RaisePropertyChanged(() => TotalDistance);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

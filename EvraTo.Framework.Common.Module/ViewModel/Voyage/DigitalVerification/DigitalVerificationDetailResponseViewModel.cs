@@ -340,6 +340,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
             get { return _radioButtonGroupName; }
             set { Set(() => RadioButtonGroupName, ref _radioButtonGroupName, value); }
         }
+
+        private bool _isAttributeVisible = true;
+        /// <summary>
+        /// False once the attribute is soft-deleted: it is then neither counted nor sent on save.
+        /// </summary>
+        public bool IsAttributeVisible
+        {
+            get { return _isAttributeVisible; }
+            set { Set(() => IsAttributeVisible, ref _isAttributeVisible, value); }
+        }
         #endregion
     }
 }

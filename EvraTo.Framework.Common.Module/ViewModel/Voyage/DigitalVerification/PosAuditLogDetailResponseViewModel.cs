@@ -20,6 +20,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
         {
         }
 
+
+        private bool _showViewMoreCommand;
+        /// <summary>
+        /// True for the log entry that shows the "view more" link.
+        /// </summary>
+        public bool ShowViewMoreCommand
+        {
+            get { return _showViewMoreCommand; }
+            set { Set(() => ShowViewMoreCommand, ref _showViewMoreCommand, value); }
+        }
         #endregion
     }
 }

@@ -654,6 +654,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.ImportCII
                 }
             }
         }
+
+        /// <summary>
+        /// The checks of a row the user adds by hand: its correction type and its period.
+        /// </summary>
+        public void CreateValidations()
+        {
+            AddPropertyValidation(() => PlkIdFuelCorrectionType, () => !IsDeleted && string.IsNullOrWhiteSpace(PlkIdFuelCorrectionType) ? "Correction type is mandatory." : null);
+            AddPropertyValidation(() => StartDate, () => !IsDeleted && StartDate == null ? "Start date is mandatory." : null);
+            AddPropertyValidation(() => EndDate, () => IsDeleted ? null : EndDate == null ? "End date is mandatory." : EndDate < StartDate ? "End date cannot be before start date." : null);
+        }
         #endregion
     }
 }

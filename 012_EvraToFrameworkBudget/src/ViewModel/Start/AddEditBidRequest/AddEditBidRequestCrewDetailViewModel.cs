@@ -199,7 +199,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.AddEditBidRequest
         {
         }
         public AddEditBidRequestCrewDetailViewModel(INavigationContext context)
-            : base(context, "CREW DETAILS", initAtLoad: true, synchronizeCancellationTokenWithVm: false)
+            : base(context, "CREW DETAILS", canChangeTabOnDirty: true, isSelected: false)
         {
         }
 

@@ -395,7 +395,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.AddEditBidRequest
             CompanyLookup = new CompanyLookupControlViewModel(this.NavigationContext, lookupParameters, OnCompanyLookupSelectedItemChanged);
             CompanyLookup.OnCurrentSearchTextChanged = SearchTextChanged;
             // The handler keeps the list's validation in step with adds and removes.
-            BudgetBidRequestVesselList = new BidRequestVesselEditableCollection(NavigationContext);
+            BudgetBidRequestVesselList = new BidRequestVesselEditableCollection(NavigationContext, null);
             BudgetBidRequestVesselList.CollectionChanged += BudgetBidRequestVesselList_CollectionChanged;
         }
         /// <summary>
@@ -437,7 +437,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.AddEditBidRequest
                 {
                     if (BudgetBidRequestVesselList == null)
                     {
-                        BudgetBidRequestVesselList = new BidRequestVesselEditableCollection(NavigationContext);
+                        BudgetBidRequestVesselList = new BidRequestVesselEditableCollection(NavigationContext, null);
                         BudgetBidRequestVesselList.CollectionChanged += BudgetBidRequestVesselList_CollectionChanged;
                     }
                     BudgetBidRequestVesselList.AddRange(Parameter.Entity.BudgetBidRequestVessels.Select(x => new BudgetBidRequestVesselViewModel(x, NavigationContext)));

@@ -22,6 +22,7 @@ using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
 using BudgetSummaryDetail = EvraTo.Contracts.Custom.Budget.BudgetSummaryDetail;
+using BudgetDistributionDetailResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Budget.BudgetDistributionDetailResponse;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
 {

@@ -14,6 +14,7 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Budget;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Contracts;
+using BudgetDistributionDetailResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Budget.BudgetDistributionDetailResponse;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
 {

@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
+using BudgetBidRequestVessel = EvraTo.Contracts.DtoClasses.BidRequestMainTypes.BudgetBidRequestVessel;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
 {

@@ -106,19 +106,6 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
             get { return _vesselTypeId; }
             set { Set(() => VesselTypeId, ref _vesselTypeId, value); }
         }
-
-        public string BidRequestId
-        {
-            get { return Entity != null ? Entity.BidRequestId : default(string); }
-            set
-            {
-                if (Entity != null && !Equals(Entity.BidRequestId, value))
-                {
-                    Entity.BidRequestId = value;
-                    RaisePropertyChanged(() => BidRequestId);
-                }
-            }
-        }
         #endregion
 
         #region Public Methods

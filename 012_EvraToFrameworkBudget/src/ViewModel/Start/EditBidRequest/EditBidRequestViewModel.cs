@@ -920,7 +920,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.EditBidRequest
                 BidRequestMainData.ClearIsDirty();
 
                 CloseAfterSave();
-                Refresh();
+                Refresh(null);
 
                 // Listeners receive the DTO that was sent, not the record in result, and it is
                 // always marked as Modified, even for a new request.

@@ -32,6 +32,7 @@ using EvraTo.Framework.Resource.Converters;
 using System.IO;
 using Telerik.Windows.Documents.Spreadsheet.PropertySystem;
 using EvraTo.DataServices.Shared.Enumerations.Common;
+using VesselSearchItem = EvraTo.Framework.Common.DataServiceContracts.Custom.Crew.VesselSearchItem;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets
 {
@@ -1784,7 +1785,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets
 
 
                 TotalBudgetTotalAmount = TotalAdjustmentAmount = TotalDailyAmount = TotalMonthlyAmount = TotalQ1Amount = TotalQ2Amount = TotalQ3Amount = TotalQ4Amount = 0;
-                if (!string.IsNullOrWhiteSpace(menuItem.Entity.Identifier) && (menuItem.MenuType == EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetTypeMenuTree.ExistingBudgets) && menuItem.Entity.MenuItemType == UserMenuItemType.ProjectedVesselBudgets)
+                if (!string.IsNullOrWhiteSpace(menuItem.Entity.Identifier) && (menuItem.MenuType == EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetTypeMenuTree.ExistingBudget) && menuItem.Entity.MenuItemType == UserMenuItemType.ProjectedVesselBudgets)
                 {
                     IsExistingBudget = true;
                     if (BudgetDetails != null)

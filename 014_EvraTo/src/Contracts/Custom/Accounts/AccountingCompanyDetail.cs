@@ -10,14 +10,14 @@ namespace EvraTo.Contracts.Custom.Accounts
         public DateTime? PurchMgmtEndDate { get; set; }
         public DateTime? FinancialYearStartDate { get; set; }
         public bool IsInactive { get; set; }
-        public DateTime PurchaseLedgerCutOffDate { get; set; }
+        public DateTime? PurchaseLedgerCutOffDate { get; set; }
         public DateTime? AgentsLedgerCutoffDate { get; set; }
         public DateTime? ManagementStartDate { get; set; }
         public DateTime? PurchMgmtStartDate { get; set; }
         public string DiscountAccountId { get; set; }
         public string BaseCurrency { get; set; }
         public DateTime? FinancialYearEndDate { get; set; }
-        public string POReceivedOnly { get; set; }
+        public bool POReceivedOnly { get; set; }
         public string AccountingCompanyId { get; set; }
         public DateTime? LastPOAccrualDate { get; set; }
         public DateTime? SalesLedgerCutOffDate { get; set; }
@@ -31,5 +31,9 @@ namespace EvraTo.Contracts.Custom.Accounts
         public EvraTo.DataServices.Shared.Enumerations.Accounts.AccountingCompanyType AccountingCompanyType { get; set; }
         public string WELNERENOwner { get; set; }
         public string AccountingCompanyName { get; set; }
+        public bool? CoyAllowCustomCurrencyRates { get; set; }
+        public string VesselName { get; set; }
+        public bool IsMultiVesselCompany { get; set; }
+        public string InvoiceAccrualControlAccount { get; set; }
     }
 }

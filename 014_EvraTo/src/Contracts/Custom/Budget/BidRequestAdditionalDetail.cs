@@ -32,5 +32,11 @@ namespace EvraTo.Contracts.Custom.Budget
         public DateTime? BudgetFromDate { get; set; }
         public DateTime? BudgetToDate { get; set; }
         public decimal BidBudgetMonths { get; set; }
+        public bool IsWon { get; set; }
+        public int? BidBudgetYear { get; set; }
+        public string BidRequestId { get; set; }
+        public string ManagementType { get; set; }
+        public string VesselSubTypeId { get; set; }
+        public string VesselType { get; set; }
     }
 }

@@ -10,5 +10,9 @@ namespace EvraTo.Contracts.Custom.Budget
         public string Identifier { get; set; }
         public List<BidRequestFilterMenuItem> Children { get; set; }
         public BidRequestFilterMenuItemType MenuItemType { get; set; }
+        /// <summary>
+        /// The node's other filter values by filter type name (e.g. the vessel type under a year node).
+        /// </summary>
+        public Dictionary<string, object> OtherIdentifiers { get; set; }
     }
 }

@@ -6,13 +6,13 @@ namespace EvraTo.Contracts.Custom.Budget
     {
         public string BudgetId { get; set; }
         public string BudgetCostElemetId { get; set; }
-        public string NodeType { get; set; }
+        public BudgetNodeType NodeType { get; set; }
         public bool IsFetchByAccountCode { get; set; }
         public bool IsFetchByBudgetCostElemetId { get; set; }
-        public string BdgCompletionStatus { get; set; }
+        public BudgetCompletionStatus BdgCompletionStatus { get; set; }
         public string TopMostParentId { get; set; }
-        public string PreviousBdgCompletionStatus { get; set; }
-        public string AccountCode { get; set; }
+        public BudgetCompletionStatus PreviousBdgCompletionStatus { get; set; }
+        public System.Collections.Generic.List<string> AccountCode { get; set; }
         public int? InvoiceType { get; set; }
         public BudgetMenuItemType MenuItemType { get; set; }
     }

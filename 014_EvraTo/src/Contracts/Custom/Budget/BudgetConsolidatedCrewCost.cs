@@ -2,5 +2,6 @@ namespace EvraTo.Contracts.Custom.Budget
 {
     public class BudgetConsolidatedCrewCost
     {
+        public decimal? Cost { get; set; }
     }
 }

@@ -2,8 +2,8 @@ namespace EvraTo.Contracts.Custom.Budget
 {
     public class BudgetCrewWages
     {
-        public decimal? BudgetMonth { get; set; }
+        public decimal BudgetMonth { get; set; }
         public int BudgetYear { get; set; }
-        public string CrewWagesSplitUpDetail { get; set; }
+        public System.Collections.Generic.List<CrewWagesDetails> CrewWagesSplitUpDetail { get; set; }
     }
 }

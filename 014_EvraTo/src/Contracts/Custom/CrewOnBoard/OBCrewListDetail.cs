@@ -59,5 +59,12 @@ namespace EvraTo.Contracts.Custom.CrewOnBoard
         public string SvlId { get; set; }
         public string UserId { get; set; }
         public string VesselId { get; set; }
+        public string DepId { get; set; }
+        public string TeamId { get; set; }
+        public string TeamName { get; set; }
+        public string SignOnPort { get; set; }
+        public string PlaceOfBirth { get; set; }
+        public string AgencyName { get; set; }
+        public string WrkId { get; set; }
     }
 }

@@ -13,5 +13,13 @@ namespace EvraTo.Contracts.Custom.DefectManager
         public string VesId { get; set; }
         public string VesselName { get; set; }
         public System.DateTime? EstimatedCompleteDate { get; set; }
+        public System.DateTime? ActualCompleteDate { get; set; }
+        public System.DateTime? OriginalDueDate { get; set; }
+        public int? RescheduleCount { get; set; }
+        public bool? IsCritical { get; set; }
+        public string SiteTypeDescription { get; set; }
+        public string StatusId { get; set; }
+        public string Status { get; set; }
+        public string StatusDescription { get; set; }
     }
 }

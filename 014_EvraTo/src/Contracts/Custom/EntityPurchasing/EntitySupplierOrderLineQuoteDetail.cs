@@ -12,5 +12,7 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         public string Notes { get; set; }
         public string OrderLineId { get; set; }
         public string SupplierOrderId { get; set; }
+        public string SupplierOrderLineId { get; set; }
+        public bool IsSupplierQtyMismatch { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace EvraTo.Contracts.Custom.ManagementOfChange
 {
@@ -7,7 +8,7 @@ namespace EvraTo.Contracts.Custom.ManagementOfChange
         public string Consequences { get; set; }
         public string ControlMeasures { get; set; }
         public string Description { get; set; }
-        public string HazardActive { get; set; }
+        public bool HazardActive { get; set; }
         public string InitialLikelihoodDescription { get; set; }
         public string InitialLikelihoodId { get; set; }
         public int InitialRiskCount { get; set; }
@@ -29,12 +30,12 @@ namespace EvraTo.Contracts.Custom.ManagementOfChange
         public string RahId { get; set; }
         public string RavId { get; set; }
         public int HazardNumber { get; set; }
-        public string IsAdditionalHazard { get; set; }
+        public bool IsAdditionalHazard { get; set; }
         public bool IsDeleted { get; set; }
         public string SeverityDefinition { get; set; }
         public string LikelihoodDefinition { get; set; }
         public string RiskFactorDefinition { get; set; }
         public string StatusId { get; set; }
-        public string FurtherControlMeasure { get; set; }
+        public List<MOCFurtherControlMeasure> FurtherControlMeasure { get; set; }
     }
 }

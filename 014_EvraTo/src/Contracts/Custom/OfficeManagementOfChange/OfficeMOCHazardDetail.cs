@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using EvraTo.Framework.Common.Model.Marine.OfficeMoc;
 
 namespace EvraTo.Contracts.Custom.OfficeManagementOfChange
 {
@@ -9,7 +11,7 @@ namespace EvraTo.Contracts.Custom.OfficeManagementOfChange
         public string Description { get; set; }
         public string RghId { get; set; }
         public int HazardNumber { get; set; }
-        public string HazardActive { get; set; }
+        public bool HazardActive { get; set; }
         public string LikelihoodDescription { get; set; }
         public string InitialLikelihoodDescription { get; set; }
         public string SeverityDescription { get; set; }
@@ -30,6 +32,10 @@ namespace EvraTo.Contracts.Custom.OfficeManagementOfChange
         public string IsAdditionalHazard { get; set; }
         public string RagId { get; set; }
         public string RahId { get; set; }
-        public string FurtherControlMeasure { get; set; }
+        public List<OfficeMOCFurtherControlMeasure> FurtherControlMeasure { get; set; }
+        public bool IsDeleted { get; set; }
+        public string SeverityDefinition { get; set; }
+        public string LikelihoodDefinition { get; set; }
+        public string RiskFactorDefinition { get; set; }
     }
 }

@@ -23,5 +23,6 @@ namespace EvraTo.Contracts.Custom.Purchasing
         public int? RemainingOnBoard { get; set; }
         public string UnitOfMeasurement { get; set; }
         public string VesselInventoryId { get; set; }
+        public decimal? MaxReorderLevelQuantity { get; set; }
     }
 }

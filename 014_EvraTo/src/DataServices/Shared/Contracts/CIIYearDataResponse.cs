@@ -6,5 +6,6 @@ namespace EvraTo.DataServices.Shared.Contracts
         public string YearDisplayText { get; set; }
         public string YearDataId { get; set; }
         public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
     }
 }

@@ -18,6 +18,18 @@ namespace EvraTo.Framework.Common.Model
         /// All office for mapping
         /// </summary>
         [EnumValueDataAttribute(Name = "All Office", KeyValue = "GLAS00000313")]
-        AllOffice
+        AllOffice,
+
+        /// <summary>
+        /// All vessels for mapping
+        /// </summary>
+        [EnumValueDataAttribute(Name = "All Vessels", KeyValue = "AllVessels")]
+        AllVessels,
+
+        /// <summary>
+        /// For checklist mapping
+        /// </summary>
+        [EnumValueDataAttribute(Name = "Checklist Mapping", KeyValue = "ChecklistMapping")]
+        ChecklistMapping
     }
 }

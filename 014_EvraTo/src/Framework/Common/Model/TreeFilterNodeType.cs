@@ -28,7 +28,11 @@ namespace EvraTo.Framework.Common.Model
         [EnumValueDataAttribute(Name = "Filter", KeyValue = "Filter")]
         Filter,
         [EnumValueDataAttribute(Name = "Item", KeyValue = "Item")]
-        Item
+        Item,
+        [EnumValueDataAttribute(Name = "Rank", KeyValue = "Rank")]
+        Rank,
+        [EnumValueDataAttribute(Name = "DrillCampaignAsset", KeyValue = "DrillCampaignAsset")]
+        DrillCampaignAsset
 
     }
 }

@@ -56,5 +56,43 @@ namespace EvraTo.Framework.Common.Model
         /// </summary>
         [EnumValueDataAttribute(Name = "Pending Acceptance", KeyValue = "SYST00000504")]
         PendingAcceptance,
+
+        // Statuses the MOC permit and task screens name; no file gives their keys, so each key is its name.
+        [EnumValueDataAttribute(Name = "ISSUE", KeyValue = "ISSUE")]
+        ISSUE,
+        [EnumValueDataAttribute(Name = "AUTHORIZED", KeyValue = "AUTHORIZED")]
+        AUTHORIZED,
+        [EnumValueDataAttribute(Name = "ACTIVE", KeyValue = "ACTIVE")]
+        ACTIVE,
+        [EnumValueDataAttribute(Name = "EXTEND", KeyValue = "EXTEND")]
+        EXTEND,
+        [EnumValueDataAttribute(Name = "AMEND", KeyValue = "AMEND")]
+        AMEND,
+        [EnumValueDataAttribute(Name = "Active", KeyValue = "Active")]
+        Active,
+        [EnumValueDataAttribute(Name = "Gathering", KeyValue = "Gathering")]
+        Gathering,
+        [EnumValueDataAttribute(Name = "Requested", KeyValue = "Requested")]
+        Requested,
+        [EnumValueDataAttribute(Name = "Suspended", KeyValue = "Suspended")]
+        Suspended,
+        [EnumValueDataAttribute(Name = "TimeExtended", KeyValue = "TimeExtended")]
+        TimeExtended,
+        [EnumValueDataAttribute(Name = "Closed", KeyValue = "Closed")]
+        Closed,
+        [EnumValueDataAttribute(Name = "Open", KeyValue = "Open")]
+        Open,
+        [EnumValueDataAttribute(Name = "Pending", KeyValue = "Pending")]
+        Pending,
+        [EnumValueDataAttribute(Name = "Rejected", KeyValue = "Rejected")]
+        Rejected,
+        [EnumValueDataAttribute(Name = "InProgress", KeyValue = "InProgress")]
+        InProgress,
+        [EnumValueDataAttribute(Name = "Permitted", KeyValue = "Permitted")]
+        Permitted,
+        [EnumValueDataAttribute(Name = "Waiting", KeyValue = "Waiting")]
+        Waiting,
+        [EnumValueDataAttribute(Name = "Expired", KeyValue = "Expired")]
+        Expired,
     }
 }

@@ -654,5 +654,23 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         #endregion
+
+        /// <summary>
+        /// Adds each item (a collection initialiser may give a whole list as one element).
+        /// </summary>
+        public void Add(IEnumerable<T> items)
+        {
+            AddRange(items);
+        }
+
+        /// <summary>
+        /// The number of dirty marks of the screen, as on view models: 0 when nothing is changed.
+        /// </summary>
+        public int IsDirtyCount => NavigationContext?.IsDirtyInfo?.Count() ?? 0;
+
+        /// <summary>
+        /// The number of loads still running on this collection.
+        /// </summary>
+        public int IsBusyCount => _isBusyCount;
     }
 }

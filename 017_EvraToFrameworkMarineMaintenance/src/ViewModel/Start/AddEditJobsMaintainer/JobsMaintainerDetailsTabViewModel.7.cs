@@ -15,7 +15,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Resource;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
-using FormId = EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations.FormId;
 using EvraTo.Contracts.Custom.PMSLibrary;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintainer

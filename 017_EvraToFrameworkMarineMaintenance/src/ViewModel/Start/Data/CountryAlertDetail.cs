@@ -15,5 +15,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         public bool IsActive { get; set; }
         public bool IsDeleted { get; set; }
         public Guid RowIdentifier { get; set; }
+        public string PatId { get; set; }
+        public string CountryId { get; set; }
     }
 }

@@ -231,5 +231,39 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             base.Cleanup();
         }        
         #endregion
+
+        /// <summary>
+        /// <see cref="CountryAlertDetail.PatId"/>
+        /// </summary>
+        public string PatId
+        {
+            get { return Entity?.PatId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PatId, value))
+                {
+                    Entity.PatId = value;
+                    RaisePropertyChanged(() => PatId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CountryAlertDetail.CountryId"/>
+        /// </summary>
+        public string CountryId
+        {
+            get { return Entity?.CountryId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CountryId, value))
+                {
+                    Entity.CountryId = value;
+                    RaisePropertyChanged(() => CountryId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GalaSoft.MvvmLight;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common;
@@ -131,6 +132,44 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         #region Methods
         private void OnSelectedVesselChanged()
         {
+        }
+
+        /// <summary>
+        /// One request per listed vessel: the vessel's own values, its mapped components and the
+        /// job's schedule settings. Null when no vessel is listed.
+        /// </summary>
+        public List<CopyToVesselRequest> GetRequestForSave()
+        {
+            if (_selectedVessels != null && _selectedVessels.Any())
+            {
+                return _selectedVessels.Select(vessel =>
+                {
+                    CopyToVesselRequest request = vessel.Entity;
+                    request.JobId = _sharedObject?.PjbId;
+                    request.SelectedComponent = vessel.GetMappedComponentIds();
+                    request.ResponsibleRankId = RankId;
+                    request.ResponsibleDepartmentId = ResponsibleDepartmentId;
+                    request.ApproverRankId = ApproverRankId;
+                    request.IsCritical = IsCritical;
+                    request.CMTSource = OilGradeSourceId;
+                    request.CMTGrade = SelectedOilGrade?.Entity?.Identifier;
+                    request.CMTAnalysingCompany = SelectedAnalysisByCompanyId;
+                    request.CMTTemplate = TtcId;
+                    return request;
+                }).ToList();
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Each listed vessel reports its selection changes here.
+        /// </summary>
+        public void SubscribeSelectionChanged()
+        {
+            if (_selectedVessels != null && _selectedVessels.Any())
+            {
+                _selectedVessels.ToList().ForEach(vessel => vessel.SelectionChanged = OnSelectedVesselChanged);
+            }
         }
 
         private void OnLastCompletionDateChanged()

@@ -26,7 +26,6 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using System.Windows;
 using EvraTo.Framework.Common.Module.ViewModel;
-using Attachment = EvraTo.DataServices.Shared.Enumerations.Common.Attachment;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

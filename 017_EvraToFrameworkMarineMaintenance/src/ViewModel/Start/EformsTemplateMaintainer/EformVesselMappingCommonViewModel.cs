@@ -59,11 +59,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
             }
         }
 
-        private EvraTo.Framework.Common.Module.ViewModel.Eforms.EformTemplateViewModel _sharedObject;
+        private EvraTo.Framework.Common.Module.ViewModelBase.EformTemplateViewModel _sharedObject;
         /// <summary>
         /// Sets and gets the SharedObject property.
         /// </summary>
-        public EvraTo.Framework.Common.Module.ViewModel.Eforms.EformTemplateViewModel SharedObject
+        public EvraTo.Framework.Common.Module.ViewModelBase.EformTemplateViewModel SharedObject
         {
             get { return _sharedObject; }
             set { this.Set(() => SharedObject, ref _sharedObject, value); }
@@ -206,7 +206,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
         /// <param name="raiseCommandChanges">Action invoked when the command states change.</param>
         /// <param name="isViewMode">Whether the mapping is shown read only.</param>
         /// <param name="eformDetails">The eform template being mapped.</param>
-        public EformVesselMappingCommonViewModel(INavigationContext context, Action raiseCommandChanges, bool isViewMode, EvraTo.Framework.Common.Module.ViewModel.Eforms.EformTemplateViewModel eformDetails)
+        public EformVesselMappingCommonViewModel(INavigationContext context, Action raiseCommandChanges, bool isViewMode, EvraTo.Framework.Common.Module.ViewModelBase.EformTemplateViewModel eformDetails)
             : base(context)
         {
             this.ExternalChanges = raiseCommandChanges;

@@ -88,7 +88,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
                 if (tempParameters.ContainsKey("SelectedEformTemplates"))
                 {
 
-                    List<EvraTo.Framework.Common.Module.ViewModel.Eforms.EformTemplateViewModel> tempEformTemplateVM = tempParameters["SelectedEformTemplates"] as List<EvraTo.Framework.Common.Module.ViewModel.Eforms.EformTemplateViewModel>;
+                    List<EvraTo.Framework.Common.Module.ViewModelBase.EformTemplateViewModel> tempEformTemplateVM = tempParameters["SelectedEformTemplates"] as List<EvraTo.Framework.Common.Module.ViewModelBase.EformTemplateViewModel>;
                     this.SelectedEformTemplates.AddRange(this.TransformListing(tempEformTemplateVM));
                 }
                 if (tempParameters.ContainsKey("EformTypes"))
@@ -108,10 +108,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
         /// namespace's EformTemplateViewModel. The save step later reads Entity from these copies.
         /// A null list throws here.
         /// </summary>
-        private List<EformTemplateViewModel> TransformListing(List<EvraTo.Framework.Common.Module.ViewModel.Eforms.EformTemplateViewModel> list)
+        private List<EformTemplateViewModel> TransformListing(List<EvraTo.Framework.Common.Module.ViewModelBase.EformTemplateViewModel> list)
         {
             List<EformTemplateViewModel> tempEformTemplateVM = new List<EformTemplateViewModel>();
-            foreach (EvraTo.Framework.Common.Module.ViewModel.Eforms.EformTemplateViewModel eform in list)
+            foreach (EvraTo.Framework.Common.Module.ViewModelBase.EformTemplateViewModel eform in list)
             {
                 tempEformTemplateVM.Add(new EformTemplateViewModel(new EformTemplate()
                 {

@@ -150,5 +150,21 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
 
 			base.Cleanup();
 		}
+
+		/// <summary>
+		/// <see cref="JsaLibraryJobDetailResponse.JobId"/>
+		/// </summary>
+		public string JobId
+		{
+			get { return Entity?.JobId; }
+		}
+
+		/// <summary>
+		/// <see cref="JsaLibraryJobDetailResponse.IsActive"/>
+		/// </summary>
+		public bool IsActive
+		{
+			get { return Entity != null && Entity.IsActive; }
+		}
 	}
 }

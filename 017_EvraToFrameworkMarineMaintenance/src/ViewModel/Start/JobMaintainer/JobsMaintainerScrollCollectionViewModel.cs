@@ -14,8 +14,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Form = EvraTo.DataServices.ShipSure.DAL.DBModels.Form;
-using ServiceProvider = EvraTo.Framework.Common.ModuleNavigation.Start.ServiceProvider;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PMSLibrary;
@@ -141,7 +139,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JobMaintainer
         RelayCommand _pushChangesToVesselCommand;
         public RelayCommand PushChangesToVesselCommand => _pushChangesToVesselCommand ?? (_pushChangesToVesselCommand = new RelayCommand(PushChangesToVessel, CanPushChangesToVessel));
 
-        public JobsMaintainerScrollCollectionViewModel(INavigationContext navigationContext) : base(navigationContext, isDetailsViewModelRequired: false)
+        public JobsMaintainerScrollCollectionViewModel(INavigationContext navigationContext) : base(navigationContext)
         {
             // Another screen can send true on this token to reload the list; Cleanup must
             // unregister it or the messenger keeps routing to a disposed instance.

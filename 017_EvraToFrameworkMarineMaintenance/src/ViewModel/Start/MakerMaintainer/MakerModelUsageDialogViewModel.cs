@@ -1,6 +1,7 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
+using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Module.ViewModelBase;

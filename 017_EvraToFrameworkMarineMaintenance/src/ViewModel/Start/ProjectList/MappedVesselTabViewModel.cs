@@ -21,7 +21,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList
             get { return _mappedVesselList; }
             set { Set(() => MappedVesselList, ref _mappedVesselList, value); }
         }
-        public MappedVesselTabViewModel(INavigationContext navigationContext) : base(navigationContext, "MAPPED VESSEL", isReadOnly: true, isUserScroll: false)
+        public MappedVesselTabViewModel(INavigationContext navigationContext) : base(navigationContext, "MAPPED VESSEL")
         {
         }
 

@@ -176,7 +176,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList
         public MappedVesselsResponseViewModel(MappedVesselsResponse entity, 
                                     INavigationContext context, 
                                     bool isStartMarkingDirty) : 
-            base(entity, context, isVMExposed: false, isStartMarkingDirty, isReadOnly: true)
+            base(entity, context, isNew: false, isStartMarkingDirty, showDeleteConfirmation: true)
         {
 			OnInitialised();
         }
@@ -193,7 +193,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList
         /// </summary>
         public MappedVesselsResponseViewModel(INavigationContext context, 
                                 bool isStartMarkingDirty) : 
-            base(new MappedVesselsResponse(), context, isVMExposed: true, isStartMarkingDirty, isReadOnly: true)
+            base(new MappedVesselsResponse(), context, isNew: true, isStartMarkingDirty, showDeleteConfirmation: true)
         {
             // OnCreated runs only on this path, before OnInitialised; the entity-wrapping path
             // calls OnInitialised alone.

@@ -25,6 +25,7 @@ using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using Enums = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
+using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
 
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data.SummaryLinks

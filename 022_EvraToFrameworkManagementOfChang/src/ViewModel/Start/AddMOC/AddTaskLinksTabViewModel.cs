@@ -27,6 +27,8 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
+using VesselModuleAssociationTable = EvraTo.DataServices.Shared.Enumerations.Common.VesselModuleAssociationTable;
+using VesselModuleAssociationType = EvraTo.DataServices.Shared.Enumerations.Common.VesselModuleAssociationType;
 
 namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
 {
@@ -873,7 +875,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                         IndicationTypeId = wo.WorkOrderIndicationTypeId,
                         IntervalTypeId = wo.JobIntervalTypeId,
                         IntervalTypeShortCode = wo.FrequencyTypeShortCode,
-                        IntervalValue = wo.Frequency,
+                        IntervalValue = int.TryParse(wo.Frequency, out var frequency) ? frequency : (int?)null,
                         JobId = wo.JobId,
                         JobTypeDescription = wo.JobTypeDescription,
                         JobTypeId = wo.JobTypeId,

@@ -1204,7 +1204,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.CompleteTask
                     IndicationTypeId = wo.WorkOrderIndicationTypeId,
                     IntervalTypeId = wo.JobIntervalTypeId,
                     IntervalTypeShortCode = wo.FrequencyTypeShortCode,
-                    IntervalValue = wo.Frequency,
+                    IntervalValue = int.TryParse(wo.Frequency, out var frequency) ? frequency : (int?)null,
                     JobId = wo.JobId,
                     JobTypeDescription = wo.JobTypeDescription,
                     JobTypeId = wo.JobTypeId,
@@ -2003,7 +2003,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.CompleteTask
             {
                 await this.UploadAttachments(response.Result.TaskPermits);
 
-                this.VMService.DialogService.AlertOnUI(message: "Task completed successfully.");
+                this.VMService.DialogService.AlertOnUI(MessageType.Success, "Task completed successfully.");
                 Messenger.Default.Send(true, this._parentId + "RefreshTaskCollection");
                 // The message token ends in a trailing space, and receivers must register with
                 // exactly that string.

@@ -11,6 +11,7 @@ using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.Contracts.Custom.Risk_Assessment;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
+using Model = EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;

@@ -408,7 +408,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                 SpaId = _spaId,
                 DvrId = _dvrId,
                 UsrIdApprovedBy = _currentUser.UserId,
-                RoleIdApprovedBy = _currentUser.PrimaryRole != null ? _currentUser.PrimaryRole.RoleId : (int?)null,
+                RoleIdApprovedBy = _currentUser.PrimaryRole != null ? _currentUser.PrimaryRole.RoleId?.ToString() : null,
                 ApprovalRemarks = Remarks
             };
         }

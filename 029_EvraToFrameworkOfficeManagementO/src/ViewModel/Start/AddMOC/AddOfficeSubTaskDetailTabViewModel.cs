@@ -10,6 +10,7 @@ using Telerik.Windows.Controls.GridView;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using OfficeMOCTaskBreakDownCommentHistory = EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeMOCTaskBreakDownCommentHistory;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModel.Data;

@@ -200,7 +200,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         /// already exist when validation first runs.
         /// </summary>
         public AddOfficeTaskDetailsTabViewModel(INavigationContext context)
-            : base(context, "DETAILS", isValidationRequired: true, isRequired: true)
+            : base(context, "DETAILS", isMandatory: true)
         {
             Initialise();
             CreateValidations();

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
+using Services = EvraTo.Framework.Common.Services;
 
 
 namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC

@@ -195,7 +195,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         #region Constructors
 
         public OfficeMOCDetailsTabViewModel(INavigationContext context, OfficeManagementOfChangeDetailViewModel managementOfChangeDetail)
-        : base(context, "DETAILS", isSelectable: true, isVisible: true)
+        : base(context, "DETAILS", isNavigable: true)
         {
             this.CreateValidations();
             ManagementOfChangeDetail = managementOfChangeDetail;
@@ -210,7 +210,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         }
 
         public OfficeMOCDetailsTabViewModel()
-            : base(Common.Services.Default.NavigationContext.DesignContext(), "DETAILS", isSelectable: true, isVisible: true)
+            : base(Common.Services.Default.NavigationContext.DesignContext(), "DETAILS", isNavigable: true)
         {
             if (IsInDesignMode)
             {

@@ -60,7 +60,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         /// _vesselId, _vesselName, _modId and IsCopyTask when it builds the collection.
         /// </summary>
         public OfficeMOCTaskDetailsTabViewModel(INavigationContext context, string vesselId, string vesselName, bool IsCopyMode, List<OfficeMOCTaskBreakDownDetail> taskBreakdownList, string modId)
-         : base(context, "TASK DETAILS", hasError: true, isCloseAble: false)
+         : base(context, "TASK DETAILS")
         {
             _vesselId = vesselId;
             _vesselName = vesselName;
@@ -76,7 +76,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         /// never calls InitialiseTaskDetailsList.
         /// </summary>
         public OfficeMOCTaskDetailsTabViewModel()
-            : base(NavigationContext.DesignContext(), "TASK DETAILS", hasError: true, isCloseAble: true)
+            : base(NavigationContext.DesignContext(), "TASK DETAILS")
         {
             if (IsInDesignMode)
                 AddDummyData();

@@ -2,6 +2,7 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Document;
@@ -162,7 +163,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         #region Constructor
 
         public OfficeOtherDetailsTabViewModel(INavigationContext navigationContext, OfficeManagementOfChangeDetailViewModel sharedObject, string vesselId, string vesselName)
-            : base(navigationContext, "OTHER DETAILS", true, isLayoutSaved: false)
+            : base(navigationContext, "OTHER DETAILS", true)
         {
             // The message token joins this tab's ID with the component selection description, so
             // only component lists sent back for this tab's explorer popup reach RecieveObject.
@@ -180,7 +181,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
 
 
         public OfficeOtherDetailsTabViewModel()
-            : base(Default.NavigationContext.DesignContext(), "OTHER DETAILS", true, isLayoutSaved: false)
+            : base(Default.NavigationContext.DesignContext(), "OTHER DETAILS", true)
         {
             if (IsInDesignMode)
             {

@@ -217,7 +217,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EditTaskDeta
 
                 result = await
                     VMService.DataService.OfficeMOCServiceCoreAPI
-                                         .AddEditOfficeMOCTaskBreakdownDetail(request: request, overrideLoadingBehaviour: true, token: token);
+                                         .AddEditOfficeMOCTaskBreakdownDetail(request: request, refetchAfterSave: true, token: token);
             }
             catch (OperationCanceledException) { }
             finally

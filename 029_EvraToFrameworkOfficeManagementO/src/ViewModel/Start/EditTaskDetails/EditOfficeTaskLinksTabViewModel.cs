@@ -72,7 +72,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EditTaskDeta
         /// changes.
         /// </summary>
         public EditOfficeTaskLinksTabViewModel(INavigationContext context, string parentId)
-            : base(context, "LINKS & PERMITS", hideCloseButton: true)
+            : base(context, "LINKS & PERMITS")
         {
             _parentId = parentId;
             // Registered here, not in Refresh, so the handler is added once per instance.
@@ -80,7 +80,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EditTaskDeta
         }
 
         public EditOfficeTaskLinksTabViewModel()
-            : base(NavigationContext.DesignContext(), "LINKS & PERMITS", hideCloseButton: true)
+            : base(NavigationContext.DesignContext(), "LINKS & PERMITS")
         {
             if (IsInDesignMode)
             {

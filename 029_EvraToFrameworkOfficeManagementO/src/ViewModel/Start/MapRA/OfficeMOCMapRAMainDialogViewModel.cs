@@ -17,6 +17,7 @@ using EvraTo.Framework.Resource;
 using System.Threading;
 
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
+using OfficeMOCFurtherControlMeasure = EvraTo.Framework.Common.Model.Marine.OfficeMoc.OfficeMOCFurtherControlMeasure;
 
 
 

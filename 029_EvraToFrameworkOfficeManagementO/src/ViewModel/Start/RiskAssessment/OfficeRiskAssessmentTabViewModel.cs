@@ -304,7 +304,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.RiskAssessme
         /// The same handler serves both the hazard-added and hazard-edited messages. Only the
         /// Initiated and ChangeApproved registrations are removed in Cleanup.
         /// </summary>
-        public OfficeRiskAssessmentTabViewModel(INavigationContext context) : base(context, "RISK ASSESSMENT", true, IsSelectable: false)
+        public OfficeRiskAssessmentTabViewModel(INavigationContext context) : base(context, "RISK ASSESSMENT", true)
         {
             Messenger.Default.Register<bool>(this, "MOCRiskAssessmentMapped", RiskAssessmentMapped);
             Messenger.Default.Register<bool>(this, "MOCHazardAdded", HazardAdded);
@@ -320,7 +320,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.RiskAssessme
         }
 
       
-        public OfficeRiskAssessmentTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "RISK ASSESSMENT", true, IsSelectable: false)
+        public OfficeRiskAssessmentTabViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "RISK ASSESSMENT", true)
         {
             if (IsInDesignMode)
             {

@@ -22,6 +22,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using Tasks = System.Threading.Tasks;
+using OrderLineParameters = EvraTo.Framework.Common.Model.Marine.PMSOrders.OrderLineParameters;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.AddOrderLines
 {

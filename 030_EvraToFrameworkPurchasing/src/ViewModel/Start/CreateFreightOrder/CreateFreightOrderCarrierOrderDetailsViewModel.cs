@@ -18,6 +18,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Services;
+using CompanyEntityDetails = EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
 {

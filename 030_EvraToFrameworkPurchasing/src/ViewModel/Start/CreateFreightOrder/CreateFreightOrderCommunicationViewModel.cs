@@ -332,7 +332,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
                 this.CCRecipientsList.Add(this.EnterEmailAddress);
                 this.SharedData.FreightCarrier = new DeliveryAddressDetailsViewModel(new Framework.Common.Model.Purchasing.DeliveryAddressDetails()
                 {
-                    Company = new Framework.Common.Model.Accounts.CompanyEntityDetails()
+                    Company = new Framework.Common.Model.VesselDetails.CompanyEntityDetails()
                     {
                         CmpName = "Sample Freight Carrier"
                     },
@@ -348,7 +348,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
                 }, this.NavigationContext);
                 this.SharedData.DeliveryTo = new DeliveryAddressDetailsViewModel(new Framework.Common.Model.Purchasing.DeliveryAddressDetails()
                 {
-                    Company = new Framework.Common.Model.Accounts.CompanyEntityDetails()
+                    Company = new Framework.Common.Model.VesselDetails.CompanyEntityDetails()
                     {
                         CmpName = "Sample Marine Agency"
                     },

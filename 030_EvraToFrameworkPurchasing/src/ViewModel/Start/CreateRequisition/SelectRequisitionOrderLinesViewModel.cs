@@ -20,6 +20,7 @@ using System.Linq.Expressions;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight;
+using OrderLineParameters = EvraTo.Framework.Common.Model.Marine.PMSOrders.OrderLineParameters;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
 {

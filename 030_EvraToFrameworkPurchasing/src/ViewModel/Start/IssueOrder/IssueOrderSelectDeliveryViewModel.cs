@@ -25,6 +25,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Common.Services.Default;
 using DesignNavigationContext = EvraTo.Framework.Common.Services.Default.NavigationContext;
+using CompanyEntityDetails = EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.IssueOrder {
     /// <summary>

@@ -90,7 +90,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.PostionList
                     DeaAddr = _agent.AgentAddress,
                     DeaPostCode = _agent.AgentPostCode,
                     CmpId = _agent.AgentId,
-                    Company = new EvraTo.Framework.Common.Model.Accounts.CompanyEntityDetails()
+                    Company = new EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails()
                     {
                         CmpId = _agent.AgentId,
                         CmpName = _agent.AgentName

@@ -14,6 +14,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated;
 using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.DataServices.Shared.Enumerations.Common;
+using CompanyEntityDetails = EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.WarehouseIssueOrder
 {

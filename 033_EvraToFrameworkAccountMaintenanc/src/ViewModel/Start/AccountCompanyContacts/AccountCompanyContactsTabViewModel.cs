@@ -171,7 +171,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyCont
         /// </summary>
         /// <param name="NavigationContext">The navigation context.</param>
         public AccountCompanyContactsTabViewModel(INavigationContext NavigationContext)
-            : base(NavigationContext, "CONTACTS", editing: true, groupped: false)
+            : base(NavigationContext, "CONTACTS")
         {
             // The tab is read-only unless at least one of these three security keys grants
             // permission. Refresh repeats the same check, so any change to the key list has to be
@@ -199,7 +199,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyCont
             // chains to the main one.
             if (IsInDesignMode)
             {
-                var vManagement = new AccountMaintenanceVesselManagementDetailEntityViewModel(NavigationContext)
+                var vManagement = new AccountMaintenanceVesselManagementDetailEntityViewModel(NavigationContext, null, null)
                 {
                     VesselManagementOfficeType = new AccountVesselManagementOfficeTypeDetail()
                     {
@@ -585,7 +585,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyCont
 
                     // The list is ordered by vessel name, which requires every entry to have a
                     // Vessel. The first entry becomes the default selection.
-                    VesselManagementDetails = vesselManagements.Select(vm => new VesselManagementDropDownViewModel(new AccountMaintenanceVesselManagementDetailEntityViewModel(vm, NavigationContext), NavigationContext)).OrderBy(vm => vm.Entity.Vessel.VesName).ToList();
+                    VesselManagementDetails = vesselManagements.Select(vm => new VesselManagementDropDownViewModel(new AccountMaintenanceVesselManagementDetailEntityViewModel(vm, NavigationContext, null, null), NavigationContext)).OrderBy(vm => vm.Entity.Vessel.VesName).ToList();
 
                     // Setting the selection through the property starts loading its contacts. With
                     // an empty list it becomes null, and nothing is loaded.

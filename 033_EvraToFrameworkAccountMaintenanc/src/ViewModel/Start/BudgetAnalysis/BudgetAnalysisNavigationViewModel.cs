@@ -1,6 +1,7 @@
 using CefSharp;
 using GalaSoft.MvvmLight.Command;
 using System;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;

@@ -103,7 +103,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.BudgetAnalysis
                 // The label and divider are reset first so that they are set only from the largest
                 // BudgetAmount. All four bars are then divided by this one divider, so they share
                 // a unit even when the low or high amount falls in a different range.
-                SharedFunctions.CurrencyNumberingConverter(_budgetDataList.Max(x => x.BudgetAmount).GetValueOrDefault(), ref _sliderCurrencyLabel, ref _numberDevider);
+                SharedFunctions.CurrencyNumberingConverter(_budgetDataList.Max(x => x.BudgetAmount).GetValueOrDefault(), out _sliderCurrencyLabel, out _numberDevider);
                 RaisePropertyChanged(() => SliderCurrencyLabel);
 
                 // Only the first entry supplies the benchmark amounts; other entries only affect

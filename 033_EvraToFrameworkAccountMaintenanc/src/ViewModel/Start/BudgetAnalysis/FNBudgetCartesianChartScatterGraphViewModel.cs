@@ -128,7 +128,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.BudgetAnalysis
                 // Runs after the filter, so the largest remaining amount picks the unit label and
                 // divider. With an empty list, Max over nullable decimals yields null,
                 // GetValueOrDefault gives 0, and the converter sees zero instead of throwing.
-                SharedFunctions.CurrencyNumberingConverter(_budgetDataList.Max(x => x.BudgetAmount).GetValueOrDefault(), ref _sliderCurrencyLabel, ref _numberDevider);
+                SharedFunctions.CurrencyNumberingConverter(_budgetDataList.Max(x => x.BudgetAmount).GetValueOrDefault(), out _sliderCurrencyLabel, out _numberDevider);
                 // The backing field was written by ref, bypassing the property setter, so the
                 // change notification has to be raised by hand.
                 RaisePropertyChanged(() => SliderCurrencyLabel);

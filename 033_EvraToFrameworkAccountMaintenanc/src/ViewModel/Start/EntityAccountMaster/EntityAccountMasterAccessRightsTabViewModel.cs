@@ -131,7 +131,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
         #region Constructor
 
         public EntityAccountMasterAccessRightsTabViewModel(INavigationContext NavigationContext)
-            : base(NavigationContext, "ACCESS RIGHTS", hasPrivilege: true, isRemovable: false)
+            : base(NavigationContext, "ACCESS RIGHTS")
         {
         }
 

@@ -3,6 +3,7 @@ using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight.Threading;
 using System.ComponentModel;
 using System;
+using MessageType = EvraTo.Framework.Common.Model.MessageType;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
@@ -93,7 +94,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
         
         #region Constructor
         public EntityAccountMasterAuthorisationTabViewModel(INavigationContext NavigationContext)
-            : base(NavigationContext, "AUTHORISATION", hasPrivilege: true, isRemovable: false)
+            : base(NavigationContext, "AUTHORISATION")
         {
             
         }

@@ -1,4 +1,5 @@
 using System;
+using EvraTo.DataServices.Shared;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -21,7 +22,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatemen
     {
         private BkBatchProReq _batchRequest;
         public BankBatchDetailsCollectionViewModel(INavigationContext navigationContext)
-            : base(autoPage: false)
+            : base()
         {
 
         }

@@ -1,4 +1,5 @@
 using System;
+using EvraTo.DataServices.Shared;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -57,7 +58,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatemen
 
         #region Constructors
         public BankStatementTransactionDetailsCollectionViewModel(INavigationContext context, Action selectionChanged)
-            : base(context, autoPage: false)
+            : base(context)
         {
             if (_bankStatementTransactionDetailsPagedRequest == null)
             {

@@ -60,7 +60,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatemen
 
         #endregion
 
-        public EntityBankStatementLogsTabViewModel(INavigationContext navigationContext) : base(navigationContext, "LOGS", isBase: true, isVertical: false)
+        public EntityBankStatementLogsTabViewModel(INavigationContext navigationContext) : base(navigationContext, "LOGS")
         {
             // A true message on this token reloads the log for the current parameter; the
             // registration is removed in Cleanup.

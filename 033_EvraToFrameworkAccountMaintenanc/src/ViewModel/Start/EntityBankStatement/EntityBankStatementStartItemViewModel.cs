@@ -2,6 +2,7 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.ServiceLocation;
 using System;
+using ComparisonOperator = Telerik.Windows.Documents.Spreadsheet.Model.DataValidation.ComparisonOperator;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

@@ -51,7 +51,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityChartOfAccou
         {
             // Placeholder detail so bindings have a target before Refresh supplies the real
             // account; its navigation context is null.
-            this.EditAccountingDetail = new ChartDetailEditViewModel(null, new OperationsChartDetail() { ChartAccountType = AccountType.Balance }, Title, VesselEntityType.Entity);
+            this.EditAccountingDetail = new ChartDetailEditViewModel(null, new OperationsChartDetail() { ChartAccountType = AccountType.Balance }, Title, VesselEntityType.Entity, null, false);
         }
 
         protected override async void Refresh(object parameter)
@@ -99,7 +99,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityChartOfAccou
 
                 // Built even when the fetch was cancelled, so chartDetail can be null here; the
                 // dialog then edits an OperationsChartDetail created from null.
-                this.EditAccountingDetail = new ChartDetailEditViewModel(NavigationContext, new OperationsChartDetail(NavigationContext, chartDetail, RaiseCommandChanges) { ChartAccountType = AccountType.Balance }, "Edit Posting", VesselEntityType.Entity, chhId: parentChart.ChhId);
+                this.EditAccountingDetail = new ChartDetailEditViewModel(NavigationContext, new OperationsChartDetail(NavigationContext, chartDetail, RaiseCommandChanges) { ChartAccountType = AccountType.Balance }, "Edit Posting", VesselEntityType.Entity, null, chartId: parentChart.ChhId);
                 EditAccountingDetail.AccountingDetail.ChdParent = parentChart.AccountCode;
                 EditAccountingDetail.ParentAccountDescription = parentChart.Description;
 

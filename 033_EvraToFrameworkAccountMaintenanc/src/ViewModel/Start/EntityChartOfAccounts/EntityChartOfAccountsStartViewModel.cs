@@ -1,7 +1,6 @@
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts;
-using EvraTo.Framework.Common.Messages.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module;

@@ -262,7 +262,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
         {
             get
             {
-                if (Entity != null && Entity.MemoExists)
+                if (Entity != null && Convert.ToBoolean(Entity.MemoExists))
                 {
                     return "M";
                 }

@@ -1,6 +1,7 @@
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System;
+using StringResource = EvraTo.Framework.Common.Module.StringResource;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

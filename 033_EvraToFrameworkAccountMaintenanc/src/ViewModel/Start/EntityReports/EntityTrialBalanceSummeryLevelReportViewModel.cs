@@ -1,6 +1,7 @@
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System;
+using Enumerations = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using EvraTo.Contracts.DtoClasses;
@@ -166,15 +167,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
         /// </summary>
         private void CreateValidationRules()
         {
-            _ = this.AddPropertyValidation(() => AccountingCompanyId, () =>
+            this.AddPropertyValidation(() => AccountingCompanyId, () =>
             {
                 return string.IsNullOrWhiteSpace(this.AccountingCompanyId) ? "Entity name is missing." : null;
             });
-            _ = this.AddPropertyValidation(() => FromDate, () =>
+            this.AddPropertyValidation(() => FromDate, () =>
              {
                  return ((!FromDate.HasValue)) ? "From date is missing." : string.Empty;
              });
-            _ = this.AddPropertyValidation(() => ToDate, () =>
+            this.AddPropertyValidation(() => ToDate, () =>
             {
                 string error = string.Empty;
                 if (!ToDate.HasValue || !ToDate.HasValue)

@@ -1,6 +1,7 @@
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System;
+using Enumerations = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Linq;
@@ -215,16 +216,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 
         private void CreateValidationRules()
         {
-            _ = this.AddPropertyValidation(() => AccountingCompanyId, () =>
+            this.AddPropertyValidation(() => AccountingCompanyId, () =>
             {
                 return string.IsNullOrWhiteSpace(this.AccountingCompanyId) ? "Entity name is missing." : null;
             });
-            _ = this.AddPropertyValidation(() => EndDate, () =>
+            this.AddPropertyValidation(() => EndDate, () =>
              {
                  return (!this.EndDate.HasValue) ? "End date is missing." : string.Empty;
              });
 
-            _ = this.AddPropertyValidation(() => PreviousYearDate, () =>
+            this.AddPropertyValidation(() => PreviousYearDate, () =>
              {
                  // The comparison date is checked only in previous-year mode; in previous-month
                  // mode it is ignored.

@@ -181,7 +181,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
                     ReleaseCurrentCancelationToken();
                     CancellationToken cancelToken = CreateCurrentCancelationToken();
                     // The document is found by the run's EIDID under a fixed document type id.
-                    var result = await VMService.DataService.SolmeLixDocumentServiceAPI.DownloadDocumentByMatchedId(new Framework.Common.Model.DocumentAPI.DownloadDocumentRequest { MatchedId = depreciationDetails.EIDID, EtxId = "GLAS00000163" }, queueRequest: null, token: GetCurrentCancellationToken());
+                    var result = await VMService.DataService.SolmeLixDocumentServiceAPI.DownloadDocumentByMatchedId(new Framework.Common.Model.DocumentAPI.DownloadDocumentRequest { MatchedId = depreciationDetails.EIDID, EtxId = "GLAS00000163" }, customQueue: null, token: GetCurrentCancellationToken());
                     // An empty result or a path that does not exist opens nothing and shows no
                     // message.
                     if (!string.IsNullOrWhiteSpace(result))

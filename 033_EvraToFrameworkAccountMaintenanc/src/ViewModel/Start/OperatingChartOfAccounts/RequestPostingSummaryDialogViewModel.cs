@@ -15,6 +15,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using GalaSoft.MvvmLight.Messaging;
+using MessageType = EvraTo.Framework.Common.Model.MessageType;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts
 {

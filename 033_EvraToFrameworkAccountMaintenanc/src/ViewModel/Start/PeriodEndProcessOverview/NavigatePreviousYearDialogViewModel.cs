@@ -96,7 +96,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PeriodEndProcessOv
 
             // The lookup is rebuilt on each non-null refresh and lists only vessels currently in
             // management.
-            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControlSelectedItemChanged, true, showMonitoringCompanyOnly: false, showAccountingCompanyOnly: false)
+            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControlSelectedItemChanged, true)
             {
                 IsVesselsCurrentlyInManagement = true
             };

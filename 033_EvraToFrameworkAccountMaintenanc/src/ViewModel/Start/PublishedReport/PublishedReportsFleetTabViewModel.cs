@@ -123,7 +123,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PublishedReport
         public RelayCommand<int> DownloadZipFileCommand => _downloadZipFileCommand ?? (_downloadZipFileCommand = new RelayCommand<int>(DownloadZipFile));
 
         public PublishedReportsFleetTabViewModel(INavigationContext navigationContext)
-            : base(navigationContext, "FLEET", isDefault: false)
+            : base(navigationContext, "FLEET", isSelected: false)
         {
             // Default year until a Refresh supplies one; the month rows built in Initialise use
             // this year only for their names.

@@ -415,7 +415,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 new SearchFleetRequest()
                 {
                     SearchRequestType = SearchFleetRequestType.AccountFleet
-                }, isFilterListRequired: true, isFleetSelectionMandatory: true, isAllFleetAdded: false);
+                });
 
 
             VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControl_SelectedItemChanged, false, false, false, true);

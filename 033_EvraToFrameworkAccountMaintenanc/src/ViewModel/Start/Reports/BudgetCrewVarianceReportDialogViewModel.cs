@@ -282,10 +282,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         private void InitialiseLookup()
         {
             VesselLookupControl = new VesselLookupControlViewModel(
-                    navigationContext: NavigationContext,
-                    itemSelectedAction: VesselLookupControlSelectedItemChanged,
-                    enableCompanyTypeMappingLogic: false, enableQuickSearch: false,
-                    showAllVessels: false, showActiveOrInActiveVessels: true);
+                    context: NavigationContext,
+                    selectedItemChangedAction: VesselLookupControlSelectedItemChanged);
 
             FleetLookup = new FleetLookupControlViewModel(
                     navigationContext: NavigationContext,

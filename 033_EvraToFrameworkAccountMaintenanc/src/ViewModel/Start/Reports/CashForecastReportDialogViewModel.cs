@@ -147,7 +147,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         {
             CreateValidationRules();
             VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControl_SelectedItemChanged, false
-                , false, false, vesselNumberOptional: true);
+                , false, false);
             // The setter moves this to the current month's last day.
             CashForecastDate = DateTime.Now;
             ReportTypeList = new SpecialisedObservableCollection<VesselCostReportHeaderResponseMainViewModel>();

@@ -167,7 +167,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         {
             // The lookup is rebuilt on every refresh, and its selection callback is what fills
             // AccountingCompanyId.
-            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControlSelectedItemChanged, showStatusFilter: false, showPortOfRegistryFilter: false, includeCompanyFilter: false,showShortName:true);
+            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControlSelectedItemChanged);
             // Validation is attached to AccountingCompanyId rather than the lookup, so a vessel
             // with no accounting company fails as "Vessel name is missing."
             AddValidationRules();

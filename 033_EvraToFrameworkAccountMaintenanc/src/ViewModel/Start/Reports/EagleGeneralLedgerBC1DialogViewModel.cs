@@ -257,7 +257,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
             // InitializeAccountsLookup is the callback for a fleet change. It points the account
             // lookups at that fleet's first chart.
-            FleetControl = new FleetVesselsListControlViewModel(NavigationContext, InitializeAccountsLookup, request: new SearchFleetRequest { SearchRequestType = SearchFleetRequestType.WithVessels, }, showVesselForFleet: true,showFleetLookup:true);
+            FleetControl = new FleetVesselsListControlViewModel(NavigationContext, InitializeAccountsLookup, request: new SearchFleetRequest { SearchRequestType = SearchFleetRequestType.WithVessels, });
             IsVessel = true;
             FinancialYearList = new SpecialisedObservableCollection<AccountingFinancialYearDetail>();
 

@@ -235,7 +235,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             ReportTypeList = new SpecialisedObservableCollection<MasterChartReportDefinitionDetailViewModel>();
             FleetControl = new FleetVesselsListControlViewModel(NavigationContext, CheckGetReportTypeList,
                             new SearchFleetRequest { SearchRequestType = SearchFleetRequestType.GetAllFleetsForManagementCompany }, true, true, false);
-            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControl_SelectedItemChanged, false, false, false, hasNewCompanies: true);
+            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControl_SelectedItemChanged, false, false, false);
             IsVessel = true;
             SelectedDecimalValue = "0";
             // These IDs pick which report definitions are offered, and they are passed through to

@@ -292,7 +292,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             // The fleet control calls GetReportTypeList with the chosen fleet id, so report types
             // load for fleets the same way they do for a vessel's company.
             FleetControl = new FleetVesselsListControlViewModel(NavigationContext, GetReportTypeList, new SearchFleetRequest() { SearchRequestType = SearchFleetRequestType.AllFleetWise }, true, true, false);
-            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControl_SelectedItemChanged, editModeOn: false, isMultiSelect: false, toShiftAllToVessel: false, allowActiveVessels: true);
+            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControl_SelectedItemChanged);
             // Vessel mode is the default; the setter runs OnIsVesselChanged, which resets
             // selections.
             IsVessel = true;

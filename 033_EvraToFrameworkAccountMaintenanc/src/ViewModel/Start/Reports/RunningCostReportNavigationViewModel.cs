@@ -426,7 +426,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             // The fleet control calls GetReportTypeList with the chosen fleet id, so fleet and
             // vessel selections share one report list.
             FleetControl = new FleetVesselsListControlViewModel(NavigationContext, GetReportTypeList, new SearchFleetRequest() { SearchRequestType = SearchFleetRequestType.All }, true);
-            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, p_selectedItemAction: VesselLookupControl_SelectedItemChanged);
+            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, selectedItemChangedAction: VesselLookupControl_SelectedItemChanged);
             GetDecimalPlacesList();
             // Excel is the default format, set before the mode flags so the visibility rules see
             // it.

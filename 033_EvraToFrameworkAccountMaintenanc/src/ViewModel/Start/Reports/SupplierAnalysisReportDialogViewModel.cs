@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
@@ -76,7 +77,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         {
             // autoSelectFirst is passed in, and any selection reaches SelectedVessel through the
             // callback.
-            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControlSelectedItemChanged, includeHistory: false, includeCompleteHistory: false, showSender: false, autoSelectFirst: true);
+            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControlSelectedItemChanged);
             // To is set before From, so the From setter sees To already filled and leaves it
             // alone. From becomes the first of the current month: on the 17th, From is the 1st and
             // To is the 17th.

@@ -151,7 +151,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RollAndClearConsol
                 {
                     // Builds a new preview item from the loaded company details rather than
                     // reusing the lookup's own list entry.
-                    AccountingCompanyLookup.SelectedItem = new AccountingCompanyPreviewViewModel(new AccountingCompanyPreview(), NavigationContext, false);
+                    AccountingCompanyLookup.SelectedItem = new AccountingCompanyPreviewViewModel(new AccountingCompanyPreview(), NavigationContext);
                     AccountingCompanyLookup.SelectedItem.AccountingCompanyId = accountingCompany.AccountingCompanyId;
                     AccountingCompanyLookup.SelectedItem.FinancialYearStartDate = accountingCompany.FinancialYearStartDate;
                     AccountingCompanyLookup.SelectedItem.FinancialYearEndDate = accountingCompany.FinancialYearEndDate;

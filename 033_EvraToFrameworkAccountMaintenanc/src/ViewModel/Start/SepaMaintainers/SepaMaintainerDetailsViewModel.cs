@@ -67,7 +67,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SepaMaintainers
         #region Consturctor & Destructor
 
         public SepaMaintainerDetailsViewModel(INavigationContext navigationContext)
-            : base(navigationContext: navigationContext, header: "DETAILS", isCancellable: true, allowDirtyNavigation: true)
+            : base(navigationContext: navigationContext, header: "DETAILS", canChangeTabOnDirty: true)
         {
             // Starts with an empty collection so bindings and CanSave have a target before the
             // first Refresh loads data.

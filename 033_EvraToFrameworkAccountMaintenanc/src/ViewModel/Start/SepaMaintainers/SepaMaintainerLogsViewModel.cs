@@ -12,7 +12,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SepaMaintainers
         #region Consturctor & Destructor
 
         public SepaMaintainerLogsViewModel(INavigationContext navigationContext) 
-            : base(navigationContext: navigationContext, header: "LOGS", isCancellable: true, allowDirtyNavigation: false)
+            : base(navigationContext: navigationContext, header: "LOGS", canChangeTabOnDirty: false)
         {           
         }
 

@@ -87,7 +87,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.UpdateAccrualDates
 
         protected override void Refresh(object parameter)
         {
-            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControl_SelectedItemChanged, false, multiSelect: false, considerAuthorizedFleet: false, includePreRegister: true, includeChildInPreRegister: true);
+            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControl_SelectedItemChanged, false);
             // IMPRESTS and ALL are left out, so they can never be sent in a save request.
             InvoiceAccrualTypes = new SpecialisedObservableCollection<InvoiceAccrualTypesWrapper>(EnumsHelper.GetValues<AccountsSourceTypeAbbreviation>().Select(x => new InvoiceAccrualTypesWrapper() { Types = x }).Where(x => x.Types != AccountsSourceTypeAbbreviation.IMPRESTS && x.Types != AccountsSourceTypeAbbreviation.ALL).ToList());
             // The backing field is written directly, so the startup default does not mark the

@@ -505,7 +505,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                             {
                                 // Edit mode uses the row's existing ObaId. Add mode uses ids from
                                 // the save response.
-                                await crewExpensesDetail.AttachmentList.UploadAttachments(_vesselId, crewExpensesDetail.ObaId);
+                                await crewExpensesDetail.AttachmentList.UploadAttachments(_vesselId, crewExpensesDetail.ObaId, DocumentCategory.PettyCashExpense);
 
                                 //Save for interlinked transaction
                                 if (!string.IsNullOrWhiteSpace(crewExpensesDetail.InterlinkedObaId))
@@ -518,7 +518,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                                         // one just uploaded. This changes the in-memory list.
                                         crewExpensesDetail.AttachmentList.Where(x => !string.IsNullOrWhiteSpace(x.DatId)).FirstOrDefault().DatId = crewExpensesDetail.InterlinkDatId;
                                     }
-                                    await crewExpensesDetail.AttachmentList.UploadAttachments(_vesselId, crewExpensesDetail.InterlinkedObaId);
+                                    await crewExpensesDetail.AttachmentList.UploadAttachments(_vesselId, crewExpensesDetail.InterlinkedObaId, DocumentCategory.PettyCashExpense);
                                 }
                             }
                             catch (OperationCanceledException)
@@ -610,7 +610,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
         {
             if (!string.IsNullOrWhiteSpace(obaId))
             {
-                await crewExpensesDetail.AttachmentList.UploadAttachments(_vesselId, obaId);
+                await crewExpensesDetail.AttachmentList.UploadAttachments(_vesselId, obaId, DocumentCategory.PettyCashExpense);
             }
         }
 
@@ -624,7 +624,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
             //No need to check if there's ObaId as it should earilier created in SaveTransactionDocument()
             if (!string.IsNullOrWhiteSpace(interlinkedObaId))
             {
-                await crewExpenseDetail.AttachmentList.UploadAttachments(_vesselId, interlinkedObaId);
+                await crewExpenseDetail.AttachmentList.UploadAttachments(_vesselId, interlinkedObaId, DocumentCategory.PettyCashExpense);
             }
         }
         /// <summary>

@@ -20,6 +20,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
+using OBCrewVesselSummary = EvraTo.Contracts.Custom.CrewOnBoard.OBCrewVesselSummary;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
 {
@@ -349,7 +350,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
                     NavigationContext,
                     _vesselId,
                     document.Parameters.SourceId,
-                    data: attachmentCollection);
+                    attachmenttList: attachmentCollection);
             }
         }
 

@@ -661,7 +661,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewListTab
                     Nationality="PHL",
                     CrewLastName="DOE",
                     CrewFirstName="JOHN",
-                    CrewStatus=CrewStatus.Ongoing,
+                    CrewStatus=CrewStatus.Ongoing.GetKeyValue(),
                     CabinName="DK1/FZ1-Cabin 1",
                     CrewSignOn=new DateTime(2018,1,13),
                     CrewDueRelief=new DateTime(2018,10,09),

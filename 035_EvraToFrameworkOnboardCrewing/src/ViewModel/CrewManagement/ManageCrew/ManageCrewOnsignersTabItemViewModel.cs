@@ -339,7 +339,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.ManageCrew
                 ContractLengthDescription = detail.ContractLengthDescription,
                 CrewIdTp = detail.CrwIdTp,
                 CrewPersonalRankId = detail.CrewPersonalRankId,
-                CrewStatus = detail.CrewStatus != null ? detail.CrewStatus.Value : DataServices.Shared.Enumerations.Crew.CrewStatus.None,
+                CrewStatus = DataServices.Shared.Enumerations.EnumsHelper.TryGetEnumById<DataServices.Shared.Enumerations.Crew.CrewStatus>(detail.CrewStatus) ?? DataServices.Shared.Enumerations.Crew.CrewStatus.None,
                 CurrentAppraisalStatus = detail.CurrentAppraisalStatus,
                 CurrentAppraisalStatusId = detail.CurrentAppraisalStatusId,
                 DateOfBirth = detail.DateOfBirth,

@@ -20,7 +20,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
     using EvraTo.Contracts.Custom.Accounts;
     using EvraTo.Contracts.Custom.Budget;
     using EvraTo.Framework.Common.Model;
-    using BidRequestStatus = EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BidRequestStatus;
+    using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
+    using BudgetOptionStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BudgetOptionStatus;
 
     public class BudgetGenericNodeViewModel : DetailViewModel
     {

@@ -45,6 +45,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
 
     using Convert = System.Convert;
     using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+    using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
 
     /// <summary>
     /// View model for the budget analysis screen. It loads earlier budgets for similar vessels,

@@ -277,7 +277,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
                     this.ClearDirtyMarks();
                     // The entity-changed message is sent only after a successful save, so
                     // listeners refresh only for data that was stored.
-                    Messenger.Default.Send(new EntityChangedMessage<CopiedPostedBudgetHeader>(request, ChangeTypes.Updated));
+                    Messenger.Default.Send(new EntityChangedMessage<CopiedPostedBudgetHeader>(request, ChangeTypes.Updated, null));
                     this.CloseAfterSave();
                 }
                 else

@@ -20,6 +20,7 @@ using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Contracts.Custom.Document;
 using System.Windows.Controls;
 using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAttachments
 {
@@ -269,7 +270,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAt
                 DocumentCategory = DocumentCategory.BudgetItinerary,
                 Identifier = cloudDocument.CloudDocumentIdentifier,
                 FileName = "",
-                DocumentFileType = cloudDocument.FileType
+                DocumentFileType = EnumsHelper.GetValues<DocumentFileType>().FirstOrDefault(x => x.GetKeyValue() == cloudDocument.FileType)
             };
             return downloadRequest;
         }
@@ -459,7 +460,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAt
                     {
                         DocumentCategory = DocumentCategory.BudgetItinerary,
                         Identifier = cloudDocument.CloudDocumentIdentifier,
-                        DocumentFileType = cloudDocument.FileType
+                        DocumentFileType = EnumsHelper.GetValues<DocumentFileType>().FirstOrDefault(x => x.GetKeyValue() == cloudDocument.FileType)
                     };
 
                     if (deleteRequest != null)

@@ -201,7 +201,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewBudgetCostEleme
                     // Validation runs over every row, not only dirty ones, so that
                     // collection-level checks such as duplicates across rows are evaluated against
                     // the full set before anything is sent to the service.
-                    CrewCostSplitupDetailCollection.ToList().ForEach(x => { CrewCostSplitupDetailCollection.Validate(x); x.Validate(); });
+                    CrewCostSplitupDetailCollection.ToList().ForEach(x => { CrewCostSplitupDetailCollection.Validate(x, null); x.Validate(); });
                 }
 
                 // The rows are validated a second time so that the gate uses the results after the

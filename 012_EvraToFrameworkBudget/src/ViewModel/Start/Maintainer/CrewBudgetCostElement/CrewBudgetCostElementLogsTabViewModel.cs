@@ -29,14 +29,14 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewBudgetCostEleme
             }
         }
 
-        public CrewBudgetCostElementLogsTabViewModel(INavigationContext navigationContext) : base(navigationContext, "LOGS", useDefaultTemplate: true)
+        public CrewBudgetCostElementLogsTabViewModel(INavigationContext navigationContext) : base(navigationContext, "LOGS")
         {
         }
 
         /// <summary>
         /// Design-time constructor. It creates an empty audit log collection only in design mode.
         /// </summary>
-        public CrewBudgetCostElementLogsTabViewModel() : base(NavigationContext.DesignContext(), "LOGS", useDefaultTemplate: false)
+        public CrewBudgetCostElementLogsTabViewModel() : base(NavigationContext.DesignContext(), "LOGS")
         {
             if (IsInDesignMode)
             {

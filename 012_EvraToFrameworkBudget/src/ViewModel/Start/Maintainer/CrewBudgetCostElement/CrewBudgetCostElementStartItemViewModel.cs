@@ -41,7 +41,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewBudgetCostEleme
         {
             // The detail tab comes first, so it is the default tab. The logs tab is added after
             // it.
-            INavigationChildCollection items = new TabCollectionViewModel(NavigationContext, useDefaultTemplate: true, new[] { new CrewBudgetCostElementDetailTabViewModel(NavigationContext, refreshTabs: RefreshTabs) });
+            INavigationChildCollection items = new TabCollectionViewModel(NavigationContext, isSingleSelect: true, new[] { new CrewBudgetCostElementDetailTabViewModel(NavigationContext, refreshParentAction: RefreshTabs) });
             items.Add(new CrewBudgetCostElementLogsTabViewModel(NavigationContext));
             return items;
         }

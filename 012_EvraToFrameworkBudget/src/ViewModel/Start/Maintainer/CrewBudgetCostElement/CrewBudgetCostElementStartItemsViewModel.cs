@@ -138,7 +138,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewBudgetCostEleme
                 // Only top-level nodes are added. Deeper levels are reached through each node's
                 // children.
                 sideListMenuItems = sideListMenuItems.Where(x => x.Level == 1).ToList();
-                var filters = sideListMenuItems.Select(x => new BudgetOptionFilterItem(NavigationContext, entity: x, onChangedMethod: new System.Action<object>(ChangeViewOnTreeItemChanged))).ToList();
+                var filters = sideListMenuItems.Select(x => new BudgetOptionFilterItem(NavigationContext, parent: null, entity: x, changeViewOnTreeItemChanged: new System.Action<object>(ChangeViewOnTreeItemChanged), OnCostElementItemChange: null)).ToList();
                 if (filters is object)
                 {
                     // The first root is opened so the automatic selection below is visible.

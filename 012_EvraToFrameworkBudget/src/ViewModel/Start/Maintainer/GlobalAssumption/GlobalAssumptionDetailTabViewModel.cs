@@ -436,11 +436,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.GlobalAssumption
                 {
                     // If the call is cancelled, the list keeps its previous value, because the
                     // OperationCanceledException is swallowed below.
-                    NationalityTradingList = await VMService.DataService.AccountsServiceCoreAPI.GetTradingArea(bActiveOnly: true, sFormName: null, cancelToken: GetCurrentCancellationToken());
+                    NationalityTradingList = await VMService.DataService.AccountsServiceCoreAPI.GetTradingArea(IsActive: true, BtaId: null, token: GetCurrentCancellationToken());
                 }
                 else
                 {
-                    NationalityTradingList = await VMService.DataService.CrewingDataserviceAPI.GetNationality(cancelToken : GetCurrentCancellationToken()); //For Nationality List
+                    NationalityTradingList = await VMService.DataService.CrewingDataserviceAPI.GetNationality(token : GetCurrentCancellationToken()); //For Nationality List
                 }
             }
             catch (OperationCanceledException)

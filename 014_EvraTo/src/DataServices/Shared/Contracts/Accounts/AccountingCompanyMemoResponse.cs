@@ -7,5 +7,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public bool ReplyRequired { get; set; }
         public string Title { get; set; }
         public DateTime? MemoDate { get; set; }
+        public string MemoType { get; set; }
+        public string SentFrom { get; set; }
+        public string SentTo { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public int PrePaymentInvoicesCount { get; set; }
         public bool IsTravelType { get; set; }
         public string AccountingCompanyType { get; set; }
-        public DateTime PurchaseLedgerCutOffDate { get; set; }
+        public DateTime? PurchaseLedgerCutOffDate { get; set; }
         public bool IsMultiVesselCompany { get; set; }
         public string VesselName { get; set; }
         public string AccountingCompanyStatusDescription { get; set; }
@@ -26,5 +26,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public bool IncludeMonthlyDistrReport { get; set; }
         public List<VesManagementDetail> VesselManagements { get; set; }
         public DateTime? LastPOAccrualDate { get; set; }
+        public bool? IsChartDeleted { get; set; }
+        public string ChartName { get; set; }
+        public DateTime? LastDepreciationDate { get; set; }
     }
 }

@@ -16,5 +16,15 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public DateTime? VesselManagementStartDate { get; set; }
         public DateTime? FinancialYearStartDate { get; set; }
         public DateTime? FinancialYearEndDate { get; set; }
+        public DateTime? LastPOAccrual { get; set; }
+        public DateTime? LastCrwTAccrual { get; set; }
+        public DateTime? LastCrwWAccrual { get; set; }
+        public DateTime? LastCashAccrual { get; set; }
+        public DateTime? LastDisbAccrual { get; set; }
+        public DateTime? LastSDryAccrual { get; set; }
+        public DateTime? LastInvAccrual { get; set; }
+        public int DeferredinvoicesCount { get; set; }
+        public int PrePaymentInvoicesCount { get; set; }
+        public int DiscountedInvoicesCount { get; set; }
     }
 }

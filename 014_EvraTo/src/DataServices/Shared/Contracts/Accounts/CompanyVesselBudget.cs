@@ -5,5 +5,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
     {
         public DateTime BudgetStartDate { get; set; }
         public decimal YtdAmount { get; set; }
+        public DateTime BudgetStartEnd { get; set; }
     }
 }

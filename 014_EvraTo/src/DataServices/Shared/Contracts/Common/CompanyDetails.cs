@@ -16,5 +16,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string FleetId { get; set; }
         public string FleetDescription { get; set; }
         public bool IsForwardPlanningApplicable { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Common.CompanyTypeEnum CompanyType { get; set; }
     }
 }

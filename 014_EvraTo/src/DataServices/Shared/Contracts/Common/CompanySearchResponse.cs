@@ -31,5 +31,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public bool? IsBELVITO { get; set; }
         public string Town { get; set; }
         public SupplierRating? SupplierRating { get; set; }
+        public string WebAddress { get; set; }
     }
 }

@@ -25,5 +25,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public bool IsEmailCommunicationSelected { get; set; }
         public List<string> PurchaseOrderIds { get; set; }
         public string DeliveryToCompanyId { get; set; }
+        public bool IsFileDownload { get; set; }
+        public bool IncludeAgent { get; set; }
     }
 }

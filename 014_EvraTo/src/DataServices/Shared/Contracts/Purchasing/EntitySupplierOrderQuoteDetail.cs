@@ -17,5 +17,19 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string OrderStatusId { get; set; }
         public decimal? SubTotal { get; set; }
         public string SupplierOrderStatusId { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
+        public string SupplierCompanyId { get; set; }
+        public string SupplierOrderId { get; set; }
+        public decimal? DeliveryCost { get; set; }
+        public int? MaxExWorkDays { get; set; }
+        public bool? IsHazardousGoods { get; set; }
+        public bool? IsProformaRequested { get; set; }
+        public bool? IsCompleteQuote { get; set; }
+        public string SparePartTypeId { get; set; }
+        public string SupplierOrderNotes { get; set; }
+        public decimal? TotalCost { get; set; }
+        public string OrderStatusDescription { get; set; }
+        public string SupplierOrderStatusDescription { get; set; }
     }
 }

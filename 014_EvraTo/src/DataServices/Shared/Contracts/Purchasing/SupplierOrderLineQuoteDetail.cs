@@ -15,5 +15,13 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public decimal? UnitPrice { get; set; }
         public decimal? Units { get; set; }
         public string VesselPartId { get; set; }
+        public string SupplierOrderLineId { get; set; }
+        public string DglId { get; set; }
+        public string PartDglId { get; set; }
+        public string HarmonizedNumber { get; set; }
+        public string PartHarmonizedNumber { get; set; }
+        public bool? SolDangerousGoods { get; set; }
+        public bool? PartSolDangerousGoods { get; set; }
+        public bool IsSupplierQtyMismatch { get; set; }
     }
 }

@@ -27,5 +27,10 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string SupplierName { get; set; }
         public decimal? SubTotal { get; set; }
         public string SupplierOrderId { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
+        public string SupplierCompanyId { get; set; }
+        public string SupplierOrderPortName { get; set; }
+        public string PortCountryCode { get; set; }
     }
 }

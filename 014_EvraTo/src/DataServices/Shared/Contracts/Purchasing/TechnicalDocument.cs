@@ -12,5 +12,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string Comment { get; set; }
         public string DctId { get; set; }
         public bool? RequiredToSync { get; set; }
+        public string DocumentIdentifier { get; set; }
+        public bool IsDocumentInCloud { get; set; }
     }
 }

@@ -80,6 +80,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         Payment,
 
         [EnumValueData(Name = "Receipt", KeyValue = "Receipt")]
-        Receipt
+        Receipt,
+        [EnumValueData(Name = "Bank Transfer BACS IBAN SWIFT", KeyValue = "BankTransferBACSIBANSWIFT")]
+        BankTransferBACSIBANSWIFT
     }
 }

@@ -71,6 +71,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         OthercostsOVT,
 
         [EnumValueData(Name = "not_clearance", KeyValue = "not_clearance")]
-        not_clearance
+        not_clearance,
+
+        [EnumValueData(Name = "partially_clearance", KeyValue = "partially_clearance")]
+        partially_clearance
     }
 }

@@ -203,6 +203,18 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         ActualsOverAndPartial,
 
         [EnumValueData(Name = "Returned", KeyValue = "Returned")]
-        Returned
+        Returned,
+
+        [EnumValueData(Name = "ReOpened", KeyValue = "ReOpened")]
+        ReOpened,
+
+        [EnumValueData(Name = "NotSpecified", KeyValue = "NotSpecified")]
+        NotSpecified,
+
+        [EnumValueData(Name = "NotCompleted", KeyValue = "NotCompleted")]
+        NotCompleted,
+
+        [EnumValueData(Name = "Requested", KeyValue = "Requested")]
+        Requested
     }
 }

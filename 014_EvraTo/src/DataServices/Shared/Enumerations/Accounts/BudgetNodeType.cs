@@ -74,6 +74,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         Management,
 
         [EnumValueData(Name = "All", KeyValue = "All")]
-        All
+        All,
+
+        [EnumValueData(Name = "SubBudgetDetail", KeyValue = "SubBudgetDetail")]
+        SubBudgetDetail
     }
 }

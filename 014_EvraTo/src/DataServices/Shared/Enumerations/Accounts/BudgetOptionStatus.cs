@@ -224,6 +224,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         InProgress,
 
         [EnumValueData(Name = "Enquiry", KeyValue = "Enquiry")]
-        Enquiry
+        Enquiry,
+
+        [EnumValueData(Name = "NotGraded", KeyValue = "NotGraded")]
+        NotGraded,
+
+        [EnumValueData(Name = "Ungraded", KeyValue = "Ungraded")]
+        Ungraded
     }
 }

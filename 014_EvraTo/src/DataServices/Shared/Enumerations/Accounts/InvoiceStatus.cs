@@ -260,6 +260,22 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         Deleted,
 
         [EnumValueData(Name = "Provisional Invoice", KeyValue = "84")]
-        ProvisionalInvoice
+        ProvisionalInvoice,
+
+        // The names the entity screens give to the statuses above (the same values).
+        [EnumValueData(Name = "Posted", KeyValue = "16")]
+        ForPost = Posted,
+
+        [EnumValueData(Name = "Selected For Payment", KeyValue = "17")]
+        PaymentSelected = SelectedForPayment,
+
+        [EnumValueData(Name = "Pending Payment", KeyValue = "18")]
+        PaymentAwaitingConfirmation = PendingPayment,
+
+        [EnumValueData(Name = "Awaiting Finalisation", KeyValue = "19")]
+        PaymentAwaitingFinalisaiton = AwaitingFinalisation,
+
+        [EnumValueData(Name = "Paid", KeyValue = "12")]
+        PaymentDone = Paid
     }
 }

@@ -372,7 +372,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         [EnumValueData(Name = "Office Confirmation", KeyValue = "OfficeConfirmation")]
         OfficeConfirmation = 157,
         [EnumValueData(Name = "UNITTYPES", KeyValue = "UNITTYPES")]
-        UNITTYPES = 158
+        UNITTYPES = 158,
+        [EnumValueData(Name = "Officer Status", KeyValue = "OfficerStatus")]
+        OfficerStatus = 159
     }
 
 

@@ -112,5 +112,8 @@ namespace EvraTo.Framework.Common.Model.Crew
         public string VesselName { get; set; }
         public List<SaveSearchParameterForCrewSearchExperienceType> CrewSearchExperienceTypesList { get; set; }
         public bool IsCrewLookup { get; set; }
+        public bool IsCrewAdvancedLookup { get; set; }
+        public bool IsFetchOnboard { get; set; }
+        public bool IsFetchPlanning { get; set; }
     }
 }

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using EvraTo.DataServices.Shared.Contracts;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.Framework.Common.Model.Finance
 {
@@ -32,5 +35,12 @@ namespace EvraTo.Framework.Common.Model.Finance
         /// For Accrual Wise Accounts for cash balance
         /// </summary>
         public bool IsFetchAccounts { get; set; }
+        /// <summary>
+        /// The comparator statuses to list; null lists every status.
+        /// </summary>
+        public List<InvoiceComparatorStatus> ComparatorStatus { get; set; }
+        public string VesselId { get; set; }
+        public string OfficeIdentifier { get; set; }
+        public UserMenuItemType UserMenuItemType { get; set; }
     }
 }

@@ -492,7 +492,10 @@ namespace EvraTo.Framework.Common.Model.Marine
             JSALibraryAndEpermitMapping = 5,
 
             [EnumValueData(Name = "Office", KeyValue = "Office")]
-            Office = 6
+            Office = 6,
+
+            [EnumValueData(Name = "Vessel", KeyValue = "Vessel")]
+            Vessel = 7
         }
         /// <summary>
         /// Keys run SYST00000395 to SYST00000404 for values 0 to 9, then jump to SYST00000456 for

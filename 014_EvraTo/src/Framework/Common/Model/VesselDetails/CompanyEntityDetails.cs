@@ -29,5 +29,6 @@ namespace EvraTo.Framework.Common.Model.VesselDetails
         public string CntId { get; set; }
         public bool? CmpBlocked { get; set; }
         public bool? IsOneTimeSupplier { get; set; }
+        public System.Collections.Generic.List<EvraTo.Framework.Common.Model.Accounts.CompservsEntityDetail> Compservs { get; set; }
     }
 }

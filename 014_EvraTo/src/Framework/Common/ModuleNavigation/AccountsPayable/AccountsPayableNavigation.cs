@@ -260,15 +260,15 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateNew(ModuleName, "CrewPaymentOnHoldNavigationView", parameters);
         }
 
-        public void CrewPostInvoiceDialog(INavigationContext navigationContext, object parameter, string invoiceNumber, object selectedItems, Action<object> postInvoiceDateVMSave, Action<object> selectInvalidInvoices)
+        public void CrewPostInvoiceDialog(INavigationContext navigationContext, object parameter, string invoiceNumber, object selectedItems, Action<DateTime?> postInvoiceDateVMSave, Action<object> selectInvalidInvoices)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "Parameter", parameter },
-                { "SelectedInvoiceList", invoiceNumber },
-                { "PostAction", selectedItems },
-                { "SelectNonProcessedInvoicesAction", postInvoiceDateVMSave },
-                { "DisplayInvoiceNumber", selectInvalidInvoices },
+                { "SelectedInvoiceList", selectedItems },
+                { "PostAction", postInvoiceDateVMSave },
+                { "SelectNonProcessedInvoicesAction", selectInvalidInvoices },
+                { "DisplayInvoiceNumber", invoiceNumber },
             };
             NavigationService.NavigateDialog(ModuleName, "CrewPostInvoiceDialogView", navigationContext, parameters);
         }
@@ -372,7 +372,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateNew(ModuleName, "CrewPaymentOnHoldNavigationView", parameters);
         }
 
-        public void NavigateCrewSelectForPaymentDialogView(INavigationContext navigationContext, object accountingCompanyId, object selectedItems, Action<object, object, object, object, object> confirmPaymentPrint, object functionalCurrency, object totalFunctionalAmount)
+        public void NavigateCrewSelectForPaymentDialogView(INavigationContext navigationContext, object accountingCompanyId, object selectedItems, Action<string, string, string, bool, bool> confirmPaymentPrint, object functionalCurrency, object totalFunctionalAmount)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -411,7 +411,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "PFPostBunkerUsageStartView", navigationContext);
         }
 
-        public void NavigatePFSelectForPayment(INavigationContext navigationContext, object accountingCompanyID, object selectedItems, Action<object, object, object, object, object> confirmPaymentPrint, object funCurr, object totalFunctionalAmount)
+        public void NavigatePFSelectForPayment(INavigationContext navigationContext, object accountingCompanyID, object selectedItems, Action<bool, bool, string, string, string> confirmPaymentPrint, object funCurr, object totalFunctionalAmount)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -424,7 +424,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "PFSelectForPaymentDialogView", navigationContext, parameters);
         }
 
-        public void NavigatePFTransferToBalance(INavigationContext navigationContext, object selectedItem, Action<object> transferToAgentBalance)
+        public void NavigatePFTransferToBalance(INavigationContext navigationContext, object selectedItem, Action<DateTime> transferToAgentBalance)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -434,7 +434,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "PFAgentsBalanceDialogView", navigationContext, parameters);
         }
 
-        public void NavigateSelectForPayment(INavigationContext navigationContext, object accountingCompanyId, object availableForPostingWrapper, Action<object, object, object, object, object> confirmPaymentPrint, object functionalCurrency, object totalFunctionalAmount, bool isCalledFromEntity)
+        public void NavigateSelectForPayment(INavigationContext navigationContext, object accountingCompanyId, object availableForPostingWrapper, Action<bool, bool, string, string, string> confirmPaymentPrint, object functionalCurrency, object totalFunctionalAmount, bool isCalledFromEntity)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -528,7 +528,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "PostAndUpdateDisbDialogView", navigationContext, parameter);
         }
 
-        public void PostBunkerUsageDialog(INavigationContext navigationContext, object selectedAcountingCompanyPreviewWrapperViewModel, object selectedItems, Action<object> postBunkerUsageDate)
+        public void PostBunkerUsageDialog(INavigationContext navigationContext, object selectedAcountingCompanyPreviewWrapperViewModel, object selectedItems, Action<EvraTo.Contracts.Custom.Accounts.DisbPostInvRequest> postBunkerUsageDate)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -539,15 +539,15 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "PFBunkerUsageDialogView", navigationContext, parameters);
         }
 
-        public void PostInvoiceDialog(INavigationContext navigationContext, object parameter, object invoiceNumber, object selectedItems, Action<object> postInvoiceDateVMSave, Action<object> selectInvalidInvoices)
+        public void PostInvoiceDialog(INavigationContext navigationContext, object parameter, object invoiceNumber, object selectedItems, Action<DateTime?> postInvoiceDateVMSave, Action<object> selectInvalidInvoices)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "Parameter", parameter },
-                { "SelectedInvoiceList", invoiceNumber },
-                { "PostAction", selectedItems },
-                { "SelectNonProcessedInvoicesAction", postInvoiceDateVMSave },
-                { "DisplayInvoiceNumber", selectInvalidInvoices },
+                { "SelectedInvoiceList", selectedItems },
+                { "PostAction", postInvoiceDateVMSave },
+                { "SelectNonProcessedInvoicesAction", selectInvalidInvoices },
+                { "DisplayInvoiceNumber", invoiceNumber },
             };
             NavigationService.NavigateDialog(ModuleName, "PostInvoiceView", navigationContext, parameters);
         }

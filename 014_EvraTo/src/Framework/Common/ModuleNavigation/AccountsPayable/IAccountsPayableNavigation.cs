@@ -36,7 +36,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         void CreatePrePaymentInvoicesNS(object accountingCompanyId);
         void CrewFinalisePaymentDialogView(INavigationContext navigationContext, object selectedItems, object parameter, AccountsPaymentMethod accountsPaymentMethod);
         void CrewPaymentOnHoldNavigation(object accountingCompanyId, object voucherNumber);
-        void CrewPostInvoiceDialog(INavigationContext navigationContext, object parameter, string invoiceNumber, object selectedItems, Action<object> postInvoiceDateVMSave, Action<object> selectInvalidInvoices);
+        void CrewPostInvoiceDialog(INavigationContext navigationContext, object parameter, string invoiceNumber, object selectedItems, Action<DateTime?> postInvoiceDateVMSave, Action<object> selectInvalidInvoices);
         void CrewPostInvoiceSummaryDialogView(INavigationContext navigationContext, int selectedInvoicesCount, object successInvoiceCount, object failedInvoiceList);
         void ElectronicPaymentsBatchStatusDialogView(INavigationContext navigationContext, bool parameter1);
         void ElectronicPaymentsCoySummaryDialogView(INavigationContext navigationContext, Dictionary<string, object> parameterDictionary);
@@ -50,14 +50,14 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         void NavigateCrewFuturePostedNavigationView(object accountingCompanyId, object coyId);
         void NavigateCrewInvoiceDetailDialogView(INavigationContext navigationContext, object accountingCompanyId, object voucherNumber, object invoiceHeaderId, object permission);
         void NavigateCrewPaymentOnHoldNavigationView(object accountingCompanyId, object coyId);
-        void NavigateCrewSelectForPaymentDialogView(INavigationContext navigationContext, object accountingCompanyId, object selectedItems, Action<object, object, object, object, object> confirmPaymentPrint, object functionalCurrency, object totalFunctionalAmount);
+        void NavigateCrewSelectForPaymentDialogView(INavigationContext navigationContext, object accountingCompanyId, object selectedItems, Action<string, string, string, bool, bool> confirmPaymentPrint, object functionalCurrency, object totalFunctionalAmount);
         void NavigateDiscountedInvoicesConfirmPayment(INavigationContext navigationContext, object aPPayeeAndBankWrapper, VesselEntityType coyType, InvoicePaymentTypeEnum paymentType);
         void NavigateDiscountedInvoicesTabs(INavigationContext navigationContext, object viewModel);
         void NavigatePFAgentPaymentBalance(INavigationContext navigationContext, object selectedVessel = null);
         void NavigatePFPostBunkerUsage(INavigationContext navigationContext);
-        void NavigatePFSelectForPayment(INavigationContext navigationContext, object accountingCompanyID, object selectedItems, Action<object, object, object, object, object> confirmPaymentPrint, object funCurr, object totalFunctionalAmount);
-        void NavigatePFTransferToBalance(INavigationContext navigationContext, object selectedItem, Action<object> transferToAgentBalance);
-        void NavigateSelectForPayment(INavigationContext navigationContext, object accountingCompanyId, object availableForPostingWrapper, Action<object, object, object, object, object> confirmPaymentPrint, object functionalCurrency, object totalFunctionalAmount, bool isCalledFromEntity);
+        void NavigatePFSelectForPayment(INavigationContext navigationContext, object accountingCompanyID, object selectedItems, Action<bool, bool, string, string, string> confirmPaymentPrint, object funCurr, object totalFunctionalAmount);
+        void NavigatePFTransferToBalance(INavigationContext navigationContext, object selectedItem, Action<DateTime> transferToAgentBalance);
+        void NavigateSelectForPayment(INavigationContext navigationContext, object accountingCompanyId, object availableForPostingWrapper, Action<bool, bool, string, string, string> confirmPaymentPrint, object functionalCurrency, object totalFunctionalAmount, bool isCalledFromEntity);
         void NavigateSelectForPaymentNS(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void NavigateSelectSupplierForPayDialog(INavigationContext navigationContext, Dictionary<string, object> parameter);
         void NavigateToAccountsPayableFromElectronicPaymentsBatchProcess(Dictionary<string, object> parameter);
@@ -73,8 +73,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         void NavigateToTransferFilesDialog(INavigationContext navigationContext);
         void PostAndUpdateAgentDisbDialog(INavigationContext navigationContext, Dictionary<string, object> parameter);
         void PostAndUpdateDisbDialog(INavigationContext navigationContext, Dictionary<string, object> parameter);
-        void PostBunkerUsageDialog(INavigationContext navigationContext, object selectedAcountingCompanyPreviewWrapperViewModel, object selectedItems, Action<object> postBunkerUsageDate);
-        void PostInvoiceDialog(INavigationContext navigationContext, object parameter, object invoiceNumber, object selectedItems, Action<object> postInvoiceDateVMSave, Action<object> selectInvalidInvoices);
+        void PostBunkerUsageDialog(INavigationContext navigationContext, object selectedAcountingCompanyPreviewWrapperViewModel, object selectedItems, Action<EvraTo.Contracts.Custom.Accounts.DisbPostInvRequest> postBunkerUsageDate);
+        void PostInvoiceDialog(INavigationContext navigationContext, object parameter, object invoiceNumber, object selectedItems, Action<DateTime?> postInvoiceDateVMSave, Action<object> selectInvalidInvoices);
         void PostInvoiceDisbDialog(INavigationContext navigationContext, Dictionary<string, object> param);
         void PostInvoiceNSDialogView(INavigationContext navigationContext, object parameter, object voucherNumber, object selectedItems, object postInvoiceDateVMSave, Action<object> selectInvalidInvoices);
         void PostInvoiceSummaryNSDialogView(INavigationContext navigationContext, Dictionary<string, object> inputParameter);

@@ -71,5 +71,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeManagementOfChange
         public string EscalationTypeId { get; set; }
 
         public string ReopenComment { get; set; }
+
+        public string VesselName { get; set; }
     }
 }

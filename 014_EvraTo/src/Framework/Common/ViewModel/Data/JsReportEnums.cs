@@ -151,7 +151,22 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             UnlockedInvoices = 58,
 
             [EnumValueData(Name = "UserRoleEntity", KeyValue = "UserRoleEntity")]
-            UserRoleEntity = 59
+            UserRoleEntity = 59,
+
+            [EnumValueData(Name = "BalSheetFleetPdf", KeyValue = "BalSheetFleetPdf")]
+            BalSheetFleetPdf = 60,
+
+            [EnumValueData(Name = "FRComparePendingFundsReport", KeyValue = "FRComparePendingFundsReport")]
+            FRComparePendingFundsReport = 61,
+
+            [EnumValueData(Name = "MasterPLForFleet_Excel", KeyValue = "MasterPLForFleet_Excel")]
+            MasterPLForFleet_Excel = 62,
+
+            [EnumValueData(Name = "MasterPLForFleet_PDF", KeyValue = "MasterPLForFleet_PDF")]
+            MasterPLForFleet_PDF = 63,
+
+            [EnumValueData(Name = "OperatingChartOfAccounts", KeyValue = "OperatingChartOfAccounts")]
+            OperatingChartOfAccounts = 64
         }
         /// <summary>
         /// Paper size for PDF output. A4 is the only option.

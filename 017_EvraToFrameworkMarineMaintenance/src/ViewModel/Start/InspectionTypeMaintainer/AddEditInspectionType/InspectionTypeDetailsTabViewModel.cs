@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using p = Newtonsoft.Json.JsonConvert;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.InspectionManager;
-using HApps = EvraTo.Framework.Common.Module.ViewModel.Inspection.HardcodeValues.HardcodeApplication;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionTypeMaintainer.AddEditInspectionType
 {

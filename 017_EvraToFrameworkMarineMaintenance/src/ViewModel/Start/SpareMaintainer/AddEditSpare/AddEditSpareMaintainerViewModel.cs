@@ -593,7 +593,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer.Add
 
             if (_isInViewMode)
             {
-                MenuItem editItem = new MenuItem(label: "Edit", id: "Edit", icon: new ResourceIcon("EditGeometry"), actionCommand: ToggleEditCommand)
+                MenuItem editItem = new MenuItem(label: "Edit", tooltip: "Edit", icon: new ResourceIcon("EditGeometry"), command: ToggleEditCommand)
                 {
                     DisplaySize = DisplaySize.Small
                 };

@@ -36,7 +36,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer.Add
         #region Constructor
 
         // Runtime use
-        public SpareMaintainerLogsTabViewModel(INavigationContext navigtionContext, string vesselInventoryId) : base(navigtionContext, "LOGS", isFromRelatedModule: true)
+        public SpareMaintainerLogsTabViewModel(INavigationContext navigtionContext, string vesselInventoryId) : base(navigtionContext, "LOGS")
         {
             _vesselInventoryId = vesselInventoryId;
 

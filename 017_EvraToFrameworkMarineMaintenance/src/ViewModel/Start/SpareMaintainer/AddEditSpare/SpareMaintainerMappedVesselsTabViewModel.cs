@@ -37,7 +37,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer.Add
         #region Constructor
 
         // Design or Runtime
-        public SpareMaintainerMappedVesselsTabViewModel(INavigationContext navigationContext, string spareId) : base(navigationContext, "MAPPED VESSELS", isFromRelatedModule: true)
+        public SpareMaintainerMappedVesselsTabViewModel(INavigationContext navigationContext, string spareId) : base(navigationContext, "MAPPED VESSELS")
         {
             // Unlike the logs tab, nothing loads here; data comes only when Refresh is called.
             _spareId = spareId;
@@ -146,7 +146,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer.Add
                 };
                 // The vessel's name and id go in a menu item of the spare-view selection type; no
                 // search filter is passed.
-                VMService.ModuleNavigationService.PlannedMaintenance.NavigateSpares(selectedItem, searchFilter: null);
+                VMService.ModuleNavigationService.PlannedMaintenance.NavigateSpares(selectedItem, request: null, vesInventoryId: null);
             }
         }
 

@@ -33,6 +33,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return Entity != null ? Entity.ApprovalStatus : default(InvoiceApprovalStatus); }
         }
 
+        /// <summary>
+        /// <see cref="InvoiceForApproval.ParentInvoiceHeaderId"/>
+        /// </summary>
+        public string ParentInvoiceHeaderId => Entity?.ParentInvoiceHeaderId;
+
+        /// <summary>
+        /// <see cref="InvoiceForApproval.Attribute"/>: an <see cref="InvoiceAttributes"/> value.
+        /// </summary>
+        public int Attribute => Entity != null ? Entity.Attribute : default(int);
+
         #endregion
     }
 }

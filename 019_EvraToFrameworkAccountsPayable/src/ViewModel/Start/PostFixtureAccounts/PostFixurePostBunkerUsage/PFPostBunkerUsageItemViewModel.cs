@@ -589,7 +589,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
                 VesselName = accountingCompanyDetail.VesselName,
                 IsInactive = accountingCompanyDetail.IsInactive
             };
-            return new AccountingCompanyPreviewWrapperViewModel(accountingCompanyPreview, NavigationContext, string.Empty);
+            return new AccountingCompanyPreviewWrapperViewModel(accountingCompanyPreview, NavigationContext, string.Empty, false);
         }
 
         private async Task GetAccountingCompanyAsync(string coyId, CancellationToken token)

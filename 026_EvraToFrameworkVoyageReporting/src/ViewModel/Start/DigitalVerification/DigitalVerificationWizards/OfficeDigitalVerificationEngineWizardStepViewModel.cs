@@ -137,7 +137,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                 SharedData.OfficeConfirmationRequest.ApprovalRemarks = Remarks;
                 // A null status is written as a null id; validation requires a status, so this
                 // branch applies only if validation lets it through.
-                SharedData.OfficeConfirmationRequest.PlkIdOfficeVerificationResponse = (this.SelectedOfficeStatus != null) ? this.SelectedOfficeStatus.PlkId : (Guid?)null;
+                SharedData.OfficeConfirmationRequest.PlkIdOfficeVerificationResponse = (this.SelectedOfficeStatus != null) ? this.SelectedOfficeStatus.PlkId?.ToString() : null;
                 base.GoNext();
             }
 

@@ -68,5 +68,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Selection
+
+        private bool _isCrewSelectionEnable = true;
+
+        /// <summary>
+        /// <see cref="OfficeMocCrewDetail.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity.CrewId; }
+        }
+
+        /// <summary>
+        /// False for a staff member already on the change: listed in the add dialog but not to be picked again.
+        /// </summary>
+        public bool IsCrewSelectionEnable
+        {
+            get { return _isCrewSelectionEnable; }
+            set { Set(() => IsCrewSelectionEnable, ref _isCrewSelectionEnable, value); }
+        }
+
+        #endregion
     }
 }

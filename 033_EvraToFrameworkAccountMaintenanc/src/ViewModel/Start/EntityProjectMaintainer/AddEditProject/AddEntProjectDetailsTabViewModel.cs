@@ -136,7 +136,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityProjectMaint
         #region Constructor
 
         public AddEntProjectDetailsTabViewModel(INavigationContext navigationContext, EntProjectDetailViewModel sharedObject, bool isViewMode, bool isEdit, List<PurchasingAttributeLookupCodeDetail> attributLookupResponse)
-            : base(navigationContext, "DETAILS", canClose: true, canCancel: true)
+            : base(navigationContext, "DETAILS")
         {
             IsViewMode = isViewMode;
             SharedObject = sharedObject;

@@ -24,7 +24,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Module.Helper;
 using EvraTo.Framework.Resource;
 using EvraTo.Contracts.Custom.Accounts;
-using static EvraTo.Framework.AccountMaintenance.ViewModel.End.NOIDashboardEndItemViewModel;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.NOIDashboard
 {

@@ -242,7 +242,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.NOIDas
                              .Select(item => new NOIPeriodVesselDetailsWrapperViewModel(item, NavigationContext));
                     // All records come back in one page: page size and total both equal the row
                     // count, sorted by CoyId.
-                    return new ScrollResult<List<NOIPeriodVesselDetailsWrapperViewModel>>(vms.ToList(), skip: 1, pageSize: vms.ToList().Count, totalRecords: vms.ToList().Count, defaultPageSize: 1);
+                    return new ScrollResult<List<NOIPeriodVesselDetailsWrapperViewModel>>(vms.ToList(), totalPages: 1, pageSize: vms.ToList().Count, totalRecords: vms.ToList().Count, pageNumber: 1);
                 }
             }
             return ScrollResult<List<NOIPeriodVesselDetailsWrapperViewModel>>.EmptyResult();

@@ -16,7 +16,6 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
-using static EvraTo.Framework.Common.Module.Helper.Data.ExtraOrdTypeFilterHelper;
 using System.Collections.Generic;
 using System.IO;
 using EvraTo.Framework.Resource;

@@ -154,7 +154,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.SubVie
             // report uses just FromDate to ToDate.
             var reportRequest = IsComparisonReport ? new JsReportRequest(
                 JsReportEnums.ReportShortId.FRComparison3MonthlyReport, JsReportEnums.Recipe.HeadlessChrome,
-                namedParameters: new
+                chromeValue: null, dataValue: new
                 {
                     FromDate,
                     ToDate,
@@ -163,7 +163,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.SubVie
                     IsFleetWise
                 }) : new JsReportRequest(
                 JsReportEnums.ReportShortId.FRComparePendingFundsReport, JsReportEnums.Recipe.HeadlessChrome,
-                namedParameters: new
+                chromeValue: null, dataValue: new
                 {
                     FromDate,
                     ToDate,
@@ -176,7 +176,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.SubVie
 
             try
             {
-                response = await VMService.DataService.JSReportManagementAPI.GetReportData(reportRequest, token: GetCurrentCancellationToken());
+                response = await VMService.DataService.JSReportManagementAPI.GetReportData(reportRequest, queueRequest: null, token: GetCurrentCancellationToken());
             }
             catch (OperationCanceledException) { }
             finally

@@ -150,7 +150,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.SubVie
 
         public override object Create()
         {
-            var exp = new FundReqNOIDetailsViewModel(NavigationContext, true, true);
+            var exp = new FundReqNOIDetailsViewModel(NavigationContext, true);
             // Runs before the new item is added, and throws when the collection was built with the
             // constructor that takes no callback.
             _raiseCommandChanged();

@@ -21,7 +21,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MtsInterface.Data
         #region Construtors
 
         public MtsInterfaceAuditScrollCollection(INavigationContext navigationContext)
-            : base(navigationContext, allowMultipleSelection: false)
+            : base(navigationContext)
         {
             AutoPage = true;
         }

@@ -42,7 +42,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
         }
 
         private Action _raiseNoItemFoundLabelChanges;
-        public AvailbleVesselCollectionViewModel(INavigationContext navigationContext, RDCoyRequest rDCoyRequest, Action raiseNoItemFoundLabelChanges) : base(navigationContext, autoScroll: false)
+        public AvailbleVesselCollectionViewModel(INavigationContext navigationContext, RDCoyRequest rDCoyRequest, Action raiseNoItemFoundLabelChanges) : base(navigationContext)
         {
             this.AutoPage = true;
             SearchRequest = new RDCoyRequest();

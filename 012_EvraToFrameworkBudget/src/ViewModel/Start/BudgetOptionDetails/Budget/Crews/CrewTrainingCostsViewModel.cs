@@ -22,6 +22,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using GalaSoft.MvvmLight.Command;
     using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
+    using BudgetOptionStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BudgetOptionStatus;
+    using EvraTo.DataServices.Shared.Enumerations;
 
     /// <summary>
     /// CrewTrainingCostsViewModel

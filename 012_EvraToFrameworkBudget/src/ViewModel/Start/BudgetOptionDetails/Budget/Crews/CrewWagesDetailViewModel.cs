@@ -25,6 +25,7 @@ using EvraTo.Framework.Resource.Controls;
 using Telerik.Windows.Controls;
 using System.Windows.Controls;
 using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
+using BudgetOptionStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BudgetOptionStatus;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Crews
 {

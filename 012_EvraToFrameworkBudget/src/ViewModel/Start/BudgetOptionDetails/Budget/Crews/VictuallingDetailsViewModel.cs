@@ -21,6 +21,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
+    using BudgetOptionStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BudgetOptionStatus;
 
     /// <summary>
     /// The purpose of this class is to handle Budget Victualling View.

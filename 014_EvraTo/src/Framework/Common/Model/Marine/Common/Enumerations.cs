@@ -46,6 +46,12 @@ namespace EvraTo.Framework.Common.Model.Marine.Common
         ApparisalType = 9,
 
         [EnumValueData(Name = "RankNotApplicable", KeyValue = "RankNotApplicable")]
-        RankNotApplicable = 10
+        RankNotApplicable = 10,
+
+        [EnumValueData(Name = "Appraisable Ranks", KeyValue = "AppraisableRanks")]
+        AppraisableRanks = 11,
+
+        [EnumValueData(Name = "Review Status", KeyValue = "ReviewStatus")]
+        ReviewStatus = 12
     }
 }

@@ -40,6 +40,14 @@ namespace EvraTo.Framework.Common.Model.Marine.Common
         [EnumValueData(Name = "Yellow", KeyValue = "Yellow")]
         Yellow,
         [EnumValueData(Name = "Green", KeyValue = "Green")]
-        Green
+        Green,
+        // The crew ratings the onboard crewing fleet overview asks for; no file gives their keys,
+        // so the key is the name.
+        [EnumValueData(Name = "Master", KeyValue = "Master")]
+        Master,
+        [EnumValueData(Name = "Officer", KeyValue = "Officer")]
+        Officer,
+        [EnumValueData(Name = "Rating", KeyValue = "Rating")]
+        Rating
     }
 }

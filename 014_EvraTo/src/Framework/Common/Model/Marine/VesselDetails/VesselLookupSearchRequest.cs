@@ -26,5 +26,13 @@ namespace EvraTo.Framework.Common.Model.Marine.VesselDetails
         /// </summary>
         public bool? IsPFDLoy {  get; set; }
         public string ImoNumber {  get; set; }
+        /// <summary>
+        /// Leave out the vessel as self, the vessels managed by all, the managed vessels, the
+        /// vessels of a NAC category.
+        /// </summary>
+        public bool HideVesselAsSelf { get; set; }
+        public bool HideVesselIsManagedByAll { get; set; }
+        public bool HideManagedVessels { get; set; }
+        public bool HideVesselWithNacCategory { get; set; }
     }
 }

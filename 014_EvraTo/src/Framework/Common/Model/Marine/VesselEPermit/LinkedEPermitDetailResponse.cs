@@ -27,5 +27,6 @@ namespace EvraTo.Framework.Common.Model.Marine.VesselEPermit
         public string ParentEpmId { get; set; }
         public string SourceId { get; set; }
         public string JjdId { get; set; }
+        public bool IsDeleted { get; set; }
     }
 }

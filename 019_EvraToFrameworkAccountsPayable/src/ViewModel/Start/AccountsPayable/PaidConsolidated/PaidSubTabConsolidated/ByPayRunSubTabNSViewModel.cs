@@ -343,7 +343,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
         #region Constructor
 
         public ByPayRunSubTabNSViewModel(INavigationContext context)
-            : base(context, "BY PAY RUN", isDraggable: false)
+            : base(context, "BY PAY RUN", canChangeTabOnDirty: false)
         {
             AdditionalColumnsWrapper = new SpecialisedObservableCollection<AccountsPayableListAdditionalColumnsWrapper>(EnumsHelper.GetValues<AccountsPayableListAdditionalColumnsEnum>().Select(x => new AccountsPayableListAdditionalColumnsWrapper { IsSelected = false, AdditionalColumn = x }).ToList());
             // Receives pay-run numbers sent with the "PayRunNumber" token. They are only used the
@@ -356,7 +356,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
         #region Design Constructor
 
         public ByPayRunSubTabNSViewModel()
-            : base(DefaultNavigationContext.DesignContext(), "", isDraggable: false)
+            : base(DefaultNavigationContext.DesignContext(), "", canChangeTabOnDirty: false)
         {
             // Sample data is loaded only in the designer. At run time the list is first built by
             // Refresh.

@@ -181,7 +181,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
         /// This is the design-time constructor. GetItems returns empty while in design mode, so the
         /// hard-coded company id is never sent.
         /// </summary>
-        public PayRunInvoicesNSViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), isMultiSelectionEnabled: false)
+        public PayRunInvoicesNSViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), enableFirstResultDefaultSelection: false)
         {
             _coyId = "TQAH";
             _menuItem = null;

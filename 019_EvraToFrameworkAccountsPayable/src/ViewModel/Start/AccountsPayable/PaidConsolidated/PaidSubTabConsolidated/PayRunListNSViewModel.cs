@@ -62,7 +62,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
         }
 
 
-        public PayRunListNSViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), isMultiSelectionEnabled: false)
+        public PayRunListNSViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), enableFirstResultDefaultSelection: false)
         {
             _coyId = "TQAH";
             _menuItem = null;

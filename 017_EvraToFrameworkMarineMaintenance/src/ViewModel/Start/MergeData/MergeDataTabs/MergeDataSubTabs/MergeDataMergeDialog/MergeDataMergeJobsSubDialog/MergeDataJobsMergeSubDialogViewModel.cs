@@ -1,9 +1,7 @@
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Threading.Tasks;
-using UtilityType = EvraTo.DataServices.Shared.Enumerations.Utility;
 using MarinePMS = EvraTo.Contracts.Custom.PMSLibrary;
-using MarineResource = EvraTo.Framework.Resource.Marine;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;

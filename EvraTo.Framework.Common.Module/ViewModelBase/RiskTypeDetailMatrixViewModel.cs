@@ -3,7 +3,7 @@ using EvraTo.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 
-namespace EvraTo.Framework.RiskManager.ViewModel.Start.Data
+namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
     /// <summary>
     /// One matrix row: the likelihood label plus one cell for each severity column, in the order

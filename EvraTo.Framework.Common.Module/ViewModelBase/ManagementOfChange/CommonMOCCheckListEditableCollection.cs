@@ -9,7 +9,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
-namespace EvraTo.Framework.ManagementOfChange.ViewModel
+namespace EvraTo.Framework.Common.Module.ViewModelBase.ManagementOfChange
 {
     /// <summary>
     /// Editable checklist of a MOC task. The checklist dialog gets this collection's ID as

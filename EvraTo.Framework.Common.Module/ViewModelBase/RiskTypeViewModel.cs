@@ -3,7 +3,7 @@ using EvraTo.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 
-namespace EvraTo.Framework.RiskManager.ViewModel.Start.Data
+namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
     /// <summary>
     /// One matrix cell: the severity and likelihood pair, the resulting risk factor, and a colour

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.AccountsPayable.ViewModel.Data;
+using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
+using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Tests.FrameworkCommon;
+using Xunit;
+
+namespace EvraTo.Tests.AccountsPayable
+{
+    /// <summary>
+    /// Selecting invoices for payment: the dialog shows what the chosen bank would pay out and what
+    /// would be left, and saving selects the invoices for payment from that bank's account. (A
+    /// payment that overdraws the bank asks first, through DialogParameters, whose constructor
+    /// reads WPF's Application.Current, which Mono lacks.)
+    /// </summary>
+    [Collection(FrameworkCommonCollection.Name)]
+    public class SelectForPaymentTests
+    {
+        [Fact]
+        public async Task TheChosenBanksBalanceAfterPayment_IsShown_AndTheInvoicesAreSelectedFromItsAccount()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/SelectInvoiceForPayment") ? Tuple.Create(200, "true") : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                Func<string, decimal, AvailableForPostingWrapper> invoice = (voucher, amount) => new AvailableForPostingWrapper(new AccountsPayableInvoice { VoucherNumber = voucher, Amount = amount, CurrencyId = "USD" }, context, null, null, false);
+                string paidVouchers = null;
+                var dialog = new SelectForPaymentDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(context, true), new Dictionary<string, object>
+                {
+                    { "CoyId", "COY1" }, { "ListOfSelectedInvoice", new List<AvailableForPostingWrapper> { invoice("V1", 100m), invoice("V2", 250.5m) } },
+                    { "ActionAfterSave", (Action<bool, bool, string, string, string>)((pdf, excel, bank, vouchers, type) => paidVouchers = vouchers) },
+                    { "FunctionalCurrency", "USD" }, { "TotalFunctionalAmount", 350.5m }, { "IsCalledFromEntity", false },
+                });
+
+                dialog.SelectedPaymentType = InvoicePaymentTypeEnum.Cheque;
+                Assert.False(dialog.SaveCommand.CanExecute(null));
+                dialog.BankCodeLookup.SelectedItem = new BankLookupWrapper(new AccountingCompanyBankDetail { BankId = "B1", ChartDetailAccountNo = "ACC9", CurrencyId = "USD", BankBalanceConvertedAmount = 400m }, context);
+
+                Assert.Equal(new[] { 400m, 350.5m, 49.5m }, new[] { dialog.CurrentBankBalance, dialog.AmountToDeduct, dialog.BalanceAfterDeduction });
+                Assert.True(dialog.SaveCommand.CanExecute(null));
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => paidVouchers != null));
+                var body = api.Requests.Single(r => r.Path.EndsWith("/SelectInvoiceForPayment")).Body;
+                Assert.Contains("\"AccountingCompanyId\":\"COY1\"", body);
+                Assert.Contains("\"InvoiceListForPayment\":[\"V1\",\"V2\"]", body);
+                Assert.Contains("\"paymentAccountId\":\"ACC9\"", body);
+                Assert.Contains("\"bankId\":\"B1\"", body);
+                Assert.Equal("V1,V2", paidVouchers);
+                program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Success, "Invoice selected for payment successfully"));
+                await PartTestHost.Settle(api);
+            }
+        }
+    }
+}
