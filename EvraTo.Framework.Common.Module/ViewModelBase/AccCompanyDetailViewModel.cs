@@ -1254,6 +1254,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccCompanyDetail.ClientChartHeader"/>
+        /// </summary>
+        public ClientChartHeaderDetail ClientChartHeader
+        {
+            get { return Entity != null ? Entity.ClientChartHeader : default(ClientChartHeaderDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientChartHeader, value))
+                {
+                    Entity.ClientChartHeader = value;
+                    RaisePropertyChanged(() => ClientChartHeader);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -32,6 +32,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AccountVesselDetail.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.VesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountVesselDetail.VesName"/>
+        /// </summary>
+        public string VesName
+        {
+            get { return Entity != null ? Entity.VesName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesName, value))
+                {
+                    Entity.VesName = value;
+                    RaisePropertyChanged(() => VesName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
 
         #region Hooks

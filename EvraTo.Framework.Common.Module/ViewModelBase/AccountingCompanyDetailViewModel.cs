@@ -117,9 +117,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="AccountingCompanyDetail.GeneralLedgerCutOffDate"/>
         /// </summary>
-        public DateTime GeneralLedgerCutOffDate
+        public DateTime? GeneralLedgerCutOffDate
         {
-            get { return Entity != null ? Entity.GeneralLedgerCutOffDate : default(DateTime); }
+            get { return Entity?.GeneralLedgerCutOffDate; }
             set
             {
                 if (Entity != null && !Equals(Entity.GeneralLedgerCutOffDate, value))

@@ -897,6 +897,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _canNavigateCrewAppraisal; }
             set { Set(() => CanNavigateCrewAppraisal, ref _canNavigateCrewAppraisal, value); }
         }
+
+        private string _cahId;
+        /// <summary>
+        /// The crew appraisal header id, set once the appraisal is saved.
+        /// </summary>
+        public string CahId
+        {
+            get { return _cahId; }
+            set { Set(() => CahId, ref _cahId, value); }
+        }
         #endregion
     }
 }

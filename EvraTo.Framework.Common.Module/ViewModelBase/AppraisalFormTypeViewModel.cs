@@ -37,6 +37,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        /// <summary>
+        /// <see cref="AppraisalFormType.IsDefault"/>
+        /// </summary>
+        public bool? IsDefault
+        {
+            get { return Entity?.IsDefault; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDefault, value))
+                {
+                    Entity.IsDefault = value;
+                    RaisePropertyChanged(() => IsDefault);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -397,6 +397,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _alternateCourse; }
             set { Set(() => AlternateCourse, ref _alternateCourse, value); }
         }
+
+        private SpecialisedObservableCollection<AppraisalItemDetailsResponseViewModel> _ratingsList;
+        /// <summary>
+        /// The rated items that call for this training.
+        /// </summary>
+        public SpecialisedObservableCollection<AppraisalItemDetailsResponseViewModel> RatingsList
+        {
+            get { return _ratingsList; }
+            set { Set(() => RatingsList, ref _ratingsList, value); }
+        }
         #endregion
     }
 }

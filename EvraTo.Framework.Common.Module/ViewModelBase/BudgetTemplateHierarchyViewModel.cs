@@ -3,6 +3,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -43,20 +44,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private SpecialisedObservableCollection<BudgetTemplateHierarchyViewModel> _childBudgetTemplateHierarchy;
+
         /// <summary>
-        /// <see cref="BudgetTemplateHierarchy.ChildBudgetTemplateHierarchy"/>
+        /// The children of <see cref="BudgetTemplateHierarchy.ChildBudgetTemplateHierarchy"/>, wrapped.
         /// </summary>
-        public List<BudgetTemplateHierarchy> ChildBudgetTemplateHierarchy
+        public SpecialisedObservableCollection<BudgetTemplateHierarchyViewModel> ChildBudgetTemplateHierarchy
         {
-            get { return Entity != null ? Entity.ChildBudgetTemplateHierarchy : default(List<BudgetTemplateHierarchy>); }
+            get
+            {
+                if (_childBudgetTemplateHierarchy == null && Entity != null && Entity.ChildBudgetTemplateHierarchy != null)
+                {
+                    _childBudgetTemplateHierarchy = new SpecialisedObservableCollection<BudgetTemplateHierarchyViewModel>(Entity.ChildBudgetTemplateHierarchy.Select(x => new BudgetTemplateHierarchyViewModel(x, NavigationContext, false)));
+                }
+
+                return _childBudgetTemplateHierarchy;
+            }
             set
             {
-                if (Entity != null && !Equals(Entity.ChildBudgetTemplateHierarchy, value))
+                _childBudgetTemplateHierarchy = value;
+                if (Entity != null)
                 {
-                    Entity.ChildBudgetTemplateHierarchy = value;
-                    RaisePropertyChanged(() => ChildBudgetTemplateHierarchy);
-                    AddConditionalIsDirty();
+                    Entity.ChildBudgetTemplateHierarchy = value?.Select(x => x.Entity).ToList();
                 }
+
+                RaisePropertyChanged(() => ChildBudgetTemplateHierarchy);
+                AddConditionalIsDirty();
             }
         }
 

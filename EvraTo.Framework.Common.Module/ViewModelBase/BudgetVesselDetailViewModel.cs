@@ -138,5 +138,50 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _backupList; }
             set { Set(() => BackupList, ref _backupList, value); }
         }
-    }
+    
+        #region Step state
+
+        private string _budId;
+        private string _previousBudId;
+        private bool _allowRefresh;
+        private BudgetOptionDetailViewModel _selectedBudgetOption;
+
+        /// <summary>
+        /// The budget option chosen in the assign step.
+        /// </summary>
+        public string BudId
+        {
+            get { return _budId; }
+            set { Set(() => BudId, ref _budId, value); }
+        }
+
+        /// <summary>
+        /// The budget option the later steps were last loaded for.
+        /// </summary>
+        public string PreviousBudId
+        {
+            get { return _previousBudId; }
+            set { Set(() => PreviousBudId, ref _previousBudId, value); }
+        }
+
+        /// <summary>
+        /// True when the later steps must reload because another budget option was chosen.
+        /// </summary>
+        public bool AllowRefresh
+        {
+            get { return _allowRefresh; }
+            set { Set(() => AllowRefresh, ref _allowRefresh, value); }
+        }
+
+        /// <summary>
+        /// The budget option row chosen in the assign step.
+        /// </summary>
+        public BudgetOptionDetailViewModel SelectedBudgetOption
+        {
+            get { return _selectedBudgetOption; }
+            set { Set(() => SelectedBudgetOption, ref _selectedBudgetOption, value); }
+        }
+
+        #endregion
+}
 }

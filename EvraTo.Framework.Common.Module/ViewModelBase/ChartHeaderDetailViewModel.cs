@@ -49,6 +49,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="ChartHeaderDetail.ChhDesc"/>
+        /// </summary>
+        public string ChhDesc
+        {
+            get { return Entity != null ? Entity.ChhDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChhDesc, value))
+                {
+                    Entity.ChhDesc = value;
+                    RaisePropertyChanged(() => ChhDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -29,5 +29,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ClientChartHeaderDetail.ClhDesc"/>
+        /// </summary>
+        public string ClhDesc
+        {
+            get { return Entity != null ? Entity.ClhDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClhDesc, value))
+                {
+                    Entity.ClhDesc = value;
+                    RaisePropertyChanged(() => ClhDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -384,5 +384,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
             base.Cleanup();
         }
+
+        /// <summary>
+        /// True when a component may be added under this node: a system area below the top level
+        /// (a component node or a top-level system area refuses).
+        /// </summary>
+        public bool CanAddComponent => !IsComponent && _parentNode != null && _parentNode._parentNode != null;
     }
 }

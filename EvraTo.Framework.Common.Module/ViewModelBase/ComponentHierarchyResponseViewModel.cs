@@ -20,6 +20,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="ComponentHierarchyResponse.PgrId"/>
+        /// </summary>
+        public string PgrId
+        {
+            get { return Entity != null ? Entity.PgrId : null; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PgrId, value))
+                {
+                    Entity.PgrId = value;
+                    RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ComponentHierarchyResponse.ParentId"/>
+        /// </summary>
+        public string ParentId
+        {
+            get { return Entity != null ? Entity.ParentId : null; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentId, value))
+                {
+                    Entity.ParentId = value;
+                    RaisePropertyChanged(() => ParentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

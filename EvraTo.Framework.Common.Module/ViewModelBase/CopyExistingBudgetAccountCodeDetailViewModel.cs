@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -28,6 +29,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A record whose budget amount changes are reported to the screen (with this row) and to
+        /// the parent row, which re-totals its children.
+        /// </summary>
+        public CopyExistingBudgetAccountCodeDetailViewModel(CopyExistingBudgetAccountCodeDetail entity, INavigationContext navigationContext, Action<object> onBudgetAmountChanged, Action onChildBudgetAmountChanged)
+            : this(entity, navigationContext)
+        {
+            _budgetAmountChanged = onBudgetAmountChanged;
+            _childBudgetAmountChanged = onChildBudgetAmountChanged;
+        }
+
+        /// <summary>
+        /// A new record with the budget amount callbacks.
+        /// </summary>
+        public CopyExistingBudgetAccountCodeDetailViewModel(INavigationContext navigationContext, Action<object> onBudgetAmountChanged, Action onChildBudgetAmountChanged)
+            : this(navigationContext)
+        {
+            _budgetAmountChanged = onBudgetAmountChanged;
+            _childBudgetAmountChanged = onChildBudgetAmountChanged;
+        }
+
+        private Action<object> _budgetAmountChanged;
+        private Action _childBudgetAmountChanged;
+
         #endregion
 
         #region Properties
@@ -45,6 +70,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.BudgetAmount = value;
                     RaisePropertyChanged(() => BudgetAmount);
                     AddConditionalIsDirty();
+                    _budgetAmountChanged?.Invoke(this);
+                    _childBudgetAmountChanged?.Invoke();
                 }
             }
         }
@@ -135,5 +162,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
-    }
+    
+        private bool _isDuplicate;
+
+        /// <summary>
+        /// Set by the collection when another row has the same template description.
+        /// </summary>
+        public bool IsDuplicate
+        {
+            get { return _isDuplicate; }
+            set { Set(() => IsDuplicate, ref _isDuplicate, value); }
+        }
+}
 }

@@ -37,6 +37,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             base.OnIsDirtyChanged();
             ExternalChange?.Invoke();
         }
+
+        /// <summary>
+        /// <see cref="CrewAppraisalQuestionAnswerResponse.IsAllowMultiple"/>
+        /// </summary>
+        public bool IsAllowMultiple
+        {
+            get { return Entity != null && Entity.IsAllowMultiple; }
+        }
+
+        /// <summary>
+        /// The answer options: <see cref="CrewAppraisalQuestionAnswerResponse.QuestionAnswerList"/>.
+        /// </summary>
+        public List<CrewAppraisalQuestionAnswerList> AnswerList
+        {
+            get { return Entity?.QuestionAnswerList; }
+        }
+
+        private CrewAppraisalQuestionAnswerList _selectedAnswer;
+        /// <summary>
+        /// The option chosen on a single-answer question.
+        /// </summary>
+        public CrewAppraisalQuestionAnswerList SelectedAnswer
+        {
+            get { return _selectedAnswer; }
+            set
+            {
+                if (!Equals(_selectedAnswer, value))
+                {
+                    _selectedAnswer = value;
+                    RaisePropertyChanged(() => SelectedAnswer);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

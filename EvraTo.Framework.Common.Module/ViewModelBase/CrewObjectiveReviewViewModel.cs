@@ -295,7 +295,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// The vessel of the review.
         /// </summary>
-        public string VesselId { get; private set; }
+        public string VesselId { get; set; }
 
         private bool _isReviewCompletedCancelled;
         /// <summary>

@@ -325,6 +325,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// True when the record is a campaign rather than a drill.
+        /// </summary>
+        public bool IsCampaign => Category == DrillCampaignCategory.Campaign;
+
         #endregion
     }
 }

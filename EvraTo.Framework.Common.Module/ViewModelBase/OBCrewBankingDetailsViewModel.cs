@@ -4,6 +4,9 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -672,6 +675,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             RemovePropertyValidation(() => AccountNumber);
             AddPropertyValidation(() => BankName, () => IsPayCentreValidation && IsShipManOfficePayCentre == true && string.IsNullOrWhiteSpace(BankName) ? "Bank name is required." : null);
             AddPropertyValidation(() => AccountNumber, () => IsPayCentreValidation && IsShipManOfficePayCentre == true && string.IsNullOrWhiteSpace(AccountNumber) ? "Account number is required." : null);
+        }
+
+        #endregion
+
+        #region Save
+
+        /// <summary>
+        /// Saves the allotment through the onboard crew service; no response, or a refused save,
+        /// is no save.
+        /// </summary>
+        protected override async Task<UpdateResponse<OBCrewBankingDetails>> ExecuteSave(OBCrewBankingDetails entity, CancellationToken token)
+        {
+            var response = await VMService.DataService.VesselOnboardCrewService.SaveOBCrewAllotmentDetails(entity, token);
+            return response != null && response.Result ? new UpdateResponse<OBCrewBankingDetails> { OperationSuccess = true, RecordsAffected = response.RecordsAffected, Result = entity } : null;
         }
 
         #endregion

@@ -46,9 +46,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="PortEngineRunningHours.Daily"/>
         /// </summary>
-        public int Daily
+        public decimal? Daily
         {
-            get { return Entity != null ? Entity.Daily : default(int); }
+            get { return Entity != null ? Entity.Daily : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Daily, value))
@@ -80,9 +80,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="PortEngineRunningHours.PreviousHours"/>
         /// </summary>
-        public int PreviousHours
+        public decimal? PreviousHours
         {
-            get { return Entity != null ? Entity.PreviousHours : default(int); }
+            get { return Entity != null ? Entity.PreviousHours : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.PreviousHours, value))
@@ -114,9 +114,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="PortEngineRunningHours.Total"/>
         /// </summary>
-        public int Total
+        public decimal? Total
         {
-            get { return Entity != null ? Entity.Total : default(int); }
+            get { return Entity != null ? Entity.Total : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Total, value))

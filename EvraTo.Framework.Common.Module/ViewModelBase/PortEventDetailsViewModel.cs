@@ -73,7 +73,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// Whether the event is completed (not left in progress).
         /// </summary>
-        public bool IsCompleted { get; set; }
+        public bool IsCompleted
+        {
+            get { return _isCompleted; }
+            set
+            {
+                if (Set(() => IsCompleted, ref _isCompleted, value))
+                {
+                    IsCompletedChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+        private bool _isCompleted;
+
+        /// <summary>
+        /// Raised when IsCompleted changes.
+        /// </summary>
+        public event EventHandler IsCompletedChanged;
+
+        /// <summary>
+        /// Whether the user may change IsCompleted.
+        /// </summary>
+        public bool CanModifyCompleted { get; set; }
 
         /// <summary>
         /// The vessel's maximum draft.
@@ -1208,6 +1229,69 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _faopValidationMaxMessage; }
             set { Set(() => FaopValidationMaxMessage, ref _faopValidationMaxMessage, value); }
+        }
+
+        /// <summary>
+        /// Whether the in-bound choice must be made for the event.
+        /// </summary>
+        public bool IsInBoundMandatory { get; set; }
+
+        private bool _isOffHireTypeEnabled;
+        /// <summary>
+        /// Whether the off-hire type can be chosen (an editable view of an off-hire event).
+        /// </summary>
+        public bool IsOffHireTypeEnabled
+        {
+            get { return _isOffHireTypeEnabled; }
+            set { Set(() => IsOffHireTypeEnabled, ref _isOffHireTypeEnabled, value); }
+        }
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// The FAOP event's rules: its date lies between the last event (EOSP) and the FAOP or
+        /// latest date, and the in-bound choice is made while IsInBoundMandatory.
+        /// </summary>
+        public void AddFaopValidations()
+        {
+            AddEventDateValidation();
+            AddPropertyValidation(() => IsInBound, () => IsInBoundMandatory && !IsInBound.HasValue ? "In bound cannot be blank." : string.Empty);
+        }
+
+        /// <summary>
+        /// The port consumption event's rule: its date lies between the last event and the FAOP
+        /// or latest date.
+        /// </summary>
+        public void AddPortConsumptionValidations()
+        {
+            AddEventDateValidation();
+        }
+
+        /// <summary>
+        /// The ballast event's rule: its date lies between the last event and the FAOP or latest
+        /// date.
+        /// </summary>
+        public void AddPOrtEventBallastValidations()
+        {
+            AddEventDateValidation();
+        }
+
+        /// <summary>
+        /// The ROB survey event's rule: its date lies between the last event and the FAOP or
+        /// latest date.
+        /// </summary>
+        public void AddRobSurveyValidations()
+        {
+            AddEventDateValidation();
+        }
+
+        private void AddEventDateValidation()
+        {
+            AddPropertyValidation(() => FromDateTime, () => !FromDateTime.HasValue ? "Date cannot be blank."
+                : FaopOrMaxDate.HasValue && FromDateTime > FaopOrMaxDate ? string.Format("Date cannot be greater than {0} date.", FaopValidationMessage)
+                : LastUpdatedEventDate.HasValue && FromDateTime < LastUpdatedEventDate ? "Date cannot be less than the last event date."
+                : string.Empty);
         }
         #endregion
     }

@@ -55,5 +55,58 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Selection
+
+        private System.Action _onSelectionChange;
+
+        public SearchCrewRankResponseViewModel()
+        {
+        }
+
+        /// <summary>
+        /// A rank in a pick list: onSelectionChange runs each time the user ticks or clears it.
+        /// </summary>
+        public SearchCrewRankResponseViewModel(SearchCrewRankResponse entity, INavigationContext navigationContext, System.Action onSelectionChange)
+            : this(entity, navigationContext)
+        {
+            _onSelectionChange = onSelectionChange;
+        }
+
+        private bool _isSelected;
+
+        /// <summary>
+        /// True when the rank is ticked in its list.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    _onSelectionChange?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchCrewRankResponse.RankShortCode"/>
+        /// </summary>
+        public string RankShortCode
+        {
+            get { return Entity?.RankShortCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankShortCode, value))
+                {
+                    Entity.RankShortCode = value;
+                    RaisePropertyChanged(() => RankShortCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

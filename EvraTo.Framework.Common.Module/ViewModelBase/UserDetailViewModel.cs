@@ -28,6 +28,74 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="UserDetail.UsrId"/>
+        /// </summary>
+        public string UsrId
+        {
+            get { return Entity != null ? Entity.UsrId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UsrId, value))
+                {
+                    Entity.UsrId = value;
+                    RaisePropertyChanged(() => UsrId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserDetail.UsrDisplayName"/>
+        /// </summary>
+        public string UsrDisplayName
+        {
+            get { return Entity != null ? Entity.UsrDisplayName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UsrDisplayName, value))
+                {
+                    Entity.UsrDisplayName = value;
+                    RaisePropertyChanged(() => UsrDisplayName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserDetail.UsrMobileNo1"/>
+        /// </summary>
+        public string UsrMobileNo1
+        {
+            get { return Entity != null ? Entity.UsrMobileNo1 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UsrMobileNo1, value))
+                {
+                    Entity.UsrMobileNo1 = value;
+                    RaisePropertyChanged(() => UsrMobileNo1);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="UserDetail.UsrEmail"/>
+        /// </summary>
+        public string UsrEmail
+        {
+            get { return Entity != null ? Entity.UsrEmail : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UsrEmail, value))
+                {
+                    Entity.UsrEmail = value;
+                    RaisePropertyChanged(() => UsrEmail);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

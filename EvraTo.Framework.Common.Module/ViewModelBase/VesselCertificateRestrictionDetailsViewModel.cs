@@ -14,6 +14,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public VesselCertificateRestrictionDetailsViewModel(VesselCertificateRestrictionDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            CreateValidation();
         }
 
         public VesselCertificateRestrictionDetailsViewModel()
@@ -56,6 +57,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        private bool _isRestrictionDuplicate;
+        /// <summary>
+        /// True when another row of the list restricts the same group/type.
+        /// </summary>
+        public bool IsRestrictionDuplicate
+        {
+            get { return _isRestrictionDuplicate; }
+            set { Set(() => IsRestrictionDuplicate, ref _isRestrictionDuplicate, value); }
+        }
+
+        #endregion
+
+        #region Hooks
+
+        /// <summary>
+        /// Adds the validation rules of the record; called once the view model is built.
+        /// </summary>
+        protected virtual void CreateValidation()
+        {
         }
 
         #endregion

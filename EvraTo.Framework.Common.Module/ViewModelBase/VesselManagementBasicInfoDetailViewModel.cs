@@ -20,6 +20,74 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="VesselManagementBasicInfoDetail.BusinessEstablishmentAddress1"/>
+        /// </summary>
+        public string BusinessEstablishmentAddress1
+        {
+            get { return Entity != null ? Entity.BusinessEstablishmentAddress1 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BusinessEstablishmentAddress1, value))
+                {
+                    Entity.BusinessEstablishmentAddress1 = value;
+                    RaisePropertyChanged(() => BusinessEstablishmentAddress1);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselManagementBasicInfoDetail.BusinessEstablishmentTown"/>
+        /// </summary>
+        public string BusinessEstablishmentTown
+        {
+            get { return Entity != null ? Entity.BusinessEstablishmentTown : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BusinessEstablishmentTown, value))
+                {
+                    Entity.BusinessEstablishmentTown = value;
+                    RaisePropertyChanged(() => BusinessEstablishmentTown);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselManagementBasicInfoDetail.BusinessEstablishmentPostCode"/>
+        /// </summary>
+        public string BusinessEstablishmentPostCode
+        {
+            get { return Entity != null ? Entity.BusinessEstablishmentPostCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BusinessEstablishmentPostCode, value))
+                {
+                    Entity.BusinessEstablishmentPostCode = value;
+                    RaisePropertyChanged(() => BusinessEstablishmentPostCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselManagementBasicInfoDetail.BusinessEstablishmentCountryName"/>
+        /// </summary>
+        public string BusinessEstablishmentCountryName
+        {
+            get { return Entity != null ? Entity.BusinessEstablishmentCountryName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BusinessEstablishmentCountryName, value))
+                {
+                    Entity.BusinessEstablishmentCountryName = value;
+                    RaisePropertyChanged(() => BusinessEstablishmentCountryName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

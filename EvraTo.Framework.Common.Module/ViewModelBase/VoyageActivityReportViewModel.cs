@@ -580,6 +580,210 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ToPortCountryCode"/>
+        /// </summary>
+        public string ToPortCountryCode
+        {
+            get { return Entity != null ? Entity.ToPortCountryCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToPortCountryCode, value))
+                {
+                    Entity.ToPortCountryCode = value;
+                    RaisePropertyChanged(() => ToPortCountryCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.FromStatus"/>
+        /// </summary>
+        public string FromStatus
+        {
+            get { return Entity != null ? Entity.FromStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromStatus, value))
+                {
+                    Entity.FromStatus = value;
+                    RaisePropertyChanged(() => FromStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ToStatus"/>
+        /// </summary>
+        public string ToStatus
+        {
+            get { return Entity != null ? Entity.ToStatus : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToStatus, value))
+                {
+                    Entity.ToStatus = value;
+                    RaisePropertyChanged(() => ToStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ToPortId"/>
+        /// </summary>
+        public string ToPortId
+        {
+            get { return Entity != null ? Entity.ToPortId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToPortId, value))
+                {
+                    Entity.ToPortId = value;
+                    RaisePropertyChanged(() => ToPortId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.EventVerificationStatusName"/>
+        /// </summary>
+        public string EventVerificationStatusName
+        {
+            get { return Entity != null ? Entity.EventVerificationStatusName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EventVerificationStatusName, value))
+                {
+                    Entity.EventVerificationStatusName = value;
+                    RaisePropertyChanged(() => EventVerificationStatusName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.IsPortAcknowledged"/>
+        /// </summary>
+        public bool IsPortAcknowledged
+        {
+            get { return Entity != null ? Entity.IsPortAcknowledged : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPortAcknowledged, value))
+                {
+                    Entity.IsPortAcknowledged = value;
+                    RaisePropertyChanged(() => IsPortAcknowledged);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.BDNDocsMissing"/>
+        /// </summary>
+        public bool BDNDocsMissing
+        {
+            get { return Entity != null ? Entity.BDNDocsMissing : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BDNDocsMissing, value))
+                {
+                    Entity.BDNDocsMissing = value;
+                    RaisePropertyChanged(() => BDNDocsMissing);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.AgentName"/>
+        /// </summary>
+        public string AgentName
+        {
+            get { return Entity != null ? Entity.AgentName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentName, value))
+                {
+                    Entity.AgentName = value;
+                    RaisePropertyChanged(() => AgentName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.AgentAddress"/>
+        /// </summary>
+        public string AgentAddress
+        {
+            get { return Entity != null ? Entity.AgentAddress : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentAddress, value))
+                {
+                    Entity.AgentAddress = value;
+                    RaisePropertyChanged(() => AgentAddress);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.AgentTelephone"/>
+        /// </summary>
+        public string AgentTelephone
+        {
+            get { return Entity != null ? Entity.AgentTelephone : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentTelephone, value))
+                {
+                    Entity.AgentTelephone = value;
+                    RaisePropertyChanged(() => AgentTelephone);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.AgentEmail"/>
+        /// </summary>
+        public string AgentEmail
+        {
+            get { return Entity != null ? Entity.AgentEmail : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentEmail, value))
+                {
+                    Entity.AgentEmail = value;
+                    RaisePropertyChanged(() => AgentEmail);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.OfficeVoyageNumber"/>
+        /// </summary>
+        public string OfficeVoyageNumber
+        {
+            get { return Entity != null ? Entity.OfficeVoyageNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfficeVoyageNumber, value))
+                {
+                    Entity.OfficeVoyageNumber = value;
+                    RaisePropertyChanged(() => OfficeVoyageNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

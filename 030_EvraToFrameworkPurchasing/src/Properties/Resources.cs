@@ -20,5 +20,11 @@ namespace EvraTo.Framework.Purchasing.Properties
         internal static string StrInventoryReportDownloadedSuccessfully => "Inventory report downloaded successfully.";
 
         internal static string StrInventoryReportDownloadFailed => "Inventory report download failed.";
+
+        internal static string Str_ReportQueued => "The report request has been queued.";
+
+        internal static string StrReportDownloadedSuccessfully => "Report downloaded successfully.";
+
+        internal static string StrReportDownloadedFailed => "Report download failed.";
     }
 }

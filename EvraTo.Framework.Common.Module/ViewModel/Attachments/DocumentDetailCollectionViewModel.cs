@@ -535,5 +535,13 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Attachments
             _changedItems.Clear();
             base.Cleanup();
         }
+
+        /// <summary>
+        /// Reloads the documents; the collection cancels through its own token.
+        /// </summary>
+        public Task RefreshItems(CancellationToken token)
+        {
+            return RefreshAsync();
+        }
     }
 }

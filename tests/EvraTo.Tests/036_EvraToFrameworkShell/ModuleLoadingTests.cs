@@ -85,6 +85,7 @@ namespace EvraTo.Tests.Shell
             new object[] { "OfficeHazOcc", "EvraTo.Framework.OfficeHazOcc", "OfficeHazOccStartView" },
             new object[] { "ManagementOfChange", "EvraTo.Framework.ManagementOfChange", "ManagementOfChangeStartView" },
             new object[] { "OfficeManagementOfChange", "EvraTo.Framework.OfficeManagementOfChange", "OfficeManagementOfChangeStartView" },
+            new object[] { "OnboardCrewing", "EvraTo.Framework.OnboardCrewing", "OnboardCrewingStartView" },
         };
 
         /// <summary>

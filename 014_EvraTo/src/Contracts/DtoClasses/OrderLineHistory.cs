@@ -5,7 +5,7 @@ namespace EvraTo.Contracts.DtoClasses
     /// </summary>
     public class OrderLineHistory
     {
-        public decimal? BaseCostPerUnit { get; set; }
+        public decimal BaseCostPerUnit { get; set; }
         public string VesselCurrencyId { get; set; }
     }
 }

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.IO;
 using System.Collections;
 using System.Collections.Generic;
-using EvraTo.Common;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.Contracts.Custom.Purchasing;

@@ -22,6 +22,8 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels;
 
+using MarketPlaceTextEnum = EvraTo.DataServices.Shared.Enumerations.Vessel.MarketPlaceTextEnum;
+
 namespace EvraTo.Framework.Purchasing.ViewModel.Start
 {
     /// <summary>

@@ -29,6 +29,8 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 
+using MarketPlaceTextEnum = EvraTo.DataServices.Shared.Enumerations.Vessel.MarketPlaceTextEnum;
+
 namespace EvraTo.Framework.Purchasing.ViewModel.Start
 {
     /// <summary>

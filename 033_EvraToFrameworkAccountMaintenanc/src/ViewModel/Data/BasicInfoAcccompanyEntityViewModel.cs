@@ -149,6 +149,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
         #region 'Private Property'
 
         /// <summary>
+        /// True while the company status is Pending.
+        /// </summary>
+        private bool IsStatusInPending => AscId == EnumsHelper.GetKeyValue(AccountingCompanyStatus.Pending);
+
+        /// <summary>
         /// IsActivated depends only on AscId, so it must be re-raised whenever the status changes.
         /// </summary>
         protected override void AfterAscIdChanged()

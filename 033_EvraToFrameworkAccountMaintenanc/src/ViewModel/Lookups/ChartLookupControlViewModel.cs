@@ -27,6 +27,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Lookups
 		/// </summary>
 		private VesselTypeAttribute? _vesselType;
 
+		/// <summary>
+		/// Active charts of every user (vessel and entity).
+		/// </summary>
+		public ChartLookupControlViewModel(INavigationContext context, System.Action<ChartLookupWrapper> selectionAction)
+			: this(context, selectionAction, AccountUsedBy.Both, ChartHeaderStatus.Active)
+		{
+		}
+
 		public ChartLookupControlViewModel(INavigationContext context, System.Action<ChartLookupWrapper> selectionAction, AccountUsedBy accCompanyType, ChartHeaderStatus chartStatus)
 			: base(context, selectionAction, false)
 		{

@@ -21,6 +21,22 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Lookups
 		private AccountUsedBy _accCompanyType;
 		private ChartHeaderStatus _chartStatus;
 
+		/// <summary>
+		/// Active client charts.
+		/// </summary>
+		public ClientChartLookupControlViewModel(INavigationContext context, System.Action<ChartLookupWrapper> selectionAction)
+			: this(context, selectionAction, AccountUsedBy.Client, ChartHeaderStatus.Active)
+		{
+		}
+
+		/// <summary>
+		/// Active client charts of the given user.
+		/// </summary>
+		public ClientChartLookupControlViewModel(INavigationContext context, System.Action<ChartLookupWrapper> selectionAction, AccountUsedBy accCompanyType)
+			: this(context, selectionAction, accCompanyType, ChartHeaderStatus.Active)
+		{
+		}
+
 		public ClientChartLookupControlViewModel(INavigationContext context, System.Action<ChartLookupWrapper> selectionAction, AccountUsedBy accCompanyType, ChartHeaderStatus chartStatus)
 			: base(context, selectionAction, false)
 		{

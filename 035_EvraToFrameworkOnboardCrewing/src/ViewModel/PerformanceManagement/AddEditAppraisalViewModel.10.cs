@@ -14,6 +14,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Marine.AppraisalMaintainer;
 using EvraTo.Framework.Common.Model.Marine.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
+using AppraisalAttributeLookupCode = EvraTo.Framework.Common.Model.Marine.Common.AppraisalAttributeLookupCode;
 using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
@@ -220,7 +221,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                     {
                         // The entity starts dirty tracking before any values are set, so the
                         // defaults below count as changes to save.
-                        objectiveData.Entity.SetStartMarkDirty();
+                        objectiveData.SetStartMarkDirty();
                         objectiveData.AddIsDirty();
                         objectiveData.Id = _seqNo;
                         objectiveData.ObjectiveDescription = objectiveData.ObjectiveDescription;

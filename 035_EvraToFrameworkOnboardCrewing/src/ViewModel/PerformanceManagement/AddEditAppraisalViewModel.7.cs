@@ -25,6 +25,7 @@ using Lookup = EvraTo.DataServices.Shared.Contracts.Common.Lookup;
 using EvraTo.Contracts.Custom;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Contracts;
+using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
 {
@@ -116,7 +117,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 ContentTemplate = "QuestionCellTemplate",
                 HeaderGroupName = "Scale",
                 HeaderStyle = "DynamicColumnHeaderStyle",
-                Value = 0,
+                Value = "0",
                 HeaderGroupTemplate = "ScaleGroupHeaderTemplate",
                 ScaleColor = "#ffca2b"
             }
@@ -129,7 +130,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 ContentTemplate = "QuestionCellTemplate",
                 HeaderGroupName = "Scale",
                 HeaderStyle = "DynamicColumnHeaderStyle",
-                Value = 1,
+                Value = "1",
                 HeaderGroupTemplate = "ScaleGroupHeaderTemplate",
                 ScaleColor = "#FFFF8D1F"
             }
@@ -142,7 +143,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 ContentTemplate = "QuestionCellTemplate",
                 HeaderGroupName = "Scale",
                 HeaderStyle = "DynamicColumnHeaderStyle",
-                Value = 2,
+                Value = "2",
                 HeaderGroupTemplate = "ScaleGroupHeaderTemplate",
                 ScaleColor = "#FF52A829"
             }
@@ -155,7 +156,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 ContentTemplate = "QuestionCellTemplate",
                 HeaderGroupName = "Scale",
                 HeaderStyle = "DynamicColumnHeaderStyle",
-                Value = 3,
+                Value = "3",
                 HeaderGroupTemplate = "ScaleGroupHeaderTemplate",
                 ScaleColor = "#FFBAB9BA"
             }
@@ -168,7 +169,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 ContentTemplate = "QuestionCellTemplate",
                 HeaderGroupName = "Scale",
                 HeaderStyle = "DynamicColumnHeaderStyle",
-                Value = 4,
+                Value = "4",
                 HeaderGroupTemplate = "ScaleGroupHeaderTemplate",
                 ScaleColor = "#FFFF2905"
             }
@@ -181,7 +182,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 HeaderGroupName = "Scale",
                 GroupHeaderStyle = "DynamicColumnHeaderStyle",
                 HeaderStyle = "DynamicColumnHeaderStyle",
-                Value = 5,
+                Value = "5",
                 HeaderGroupTemplate = "ScaleGroupHeaderTemplate",
                 ScaleColor = "#1A5859"
             }

@@ -424,7 +424,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
         {
             AttachmentParam.MandatoryWaiverAttachmentTypeCountInDB = GetMandatoryAttachmentCountInDB(isAddMode: true);
 
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddAttachmentEditableDialogView(NavigationContext, files, AttachmentParam.CrewId, selectedItems: null, attachmentParam: AttachmentParam, onCompleted: null);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddAttachmentEditableDialogView(NavigationContext, files, AttachmentParam.CrewId, selectedAttachments: null, attachmentParameter: AttachmentParam, refreshAfterSave: null);
         }
 
         /// <summary>

@@ -454,12 +454,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
                 // allows it to be null.
                 CrewId = attachmentParam.CrewId;
                 DocumentFilename = crewScannedDocDetailsVM.FileName;
-                DocumentSizeInBytes = crewScannedDocDetailsVM.FileSize;
+                DocumentSizeInBytes = crewScannedDocDetailsVM.FileSize.GetValueOrDefault();
                 DocumentDescription = crewScannedDocDetailsVM.Description;
                 CloudDocumentIdentifier = crewScannedDocDetailsVM.ScannedDocumentId;
                 // CloudStatus must have a value here; Value throws InvalidOperationException if it
                 // is null.
-                CloudUploadStatus = crewScannedDocDetailsVM.CloudStatus.Value;
+                CloudUploadStatus = (CloudUploadStatus)crewScannedDocDetailsVM.CloudStatus.Value;
 
                 if (crewScannedDocDetailsVM != null && crewScannedDocDetailsVM.EntityTableEnum.HasValue && crewScannedDocDetailsVM.EntityTableEnum.Value == DocumentCategory.LineupAttachment3Or4)
                 {

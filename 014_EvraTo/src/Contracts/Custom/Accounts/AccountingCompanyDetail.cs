@@ -27,7 +27,7 @@ namespace EvraTo.Contracts.Custom.Accounts
         public DateTime? VesselCashCommitDate { get; set; }
         public DateTime? DisbursementsCommitDate { get; set; }
         public DateTime? SundyCommitDate { get; set; }
-        public DateTime GeneralLedgerCutOffDate { get; set; }
+        public DateTime? GeneralLedgerCutOffDate { get; set; }
         public EvraTo.DataServices.Shared.Enumerations.Accounts.AccountingCompanyType AccountingCompanyType { get; set; }
         public string WELNERENOwner { get; set; }
         public string AccountingCompanyName { get; set; }

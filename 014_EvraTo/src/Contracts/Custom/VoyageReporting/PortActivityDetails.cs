@@ -9,9 +9,9 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     public class PortActivityDetails
     {
         public string BerthStatus { get; set; }
-        public DateTime? BerthTime { get; set; }
+        public TimeSpan? BerthTime { get; set; }
         public DateTime? Berthed { get; set; }
-        public DateTime? CargoOperationTime { get; set; }
+        public TimeSpan? CargoOperationTime { get; set; }
         public string ChtCompany { get; set; }
         public string ChtCompanyCode { get; set; }
         public string ChtNum { get; set; }
@@ -23,10 +23,10 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public DateTime? Faop { get; set; }
         public string FaopStatus { get; set; }
         public List<EvraTo.Contracts.Custom.VoyageReporting.SeaPassageActivityFuelConsumptionDetails> FuelConsumptionList { get; set; }
-        public DateTime? OutofserviceTime { get; set; }
+        public TimeSpan? OutofserviceTime { get; set; }
         public string Port { get; set; }
-        public DateTime? PortTime { get; set; }
-        public DateTime? TotalTime { get; set; }
+        public TimeSpan? PortTime { get; set; }
+        public TimeSpan? TotalTime { get; set; }
         public string UnBerthStatus { get; set; }
         public DateTime? UnBerthed { get; set; }
         public string ActivityDescription { get; set; }

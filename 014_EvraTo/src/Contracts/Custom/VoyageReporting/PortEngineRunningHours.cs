@@ -5,10 +5,10 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     public class PortEngineRunningHours
     {
         public string PartName { get; set; }
-        public int Total { get; set; }
+        public decimal? Total { get; set; }
         public string RobTypeId { get; set; }
-        public int PreviousHours { get; set; }
-        public int Daily { get; set; }
+        public decimal? PreviousHours { get; set; }
+        public decimal? Daily { get; set; }
         public string PrhId { get; set; }
         public string PowerOutput { get; set; }
         public string PsfId { get; set; }

@@ -45,5 +45,17 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string PlkIdEventVerificationStatus { get; set; }
         public string VesselName { get; set; }
         public string FromPortCountryCode { get; set; }
+        public string ToPortCountryCode { get; set; }
+        public string FromStatus { get; set; }
+        public string ToStatus { get; set; }
+        public string ToPortId { get; set; }
+        public string EventVerificationStatusName { get; set; }
+        public bool IsPortAcknowledged { get; set; }
+        public bool BDNDocsMissing { get; set; }
+        public string AgentName { get; set; }
+        public string AgentAddress { get; set; }
+        public string AgentTelephone { get; set; }
+        public string AgentEmail { get; set; }
+        public string OfficeVoyageNumber { get; set; }
     }
 }

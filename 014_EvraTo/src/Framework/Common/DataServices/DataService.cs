@@ -537,6 +537,8 @@ namespace EvraTo.Framework.Common.DataServices
 
         public IVesselTokenAPI VesselTokenAPI => _vesselTokenAPI;
 
+        public ISSMarineCrewOnboardAPI AppraisalService => _crewOnboardAPI;
+
         public DataService(ILoggerService loggerService, ISecurityService securityService)
         {
             // Create DataService instances

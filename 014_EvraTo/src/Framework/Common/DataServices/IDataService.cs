@@ -213,5 +213,10 @@ namespace EvraTo.Framework.Common.DataServices
         IDocumentProcessingClient DocumentProcessingClient { get; }
         IEformVesselServiceCoreAPI EformVesselServiceCoreAPI { get; }
         IVesselTokenAPI VesselTokenAPI { get; }
+
+        /// <summary>
+        /// Appraisal details, served by the onboard crew API.
+        /// </summary>
+        ISSMarineCrewOnboardAPI AppraisalService { get; }
     }
 }

@@ -43,7 +43,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                         this.Entity.VgtId = value.ParentId;
                         // A parent entry stands for a whole group, so only the group id is kept
                         // and the type id is cleared. A child entry keeps both.
-                        this.Entity.VtyId = value.IsParent ? (Int32?)null : value.VesselTypeId;
+                        this.Entity.VtyId = value.IsParent ? (string)null : value.VesselTypeId;
                     }
 
                     AddIsDirty();

@@ -15,6 +15,8 @@ using EvraTo.Framework.Common.Module.ViewModel.VesselReports;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
+using Resources = EvraTo.Framework.Purchasing.Properties.Resources;
+
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.Reports
 {
     /// <summary>

@@ -22,7 +22,6 @@ using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
-using CommonResources = EvraTo.Framework.Resource.Common.Resources;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.Reports
 {

@@ -115,7 +115,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
         #region Constructors
 
         public BudgetInclusionExclusionViewModel()
-            : base("Inclusion/Exclusion", "Inclusion/Exclusion", false)
+            : base("Inclusion/Exclusion", "Inclusion/Exclusion", false, null)
         {
 
             // Design-time data only. At runtime, setup waits for Refresh.

@@ -83,6 +83,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         InHouse,
 
         [EnumValueData(Name = "Budget8 Bid Request", KeyValue = "Budget8BidRequest")]
-        Budget8BidRequest
+        Budget8BidRequest,
+
+        [EnumValueData(Name = "BidRFQ", KeyValue = "BidRFQ")]
+        BidRFQ
     }
 }

@@ -111,5 +111,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         Task<UpdateResponse<SaveUserPinRequest>> ChangeUserPin(SaveUserPinRequest request, CancellationToken token);
 
         Task<bool> IsTempPinUser(CancellationToken token);
+
+        Task<AppraisalDetailsQueryResponse> GetAppraisalDetailsQueryAsync(string cahId, CancellationToken token);
     }
 }

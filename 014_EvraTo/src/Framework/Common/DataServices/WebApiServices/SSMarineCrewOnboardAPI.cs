@@ -523,5 +523,18 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         }
 
         #endregion pin Maintainance
+
+        public async Task<Model.AppraisalDetailsQueryResponse> GetAppraisalDetailsQueryAsync(string cahId, System.Threading.CancellationToken token)
+        {
+            try
+            {
+                string uri = string.Format("api/v1/OnboardCrew/GetAppraisalDetailsQuery?cahId={0}", Uri.EscapeDataString(cahId ?? string.Empty));
+                return await Get<Model.AppraisalDetailsQueryResponse>(token, uri);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
     }
 }

@@ -53,5 +53,39 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
                 Set(() => IsWaiverTypeStautory, ref _isWaiverTypeStautory, value);
             }
         }
+
+        private int? _mandatoryWaiverAttachmentTypeCountInDB;
+        private bool _isAttachmentDeleteAllowed;
+
+        /// <summary>
+        /// The count of mandatory waiver attachment types already saved, taken before the add
+        /// dialog opens.
+        /// </summary>
+        public int? MandatoryWaiverAttachmentTypeCountInDB
+        {
+            get
+            {
+                return _mandatoryWaiverAttachmentTypeCountInDB;
+            }
+            set
+            {
+                Set(() => MandatoryWaiverAttachmentTypeCountInDB, ref _mandatoryWaiverAttachmentTypeCountInDB, value);
+            }
+        }
+
+        /// <summary>
+        /// True when waiver attachments may be deleted.
+        /// </summary>
+        public bool IsAttachmentDeleteAllowed
+        {
+            get
+            {
+                return _isAttachmentDeleteAllowed;
+            }
+            set
+            {
+                Set(() => IsAttachmentDeleteAllowed, ref _isAttachmentDeleteAllowed, value);
+            }
+        }
     }
 }

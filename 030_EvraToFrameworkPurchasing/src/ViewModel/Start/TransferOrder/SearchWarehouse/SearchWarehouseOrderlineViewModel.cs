@@ -318,7 +318,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.SearchWareho
         private async Task getWarehousePartList(string vesselId)
         {
 
-            EvraTo.Framework.Common.Model.Purchasing.WarehousePartRequest request = new Model.Purchasing.WarehousePartRequest();
+            EvraTo.Framework.Common.Model.Purchasing.WarehousePartRequest request = new EvraTo.Framework.Common.Model.Purchasing.WarehousePartRequest();
             request.VesId = vesselId;
             request.PartDetais = WhPartDetais;
             WareHousePartList = new WarehousePartListCollectionViewModel(base.NavigationContext, request, false);
@@ -498,7 +498,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.SearchWareho
                 // through.
                 if (string.IsNullOrWhiteSpace(_searchCoy) || (_accountingCompanyId != _searchCoy))
                 {
-                    EvraTo.Framework.Common.Model.Purchasing.WarehouseOrderRequest request = new Model.Purchasing.WarehouseOrderRequest();
+                    EvraTo.Framework.Common.Model.Purchasing.WarehouseOrderRequest request = new EvraTo.Framework.Common.Model.Purchasing.WarehouseOrderRequest();
                     request.IsSplitOrdOnly = false;
                     // Ordering from the warehouse requires all of the following: every line is
                     // selected, every line has warehouse details, no line shows the error
@@ -551,7 +551,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.SearchWareho
             {
                 if (string.IsNullOrWhiteSpace(_searchCoy) || (_accountingCompanyId != _searchCoy))
                 {
-                    EvraTo.Framework.Common.Model.Purchasing.WarehouseOrderRequest request = new Model.Purchasing.WarehouseOrderRequest();
+                    EvraTo.Framework.Common.Model.Purchasing.WarehouseOrderRequest request = new EvraTo.Framework.Common.Model.Purchasing.WarehouseOrderRequest();
                     request.IsSplitOrdOnly = true;
                     bool isSaveAllowed = true;
                     if (OrderLines.SelectedItems == null || OrderLines.SelectedItems != null && !OrderLines.SelectedItems.Any())

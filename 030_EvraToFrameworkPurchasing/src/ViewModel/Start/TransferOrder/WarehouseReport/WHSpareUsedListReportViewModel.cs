@@ -23,6 +23,8 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
 using EvraTo.Contracts.DtoClasses;
 
+using Enumerations = EvraTo.DataServices.Shared.Enumerations;
+
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.WarehouseReport
 {
     public class WHSpareUsedListReportViewModel : BaseNavigationViewModel

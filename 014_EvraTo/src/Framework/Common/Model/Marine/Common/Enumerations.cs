@@ -52,6 +52,15 @@ namespace EvraTo.Framework.Common.Model.Marine.Common
         AppraisableRanks = 11,
 
         [EnumValueData(Name = "Review Status", KeyValue = "ReviewStatus")]
-        ReviewStatus = 12
+        ReviewStatus = 12,
+
+        [EnumValueData(Name = "Appraisal Effeciveness Status", KeyValue = "AppraisalEffecivenessStatus")]
+        AppraisalEffecivenessStatus = 13,
+
+        [EnumValueData(Name = "Appraisal Type", KeyValue = "AppraisalType")]
+        AppraisalType = 14,
+
+        [EnumValueData(Name = "ReviewedBy", KeyValue = "ReviewedBy")]
+        ReviewedBy = 15
     }
 }
