@@ -19,6 +19,11 @@ namespace EvraTo.Framework.Crew
         public const string NotApplicable = "NOT APPLICABLE";
 
         /// <summary>
+        /// The date format of the crew exports, e.g. 05 Mar 2024.
+        /// </summary>
+        public const string ApplicationDateFormat = EvraTo.Framework.Resource.Helpers.Constants.ApplicationDateFormat;
+
+        /// <summary>
         /// Defines the Black.
         /// </summary>
         public const string Black = "#000000";

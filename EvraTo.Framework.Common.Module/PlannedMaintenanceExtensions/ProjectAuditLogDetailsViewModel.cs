@@ -69,5 +69,15 @@ namespace EvraTo.Framework.Common.Module.PlannedMaintenanceExtensions
             get { return _roleName; }
             set { Set(() => RoleName, ref _roleName, value); }
         }
+
+        private string _userName;
+        /// <summary>
+        /// The name of the user who made the logged change.
+        /// </summary>
+        public string UserName
+        {
+            get { return _userName; }
+            set { Set(() => UserName, ref _userName, value); }
+        }
     }
 }

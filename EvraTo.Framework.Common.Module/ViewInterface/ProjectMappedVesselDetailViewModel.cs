@@ -21,5 +21,36 @@ namespace EvraTo.Framework.Common.Module.ViewInterface
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="ProjectMappedVesselDetail.officeId"/>
+        /// </summary>
+        public string OfficeId
+        {
+            get { return Entity != null ? Entity.officeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.officeId, value))
+                {
+                    Entity.officeId = value;
+                    RaisePropertyChanged(() => OfficeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _officeName;
+        /// <summary>
+        /// The name of the vessel's office, looked up by <see cref="OfficeId"/>.
+        /// </summary>
+        public string OfficeName
+        {
+            get { return _officeName; }
+            set { Set(() => OfficeName, ref _officeName, value); }
+        }
+
+        #endregion
     }
 }

@@ -26,6 +26,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AccountMasterReposonse.AccUsedBy"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Accounts.AccountUsedBy? AccUsedBy
+        {
+            get { return Entity != null ? Entity.AccUsedBy : default(EvraTo.DataServices.Shared.Enumerations.Accounts.AccountUsedBy?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccUsedBy, value))
+                {
+                    Entity.AccUsedBy = value;
+                    RaisePropertyChanged(() => AccUsedBy);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountMasterReposonse.UpdatedOn"/>
+        /// </summary>
+        public System.DateTime? UpdatedOn
+        {
+            get { return Entity != null ? Entity.UpdatedOn : default(System.DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedOn, value))
+                {
+                    Entity.UpdatedOn = value;
+                    RaisePropertyChanged(() => UpdatedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -478,6 +478,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.OrderAccrualControlAccount"/>
+        /// </summary>
+        public string OrderAccrualControlAccount
+        {
+            get { return Entity != null ? Entity.OrderAccrualControlAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderAccrualControlAccount, value))
+                {
+                    Entity.OrderAccrualControlAccount = value;
+                    RaisePropertyChanged(() => OrderAccrualControlAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.CrewTravelCommitControlAccount"/>
+        /// </summary>
+        public string CrewTravelCommitControlAccount
+        {
+            get { return Entity != null ? Entity.CrewTravelCommitControlAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewTravelCommitControlAccount, value))
+                {
+                    Entity.CrewTravelCommitControlAccount = value;
+                    RaisePropertyChanged(() => CrewTravelCommitControlAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.CrewWagesCommitControlAccount"/>
+        /// </summary>
+        public string CrewWagesCommitControlAccount
+        {
+            get { return Entity != null ? Entity.CrewWagesCommitControlAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewWagesCommitControlAccount, value))
+                {
+                    Entity.CrewWagesCommitControlAccount = value;
+                    RaisePropertyChanged(() => CrewWagesCommitControlAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.DisbursementsCommitControlAccount"/>
+        /// </summary>
+        public string DisbursementsCommitControlAccount
+        {
+            get { return Entity != null ? Entity.DisbursementsCommitControlAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DisbursementsCommitControlAccount, value))
+                {
+                    Entity.DisbursementsCommitControlAccount = value;
+                    RaisePropertyChanged(() => DisbursementsCommitControlAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.SundryCommitControlAccount"/>
+        /// </summary>
+        public string SundryCommitControlAccount
+        {
+            get { return Entity != null ? Entity.SundryCommitControlAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SundryCommitControlAccount, value))
+                {
+                    Entity.SundryCommitControlAccount = value;
+                    RaisePropertyChanged(() => SundryCommitControlAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyDetail.VesselCashCommitControlAccount"/>
+        /// </summary>
+        public string VesselCashCommitControlAccount
+        {
+            get { return Entity != null ? Entity.VesselCashCommitControlAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselCashCommitControlAccount, value))
+                {
+                    Entity.VesselCashCommitControlAccount = value;
+                    RaisePropertyChanged(() => VesselCashCommitControlAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -133,6 +133,193 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.PurchasingTax2"/>
+        /// </summary>
+        public string PurchasingTax2
+        {
+            get { return Entity != null ? Entity.PurchasingTax2 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchasingTax2, value))
+                {
+                    Entity.PurchasingTax2 = value;
+                    RaisePropertyChanged(() => PurchasingTax2);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.PurchasingTax4"/>
+        /// </summary>
+        public string PurchasingTax4
+        {
+            get { return Entity != null ? Entity.PurchasingTax4 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchasingTax4, value))
+                {
+                    Entity.PurchasingTax4 = value;
+                    RaisePropertyChanged(() => PurchasingTax4);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.PurchasingTax4Description"/>
+        /// </summary>
+        public string PurchasingTax4Description
+        {
+            get { return Entity != null ? Entity.PurchasingTax4Description : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchasingTax4Description, value))
+                {
+                    Entity.PurchasingTax4Description = value;
+                    RaisePropertyChanged(() => PurchasingTax4Description);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.PurchasingTax5"/>
+        /// </summary>
+        public string PurchasingTax5
+        {
+            get { return Entity != null ? Entity.PurchasingTax5 : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchasingTax5, value))
+                {
+                    Entity.PurchasingTax5 = value;
+                    RaisePropertyChanged(() => PurchasingTax5);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.PurchasingTax5Description"/>
+        /// </summary>
+        public string PurchasingTax5Description
+        {
+            get { return Entity != null ? Entity.PurchasingTax5Description : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PurchasingTax5Description, value))
+                {
+                    Entity.PurchasingTax5Description = value;
+                    RaisePropertyChanged(() => PurchasingTax5Description);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.StockAccount"/>
+        /// </summary>
+        public string StockAccount
+        {
+            get { return Entity != null ? Entity.StockAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StockAccount, value))
+                {
+                    Entity.StockAccount = value;
+                    RaisePropertyChanged(() => StockAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.StockAccountDescription"/>
+        /// </summary>
+        public string StockAccountDescription
+        {
+            get { return Entity != null ? Entity.StockAccountDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StockAccountDescription, value))
+                {
+                    Entity.StockAccountDescription = value;
+                    RaisePropertyChanged(() => StockAccountDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.SuspenseAccount"/>
+        /// </summary>
+        public string SuspenseAccount
+        {
+            get { return Entity != null ? Entity.SuspenseAccount : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SuspenseAccount, value))
+                {
+                    Entity.SuspenseAccount = value;
+                    RaisePropertyChanged(() => SuspenseAccount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.SuspenseAccountDescription"/>
+        /// </summary>
+        public string SuspenseAccountDescription
+        {
+            get { return Entity != null ? Entity.SuspenseAccountDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SuspenseAccountDescription, value))
+                {
+                    Entity.SuspenseAccountDescription = value;
+                    RaisePropertyChanged(() => SuspenseAccountDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.WithholdingTax"/>
+        /// </summary>
+        public string WithholdingTax
+        {
+            get { return Entity != null ? Entity.WithholdingTax : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WithholdingTax, value))
+                {
+                    Entity.WithholdingTax = value;
+                    RaisePropertyChanged(() => WithholdingTax);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountingCompanyExtraInfoResponse.WithholdingTaxDescription"/>
+        /// </summary>
+        public string WithholdingTaxDescription
+        {
+            get { return Entity != null ? Entity.WithholdingTaxDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WithholdingTaxDescription, value))
+                {
+                    Entity.WithholdingTaxDescription = value;
+                    RaisePropertyChanged(() => WithholdingTaxDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

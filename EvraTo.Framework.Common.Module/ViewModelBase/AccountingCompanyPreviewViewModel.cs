@@ -189,5 +189,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <see cref="AccountingCompanyPreview.LastDepreciationDate"/>: the date depreciation was last posted to.
         /// </summary>
         public DateTime? LastDepreciationDate => Entity?.LastDepreciationDate;
+
+        /// <summary>
+        /// The company's id and name ("id - name"), or the id alone when it has no name.
+        /// </summary>
+        public string AccountingCompanyIdAndName => Entity == null
+            ? string.Empty
+            : string.IsNullOrWhiteSpace(Entity.AccountingCompanyName)
+                ? Entity.AccountingCompanyId
+                : string.Format("{0} - {1}", Entity.AccountingCompanyId, Entity.AccountingCompanyName);
+
+        private bool _isIconVisible;
+
+        /// <summary>
+        /// True when the company's row shows its icon (the exchange revaluation marks the
+        /// selected companies that take alternative rates).
+        /// </summary>
+        public bool IsIconVisible
+        {
+            get { return _isIconVisible; }
+            set { Set(() => IsIconVisible, ref _isIconVisible, value); }
+        }
     }
 }

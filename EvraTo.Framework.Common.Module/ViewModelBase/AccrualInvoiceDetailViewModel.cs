@@ -115,6 +115,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        /// <summary>
+        /// True when the invoice uses accounts that are not in the chart.
+        /// </summary>
+        public bool IsNonChartAccountIds => !string.IsNullOrWhiteSpace(NonChartAccountIds);
+
+        /// <summary>
+        /// True when the invoice uses a ZP account.
+        /// </summary>
+        public bool IsAccountIdsWithZpAccount => Entity != null && Entity.ZpAccCount > 0;
+
         #endregion
     }
 }

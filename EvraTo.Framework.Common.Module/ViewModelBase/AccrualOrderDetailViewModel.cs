@@ -116,6 +116,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccrualOrderDetail.IsAccountFromChart"/>
+        /// </summary>
+        public bool IsAccountFromChart
+        {
+            get { return Entity != null ? Entity.IsAccountFromChart : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAccountFromChart, value))
+                {
+                    Entity.IsAccountFromChart = value;
+                    RaisePropertyChanged(() => IsAccountFromChart);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

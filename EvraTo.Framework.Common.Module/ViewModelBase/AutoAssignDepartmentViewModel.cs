@@ -162,5 +162,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsInEditMode, ref _isInEditMode, value); }
         }
         #endregion
+
+        private System.Collections.Generic.List<EvraTo.DataServices.Shared.Contracts.Common.Lookup> _groupTypesList;
+        /// <summary>
+        /// The groups of the row's area, offered for <see cref="GroupId"/>.
+        /// </summary>
+        public System.Collections.Generic.List<EvraTo.DataServices.Shared.Contracts.Common.Lookup> GroupTypesList
+        {
+            get { return _groupTypesList; }
+            set { Set(() => GroupTypesList, ref _groupTypesList, value); }
+        }
+
+        /// <summary>
+        /// Asks the list whether another row has the same area, group and defect type (true: a duplicate).
+        /// </summary>
+        public Func<AutoAssignDepartmentViewModel, bool> CheckForDuplicateCombination;
+
+        private EventHandler _areaIdChanged;
+        /// <summary>
+        /// Raised after <see cref="AreaId"/> changes, so the list can load the area's groups.
+        /// </summary>
+        public event EventHandler AreaIdChanged
+        {
+            add
+            {
+                PropertyChanged -= RaiseAreaIdChanged;
+                PropertyChanged += RaiseAreaIdChanged;
+                _areaIdChanged += value;
+            }
+            remove { _areaIdChanged -= value; }
+        }
+
+        private void RaiseAreaIdChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(AreaId))
+            {
+                _areaIdChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
     }
 }

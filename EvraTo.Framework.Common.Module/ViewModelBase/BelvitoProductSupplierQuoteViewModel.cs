@@ -66,6 +66,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BelvitoProductSupplierQuote.BelvitoProductId"/>
+        /// </summary>
+        public int BelvitoProductId
+        {
+            get { return Entity != null ? Entity.BelvitoProductId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BelvitoProductId, value))
+                {
+                    Entity.BelvitoProductId = value;
+                    RaisePropertyChanged(() => BelvitoProductId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

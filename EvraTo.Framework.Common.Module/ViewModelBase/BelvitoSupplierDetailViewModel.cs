@@ -94,6 +94,125 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.ExWorksCountryCode"/>
+        /// </summary>
+        public string ExWorksCountryCode
+        {
+            get { return Entity?.ExWorksCountryCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExWorksCountryCode, value))
+                {
+                    Entity.ExWorksCountryCode = value;
+                    RaisePropertyChanged(() => ExWorksCountryCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.PortId"/>
+        /// </summary>
+        public string PortId
+        {
+            get { return Entity?.PortId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortId, value))
+                {
+                    Entity.PortId = value;
+                    RaisePropertyChanged(() => PortId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.SparePartTypeId"/>
+        /// </summary>
+        public string SparePartTypeId
+        {
+            get { return Entity?.SparePartTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SparePartTypeId, value))
+                {
+                    Entity.SparePartTypeId = value;
+                    RaisePropertyChanged(() => SparePartTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.IsCompleteQuote"/>
+        /// </summary>
+        public bool IsCompleteQuote
+        {
+            get { return Entity != null ? Entity.IsCompleteQuote : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCompleteQuote, value))
+                {
+                    Entity.IsCompleteQuote = value;
+                    RaisePropertyChanged(() => IsCompleteQuote);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.LeadTime"/>
+        /// </summary>
+        public string LeadTime
+        {
+            get { return Entity?.LeadTime; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LeadTime, value))
+                {
+                    Entity.LeadTime = value;
+                    RaisePropertyChanged(() => LeadTime);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.BelvitoMerchantId"/>
+        /// </summary>
+        public string BelvitoMerchantId
+        {
+            get { return Entity?.BelvitoMerchantId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BelvitoMerchantId, value))
+                {
+                    Entity.BelvitoMerchantId = value;
+                    RaisePropertyChanged(() => BelvitoMerchantId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.IsHazardous"/>
+        /// </summary>
+        public bool IsHazardous
+        {
+            get { return Entity != null ? Entity.IsHazardous : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsHazardous, value))
+                {
+                    Entity.IsHazardous = value;
+                    RaisePropertyChanged(() => IsHazardous);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

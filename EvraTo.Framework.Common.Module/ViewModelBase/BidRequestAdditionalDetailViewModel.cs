@@ -45,9 +45,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="BidRequestAdditionalDetail.BidBudgetMonths"/>
         /// </summary>
-        public decimal BidBudgetMonths
+        public decimal? BidBudgetMonths
         {
-            get { return Entity != null ? Entity.BidBudgetMonths : default(decimal); }
+            get { return Entity != null ? Entity.BidBudgetMonths : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.BidBudgetMonths, value))
@@ -62,7 +62,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="BidRequestAdditionalDetail.VesselBuiltYear"/>
         /// </summary>
-        public string VesselBuiltYear
+        public int? VesselBuiltYear
         {
             get { return Entity?.VesselBuiltYear; }
             set
@@ -231,5 +231,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BidRequestAdditionalDetail.BidRequestType"/>
+        /// </summary>
+        public string BidRequestType
+        {
+            get { return Entity != null ? Entity.BidRequestType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BidRequestType, value))
+                {
+                    Entity.BidRequestType = value;
+                    RaisePropertyChanged(() => BidRequestType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

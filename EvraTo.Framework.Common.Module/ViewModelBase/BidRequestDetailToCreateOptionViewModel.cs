@@ -21,5 +21,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         #endregion
+
+        /// <summary>
+        /// <see cref="BidRequestDetailToCreateOption.CrewComplementCount"/>
+        /// </summary>
+        public int CrewComplementCount
+        {
+            get { return Entity != null ? Entity.CrewComplementCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewComplementCount, value))
+                {
+                    Entity.CrewComplementCount = value;
+                    RaisePropertyChanged(() => CrewComplementCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BidRequestDetailToCreateOption.BudgetDetailsCount"/>
+        /// </summary>
+        public int BudgetDetailsCount
+        {
+            get { return Entity != null ? Entity.BudgetDetailsCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetDetailsCount, value))
+                {
+                    Entity.BudgetDetailsCount = value;
+                    RaisePropertyChanged(() => BudgetDetailsCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

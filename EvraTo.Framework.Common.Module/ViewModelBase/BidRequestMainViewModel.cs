@@ -681,14 +681,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
 
-        private DateTime? _selectedYear;
         /// <summary>
-        /// The budget year picked.
+        /// The budget year picked: <see cref="BudgetYear"/> as 1 January of that year.
         /// </summary>
         public DateTime? SelectedYear
         {
-            get { return _selectedYear; }
-            set { Set(() => SelectedYear, ref _selectedYear, value); }
+            get { return Entity != null && Entity.BudgetYear > 0 ? new DateTime(Entity.BudgetYear.Value, 1, 1) : (DateTime?)null; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BudgetYear, value?.Year))
+                {
+                    Entity.BudgetYear = value?.Year;
+                    RaisePropertyChanged(() => SelectedYear);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         private string _optionAOfficersNationality;
@@ -697,8 +704,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public string OptionAOfficersNationality
         {
-            get { return _optionAOfficersNationality; }
-            set { Set(() => OptionAOfficersNationality, ref _optionAOfficersNationality, value); }
+            get { var option = CrewOption("A"); return option != null ? option.OfficersNationalityId : _optionAOfficersNationality; }
+            set { var option = CrewOption("A"); if (option != null) option.OfficersNationalityId = value; _optionAOfficersNationality = value; RaisePropertyChanged(() => OptionAOfficersNationality); }
         }
 
         private string _optionARatingsNationality;
@@ -707,8 +714,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public string OptionARatingsNationality
         {
-            get { return _optionARatingsNationality; }
-            set { Set(() => OptionARatingsNationality, ref _optionARatingsNationality, value); }
+            get { var option = CrewOption("A"); return option != null ? option.RatingsNationalityId : _optionARatingsNationality; }
+            set { var option = CrewOption("A"); if (option != null) option.RatingsNationalityId = value; _optionARatingsNationality = value; RaisePropertyChanged(() => OptionARatingsNationality); }
         }
 
         private string _optionBOfficersNationality;
@@ -717,8 +724,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public string OptionBOfficersNationality
         {
-            get { return _optionBOfficersNationality; }
-            set { Set(() => OptionBOfficersNationality, ref _optionBOfficersNationality, value); }
+            get { var option = CrewOption("B"); return option != null ? option.OfficersNationalityId : _optionBOfficersNationality; }
+            set { var option = CrewOption("B"); if (option != null) option.OfficersNationalityId = value; _optionBOfficersNationality = value; RaisePropertyChanged(() => OptionBOfficersNationality); }
         }
 
         private string _optionBRatingsNationality;
@@ -727,8 +734,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public string OptionBRatingsNationality
         {
-            get { return _optionBRatingsNationality; }
-            set { Set(() => OptionBRatingsNationality, ref _optionBRatingsNationality, value); }
+            get { var option = CrewOption("B"); return option != null ? option.RatingsNationalityId : _optionBRatingsNationality; }
+            set { var option = CrewOption("B"); if (option != null) option.RatingsNationalityId = value; _optionBRatingsNationality = value; RaisePropertyChanged(() => OptionBRatingsNationality); }
         }
 
         private string _optionCOfficersNationality;
@@ -737,8 +744,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public string OptionCOfficersNationality
         {
-            get { return _optionCOfficersNationality; }
-            set { Set(() => OptionCOfficersNationality, ref _optionCOfficersNationality, value); }
+            get { var option = CrewOption("C"); return option != null ? option.OfficersNationalityId : _optionCOfficersNationality; }
+            set { var option = CrewOption("C"); if (option != null) option.OfficersNationalityId = value; _optionCOfficersNationality = value; RaisePropertyChanged(() => OptionCOfficersNationality); }
         }
 
         private string _optionCRatingsNationality;
@@ -747,10 +754,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public string OptionCRatingsNationality
         {
-            get { return _optionCRatingsNationality; }
-            set { Set(() => OptionCRatingsNationality, ref _optionCRatingsNationality, value); }
+            get { var option = CrewOption("C"); return option != null ? option.RatingsNationalityId : _optionCRatingsNationality; }
+            set { var option = CrewOption("C"); if (option != null) option.RatingsNationalityId = value; _optionCRatingsNationality = value; RaisePropertyChanged(() => OptionCRatingsNationality); }
         }
         #endregion
+
+        /// <summary>
+        /// The loaded crew option of that number (the nationalities are read from and written to it).
+        /// </summary>
+        private EvraTo.Contracts.DtoClasses.BidRequestMainTypes.BidRequestsCrewOption CrewOption(string optionNumber)
+        {
+            return BidRequestsCrewOptions != null ? BidRequestsCrewOptions.Find(x => x.OptionNumber == optionNumber) : null;
+        }
 
         private bool _isAddBidRequest;
 
@@ -785,15 +800,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => SelectedTradingArea, ref _selectedTradingArea, value); }
         }
 
-        private DateTime? _selectedBuiltYear;
-
         /// <summary>
-        /// The built year picked (its year is saved).
+        /// The built year picked: <see cref="BuiltYear"/> as 1 January of that year.
         /// </summary>
         public DateTime? SelectedBuiltYear
         {
-            get { return _selectedBuiltYear; }
-            set { Set(() => SelectedBuiltYear, ref _selectedBuiltYear, value); }
+            get { return Entity != null && Entity.BuiltYear > 0 ? new DateTime(Entity.BuiltYear.Value, 1, 1) : (DateTime?)null; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BuiltYear, value?.Year))
+                {
+                    Entity.BuiltYear = value?.Year;
+                    RaisePropertyChanged(() => SelectedBuiltYear);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>

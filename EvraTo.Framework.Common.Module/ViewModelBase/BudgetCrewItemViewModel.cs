@@ -40,6 +40,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="BudgetCrewItem.CtsId"/>
+        /// </summary>
+        public string CtsId
+        {
+            get { return Entity != null ? Entity.CtsId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CtsId, value))
+                {
+                    Entity.CtsId = value;
+                    RaisePropertyChanged(() => CtsId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetCrewItem.CtsName"/>
+        /// </summary>
+        public string CtsName
+        {
+            get { return Entity != null ? Entity.CtsName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CtsName, value))
+                {
+                    Entity.CtsName = value;
+                    RaisePropertyChanged(() => CtsName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetCrewItem.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity != null ? Entity.AccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
 
         #endregion
     }

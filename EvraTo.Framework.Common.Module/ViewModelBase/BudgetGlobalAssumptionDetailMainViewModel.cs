@@ -123,15 +123,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => RowNumber, ref _rowNumber, value); }
         }
 
-        private Func<BudgetGlobalAssumptionDetailMainViewModel, System.Collections.Generic.IDictionary<string, object>, bool> _validateItem;
+        private Action<BudgetGlobalAssumptionDetailMainViewModel> _validateItem;
 
         /// <summary>
-        /// The grid's check of the row (duplicates, data type).
+        /// The grid's check of the row (duplicates, data type); <see cref="Validate"/> runs it first.
         /// </summary>
-        public Func<BudgetGlobalAssumptionDetailMainViewModel, System.Collections.Generic.IDictionary<string, object>, bool> ValidateItem
+        public Action<BudgetGlobalAssumptionDetailMainViewModel> ValidateItem
         {
             get { return _validateItem; }
             set { Set(() => ValidateItem, ref _validateItem, value); }
+        }
+
+        public override bool Validate()
+        {
+            ValidateItem?.Invoke(this);
+            return base.Validate();
         }
 
         private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedNationalityTrading;

@@ -171,5 +171,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BudgetOptionDetail.ChartHeaderId"/>
+        /// </summary>
+        public string ChartHeaderId
+        {
+            get { return Entity != null ? Entity.ChartHeaderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderId, value))
+                {
+                    Entity.ChartHeaderId = value;
+                    RaisePropertyChanged(() => ChartHeaderId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

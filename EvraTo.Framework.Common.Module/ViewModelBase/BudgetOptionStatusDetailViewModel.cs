@@ -76,6 +76,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// How many changes this entry holds against the one before it, as the status history shows.
+        /// </summary>
+        public int AlterationCount { get; set; }
+
+        /// <summary>
+        /// The history entry before this one; null for the first.
+        /// </summary>
+        public BudgetOptionStatusDetailViewModel PreviousData { get; set; }
+
+        /// <summary>
+        /// The history entry after this one; null for the last.
+        /// </summary>
+        public BudgetOptionStatusDetailViewModel NextData { get; set; }
+
         #endregion
     }
 }

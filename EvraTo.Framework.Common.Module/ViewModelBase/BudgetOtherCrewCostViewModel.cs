@@ -390,5 +390,116 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        #region Line state
+
+        private bool _isNewSplitup;
+
+        /// <summary>
+        /// True for the line being added; its cost element follows the one picked for new lines.
+        /// </summary>
+        public bool IsNewSplitup
+        {
+            get { return _isNewSplitup; }
+            set { Set(() => IsNewSplitup, ref _isNewSplitup, value); }
+        }
+
+        private decimal _otherCrewCostTotal;
+
+        /// <summary>
+        /// The line's total: the multiplier times the cost.
+        /// </summary>
+        public decimal OtherCrewCostTotal
+        {
+            get { return _otherCrewCostTotal; }
+            set { Set(() => OtherCrewCostTotal, ref _otherCrewCostTotal, value); }
+        }
+
+        private string _selectedScope;
+
+        /// <summary>
+        /// The scope picked for the line; it is the line's ScopeId.
+        /// </summary>
+        public string SelectedScope
+        {
+            get { return _selectedScope; }
+            set
+            {
+                if (Set(() => SelectedScope, ref _selectedScope, value))
+                {
+                    ScopeId = value;
+                }
+            }
+        }
+
+        private string _selectedCrewItem;
+
+        /// <summary>
+        /// The crew cost split-up picked for the line.
+        /// </summary>
+        public string SelectedCrewItem
+        {
+            get { return _selectedCrewItem; }
+            set { Set(() => SelectedCrewItem, ref _selectedCrewItem, value); }
+        }
+
+        private System.Windows.Visibility _informationIconVisibility;
+
+        /// <summary>
+        /// Shown when the assumptions hold information about the picked crew item.
+        /// </summary>
+        public System.Windows.Visibility InformationIconVisibility
+        {
+            get { return _informationIconVisibility; }
+            set { Set(() => InformationIconVisibility, ref _informationIconVisibility, value); }
+        }
+
+        private int _serialNumber;
+
+        /// <summary>
+        /// The line's number in its grid.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        /// <summary>
+        /// Runs action with this line when the scope changes, then tells the parent to re-check its
+        /// commands.
+        /// </summary>
+        public void AttachSelectedScopeChangeAction(System.Action<BudgetOtherCrewCostViewModel> action, System.Action parentRaiseCommandChanges)
+        {
+            AttachChangeAction(nameof(SelectedScope), action, parentRaiseCommandChanges);
+        }
+
+        public void AttachSelectedCrewItemChangeAction(System.Action<BudgetOtherCrewCostViewModel> action, System.Action parentRaiseCommandChanges)
+        {
+            AttachChangeAction(nameof(SelectedCrewItem), action, parentRaiseCommandChanges);
+        }
+
+        public void AttachCostChangeAction(System.Action<BudgetOtherCrewCostViewModel> action, System.Action parentRaiseCommandChanges)
+        {
+            AttachChangeAction(nameof(OtherCrewCost), action, parentRaiseCommandChanges);
+        }
+
+        public void AttachQuantityChangeAction(System.Action<BudgetOtherCrewCostViewModel> action, System.Action parentRaiseCommandChanges)
+        {
+            AttachChangeAction(nameof(Quantity), action, parentRaiseCommandChanges);
+        }
+
+        private void AttachChangeAction(string propertyName, System.Action<BudgetOtherCrewCostViewModel> action, System.Action parentRaiseCommandChanges)
+        {
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == propertyName)
+                {
+                    action?.Invoke(this);
+                    parentRaiseCommandChanges?.Invoke();
+                }
+            };
+        }
+
+        #endregion
     }
 }

@@ -183,5 +183,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region New vessel budget
+
+        private BidRequestAdditionalDetailViewModel _approvedBudgetDetail;
+        private DateTime? _budgetStartDate;
+        private DateTime? _budgetEndDate;
+        private decimal? _budgetPeriod;
+        private decimal _currencyExchangeRate;
+        private string _masterChartHeaderId;
+
+        /// <summary>
+        /// The bid request details of the budget option the vessel's budget is copied from.
+        /// </summary>
+        public BidRequestAdditionalDetailViewModel ApprovedBudgetDetail
+        {
+            get { return _approvedBudgetDetail; }
+            set { Set(() => ApprovedBudgetDetail, ref _approvedBudgetDetail, value); }
+        }
+
+        public DateTime? BudgetStartDate
+        {
+            get { return _budgetStartDate; }
+            set { Set(() => BudgetStartDate, ref _budgetStartDate, value); }
+        }
+
+        public DateTime? BudgetEndDate
+        {
+            get { return _budgetEndDate; }
+            set { Set(() => BudgetEndDate, ref _budgetEndDate, value); }
+        }
+
+        /// <summary>
+        /// The budget's length in months.
+        /// </summary>
+        public decimal? BudgetPeriod
+        {
+            get { return _budgetPeriod; }
+            set { Set(() => BudgetPeriod, ref _budgetPeriod, value); }
+        }
+
+        /// <summary>
+        /// The rate from the budget option's currency to the vessel's; a change is handed to
+        /// OnCurrencyExchangeRateChanged, so the budget amounts are converted again.
+        /// </summary>
+        public decimal CurrencyExchangeRate
+        {
+            get { return _currencyExchangeRate; }
+            set
+            {
+                if (Set(() => CurrencyExchangeRate, ref _currencyExchangeRate, value))
+                {
+                    OnCurrencyExchangeRateChanged?.Invoke();
+                }
+            }
+        }
+
+        public Action OnCurrencyExchangeRateChanged { get; set; }
+
+        /// <summary>
+        /// The master chart header whose accounts the budget is copied into.
+        /// </summary>
+        public string MasterChartHeaderId
+        {
+            get { return _masterChartHeaderId; }
+            set { Set(() => MasterChartHeaderId, ref _masterChartHeaderId, value); }
+        }
+
+        #endregion
 }
 }

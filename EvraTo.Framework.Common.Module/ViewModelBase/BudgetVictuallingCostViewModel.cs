@@ -22,6 +22,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A victualling line of a budget option: a new line takes the account it is booked to; a
+        /// victualling line (not an other cost) works out its total from crew, days, rate and
+        /// overlap, and each change tells the parent to re-check its commands.
+        /// </summary>
+        public BudgetVictuallingCostViewModel(BudgetVictuallingCost entity, INavigationContext navigationContext, string accountId, Action parentRaiseCommandChanges, bool isStartMarkingDirty, bool showDeleteConfirmation, bool calculateTotal, bool isOtherCost = false)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+            if (Entity != null && !string.IsNullOrEmpty(accountId))
+            {
+                Entity.AccountId = accountId;
+            }
+
+            PropertyChanged += (sender, e) =>
+            {
+                if (calculateTotal && !isOtherCost && (e.PropertyName == nameof(CrewComplement) || e.PropertyName == nameof(NumberOfDays)
+                    || e.PropertyName == nameof(VictuallingRate) || e.PropertyName == nameof(OverlapPercentage)))
+                {
+                    SummaryTotal = (CrewComplement ?? 0) * (NumberOfDays ?? 0) * (VictuallingRate ?? 0) * (OverlapPercentage ?? 1);
+                }
+
+                parentRaiseCommandChanges?.Invoke();
+            };
+        }
+
         #endregion
 
         #region Properties
@@ -214,5 +239,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private int _serialNumber;
+
+        /// <summary>
+        /// The line's number in its grid.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
     }
 }

@@ -442,6 +442,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// A cargo detail shown in the voyage overview (isOverview), where it is only read.
+        /// </summary>
+        public CargoDetailViewModel(CargoDetail entity, INavigationContext navigationContext, bool isOverview)
+            : this(entity, navigationContext, false, true)
+        {
+            IsOverview = isOverview;
+        }
+
+        /// <summary>
+        /// True when the cargo detail is shown in the voyage overview.
+        /// </summary>
+        public bool IsOverview { get; }
+
         #endregion
     }
 }

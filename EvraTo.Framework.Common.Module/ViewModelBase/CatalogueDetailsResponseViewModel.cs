@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Catalogue;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -151,6 +152,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.RequiredQuantity = value;
                     RaisePropertyChanged(() => RequiredQuantity);
+                    RaiseQuantityRequiredChanged?.Invoke(this);
                     AddConditionalIsDirty();
                 }
             }
@@ -274,6 +276,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// Called after the required quantity changed, so the owner can re-evaluate its commands.
+        /// </summary>
+        public Action<CatalogueDetailsResponseViewModel> RaiseQuantityRequiredChanged;
+
         #endregion
     }
 }

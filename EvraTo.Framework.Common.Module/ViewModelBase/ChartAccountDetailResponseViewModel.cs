@@ -142,6 +142,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="ChartAccountDetailResponse.ChartPosting"/>
+        /// </summary>
+        public string ChartPosting
+        {
+            get { return Entity != null ? Entity.ChartPosting : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartPosting, value))
+                {
+                    Entity.ChartPosting = value;
+                    RaisePropertyChanged(() => ChartPosting);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

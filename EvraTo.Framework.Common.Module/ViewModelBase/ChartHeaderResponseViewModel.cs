@@ -152,6 +152,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _selectedReportId; }
             set { Set(() => SelectedReportId, ref _selectedReportId, value); }
         }
+
+        /// <summary>
+        /// Whether the chart is an entity (company type "A") chart.
+        /// </summary>
+        public bool IsCoyTypeEntity => ChhCoyType == "A";
+
         #endregion
     }
 }

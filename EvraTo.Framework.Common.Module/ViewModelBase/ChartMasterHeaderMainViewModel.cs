@@ -117,6 +117,36 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private System.Action<bool> _enableVesselType;
+        private string _vesselChartType;
+
+        /// <summary>
+        /// A header whose company type, when it changes, tells the dialog whether the vessel type
+        /// applies (company type "V").
+        /// </summary>
+        public ChartMasterHeaderMainViewModel(INavigationContext navigationContext, ChartMasterHeaderMain entity, System.Action<bool> enableVesselType)
+            : this(entity, navigationContext)
+        {
+            _enableVesselType = enableVesselType;
+            PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(AccountingCompanyType) && _enableVesselType != null)
+                {
+                    _enableVesselType(AccountingCompanyType == "V");
+                }
+            };
+        }
+
+        /// <summary>
+        /// The vessel type chosen for a vessel chart.
+        /// </summary>
+        public string VesselChartType
+        {
+            get { return _vesselChartType; }
+            set { Set(() => VesselChartType, ref _vesselChartType, value); }
+        }
+
         #endregion
     }
 }

@@ -22,6 +22,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A new, empty charter row; the caller fills it in.
+        /// </summary>
+        public CharterCruiseListItemViewModel(INavigationContext navigationContext)
+            : base(new CharterCruiseListItem(), navigationContext, true, true, true)
+        {
+        }
+
         #endregion
 
         #region Properties
@@ -127,6 +135,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// The vessel of the charter.
+        /// </summary>
+        public string VesselId { get; set; }
 
         #endregion
     }

@@ -173,5 +173,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isDuplicate; }
             set { Set(() => IsDuplicate, ref _isDuplicate, value); }
         }
+
+        /// <summary>
+        /// <see cref="CopyExistingBudgetAccountCodeDetail.TemplateId"/>
+        /// </summary>
+        public string TemplateId
+        {
+            get { return Entity != null ? Entity.TemplateId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TemplateId, value))
+                {
+                    Entity.TemplateId = value;
+                    RaisePropertyChanged(() => TemplateId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyExistingBudgetAccountCodeDetail.Quantity"/>
+        /// </summary>
+        public decimal Quantity
+        {
+            get { return Entity != null ? Entity.Quantity : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Quantity, value))
+                {
+                    Entity.Quantity = value;
+                    RaisePropertyChanged(() => Quantity);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CopyExistingBudgetAccountCodeDetail.UnitCost"/>
+        /// </summary>
+        public decimal UnitCost
+        {
+            get { return Entity != null ? Entity.UnitCost : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitCost, value))
+                {
+                    Entity.UnitCost = value;
+                    RaisePropertyChanged(() => UnitCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
 }
 }

@@ -117,6 +117,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        /// <summary>
+        /// A new copy request on the given entity.
+        /// </summary>
+        public CopyReportDefinitionRequestViewModel(INavigationContext navigationContext, bool isStartMarkingDirty, CopyReportDefinitionRequest entity)
+            : base(entity ?? new CopyReportDefinitionRequest(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
         #endregion
     }
 }

@@ -98,5 +98,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private EvraTo.DataServices.Shared.Contracts.Common.TableAttribute _selectedVaccineProvider;
+        /// <summary>
+        /// The vaccine provider picked from its list; its BitValue is the stored <see cref="VaccineProviderId"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.TableAttribute SelectedVaccineProvider
+        {
+            get { return _selectedVaccineProvider; }
+            set
+            {
+                if (Set(() => SelectedVaccineProvider, ref _selectedVaccineProvider, value) && value != null)
+                {
+                    VaccineProviderId = (int)value.BitValue;
+                }
+            }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.TableAttribute _selectedVaccineType;
+        /// <summary>
+        /// The vaccine type picked from its list; its BitValue is the stored <see cref="VaccineTypeId"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.TableAttribute SelectedVaccineType
+        {
+            get { return _selectedVaccineType; }
+            set
+            {
+                if (Set(() => SelectedVaccineType, ref _selectedVaccineType, value) && value != null)
+                {
+                    VaccineTypeId = (int)value.BitValue;
+                }
+            }
+        }
     }
 }

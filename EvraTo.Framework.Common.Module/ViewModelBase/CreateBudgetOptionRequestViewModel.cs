@@ -43,6 +43,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.CloneBudgetYear = value;
                     RaisePropertyChanged(() => CloneBudgetYear);
+                    OnCloneBudgetYearChange?.Invoke();
                     AddConditionalIsDirty();
                 }
             }
@@ -128,6 +129,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ChartOfAccountId = value;
                     RaisePropertyChanged(() => ChartOfAccountId);
+                    OnChartOfAccountsChanged?.Invoke();
                     AddConditionalIsDirty();
                 }
             }
@@ -523,6 +525,144 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        #endregion
+
+        #region Clone and renew
+
+        /// <summary>
+        /// Called when the chart of accounts changes.
+        /// </summary>
+        public System.Action OnChartOfAccountsChanged { get; set; }
+
+        /// <summary>
+        /// Called when the year to clone from changes.
+        /// </summary>
+        public System.Action OnCloneBudgetYearChange { get; set; }
+
+        /// <summary>
+        /// Called when the officers' or the ratings' nationality changes.
+        /// </summary>
+        public System.Action OnNationlitiesChanged { get; set; }
+
+        private string _selectedCopyDataOption;
+
+        /// <summary>
+        /// The key of the crew data copy option picked (a BudgetCopyOption key).
+        /// </summary>
+        public string SelectedCopyDataOption
+        {
+            get { return _selectedCopyDataOption; }
+            set { Set(() => SelectedCopyDataOption, ref _selectedCopyDataOption, value); }
+        }
+
+        private bool _isCopyFromTechnicalEnable;
+
+        /// <summary>
+        /// True when the technical budget can be copied: the source budget has the same chart of accounts.
+        /// </summary>
+        public bool IsCopyFromTechnicalEnable
+        {
+            get { return _isCopyFromTechnicalEnable; }
+            set { Set(() => IsCopyFromTechnicalEnable, ref _isCopyFromTechnicalEnable, value); }
+        }
+
+        private string _officerNationalityId;
+
+        /// <summary>
+        /// The officers' nationality.
+        /// </summary>
+        public string OfficerNationalityId
+        {
+            get { return _officerNationalityId; }
+            set
+            {
+                if (Set(() => OfficerNationalityId, ref _officerNationalityId, value))
+                {
+                    OnNationlitiesChanged?.Invoke();
+                }
+            }
+        }
+
+        private string _ratingNationalityId;
+
+        /// <summary>
+        /// The ratings' nationality.
+        /// </summary>
+        public string RatingNationalityId
+        {
+            get { return _ratingNationalityId; }
+            set
+            {
+                if (Set(() => RatingNationalityId, ref _ratingNationalityId, value))
+                {
+                    OnNationlitiesChanged?.Invoke();
+                }
+            }
+        }
+
+        private int _period;
+
+        /// <summary>
+        /// The budget period in months.
+        /// </summary>
+        public int Period
+        {
+            get { return _period; }
+            set { Set(() => Period, ref _period, value); }
+        }
+
+        private string _budgetChartOfAccountId;
+
+        /// <summary>
+        /// The chart of accounts of the budget cloned or renewed.
+        /// </summary>
+        public string BudgetChartOfAccountId
+        {
+            get { return _budgetChartOfAccountId; }
+            set { Set(() => BudgetChartOfAccountId, ref _budgetChartOfAccountId, value); }
+        }
+
+        private string _budgetManagementTypeId;
+
+        /// <summary>
+        /// The vessel's management office the budget is made for.
+        /// </summary>
+        public string BudgetManagementTypeId
+        {
+            get { return _budgetManagementTypeId; }
+            set { Set(() => BudgetManagementTypeId, ref _budgetManagementTypeId, value); }
+        }
+
+        private bool _fromOperationalBudgets;
+
+        /// <summary>
+        /// True when the budget is made from the operational budgets.
+        /// </summary>
+        public bool FromOperationalBudgets
+        {
+            get { return _fromOperationalBudgets; }
+            set { Set(() => FromOperationalBudgets, ref _fromOperationalBudgets, value); }
+        }
+
+        private int? _budgetFromYear;
+
+        /// <summary>
+        /// The bid budget year the crew details are taken for.
+        /// </summary>
+        public int? BudgetFromYear
+        {
+            get { return _budgetFromYear; }
+            set { Set(() => BudgetFromYear, ref _budgetFromYear, value); }
+        }
+
+        /// <summary>
+        /// Lets the steps that share this request drop a rule they added.
+        /// </summary>
+        public new void RemovePropertyValidation<T>(System.Linq.Expressions.Expression<System.Func<T>> propertyExpression)
+        {
+            base.RemovePropertyValidation(propertyExpression);
+        }
+
         #endregion
     }
 }

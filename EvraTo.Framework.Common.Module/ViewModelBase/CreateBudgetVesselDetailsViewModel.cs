@@ -42,6 +42,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.VesselSubTypeId = value;
                     RaisePropertyChanged(() => VesselSubTypeId);
+                    vesselTypeChange?.Invoke();
                     AddConditionalIsDirty();
                 }
             }
@@ -93,6 +94,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.COAId = value;
                     RaisePropertyChanged(() => COAId);
+                    vesselChartOfAccountChanged?.Invoke();
                     AddConditionalIsDirty();
                 }
             }
@@ -604,6 +606,48 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.WageGroupDescription = value;
                     RaisePropertyChanged(() => WageGroupDescription);
                     AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Selections
+
+        /// <summary>
+        /// Called when the vessel's sub type changes, so the crew complement is looked up again.
+        /// </summary>
+        public System.Action vesselTypeChange { get; set; }
+
+        /// <summary>
+        /// Called when the vessel's chart of accounts changes.
+        /// </summary>
+        public System.Action vesselChartOfAccountChanged { get; set; }
+
+        private string _selectedManagementTypeId;
+
+        /// <summary>
+        /// The key of the vessel's management type; null when the vessel has none.
+        /// </summary>
+        public string SelectedManagementTypeId
+        {
+            get { return _selectedManagementTypeId; }
+            set { Set(() => SelectedManagementTypeId, ref _selectedManagementTypeId, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedTradingArea;
+
+        /// <summary>
+        /// The trading area picked; its identifier is the vessel's TradingAreaId.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedTradingArea
+        {
+            get { return _selectedTradingArea; }
+            set
+            {
+                if (Set(() => SelectedTradingArea, ref _selectedTradingArea, value))
+                {
+                    TradingAreaId = value?.Identifier;
                 }
             }
         }

@@ -163,6 +163,125 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isFromInventory; }
             set { Set(() => IsFromInventory, ref _isFromInventory, value); }
         }
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity?.OrderNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.SopId"/>
+        /// </summary>
+        public string SopId
+        {
+            get { return Entity?.SopId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SopId, value))
+                {
+                    Entity.SopId = value;
+                    RaisePropertyChanged(() => SopId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.OrderNoSo"/>
+        /// </summary>
+        public string OrderNoSo
+        {
+            get { return Entity?.OrderNoSo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNoSo, value))
+                {
+                    Entity.OrderNoSo = value;
+                    RaisePropertyChanged(() => OrderNoSo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.EppId"/>
+        /// </summary>
+        public string EppId
+        {
+            get { return Entity?.EppId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EppId, value))
+                {
+                    Entity.EppId = value;
+                    RaisePropertyChanged(() => EppId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.ProjectId"/>
+        /// </summary>
+        public string ProjectId
+        {
+            get { return Entity?.ProjectId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ProjectId, value))
+                {
+                    Entity.ProjectId = value;
+                    RaisePropertyChanged(() => ProjectId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.OrderTitle"/>
+        /// </summary>
+        public string OrderTitle
+        {
+            get { return Entity?.OrderTitle; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderTitle, value))
+                {
+                    Entity.OrderTitle = value;
+                    RaisePropertyChanged(() => OrderTitle);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateEntityRequisitionDetail.CoyIdSo"/>
+        /// </summary>
+        public string CoyIdSo
+        {
+            get { return Entity?.CoyIdSo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyIdSo, value))
+                {
+                    Entity.CoyIdSo = value;
+                    RaisePropertyChanged(() => CoyIdSo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

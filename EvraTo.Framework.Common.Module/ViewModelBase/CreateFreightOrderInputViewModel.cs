@@ -375,6 +375,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => SelectedOrders, ref _selectedOrders, value); }
         }
 
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.DeliverToCompanyType"/>
+        /// </summary>
+        public CompanyTypeEnum DeliverToCompanyType
+        {
+            get { return Entity != null ? Entity.DeliverToCompanyType : default(CompanyTypeEnum); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliverToCompanyType, value))
+                {
+                    Entity.DeliverToCompanyType = value;
+                    RaisePropertyChanged(() => DeliverToCompanyType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.PortIdentifier"/>
+        /// </summary>
+        public string PortIdentifier
+        {
+            get { return Entity?.PortIdentifier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortIdentifier, value))
+                {
+                    Entity.PortIdentifier = value;
+                    RaisePropertyChanged(() => PortIdentifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -447,5 +447,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// The sub-division as the address lists show it: "code - region name"; null without one.
+        /// </summary>
+        public string SubDivisionISOCodeDescription => CountrySubDivisionISOCode == null ? null : CountrySubDivisionISOCode.SdcCode + " - " + CountrySubDivisionISOCode.SdcRegionName;
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedLanguage;
+
+        /// <summary>
+        /// The language of the foreign address, as chosen in the language list.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedLanguage
+        {
+            get { return _selectedLanguage; }
+            set { Set(() => SelectedLanguage, ref _selectedLanguage, value); }
+        }
     }
 }

@@ -204,5 +204,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private string _appraisalTypeString;
+
+        /// <summary>
+        /// The appraisal type as the appraisal lists show it.
+        /// </summary>
+        public string AppraisalTypeString
+        {
+            get { return _appraisalTypeString; }
+            set { Set(() => AppraisalTypeString, ref _appraisalTypeString, value); }
+        }
     }
 }

@@ -17,9 +17,35 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A document of a lineup crew row; the row's callback reports a change of the row's
+        /// documents.
+        /// </summary>
+        public CrewCloudDocumentForLineupDetailViewModel(CrewCloudDocumentForLineupDetail entity, INavigationContext navigationContext, Action attachmentChanged)
+            : this(entity, navigationContext)
+        {
+            AttachmentChanged = attachmentChanged;
+        }
+
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// Reports a change of the documents to the lineup crew row they belong to.
+        /// </summary>
+        public Action AttachmentChanged { get; private set; }
+
+        private int _srNum;
+
+        /// <summary>
+        /// The serial number of the document in its row's list, from 1.
+        /// </summary>
+        public int SrNum
+        {
+            get { return _srNum; }
+            set { Set(() => SrNum, ref _srNum, value); }
+        }
 
         #endregion
     }

@@ -255,5 +255,35 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private EvraTo.DataServices.Shared.Contracts.Common.TableAttribute _selectedCandidateType;
+        /// <summary>
+        /// The candidate type picked from its list; saved back to <see cref="CandidateType"/> by its BitValue.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.TableAttribute SelectedCandidateType
+        {
+            get { return _selectedCandidateType; }
+            set { Set(() => SelectedCandidateType, ref _selectedCandidateType, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.TableAttribute _selectedRejectReason;
+        /// <summary>
+        /// The reject reason picked from its list; saved back to <see cref="RejectReason"/> by its BitValue.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.TableAttribute SelectedRejectReason
+        {
+            get { return _selectedRejectReason; }
+            set { Set(() => SelectedRejectReason, ref _selectedRejectReason, value); }
+        }
+
+        private bool _isOutcomeUnsuccessfull;
+        /// <summary>
+        /// Whether the interview outcome is the unsuccessful (not recommended) one.
+        /// </summary>
+        public bool IsOutcomeUnsuccessfull
+        {
+            get { return _isOutcomeUnsuccessfull; }
+            set { Set(() => IsOutcomeUnsuccessfull, ref _isOutcomeUnsuccessfull, value); }
+        }
     }
 }

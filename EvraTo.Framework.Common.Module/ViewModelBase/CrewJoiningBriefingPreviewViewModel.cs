@@ -225,5 +225,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private int _attachmentCount;
+
+        /// <summary>
+        /// The number of documents attached to the onshore briefing.
+        /// </summary>
+        public int AttachmentCount
+        {
+            get { return _attachmentCount; }
+            set { Set(() => AttachmentCount, ref _attachmentCount, value); }
+        }
+
+        /// <summary>
+        /// The ids of the documents attached to the onshore briefing.
+        /// </summary>
+        public System.Collections.Generic.List<string> EttIds { get; set; }
     }
 }

@@ -136,5 +136,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Removes this memo from the memo list before it is saved; the memo screen sets it.
+        /// </summary>
+        public System.Action<CrewLineupMemoDetailsViewModel> RemoveNotesRequested { get; set; }
     }
 }

@@ -50,6 +50,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public string Rank
         {
             get { return Entity?.Rank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rank, value))
+                {
+                    Entity.Rank = value;
+                    RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -66,6 +75,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public string VesselId
         {
             get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -74,6 +92,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public string VesselName
         {
             get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>

@@ -348,5 +348,74 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private EvraTo.DataServices.Shared.Contracts.Common.TableAttribute _selectedMedicalClaimMade;
+        /// <summary>
+        /// The medical claim made answer picked from its list; its BitValue is the stored <see cref="MedicalClaimMade"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.TableAttribute SelectedMedicalClaimMade
+        {
+            get { return _selectedMedicalClaimMade; }
+            set
+            {
+                if (Set(() => SelectedMedicalClaimMade, ref _selectedMedicalClaimMade, value))
+                {
+                    MedicalClaimMade = value != null ? (int?)value.BitValue : null;
+                }
+            }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.TableAttribute _selectedMedicalClaimStatus;
+        /// <summary>
+        /// The medical claim status picked from its list; its BitValue is the stored <see cref="MedicalClaimStatus"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.TableAttribute SelectedMedicalClaimStatus
+        {
+            get { return _selectedMedicalClaimStatus; }
+            set
+            {
+                if (Set(() => SelectedMedicalClaimStatus, ref _selectedMedicalClaimStatus, value))
+                {
+                    MedicalClaimStatus = value != null ? (int?)value.BitValue : null;
+                }
+            }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.TableAttribute _selectedWorkStatus;
+        /// <summary>
+        /// The work status picked from its list; its BitValue is the stored <see cref="MedWorkStatus"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.TableAttribute SelectedWorkStatus
+        {
+            get { return _selectedWorkStatus; }
+            set
+            {
+                if (Set(() => SelectedWorkStatus, ref _selectedWorkStatus, value))
+                {
+                    MedWorkStatus = value != null ? (int?)value.BitValue : null;
+                }
+            }
+        }
+
+        private int? _daysToSignOff;
+        /// <summary>
+        /// Whole days from the repatriation date to the expiry date.
+        /// </summary>
+        public int? DaysToSignOff
+        {
+            get { return _daysToSignOff; }
+            set { Set(() => DaysToSignOff, ref _daysToSignOff, value); }
+        }
+
+        /// <summary>
+        /// Whether the record is shown as a forced medical (set once by the dialog that opens it).
+        /// </summary>
+        public bool IsForcedMedical { get; private set; }
+
+        public void SetIsForcedMedical(bool isForcedMedical)
+        {
+            IsForcedMedical = isForcedMedical;
+            RaisePropertyChanged(() => IsForcedMedical);
+        }
     }
 }

@@ -308,5 +308,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private bool _isObjCreatedFromOffice;
+        /// <summary>
+        /// Whether the objective was created in the office rather than on board.
+        /// </summary>
+        public bool IsObjCreatedFromOffice
+        {
+            get { return _isObjCreatedFromOffice; }
+            set { Set(() => IsObjCreatedFromOffice, ref _isObjCreatedFromOffice, value); }
+        }
     }
 }

@@ -22,5 +22,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         #endregion
+
+        /// <summary>
+        /// <see cref="CrewObjectivesPreview.CojId"/>
+        /// </summary>
+        public string CojId
+        {
+            get { return Entity?.CojId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CojId, value))
+                {
+                    Entity.CojId = value;
+                    RaisePropertyChanged(() => CojId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewObjectivesPreview.SourceTypeId"/>
+        /// </summary>
+        public int? SourceTypeId
+        {
+            get { return Entity?.SourceTypeId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SourceTypeId, value))
+                {
+                    Entity.SourceTypeId = value;
+                    RaisePropertyChanged(() => SourceTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -299,5 +299,42 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private EventHandler _isSelectedChanged;
+        private bool _isSelectedHooked;
+        private bool _isUpdatingIsSelectedInternally;
+
+        /// <summary>
+        /// Raised when the user ticks or clears the row (IsSelected), not by UpdateIsSelectedInternally.
+        /// </summary>
+        public event EventHandler IsSelectedChanged
+        {
+            add
+            {
+                if (!_isSelectedHooked)
+                {
+                    _isSelectedHooked = true;
+                    PropertyChanged += (s, e) =>
+                    {
+                        if (e.PropertyName == nameof(IsSelected) && !_isUpdatingIsSelectedInternally)
+                        {
+                            _isSelectedChanged?.Invoke(this, EventArgs.Empty);
+                        }
+                    };
+                }
+                _isSelectedChanged += value;
+            }
+            remove { _isSelectedChanged -= value; }
+        }
+
+        /// <summary>
+        /// Sets IsSelected without raising IsSelectedChanged (select-all of the list).
+        /// </summary>
+        public void UpdateIsSelectedInternally(bool value)
+        {
+            _isUpdatingIsSelectedInternally = true;
+            IsSelected = value;
+            _isUpdatingIsSelectedInternally = false;
+        }
     }
 }

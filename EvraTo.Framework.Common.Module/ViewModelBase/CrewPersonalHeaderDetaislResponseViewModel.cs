@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -73,5 +74,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// The crew member's fore, middle and surnames, as one line.
+        /// </summary>
+        public string CrewFullName => Entity == null ? null : string.Join(" ", new[] { Entity.CrewForeName, Entity.CrewMiddleNames, Entity.CrewSurname }.Where(x => !string.IsNullOrWhiteSpace(x)));
     }
 }

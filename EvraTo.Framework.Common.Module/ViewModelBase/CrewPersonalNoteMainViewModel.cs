@@ -255,5 +255,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// A deep copy of the given entity, for an edit that must not touch the original until saved.
+        /// </summary>
+        public CrewPersonalNoteMain Clone(CrewPersonalNoteMain entity)
+        {
+            return EvraTo.Framework.Common.Extensions.ExtensionMethods.GetClone(entity);
+        }
     }
 }

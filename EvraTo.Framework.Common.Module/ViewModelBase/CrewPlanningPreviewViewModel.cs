@@ -319,5 +319,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Saves the planned service's mobilisation notes (service id, notes); the screen that
+        /// shows the plan sets it.
+        /// </summary>
+        public Action<string, string> OnSaveMobilisationNotesRequested { get; set; }
+
+        private string _planningStatusShortCode;
+        /// <summary>
+        /// The planning status short code the screen shows.
+        /// </summary>
+        public string PlanningStatusShortCode
+        {
+            get { return _planningStatusShortCode; }
+            set { Set(() => PlanningStatusShortCode, ref _planningStatusShortCode, value); }
+        }
+
+        private string _planningStatusDescription;
+        /// <summary>
+        /// The planning status description the screen shows.
+        /// </summary>
+        public string PlanningStatusDescription
+        {
+            get { return _planningStatusDescription; }
+            set { Set(() => PlanningStatusDescription, ref _planningStatusDescription, value); }
+        }
     }
 }

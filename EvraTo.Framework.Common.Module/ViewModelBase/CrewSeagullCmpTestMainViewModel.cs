@@ -200,5 +200,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Assessment
+
+        private Action _onScoreChanged;
+
+        /// <summary>
+        /// Called after <see cref="SctScore"/> changes; the assessment screens categorise the new score.
+        /// </summary>
+        public Action OnScoreChanged
+        {
+            get { return _onScoreChanged; }
+            set
+            {
+                if (_onScoreChanged == null && value != null)
+                {
+                    PropertyChanged += (s, e) => { if (e.PropertyName == nameof(SctScore)) _onScoreChanged?.Invoke(); };
+                }
+                _onScoreChanged = value;
+            }
+        }
+
+        /// <summary>
+        /// Stores the assessment's type key in <see cref="CrewSeagullCmpTestMain.TestType"/>.
+        /// </summary>
+        public void SetTestType(EvraTo.DataServices.Shared.Enumerations.Crew.CrewReruitmentAssessmentType testType)
+        {
+            if (Entity != null)
+            {
+                Entity.TestType = EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue(testType);
+            }
+        }
+
+        #endregion
     }
 }

@@ -21,6 +21,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A result the screen fills itself; the entity starts empty.
+        /// </summary>
+        public CrewSearchResultViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new CrewSearchResult(), navigationContext, true, isStartMarkingDirty)
+        {
+        }
+
         #endregion
 
         #region Properties
@@ -31,6 +39,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public string CrewId
         {
             get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -167,5 +184,62 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// The service the crew member is onboard on or planned for.
+        /// </summary>
+        public string OnBoardOrPlannedServiceId
+        {
+            get { return Entity?.OnBoardOrPlannedServiceId; }
+        }
+
+        private string _crewEndDateToCurrentDateDays;
+
+        /// <summary>
+        /// The days from today to the vessel end date, as the working list shows them.
+        /// </summary>
+        public string CrewEndDateToCurrentDateDays
+        {
+            get { return _crewEndDateToCurrentDateDays; }
+            set { Set(() => CrewEndDateToCurrentDateDays, ref _crewEndDateToCurrentDateDays, value); }
+        }
+
+        private string _fullName;
+
+        /// <summary>
+        /// The crew member's name as the crew lookups show it.
+        /// </summary>
+        public string FullName
+        {
+            get { return _fullName; }
+            set { Set(() => FullName, ref _fullName, value); }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.ServiceId"/>
+        /// </summary>
+        public string ServiceId
+        {
+            get { return Entity?.ServiceId; }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.Rank"/>
+        /// </summary>
+        public string Rank
+        {
+            get { return Entity?.Rank; }
+        }
+
+        private bool _isContractRefreshRequired;
+
+        /// <summary>
+        /// Set when the crew member's contract changed, so the contract screens reload it.
+        /// </summary>
+        public bool IsContractRefreshRequired
+        {
+            get { return _isContractRefreshRequired; }
+            set { Set(() => IsContractRefreshRequired, ref _isContractRefreshRequired, value); }
+        }
     }
 }

@@ -234,5 +234,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// A deep copy of the given entity, for an edit that must not touch the original until saved.
+        /// </summary>
+        public CrewServiceEventDetail Clone(CrewServiceEventDetail entity)
+        {
+            return EvraTo.Framework.Common.Extensions.ExtensionMethods.GetClone(entity);
+        }
+
+        private DateTime? _eventStartDate;
+        /// <summary>
+        /// The date the event dialog starts from: today for a new event, the event's own date when editing.
+        /// </summary>
+        public DateTime? EventStartDate
+        {
+            get { return _eventStartDate; }
+            set { Set(() => EventStartDate, ref _eventStartDate, value); }
+        }
     }
 }

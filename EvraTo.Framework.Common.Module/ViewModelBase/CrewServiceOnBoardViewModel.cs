@@ -123,5 +123,62 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="CrewServiceOnBoard.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceOnBoard.Notes"/>
+        /// </summary>
+        public string Notes
+        {
+            get { return Entity?.Notes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Notes, value))
+                {
+                    Entity.Notes = value;
+                    RaisePropertyChanged(() => Notes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceOnBoard.MobilisationServiceNotes"/>
+        /// </summary>
+        public string MobilisationServiceNotes
+        {
+            get { return Entity?.MobilisationServiceNotes; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MobilisationServiceNotes, value))
+                {
+                    Entity.MobilisationServiceNotes = value;
+                    RaisePropertyChanged(() => MobilisationServiceNotes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves the service's mobilisation notes (service id, notes); the screen that shows the
+        /// service sets it.
+        /// </summary>
+        public Action<string, string> OnSaveMobilisationNotesRequested { get; set; }
     }
 }

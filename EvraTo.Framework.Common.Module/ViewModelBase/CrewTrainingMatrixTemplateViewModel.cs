@@ -100,5 +100,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="CrewTrainingMatrixTemplate.TemplateId"/>
+        /// </summary>
+        public string TemplateId => Entity?.TemplateId;
+
+        /// <summary>
+        /// <see cref="CrewTrainingMatrixTemplate.Remarks"/>
+        /// </summary>
+        public string Remarks
+        {
+            get { return Entity?.Remarks; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Remarks, value))
+                {
+                    Entity.Remarks = value;
+                    RaisePropertyChanged(() => Remarks);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

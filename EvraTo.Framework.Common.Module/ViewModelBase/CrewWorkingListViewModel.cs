@@ -294,6 +294,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _appraisalId; }
             set { Set(() => AppraisalId, ref _appraisalId, value); }
         }
+
+        private string _onBoardAppraisalId;
+        /// <summary>
+        /// The onboard appraisal the crew member is planned from.
+        /// </summary>
+        public string OnBoardAppraisalId
+        {
+            get { return _onBoardAppraisalId; }
+            set { Set(() => OnBoardAppraisalId, ref _onBoardAppraisalId, value); }
+        }
         #endregion
 
         public override void Cleanup()
@@ -305,6 +315,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
 
             base.Cleanup();
+        }
+
+        private bool _isPayslipSelected;
+        /// <summary>
+        /// Whether the documents screen opens on the crew member's pay slips.
+        /// </summary>
+        public bool IsPayslipSelected
+        {
+            get { return _isPayslipSelected; }
+            set { Set(() => IsPayslipSelected, ref _isPayslipSelected, value); }
         }
     }
 }

@@ -136,6 +136,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CurrencyHistoryDetail.UserDetailCreator"/>
+        /// </summary>
+        public EvraTo.Contracts.Custom.Accounts.UserDetail UserDetailCreator
+        {
+            get { return Entity != null ? Entity.UserDetailCreator : default(EvraTo.Contracts.Custom.Accounts.UserDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UserDetailCreator, value))
+                {
+                    Entity.UserDetailCreator = value;
+                    RaisePropertyChanged(() => UserDetailCreator);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryDetail.Role_"/>
+        /// </summary>
+        public EvraTo.Contracts.DtoClasses.RoleDetail Role_
+        {
+            get { return Entity != null ? Entity.Role_ : default(EvraTo.Contracts.DtoClasses.RoleDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Role_, value))
+                {
+                    Entity.Role_ = value;
+                    RaisePropertyChanged(() => Role_);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -41,6 +41,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="CurrencyHistoryPreview.CurrencyId"/>
+        /// </summary>
+        public string CurrencyId
+        {
+            get { return Entity != null ? Entity.CurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyId, value))
+                {
+                    Entity.CurrencyId = value;
+                    RaisePropertyChanged(() => CurrencyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CurrencyHistoryPreview.Rate"/>
+        /// </summary>
+        public decimal Rate
+        {
+            get { return Entity != null ? Entity.Rate : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rate, value))
+                {
+                    Entity.Rate = value;
+                    RaisePropertyChanged(() => Rate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

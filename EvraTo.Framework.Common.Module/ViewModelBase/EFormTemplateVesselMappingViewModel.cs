@@ -38,5 +38,55 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="EFormTemplateVesselMapping.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+        }
+
+        private bool? _isSelected;
+
+        /// <summary>
+        /// Raised when the user ticks or unticks the vessel.
+        /// </summary>
+        public event System.EventHandler IsSelectedChanged;
+
+        /// <summary>
+        /// The user's tick: it marks the row dirty and raises IsSelectedChanged.
+        /// </summary>
+        public new bool? IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    AddConditionalIsDirty();
+                    IsSelectedChanged?.Invoke(this, System.EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ticks the row as loaded, without marking it dirty or raising IsSelectedChanged.
+        /// </summary>
+        public void SetIsSelectedInternally(bool value)
+        {
+            _isSelected = value;
+            RaisePropertyChanged(() => IsSelected);
+        }
+
+        private bool _isCheckble = true;
+        /// <summary>
+        /// False when the vessel cannot be ticked.
+        /// </summary>
+        public bool IsCheckble
+        {
+            get { return _isCheckble; }
+            set { Set(() => IsCheckble, ref _isCheckble, value); }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -278,6 +279,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isSelect;
+
+        /// <summary>
+        /// True while the component is ticked in the list; a change is reported to SelectionChanged.
+        /// </summary>
+        public bool IsSelect
+        {
+            get { return _isSelect; }
+            set
+            {
+                if (Set(() => IsSelect, ref _isSelect, value))
+                {
+                    SelectionChanged?.Invoke();
+                }
+            }
+        }
+
+        private bool _isComponentSelectable = true;
+
+        /// <summary>
+        /// False for a component that cannot be picked (for example one already mapped).
+        /// </summary>
+        public bool IsComponentSelectable
+        {
+            get { return _isComponentSelectable; }
+            set { Set(() => IsComponentSelectable, ref _isComponentSelectable, value); }
+        }
+
+        /// <summary>
+        /// Called when the component is ticked or unticked, so the owner can re-evaluate its commands.
+        /// </summary>
+        public Action SelectionChanged;
 
         #endregion
     }

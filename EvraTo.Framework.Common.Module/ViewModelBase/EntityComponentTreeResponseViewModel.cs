@@ -1,3 +1,6 @@
+using System.Threading.Tasks;
+using System.Threading;
+using System.Linq;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -85,6 +88,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isExpanded; }
             set { Set(() => IsExpanded, ref _isExpanded, value); }
         }
+        private SpecialisedObservableCollection<EntityComponentTreeResponseViewModel> _childComponents;
+
+        /// <summary>
+        /// The components directly under this one, as GetChildComponents last loaded them.
+        /// </summary>
+        public SpecialisedObservableCollection<EntityComponentTreeResponseViewModel> ChildComponents
+        {
+            get { return _childComponents; }
+            set { Set(() => ChildComponents, ref _childComponents, value); }
+        }
+
+        /// <summary>
+        /// Loads the components under this one (its EppId) of its accounting company from the
+        /// purchasing service's component tree.
+        /// </summary>
+        public async Task GetChildComponents()
+        {
+            var children = await VMService.DataService.PurchasingDataserviceAPI.GetEntityComponentTree(new EntityComponentTreeRequest
+            {
+                AccountingCompanyId = Entity?.AccountingCompayId,
+                EppId = EppId
+            }, CancellationToken.None);
+
+            ChildComponents = new SpecialisedObservableCollection<EntityComponentTreeResponseViewModel>(
+                (children ?? new System.Collections.Generic.List<EntityComponentTreeResponse>()).Select(x => new EntityComponentTreeResponseViewModel(x, NavigationContext, false)));
+        }
+
         #endregion
     }
 }

@@ -406,6 +406,170 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.CertificateRequired"/>
+        /// </summary>
+        public bool? CertificateRequired
+        {
+            get { return Entity?.CertificateRequired; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CertificateRequired, value))
+                {
+                    Entity.CertificateRequired = value;
+                    RaisePropertyChanged(() => CertificateRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.QuantityRequested"/>
+        /// </summary>
+        public int? QuantityRequested
+        {
+            get { return Entity?.QuantityRequested; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.QuantityRequested, value))
+                {
+                    Entity.QuantityRequested = value;
+                    RaisePropertyChanged(() => QuantityRequested);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PatIdOrderPriority"/>
+        /// </summary>
+        public string PatIdOrderPriority
+        {
+            get { return Entity?.PatIdOrderPriority; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PatIdOrderPriority, value))
+                {
+                    Entity.PatIdOrderPriority = value;
+                    RaisePropertyChanged(() => PatIdOrderPriority);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.DrawingPosition"/>
+        /// </summary>
+        public string DrawingPosition
+        {
+            get { return Entity?.DrawingPosition; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrawingPosition, value))
+                {
+                    Entity.DrawingPosition = value;
+                    RaisePropertyChanged(() => DrawingPosition);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PsoIdOrder"/>
+        /// </summary>
+        public string PsoIdOrder
+        {
+            get { return Entity?.PsoIdOrder; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsoIdOrder, value))
+                {
+                    Entity.PsoIdOrder = value;
+                    RaisePropertyChanged(() => PsoIdOrder);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.WarrantyDate"/>
+        /// </summary>
+        public System.DateTime? WarrantyDate
+        {
+            get { return Entity?.WarrantyDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WarrantyDate, value))
+                {
+                    Entity.WarrantyDate = value;
+                    RaisePropertyChanged(() => WarrantyDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.MakerRefNo"/>
+        /// </summary>
+        public string MakerRefNo
+        {
+            get { return Entity?.MakerRefNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerRefNo, value))
+                {
+                    Entity.MakerRefNo = value;
+                    RaisePropertyChanged(() => MakerRefNo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.IsCritical"/>
+        /// </summary>
+        public bool? IsCritical
+        {
+            get { return Entity?.IsCritical; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isSelect;
+
+        /// <summary>
+        /// True while the line is ticked for receipt.
+        /// </summary>
+        public bool IsSelect
+        {
+            get { return _isSelect; }
+            set { Set(() => IsSelect, ref _isSelect, value); }
+        }
+
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using EvraTo.Framework.Common.Model;
 using System;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
@@ -15,6 +16,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public EntityPOReceiptOrderLineDetailResponseViewModel(EntityPOReceiptOrderLineDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+        }
+
+        /// <summary>
+        /// A receipted line as the rollback list shows it: onSelect is told when the line is
+        /// ticked or unticked.
+        /// </summary>
+        public EntityPOReceiptOrderLineDetailResponseViewModel(EntityPOReceiptOrderLineDetailResponse entity, INavigationContext navigationContext, Action onSelect)
+            : this(entity, navigationContext, false)
+        {
+            _onSelect = onSelect;
         }
 
         #endregion
@@ -71,6 +82,70 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        private bool _isSelect;
+
+        /// <summary>
+        /// True while the line is ticked in the list.
+        /// </summary>
+        public bool IsSelect
+        {
+            get { return _isSelect; }
+            set
+            {
+                if (Set(() => IsSelect, ref _isSelect, value))
+                {
+                    _onSelect?.Invoke();
+                }
+            }
+        }
+
+        private Action _onSelect;
+
+        private KPI _orderStatusColor;
+
+        /// <summary>
+        /// The colour of the line's order status.
+        /// </summary>
+        public KPI OrderStatusColor
+        {
+            get { return _orderStatusColor; }
+            set { Set(() => OrderStatusColor, ref _orderStatusColor, value); }
+        }
+
+        /// <summary>
+        /// <see cref="EntityPOReceiptOrderLineDetailResponse.OrderLineId"/>
+        /// </summary>
+        public string OrderLineId
+        {
+            get { return Entity?.OrderLineId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderLineId, value))
+                {
+                    Entity.OrderLineId = value;
+                    RaisePropertyChanged(() => OrderLineId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityPOReceiptOrderLineDetailResponse.OrderLineNo"/>
+        /// </summary>
+        public int OrderLineNo
+        {
+            get { return Entity != null ? Entity.OrderLineNo : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderLineNo, value))
+                {
+                    Entity.OrderLineNo = value;
+                    RaisePropertyChanged(() => OrderLineNo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

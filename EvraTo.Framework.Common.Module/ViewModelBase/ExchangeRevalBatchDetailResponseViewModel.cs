@@ -80,6 +80,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private System.Collections.Generic.List<string> _errorsList;
+
+        /// <summary>
+        /// The errors the revaluation of this company gave.
+        /// </summary>
+        public System.Collections.Generic.List<string> ErrorsList
+        {
+            get { return _errorsList; }
+            set { Set(() => ErrorsList, ref _errorsList, value); }
+        }
+
         #endregion
     }
 }

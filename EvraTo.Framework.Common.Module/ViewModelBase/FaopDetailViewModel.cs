@@ -2,6 +2,7 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -138,9 +139,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.FuelAttributeList"/>
         /// </summary>
-        public string FuelAttributeList
+        public List<PortEventAttributeDetail> FuelAttributeList
         {
-            get { return Entity != null ? Entity.FuelAttributeList : default(string); }
+            get { return Entity != null ? Entity.FuelAttributeList : default(List<PortEventAttributeDetail>); }
             set
             {
                 if (Entity != null && !Equals(Entity.FuelAttributeList, value))
@@ -274,9 +275,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobBilge"/>
         /// </summary>
-        public string RobBilge
+        public decimal? RobBilge
         {
-            get { return Entity != null ? Entity.RobBilge : default(string); }
+            get { return Entity != null ? Entity.RobBilge : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobBilge, value))
@@ -444,9 +445,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobSewage"/>
         /// </summary>
-        public string RobSewage
+        public decimal? RobSewage
         {
-            get { return Entity != null ? Entity.RobSewage : default(string); }
+            get { return Entity != null ? Entity.RobSewage : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobSewage, value))
@@ -478,9 +479,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobSlops"/>
         /// </summary>
-        public string RobSlops
+        public decimal? RobSlops
         {
-            get { return Entity != null ? Entity.RobSlops : default(string); }
+            get { return Entity != null ? Entity.RobSlops : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobSlops, value))
@@ -495,9 +496,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobSludge"/>
         /// </summary>
-        public string RobSludge
+        public decimal? RobSludge
         {
-            get { return Entity != null ? Entity.RobSludge : default(string); }
+            get { return Entity != null ? Entity.RobSludge : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobSludge, value))
@@ -529,9 +530,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.SpaBallastQty"/>
         /// </summary>
-        public string SpaBallastQty
+        public decimal? SpaBallastQty
         {
-            get { return Entity != null ? Entity.SpaBallastQty : default(string); }
+            get { return Entity != null ? Entity.SpaBallastQty : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SpaBallastQty, value))
@@ -546,9 +547,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.SpaCargoQty"/>
         /// </summary>
-        public string SpaCargoQty
+        public decimal? SpaCargoQty
         {
-            get { return Entity != null ? Entity.SpaCargoQty : default(string); }
+            get { return Entity != null ? Entity.SpaCargoQty : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SpaCargoQty, value))
@@ -580,9 +581,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.SpaGeneralLubeOilRob"/>
         /// </summary>
-        public string SpaGeneralLubeOilRob
+        public decimal? SpaGeneralLubeOilRob
         {
-            get { return Entity != null ? Entity.SpaGeneralLubeOilRob : default(string); }
+            get { return Entity != null ? Entity.SpaGeneralLubeOilRob : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SpaGeneralLubeOilRob, value))
@@ -631,9 +632,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.TotRev2"/>
         /// </summary>
-        public string TotRev2
+        public float? TotRev2
         {
-            get { return Entity != null ? Entity.TotRev2 : default(string); }
+            get { return Entity != null ? Entity.TotRev2 : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.TotRev2, value))

@@ -177,6 +177,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="FixedAssetSubclassResponse.FaSubclassId"/>
+        /// </summary>
+        public string FaSubclassId
+        {
+            get { return Entity != null ? Entity.FaSubclassId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FaSubclassId, value))
+                {
+                    Entity.FaSubclassId = value;
+                    RaisePropertyChanged(() => FaSubclassId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -455,6 +455,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        /// <summary>
+        /// The header, with the context first as the asset edit dialog passes it.
+        /// </summary>
+        public FixedAssetsHeaderResponseViewModel(INavigationContext navigationContext, FixedAssetsHeaderResponse entity)
+            : this(entity, navigationContext)
+        {
+        }
+
         #endregion
     }
 }

@@ -441,6 +441,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="GeneralLedgerReportDefinitionDetail.RddId"/>
+        /// </summary>
+        public string RddId
+        {
+            get { return Entity != null ? Entity.RddId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RddId, value))
+                {
+                    Entity.RddId = value;
+                    RaisePropertyChanged(() => RddId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

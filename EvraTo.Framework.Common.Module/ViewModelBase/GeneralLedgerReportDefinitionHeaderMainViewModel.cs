@@ -173,5 +173,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Removes the validation rule of a property of the report header, for the dialog that
+        /// edits it.
+        /// </summary>
+        public new void RemovePropertyValidation<T>(System.Linq.Expressions.Expression<System.Func<T>> propertyExpression)
+        {
+            base.RemovePropertyValidation(propertyExpression);
+        }
+
+        /// <summary>
+        /// Adds a validation rule for a property of the report header, for the dialog that edits
+        /// it.
+        /// </summary>
+        public new void AddPropertyValidation<T>(System.Linq.Expressions.Expression<System.Func<T>> propertyExpression, System.Func<string> rule)
+        {
+            base.AddPropertyValidation(propertyExpression, rule);
+        }
     }
 }

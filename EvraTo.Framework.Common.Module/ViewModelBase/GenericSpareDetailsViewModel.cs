@@ -295,5 +295,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => QuantityRequired, ref _quantityRequired, value); }
         }
         #endregion
+
+        private System.Action _onValueChanged;
+        /// <summary>
+        /// Raised after any value of the spare changes, so the hosting dialog can re-evaluate its commands.
+        /// </summary>
+        public System.Action OnValueChanged
+        {
+            get { return _onValueChanged; }
+            set
+            {
+                PropertyChanged -= RaiseOnValueChanged;
+                _onValueChanged = value;
+                if (value != null)
+                {
+                    PropertyChanged += RaiseOnValueChanged;
+                }
+            }
+        }
+
+        private void RaiseOnValueChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            _onValueChanged?.Invoke();
+        }
     }
 }

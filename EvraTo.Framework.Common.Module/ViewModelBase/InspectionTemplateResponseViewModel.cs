@@ -230,5 +230,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private int _templateNumber;
+        /// <summary>
+        /// The row's running number in the template list.
+        /// </summary>
+        public int TemplateNumber
+        {
+            get { return _templateNumber; }
+            set { Set(() => TemplateNumber, ref _templateNumber, value); }
+        }
+
+        private bool _vesselMappingEnabled;
+        /// <summary>
+        /// True when templates are mapped to vessel types.
+        /// </summary>
+        public bool VesselMappingEnabled
+        {
+            get { return _vesselMappingEnabled; }
+            set { Set(() => VesselMappingEnabled, ref _vesselMappingEnabled, value); }
+        }
     }
 }

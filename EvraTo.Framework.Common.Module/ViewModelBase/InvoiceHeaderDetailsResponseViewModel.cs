@@ -25,6 +25,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="InvoiceHeaderDetailsResponse.InvoiceStatus"/>
+        /// </summary>
+        public int InvoiceStatus
+        {
+            get { return Entity != null ? Entity.InvoiceStatus : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceStatus, value))
+                {
+                    Entity.InvoiceStatus = value;
+                    RaisePropertyChanged(() => InvoiceStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -87,5 +87,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Adds a validation rule for a property of the category, for the dialog that edits it.
+        /// </summary>
+        public new void AddPropertyValidation<T>(System.Linq.Expressions.Expression<Func<T>> propertyExpression, Func<string> rule)
+        {
+            base.AddPropertyValidation(propertyExpression, rule);
+        }
     }
 }

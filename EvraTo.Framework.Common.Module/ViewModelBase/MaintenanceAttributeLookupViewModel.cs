@@ -40,5 +40,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="MaintenanceAttributeLookup.AttributeName"/>
+        /// </summary>
+        public string AttributeName
+        {
+            get { return Entity != null ? Entity.AttributeName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AttributeName, value))
+                {
+                    Entity.AttributeName = value;
+                    RaisePropertyChanged(() => AttributeName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -34,9 +34,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="MakerMaintainerDetail.IsActive"/>
         /// </summary>
-        public bool IsActive
+        public bool? IsActive
         {
-            get { return Entity != null ? Entity.IsActive : default(bool); }
+            get { return Entity != null ? Entity.IsActive : default(bool?); }
             set
             {
                 if (Entity != null && !Equals(Entity.IsActive, value))

@@ -391,6 +391,85 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="MappedBankAccountsMain.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity != null ? Entity.Description : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+
+        private bool _isCountryNonUK;
+        private bool _isPaymentTypeManual;
+        private bool _isPaymentTypeElectronic;
+        private bool _isItemNew;
+        private bool _isInValid;
+        private EvraTo.DataServices.Shared.Enumerations.Accounts.InvoicePaymentTypeEnum? _selectedPaymentType;
+
+        /// <summary>
+        /// True when the bank's country is not the United Kingdom.
+        /// </summary>
+        public bool IsCountryNonUK
+        {
+            get { return _isCountryNonUK; }
+            set { Set(() => IsCountryNonUK, ref _isCountryNonUK, value); }
+        }
+
+        /// <summary>
+        /// True when the account is paid manually.
+        /// </summary>
+        public bool IsPaymentTypeManual
+        {
+            get { return _isPaymentTypeManual; }
+            set { Set(() => IsPaymentTypeManual, ref _isPaymentTypeManual, value); }
+        }
+
+        /// <summary>
+        /// True when the account is paid electronically.
+        /// </summary>
+        public bool IsPaymentTypeElectronic
+        {
+            get { return _isPaymentTypeElectronic; }
+            set { Set(() => IsPaymentTypeElectronic, ref _isPaymentTypeElectronic, value); }
+        }
+
+        /// <summary>
+        /// True for a row added on the screen and not saved yet.
+        /// </summary>
+        public bool IsItemNew
+        {
+            get { return _isItemNew; }
+            set { Set(() => IsItemNew, ref _isItemNew, value); }
+        }
+
+        /// <summary>
+        /// True when the row failed the last save's checks.
+        /// </summary>
+        public bool IsInValid
+        {
+            get { return _isInValid; }
+            set { Set(() => IsInValid, ref _isInValid, value); }
+        }
+
+        /// <summary>
+        /// The payment type chosen for the account.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Accounts.InvoicePaymentTypeEnum? SelectedPaymentType
+        {
+            get { return _selectedPaymentType; }
+            set { Set(() => SelectedPaymentType, ref _selectedPaymentType, value); }
+        }
+
         #endregion
     }
 }

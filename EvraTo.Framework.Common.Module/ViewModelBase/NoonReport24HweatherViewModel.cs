@@ -41,7 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReport24Hweather.PhwWindSpeed"/>
         /// </summary>
-        public string PhwWindSpeed
+        public decimal? PhwWindSpeed
         {
             get { return Entity?.PhwWindSpeed; }
             set

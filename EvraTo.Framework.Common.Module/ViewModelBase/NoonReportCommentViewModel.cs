@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -51,6 +55,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PlkIdCommentCategory = value;
                     RaisePropertyChanged(() => PlkIdCommentCategory);
                     AddConditionalIsDirty();
+                    PlkIdCommentCategoryChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -157,14 +162,83 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
-        private bool _isDuplicateReason;
         /// <summary>
-        /// True when the comment repeats a reason given already.
+        /// Tells whether the comment repeats a reason that another comment of the list gives already.
         /// </summary>
-        public bool IsDuplicateReason
+        public Func<NoonReportCommentViewModel, bool> IsDuplicateReason { get; set; }
+
+        /// <summary>
+        /// Raised when the comment's category changes, so that the list loads that category's reasons.
+        /// </summary>
+        public event EventHandler PlkIdCommentCategoryChanged;
+
+        private List<Lookup> _reasons;
+        /// <summary>
+        /// The reasons of the comment's category.
+        /// </summary>
+        public List<Lookup> Reasons
         {
-            get { return _isDuplicateReason; }
-            set { Set(() => IsDuplicateReason, ref _isDuplicateReason, value); }
+            get { return _reasons; }
+            set
+            {
+                if (Set(() => Reasons, ref _reasons, value))
+                {
+                    UpdateSelctedReason();
+                }
+            }
+        }
+
+        private VoyageAttributeLookup _selectedCategory;
+        /// <summary>
+        /// The comment's category, as picked from the category list.
+        /// </summary>
+        public VoyageAttributeLookup SelectedCategory
+        {
+            get { return _selectedCategory; }
+            set
+            {
+                if (Set(() => SelectedCategory, ref _selectedCategory, value))
+                {
+                    PlkIdCommentCategory = value?.PlkId;
+                }
+            }
+        }
+
+        private Lookup _selectedReason;
+        /// <summary>
+        /// The comment's reason, as picked from <see cref="Reasons"/>.
+        /// </summary>
+        public Lookup SelectedReason
+        {
+            get { return _selectedReason; }
+            set
+            {
+                if (Set(() => SelectedReason, ref _selectedReason, value))
+                {
+                    NcrId = value?.Identifier;
+                }
+            }
+        }
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Points the selected category at the loaded category of the comment's category id.
+        /// </summary>
+        public void UpdateSelctedCategory(List<VoyageAttributeLookup> categoryList)
+        {
+            _selectedCategory = categoryList?.FirstOrDefault(x => x.PlkId == PlkIdCommentCategory);
+            RaisePropertyChanged(() => SelectedCategory);
+        }
+
+        /// <summary>
+        /// Points the selected reason at the loaded reason of the comment's reason id.
+        /// </summary>
+        public void UpdateSelctedReason()
+        {
+            _selectedReason = Reasons?.FirstOrDefault(x => x.Identifier == NcrId);
+            RaisePropertyChanged(() => SelectedReason);
         }
         #endregion
     }

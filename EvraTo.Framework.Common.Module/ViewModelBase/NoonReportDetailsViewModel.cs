@@ -71,9 +71,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportDetails.FuelRob"/>
         /// </summary>
-        public List<PortEventAttributeDetail> FuelRob
+        public NoonReportFuelRob FuelRob
         {
-            get { return Entity != null ? Entity.FuelRob : default(List<PortEventAttributeDetail>); }
+            get { return Entity != null ? Entity.FuelRob : default(NoonReportFuelRob); }
             set
             {
                 if (Entity != null && !Equals(Entity.FuelRob, value))
@@ -122,9 +122,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportDetails.NoonReportConsumptionCapacityRob"/>
         /// </summary>
-        public string NoonReportConsumptionCapacityRob
+        public NoonReportConsumptionCapacityRob NoonReportConsumptionCapacityRob
         {
-            get { return Entity != null ? Entity.NoonReportConsumptionCapacityRob : default(string); }
+            get { return Entity != null ? Entity.NoonReportConsumptionCapacityRob : default(NoonReportConsumptionCapacityRob); }
             set
             {
                 if (Entity != null && !Equals(Entity.NoonReportConsumptionCapacityRob, value))
@@ -139,9 +139,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportDetails.NoonReportFreshWaterLubeOil"/>
         /// </summary>
-        public string NoonReportFreshWaterLubeOil
+        public NoonReportFreshWaterLubeOil NoonReportFreshWaterLubeOil
         {
-            get { return Entity != null ? Entity.NoonReportFreshWaterLubeOil : default(string); }
+            get { return Entity != null ? Entity.NoonReportFreshWaterLubeOil : default(NoonReportFreshWaterLubeOil); }
             set
             {
                 if (Entity != null && !Equals(Entity.NoonReportFreshWaterLubeOil, value))
@@ -156,9 +156,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportDetails.NoonReportFuelROBList"/>
         /// </summary>
-        public string NoonReportFuelROBList
+        public List<PortEventAttributeDetail> NoonReportFuelROBList
         {
-            get { return Entity != null ? Entity.NoonReportFuelROBList : default(string); }
+            get { return Entity != null ? Entity.NoonReportFuelROBList : default(List<PortEventAttributeDetail>); }
             set
             {
                 if (Entity != null && !Equals(Entity.NoonReportFuelROBList, value))
@@ -173,9 +173,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportDetails.NoonReportNvaigation"/>
         /// </summary>
-        public string NoonReportNvaigation
+        public NoonReportNavigation NoonReportNvaigation
         {
-            get { return Entity != null ? Entity.NoonReportNvaigation : default(string); }
+            get { return Entity != null ? Entity.NoonReportNvaigation : default(NoonReportNavigation); }
             set
             {
                 if (Entity != null && !Equals(Entity.NoonReportNvaigation, value))
@@ -190,9 +190,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportDetails.NoonReportSlipAndPowerOutput"/>
         /// </summary>
-        public string NoonReportSlipAndPowerOutput
+        public NoonReportSlipAndPowerOutput NoonReportSlipAndPowerOutput
         {
-            get { return Entity != null ? Entity.NoonReportSlipAndPowerOutput : default(string); }
+            get { return Entity != null ? Entity.NoonReportSlipAndPowerOutput : default(NoonReportSlipAndPowerOutput); }
             set
             {
                 if (Entity != null && !Equals(Entity.NoonReportSlipAndPowerOutput, value))
@@ -207,9 +207,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportDetails.NoonReportVesselDraft"/>
         /// </summary>
-        public string NoonReportVesselDraft
+        public NoonReportVesselDraft NoonReportVesselDraft
         {
-            get { return Entity != null ? Entity.NoonReportVesselDraft : default(string); }
+            get { return Entity != null ? Entity.NoonReportVesselDraft : default(NoonReportVesselDraft); }
             set
             {
                 if (Entity != null && !Equals(Entity.NoonReportVesselDraft, value))
@@ -224,9 +224,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportDetails.NoonReportWeather"/>
         /// </summary>
-        public string NoonReportWeather
+        public NoonReportWeather NoonReportWeather
         {
-            get { return Entity != null ? Entity.NoonReportWeather : default(string); }
+            get { return Entity != null ? Entity.NoonReportWeather : default(NoonReportWeather); }
             set
             {
                 if (Entity != null && !Equals(Entity.NoonReportWeather, value))
@@ -258,9 +258,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportDetails.SPAIsIncompleteEvent"/>
         /// </summary>
-        public bool SPAIsIncompleteEvent
+        public bool? SPAIsIncompleteEvent
         {
-            get { return Entity != null ? Entity.SPAIsIncompleteEvent : default(bool); }
+            get { return Entity != null ? Entity.SPAIsIncompleteEvent : default(bool?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SPAIsIncompleteEvent, value))
@@ -360,15 +360,49 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportDetails.NoonReport24Weather"/>
         /// </summary>
-        public string NoonReport24Weather
+        public List<NoonReport24Hweather> NoonReport24Weather
         {
-            get { return Entity != null ? Entity.NoonReport24Weather : default(string); }
+            get { return Entity != null ? Entity.NoonReport24Weather : default(List<NoonReport24Hweather>); }
             set
             {
                 if (Entity != null && !Equals(Entity.NoonReport24Weather, value))
                 {
                     Entity.NoonReport24Weather = value;
                     RaisePropertyChanged(() => NoonReport24Weather);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.EntryEventId"/>
+        /// </summary>
+        public string EntryEventId
+        {
+            get { return Entity != null ? Entity.EntryEventId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EntryEventId, value))
+                {
+                    Entity.EntryEventId = value;
+                    RaisePropertyChanged(() => EntryEventId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.IsEventInIceCondition"/>
+        /// </summary>
+        public bool IsEventInIceCondition
+        {
+            get { return Entity != null ? Entity.IsEventInIceCondition : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsEventInIceCondition, value))
+                {
+                    Entity.IsEventInIceCondition = value;
+                    RaisePropertyChanged(() => IsEventInIceCondition);
                     AddConditionalIsDirty();
                 }
             }

@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -104,9 +105,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportNavigation.DisToGr"/>
         /// </summary>
-        public string DisToGr
+        public float? DisToGr
         {
-            get { return Entity != null ? Entity.DisToGr : default(string); }
+            get { return Entity != null ? Entity.DisToGr : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.DisToGr, value))
@@ -121,9 +122,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportNavigation.DistGo"/>
         /// </summary>
-        public string DistGo
+        public float? DistGo
         {
-            get { return Entity != null ? Entity.DistGo : default(string); }
+            get { return Entity != null ? Entity.DistGo : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.DistGo, value))
@@ -138,9 +139,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportNavigation.DistLog"/>
         /// </summary>
-        public string DistLog
+        public float? DistLog
         {
-            get { return Entity != null ? Entity.DistLog : default(string); }
+            get { return Entity != null ? Entity.DistLog : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.DistLog, value))
@@ -580,9 +581,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportNavigation.SteamD"/>
         /// </summary>
-        public string SteamD
+        public float? SteamD
         {
-            get { return Entity != null ? Entity.SteamD : default(string); }
+            get { return Entity != null ? Entity.SteamD : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SteamD, value))
@@ -661,6 +662,81 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// A time span as the noon report shows it, hours and minutes ("26:05"); blank for none.
+        /// </summary>
+        public static string GetFormattedTimeString(TimeSpan? time)
+        {
+            return time.HasValue ? string.Format("{0:00}:{1:00}", (int)time.Value.TotalHours, Math.Abs(time.Value.Minutes)) : null;
+        }
+
+        /// <summary>
+        /// The time span of a noon report time ("26:05" is 26 hours 5 minutes); none for a blank or unreadable time.
+        /// </summary>
+        public static TimeSpan? GetTimeSpanFromString(string time)
+        {
+            var parts = string.IsNullOrWhiteSpace(time) ? null : time.Split(':');
+            int hours, minutes;
+            if (parts == null || parts.Length < 2 || !int.TryParse(parts[0], out hours) || !int.TryParse(parts[1], out minutes))
+            {
+                return null;
+            }
+            return new TimeSpan(hours, minutes, 0);
+        }
+
+        private Lookup _selectedStartUTC;
+        /// <summary>
+        /// The report's time zone, as picked from the UTC list; picking one sets <see cref="TimeZoneClock"/>.
+        /// </summary>
+        public Lookup SelectedStartUTC
+        {
+            get { return _selectedStartUTC; }
+            set
+            {
+                if (Set(() => SelectedStartUTC, ref _selectedStartUTC, value))
+                {
+                    TimeZoneClock = GetTimeZoneClock(value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// True when the report's event lies in ice.
+        /// </summary>
+        public bool IsEventInIceCondition { get; set; }
+
+        /// <summary>
+        /// Shows the given time zone as picked, without marking the report changed.
+        /// </summary>
+        public void UpdateSelectedStartUTCWithoutDirty(Lookup utc)
+        {
+            _selectedStartUTC = utc;
+            if (Entity != null)
+            {
+                Entity.TimeZoneClock = GetTimeZoneClock(utc);
+            }
+            RaisePropertyChanged(() => SelectedStartUTC);
+            RaisePropertyChanged(() => TimeZoneClock);
+        }
+
+        /// <summary>
+        /// Sets the security level, without marking the report changed.
+        /// </summary>
+        public void UpdateSpaSecurityWithoutMarkDirty(string security)
+        {
+            if (Entity != null)
+            {
+                Entity.SpaSecurity = security;
+            }
+        }
+
+        private static decimal? GetTimeZoneClock(Lookup utc)
+        {
+            decimal clock;
+            return utc != null && decimal.TryParse(utc.Identifier, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out clock) ? clock : (decimal?)null;
+        }
+
         #endregion
     }
 }

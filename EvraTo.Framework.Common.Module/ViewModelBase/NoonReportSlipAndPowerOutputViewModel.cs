@@ -48,7 +48,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportSlipAndPowerOutput.CounterRolloverAt"/>
         /// </summary>
-        public string CounterRolloverAt
+        public float? CounterRolloverAt
         {
             get { return Entity?.CounterRolloverAt; }
             set
@@ -65,7 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportSlipAndPowerOutput.TotRev2"/>
         /// </summary>
-        public string TotRev2
+        public float? TotRev2
         {
             get { return Entity?.TotRev2; }
             set
@@ -99,7 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportSlipAndPowerOutput.ObsSlip"/>
         /// </summary>
-        public string ObsSlip
+        public float? ObsSlip
         {
             get { return Entity?.ObsSlip; }
             set
@@ -116,7 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportSlipAndPowerOutput.Rpm"/>
         /// </summary>
-        public decimal? Rpm
+        public float? Rpm
         {
             get { return Entity?.Rpm; }
             set
@@ -133,7 +133,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportSlipAndPowerOutput.PowerOutputMe"/>
         /// </summary>
-        public string PowerOutputMe
+        public float? PowerOutputMe
         {
             get { return Entity?.PowerOutputMe; }
             set
@@ -150,7 +150,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportSlipAndPowerOutput.PowerOutputDieselEng"/>
         /// </summary>
-        public string PowerOutputDieselEng
+        public float? PowerOutputDieselEng
         {
             get { return Entity?.PowerOutputDieselEng; }
             set
@@ -167,7 +167,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportSlipAndPowerOutput.PowerOutputTurbGen"/>
         /// </summary>
-        public string PowerOutputTurbGen
+        public float? PowerOutputTurbGen
         {
             get { return Entity?.PowerOutputTurbGen; }
             set
@@ -184,7 +184,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportSlipAndPowerOutput.PowerOutputShaftGen"/>
         /// </summary>
-        public string PowerOutputShaftGen
+        public float? PowerOutputShaftGen
         {
             get { return Entity?.PowerOutputShaftGen; }
             set
@@ -214,6 +214,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// The main engine's MCR, as the power output section shows it.
+        /// </summary>
+        public float? MainEngineMCR { get; set; }
+
+        /// <summary>
+        /// The vessel's main engine MCR, from the previous sea passage.
+        /// </summary>
+        public string VesselMainEngineMCR { get; set; }
+
+        /// <summary>
+        /// The vessel's maximum electrical load, from the previous sea passage.
+        /// </summary>
+        public int? MaxElectricalLoad { get; set; }
+
+        /// <summary>
+        /// True when the SFOC is worked out from the power output.
+        /// </summary>
+        public bool CanCalculateSfoc { get; set; }
+
+        /// <summary>
+        /// The vessel's propeller pitch, from the previous sea passage (the slip is worked out from it).
+        /// </summary>
+        public string VesPropellerPitch { get; set; }
 
         #endregion
     }

@@ -65,7 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportVesselDraft.SpaDraftMidD"/>
         /// </summary>
-        public string SpaDraftMidD
+        public decimal? SpaDraftMidD
         {
             get { return Entity?.SpaDraftMidD; }
             set
@@ -99,7 +99,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportVesselDraft.SpaDraftMeanD"/>
         /// </summary>
-        public string SpaDraftMeanD
+        public decimal? SpaDraftMeanD
         {
             get { return Entity?.SpaDraftMeanD; }
             set
@@ -111,6 +111,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// The vessel's maximum draft, from the previous sea passage.
+        /// </summary>
+        public float? MaxVesselDraft { get; set; }
+
+        /// <summary>
+        /// Sets the mean draft to the mean of the forward and aft drafts (blank while both are blank).
+        /// </summary>
+        public void CalculateDraftMean()
+        {
+            SpaDraftMeanD = SpaDrftFwdD == null && SpaDrftAftD == null ? (decimal?)null
+                : (decimal)((SpaDrftFwdD.GetValueOrDefault() + SpaDrftAftD.GetValueOrDefault()) / 2);
         }
 
         #endregion

@@ -220,6 +220,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private EvraTo.DataServices.Shared.Enumerations.Vessel.ObjectiveReviewedByRanks? _selectedReviewer;
+        /// <summary>
+        /// The rank picked as reviewer; its key is what <see cref="OfficeCrewObjective.ReviewedBy"/> saves.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Vessel.ObjectiveReviewedByRanks? SelectedReviewer
+        {
+            get { return _selectedReviewer; }
+            set
+            {
+                if (Set(() => SelectedReviewer, ref _selectedReviewer, value) && Entity != null)
+                {
+                    Entity.ReviewedBy = value.HasValue ? EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue(value.Value) : null;
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

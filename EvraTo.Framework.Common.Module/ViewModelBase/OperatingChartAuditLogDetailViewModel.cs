@@ -1,5 +1,5 @@
 using System;
-using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 

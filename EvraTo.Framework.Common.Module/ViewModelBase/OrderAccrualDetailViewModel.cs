@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -19,6 +20,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// Called when the accrual becomes dirty or clean, so the owner can re-evaluate its commands.
+        /// </summary>
+        public Action RaiseParentCommandChanges;
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            RaiseParentCommandChanges?.Invoke();
+        }
 
         #endregion
     }

@@ -54,6 +54,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="OrderDeliveryDetails.CompanyName"/>
+        /// </summary>
+        public string CompanyName
+        {
+            get { return Entity?.CompanyName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyName, value))
+                {
+                    Entity.CompanyName = value;
+                    RaisePropertyChanged(() => CompanyName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

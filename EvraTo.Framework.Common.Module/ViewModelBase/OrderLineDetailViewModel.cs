@@ -175,5 +175,72 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="OrderLineDetail.Unit"/>
+        /// </summary>
+        public string Unit
+        {
+            get { return Entity?.Unit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Unit, value))
+                {
+                    Entity.Unit = value;
+                    RaisePropertyChanged(() => Unit);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.MakerReference"/>
+        /// </summary>
+        public string MakerReference
+        {
+            get { return Entity?.MakerReference; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerReference, value))
+                {
+                    Entity.MakerReference = value;
+                    RaisePropertyChanged(() => MakerReference);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderLineDetail.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

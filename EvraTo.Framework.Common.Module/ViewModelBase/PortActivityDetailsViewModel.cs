@@ -124,6 +124,109 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PortActivityDetails.FoTotal"/>
+        /// </summary>
+        public float? FoTotal
+        {
+            get { return Entity != null ? Entity.FoTotal : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FoTotal, value))
+                {
+                    Entity.FoTotal = value;
+                    RaisePropertyChanged(() => FoTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortActivityDetails.LsFoTotal"/>
+        /// </summary>
+        public float? LsFoTotal
+        {
+            get { return Entity != null ? Entity.LsFoTotal : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LsFoTotal, value))
+                {
+                    Entity.LsFoTotal = value;
+                    RaisePropertyChanged(() => LsFoTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortActivityDetails.DoTotal"/>
+        /// </summary>
+        public float? DoTotal
+        {
+            get { return Entity != null ? Entity.DoTotal : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DoTotal, value))
+                {
+                    Entity.DoTotal = value;
+                    RaisePropertyChanged(() => DoTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortActivityDetails.GoTotal"/>
+        /// </summary>
+        public float? GoTotal
+        {
+            get { return Entity != null ? Entity.GoTotal : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GoTotal, value))
+                {
+                    Entity.GoTotal = value;
+                    RaisePropertyChanged(() => GoTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortActivityDetails.LngTotal"/>
+        /// </summary>
+        public float? LngTotal
+        {
+            get { return Entity != null ? Entity.LngTotal : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LngTotal, value))
+                {
+                    Entity.LngTotal = value;
+                    RaisePropertyChanged(() => LngTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortActivityDetails.LngCargoTotal"/>
+        /// </summary>
+        public float? LngCargoTotal
+        {
+            get { return Entity != null ? Entity.LngCargoTotal : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LngCargoTotal, value))
+                {
+                    Entity.LngCargoTotal = value;
+                    RaisePropertyChanged(() => LngCargoTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -4,6 +4,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -425,6 +426,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     RaisePropertyChanged(() => FromDateTime);
                     AddConditionalIsDirty();
                     FromDateChanged?.Invoke(this, EventArgs.Empty);
+                    SetRunningHoursNoteDate?.Invoke();
                 }
             }
         }
@@ -1055,6 +1057,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.TrueWindSpeed = value;
                     RaisePropertyChanged(() => TrueWindSpeed);
                     AddConditionalIsDirty();
+                    if (GetWindForceIdForCurrentWindSpeed != null)
+                    {
+                        WindForce = GetWindForceIdForCurrentWindSpeed((float?)value);
+                    }
                 }
             }
         }
@@ -1201,11 +1207,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsReasonToValidate, ref _isReasonToValidate, value); }
         }
 
-        private int _reeferCountCapacity;
+        private int? _reeferCountCapacity;
         /// <summary>
         /// The reefer plugs of the cargo, in total.
         /// </summary>
-        public int ReeferCountCapacity
+        public int? ReeferCountCapacity
         {
             get { return _reeferCountCapacity; }
             set { Set(() => ReeferCountCapacity, ref _reeferCountCapacity, value); }
@@ -1235,6 +1241,95 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// Whether the in-bound choice must be made for the event.
         /// </summary>
         public bool IsInBoundMandatory { get; set; }
+
+        /// <summary>
+        /// The EOSP event's date; a port event of the call cannot lie before it.
+        /// </summary>
+        public DateTime? EospValidationDate { get; set; }
+
+        /// <summary>
+        /// The start of the period the event covers (the previous noon, or the EOSP).
+        /// </summary>
+        public DateTime EventStartDate { get; set; }
+
+        /// <summary>
+        /// True when the event is edited from the daily event log.
+        /// </summary>
+        public bool IsFromDailyEventLog { get; set; }
+
+        private string _delayDescription;
+        /// <summary>
+        /// The delay of the event, as the screen shows it.
+        /// </summary>
+        public string DelayDescription
+        {
+            get { return _delayDescription; }
+            set { Set(() => DelayDescription, ref _delayDescription, value); }
+        }
+
+        private bool _isMandatoryDelayReason;
+        /// <summary>
+        /// True when the delay is long enough that its reason must be given.
+        /// </summary>
+        public bool IsMandatoryDelayReason
+        {
+            get { return _isMandatoryDelayReason; }
+            set { Set(() => IsMandatoryDelayReason, ref _isMandatoryDelayReason, value); }
+        }
+
+        /// <summary>
+        /// Gives the wind force id for a wind speed; the wind force follows the true wind speed.
+        /// </summary>
+        public Func<float?, string> GetWindForceIdForCurrentWindSpeed { get; set; }
+
+        /// <summary>
+        /// The date of the event before this one; the event cannot lie before it.
+        /// </summary>
+        public DateTime PreviousEventDate { get; set; }
+
+        /// <summary>
+        /// Called when the event's date changes, so the running hours note the new date.
+        /// </summary>
+        public Action SetRunningHoursNoteDate { get; set; }
+
+        /// <summary>
+        /// The container places of the cargo holds that are not reefer plugs, in total.
+        /// </summary>
+        public int? NonReeferCapacity { get; set; }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.ReeferCount"/>
+        /// </summary>
+        public int? ReeferCount
+        {
+            get { return Entity != null ? Entity.ReeferCount : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReeferCount, value))
+                {
+                    Entity.ReeferCount = value;
+                    RaisePropertyChanged(() => ReeferCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.NonReeferCount"/>
+        /// </summary>
+        public int? NonReeferCount
+        {
+            get { return Entity != null ? Entity.NonReeferCount : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NonReeferCount, value))
+                {
+                    Entity.NonReeferCount = value;
+                    RaisePropertyChanged(() => NonReeferCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
 
         private bool _isOffHireTypeEnabled;
         /// <summary>
@@ -1284,6 +1379,172 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public void AddRobSurveyValidations()
         {
             AddEventDateValidation();
+        }
+
+        /// <summary>
+        /// The noon event's rules: its date, the vessel draft, the comment when required, and
+        /// the weather and sea conditions.
+        /// </summary>
+        public void AddNoonValidations()
+        {
+            AddEventDateValidation();
+            AddVesselDraftRules();
+            AddCommentRules();
+            AddWeatherConditionRules();
+            AddSeaConditionRules();
+        }
+
+        /// <summary>
+        /// The rule of the event's additional attributes: the reason for a ROB mismatch is given
+        /// when it is to be validated.
+        /// </summary>
+        public void AddAdditionalAttributeValidation()
+        {
+            AddPropertyValidation(() => ReasonForRobMismatch, () => IsReasonToValidate && string.IsNullOrWhiteSpace(ReasonForRobMismatch) ? "Reason cannot be blank." : string.Empty);
+        }
+
+        /// <summary>
+        /// The event's date rules, and that the date does not lie before the event's start date.
+        /// </summary>
+        public void ValidateFromDate()
+        {
+            AddEventDateValidation();
+            var dateRule = ValidationRules[nameof(FromDateTime)];
+            AddPropertyValidation(() => FromDateTime, () =>
+            {
+                var error = dateRule();
+                return string.IsNullOrEmpty(error) && EventStartDate != default(DateTime) && FromDateTime < EventStartDate
+                    ? "Date cannot be less than the previous event date." : error;
+            });
+        }
+
+        /// <summary>
+        /// The manoeuvring event's rule: its date lies between the last event and the FAOP or latest date.
+        /// </summary>
+        public void AddManeuveringValidations()
+        {
+            AddEventDateValidation();
+        }
+
+        /// <summary>
+        /// The berthing event's rule: its date lies between the last event and the FAOP or latest date.
+        /// </summary>
+        public void AddPortBerthValidations()
+        {
+            AddEventDateValidation();
+        }
+
+        /// <summary>
+        /// The ship-to-ship transfer's rules: its date lies between the last event and the FAOP
+        /// or latest date, and not before the previous event.
+        /// </summary>
+        public void AddSTSValidations()
+        {
+            AddEventDateValidation();
+            var dateRule = ValidationRules[nameof(FromDateTime)];
+            AddPropertyValidation(() => FromDateTime, () =>
+            {
+                var error = dateRule();
+                return string.IsNullOrEmpty(error) && PreviousEventDate != default(DateTime) && FromDateTime < PreviousEventDate
+                    ? "Date cannot be less than the previous event date." : error;
+            });
+        }
+
+        /// <summary>
+        /// The berthing or unberthing event's rule: its date lies between the last event and the
+        /// FAOP or latest date.
+        /// </summary>
+        public void AddPortBerthUnberthValidations()
+        {
+            AddEventDateValidation();
+        }
+
+        /// <summary>
+        /// The reefer and non-reefer counts do not exceed the cargo holds' reefer plugs and other places.
+        /// </summary>
+        public void AddValidationsForReeferCount()
+        {
+            AddPropertyValidation(() => ReeferCount, () => ReeferCount > ReeferCountCapacity ? string.Format("Reefer count cannot be greater than {0}.", ReeferCountCapacity) : string.Empty);
+            AddPropertyValidation(() => NonReeferCount, () => NonReeferCapacity.HasValue && NonReeferCount > NonReeferCapacity ? string.Format("Non reefer count cannot be greater than {0}.", NonReeferCapacity) : string.Empty);
+        }
+
+        /// <summary>
+        /// Only the vessel draft rules, for the screen's section indication.
+        /// </summary>
+        public void AddVesselDraftValidations()
+        {
+            ResetValidation();
+            AddVesselDraftRules();
+        }
+
+        /// <summary>
+        /// Only the comment rule, for the screen's section indication.
+        /// </summary>
+        public void AddCommentValidations()
+        {
+            ResetValidation();
+            AddCommentRules();
+        }
+
+        /// <summary>
+        /// Only the weather condition rules, for the screen's section indication.
+        /// </summary>
+        public void AddWeatherConditionValidations()
+        {
+            ResetValidation();
+            AddWeatherConditionRules();
+        }
+
+        /// <summary>
+        /// Only the sea condition rules, for the screen's section indication.
+        /// </summary>
+        public void AddSeaConditionValidations()
+        {
+            ResetValidation();
+            AddSeaConditionRules();
+        }
+
+        /// <summary>
+        /// True when the rules added last all pass (the section shows as complete).
+        /// </summary>
+        public bool ValidationIndicationIsVisible()
+        {
+            return IsValid;
+        }
+
+        /// <summary>
+        /// Moves the later events of the port call after this event's change.
+        /// </summary>
+        public async Task UpdateFutureEventsForPortNoonAsync(UpdateFutureEventsForPortCallRequest request)
+        {
+            await VMService.DataService.VesselServiceCoreAPI.UpdateFutureEventsForPortCall(request, CreateCurrentCancelationToken());
+        }
+
+        private void AddVesselDraftRules()
+        {
+            AddPropertyValidation(() => ForwardDraft, () => !ForwardDraft.HasValue ? "Forward draft cannot be blank."
+                : MaxVesselDraft.HasValue && ForwardDraft > (decimal)MaxVesselDraft ? string.Format("Forward draft cannot be greater than {0}.", MaxVesselDraft) : string.Empty);
+            AddPropertyValidation(() => AftDraft, () => !AftDraft.HasValue ? "Aft draft cannot be blank."
+                : MaxVesselDraft.HasValue && AftDraft > (decimal)MaxVesselDraft ? string.Format("Aft draft cannot be greater than {0}.", MaxVesselDraft) : string.Empty);
+        }
+
+        private void AddCommentRules()
+        {
+            AddPropertyValidation(() => Comment, () => IsCommentsRequired && string.IsNullOrWhiteSpace(Comment) ? "Comment cannot be blank." : string.Empty);
+        }
+
+        private void AddWeatherConditionRules()
+        {
+            AddPropertyValidation(() => WindForce, () => string.IsNullOrWhiteSpace(WindForce) ? "Wind force cannot be blank." : string.Empty);
+            AddPropertyValidation(() => TrueWindDirection, () => !TrueWindDirection.HasValue ? "True wind direction cannot be blank." : string.Empty);
+            AddPropertyValidation(() => TrueWindSpeed, () => !TrueWindSpeed.HasValue ? "True wind speed cannot be blank." : string.Empty);
+            AddPropertyValidation(() => AirTemp, () => !AirTemp.HasValue ? "Air temperature cannot be blank." : string.Empty);
+            AddPropertyValidation(() => AtmosphericPressure, () => !AtmosphericPressure.HasValue ? "Atmospheric pressure cannot be blank." : string.Empty);
+        }
+
+        private void AddSeaConditionRules()
+        {
+            AddPropertyValidation(() => SeaTemp, () => !SeaTemp.HasValue ? "Sea temperature cannot be blank." : string.Empty);
         }
 
         private void AddEventDateValidation()

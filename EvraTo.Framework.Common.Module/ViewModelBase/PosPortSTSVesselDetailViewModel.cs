@@ -97,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PlkIdActivityType = value;
                     RaisePropertyChanged(() => PlkIdActivityType);
                     AddConditionalIsDirty();
+                    OnActivityTypeChanged?.Invoke();
                 }
             }
         }
@@ -246,6 +247,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _attachments; }
             set { Set(() => Attachments, ref _attachments, value); }
         }
+
+        /// <summary>
+        /// Raised when the activity type changes, so the screen shows its name.
+        /// </summary>
+        public event Action OnActivityTypeChanged;
+
+        /// <summary>
+        /// The rules of an STS vessel row: its activity type, vessel name and quantity are given.
+        /// </summary>
+        public void CreateValidations()
+        {
+            AddPropertyValidation(() => PlkIdActivityType, () => string.IsNullOrWhiteSpace(PlkIdActivityType) ? "Activity type cannot be blank." : string.Empty);
+            AddPropertyValidation(() => PsdVesselName, () => string.IsNullOrWhiteSpace(PsdVesselName) ? "Vessel name cannot be blank." : string.Empty);
+            AddPropertyValidation(() => PsdQuantity, () => !PsdQuantity.HasValue ? "Quantity cannot be blank." : string.Empty);
+        }
+
         #endregion
     }
 }

@@ -153,5 +153,42 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Defaults
+
+        private System.DateTime? _budgetDate;
+
+        /// <summary>
+        /// The budget year the search starts from.
+        /// </summary>
+        public System.DateTime? BudgetDate
+        {
+            get { return _budgetDate; }
+            set { Set(() => BudgetDate, ref _budgetDate, value); }
+        }
+
+        private System.DateTime? _budgetBuiltDate;
+
+        /// <summary>
+        /// The vessel's built year the search starts from.
+        /// </summary>
+        public System.DateTime? BudgetBuiltDate
+        {
+            get { return _budgetBuiltDate; }
+            set { Set(() => BudgetBuiltDate, ref _budgetBuiltDate, value); }
+        }
+
+        private float _deadWeight;
+
+        /// <summary>
+        /// The vessel's deadweight the search starts from.
+        /// </summary>
+        public float DeadWeight
+        {
+            get { return _deadWeight; }
+            set { Set(() => DeadWeight, ref _deadWeight, value); }
+        }
+
+        #endregion
     }
 }

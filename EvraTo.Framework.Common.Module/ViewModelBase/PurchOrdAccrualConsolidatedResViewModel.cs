@@ -132,6 +132,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="PurchOrdAccrualConsolidatedRes.OrderId"/>
+        /// </summary>
+        public string OrderId
+        {
+            get { return Entity != null ? Entity.OrderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderId, value))
+                {
+                    Entity.OrderId = value;
+                    RaisePropertyChanged(() => OrderId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PurchOrdAccrualConsolidatedRes.IsAccountFromChart"/>
+        /// </summary>
+        public bool IsAccountFromChart
+        {
+            get { return Entity != null ? Entity.IsAccountFromChart : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAccountFromChart, value))
+                {
+                    Entity.IsAccountFromChart = value;
+                    RaisePropertyChanged(() => IsAccountFromChart);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

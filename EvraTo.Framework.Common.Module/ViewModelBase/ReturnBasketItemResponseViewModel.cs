@@ -133,6 +133,176 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.ComponentId"/>
+        /// </summary>
+        public string ComponentId
+        {
+            get { return Entity?.ComponentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentId, value))
+                {
+                    Entity.ComponentId = value;
+                    RaisePropertyChanged(() => ComponentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.Location"/>
+        /// </summary>
+        public string Location
+        {
+            get { return Entity?.Location; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Location, value))
+                {
+                    Entity.Location = value;
+                    RaisePropertyChanged(() => Location);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.VivId"/>
+        /// </summary>
+        public string VivId
+        {
+            get { return Entity?.VivId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VivId, value))
+                {
+                    Entity.VivId = value;
+                    RaisePropertyChanged(() => VivId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.IsReceiveApplicable"/>
+        /// </summary>
+        public bool? IsReceiveApplicable
+        {
+            get { return Entity?.IsReceiveApplicable; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsReceiveApplicable, value))
+                {
+                    Entity.IsReceiveApplicable = value;
+                    RaisePropertyChanged(() => IsReceiveApplicable);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.ItemName"/>
+        /// </summary>
+        public string ItemName
+        {
+            get { return Entity?.ItemName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ItemName, value))
+                {
+                    Entity.ItemName = value;
+                    RaisePropertyChanged(() => ItemName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.IsDamagedGood"/>
+        /// </summary>
+        public bool IsDamagedGood
+        {
+            get { return Entity != null ? Entity.IsDamagedGood : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDamagedGood, value))
+                {
+                    Entity.IsDamagedGood = value;
+                    RaisePropertyChanged(() => IsDamagedGood);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.DamagedOrIncorrectQty"/>
+        /// </summary>
+        public int? DamagedOrIncorrectQty
+        {
+            get { return Entity?.DamagedOrIncorrectQty; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DamagedOrIncorrectQty, value))
+                {
+                    Entity.DamagedOrIncorrectQty = value;
+                    RaisePropertyChanged(() => DamagedOrIncorrectQty);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.IsDangerousGood"/>
+        /// </summary>
+        public bool IsDangerousGood
+        {
+            get { return Entity != null ? Entity.IsDangerousGood : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDangerousGood, value))
+                {
+                    Entity.IsDangerousGood = value;
+                    RaisePropertyChanged(() => IsDangerousGood);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.IsIncorrectItem"/>
+        /// </summary>
+        public bool IsIncorrectItem
+        {
+            get { return Entity != null ? Entity.IsIncorrectItem : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsIncorrectItem, value))
+                {
+                    Entity.IsIncorrectItem = value;
+                    RaisePropertyChanged(() => IsIncorrectItem);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ReturnBasketItemResponse.MlaIdLandingItemSource"/>
+        /// </summary>
+        public string MlaIdLandingItemSource
+        {
+            get { return Entity?.MlaIdLandingItemSource; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MlaIdLandingItemSource, value))
+                {
+                    Entity.MlaIdLandingItemSource = value;
+                    RaisePropertyChanged(() => MlaIdLandingItemSource);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

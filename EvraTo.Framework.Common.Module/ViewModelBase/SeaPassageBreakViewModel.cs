@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using EvraTo.Contracts.Custom.VoyageReporting;
 using System;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services;
@@ -138,9 +140,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="SeaPassageBreak.IsDeleted"/>
         /// </summary>
-        public bool IsDeleted
+        public bool? IsDeleted
         {
-            get { return Entity != null ? Entity.IsDeleted : default(bool); }
+            get { return Entity != null ? Entity.IsDeleted : default(bool?); }
             set
             {
                 if (Entity != null && !Equals(Entity.IsDeleted, value))
@@ -332,6 +334,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _currentNoonDate; }
             set { Set(() => CurrentNoonDate, ref _currentNoonDate, value); }
         }
+
+        private List<PortEventAttributeDetail> _fuelConsumption;
+        /// <summary>
+        /// The fuel consumed during the break, one row per tank and attribute.
+        /// </summary>
+        public List<PortEventAttributeDetail> FuelConsumption
+        {
+            get { return _fuelConsumption; }
+            set { Set(() => FuelConsumption, ref _fuelConsumption, value); }
+        }
+
         #endregion
     }
 }

@@ -123,6 +123,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="SearchEntitySparePartResponse.MeasurementUnit"/>
+        /// </summary>
+        public string MeasurementUnit
+        {
+            get { return Entity?.MeasurementUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MeasurementUnit, value))
+                {
+                    Entity.MeasurementUnit = value;
+                    RaisePropertyChanged(() => MeasurementUnit);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -109,6 +109,91 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isDeleted; }
             set { Set(() => IsDeleted, ref _isDeleted, value); }
         }
+        /// <summary>
+        /// <see cref="SearchJobMapComponentResponse.ComponentName"/>
+        /// </summary>
+        public string ComponentName
+        {
+            get { return Entity?.ComponentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentName, value))
+                {
+                    Entity.ComponentName = value;
+                    RaisePropertyChanged(() => ComponentName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchJobMapComponentResponse.Maker"/>
+        /// </summary>
+        public string Maker
+        {
+            get { return Entity?.Maker; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Maker, value))
+                {
+                    Entity.Maker = value;
+                    RaisePropertyChanged(() => Maker);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchJobMapComponentResponse.Position"/>
+        /// </summary>
+        public string Position
+        {
+            get { return Entity?.Position; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Position, value))
+                {
+                    Entity.Position = value;
+                    RaisePropertyChanged(() => Position);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchJobMapComponentResponse.ClassId"/>
+        /// </summary>
+        public string ClassId
+        {
+            get { return Entity?.ClassId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClassId, value))
+                {
+                    Entity.ClassId = value;
+                    RaisePropertyChanged(() => ClassId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SearchJobMapComponentResponse.ComponentType"/>
+        /// </summary>
+        public string ComponentType
+        {
+            get { return Entity?.ComponentType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ComponentType, value))
+                {
+                    Entity.ComponentType = value;
+                    RaisePropertyChanged(() => ComponentType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

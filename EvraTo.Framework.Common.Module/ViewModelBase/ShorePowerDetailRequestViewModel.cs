@@ -137,6 +137,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _faopValidationMessage; }
             set { Set(() => FaopValidationMessage, ref _faopValidationMessage, value); }
         }
+
+        /// <summary>
+        /// The latest date the event may have (the FAOP date of the port call).
+        /// </summary>
+        public DateTime? FaopOrMaxDate { get; set; }
+
+        private Action _onRaiseCommandChanges;
+        /// <summary>
+        /// Called on every change of the details, so the dialog refreshes its commands.
+        /// </summary>
+        public Action OnRaiseCommandChanges
+        {
+            get { return _onRaiseCommandChanges; }
+            set
+            {
+                if (_onRaiseCommandChanges == null && value != null)
+                {
+                    PropertyChanged += (sender, e) => _onRaiseCommandChanges?.Invoke();
+                }
+                _onRaiseCommandChanges = value;
+            }
+        }
+
+        /// <summary>
+        /// Marks the event incomplete while its end date, end meter reading or energy used is missing.
+        /// </summary>
+        public void SetIsIncompleteFlag()
+        {
+            if (Entity != null)
+            {
+                Entity.PsfIsIncompleteEvent = !Entity.EndDate.HasValue || !Entity.EndMeterReading.HasValue || !Entity.EnergyUsed.HasValue;
+            }
+        }
+
         #endregion
     }
 }

@@ -177,6 +177,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        private bool _isLowestPrice;
+
+        /// <summary>
+        /// True for the supplier whose quote is the lowest of the order's quotes.
+        /// </summary>
+        public bool IsLowestPrice
+        {
+            get { return _isLowestPrice; }
+            set { Set(() => IsLowestPrice, ref _isLowestPrice, value); }
+        }
+
         #endregion
     }
 }

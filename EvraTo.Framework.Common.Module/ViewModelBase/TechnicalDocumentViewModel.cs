@@ -42,6 +42,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="TechnicalDocument.DocumentIdentifier"/>
+        /// </summary>
+        public string DocumentIdentifier
+        {
+            get { return Entity?.DocumentIdentifier; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentIdentifier, value))
+                {
+                    Entity.DocumentIdentifier = value;
+                    RaisePropertyChanged(() => DocumentIdentifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

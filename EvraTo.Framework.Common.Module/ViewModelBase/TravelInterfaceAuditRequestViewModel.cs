@@ -126,6 +126,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _companyName;
+
+        /// <summary>
+        /// The name of the company searched for, which the audit export prints in its header.
+        /// </summary>
+        public string CompanyName
+        {
+            get { return _companyName; }
+            set { Set(() => CompanyName, ref _companyName, value); }
+        }
+
         #endregion
     }
 }

@@ -129,6 +129,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        /// <summary>
+        /// The AP valid status the company detail dialog saves: <see cref="TravelInterfaceCompanyDetail.IsAPValid"/>.
+        /// </summary>
+        public bool? IsValidAPStatus
+        {
+            get { return IsAPValid; }
+            set
+            {
+                IsAPValid = value;
+                RaisePropertyChanged(() => IsValidAPStatus);
+            }
+        }
+
         #endregion
     }
 }

@@ -18,6 +18,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// A note as the current user's notes list shows it.
+        /// </summary>
+        public UserTaskRecipientNoteDetailViewModel(UserTaskRecipientNoteDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty, string currentUserId)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            CurrentUserId = currentUserId;
+        }
+
+        /// <summary>
+        /// The user who reads the notes.
+        /// </summary>
+        public string CurrentUserId { get; private set; }
+
+        /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
         public UserTaskRecipientNoteDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)

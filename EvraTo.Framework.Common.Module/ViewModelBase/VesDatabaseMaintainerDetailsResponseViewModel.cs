@@ -338,5 +338,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _pmsReferenceVessels; }
             set { Set(() => PmsReferenceVessels, ref _pmsReferenceVessels, value); }
         }
+
+        /// <summary>
+        /// The database server settings the new vessel database is created with.
+        /// </summary>
+        public System.Collections.Generic.List<EvraTo.Framework.Common.Model.PMSBuilder.VesselDatabaseConfigurationResponse> DatabaseConfiguration { get; set; }
+
+        /// <summary>
+        /// The value of the named setting (exact match on ConfigurationName); empty when absent.
+        /// </summary>
+        public string GetDBConfiguration(string source)
+        {
+            var configuration = DatabaseConfiguration?.Find(c => c.ConfigurationName == source);
+            return configuration != null ? configuration.ConfigurationValue : string.Empty;
+        }
     }
 }

@@ -179,6 +179,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// isNew: whether the report definition is a new one.
+        /// </summary>
+        public VesselCostReportHeaderResponseMainViewModel(VesselCostReportHeaderResponseMain entity, INavigationContext context, bool isNew)
+            : base(entity ?? new VesselCostReportHeaderResponseMain(), context, isNew)
+        {
+        }
+
         #endregion
     }
 }

@@ -92,6 +92,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private bool _bunkerOilLabelTypeMandatory;
+        /// <summary>
+        /// True when the oil's label type must be given (the lube oil row); it adds that rule.
+        /// </summary>
+        public bool BunkerOilLabelTypeMandatory
+        {
+            get { return _bunkerOilLabelTypeMandatory; }
+            set
+            {
+                if (Set(() => BunkerOilLabelTypeMandatory, ref _bunkerOilLabelTypeMandatory, value) && value)
+                {
+                    AddPropertyValidation(() => BunkerOilLabelType, () => BunkerOilLabelTypeMandatory && string.IsNullOrWhiteSpace(BunkerOilLabelType) ? "Oil type cannot be blank." : string.Empty);
+                }
+            }
+        }
+
+        private bool? _isOilTypeAlert;
+        /// <summary>
+        /// True when the screen alerts that the oil type is required.
+        /// </summary>
+        public bool? IsOilTypeAlert
+        {
+            get { return _isOilTypeAlert; }
+            set { Set(() => IsOilTypeAlert, ref _isOilTypeAlert, value); }
+        }
+
         #endregion
     }
 }

@@ -784,6 +784,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.SeaPassageActivityType"/>
+        /// </summary>
+        public string SeaPassageActivityType
+        {
+            get { return Entity != null ? Entity.SeaPassageActivityType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SeaPassageActivityType, value))
+                {
+                    Entity.SeaPassageActivityType = value;
+                    RaisePropertyChanged(() => SeaPassageActivityType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

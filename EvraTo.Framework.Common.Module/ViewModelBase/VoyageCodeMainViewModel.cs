@@ -154,6 +154,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private System.DateTime _startDate;
+
+        /// <summary>
+        /// The voyage's start date as loaded (or now, for a new voyage), kept beside the editable
+        /// <see cref="VoyageCodeMain.VoyDateStart"/>.
+        /// </summary>
+        public System.DateTime StartDate
+        {
+            get { return _startDate; }
+            set { Set(() => StartDate, ref _startDate, value); }
+        }
+
         #endregion
     }
 }

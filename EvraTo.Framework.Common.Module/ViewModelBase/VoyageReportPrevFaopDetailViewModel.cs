@@ -291,9 +291,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.FuelRobs"/>
         /// </summary>
-        public string FuelRobs
+        public List<PortEventAttributeDetail> FuelRobs
         {
-            get { return Entity != null ? Entity.FuelRobs : default(string); }
+            get { return Entity != null ? Entity.FuelRobs : default(List<PortEventAttributeDetail>); }
             set
             {
                 if (Entity != null && !Equals(Entity.FuelRobs, value))

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -50,9 +51,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageRunningHour.Previous"/>
         /// </summary>
-        public int Previous
+        public decimal? Previous
         {
-            get { return Entity != null ? Entity.Previous : default(int); }
+            get { return Entity != null ? Entity.Previous : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Previous, value))
@@ -67,7 +68,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageRunningHour.Daily"/>
         /// </summary>
-        public string Daily
+        public decimal? Daily
         {
             get { return Entity?.Daily; }
             set
@@ -84,9 +85,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageRunningHour.Total"/>
         /// </summary>
-        public int Total
+        public decimal? Total
         {
-            get { return Entity != null ? Entity.Total : default(int); }
+            get { return Entity != null ? Entity.Total : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Total, value))
@@ -97,6 +98,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// Gives the most hours the part can run in the report's period.
+        /// </summary>
+        public Func<VoyageRunningHourViewModel, float?> GetMaxTimeInHours { get; set; }
 
         #endregion
     }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -469,6 +470,34 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isValidated; }
             set { Set(() => IsValidated, ref _isValidated, value); }
         }
+
+        /// <summary>
+        /// The parameter tab's check, given whether the setup itself is valid.
+        /// </summary>
+        public Func<bool, bool> ValidateParameters { get; set; }
+
+        /// <summary>
+        /// The tank tab's check of its rows.
+        /// </summary>
+        public Func<bool> ValidateCollections { get; set; }
+
+        /// <summary>
+        /// The setup's own rules, then the parameter and tank tabs' checks; all run, so every error shows.
+        /// </summary>
+        public override bool Validate()
+        {
+            var isValid = base.Validate();
+            if (ValidateParameters != null)
+            {
+                isValid = ValidateParameters(isValid) && isValid;
+            }
+            if (ValidateCollections != null)
+            {
+                isValid = ValidateCollections() && isValid;
+            }
+            return isValid;
+        }
+
         #endregion
     }
 }

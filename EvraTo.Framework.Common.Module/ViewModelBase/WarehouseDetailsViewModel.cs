@@ -20,6 +20,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="WarehouseDetails.WarehouseId"/>
+        /// </summary>
+        public string WarehouseId
+        {
+            get { return Entity?.WarehouseId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WarehouseId, value))
+                {
+                    Entity.WarehouseId = value;
+                    RaisePropertyChanged(() => WarehouseId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -1,3 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GalaSoft.MvvmLight.Command;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Maintainer;
+using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Contracts.Custom.WorkFlowMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -74,6 +81,48 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        #endregion
+    
+        #region Commands
+
+        private RelayCommand _addWorkFlowCommand;
+
+        /// <summary>
+        /// Opens the add screen of this module's workflow (<see cref="AttributeId"/> is the module's key).
+        /// </summary>
+        public RelayCommand AddWorkFlowCommand => _addWorkFlowCommand ??= new RelayCommand(AddWorkFlow);
+
+        private void AddWorkFlow()
+        {
+            var parameter = new MarineMaintenanceParameter()
+            {
+                IsEdit = false,
+                WorkflowModuleId = AttributeId,
+                WorkflowModuleName = AttributeName,
+                ParentId = ParentId
+            };
+            var navigation = VMService.ModuleNavigationService.MarineMaintenance;
+            var views = new Dictionary<WorkflowModule, Action<INavigationContext, MarineMaintenanceParameter>>
+            {
+                { WorkflowModule.JSA, navigation.NavigateToAddEditJSAWorkflowView },
+                { WorkflowModule.SEEMP, navigation.NavigateToAddEditSEEMPWorkflowView },
+                { WorkflowModule.HazOcc, navigation.NavigateToAddEditHazOccWorkflowView },
+                { WorkflowModule.Inspection, navigation.NavigateToAddEditInspectionWorkflowView },
+                { WorkflowModule.MOC, navigation.NavigateToAddEditMOCWorkflowView },
+                { WorkflowModule.OfficeMOC, navigation.NavigateToAddEditOfficeMOCWorkflowView },
+                { WorkflowModule.WeeklyMinutes, navigation.NavigateToAddEditWeeklyMinutesWorkflowView },
+                { WorkflowModule.EnvironmentManagement, navigation.NavigateToAddEditEnvironmentalManagementWorkflowView },
+                { WorkflowModule.VoyageReporting, navigation.NavigateToAddEditVoyageReportingWorkflowView },
+                { WorkflowModule.OfficeHazOcc, navigation.NavigateToAddEditOfficeHazOccWorkflowView },
+                { WorkflowModule.Purchasing, navigation.NavigateToAddEditPurchasingWorkflowView },
+                { WorkflowModule.Invoicing, navigation.NavigateToAddEditInvoicingWorkflowView }
+            };
+            foreach (var view in views.Where(x => EnumsHelper.GetKeyValue(x.Key) == AttributeId))
+            {
+                view.Value(NavigationContext, parameter);
+            }
+        }
+
         #endregion
     }
 }

@@ -1,8 +1,18 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
+using System.Linq;
 using System.Windows;
 using System.Windows.Data;
+using System.Windows.Input;
 using System.Windows.Markup;
+using GalaSoft.MvvmLight.Command;
+using Microsoft.Win32;
 using Telerik.Windows.Controls;
+using Telerik.Windows.Data;
+using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
+using Telerik.Windows.Documents.Spreadsheet.Model;
 
 namespace EvraTo.Framework.Resource.Controls
 {
@@ -37,6 +47,90 @@ namespace EvraTo.Framework.Resource.Controls
         public ICollectionView GetGridViewInternalView()
         {
             return Items;
+        }
+
+        private ICommand _exportCommand;
+
+        /// <summary>
+        /// Exports the rows that the grid shows, under the headers of its shown bound columns, to
+        /// an .xlsx file that the user picks.
+        /// </summary>
+        public ICommand ExportCommand => _exportCommand ?? (_exportCommand = new RelayCommand(Export));
+
+        /// <summary>
+        /// Keeps the rows whose value in the column (by unique name) is one of the values; null
+        /// values clear the column's filter.
+        /// </summary>
+        public void ApplyDistinctFilter(string columnUniqueName, IEnumerable<string> values)
+        {
+            GridViewColumn column = Columns[columnUniqueName];
+            if (column == null)
+            {
+                return;
+            }
+
+            column.ClearFilters();
+            if (values == null)
+            {
+                return;
+            }
+
+            column.ColumnFilterDescriptor.SuspendNotifications();
+            foreach (string value in values)
+            {
+                column.ColumnFilterDescriptor.DistinctFilter.AddDistinctValue(value);
+            }
+
+            column.ColumnFilterDescriptor.ResumeNotifications();
+        }
+
+        /// <summary>
+        /// Keeps the rows whose member contains the text; an empty text keeps every row.
+        /// </summary>
+        public void ApplyContainsFilter(string memberName, string text)
+        {
+            foreach (FilterDescriptor filter in FilterDescriptors.OfType<FilterDescriptor>().Where(x => x.Member == memberName).ToList())
+            {
+                FilterDescriptors.Remove(filter);
+            }
+
+            if (!string.IsNullOrEmpty(text))
+            {
+                FilterDescriptors.Add(new FilterDescriptor(memberName, FilterOperator.Contains, text, false));
+            }
+        }
+
+        private void Export()
+        {
+            var dialog = new SaveFileDialog { Filter = "Excel Workbook (*.xlsx)|*.xlsx", DefaultExt = ".xlsx" };
+            if (dialog.ShowDialog() != true)
+            {
+                return;
+            }
+
+            List<GridViewBoundColumnBase> columns = Columns.OfType<GridViewBoundColumnBase>().Where(x => x.IsVisible && x.Visibility == Visibility.Visible).ToList();
+            var workbook = new Workbook();
+            Worksheet worksheet = workbook.Worksheets.Add();
+            for (int column = 0; column < columns.Count; column++)
+            {
+                worksheet.Cells[0, column].SetValue(Convert.ToString(columns[column].Header));
+            }
+
+            int row = 1;
+            foreach (object item in Items)
+            {
+                for (int column = 0; column < columns.Count; column++)
+                {
+                    worksheet.Cells[row, column].SetValue(Convert.ToString(columns[column].GetValueForItem(item)));
+                }
+
+                row++;
+            }
+
+            using (FileStream stream = File.Create(dialog.FileName))
+            {
+                new XlsxFormatProvider().Export(workbook, stream);
+            }
         }
     }
 

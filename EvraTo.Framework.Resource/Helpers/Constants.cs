@@ -24,5 +24,10 @@ namespace EvraTo.Framework.Resource.Helpers
         /// The currency shown when an amount has none.
         /// </summary>
         public const string DefaultCurrencyTargetNullValue = "";
+
+        /// <summary>
+        /// The text shown in place of a value that is missing, e.g. a vessel without a CMP cell.
+        /// </summary>
+        public const string MissingFallbackValue = "NA";
     }
 }

@@ -29,6 +29,6 @@ namespace EvraTo.Contracts.DtoClasses
         public decimal? Lng { get; set; }
         public string SpbLngcargo { get; set; }
         public string PlkIdOffHireType { get; set; }
-        public bool IsDeleted { get; set; }
+        public bool? IsDeleted { get; set; }
     }
 }

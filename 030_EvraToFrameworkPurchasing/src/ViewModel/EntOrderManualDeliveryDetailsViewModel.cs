@@ -15,5 +15,38 @@ namespace EvraTo.Framework.Purchasing.ViewModel
             : base(entity, context, false)
         {
         }
+        /// <summary>
+        /// <see cref="EntOrderManualDeliveryDetails.OrderPreviousStatus"/>
+        /// </summary>
+        public string OrderPreviousStatus
+        {
+            get { return Entity?.OrderPreviousStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderPreviousStatus, value))
+                {
+                    Entity.OrderPreviousStatus = value;
+                    RaisePropertyChanged(() => OrderPreviousStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntOrderManualDeliveryDetails.PsoId"/>
+        /// </summary>
+        public string PsoId
+        {
+            get { return Entity?.PsoId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsoId, value))
+                {
+                    Entity.PsoId = value;
+                    RaisePropertyChanged(() => PsoId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

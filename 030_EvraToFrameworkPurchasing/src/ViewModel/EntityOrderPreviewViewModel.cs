@@ -187,5 +187,21 @@ namespace EvraTo.Framework.Purchasing.ViewModel
                 }
             }
         }
+        /// <summary>
+        /// <see cref="EntityOrderPreview.AccountDescription"/>
+        /// </summary>
+        public string AccountDescription
+        {
+            get { return Entity?.AccountDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountDescription, value))
+                {
+                    Entity.AccountDescription = value;
+                    RaisePropertyChanged(() => AccountDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

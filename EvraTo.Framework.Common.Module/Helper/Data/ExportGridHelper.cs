@@ -154,5 +154,43 @@ namespace EvraTo.Framework.Common.Module.Helper.Data
                 cell.SetValue(Convert.ToString(value));
             }
         }
+
+        /// <summary>
+        /// As <see cref="CreateWorkbook(RadGridView, string, bool, bool, bool)"/>; with
+        /// includeHeaders false the column header row is left out. The grids exported here have
+        /// no footer rows, so includeFooters writes nothing more.
+        /// </summary>
+        public static Workbook CreateWorkbook(RadGridView grid, string header, bool includeHeaders, bool includeFooters)
+        {
+            if (includeHeaders)
+            {
+                return CreateWorkbook(grid, header);
+            }
+
+            var workbook = new Workbook();
+            var worksheet = workbook.Worksheets.Add();
+            var columns = grid == null
+                ? new List<GridViewBoundColumnBase>()
+                : grid.Columns.OfType<GridViewBoundColumnBase>().Where(c => c.IsVisible).OrderBy(c => c.DisplayIndex < 0 ? int.MaxValue : c.DisplayIndex).ToList();
+            int row = 0;
+            if (!string.IsNullOrWhiteSpace(header))
+            {
+                worksheet.Cells[row, 0].SetValue(header);
+                worksheet.Cells[row, 0].SetIsBold(true);
+                row++;
+            }
+
+            if (grid != null)
+            {
+                WriteItems(worksheet, row, grid.Items, columns);
+            }
+
+            for (int column = 0; column < columns.Count; column++)
+            {
+                worksheet.Columns[column].AutoFitWidth();
+            }
+
+            return workbook;
+        }
     }
 }

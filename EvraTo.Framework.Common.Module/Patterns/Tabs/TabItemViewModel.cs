@@ -21,6 +21,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         private bool _isDirty;
         private bool _isInitialised;
         private bool _isRefreshPending;
+        private bool _isActivationPending;
         private object _parameter;
         private bool _isTabValid = true;
 
@@ -166,13 +167,26 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         public bool IsRefreshPending => _isRefreshPending;
 
         /// <summary>
-        /// The parameter the tab was last navigated or refreshed with.
+        /// The parameter the tab was last navigated or refreshed with. A host that hands a typed tab
+        /// its parameter here while the tab is not selected, and then selects it (the budget
+        /// screens' "activates every tab once"), has the tab initialised (once) and refreshed with
+        /// it on that selection.
         /// </summary>
         public object Parameter
         {
             get { return GetParameter(); }
-            set { SetParameter(value); }
+            set
+            {
+                SetParameter(value);
+                _isActivationPending = IsActivatedOnSelection && !IsSelected;
+            }
         }
+
+        /// <summary>
+        /// True for typed tabs, whose own code sets the typed Parameter, so only a host reaches
+        /// the untyped one.
+        /// </summary>
+        protected virtual bool IsActivatedOnSelection => false;
 
         #endregion
 
@@ -256,12 +270,20 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         }
 
         /// <summary>
-        /// Runs the refresh that waited for this tab to be selected.
+        /// Runs the refresh that waited for this tab to be selected (after the first
+        /// initialisation when a host handed the parameter over through Parameter).
         /// </summary>
         protected virtual void OnSelected()
         {
-            if (_isRefreshPending)
+            if (_isActivationPending && !_isInitialised)
             {
+                Initialise();
+                _isInitialised = true;
+            }
+
+            if (_isRefreshPending || _isActivationPending)
+            {
+                _isActivationPending = false;
                 Refresh(GetParameter());
             }
         }
@@ -281,6 +303,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
 
             _parameter = null;
             _isRefreshPending = false;
+            _isActivationPending = false;
             base.Cleanup();
         }
 
@@ -344,6 +367,8 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         {
             AllowMultipleTabs = allowMultipleTabs;
         }
+
+        protected override bool IsActivatedOnSelection => true;
 
         public bool IsMandatory { get; }
         public bool AllowMultipleTabs { get; }

@@ -16,7 +16,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
     /// additional details (ledger cut-off dates, management dates, last accruals) that
     /// GetAccountCompanyAdditionalInfo reads from the accounts service.
     /// </summary>
-    public class AccountingCompanyPreviewWrapperViewModel : BaseScrollItem<AccountingCompanyPreview>
+    public class AccountingCompanyPreviewWrapperViewModel : EvraTo.Framework.Common.Module.ViewModelBase.AccountingCompanyPreviewViewModel
     {
         #region Fields
 
@@ -543,15 +543,6 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
             {
                 ParentChildCoyList.AddRange(response);
             }
-        }
-
-        /// <summary>
-        /// The same company as the plain preview view model, for callers that read the tab
-        /// parameter as that type.
-        /// </summary>
-        public static explicit operator ViewModelBase.AccountingCompanyPreviewViewModel(AccountingCompanyPreviewWrapperViewModel wrapper)
-        {
-            return wrapper == null ? null : new ViewModelBase.AccountingCompanyPreviewViewModel(wrapper.Entity, wrapper.NavigationContext);
         }
 
         private string _selectedVoucher;

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -60,6 +63,36 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Documents
         {
             _documentsChanged = null;
             base.Cleanup();
+        }
+
+        /// <summary>
+        /// The open-file dialog's settings for supporting documents: the accepted file types,
+        /// several files at once, "All Files" picked first.
+        /// </summary>
+        public static FileDialogParameters GetDialogParameters()
+        {
+            var dialogParameters = new FileDialogParameters(true)
+            {
+                Filter = "Pdf Files (*.pdf)|*.pdf|Text Files (.txt)|*.txt|png files (.png)|*.png|JPEG Files (.jpeg)|*.jpeg|JPG Files (.jpg)|*.jpg|Excel Files (.xlsx)|*.xlsx|Excel Files (.xls)|*.xls|Word Document Files (.docx)|*.docx|Word Document Files (.doc)|*.doc|All Files|*.pdf;*.txt;*.png;*.jpeg;*.jpg;*.xlsx;*.xls;*.docx;*.doc",
+                Title = "Open",
+                Multiselect = true
+            };
+            dialogParameters.FilterIndex = dialogParameters.Filter.Split('|').Length / 2;
+            return dialogParameters;
+        }
+
+        /// <summary>
+        /// The files of an accepted type among the given ones.
+        /// </summary>
+        public static List<string> CanUploadFiles(string[] fileNames)
+        {
+            var parameters = GetDialogParameters();
+            parameters.FileNames = fileNames;
+            return fileNames.Where(fileName =>
+            {
+                parameters.FileName = fileName;
+                return !string.IsNullOrEmpty(System.IO.Path.GetExtension(fileName)) && parameters.ValidateSelectedFileForExtension();
+            }).ToList();
         }
     }
 }

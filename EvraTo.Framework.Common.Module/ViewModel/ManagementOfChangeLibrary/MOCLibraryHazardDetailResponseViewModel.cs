@@ -174,9 +174,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
         /// <summary>
         /// <see cref="MOCLibraryHazardDetailResponse.HazardNumber"/>
         /// </summary>
-        public string HazardNumber
+        public int HazardNumber
         {
-            get { return Entity != null ? Entity.HazardNumber : default(string); }
+            get { return Entity != null ? Entity.HazardNumber : default(int); }
             set
             {
                 if (Entity != null && !Equals(Entity.HazardNumber, value))
@@ -276,9 +276,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
         /// <summary>
         /// <see cref="MOCLibraryHazardDetailResponse.RiskCount"/>
         /// </summary>
-        public int? RiskCount
+        public int RiskCount
         {
-            get { return Entity != null ? Entity.RiskCount : default(int?); }
+            get { return Entity != null ? Entity.RiskCount : default(int); }
             set
             {
                 if (Entity != null && !Equals(Entity.RiskCount, value))
@@ -446,9 +446,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
         /// <summary>
         /// <see cref="MOCLibraryHazardDetailResponse.IsAdditionalHazard"/>
         /// </summary>
-        public string IsAdditionalHazard
+        public bool IsAdditionalHazard
         {
-            get { return Entity != null ? Entity.IsAdditionalHazard : default(string); }
+            get { return Entity != null ? Entity.IsAdditionalHazard : default(bool); }
             set
             {
                 if (Entity != null && !Equals(Entity.IsAdditionalHazard, value))
@@ -630,5 +630,25 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
             }
         }
         #endregion
+
+        private EvraTo.Framework.Common.Model.KPI _riskColor;
+        /// <summary>
+        /// The colour of the hazard's present risk.
+        /// </summary>
+        public EvraTo.Framework.Common.Model.KPI RiskColor
+        {
+            get { return _riskColor; }
+            set { Set(() => RiskColor, ref _riskColor, value); }
+        }
+
+        private EvraTo.Framework.Common.Model.KPI _initialRiskColor;
+        /// <summary>
+        /// The colour of the hazard's risk when it was first assessed.
+        /// </summary>
+        public EvraTo.Framework.Common.Model.KPI InitialRiskColor
+        {
+            get { return _initialRiskColor; }
+            set { Set(() => InitialRiskColor, ref _initialRiskColor, value); }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -207,6 +208,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                     Entity.IsDeleted = value;
                     RaisePropertyChanged(() => IsDeleted);
                     AddConditionalIsDirty();
+                    OnSelected?.Invoke();
                 }
             }
         }
@@ -241,6 +243,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                     Entity.Notes = value;
                     RaisePropertyChanged(() => Notes);
                     AddConditionalIsDirty();
+                    RaiseOnNotesChange?.Invoke();
                 }
             }
         }
@@ -397,6 +400,21 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 }
             }
         }
+
+        /// <summary>
+        /// Called when the row is deleted or restored (the list refreshes its commands).
+        /// </summary>
+        public Action OnSelected { get; set; }
+
+        /// <summary>
+        /// Called when the row's notes change (the dialog refreshes its commands).
+        /// </summary>
+        public Action RaiseOnNotesChange { get; set; }
+
+        /// <summary>
+        /// True when the row is shown read-only.
+        /// </summary>
+        public bool IsInViewMode { get; set; }
 
         #endregion
     }

@@ -1,3 +1,5 @@
+using System;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -251,6 +253,46 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        private Lookup _selectedGrade;
+
+        /// <summary>
+        /// The grade picked for this fuel row; picking one sets <see cref="GradeId"/> and tells the parent.
+        /// </summary>
+        public Lookup SelectedGrade
+        {
+            get { return _selectedGrade; }
+            set
+            {
+                if (Set(() => SelectedGrade, ref _selectedGrade, value))
+                {
+                    GradeId = value?.Identifier;
+                    OnSelected?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Called when a grade is picked (the parent refreshes its commands).
+        /// </summary>
+        public Action OnSelected { get; set; }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Shows the row's stored grade as picked and makes the grade required.
+        /// </summary>
+        public void OnInitialised()
+        {
+            if (!string.IsNullOrWhiteSpace(GradeId))
+            {
+                _selectedGrade = new Lookup { Identifier = GradeId };
+                RaisePropertyChanged(() => SelectedGrade);
+            }
+            AddPropertyValidation(() => SelectedGrade, () => SelectedGrade == null || string.IsNullOrWhiteSpace(GradeId) ? "Grade cannot be blank" : null);
         }
 
         #endregion

@@ -1,3 +1,4 @@
+using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -423,6 +424,16 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        private List<PortEventAttributeDetail> _fuelConsumption;
+        /// <summary>
+        /// The fuel consumed during the break, one row per tank and attribute.
+        /// </summary>
+        public List<PortEventAttributeDetail> FuelConsumption
+        {
+            get { return _fuelConsumption; }
+            set { Set(() => FuelConsumption, ref _fuelConsumption, value); }
         }
 
         #endregion

@@ -162,5 +162,100 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
             }
         }
 
+        #region Lube oil figures
+
+        private int _budgetYear;
+
+        /// <summary>
+        /// The budget year.
+        /// </summary>
+        public int BudgetYear
+        {
+            get { return _budgetYear; }
+            set { Set(() => BudgetYear, ref _budgetYear, value); }
+        }
+
+        private decimal _budgetMonth;
+
+        /// <summary>
+        /// The budget period in months.
+        /// </summary>
+        public decimal BudgetMonth
+        {
+            get { return _budgetMonth; }
+            set { Set(() => BudgetMonth, ref _budgetMonth, value); }
+        }
+
+        private decimal? _maximumContinuousRatingGenset;
+
+        /// <summary>
+        /// The generators' maximum continuous rating (kW).
+        /// </summary>
+        public decimal? MaximumContinuousRatingGenset
+        {
+            get { return _maximumContinuousRatingGenset; }
+            set { Set(() => MaximumContinuousRatingGenset, ref _maximumContinuousRatingGenset, value); }
+        }
+
+        private decimal? _nonContinousRating;
+
+        /// <summary>
+        /// The generators' normal continuous rating, in percent of the maximum.
+        /// </summary>
+        public decimal? NonContinousRating
+        {
+            get { return _nonContinousRating; }
+            set { Set(() => NonContinousRating, ref _nonContinousRating, value); }
+        }
+
+        private decimal? _gensetRunningAtPort;
+
+        /// <summary>
+        /// The generators running in port.
+        /// </summary>
+        public decimal? GensetRunningAtPort
+        {
+            get { return _gensetRunningAtPort; }
+            set { Set(() => GensetRunningAtPort, ref _gensetRunningAtPort, value); }
+        }
+
+        private decimal? _gensetRunningAtSea;
+
+        /// <summary>
+        /// The generators running at sea.
+        /// </summary>
+        public decimal? GensetRunningAtSea
+        {
+            get { return _gensetRunningAtSea; }
+            set { Set(() => GensetRunningAtSea, ref _gensetRunningAtSea, value); }
+        }
+
+        private decimal? _daysAtSea;
+
+        /// <summary>
+        /// The days at sea in a year.
+        /// </summary>
+        public decimal? DaysAtSea
+        {
+            get { return _daysAtSea; }
+            set { Set(() => DaysAtSea, ref _daysAtSea, value); }
+        }
+
+        /// <summary>
+        /// The oil's cost in a year: grams per kWh times the load of the generators running at sea
+        /// and in port, over 24 hours a day, in litres, at the price per litre.
+        /// </summary>
+        public decimal? PerYearUnitedStatesDollar
+        {
+            get
+            {
+                decimal daysAtSea = DaysAtSea ?? 0;
+                decimal kwhPerDayAtSea = (AverageLoadAtSea ?? 0) * (GensetRunningAtSea ?? 0) * 24;
+                decimal kwhPerDayAtPort = (AverageLoadAtPort ?? 0) * (GensetRunningAtPort ?? 0) * 24;
+                return (GPerKWHR ?? 0) * (kwhPerDayAtSea * daysAtSea + kwhPerDayAtPort * (365 - daysAtSea)) / 1000 * (USDPerLiter ?? 0);
+            }
+        }
+
+        #endregion
     }
 }

@@ -33,6 +33,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="BudgetBidRequestVessel.ImoNumber"/>
+        /// </summary>
+        public string ImoNumber
+        {
+            get { return Entity != null ? Entity.ImoNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ImoNumber, value))
+                {
+                    Entity.ImoNumber = value;
+                    RaisePropertyChanged(() => ImoNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetBidRequestVessel.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity != null ? Entity.VesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

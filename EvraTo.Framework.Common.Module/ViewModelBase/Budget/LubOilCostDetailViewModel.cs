@@ -353,5 +353,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
         }
 
         #endregion
+
+        #region Engines
+
+        private System.Collections.Generic.List<MainEngineDetailViewModel> _mainEngine;
+
+        /// <summary>
+        /// The main engine oils.
+        /// </summary>
+        public System.Collections.Generic.List<MainEngineDetailViewModel> MainEngine
+        {
+            get { return _mainEngine; }
+            set { Set(() => MainEngine, ref _mainEngine, value); }
+        }
+
+        private System.Collections.Generic.List<AuxiliaryEngineDetailViewModel> _auxiliaryEngine;
+
+        /// <summary>
+        /// The auxiliary engine oils.
+        /// </summary>
+        public System.Collections.Generic.List<AuxiliaryEngineDetailViewModel> AuxiliaryEngine
+        {
+            get { return _auxiliaryEngine; }
+            set { Set(() => AuxiliaryEngine, ref _auxiliaryEngine, value); }
+        }
+
+        #endregion
     }
 }

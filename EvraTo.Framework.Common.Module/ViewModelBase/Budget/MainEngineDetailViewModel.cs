@@ -142,5 +142,65 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Budget
             }
         }
 
+        #region Lube oil figures
+
+        private int _budgetYear;
+
+        /// <summary>
+        /// The budget year.
+        /// </summary>
+        public int BudgetYear
+        {
+            get { return _budgetYear; }
+            set { Set(() => BudgetYear, ref _budgetYear, value); }
+        }
+
+        private decimal _budgetMonth;
+
+        /// <summary>
+        /// The budget period in months.
+        /// </summary>
+        public decimal BudgetMonth
+        {
+            get { return _budgetMonth; }
+            set { Set(() => BudgetMonth, ref _budgetMonth, value); }
+        }
+
+        private decimal? _mCR;
+
+        /// <summary>
+        /// The main engine's maximum continuous rating (kW).
+        /// </summary>
+        public decimal? MCR
+        {
+            get { return _mCR; }
+            set { Set(() => MCR, ref _mCR, value); }
+        }
+
+        private int? _daysAtSea;
+
+        /// <summary>
+        /// The days at sea in a year.
+        /// </summary>
+        public int? DaysAtSea
+        {
+            get { return _daysAtSea; }
+            set { Set(() => DaysAtSea, ref _daysAtSea, value); }
+        }
+
+        /// <summary>
+        /// The oil's cost in a year: grams per kWh times the engine's rating at its normal
+        /// continuous rating, over 24 hours a day at sea, in litres, at the price per litre.
+        /// </summary>
+        public decimal? PerYearUnitedStatesDollar
+        {
+            get
+            {
+                decimal kwhPerDay = (MCR ?? 0) * (MainEngineNCRRating ?? 0) / 100 * 24;
+                return (GPerKWHR ?? 0) * kwhPerDay * (DaysAtSea ?? 0) / 1000 * (USDPerLiter ?? 0);
+            }
+        }
+
+        #endregion
     }
 }

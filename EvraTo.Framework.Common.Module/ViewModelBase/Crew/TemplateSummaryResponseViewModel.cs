@@ -100,5 +100,36 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="TemplateSummaryResponse.ExcludeToDate"/>, under the entity's own name.
+        /// </summary>
+        public DateTime? ExcludeToDate
+        {
+            get { return ToDate; }
+            set { ToDate = value; }
+        }
+
+        /// <summary>
+        /// <see cref="TemplateSummaryResponse.ExcludeRemarks"/>
+        /// </summary>
+        public string ExcludeRemarks
+        {
+            get { return Entity?.ExcludeRemarks; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExcludeRemarks, value))
+                {
+                    Entity.ExcludeRemarks = value;
+                    RaisePropertyChanged(() => ExcludeRemarks);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="TemplateSummaryResponse.TemplateId"/>
+        /// </summary>
+        public long TemplateId => Entity?.TemplateId ?? 0;
     }
 }

@@ -54,5 +54,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewViewModels
             }
         }
         #endregion
+
+        /// <summary>
+        /// The signature box as HelloSign places it on the page: the template's own width, height
+        /// and position.
+        /// </summary>
+        public double HelloSignWidth => Entity != null ? Entity.Width : 0;
+
+        public double HelloSignHeight => Entity != null ? Entity.Height : 0;
+
+        public double HelloSignX => Entity != null ? Entity.X : 0;
+
+        public double HelloSignY => Entity != null ? Entity.Y : 0;
     }
 }

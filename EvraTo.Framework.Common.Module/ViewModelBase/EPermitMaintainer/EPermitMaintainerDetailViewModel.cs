@@ -2,6 +2,7 @@ using EvraTo.Framework.Common.Model.Marine.EPermitMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
 {
@@ -140,6 +141,91 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
                     .ForEach(x => Entity.OtherPermits.Add(new EPermitOtherPermitsResponse { EpmParentId = x.Identifier, EpmParentName = x.Description, MmaSourceId = EpmId }));
             }
             AddConditionalIsDirty();
+        }
+
+        private System.Action _externalChanges;
+        /// <summary>
+        /// Raised after any value of the permit changes, so the hosting dialog can re-evaluate its commands.
+        /// </summary>
+        public System.Action ExternalChanges
+        {
+            get { return _externalChanges; }
+            set
+            {
+                PropertyChanged -= RaiseExternalChanges;
+                _externalChanges = value;
+                if (value != null)
+                {
+                    PropertyChanged += RaiseExternalChanges;
+                }
+            }
+        }
+
+        private void RaiseExternalChanges(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            _externalChanges?.Invoke();
+        }
+
+        private bool _isEnablePermitWithCOWSections;
+        /// <summary>
+        /// True when the global settings let permits carry COW sections.
+        /// </summary>
+        public bool IsEnablePermitWithCOWSections
+        {
+            get { return _isEnablePermitWithCOWSections; }
+            set { Set(() => IsEnablePermitWithCOWSections, ref _isEnablePermitWithCOWSections, value); }
+        }
+
+        private bool _isVersionMode;
+        /// <summary>
+        /// True when the permit is edited as a version of its template.
+        /// </summary>
+        public bool IsVersionMode
+        {
+            get { return _isVersionMode; }
+            set { Set(() => IsVersionMode, ref _isVersionMode, value); }
+        }
+
+        private SpecialisedObservableCollection<EPermitSectionDetail> _sectionList;
+        /// <summary>
+        /// The permit's sections that are not deleted, in sequence order; the selected one is edited.
+        /// </summary>
+        public SpecialisedObservableCollection<EPermitSectionDetail> SectionList
+        {
+            get { return _sectionList; }
+            set { Set(() => SectionList, ref _sectionList, value); }
+        }
+
+        /// <summary>
+        /// Builds <see cref="SectionList"/> from the permit's mapped sections.
+        /// </summary>
+        public System.Threading.Tasks.Task InitialiseAndRefreshSectionList(System.Threading.CancellationToken token)
+        {
+            var sections = Entity?.MappedSectionList != null
+                ? Entity.MappedSectionList.FindAll(x => !x.IsDeleted).OrderBy(x => x.EspSequenceNo)
+                : Enumerable.Empty<EPermitSectionDetail>();
+            SectionList = new SpecialisedObservableCollection<EPermitSectionDetail>(NavigationContext, sections);
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// True when the permit itself has unsaved changes.
+        /// </summary>
+        public bool CheckIsDirty()
+        {
+            return IsDirty;
+        }
+
+        /// <summary>
+        /// Takes the section list for the save: the listed sections, then the deleted ones.
+        /// </summary>
+        public void SetSave()
+        {
+            if (Entity != null && SectionList != null)
+            {
+                var deleted = Entity.MappedSectionList != null ? Entity.MappedSectionList.FindAll(x => x.IsDeleted) : new List<EPermitSectionDetail>();
+                Entity.MappedSectionList = SectionList.Concat(deleted).ToList();
+            }
         }
     }
 }

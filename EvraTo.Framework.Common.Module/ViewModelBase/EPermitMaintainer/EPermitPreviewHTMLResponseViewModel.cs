@@ -23,5 +23,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
         #region Properties
 
         #endregion
+
+        /// <summary>
+        /// Called with the section's EspId when another section is selected.
+        /// </summary>
+        public Action<string> OnSelectedSectionChanged { get; set; }
+
+        private SpecialisedObservableCollection<EPermitPreviewHTMLSectionDetail> _sectionList;
+        /// <summary>
+        /// The previewed permit's sections; selecting one raises <see cref="OnSelectedSectionChanged"/>.
+        /// </summary>
+        public SpecialisedObservableCollection<EPermitPreviewHTMLSectionDetail> SectionList
+        {
+            get
+            {
+                return _sectionList ??= new SpecialisedObservableCollection<EPermitPreviewHTMLSectionDetail>(NavigationContext, Entity?.MappedSectionList ?? new List<EPermitPreviewHTMLSectionDetail>())
+                {
+                    OnSelectedItemChanged = x => OnSelectedSectionChanged?.Invoke(x?.EspId)
+                };
+            }
+        }
     }
 }

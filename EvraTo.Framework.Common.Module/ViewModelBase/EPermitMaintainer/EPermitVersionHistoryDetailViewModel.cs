@@ -22,5 +22,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EPermitMaintainer
         #region Properties
 
         #endregion
+
+        /// <summary>
+        /// <see cref="EPermitVersionHistoryDetail.EpmId"/>
+        /// </summary>
+        public string EpmId
+        {
+            get { return Entity != null ? Entity.EpmId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpmId, value))
+                {
+                    Entity.EpmId = value;
+                    RaisePropertyChanged(() => EpmId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

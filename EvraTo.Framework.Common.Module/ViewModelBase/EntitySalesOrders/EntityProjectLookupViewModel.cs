@@ -11,6 +11,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EntitySalesOrders
     {
         #region Constructors
 
+        public EntityProjectLookupViewModel()
+        {
+        }
+
         public EntityProjectLookupViewModel(EntityProjectLookupSearchResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {

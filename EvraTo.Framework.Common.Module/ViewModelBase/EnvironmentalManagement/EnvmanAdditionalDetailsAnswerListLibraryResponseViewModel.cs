@@ -118,5 +118,49 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.EnvironmentalManagement
             }
         }
         #endregion
+
+        private bool _isChildListValue;
+        /// <summary>
+        /// True for a value row of a user defined list.
+        /// </summary>
+        public bool IsChildListValue
+        {
+            get { return _isChildListValue; }
+            set { Set(() => IsChildListValue, ref _isChildListValue, value); }
+        }
+
+        private System.Func<EnvmanAdditionalDetailsAnswerListLibraryResponseViewModel, bool> _checkForDuplicateListSequence;
+        /// <summary>
+        /// Asks the list whether another row has the same <see cref="Sequence"/>; a duplicate fails the row's validation.
+        /// </summary>
+        public System.Func<EnvmanAdditionalDetailsAnswerListLibraryResponseViewModel, bool> CheckForDuplicateListSequence
+        {
+            get { return _checkForDuplicateListSequence; }
+            set
+            {
+                if (_checkForDuplicateListSequence == null && value != null)
+                {
+                    AddPropertyValidation(() => Sequence, () => _checkForDuplicateListSequence != null && _checkForDuplicateListSequence(this) ? "Sequence already exists." : null);
+                }
+                _checkForDuplicateListSequence = value;
+            }
+        }
+
+        private System.Func<EnvmanAdditionalDetailsAnswerListLibraryResponseViewModel, bool> _checkForDuplicateName;
+        /// <summary>
+        /// Asks the list whether another row has the same <see cref="EllName"/>; a duplicate fails the row's validation.
+        /// </summary>
+        public System.Func<EnvmanAdditionalDetailsAnswerListLibraryResponseViewModel, bool> CheckForDuplicateName
+        {
+            get { return _checkForDuplicateName; }
+            set
+            {
+                if (_checkForDuplicateName == null && value != null)
+                {
+                    AddPropertyValidation(() => EllName, () => _checkForDuplicateName != null && _checkForDuplicateName(this) ? "List value already exists." : null);
+                }
+                _checkForDuplicateName = value;
+            }
+        }
     }
 }

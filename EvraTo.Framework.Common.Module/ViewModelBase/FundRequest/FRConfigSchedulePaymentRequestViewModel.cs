@@ -42,21 +42,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             }
         }
 
+        private string _dueOn;
+
         /// <summary>
-        /// <see cref="FRConfigSchedulePaymentRequest.DueOn"/>
+        /// The tranche label ("Tranche N") the row shows in its due-on column.
         /// </summary>
-        public DateTime? DueOn
+        public string DueOn
         {
-            get { return Entity != null ? Entity.DueOn : default(DateTime?); }
-            set
-            {
-                if (Entity != null && !Equals(Entity.DueOn, value))
-                {
-                    Entity.DueOn = value;
-                    RaisePropertyChanged(() => DueOn);
-                    AddConditionalIsDirty();
-                }
-            }
+            get { return _dueOn; }
+            set { Set(() => DueOn, ref _dueOn, value); }
         }
         #endregion
 

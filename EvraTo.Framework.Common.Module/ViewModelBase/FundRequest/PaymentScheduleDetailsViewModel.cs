@@ -141,5 +141,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             get { return _totalFundRequest; }
             set { Set(() => TotalFundRequest, ref _totalFundRequest, value); }
         }
+
+        private string _tranchIndex;
+
+        /// <summary>
+        /// The tranche label ("Tranche N") a row without a due date shows.
+        /// </summary>
+        public string TranchIndex
+        {
+            get { return _tranchIndex; }
+            set { Set(() => TranchIndex, ref _tranchIndex, value); }
+        }
     }
 }

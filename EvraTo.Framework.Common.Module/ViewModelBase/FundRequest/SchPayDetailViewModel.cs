@@ -128,6 +128,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
             }
         }
 
+
+        private int _tranchIndex;
+
+        /// <summary>
+        /// The tranche's number in order of its days (1 for the earliest).
+        /// </summary>
+        public int TranchIndex
+        {
+            get { return _tranchIndex; }
+            set { Set(() => TranchIndex, ref _tranchIndex, value); }
+        }
+
         #endregion
     }
 }

@@ -83,5 +83,63 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="CopyLibraryChildComponent.ParentComponentName"/>
+        /// </summary>
+        public string ParentComponentName
+        {
+            get { return Entity?.ParentComponentName; }
+        }
+
+        /// <summary>
+        /// Shows the parent's new name after the parent is renamed; the row itself is not changed by it.
+        /// </summary>
+        public void SetParentComponentName(string parentComponentName)
+        {
+            if (Entity != null)
+            {
+                Entity.ParentComponentName = parentComponentName;
+                RaisePropertyChanged(() => ParentComponentName);
+            }
+        }
+
+        private System.Action _externalChanges;
+        /// <summary>
+        /// Raised after any value of the row changes.
+        /// </summary>
+        public System.Action ExternalChanges
+        {
+            get { return _externalChanges; }
+            set { _externalChanges = value; WatchOwnChanges(); }
+        }
+
+        private System.Action<CopyLibraryChildComponentViewModel> _onNameChanged;
+        /// <summary>
+        /// Called with the row after its <see cref="ComponentName"/> changes, so the rows under it can show the new name.
+        /// </summary>
+        public System.Action<CopyLibraryChildComponentViewModel> OnNameChanged
+        {
+            get { return _onNameChanged; }
+            set { _onNameChanged = value; WatchOwnChanges(); }
+        }
+
+        private void WatchOwnChanges()
+        {
+            PropertyChanged -= OnOwnPropertyChanged;
+            PropertyChanged += OnOwnPropertyChanged;
+        }
+
+        private void OnOwnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(ComponentName))
+            {
+                _onNameChanged?.Invoke(this);
+            }
+            if (e.PropertyName != nameof(ParentComponentName))
+            {
+                _externalChanges?.Invoke();
+            }
+        }
     }
 }

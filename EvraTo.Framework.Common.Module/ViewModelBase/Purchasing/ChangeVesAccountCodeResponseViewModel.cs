@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -208,6 +209,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             get { return _prevAccId; }
             set { Set(() => PrevAccId, ref _prevAccId, value); }
         }
+        private ApplicableAccountAuxiliaries _applicableAuxFlags;
+
+        /// <summary>
+        /// The auxiliaries that the chosen account code applies (none until an account is chosen).
+        /// </summary>
+        public ApplicableAccountAuxiliaries ApplicableAuxFlags
+        {
+            get { return _applicableAuxFlags; }
+            set { Set(() => ApplicableAuxFlags, ref _applicableAuxFlags, value); }
+        }
+
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -36,6 +37,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.RequestedOrderQty = value;
                     RaisePropertyChanged(() => RequestedOrderQty);
+                    RequestedQuantityChanged?.Invoke();
                     AddConditionalIsDirty();
                 }
             }
@@ -67,6 +69,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             get { return _isAddToPurchaseBasket; }
             set { Set(() => IsAddToPurchaseBasket, ref _isAddToPurchaseBasket, value); }
         }
+        /// <summary>
+        /// Called after the requested quantity changed, so the owner can re-evaluate its commands.
+        /// </summary>
+        public Action RequestedQuantityChanged;
+
         #endregion
     }
 }

@@ -23,6 +23,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         }
 
         /// <summary>
+        /// A line of a warehouse order as the receive lists show it: onSelect is told when the
+        /// line is ticked or unticked; vesselId is the vessel the order is for.
+        /// </summary>
+        public WHOrderLineResponseViewModel(WHOrderLineResponse entity, INavigationContext navigationContext, Action<WHOrderLineResponseViewModel, bool> onSelect, string vesselId, bool isStartMarkingDirty)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            _onSelect = onSelect;
+            VesselId = vesselId;
+        }
+
+        /// <summary>
         /// A new record; the entity starts empty.
         /// </summary>
         public WHOrderLineResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
@@ -148,6 +159,119 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 {
                     Entity.RodQuantityDamagedRemark = value;
                     RaisePropertyChanged(() => RodQuantityDamagedRemark);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isSelect;
+
+        /// <summary>
+        /// True while the line is ticked in the list.
+        /// </summary>
+        public bool IsSelect
+        {
+            get { return _isSelect; }
+            set
+            {
+                if (Set(() => IsSelect, ref _isSelect, value))
+                {
+                    _onSelect?.Invoke(this, value);
+                }
+            }
+        }
+
+        private bool _isReceiveOrderEnable;
+
+        /// <summary>
+        /// True when the line can still be received (its owner decides).
+        /// </summary>
+        public bool IsReceiveOrderEnable
+        {
+            get { return _isReceiveOrderEnable; }
+            set { Set(() => IsReceiveOrderEnable, ref _isReceiveOrderEnable, value); }
+        }
+
+        private Action<WHOrderLineResponseViewModel, bool> _onSelect;
+
+        /// <summary>
+        /// The vessel the order is for.
+        /// </summary>
+        public string VesselId { get; private set; }
+
+        private int? _prevRecQty;
+
+        /// <summary>
+        /// The quantity received before this receipt; the new receipt is entered on top of it.
+        /// </summary>
+        public int? PrevRecQty
+        {
+            get { return _prevRecQty; }
+            set { Set(() => PrevRecQty, ref _prevRecQty, value); }
+        }
+
+        private bool _isActionsOpen;
+
+        /// <summary>
+        /// True while the line's actions menu is open.
+        /// </summary>
+        public bool IsActionsOpen
+        {
+            get { return _isActionsOpen; }
+            set { Set(() => IsActionsOpen, ref _isActionsOpen, value); }
+        }
+
+        private bool _hasDeleteButton;
+
+        /// <summary>
+        /// True when the line's attachments can be deleted.
+        /// </summary>
+        public bool HasDeleteButton
+        {
+            get { return _hasDeleteButton; }
+            set { Set(() => HasDeleteButton, ref _hasDeleteButton, value); }
+        }
+
+        private bool _hasPreloadedAttachments;
+
+        /// <summary>
+        /// True when the line's attachments are loaded with it.
+        /// </summary>
+        public bool HasPreloadedAttachments
+        {
+            get { return _hasPreloadedAttachments; }
+            set { Set(() => HasPreloadedAttachments, ref _hasPreloadedAttachments, value); }
+        }
+
+        /// <summary>
+        /// <see cref="WHOrderLineResponse.RodId"/>
+        /// </summary>
+        public string RodId
+        {
+            get { return Entity?.RodId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RodId, value))
+                {
+                    Entity.RodId = value;
+                    RaisePropertyChanged(() => RodId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WHOrderLineResponse.RodLineNumber"/>
+        /// </summary>
+        public int? RodLineNumber
+        {
+            get { return Entity?.RodLineNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RodLineNumber, value))
+                {
+                    Entity.RodLineNumber = value;
+                    RaisePropertyChanged(() => RodLineNumber);
                     AddConditionalIsDirty();
                 }
             }

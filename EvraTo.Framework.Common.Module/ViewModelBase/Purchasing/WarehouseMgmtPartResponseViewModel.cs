@@ -20,6 +20,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         {
         }
 
+        /// <summary>
+        /// A part of a warehouse as the transfer list shows it for the vessel vesselId.
+        /// </summary>
+        public WarehouseMgmtPartResponseViewModel(WarehouseMgmtPartResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty, string vesselId)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            VesselId = vesselId;
+        }
+
         #endregion
 
         #region Properties
@@ -176,6 +185,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.NewStockQty"/>
+        /// </summary>
+        public int? NewStockQty
+        {
+            get { return Entity?.NewStockQty; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NewStockQty, value))
+                {
+                    Entity.NewStockQty = value;
+                    RaisePropertyChanged(() => NewStockQty);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The vessel the part is listed for.
+        /// </summary>
+        public string VesselId { get; private set; }
 
         #endregion
     }

@@ -43,6 +43,42 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
             }
         }
 
+        /// <summary>
+        /// <see cref="Port24HrsWeather.WindSpeed"/>; a new speed sets the wind force that goes with it.
+        /// </summary>
+        public decimal? WindSpeed
+        {
+            get { return Entity != null ? Entity.WindSpeed : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.WindSpeed, value))
+                {
+                    Entity.WindSpeed = value;
+                    RaisePropertyChanged(() => WindSpeed);
+                    AddConditionalIsDirty();
+                    if (GetWindForceIdForCurrentWindSpeed != null)
+                    {
+                        Entity.WindForceId = GetWindForceIdForCurrentWindSpeed(value);
+                        RaisePropertyChanged(nameof(Port24HrsWeather.WindForceId));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives the wind force id for a wind speed.
+        /// </summary>
+        public Func<decimal?, string> GetWindForceIdForCurrentWindSpeed { get; set; }
+
+        /// <summary>
+        /// True when any of the record's weather details is given.
+        /// </summary>
+        public bool IsRecordDetailNotEmpty()
+        {
+            return Entity != null && (Entity.WindSpeed.HasValue || !string.IsNullOrWhiteSpace(Entity.WindForceId) || !string.IsNullOrWhiteSpace(Entity.WindDirectionId)
+                || !string.IsNullOrWhiteSpace(Entity.SwellDirectionId) || !string.IsNullOrWhiteSpace(Entity.CurrentWaveDirection));
+        }
+
         #endregion
     }
 }

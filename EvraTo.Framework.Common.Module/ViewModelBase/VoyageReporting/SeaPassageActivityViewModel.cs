@@ -94,6 +94,82 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SeaPassageActivity.StartPortCountryCode"/>
+        /// </summary>
+        public string StartPortCountryCode
+        {
+            get { return Entity != null ? Entity.StartPortCountryCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartPortCountryCode, value))
+                {
+                    Entity.StartPortCountryCode = value;
+                    RaisePropertyChanged(() => StartPortCountryCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageActivity.EndPortName"/>
+        /// </summary>
+        public string EndPortName
+        {
+            get { return Entity != null ? Entity.EndPortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndPortName, value))
+                {
+                    Entity.EndPortName = value;
+                    RaisePropertyChanged(() => EndPortName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageActivity.EndPortCountryCode"/>
+        /// </summary>
+        public string EndPortCountryCode
+        {
+            get { return Entity != null ? Entity.EndPortCountryCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndPortCountryCode, value))
+                {
+                    Entity.EndPortCountryCode = value;
+                    RaisePropertyChanged(() => EndPortCountryCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isVesselLoadedFlag;
+        /// <summary>
+        /// True when the vessel sails loaded (the loaded charter requirements apply), else in ballast.
+        /// </summary>
+        public bool IsVesselLoadedFlag
+        {
+            get { return _isVesselLoadedFlag; }
+            set { Set(() => IsVesselLoadedFlag, ref _isVesselLoadedFlag, value); }
+        }
+
+        /// <summary>
+        /// The vessel of the sea passage.
+        /// </summary>
+        public string VesselId { get; set; }
+
+        private string _totalBreakInTime;
+        /// <summary>
+        /// The passage's breaks in total, as shown ("5 hrs 30 min ").
+        /// </summary>
+        public string TotalBreakInTime
+        {
+            get { return _totalBreakInTime; }
+            set { Set(() => TotalBreakInTime, ref _totalBreakInTime, value); }
+        }
         #endregion
     }
 }

@@ -189,9 +189,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
         /// <summary>
         /// <see cref="SeaPassageReportDetails.IsNoonIncomplete"/>
         /// </summary>
-        public bool IsNoonIncomplete
+        public bool? IsNoonIncomplete
         {
-            get { return Entity != null ? Entity.IsNoonIncomplete : default(bool); }
+            get { return Entity != null ? Entity.IsNoonIncomplete : default(bool?); }
             set
             {
                 if (Entity != null && !Equals(Entity.IsNoonIncomplete, value))
@@ -321,6 +321,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity != null ? Entity.VesselId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

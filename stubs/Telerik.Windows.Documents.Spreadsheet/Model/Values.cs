@@ -442,9 +442,9 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model
 
         internal CellBorder InsideVertical { get; set; }
 
-        internal CellBorder DiagonalUp { get; set; }
+        public CellBorder DiagonalUp { get; set; }
 
-        internal CellBorder DiagonalDown { get; set; }
+        public CellBorder DiagonalDown { get; set; }
 
         public static CellBorders CreateOutline(CellBorder left, CellBorder top, CellBorder right, CellBorder bottom)
         {

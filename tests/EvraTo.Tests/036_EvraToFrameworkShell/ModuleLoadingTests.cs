@@ -86,6 +86,7 @@ namespace EvraTo.Tests.Shell
             new object[] { "ManagementOfChange", "EvraTo.Framework.ManagementOfChange", "ManagementOfChangeStartView" },
             new object[] { "OfficeManagementOfChange", "EvraTo.Framework.OfficeManagementOfChange", "OfficeManagementOfChangeStartView" },
             new object[] { "OnboardCrewing", "EvraTo.Framework.OnboardCrewing", "OnboardCrewingStartView" },
+            new object[] { "Budget", "EvraTo.Framework.Budget", "BudgetStartView" },
         };
 
         /// <summary>

@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
 using ReportMasterEnum = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.ReportMaster;
 using MenuItem = EvraTo.Framework.Common.ViewModel.Menu.MenuItem;
 using EvraTo.DataServices.Shared.Enumerations;

@@ -18,6 +18,7 @@ using EvraTo.Framework.Common.ViewModel.Data;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Contracts.Custom.Crew;
+using CrewSearchResult = EvraTo.Framework.Common.Model.Crew.CrewSearchResult;
 
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {

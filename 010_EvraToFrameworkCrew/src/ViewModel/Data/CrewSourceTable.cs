@@ -17,6 +17,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Crew Contact Details", KeyValue = "CRWContactDetails")]
         CrewContactDetails,
         [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "SDMS Crew Source", KeyValue = "SDMS_CRW_SOURCE")]
-        SDMS_CRW_SOURCE
+        SDMS_CRW_SOURCE,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Contact", KeyValue = "Contact")]
+        Contact,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "CrewNOK", KeyValue = "CrewNOK")]
+        CrewNOK,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "HSQCrewWorkingList", KeyValue = "HSQCrewWorkingList")]
+        HSQCrewWorkingList
     }
 }

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using EvraTo.Contracts;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Crew;
-using EvraTo.Common;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;

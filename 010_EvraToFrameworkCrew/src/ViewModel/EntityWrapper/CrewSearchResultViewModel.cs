@@ -14,6 +14,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Crew;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services;
 using GalaSoft.MvvmLight.Command;
+using CrewExperienceResponse = EvraTo.Contracts.Custom.Crew.CrewExperienceResponse;
 
 namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 {

@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.ViewModel;
+using CrewSearchRequest = EvraTo.Framework.Common.Model.Crew.CrewSearchRequest;
 
 namespace EvraTo.Framework.Crew.ViewModel.Lookups
 {

@@ -179,6 +179,17 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             }
         }
 
+
+        /// <summary>
+        /// A cost line with a budget amount must say how it is made up: its quantity and its unit
+        /// cost may not be zero.
+        /// </summary>
+        public void AddValidationsForQuantityAndUnitCost()
+        {
+            AddPropertyValidation(() => Quantity, () => BudgetAmount != 0 && Quantity == 0 ? "Quantity cannot be zero." : null);
+            AddPropertyValidation(() => UnitCost, () => BudgetAmount != 0 && UnitCost == 0 ? "Unit Cost cannot be zero." : null);
+        }
+
         #endregion
         /// <summary>
         /// Releases the callbacks and child collections and clears the size before the base cleanup

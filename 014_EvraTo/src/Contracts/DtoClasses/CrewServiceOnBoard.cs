@@ -12,5 +12,8 @@ namespace EvraTo.Contracts.DtoClasses
         public string CrewServiceId { get; set; }
         public string VesselId { get; set; }
         public string StxId { get; set; }
+        public string VesselName { get; set; }
+        public string Notes { get; set; }
+        public string MobilisationServiceNotes { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace EvraTo.Contracts.DtoClasses
         public string PhwRecordedFrom { get; set; }
         public string PhwWindDir { get; set; }
         public string PhwWindForce { get; set; }
-        public string PhwWindSpeed { get; set; }
+        public decimal? PhwWindSpeed { get; set; }
         public string PropertyChanged { get; set; }
         public string SpaId { get; set; }
         public string WavId { get; set; }

@@ -6,30 +6,30 @@ namespace EvraTo.Contracts.DtoClasses
     public class NoonReportConsumptionCapacityRob
     {
         public string PosId { get; set; }
-        public string SpaBilgeProductionQty { get; set; }
-        public string SpaCapacityBilge { get; set; }
-        public string SpaCapacityCow { get; set; }
-        public string SpaCapacitySewage { get; set; }
+        public decimal? SpaBilgeProductionQty { get; set; }
+        public decimal? SpaCapacityBilge { get; set; }
+        public decimal? SpaCapacityCow { get; set; }
+        public decimal? SpaCapacitySewage { get; set; }
         public string SpaCapacitySewageGreyWater { get; set; }
-        public string SpaCapacitySlops { get; set; }
-        public string SpaCapacitySludge { get; set; }
-        public string SpaFreeCapacityBilge { get; set; }
-        public string SpaFreeCapacityCow { get; set; }
-        public string SpaFreeCapacitySewage { get; set; }
+        public decimal? SpaCapacitySlops { get; set; }
+        public decimal? SpaCapacitySludge { get; set; }
+        public decimal? SpaFreeCapacityBilge { get; set; }
+        public decimal? SpaFreeCapacityCow { get; set; }
+        public decimal? SpaFreeCapacitySewage { get; set; }
         public string SpaFreeCapacitySewageGreyWater { get; set; }
-        public string SpaFreeCapacitySlops { get; set; }
-        public string SpaFreeCapacitySludge { get; set; }
+        public decimal? SpaFreeCapacitySlops { get; set; }
+        public decimal? SpaFreeCapacitySludge { get; set; }
         public string SpaId { get; set; }
         public string SpaRobSewageGreyWater { get; set; }
-        public string SpaRobbilge { get; set; }
-        public string SpaRobcow { get; set; }
-        public string SpaRobsewage { get; set; }
-        public string SpaRobslops { get; set; }
-        public string SpaRobsludge { get; set; }
-        public string SpaSewageProductionQty { get; set; }
+        public decimal? SpaRobbilge { get; set; }
+        public decimal? SpaRobcow { get; set; }
+        public decimal? SpaRobsewage { get; set; }
+        public decimal? SpaRobslops { get; set; }
+        public decimal? SpaRobsludge { get; set; }
+        public decimal? SpaSewageProductionQty { get; set; }
         public string SpaSewageProductionQtyGreyWater { get; set; }
-        public string SpaSlopProductionQty { get; set; }
-        public string SpaSludgeProductionQty { get; set; }
+        public decimal? SpaSlopProductionQty { get; set; }
+        public decimal? SpaSludgeProductionQty { get; set; }
         public string VesId { get; set; }
     }
 }

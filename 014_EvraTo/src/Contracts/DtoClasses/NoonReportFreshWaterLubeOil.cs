@@ -7,24 +7,24 @@ namespace EvraTo.Contracts.DtoClasses
     {
         public string PlaId { get; set; }
         public string PosId { get; set; }
-        public float? SpaAuxLubeOilConsumption { get; set; }
-        public float? SpaAuxLubeOilProduction { get; set; }
-        public float? SpaAuxLubeOilRob { get; set; }
-        public float? SpaClyLubeOilConsumption { get; set; }
-        public float? SpaClyLubeOilProduction { get; set; }
-        public float? SpaClyLubeOilRob { get; set; }
-        public float? SpaCrankCaseConsumption { get; set; }
-        public float? SpaCrankCaseProdcution { get; set; }
-        public float? SpaCrankCaseRob { get; set; }
+        public decimal? SpaAuxLubeOilConsumption { get; set; }
+        public decimal? SpaAuxLubeOilProduction { get; set; }
+        public decimal? SpaAuxLubeOilRob { get; set; }
+        public decimal? SpaClyLubeOilConsumption { get; set; }
+        public decimal? SpaClyLubeOilProduction { get; set; }
+        public decimal? SpaClyLubeOilRob { get; set; }
+        public decimal? SpaCrankCaseConsumption { get; set; }
+        public decimal? SpaCrankCaseProdcution { get; set; }
+        public decimal? SpaCrankCaseRob { get; set; }
         public float? SpaFwCons { get; set; }
         public float? SpaFwGener { get; set; }
-        public float? SpaFwRob { get; set; }
+        public decimal? SpaFwRob { get; set; }
         public float? SpaFwTechCons { get; set; }
         public float? SpaFwTechGener { get; set; }
         public float? SpaFwTechRob { get; set; }
-        public float? SpaGeneralLubeOilConsumption { get; set; }
-        public float? SpaGeneralLubeOilProduction { get; set; }
-        public float? SpaGeneralLubeOilRob { get; set; }
+        public decimal? SpaGeneralLubeOilConsumption { get; set; }
+        public decimal? SpaGeneralLubeOilProduction { get; set; }
+        public decimal? SpaGeneralLubeOilRob { get; set; }
         public string SpaId { get; set; }
     }
 }

@@ -7,8 +7,8 @@ namespace EvraTo.Contracts.DtoClasses
     {
         public string PlaId { get; set; }
         public string PosId { get; set; }
-        public string SpaDraftMeanD { get; set; }
-        public string SpaDraftMidD { get; set; }
+        public decimal? SpaDraftMeanD { get; set; }
+        public decimal? SpaDraftMidD { get; set; }
         public float? SpaDrftAftD { get; set; }
         public float? SpaDrftFwdD { get; set; }
         public string SpaId { get; set; }

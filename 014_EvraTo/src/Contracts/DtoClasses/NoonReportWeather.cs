@@ -7,20 +7,20 @@ namespace EvraTo.Contracts.DtoClasses
     {
         public string PlaId { get; set; }
         public string PosId { get; set; }
-        public string SpaAirTemp { get; set; }
-        public string SpaBadWeatherDist { get; set; }
-        public string SpaBadWeatherHrs { get; set; }
+        public decimal? SpaAirTemp { get; set; }
+        public decimal? SpaBadWeatherDist { get; set; }
+        public decimal? SpaBadWeatherHrs { get; set; }
         public string SpaBarMovement { get; set; }
-        public string SpaBarPressure { get; set; }
+        public decimal? SpaBarPressure { get; set; }
         public string SpaCurrent { get; set; }
         public string SpaId { get; set; }
         public string SpaPitchRoll { get; set; }
         public string SpaSeaDir { get; set; }
         public string SpaSeaHeig { get; set; }
         public string SpaSeaState { get; set; }
-        public string SpaSeaTemp { get; set; }
-        public string SpaTrueWindDirection { get; set; }
-        public string SpaTrueWindSpeed { get; set; }
+        public decimal? SpaSeaTemp { get; set; }
+        public decimal? SpaTrueWindDirection { get; set; }
+        public decimal? SpaTrueWindSpeed { get; set; }
         public string SwellDir { get; set; }
         public string SwellHeig { get; set; }
         public string SwellLen { get; set; }

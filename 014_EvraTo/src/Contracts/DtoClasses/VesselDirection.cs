@@ -7,5 +7,6 @@ namespace EvraTo.Contracts.DtoClasses
     {
         public string Description { get; set; }
         public int? PdrWindDirDeg { get; set; }
+        public string Id { get; set; }
     }
 }

@@ -71,5 +71,6 @@ namespace EvraTo.Contracts.Custom.Accounts
 
         [DataMember]
         public string CoyId { get; set; }
+        public int ZpAccCount { get; set; }
     }
 }

@@ -29,5 +29,11 @@ namespace EvraTo.Contracts.Custom.Accounts
         /// </summary>
         [DataMember]
         public List<Lookup> AccCmpAuthoriseRoles { get; set; }
+        [DataMember]
+        public bool IsActiveUser { get; set; }
+        [DataMember]
+        public System.DateTime? UserAccCompanyValidFrom { get; set; }
+        [DataMember]
+        public System.DateTime? UserAccCompanyValidTo { get; set; }
     }
 }

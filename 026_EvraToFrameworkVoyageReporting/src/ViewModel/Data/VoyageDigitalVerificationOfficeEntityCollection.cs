@@ -250,6 +250,44 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 VMService.ModuleNavigationService.VoyageReporting.NavigateToDigitalVerificationReportDialogView(NavigationContext, SelectedItem.FallbackViewName, parameter);
             }
         }
+
+        /// <summary>
+        /// A digitally verified event opens the office verification dialog; an event with fuel
+        /// consumption verification opens the port call or EOSP fuel consumption dialog.
+        /// </summary>
+        private void CheckEventType(bool isViewMode)
+        {
+            if (SelectedItem.IsDigitalVerificationApplicable)
+            {
+                NavigateToOfficeDialogs(isViewMode);
+            }
+            else if (SelectedItem.IsFuelConsumptionVerificationApplicable)
+            {
+                var parameter = new VoyageListParameter
+                {
+                    PosId = SelectedItem.PosId,
+                    VesselId = _vesselId,
+                    PsfId = SelectedItem.PsfId,
+                    SpaId = SelectedItem.SpaId,
+                    DvrId = SelectedItem.VerificationResponseId,
+                    StatusId = EnumsHelper.GetKeyValue(ViewModels.DigitalNoonEventVerificationStatus.Review),
+                    IsFuelConsumptionVerificationApplicable = true,
+                    OnSaveAction = _onEventVerified,
+                    IsViewMode = isViewMode,
+                    EventViewName = SelectedItem.EventViewName,
+                    PpfId = SelectedItem.PpfId,
+                    EventName = SelectedItem.EventName
+                };
+                if (!SelectedItem.IsSeaPassage)
+                {
+                    VMService.ModuleNavigationService.VoyageReporting.NavigateToPortFuelConsumptionVerificationDialogView(NavigationContext, SelectedItem.ViewName, parameter);
+                }
+                else
+                {
+                    VMService.ModuleNavigationService.VoyageReporting.NavigateToEospFuelConsumptionVerificationDialogView(NavigationContext, SelectedItem.ViewName, parameter);
+                }
+            }
+        }
         #endregion Command Methods
 
         #region Cleanup

@@ -18,7 +18,7 @@ using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs;
 using EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data;
-using PosExternalMappingType = EvraTo.DataServices.Shared.Enumerations.VoyageReporting.PosExternalMappingType;
+using PosExternalMappingType = EvraTo.Framework.Common.Model.Marine.Enumerations.PosExternalMappingType;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
 {

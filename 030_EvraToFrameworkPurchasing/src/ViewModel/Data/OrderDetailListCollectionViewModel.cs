@@ -20,7 +20,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
     {
         private OrderDetPagedRequest _orderDetPagedRequestInput;
         public OrderDetailListCollectionViewModel()
-            : base(isSearchEnabledByDefault: false)
+            : base()
         {
             AutoPage = false;
         }

@@ -23,7 +23,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
         private string _orderNumber;
 
         public OrderLineDetailCollection(INavigationContext navigationContext)
-            : base(navigationContext, isSearchEnabledByDefault: false)
+            : base(navigationContext)
         {
             AutoPage = true;
         }

@@ -7,6 +7,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
     using System.Threading;
     using System.Threading.Tasks;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts;
+    using EntityUserDetailResponse = EvraTo.Contracts.Custom.Accounts.EntityUserDetailResponse;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;

@@ -319,7 +319,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start
                 // the vessel lists and the maximum start and end dates read below.
                 if (!_basicInfo.IsSelected)
                 {
-                    await _basicInfo.GetAccountingCompanyDetail(Parameter as AccountingCompanyViewModel);
+                    await _basicInfo.GetAccountingCompanyDetail(Parameter as AccountingCompanyViewModel, false);
                 }
                 var todaysDate = DateTime.Now;
                 // Drops the time of day, so the running cost end date is today at midnight. For
@@ -371,7 +371,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start
                         {
                             if (!_basicInfo.IsSelected)
                             {
-                                await _basicInfo.GetAccountingCompanyDetail(entity);
+                                await _basicInfo.GetAccountingCompanyDetail(entity, false);
                             }
                             // The status is set to Active on the entity before saving, so the save
                             // persists the new status.
@@ -492,7 +492,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start
                         {
                             if (!_basicInfo.IsSelected)
                             {
-                                await _basicInfo.GetAccountingCompanyDetail(Parameter as AccountingCompanyViewModel);
+                                await _basicInfo.GetAccountingCompanyDetail(Parameter as AccountingCompanyViewModel, false);
                             }
                             // The first argument differs from the approve and agreement-end saves,
                             // which pass true. RaiseActionEventsExecution then rebuilds the menu.

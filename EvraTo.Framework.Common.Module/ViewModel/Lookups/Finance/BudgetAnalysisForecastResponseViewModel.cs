@@ -21,5 +21,64 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups.Finance
         }
 
         #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="BudgetAnalysisForecastResponse.Level"/>
+        /// </summary>
+        public int Level
+        {
+            get { return Entity != null ? Entity.Level : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Level, value))
+                {
+                    Entity.Level = value;
+                    RaisePropertyChanged(() => Level);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetAnalysisForecastResponse.ReportLine"/>
+        /// </summary>
+        public int ReportLine
+        {
+            get { return Entity != null ? Entity.ReportLine : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReportLine, value))
+                {
+                    Entity.ReportLine = value;
+                    RaisePropertyChanged(() => ReportLine);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isVisible = true;
+        private bool _isExpanded = true;
+
+        /// <summary>
+        /// False while the header below an account line is collapsed.
+        /// </summary>
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set { Set(() => IsVisible, ref _isVisible, value); }
+        }
+
+        /// <summary>
+        /// Whether a header shows the account lines it groups.
+        /// </summary>
+        public bool IsExpanded
+        {
+            get { return _isExpanded; }
+            set { Set(() => IsExpanded, ref _isExpanded, value); }
+        }
+
+        #endregion
     }
 }

@@ -179,5 +179,25 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
         }
 
         #endregion
+
+        private string _createdByUserName;
+        /// <summary>
+        /// The name of the user who created the project.
+        /// </summary>
+        public string CreatedByUserName
+        {
+            get { return _createdByUserName; }
+            set { Set(() => CreatedByUserName, ref _createdByUserName, value); }
+        }
+
+        private string _projectStatus;
+        /// <summary>
+        /// The name of the project's status attribute.
+        /// </summary>
+        public string ProjectStatus
+        {
+            get { return _projectStatus; }
+            set { Set(() => ProjectStatus, ref _projectStatus, value); }
+        }
     }
 }

@@ -3,6 +3,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
 {
@@ -668,6 +670,33 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 }
             }
         }
+
+        private SpecialisedObservableCollection<VoyageDigitalVerificationResponseViewModel> _eventDetailsCollection;
+        /// <summary>
+        /// The activity's events (<see cref="EventDetails"/>), each as its own row.
+        /// </summary>
+        public SpecialisedObservableCollection<VoyageDigitalVerificationResponseViewModel> EventDetailsCollection
+        {
+            get
+            {
+                if (_eventDetailsCollection == null && EventDetails != null)
+                {
+                    _eventDetailsCollection = new SpecialisedObservableCollection<VoyageDigitalVerificationResponseViewModel>(NavigationContext,
+                        EventDetails.Select(x => new VoyageDigitalVerificationResponseViewModel(x, NavigationContext, false, OnEventVerified)));
+                }
+                return _eventDetailsCollection;
+            }
+        }
+
+        /// <summary>
+        /// True for a port call event that is not complete yet.
+        /// </summary>
+        public bool IsPortCallEventInComplete => Entity != null && !Entity.IsSeaPassage && Entity.PsfIsIncompleteEvent;
+
+        /// <summary>
+        /// The port call of the event, when the screen knows it.
+        /// </summary>
+        public PortActivityDetailsViewModel PortDetails { get; set; }
 
         #endregion
     }

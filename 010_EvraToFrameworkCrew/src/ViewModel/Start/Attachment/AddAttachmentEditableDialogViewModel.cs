@@ -825,7 +825,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
 
             try
             {
-                _seafarerNotificationtemplate = await VMService.DataService.CrewingDataserviceAPI.GetSeafarerNotificationtemplate(token: token);
+                _seafarerNotificationtemplate = await VMService.DataService.CrewingDataserviceAPI.GetSeafarerNotificationtemplate(templateType: null, token: token);
             }
             catch (OperationCanceledException) { }
             finally

@@ -297,7 +297,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
                         {
                             foreach (var fileName in validFiles)
                             {
-                                AttachmentWrapper attachment = new AttachmentWrapper(NavigationContext, fileName, _attachmentParameter)
+                                AttachmentWrapper attachment = new AttachmentWrapper(NavigationContext, fileName, _attachmentParameter, false)
                                 {
                                     IsLocalSaveMode = _isLocalSaveMode
                                 };
@@ -398,7 +398,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
                 // files that passed.
                 foreach (var file in files)
                 {
-                    AttachmentWrapper attachment = new AttachmentWrapper(NavigationContext, file.FileName, _attachmentParameter)
+                    AttachmentWrapper attachment = new AttachmentWrapper(NavigationContext, file.FileName, _attachmentParameter, false)
                     {
                         IsLocalSaveMode = IsLocalSaveMode
                     };

@@ -14,6 +14,7 @@ using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
+using CloudDocumentDetailsSearchResponse = EvraTo.Contracts.Custom.Document.CloudDocumentDetailsSearchResponse;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

@@ -32,6 +32,7 @@ using EvraTo.Contracts.Custom.Crew;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
+using EmailTemplateDetail = EvraTo.Contracts.Custom.Common.EmailTemplateDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

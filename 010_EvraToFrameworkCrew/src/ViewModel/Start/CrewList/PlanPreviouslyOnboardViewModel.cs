@@ -322,7 +322,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                                 if (crew.TrainingBookingList != null)
                                 {
                                     TableAttribute tableAttr = ((trainingRecord.Request != null) && (_attributeList != null) && (_attributeList.Any())) ?
-                                        _attributeList.FirstOrDefault(attr => attr.BitValue == trainingRecord.Request.BookingStatus) : null;
+                                        _attributeList.FirstOrDefault(attr => attr.BitValue == (long)trainingRecord.Request.BookingStatus) : null;
 
                                     crew.TrainingBookingList.Add(new CrewTraingBookingDetails
                                     {

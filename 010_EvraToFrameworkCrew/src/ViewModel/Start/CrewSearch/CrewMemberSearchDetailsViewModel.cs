@@ -30,6 +30,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 using CrewSearchResultViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewSearchResultViewModel;
+using GlobalSettings = EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {

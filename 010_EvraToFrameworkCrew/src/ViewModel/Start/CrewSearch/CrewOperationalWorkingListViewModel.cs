@@ -14,6 +14,7 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
+using EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -21,6 +22,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
+using CrewSearchResult = EvraTo.Framework.Common.Model.Crew.CrewSearchResult;
 using EvraTo.Framework.Resource.Helpers;
 using System;
 using System.Collections.Generic;
@@ -609,7 +611,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                    && OperationalWorkingList.SelectedItems.FirstOrDefault().Entity != null)
             {
                 VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext
-                    , OperationalWorkingList.SelectedItems.FirstOrDefault().Entity.CrewId, null, false);
+                    , OperationalWorkingList.SelectedItems.FirstOrDefault().Entity.CrewId, null, false, null);
             }
         }
 
@@ -1273,7 +1275,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             // The default file name is the list's description, or a generic name, followed by a
             // yyMMddHHmmss stamp. For example, a list named Pool exported at 14:05:09 on a 5 March
             // gives Pool_YYMMDD140509 with that day's date.
-            FileDialogParameters param = new FileDialogParameters(isOpenFileDialog: false)
+            FileDialogParameters param = new FileDialogParameters(false)
             {
                 FileName = (SelectedOperationalWL != null && !string.IsNullOrEmpty(SelectedOperationalWL.Description)) ? SelectedOperationalWL.Description + "_" + DateTime.Now.ToString("yyMMddHHmmss") : "Operational_Working_Crew_List_" + DateTime.Now.ToString("yyMMddHHmmss"),
                 Filter = string.Format("{0} Excel Files|*{1}", null, provider.SupportedExtensions.First())

@@ -21,6 +21,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
     using EvraTo.Framework.Common.Services;
     using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
 
     public partial class CrewSearchViewModel : DetailViewModel
     {

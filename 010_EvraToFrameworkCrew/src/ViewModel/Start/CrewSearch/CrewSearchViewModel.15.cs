@@ -31,6 +31,8 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using GalaSoft.MvvmLight.Messaging;
+using CrewListDetailViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewListDetailViewModel;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {
@@ -245,7 +247,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                    Rank = selectedItem.Entity.Rank
 
                },
-               NavigationContext, enableCrewChange: false);
+               NavigationContext);
 
             // Planned details can be null when the fetch was cancelled or returned no rows; the
             // dialog then keeps the rank from the search row and no vessel or dates.

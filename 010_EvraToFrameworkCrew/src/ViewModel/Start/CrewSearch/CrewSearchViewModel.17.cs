@@ -291,7 +291,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 {
                     // Each crew's values become one cell, one value per line, in the order the
                     // service returned them; for example two values for one crew give two lines.
-                    item.CrewAttributeDetails = string.Join(Environment.NewLine, result.Where(x => x.CrewId == item.Entity.CrewId).Select(x => x.value).ToArray());
+                    item.CrewAttributeDetails = string.Join(Environment.NewLine, result.Where(x => x.CrewId == item.Entity.CrewId).Select(x => x.AttributeValue).ToArray());
                 }
             }
         }

@@ -18,13 +18,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 {
     public partial class CrewSearchViewModel : DetailViewModel
     {
-        public string ExportFileName
-        {
-            // Day-month-year with a 12-hour clock and AM/PM designator, to the minute, so two
-            // exports in the same minute propose the same name.
-            get { return "DocumentSearch-" + DateTime.Now.ToString("ddMMyyyy-hhmmtt") + ".xlsx"; }
-        }
-
         private void Export(CrewSearchPreviewViewModel crewSearchList, SpecialisedObservableCollection<CrewDocumentSearchDetailsViewModel> docSearchList)
         {
             IWorkbookFormatProvider fileFormatProvider = new XlsxFormatProvider();

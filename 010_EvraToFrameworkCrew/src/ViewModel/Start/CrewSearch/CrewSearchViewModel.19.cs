@@ -15,34 +15,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 
     public partial class CrewSearchViewModel : DetailViewModel
     {
-        private RelayCommand _detailsToggleCommand;
-        private RelayCommand _crewComplianceCommand;
-        private RelayCommand _appraisalPreviewCommand;
-        private RelayCommand _addToStandardWorkingListCommand;
-        private RelayCommand _addToOperationalWorkingListCommand;
-        private RelayCommand _createCvCommand;
-        private RelayCommand _addContactCommand;
-        private RelayCommand _scheduleContactCommand;
-        private RelayCommand _addNotificationCommand;
-        private RelayCommand _addCrewTaskCommand;
-        private RelayCommand _addToExperienceMatrixCommand;
-        private RelayCommand _exportCommand;
-        private RelayCommand _reAssignSFCCommand;
-        private RelayCommand _reAssignMobilisationCellCommand;
-        private RelayCommand _reassignRecruitmentCellCommand;
-        private RelayCommand _assignUserAsCrewRecruiterCommand;
-        private RelayCommand _reAssignPlanningCellCommand;
-        private RelayCommand _addToCentralisedRequestCommand;
-        private RelayCommand _reAssignFleetCellCommand;
 
-        public string FirstName { get; set; }
 
-        public string LastName { get; set; }
 
-        public string PersonalCompanyNumber { get; set; }
 
-        public CrewSearchGridColumnsVisibility ColumnsVisibility { get; set; }
-        public SpecialisedObservableCollection<CrewSearchAddtionalColumnsWrapper> AdditionalColumnsWrapper { get; set; }
 
         #region Docs Search
 

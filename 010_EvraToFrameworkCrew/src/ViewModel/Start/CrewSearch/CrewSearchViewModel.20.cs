@@ -18,6 +18,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
     using Framework.Common.Module.Helper.Crew.EnumMetadataCache;
     using Framework.Common.Module.Patterns.ListDetailView;
     using Framework.Common.Module.ViewModel.Crew;
+    using Framework.Common.Module.ViewModel.Crew.UserPreference;
     using EvraTo.DataServices.Shared.Contracts.Vessel;
     using Lookup = EvraTo.DataServices.Shared.Contracts.Common.Lookup;
     using Messenger = GalaSoft.MvvmLight.Messaging.Messenger;

@@ -9,6 +9,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
     using System.Linq;
 
     using EvraTo.Framework.Common.Module.ViewModel.Crew;
+    using EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
     using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Crew.ViewModel.Data;
 

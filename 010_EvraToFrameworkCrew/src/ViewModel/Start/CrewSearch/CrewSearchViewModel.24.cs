@@ -16,29 +16,17 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
     {
         #region █▬████ PUBLIC PROPERTIES ████▬█
 
-        public WorkingListsViewModel WorkingList { get; set; }
 
-        public CrewMemberSearchDetailsViewModel DetailsView { get; set; }
 
-        public CrewSearchPreviewViewModel CrewSearchList { get; set; }
 
-        public RelayCommand NewCrewMemberValidationCommand { get; }
 
-        public RelayCommand AddToStandardWorkingListCommand { get; }
 
-        public RelayCommand AddToOperationalWorkingListCommand { get; }
 
-        public RelayCommand CreateCvCommand { get; }
 
-        public RelayCommand AddContactCommand { get; }
 
-        public RelayCommand ScheduleContactCommand { get; }
 
-        public RelayCommand AddNotificationCommand { get; }
 
-        public RelayCommand AddCrewTaskCommand { get; }
 
-        public RelayCommand AddToCentralisedRequestCommand { get; }
 
         #endregion █▬████ PUBLIC PROPERTIES ████▬█
 
@@ -296,7 +284,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 CrewSearchList.SelectedItems.FirstOrDefault()?.Entity != null)
             {
                 VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext,
-                    CrewSearchList.SelectedItems.FirstOrDefault().Entity.CrewId);
+                    CrewSearchList.SelectedItems.FirstOrDefault().Entity.CrewId, null, false, null);
             }
         }
 

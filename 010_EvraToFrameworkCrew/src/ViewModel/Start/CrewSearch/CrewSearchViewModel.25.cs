@@ -181,7 +181,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
         {
             if (CrewSearchList != null && CrewSearchList.Any() && CrewSearchList.SelectedItems != null && CrewSearchList.SelectedItemCount == 1 && CrewSearchList.SelectedItems.FirstOrDefault().Entity != null)
             {
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(this.NavigationContext, CrewSearchList.SelectedItems.FirstOrDefault().Entity.CrewId);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(this.NavigationContext, CrewSearchList.SelectedItems.FirstOrDefault().Entity.CrewId, null);
             }
         }
 
@@ -247,7 +247,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             {
                 // UpdateDocumentTypeIdFilter runs as the callback with the dialog's result
                 // dictionary.
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddCrewDocumentGroupFilterDialogView(this.NavigationContext, SelectedDocumentsId, null, new Action<Dictionary<string, object>>(UpdateDocumentTypeIdFilter));
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddCrewDocumentGroupFilterDialogView(this.NavigationContext, SelectedDocumentsId, null, new Action<Dictionary<string, object>>(UpdateDocumentTypeIdFilter), null);
             }
         }
 
@@ -255,7 +255,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
         {
             if (SelectedRankId != null)
             {
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddCrewRankGroupFilterDialogView(this.NavigationContext, SelectedRankId, new Action<SpecialisedObservableCollection<string>>(UpdateRankTypeIdFilter));
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddCrewRankGroupFilterDialogView(this.NavigationContext, SelectedRankId, new Action<SpecialisedObservableCollection<string>>(UpdateRankTypeIdFilter), null, false);
             }
         }
 

@@ -251,7 +251,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 
         private void ApproveDispensation()
         {
-            VMService.ModuleNavigationService.Crew.CrewDispensationApproveView(NavigationContext);
+            VMService.ModuleNavigationService.Crew.CrewDispensationApproveView(NavigationContext, null, false);
         }
 
         /// <summary>

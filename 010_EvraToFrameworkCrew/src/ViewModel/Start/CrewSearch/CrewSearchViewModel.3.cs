@@ -15,66 +15,20 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
     public partial class CrewSearchViewModel : DetailViewModel
     {
         #region Private Variable 
-        private List<string> _selectedPlannningStatuses;
-        private SpecialisedObservableCollection<CrewSearchExperienceType> _crewSearchExperienceFilter;
-        private SpecialisedObservableCollection<CrewSearchExperienceType> _experienceFilterList;
-        private SpecialisedObservableCollection<AttributeSearchFilterDetails> _attributeSearchFilterList;
-        private int _attributeSearchFilterListCount;
-        private bool _isExperienceFilterEnable;
-        private bool _isAttributeFilterEnable;
-        private SpecialisedObservableCollection<SearchableDropDownItem> _fleetList;
-        private SpecialisedObservableCollection<LookUpWrapper> _cmpCellsList;
-        private SpecialisedObservableCollection<LookUpWrapper> _recruitmentCellList;
-        private SpecialisedObservableCollection<LookUpWrapper> _additionalFiltersList;
-        private bool _isDocumentViewVisible;
 
         #region Crew PersonalDetail NodeJS API request private variables
-        private List<string> _filteredCrewIds;
-        private bool _isFilterByCrewIds;
-        private bool _isDocumentPersonalDetailsFetched;
-        private List<CrewServiceDetailResponse> _crewServiceDetailResponses;
-        private List<CrewPersonalDetailsResponse> _crewPersonalDetailsResponses;
-        private List<NationalityDetailsResponse> _nationalityDetailsResponses;
-        private List<CrewRanksDetailsResponse> _crewRanksDetailsResponses;
-        private List<CrewCovidVaccineSummaryResponse> _crewCovidVaccineSummaryResponses;
-        private List<CrewAddressDetailsResponse> _crewAddressDetailsResponses;
-        private List<MasterAddressDetailsResponse> _masterAddressDetailsResponses;
-        private List<CrewPoolDetailsResponse> _crewPoolDetailsResponses;
-        private List<CompanyDetailsResponse> _companyDetailsResponses;
         #endregion
 
         #region Crew Document NodeJS API request private variables
-        private List<CrewDocumentDetailsResponse> _crewDocumentDetailsResponses;
-        private List<CrewMasterDocumentDetailResponse> _crewMasterDocumentDetailResponses;
-        private List<CrewDocumentStatusDetailsResponse> _crewDocumentStatusDetailsResponses;
-        private List<CrewMovementTypesResponse> _crewMovementTypesResponses;
-        private List<Common.Model.VesselDetails.VesselDetailsResponse> _crewVesselDetailsResponses;
-        private List<Common.Model.Country.CountrySubDivisionIsoCodeRes> _countrySubDivisionIsoCodeResponses;
-        private List<CrewExperienceResponse> _crewExperienceResponses;
         #endregion
         // PLATFORM-3793: to store multiple response of availability service.
-        private List<CrewServiceDetailResponse> _avlSrvDetailPart1Response;
-        private List<CrewServiceDetailResponse> _avlSrvDetailPart2Response;
-        private bool _isStandardViewVisible;
         #endregion
         #region PublicVariable  
-        public string FirstName { get; set; }
-        public string LastName { get; set; }
-        public Lookup TechnicalOfficeId { get; set; }
-        public Lookup ThirdPartyAgentId { get; set; }
-        public string PersonalCompanyNumber { get; set; }
-        public Lookup MarineOperationsCrewingOfficeId { get; set; }
-        public CrewSearchRequest CrewFilter { get; set; }
-        public SpecialisedObservableCollection<CrewDocumentSearchDetailsViewModel> CrewDocumentSearchCollection { get; set; }
 
         // PLATFORM-9224: adding the filters for third goal 
-        public DateTime? AvailableFrom { get; set; }
 
-        public DateTime? PreferredOnboard { get; set; }
 
-        public string ContactDetail { get; set; }
 
-        public string Residence { get; set; }
         #endregion
         #region Public Properties 
 
@@ -179,10 +133,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             set { Set(() => IsDocumentViewVisible, ref _isDocumentViewVisible, value); }
         }
 
-        private bool _isValidSelected;
-        private bool _isExpiringSelected;
-        private bool _isExpiredSelected;
-        private bool _isMissingSelected;
 
         public bool IsValidSelected
         {

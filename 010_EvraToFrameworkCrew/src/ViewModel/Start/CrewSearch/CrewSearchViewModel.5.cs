@@ -131,7 +131,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 
                             if (filteredCrewIds != null && filteredCrewIds.Any())
                             {
-                                await GetCrewPersonalDetailsAsync(token: token);
+                                await GetCrewPersonalDetailsAsync(null, token: token);
                             }
                         }
 
@@ -278,7 +278,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 
                         if (filteredCrewIds != null && filteredCrewIds.Any())
                         {
-                            await GetCrewPersonalDetailsAsync(token: token);
+                            await GetCrewPersonalDetailsAsync(null, token: token);
                         }
                     }
                 }

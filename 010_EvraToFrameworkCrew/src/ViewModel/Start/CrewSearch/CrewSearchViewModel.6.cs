@@ -8,7 +8,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Telerik.Windows.Controls;
-using EvraTo.Common;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
@@ -23,7 +22,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Crew.View.Start.CrewSearch;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Properties;
-using static EvraTo.Framework.Crew.ViewModel.Start.CrewSearch.CrewSearchFilterViewModel;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.DataServices.Shared;
 

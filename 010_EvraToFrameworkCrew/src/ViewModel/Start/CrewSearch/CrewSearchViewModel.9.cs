@@ -128,7 +128,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                    a => a.crdoc?.DocStatusId,
                    docStatus => docStatus.DocStatusId,
                    (a, docStatusGroup) => new { a, docStatusGroup })
-                .SelectMany(a => a.docStatusGroup.DefaultIfEmpty(), (a, status) => new { a, status })
+                .SelectMany(a => a.docStatusGroup.DefaultIfEmpty(), (a, status) => new { a.a, status })
                 .OrderBy(a => a.a.a.a.main.DocDescription)
                     .ThenBy(a => a.a.a.a.crew.SurName)
                     .ThenBy(a => a.a.a.a.crew.ForeName)

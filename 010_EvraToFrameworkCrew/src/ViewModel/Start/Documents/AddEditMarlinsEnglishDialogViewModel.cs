@@ -235,7 +235,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
         }
 
         public AddEditMarlinsEnglishDialogViewModel(string crewId, string marlinsId, INavigationContext navigation, bool isViewMode)
-             : base("Add Marlins Test", "Add Marlins Test", navigation)
+             : base("Add Marlins Test", "Add Marlins Test", navigation, null)
         {
             this.MarlinsId = marlinsId;
             this._crewid = crewId;

@@ -66,7 +66,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                             ScannedBy = "Maria Sample",
                             IssueDate = DateTime.Now.AddDays(-1),
                             Country = "USA",
-                            CloudStatus = CloudUploadStatus.Cloud_Upload_In_Progress,
+                            CloudStatus = (int)CloudUploadStatus.Cloud_Upload_In_Progress,
                             FileType = "PDF Document",
                             CrewDocumentId="ABC"
                         }
@@ -81,7 +81,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                             ScannedBy = "John Sample",
                             IssueDate = DateTime.Now.AddDays(-2),
                             Country = "USA",
-                            CloudStatus = CloudUploadStatus.Local_File_Deleted_From_Disk,
+                            CloudStatus = (int)CloudUploadStatus.Local_File_Deleted_From_Disk,
                             FileType = "JPG File"
                         }
                     }

@@ -259,7 +259,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                     PolicyAssignmentCollection.Cleanup();
                     PolicyAssignmentCollection = null;
                 }
-                PolicyAssignmentCollection = new PolicyAssignmentCollectionViewModel(NavigationContext, _crewId)
+                PolicyAssignmentCollection = new PolicyAssignmentCollectionViewModel(NavigationContext, _crewId, null)
                 {
                     OnSelectedAssignmentChanged = OnAssignmentChanged
                 };

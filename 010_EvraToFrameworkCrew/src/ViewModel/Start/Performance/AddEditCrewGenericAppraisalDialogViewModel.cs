@@ -159,7 +159,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
 
         private void CreateNewAppraisalDetail(string crewId)
         {
-            this.AppraisalDetail = new CrewGenericAppraisalDetailViewModel(this.NavigationContext, hasContext: false)
+            this.AppraisalDetail = new CrewGenericAppraisalDetailViewModel(this.NavigationContext, isStartMarkingDirty: false)
             {
                 CrewId = crewId,
                 ReportDate = DateTime.SpecifyKind(DateTime.Now.Date, DateTimeKind.Unspecified),

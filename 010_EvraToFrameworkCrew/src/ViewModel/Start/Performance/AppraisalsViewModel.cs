@@ -13,6 +13,7 @@ using Telerik.Windows;
 using Telerik.Windows.Data;
 using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
 using EvraTo.Contracts.DtoClasses;
+using NavigationConstants = EvraTo.Framework.Common.NavigationParameterConstant;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
 {

@@ -151,10 +151,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                         // cancelled partway, the lists already fetched are still shown and the
                         // rest stay null.
                         vmsAppraisals = await VMService.DataService.CrewingDataserviceAPI.GetCrewAppraisalDetails(
-                           crewId: _crewId, appraisalId: null, token: GetCurrentCancellationToken());
+                           crewId: _crewId, setId: null, token: GetCurrentCancellationToken());
 
                         externalAppraisals = await VMService.DataService.CrewingDataserviceAPI.GetGenericAppraisalList(
-                               crewId: _crewId, appraisalId: null, token: GetCurrentCancellationToken());
+                               crewId: _crewId, appId: null, token: GetCurrentCancellationToken());
                         onboardAppraisals = await VMService.DataService.CrewingDataserviceAPI.GetCrewOnboardAppraisalDetails(
                        crewId: _crewId, token: GetCurrentCancellationToken());
 
@@ -174,15 +174,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                     {
                         // AppraisalTypeString tags each row with its source, so the caller can
                         // tell the three kinds apart after selection.
-                        Items.AddRange(collection: vmsAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(AppraisalType.VMS) }));
+                        Items.AddRange(list: vmsAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(AppraisalType.VMS) }));
                     }
                     if (externalAppraisals != null && externalAppraisals.Any())
                     {
-                        Items.AddRange(collection: externalAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(AppraisalType.External) }));
+                        Items.AddRange(list: externalAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(AppraisalType.External) }));
                     }
                     if (onboardAppraisals != null && onboardAppraisals.Any())
                     {
-                        Items.AddRange(collection: onboardAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(AppraisalType.VMS3) }));
+                        Items.AddRange(list: onboardAppraisals.Select(selector: x => new CrewAppraisalPreviewViewModel(entity: x, navigationContext: NavigationContext) { AppraisalTypeString = EnumsHelper.GetDescription(AppraisalType.VMS3) }));
                     }
                 }
             }

@@ -14,6 +14,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Messaging;
 using GalaSoft.MvvmLight.Messaging;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 #endregion Using Diretives
 
@@ -174,7 +175,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
             try
             {
                 reportRequest = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(
-                        fileName: EnumsHelper.GetKeyValue(reportName),
+                        reportName: EnumsHelper.GetKeyValue(reportName),
                         token: CreateCurrentCancelationToken());
             }
             catch (OperationCanceledException)
@@ -220,7 +221,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
             AddIsBusy();
             try
             {
-                reportId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(reportRequest: reportRequest, token: token);
+                reportId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(request: reportRequest, token: token);
             }
             catch (OperationCanceledException)
             {

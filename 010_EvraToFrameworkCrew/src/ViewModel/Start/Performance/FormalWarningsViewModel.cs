@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Misc;
+using NavigationConstants = EvraTo.Framework.Common.NavigationParameterConstant;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
 {

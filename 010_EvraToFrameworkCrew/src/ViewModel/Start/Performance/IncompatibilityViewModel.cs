@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Misc;
 using System.Collections.Generic;
 using EvraTo.Framework.Common.Model;
+using NavigationConstants = EvraTo.Framework.Common.NavigationParameterConstant;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
 {

@@ -207,7 +207,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                 }
                 if (result != null && result.Any())
                 {
-                    NTBRDetailsList.AddRange(result.Select(item => new NTBRDetailsResponseViewModel(item, NavigationContext)).ToList());
+                    NTBRDetailsList.AddRange(result.Select(item => new NTBRDetailsResponseViewModel(item, NavigationContext, true)).ToList());
                     // Selecting the first record sends the selection message, which loads its
                     // attachments.
                     NTBRDetailsListSelectedItem = NTBRDetailsList.FirstOrDefault();
@@ -523,12 +523,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                     var itemIndex = NTBRDetailsList.IndexOf(oldRecord);
                     if (itemIndex >= 0)
                     {
-                        NTBRDetailsList[itemIndex] = new NTBRDetailsResponseViewModel(updatedRecord, NavigationContext);
+                        NTBRDetailsList[itemIndex] = new NTBRDetailsResponseViewModel(updatedRecord, NavigationContext, true);
                         NTBRDetailsListSelectedItem = NTBRDetailsList[itemIndex];
                     }
                     else
                     {
-                        NTBRDetailsList.Insert(0, new NTBRDetailsResponseViewModel(updatedRecord, NavigationContext));
+                        NTBRDetailsList.Insert(0, new NTBRDetailsResponseViewModel(updatedRecord, NavigationContext, true));
                         NTBRDetailsListSelectedItem = NTBRDetailsList.FirstOrDefault();
                     }
                 }

@@ -15,7 +15,6 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using System.Threading;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model;
-using DateTimeExtended = EvraTo.Framework.Common.Enumeration.DateTimeExtended;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Messaging;

@@ -20,6 +20,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.View.Start;
 using EvraTo.Framework.Crew.View.Start.Personal;
+using CrewSourceTable = EvraTo.Framework.Crew.ViewModel.Data.CrewSourceTable;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 {

@@ -22,6 +22,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using UserRole = EvraTo.Framework.Crew.ViewModel.Data.Enumerations.UserRole;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 {

@@ -29,7 +29,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
         /// same one.
         /// </summary>
         public NextOfKinAttachmentViewModel(INavigationContext context, Action RefreshSelectedItemAttachments)
-        : base(context, "ATTACHMENTS", isCloseable: false)
+        : base(context, "ATTACHMENTS", false)
         {
             _refreshSelectedItemAttachments = RefreshSelectedItemAttachments;
             NextOfKinAttachment = new AttachmentViewModel(NavigationContext, _refreshSelectedItemAttachments);
@@ -41,7 +41,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
         /// stays null until Refresh is called.
         /// </summary>
         public NextOfKinAttachmentViewModel()
-         : base(NavigationContext.DesignContext(), "", isCloseable: false)
+         : base(NavigationContext.DesignContext(), "", false)
         {
 
 

@@ -36,13 +36,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 
 
         public NextOfKinViewModel(INavigationContext context)
-           : base(context, "NEXT OF KIN", isCloseable: false)
+           : base(context, "NEXT OF KIN", false)
         {
 
         }
 
         public NextOfKinViewModel()
-           : base(NavigationContext.DesignContext(), "", isCloseable: false)
+           : base(NavigationContext.DesignContext(), "", false)
         {
 
 

@@ -14,6 +14,7 @@ using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using CrewSearchRequest = EvraTo.Framework.Common.Model.Crew.CrewSearchRequest;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 {

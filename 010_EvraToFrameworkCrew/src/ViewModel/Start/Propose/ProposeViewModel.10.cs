@@ -34,8 +34,6 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Crew.ViewModel.Shared;
-using CommonConstants = EvraTo.DataServices.Shared.Constants;
-using BriefcaseProperties = EvraTo.Framework.Common.Module.Properties;
 using ResourceProperties = EvraTo.Framework.Resource.Properties;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose

@@ -28,6 +28,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Start.Propose;
 using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using CrewServicePlannedDetail = EvraTo.Contracts.Custom.Crew.CrewServicePlannedDetail;
 
 #endregion 
 

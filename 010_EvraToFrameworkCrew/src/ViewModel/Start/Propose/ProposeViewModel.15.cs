@@ -20,7 +20,6 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Crew.Model;
-using Utility = EvraTo.Framework.Crew.Utility;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Contracts.Custom.Crew;
 using HelloSign;

@@ -168,7 +168,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
             }
         }
 
-        private bool _isKnownRelieverChecked = false;
         public bool IsKnownRelieverChecked
         {
             get

@@ -25,7 +25,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using Module = EvraTo.Framework.Common.Module.Module;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 {

@@ -156,11 +156,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 
         private List<Lookup> _selectedCrewPlanningCell;
         private List<string> _selectedCMPCell;
-        private int? _crewLOC;
 
-        private VesselEngineSpecificationViewModel _vesselEngineDetail;
-        private Lookup _selectedLengthOfContractUnit;
-        private List<CrewPoolSummaryViewModel> _planningCellDetailsList;
 
         /// <summary>
         /// Starts false with an empty error message, so no auto-approval message is shown until one
@@ -168,104 +164,29 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
         /// </summary>
         private bool _isBerthAutoApproved = false;
         private string _autoApproveErrorMessage = string.Empty;
-        private SpecialisedObservableCollection<CreateTBASlotDetailViewModel> _tbaSlotList;
-        private CreateTBASlotDetailViewModel _selectedTBASlot;
-        private bool _isPlanForSlots ;
-        private bool _isDateForNextReliever;
-        private bool _isUserTPA;
-        private string _thirdPartyAgentDescription;
-        private int _planningCellSelectedIndex;
-        private bool _isplanningCellDropDown;
-        private int _ownerFleetSelectedIndex;
         private bool _isOwnerFleetDropDown;
-        private bool _showHideRequirementStatusColumn;
-        private bool _isPlanningCellRestrict;
 
-        private List<Lookup> _crewClientUserMapping;
-        private bool _isUserHasClientAccess;
-        private string _userClientsStringFormatted;
-        private List<UserBerthAccessRights> _userBerthAccessList;
 
-        private bool _hasUserPlanningAccess;
 
-        private bool _hasUserApproveRejectAccess;
         
 
-        private bool _isUserTPAUser;
-        private string _planningCell;
-        private string _cmpCell;
-        private string _approvalType;
-        private string _approvalTeam;
 
         /// <summary>
         /// Planning statuses listed here are excluded when deciding whether planning applies.
         /// </summary>
-        private List<string> _excludePlanningStatusListForIsPlanningApplicable;
-        private CompanyLookupControlViewModel _ownerPoolLookup;
-        private SpecialisedObservableCollection<CrewAdditionalColumnsWrapper> _additionalColumnsWrapper;
-        private bool _isVesselTypeExpColumnVisible;
-        private bool _isCompExpColumnVisible;
-        private bool _isRankExpColumnVisible;
-        private bool _isMobilisationOfficeColumnVisible;
-        private bool _isLastVesselColumnVisible;
-        private bool _isVesselTypeColumnVisible;
-        private bool _isCMPCellColumnVisible;
-        private DateTime? _nextRelieverJoinDate;
-        private int _budgetedContractLength;
-        private string _budgetedContractLengthUnits;
-        private NextPlanType _nextPlanType;
         #endregion
 
         #region Menu
 
-        private MenuItem _manageActions;
-        private MenuItem _crewActions;
-        private MenuItem _crewListActions;
-        private MenuItem _planningActions;
-        private MenuItem _refreshActions;
-        private MenuItem _complianceActions;
-        private MenuItem _searchGridActions;
 
         #endregion
 
         #region Relay Commands
 
-        private RelayCommand _berthSectionClickedCommand;
-        private RelayCommand<CrewServicePlannedDetailViewModel> _getOverlapPlanningDetailsCommand;
-        private RelayCommand _showBioDataFromSearchTabCommand;
-        private RelayCommand<CrewServicePlannedDetailViewModel> _planningListSelectedItemChangedCommand;
-        private RelayCommand _searchCommand;
-        private RelayCommand _clearCommand;
-        private RelayCommand _planRelieverCommand;
-        private RelayCommand _showCrewDetailsCommand;
-        private RelayCommand _saveCommand;
-        private RelayCommand _saveNotesCommand;
-        private RelayCommand _cancelCommand;
-        private RelayCommand _openLineupCommand;
-        private RelayCommand _reliefHistoryCommand;
-        private RelayCommand _refreshCommand;
-        private RelayCommand _saveReasonCommand;
-
-        private RelayCommand _closeReasonCommand;
 
 
-        private RelayCommand _createCvCommand;
-        private RelayCommand _addToExperienceMatrixCommand;
-        private RelayCommand _checkComplianceCommand;
-        private RelayCommand _showContractCommand;
-        private RelayCommand _addToStandardWorkingListCommand;
-        private RelayCommand _addContactCommand;
-        private RelayCommand _scheduleContactCommand;
-        private RelayCommand _addNotificationCommand;
-        private RelayCommand<CrewServicePlannedDetailViewModel> _createLOICommand;
-        private RelayCommand<CrewServicePlannedDetailViewModel> _createWagesContractCommand;
-        private RelayCommand _crewExperienceMatrixCommand;
-        private RelayCommand _nationalitySelectionCommand;
-        private RelayCommand _suggestedRelieverCommand;
-        private RelayCommand _addCrewTaskCommand;
 
-        private RelayCommand _selectDocumentsCommand;
-        private RelayCommand _crewCellSelectionCommand;
+
         private RelayCommand _workingListCommand;
         private RelayCommand _isEndorsedSelectedCommand;
         private RelayCommand _knownClearCommand;

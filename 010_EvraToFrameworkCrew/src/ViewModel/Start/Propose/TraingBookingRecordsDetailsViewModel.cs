@@ -126,7 +126,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 
                     // Maps the numeric BookingStatus to its description by BitValue; with no
                     // request or no loaded attributes the status stays unset.
-                    var attribute = item.Request != null && _attributeList != null && _attributeList.Any() ? _attributeList.FirstOrDefault(attr => attr.BitValue == item.Request.BookingStatus) : null;
+                    var attribute = item.Request != null && _attributeList != null && _attributeList.Any() ? _attributeList.FirstOrDefault(attr => attr.BitValue == (long)item.Request.BookingStatus) : null;
                     crewTrainingBookingRecord.StartDateTime = item.StartDateTime;
                     crewTrainingBookingRecord.EndDateTime = item.EndDateTime;
 

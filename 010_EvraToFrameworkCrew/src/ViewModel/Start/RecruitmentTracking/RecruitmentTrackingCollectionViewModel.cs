@@ -18,6 +18,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using Telerik.Windows.Controls.GridView;
 using RecruitmentTrackingSearchRequest = EvraTo.Framework.Common.Model.Crew.RecruitmentTrackingSearchRequest;
+using RecruitmentTrackingSearchResponse = EvraTo.Framework.Common.Model.Crew.RecruitmentTrackingSearchResponse;
 
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking

@@ -83,7 +83,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
         {
             if (Parameter != null && Parameter.Entity != null)
             {
-                this.VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewAvailabilityDialogView(NavigationContext, Parameter.Entity.CrewId);
+                this.VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewAvailabilityDialogView(NavigationContext, Parameter.Entity.CrewId, null);
             }
 
         }
@@ -281,7 +281,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
         {
             if (Parameter != null && Parameter.Entity != null)
             {
-                this.VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(this.NavigationContext, Parameter.Entity.CrewId);
+                this.VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(this.NavigationContext, Parameter.Entity.CrewId, null);
             }
         }
 

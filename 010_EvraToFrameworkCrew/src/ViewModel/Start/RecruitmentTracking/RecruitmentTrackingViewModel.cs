@@ -25,6 +25,8 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Resource.Controls;
+using RecruitmentTrackingSearchRequest = EvraTo.Framework.Common.Model.Crew.RecruitmentTrackingSearchRequest;
+using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
 {
@@ -575,7 +577,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
         {
             if (CanScheduleContact())
             {
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, RecruitmentTrackingList.SelectedItem.Entity.CrewId, null);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, RecruitmentTrackingList.SelectedItem.Entity.CrewId, null, false, null);
             }
         }
         public bool CanAddNotification()

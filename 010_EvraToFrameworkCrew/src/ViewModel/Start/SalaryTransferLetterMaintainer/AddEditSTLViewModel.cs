@@ -72,7 +72,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SalaryTransferLetterMaintainer
         #endregion
 
         #region [Constructor]
-        public AddEditSTLViewModel(string stlId, INavigationContext navigationContext, Action<bool> raiseSearchCommandChanges) : base("Add Edit STL", "Add Edit Salary Transfer Letter", navigationContext)
+        public AddEditSTLViewModel(string stlId, INavigationContext navigationContext, Action<bool> raiseSearchCommandChanges) : base("Add Edit STL", "Add Edit Salary Transfer Letter", navigationContext, null)
         {
             _stlId = stlId;
             RaiseSearchCommandChanges = raiseSearchCommandChanges;

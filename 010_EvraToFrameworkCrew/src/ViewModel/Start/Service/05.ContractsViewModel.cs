@@ -450,7 +450,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
         {
             if (CanNavigateAddPermanentContract())
             {
-                this.VMService.ModuleNavigationService.Crew.CrewingNavigateContractStartView(_crewId, null, null, null, null, newContract: true);
+                this.VMService.ModuleNavigationService.Crew.CrewingNavigateContractStartView(_crewId, null, null, null, null, isContractPermanent: true);
             }
         }
 

@@ -132,7 +132,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 
         #region Constructors
 
-        public LeaveLedgerAddEditViewModel(INavigationContext navigationContext, Action<string> refreshAfterSave) : base("", "", navigationContext)
+        public LeaveLedgerAddEditViewModel(INavigationContext navigationContext, Action<string> refreshAfterSave) : base("", "", navigationContext, null)
         {
             CreateValidationRules();
             _refreshAfterSave = refreshAfterSave;

@@ -28,6 +28,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Helpers;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 {

@@ -17,6 +17,8 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using DataServicesPublicLookup = EvraTo.DataServices.Shared.Contracts.Common.Lookup;
 using DataServicesPublicUser = EvraTo.DataServices.Shared.Contracts.Common.User;
+using CrewSeafarerDataAction = EvraTo.DataServices.Shared.Contracts.Common.CrewSeafarerDataAction;
+using UpdateCrewSeafarerNotification = EvraTo.DataServices.Shared.Contracts.Common.UpdateCrewSeafarerNotification;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
 {

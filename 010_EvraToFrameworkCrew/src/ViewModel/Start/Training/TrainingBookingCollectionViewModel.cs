@@ -643,7 +643,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
                 AddEditTrainingBookingDialog = new AddEditTrainingBookingViewModel(NavigationContext);
                 AddEditTrainingBookingDialog.IsExpanded = true;
 
-                await AddEditTrainingBookingDialog.SetPropertiesAsync(SelectedItem.Entity.GetClone(), _operationMode.Value, _attributeList, _providerAttributeList);
+                await AddEditTrainingBookingDialog.SetPropertiesAsync(SelectedItem.Entity.GetClone(), _operationMode.Value, _attributeList, _providerAttributeList, null);
                 await AddEditTrainingBookingDialog.RefreshAsync(CrewId);
 
             }

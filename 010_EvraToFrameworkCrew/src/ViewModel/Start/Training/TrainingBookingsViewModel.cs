@@ -29,7 +29,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
 
         public override void Initialise()
         {
-            CrewTrainingBookingCollection = new TrainingBookingCollectionViewModel(NavigationContext);
+            CrewTrainingBookingCollection = new TrainingBookingCollectionViewModel(NavigationContext, null);
         }
 
         /// <summary>

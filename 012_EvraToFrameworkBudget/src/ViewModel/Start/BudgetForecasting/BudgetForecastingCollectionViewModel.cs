@@ -12,6 +12,7 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using EvraTo.Framework.Common.Model;
@@ -1451,7 +1452,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetForecasting
             var request = new BudgetAnalysisForecastRequest();
             request.AccountingCompanyId = AccountingCompanyId;
             request.ToDate = ReportDate;
-            request.ForecastType = _forecastType;
+            request.ForecastType = _forecastType.GetKeyValue();
             if (SelectedReportType != null)
             {
                 request.RdhId = SelectedReportType.RdhId;

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using GlobalSettings = EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings;
+using accounts_BudgetType = EvraTo.DataServices.Shared.Enumerations.Accounts.BudgetType;
 
 namespace EvraTo.Framework.Budget.ViewModel.Start.CreateBudgetOption
 {
@@ -942,7 +943,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.CreateBudgetOption
         {
             // Any add or remove resets the dirty baseline of every row. After that, only later
             // edits count as row changes.
-            CrewComplementDataList.ToList().ForEach(x => x.Entity.SetStartMarkDirty());
+            CrewComplementDataList.ToList().ForEach(x => x.SetStartMarkDirty());
             RaiseCommandChanges();
         }
 
@@ -1263,7 +1264,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.CreateBudgetOption
                                     complementItem.SelectedNationalityItem = _nationalityList.FirstOrDefault(x => x.Identifier == item.NationalityId);
                                     // The copied values become the row's clean baseline, so only
                                     // later edits mark it as changed.
-                                    complementItem.Entity.SetStartMarkDirty();
+                                    complementItem.SetStartMarkDirty();
 
                                     complementItem.PropertyChanged += ComplementItem_PropertyChanged;
                                     CrewComplementDataList.Add(complementItem);
@@ -1315,7 +1316,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.CreateBudgetOption
                                     };
                                     complementItem.SelectedRankItem = _crewRankList.FirstOrDefault(x => x.Identifier == item.RankId);
                                     complementItem.SelectedNationalityItem = _nationalityList.FirstOrDefault(x => x.Identifier == item.NationalityId);
-                                    complementItem.Entity.SetStartMarkDirty();
+                                    complementItem.SetStartMarkDirty();
 
                                     complementItem.PropertyChanged += ComplementItem_PropertyChanged;
                                     CrewComplementDataList.Add(complementItem);
@@ -1395,7 +1396,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.CreateBudgetOption
             {
                 // Everything loaded so far becomes the request's clean state, so the user's first
                 // edit is the first change detected.
-                BudgetDetailsToSave.Entity.SetStartMarkDirty();
+                BudgetDetailsToSave.SetStartMarkDirty();
             }
             // From here on, the setters treat changes as user edits.
             _initialLoad = false;

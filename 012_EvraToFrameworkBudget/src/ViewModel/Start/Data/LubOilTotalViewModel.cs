@@ -29,7 +29,14 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
         public decimal? PerYear
         {
             get { return _perYear; }
-            set { Set(() => PerYear, ref _perYear, value); }
+            set
+            {
+                if (Set(() => PerYear, ref _perYear, value))
+                {
+                    OnPerYearValueChange?.Invoke();
+                    _parentRaiseCommandChanges?.Invoke();
+                }
+            }
         }
 
         private bool _isReadOnly;
@@ -38,6 +45,16 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
             get { return _isReadOnly; }
             set { Set(() => IsReadOnly, ref _isReadOnly, value); }
         }
+
+        /// <summary>
+        /// Called when the yearly cost changes, so the lube oil total follows it.
+        /// </summary>
+        public System.Action OnPerYearValueChange { get; set; }
+
+        /// <summary>
+        /// Tells the parent to re-check its commands when the yearly cost changes.
+        /// </summary>
+        public System.Action _parentRaiseCommandChanges;
 
         #endregion properties
 

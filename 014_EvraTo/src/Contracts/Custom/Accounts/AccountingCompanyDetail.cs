@@ -35,5 +35,11 @@ namespace EvraTo.Contracts.Custom.Accounts
         public string VesselName { get; set; }
         public bool IsMultiVesselCompany { get; set; }
         public string InvoiceAccrualControlAccount { get; set; }
+        public string OrderAccrualControlAccount { get; set; }
+        public string CrewTravelCommitControlAccount { get; set; }
+        public string CrewWagesCommitControlAccount { get; set; }
+        public string DisbursementsCommitControlAccount { get; set; }
+        public string SundryCommitControlAccount { get; set; }
+        public string VesselCashCommitControlAccount { get; set; }
     }
 }

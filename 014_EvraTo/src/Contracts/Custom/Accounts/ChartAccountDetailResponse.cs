@@ -9,5 +9,6 @@ namespace EvraTo.Contracts.Custom.Accounts
         public string ChartCurrencyId { get; set; }
         public bool IsBankAccount { get; set; }
         public string ChartDetailParentId { get; set; }
+        public string ChartPosting { get; set; }
     }
 }

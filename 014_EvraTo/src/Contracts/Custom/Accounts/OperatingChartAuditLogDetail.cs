@@ -1,5 +1,5 @@
 using System;
-namespace EvraTo.Contracts.Custom.Accounts
+namespace EvraTo.Contracts.DtoClasses
 {
     /// <summary>
     /// The operating chart audit log detail returned by GetOperatingChartAuditLogs.

@@ -11,5 +11,6 @@ namespace EvraTo.Contracts.Custom.Accounts
         public string UsrMobileNo1 { get; set; }
         public string UserOfficeDetail { get; set; }
         public string UsrEmail { get; set; }
+        public string SitLocCode { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace EvraTo.Contracts.Custom.Budget
         public string Currency { get; set; }
         public decimal? ManagementFees { get; set; }
         public string NameOfVessels { get; set; }
-        public string VesselBuiltYear { get; set; }
+        public int? VesselBuiltYear { get; set; }
         public string VesselBuiltLocation { get; set; }
         public string MainEngineMaker { get; set; }
         public string MainEngineModel { get; set; }
@@ -28,15 +28,16 @@ namespace EvraTo.Contracts.Custom.Budget
         public string AdditionalRemarks { get; set; }
         public int? CrewComplement { get; set; }
         public bool CBA { get; set; }
-        public string PreferredCrewNationalityOptions { get; set; }
+        public System.Collections.Generic.List<CrewOptionDetail> PreferredCrewNationalityOptions { get; set; }
         public DateTime? BudgetFromDate { get; set; }
         public DateTime? BudgetToDate { get; set; }
-        public decimal BidBudgetMonths { get; set; }
+        public decimal? BidBudgetMonths { get; set; }
         public bool IsWon { get; set; }
         public int? BidBudgetYear { get; set; }
         public string BidRequestId { get; set; }
         public string ManagementType { get; set; }
         public string VesselSubTypeId { get; set; }
         public string VesselType { get; set; }
+        public string BidRequestType { get; set; }
     }
 }

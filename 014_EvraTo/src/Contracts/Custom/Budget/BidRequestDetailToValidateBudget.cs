@@ -2,11 +2,11 @@ namespace EvraTo.Contracts.Custom.Budget
 {
     public class BidRequestDetailToValidateBudget
     {
-        public int? BidBudgetYear { get; set; }
+        public int BidBudgetYear { get; set; }
         public decimal BidBudgetMonths { get; set; }
         public string ManagementTypeId { get; set; }
         public string TradingAreaId { get; set; }
-        public string VesselBuiltYear { get; set; }
+        public int? VesselBuiltYear { get; set; }
         public string VesselSubTypeId { get; set; }
         public string VesselTypeId { get; set; }
         public double? AuxiliaryEngineMcr { get; set; }

@@ -7,7 +7,7 @@ namespace EvraTo.Contracts.Custom.Crew
         public string CrewId { get; set; }
         public CrewServiceStatusFilter? ServiceStatusType { get; set; }
         public bool IsOnBoardServiceEvent { get; set; }
-        public string FlightType { get; set; }
+        public CrewZENNOZAFlightType? FlightType { get; set; }
         public bool FetchAttachmentDetails { get; set; }
         public bool FetchDebriefingDetails { get; set; }
     }

@@ -13,7 +13,7 @@ namespace EvraTo.Contracts.Custom.Document
         public string CompanyId { get; set; }
         public string CrewId { get; set; }
         public string VesselId { get; set; }
-        public bool? IsFileSync { get; set; }
+        public bool IsFileSync { get; set; }
         public int? CloudUploadStatus { get; set; }
         public string DocumentCateogoryId { get; set; }
         public string DocumentCateogoryDescription { get; set; }

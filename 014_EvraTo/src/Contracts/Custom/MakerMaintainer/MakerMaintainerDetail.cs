@@ -7,7 +7,7 @@ namespace EvraTo.Contracts.Custom.MakerMaintainer
     {
         public string CountryName { get; set; }
         public string Email { get; set; }
-        public bool IsActive { get; set; }
+        public bool? IsActive { get; set; }
         public string MakerName { get; set; }
         public int MappedDesignerCount { get; set; }
         public int MappedModelCount { get; set; }

@@ -10,7 +10,7 @@ namespace EvraTo.Contracts.Custom.Purchasing
         public string CompanyId { get; set; }
         public string CoyID { get; set; }
         public DateTime? FromDate { get; set; }
-        public bool IsHazard { get; set; }
+        public int IsHazard { get; set; }
         public DateTime? ToDate { get; set; }
         public string VesselId { get; set; }
     }

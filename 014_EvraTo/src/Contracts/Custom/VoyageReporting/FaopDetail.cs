@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
@@ -25,21 +26,21 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string RobTechnical { get; set; }
         public DateTime SpaDate { get; set; }
         public string SpaId { get; set; }
-        public string TotRev2 { get; set; }
+        public float? TotRev2 { get; set; }
         public string VesId { get; set; }
-        public string SpaCargoQty { get; set; }
-        public string SpaBallastQty { get; set; }
+        public decimal? SpaCargoQty { get; set; }
+        public decimal? SpaBallastQty { get; set; }
         public string MunIdUnit { get; set; }
-        public string RobBilge { get; set; }
-        public string RobSewage { get; set; }
-        public string RobSlops { get; set; }
-        public string RobSludge { get; set; }
-        public string SpaGeneralLubeOilRob { get; set; }
+        public decimal? RobBilge { get; set; }
+        public decimal? RobSewage { get; set; }
+        public decimal? RobSlops { get; set; }
+        public decimal? RobSludge { get; set; }
+        public decimal? SpaGeneralLubeOilRob { get; set; }
         public string RobSewageGreyWater { get; set; }
         public string SpaSecurity { get; set; }
         public string Description { get; set; }
         public string DraftMean { get; set; }
-        public string Dwt { get; set; }
+        public decimal? Dwt { get; set; }
         public decimal? LatDegree { get; set; }
         public string LatDirection { get; set; }
         public decimal? LongDegree { get; set; }
@@ -48,7 +49,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string LatMinute { get; set; }
         public string SpaReferenceId { get; set; }
         public bool? SpaRouteChanged { get; set; }
-        public string FuelAttributeList { get; set; }
+        public List<PortEventAttributeDetail> FuelAttributeList { get; set; }
         public string PlkIdRouteChangeReason { get; set; }
         public string EntryEventId { get; set; }
         public bool IsEventInIceCondition { get; set; }

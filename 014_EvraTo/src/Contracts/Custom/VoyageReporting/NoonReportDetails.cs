@@ -5,17 +5,17 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
 {
     public class NoonReportDetails
     {
-        public string NoonReportNvaigation { get; set; }
+        public NoonReportNavigation NoonReportNvaigation { get; set; }
         public List<VoyageRunningHour> VoyageRunningHourList { get; set; }
-        public string NoonReportFreshWaterLubeOil { get; set; }
-        public string NoonReportSlipAndPowerOutput { get; set; }
-        public string NoonReport24Weather { get; set; }
+        public NoonReportFreshWaterLubeOil NoonReportFreshWaterLubeOil { get; set; }
+        public NoonReportSlipAndPowerOutput NoonReportSlipAndPowerOutput { get; set; }
+        public List<NoonReport24Hweather> NoonReport24Weather { get; set; }
         public EventXMLDetails EventDetails { get; set; }
-        public bool SPAIsIncompleteEvent { get; set; }
-        public string NoonReportVesselDraft { get; set; }
-        public string NoonReportWeather { get; set; }
-        public string NoonReportConsumptionCapacityRob { get; set; }
-        public List<PortEventAttributeDetail> FuelRob { get; set; }
+        public bool? SPAIsIncompleteEvent { get; set; }
+        public NoonReportVesselDraft NoonReportVesselDraft { get; set; }
+        public NoonReportWeather NoonReportWeather { get; set; }
+        public NoonReportConsumptionCapacityRob NoonReportConsumptionCapacityRob { get; set; }
+        public NoonReportFuelRob FuelRob { get; set; }
         public List<NoonReportComment> NoonComments { get; set; }
         public List<SeapassageNoonSynopsis> NoonSynopsis { get; set; }
         public List<SeaPassageBreak> SeaPassageBreaks { get; set; }
@@ -32,9 +32,11 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public List<PortDailyPositionActivityDetails> DailyPositionActivities { get; set; }
         public bool IsAcknowledged { get; set; }
         public bool IsDataCorrected { get; set; }
-        public string NoonReportFuelROBList { get; set; }
+        public List<PortEventAttributeDetail> NoonReportFuelROBList { get; set; }
         public string PlkIdOffHireType { get; set; }
         public string SpaId { get; set; }
         public string SpaOffHire { get; set; }
+        public string EntryEventId { get; set; }
+        public bool IsEventInIceCondition { get; set; }
     }
 }

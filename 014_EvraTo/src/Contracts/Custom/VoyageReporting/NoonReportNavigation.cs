@@ -11,9 +11,9 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string BreakTimeD { get; set; }
         public decimal? Course { get; set; }
         public DateTime? Date { get; set; }
-        public string DisToGr { get; set; }
-        public string DistGo { get; set; }
-        public string DistLog { get; set; }
+        public float? DisToGr { get; set; }
+        public float? DistGo { get; set; }
+        public float? DistLog { get; set; }
         public float? DistanceByEngine { get; set; }
         public DateTime? EtaDate { get; set; }
         public string IdldoMebrCp { get; set; }
@@ -26,7 +26,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public decimal? Long2 { get; set; }
         public string Long3 { get; set; }
         public decimal? NewShipTime { get; set; }
-        public string OutServD { get; set; }
+        public float? OutServD { get; set; }
         public DateTime? OutServTime { get; set; }
         public string PlaId { get; set; }
         public string PlkIdRouteChangeReason { get; set; }
@@ -52,7 +52,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string SpaSecurity { get; set; }
         public float? Speed { get; set; }
         public decimal? SpeedOverGround { get; set; }
-        public string SteamD { get; set; }
+        public float? SteamD { get; set; }
         public string SteamTime { get; set; }
         public string TimeZone { get; set; }
         public decimal? TimeZoneClock { get; set; }

@@ -22,7 +22,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string EospStatus { get; set; }
         public DateTime? Faop { get; set; }
         public string FaopStatus { get; set; }
-        public List<EvraTo.Contracts.Custom.VoyageReporting.SeaPassageActivityFuelConsumptionDetails> FuelConsumptionList { get; set; }
+        public List<EvraTo.Contracts.Custom.VoyageReporting.PortActivityFuelConsumptionDetails> FuelConsumptionList { get; set; }
         public TimeSpan? OutofserviceTime { get; set; }
         public string Port { get; set; }
         public TimeSpan? PortTime { get; set; }
@@ -30,5 +30,11 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string UnBerthStatus { get; set; }
         public DateTime? UnBerthed { get; set; }
         public string ActivityDescription { get; set; }
+        public float? FoTotal { get; set; }
+        public float? LsFoTotal { get; set; }
+        public float? DoTotal { get; set; }
+        public float? GoTotal { get; set; }
+        public float? LngTotal { get; set; }
+        public float? LngCargoTotal { get; set; }
     }
 }

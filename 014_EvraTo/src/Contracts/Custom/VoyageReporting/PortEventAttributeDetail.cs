@@ -15,7 +15,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string SpaId { get; set; }
         public string PsfId { get; set; }
         public string TankName { get; set; }
-        public decimal? TankCapacity { get; set; }
+        public float? TankCapacity { get; set; }
         public string GradeName { get; set; }
         public string AttributeName { get; set; }
         public string FuelTypeName { get; set; }

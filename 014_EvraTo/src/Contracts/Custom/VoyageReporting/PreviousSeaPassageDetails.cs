@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace EvraTo.Contracts.Custom.VoyageReporting
 {
@@ -8,14 +9,14 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     public class PreviousSeaPassageDetails
     {
         public decimal? AftDraft { get; set; }
-        public float? AuxLubOilRob { get; set; }
+        public decimal? AuxLubOilRob { get; set; }
         public float? AuxLuboilCapacity { get; set; }
         public float BilgeCapacity { get; set; }
         public float? BilgeRob { get; set; }
         public float? CLOLuboilCapacity { get; set; }
         public Nullable<decimal> CharterSpeed { get; set; }
-        public float? ClyLubeOilRob { get; set; }
-        public float? CrankCaseRob { get; set; }
+        public decimal? ClyLubeOilRob { get; set; }
+        public decimal? CrankCaseRob { get; set; }
         public float? CrankLuboilCapacity { get; set; }
         public float? DistanceToGo { get; set; }
         public decimal DistanceTravelled { get; set; }
@@ -26,11 +27,11 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public float? FWTechnicalCapacity { get; set; }
         public decimal? Fo { get; set; }
         public float? FoCapacity { get; set; }
-        public float? FwRob { get; set; }
+        public decimal? FwRob { get; set; }
         public float? FwTech { get; set; }
         public string FwdDraft { get; set; }
-        public float? GeneralLubOilRob { get; set; }
-        public string GeneralLuboilCapacity { get; set; }
+        public decimal? GeneralLubOilRob { get; set; }
+        public float? GeneralLuboilCapacity { get; set; }
         public decimal? Go { get; set; }
         public float? GoCapacity { get; set; }
         public decimal? Lng { get; set; }
@@ -39,7 +40,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string LsfoCapacity { get; set; }
         public string MCR { get; set; }
         public decimal? MidDraft { get; set; }
-        public string NoonReportFuelROBList { get; set; }
+        public List<PortEventAttributeDetail> NoonReportFuelROBList { get; set; }
         public float? RobSewageGreyWater { get; set; }
         public string SewageCapacity { get; set; }
         public string SewageCapacityGreyWater { get; set; }

@@ -13,5 +13,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public decimal? TotalGo { get; set; }
         public string TotalTime { get; set; }
         public string StartPortName { get; set; }
+        public string StartPortCountryCode { get; set; }
+        public string EndPortName { get; set; }
+        public string EndPortCountryCode { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string TemplateDescription { get; set; }
         public string TemplateId { get; set; }
         public string PositionListId { get; set; }
-        public bool IsNoonIncomplete { get; set; }
+        public bool? IsNoonIncomplete { get; set; }
         public float? FOROB { get; set; }
         public float? FoCharterRequirementLoaded { get; set; }
         public float? GOROB { get; set; }
@@ -28,5 +28,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public bool IsDataCorrected { get; set; }
         public bool IsIDL { get; set; }
         public EvraTo.DataServices.Shared.Enumerations.Vessel.SeaPassageActivityType ReportType { get; set; }
+        public string VesselId { get; set; }
     }
 }

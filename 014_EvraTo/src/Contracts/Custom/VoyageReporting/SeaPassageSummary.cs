@@ -14,7 +14,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string ToCountryCode { get; set; }
         public DateTime? ToDate { get; set; }
         public string ToPortName { get; set; }
-        public float? TotalDistance { get; set; }
+        public decimal? TotalDistance { get; set; }
         public string VesselProfileType { get; set; }
         public List<EvraTo.Contracts.Custom.VoyageReporting.VoyageActivityBadWeatherDetail> WeatherDetail { get; set; }
     }

@@ -10,7 +10,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string ActivityDescription { get; set; }
         public DateTime? DateFrom { get; set; }
         public DateTime? DateTo { get; set; }
-        public decimal? DelayDuration { get; set; }
+        public TimeSpan? DelayDuration { get; set; }
         public string PosId { get; set; }
         public string PsfDelayDuration { get; set; }
     }

@@ -57,5 +57,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string AgentTelephone { get; set; }
         public string AgentEmail { get; set; }
         public string OfficeVoyageNumber { get; set; }
+        public string SeaPassageActivityType { get; set; }
     }
 }

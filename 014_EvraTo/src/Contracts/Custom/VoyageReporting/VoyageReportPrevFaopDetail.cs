@@ -22,7 +22,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string FWTechnicalCapacity { get; set; }
         public float? FoCapacity { get; set; }
         public string FoRob { get; set; }
-        public string FuelRobs { get; set; }
+        public List<PortEventAttributeDetail> FuelRobs { get; set; }
         public string FwRob { get; set; }
         public string FwTech { get; set; }
         public string GeneralLubOilRob { get; set; }

@@ -107,7 +107,7 @@ namespace EvraTo.DataServices.Shared.Helpers
         /// Splits a list into consecutive chunks of at most chunkSize items, so that long id lists
         /// can be sent in several requests.
         /// </summary>
-        public static List<List<T>> ChunkBy<T>(List<T> source, int chunkSize = DefaultChunkSize)
+        public static List<List<T>> ChunkBy<T>(this List<T> source, int chunkSize = DefaultChunkSize)
         {
             if (chunkSize <= 0)
             {

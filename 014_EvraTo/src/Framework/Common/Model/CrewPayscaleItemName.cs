@@ -14,6 +14,8 @@ namespace EvraTo.Framework.Common.Model
         [EnumValueData(Name = "LeaveDays", KeyValue = "<LEAVEDAYS>")]
         LeaveDays,
         [EnumValueData(Name = "BankCharge", KeyValue = "<BANKCHARGE>")]
-        BankCharge
+        BankCharge,
+        [EnumValueData(Name = "CurrentSalary", KeyValue = "CurrentSalary")]
+        CurrentSalary
     }
 }

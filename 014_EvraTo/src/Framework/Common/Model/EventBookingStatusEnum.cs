@@ -12,6 +12,7 @@ namespace EvraTo.Framework.Common.Model
         Cancelled,
         Requested,
         Completed,
-        created
+        created,
+        updated
     }
 }

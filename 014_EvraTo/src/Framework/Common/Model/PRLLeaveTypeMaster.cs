@@ -22,6 +22,16 @@ namespace EvraTo.Framework.Common.Model
         OpeningBalance,
 
         [EnumValueDataAttribute(Name = "Service Record", KeyValue = "GLAS00000005")]
-        ServiceRecord
+        ServiceRecord,
+        [EnumValueDataAttribute(Name = "Onboard", KeyValue = "Onboard")]
+        Onboard,
+        [EnumValueDataAttribute(Name = "Credit", KeyValue = "Credit")]
+        Credit,
+        [EnumValueDataAttribute(Name = "Adjustment", KeyValue = "Adjustment")]
+        Adjustment,
+        [EnumValueDataAttribute(Name = "Debit", KeyValue = "Debit")]
+        Debit,
+        [EnumValueDataAttribute(Name = "CarryForward", KeyValue = "CarryForward")]
+        CarryForward
     }
 }

@@ -11,6 +11,14 @@ namespace EvraTo.Framework.Common.Model
 
         AccountSummary,
 
-        SalesLedgerReport
+        SalesLedgerReport,
+
+        Detail,
+
+        GL,
+
+        PurchaseLedger,
+
+        CONSOLIDATED
     }
 }

@@ -394,5 +394,32 @@ namespace EvraTo.Framework.Common.ViewModel
 
             base.Cleanup();
         }
+
+        /// <summary>
+        /// Runs only the rules of the named properties and shows their errors; true when none of
+        /// them failed. The other properties' errors stay as they are.
+        /// </summary>
+        protected bool IsValidPropertyGroup(List<string> propertyNames)
+        {
+            bool isValid = true;
+            foreach (var propertyName in propertyNames)
+            {
+                Func<string> rule;
+                _propertyErrors.Remove(propertyName);
+                if (_propertyValidations.TryGetValue(propertyName, out rule))
+                {
+                    var error = rule();
+                    if (!string.IsNullOrWhiteSpace(error))
+                    {
+                        _propertyErrors[propertyName] = error;
+                        isValid = false;
+                    }
+                }
+
+                RaisePropertyChanged(propertyName);
+            }
+
+            return isValid;
+        }
     }
 }

@@ -29,5 +29,22 @@ namespace EvraTo.Framework.Common.ViewModel
             DialogService.AlertOnUI(MessageType.Warning, message, "OK", () => closed.TrySetResult(true), x => closed.TrySetResult(true), null);
             return closed.Task;
         }
+
+        /// <summary>
+        /// The question as the caller set it up (content, button texts, header); true when the
+        /// user answers OK. The caller's own Closed callback still runs.
+        /// </summary>
+        public static Task<bool> GetConfirmationFromUserAsync(DialogParameters dialogParameters)
+        {
+            var answer = new TaskCompletionSource<bool>();
+            var closed = dialogParameters.Closed;
+            dialogParameters.Closed = result =>
+            {
+                closed?.Invoke(result);
+                answer.TrySetResult(result == true);
+            };
+            DialogService.Confirm(dialogParameters);
+            return answer.Task;
+        }
     }
 }

@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Enumerations;
+using MaintenanceAttributeLookup = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceAttributeLookup;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ChecklistMaintainer
 {

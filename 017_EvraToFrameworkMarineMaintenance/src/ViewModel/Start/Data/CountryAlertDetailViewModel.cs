@@ -265,5 +265,23 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 }
             }
         }
+
+        /// <summary>
+        /// Design-time sample row.
+        /// </summary>
+        public CountryAlertDetailViewModel()
+            : this(Common.Services.Default.NavigationContext.DesignContext())
+        {
+        }
+
+        private string _prtName;
+        /// <summary>
+        /// The name of the port the alert is for.
+        /// </summary>
+        public string PrtName
+        {
+            get { return _prtName; }
+            set { Set(() => PrtName, ref _prtName, value); }
+        }
     }
 }

@@ -26,6 +26,7 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using System.Windows;
 using EvraTo.Framework.Common.Module.ViewModel;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using SubModuleCategory = EvraTo.Contracts.Custom.Document.SubModuleCategory;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DocumentMaintainer
 {

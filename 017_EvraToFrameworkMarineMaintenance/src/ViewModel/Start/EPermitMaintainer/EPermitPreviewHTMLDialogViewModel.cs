@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Configuration;
 using System.Linq;
+using EPermitVersionHistoryDetail = EvraTo.DataServices.Shared.Contracts.Common.EFormMaintainer.EPermitVersionHistoryDetail;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EPermitMaintainer
 {

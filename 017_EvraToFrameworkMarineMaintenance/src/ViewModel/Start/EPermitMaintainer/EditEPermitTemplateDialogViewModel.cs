@@ -81,7 +81,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EPermitMaintainer
         {
             if (IsInDesignMode)
             {
-                var context = NavigationContext.DesignContext();
+                var context = Common.Services.Default.NavigationContext.DesignContext();
                 Items = new TabCollectionViewModel(context, new EPermitEditDetailsTabViewModel());                                
             }
         }

@@ -267,7 +267,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
                 this.EformTemplateRequest = new List<EformTemplate>((this.SelectedEformTemplates.Select(x => x.Entity).ToList()));
                 // The step is found by its title, so this string must match the title passed to
                 // the VesselMappingWizardStepViewModel constructor.
-                WizardStepViewModel vesselStep = this.Steps.FirstOrDefault(x => x.Title == "Vessel Mapping");
+                var vesselStep = this.Steps.FirstOrDefault(x => x.Title == "Vessel Mapping");
 
                 if (vesselStep != null && vesselStep is VesselMappingWizardStepViewModel)
                 {

@@ -126,7 +126,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
         /// This parameterless constructor supplies one sample row, and only in design mode. At
         /// runtime it leaves the list empty and sets no filter or context menu.
         /// </summary>
-        public InspectionTemplateCollectionViewModel() : base(NavigationContext.DesignContext(), isParentCollection: false)
+        public InspectionTemplateCollectionViewModel() : base(NavigationContext.DesignContext(), false)
         {
             if (IsInDesignMode)
             {

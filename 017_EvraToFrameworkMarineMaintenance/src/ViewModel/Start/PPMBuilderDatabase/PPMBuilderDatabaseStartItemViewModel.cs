@@ -18,7 +18,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource;
-using SimpleImporter;
 using EvraTo.Framework.Common.Module.ViewModel;
 using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Enumerations;

@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Data;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
 using Telerik.Windows.Controls.Scheduling;
 using EvraTo.Framework.Common.Model.Marine.ManagementOfChange;
 using EvraTo.DataServices.Shared.Enumerations;

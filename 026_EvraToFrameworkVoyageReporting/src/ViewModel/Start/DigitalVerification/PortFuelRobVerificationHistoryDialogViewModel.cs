@@ -15,6 +15,7 @@ using System.Threading;
 using System.Collections.Generic;
 using System.Linq;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
+using DigitalNoonEventVerificationStatus = EvraTo.DataServices.Shared.Enumerations.VoyageReporting.DigitalNoonEventVerificationStatus;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 {

@@ -20,6 +20,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs
         ANCHORED,
         [XmlEnum("OPM_DOCKED")]
         DOCKED,
+        [XmlEnum("OPM_STS")]
+        STS,
     }
 
     /// <summary>

@@ -12,6 +12,7 @@ using Telerik.Windows.Controls.Scheduling;
 using Telerik.Windows.Controls.GanttView;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Contracts.Custom.OfficeManagementOfChange;
 using EvraTo.Framework.Common.Module.ViewModelBase;

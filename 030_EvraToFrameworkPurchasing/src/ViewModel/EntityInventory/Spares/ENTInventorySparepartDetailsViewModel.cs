@@ -48,5 +48,38 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares
                 }
             }
         }
+        /// <summary>
+        /// <see cref="ENTInventorySparepartDetails.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity?.CoyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CoyId, value))
+                {
+                    Entity.CoyId = value;
+                    RaisePropertyChanged(() => CoyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ENTInventorySparepartDetails.PartName"/>
+        /// </summary>
+        public string PartName
+        {
+            get { return Entity?.PartName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartName, value))
+                {
+                    Entity.PartName = value;
+                    RaisePropertyChanged(() => PartName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

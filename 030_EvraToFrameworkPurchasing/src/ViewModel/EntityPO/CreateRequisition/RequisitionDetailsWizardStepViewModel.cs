@@ -193,7 +193,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
     public RequisitionDetailsWizardStepViewModel(
       INavigationContext navigationContext,
       CreateEntityRequisitionDetailViewModel requisition)
-      : base(navigationContext, "Requisition Details", requisition: requisition)
+      : base(navigationContext, "Requisition Details", sharedData: requisition)
     {
       // The expected delivery date defaults to now each time this step is constructed with a
       // requisition.
@@ -206,7 +206,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
     /// This parameterless constructor uses the design context and skips InitialiseDetails, so no
     /// lookups or data are loaded.
     /// </summary>
-    public RequisitionDetailsWizardStepViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "Requisition Details", requisition: new CreateEntityRequisitionDetailViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()))
+    public RequisitionDetailsWizardStepViewModel() : base(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), "Requisition Details", sharedData: new CreateEntityRequisitionDetailViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()))
     {
     }
 

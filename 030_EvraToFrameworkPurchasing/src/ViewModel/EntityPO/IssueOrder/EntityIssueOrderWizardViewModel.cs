@@ -95,7 +95,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueOrder
                                     : SelectedOrderDetails.CompanyTypes.FirstOrDefault() != DataServices.Shared.Enumerations.Common.CompanyTypeEnum.Service
                                     && SelectedOrderDetails.CompanyTypes.FirstOrDefault() != DataServices.Shared.Enumerations.Common.CompanyTypeEnum.ShippingAgent
                                     && SelectedOrderDetails.CompanyTypes.FirstOrDefault() != DataServices.Shared.Enumerations.Common.CompanyTypeEnum.Broker
-                                    ? DataServices.Shared.Enumerations.Purchasing.EntityPurchaseOrderStatus.DispatchToSupplier.GetKeyValue() : default(int?),
+                                    ? DataServices.Shared.Enumerations.Purchasing.EntityPurchaseOrderStatus.DispatchToSupplier.GetKeyValue() : null,
                         TransportMode = SharedData.TransportMode,
                         CompanyIdentifier = SharedData.Entity.CompanyId
                     };

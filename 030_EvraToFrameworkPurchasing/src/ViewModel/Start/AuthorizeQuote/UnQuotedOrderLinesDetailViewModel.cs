@@ -29,7 +29,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthorizeQuote
             }
         }
 
-        public UnQuotedOrderLinesDetailViewModel() : base("Non Quoted Order Lines", "Non Quoted Order Lines", imageUri: null)
+        public UnQuotedOrderLinesDetailViewModel() : base("Non Quoted Order Lines", "Non Quoted Order Lines")
         {
             // Sample rows are created only at design time so the designer has something to show;
             // at run time the list stays empty until Refresh.

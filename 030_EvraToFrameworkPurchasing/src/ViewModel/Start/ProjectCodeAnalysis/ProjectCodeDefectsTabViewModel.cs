@@ -75,7 +75,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ProjectCodeAnalysis
         #region Constructor
 
         public ProjectCodeDefectsTabViewModel(INavigationContext navigationContext)
-            : base(navigationContext, "DEFECTS", isLegacyTab: false)
+            : base(navigationContext, "DEFECTS")
         { }
 
         #endregion

@@ -8,6 +8,7 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Accounts;
+using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
@@ -58,7 +59,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ProjectCodeAnalysis
         }
 
         public ProjectCodeInvComparatorTabViewModel(INavigationContext navigationContext)
-            : base(navigationContext, "INVOICE COMPARATOR", isLegacyTab: false)
+            : base(navigationContext, "INVOICE COMPARATOR")
         { }
 
         #endregion

@@ -307,7 +307,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyCont
                         .ToList();
 
                 // Unlike SetAllContacts, no key contact IDs are passed here.
-                AccContactsCollection = new AccountCompanyContactsCollection(NavigationContext, vManagement);
+                AccContactsCollection = new AccountCompanyContactsCollection(NavigationContext, vManagement, new string[0]);
             }
         }
 

@@ -197,7 +197,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
             if (parameter != null)
             {
 
-                CurrencyHistory = new CurrencyHistoryPreviewCollection(((CurrencyPreviewViewModel)parameter).Entity.CurId);
+                CurrencyHistory = new CurrencyHistoryPreviewCollection(((CurrencyPreviewViewModel)parameter).Entity.CurId, null, null);
                 // A missing DailyUpdate counts as false, so the currency is then treated as
                 // non-periodic.
                 _isNonPeriodic = !((CurrencyPreviewViewModel)parameter).Entity.DailyUpdate.GetValueOrDefault();

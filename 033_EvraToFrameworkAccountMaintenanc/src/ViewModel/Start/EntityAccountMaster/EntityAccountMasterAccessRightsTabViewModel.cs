@@ -206,7 +206,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
                 // cleared, not once per column.
                 dataGrid.FilterDescriptors.SuspendNotifications();
 
-                foreach (GridViewColumn c in dataGrid.Columns)
+                foreach (Telerik.Windows.Controls.GridViewColumn c in dataGrid.Columns)
                 {
                     c.ClearFilters();
                 }

@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetSubclass
 {
@@ -183,7 +184,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetSubclass
                 var cancelToken = this.GetCurrentCancellationToken();
                 this.AddIsBusy();
                 IAccountsServiceCoreAPI accountsServiceCoreAPI = this.VMService.DataService.AccountsServiceCoreAPI;
-                FixedAssetClassList = await accountsServiceCoreAPI.GetFixedAssetClassList(token: cancelToken);
+                FixedAssetClassList = await accountsServiceCoreAPI.GetFixedAssetClassList(null, token: cancelToken);
             }
             catch (OperationCanceledException) { }
             finally

@@ -20,6 +20,7 @@ using EvraTo.Framework.Common.Messaging;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Hfm
 {
@@ -423,9 +424,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Hfm
 
             // Tagged with this navigation id so listeners can tell which screen sent it.
             Messenger.Default.Send(new EntityChangedMessage<CustomQueueRequest>(
-                changedItem: customQueueRequest,
-                type: ChangeTypes.Added,
-                sourceNavigationId: NavigationContext.ID));
+                entity: customQueueRequest,
+                changeType: ChangeTypes.Added,
+                contextId: NavigationContext.ID));
         }
 
         #endregion

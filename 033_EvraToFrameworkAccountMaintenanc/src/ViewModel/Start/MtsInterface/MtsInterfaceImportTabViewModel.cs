@@ -816,7 +816,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MtsInterface
                                               cancellationToken);
 
                                             var uploadresult = documentUploadResponse != null && documentUploadResponse.OperationSuccess;
-                                            UpdateResponse<InvoiceDocumentDetail> response = null;
+                                            EvraTo.DataServices.Shared.Contracts.UpdateResponse<InvoiceDocumentDetail> response = null;
                                             // The invoice document is saved only after the cloud
                                             // upload reports success.
                                             if (uploadresult)

@@ -201,7 +201,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                     AcrCreatedBy = "Joe Bloggs",
                     AcrCreatedOn = DateTime.Today.AddDays(-7),
                     AccountRequestStatuArsStatus = "Pending"
-                }, NavigationContext.DesignContext()));
+                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()));
                 RequestList.Add(new AccountRequestMainViewModel(new AccountRequestMain()
                 {
                     AccId = "4843340",
@@ -212,7 +212,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                     AcrCreatedBy = "Joe Bloggs",
                     AcrCreatedOn = DateTime.Today,
                     AccountRequestStatuArsStatus = "Completed"
-                }, NavigationContext.DesignContext()));
+                }, EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext()));
             }
             AddValidationRules();
             SetDefaultparameter();

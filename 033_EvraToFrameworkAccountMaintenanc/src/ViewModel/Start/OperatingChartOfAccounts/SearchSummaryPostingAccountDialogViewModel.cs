@@ -96,7 +96,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
         {
             // The lookup is rebuilt on every refresh, so an old lookup is replaced without being
             // cleaned up here.
-            this.SummaryPostingAccountLookup = new ChartDetailAccountLookupControlViewModel(NavigationContext, onSelection: null, universalLookupIdentifier: "SummaryPostingAccountControlLookup");
+            this.SummaryPostingAccountLookup = new ChartDetailAccountLookupControlViewModel(NavigationContext, selectedItemChanged: null, lookupName: "SummaryPostingAccountControlLookup");
             this.SummaryPostingAccountLookup.Filter = new EvraTo.Contracts.Custom.Accounts.ChartAccountDetailRequest()
             {
                 ChartHeaderId = _chartHeaderId,

@@ -41,7 +41,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             : base(
                   "Edit Posting", 
                   "Edit Posting", 
-                  EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext())
+                  EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), null)
         {
             // Placeholder editor so bindings have a target before Refresh supplies the real
             // account; it has no navigation context and no chart header.

@@ -7,7 +7,6 @@ using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 
-using Entities = EvraTo.Framework.Common.Module.ViewModel.Data.Entities;
 using Enumerations = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Contracts;
 using System.Threading.Tasks;
@@ -15,6 +14,7 @@ using Cmns = EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.DtoClasses.ReportLightTypes;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

@@ -24,6 +24,7 @@ using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 {

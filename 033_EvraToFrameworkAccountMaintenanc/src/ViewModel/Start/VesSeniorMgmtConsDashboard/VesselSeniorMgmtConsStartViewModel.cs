@@ -25,6 +25,8 @@ using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Framework.Common.ModuleNavigation.Invoicing;
+using EvraTo.Framework.Ledger.Model;
+using EvraTo.Framework.Ledger.ViewModel.Data.Enumerations;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesSeniorMgmtConsDashboard
 {

@@ -7,6 +7,10 @@ namespace EvraTo.Framework.Crew.View.Start.DataTemplates.Compliance
     {
         DocType = 1,
         DocTemplateMandatory = 2,
-        DocTemplateNonMandatory = 3
+        DocTemplateNonMandatory = 3,
+
+        // The applicable template groups show under the template group headers.
+        ApplicableMandatoryGroup = DocTemplateMandatory,
+        ApplicableNonMandatoryGroup = DocTemplateNonMandatory
     }
 }

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using EvraTo.Framework.Common;
-using static EvraTo.Framework.Common.Module.ExportMasterData.ExportProcessor;
 using System.Reflection;
 using Telerik.Windows.Controls;
 

@@ -2,6 +2,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.ViewModel.Crew;
+    using EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
     using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.ViewModel.Menu;
     using EvraTo.Framework.Crew.ViewModel.Data;

@@ -264,5 +264,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents.CrewInterviewSubViewMo
         }
 
         #endregion
+
+        private const string HideDetailsMessage = "Hide Details";
+        private const string ShowDetailsMessage = "Show Details";
     }
 }

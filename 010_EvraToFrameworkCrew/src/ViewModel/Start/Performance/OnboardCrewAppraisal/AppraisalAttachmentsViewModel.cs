@@ -160,7 +160,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
             var isCloudFilesExist = entity != null && (!string.IsNullOrWhiteSpace(entity.EttId) || !string.IsNullOrWhiteSpace(entity.DatId));
             if (isCloudFilesExist)
             {
-                return new DocumentDetailViewModel(entity, context, Attachments.Parameters, Attachments.ID);
+                return new DocumentDetailViewModel(entity, context, Attachments.Parameters, Attachments.ID, true);
             }
             else if (!isCloudFilesExist && entity != null && !string.IsNullOrWhiteSpace(entity.FilePath) && string.IsNullOrWhiteSpace(entity.WebAddress))
             {
@@ -175,7 +175,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
             }
             else if (!isCloudFilesExist && entity != null && string.IsNullOrWhiteSpace(entity.FilePath) && !string.IsNullOrWhiteSpace(entity.WebAddress))
             {
-                return new DocumentDetailViewModel(context, Attachments.Parameters, Attachments.ID)
+                return new DocumentDetailViewModel(context, Attachments.Parameters, Attachments.ID, true)
                 {
                     IsDeleted = entity.IsDeleted,
                     Description = entity.Description,

@@ -468,7 +468,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
         {
             if (SelectedCrewPlan != null && SelectedCrewPlan.Entity != null)
             {
-                VMService.ModuleNavigationService.Crew.CrewEditNextAssignmentDialog(NavigationContext, SelectedCrewPlan.Entity);
+                VMService.ModuleNavigationService.Crew.CrewEditNextAssignmentDialog(NavigationContext, SelectedCrewPlan.Entity, null);
             }
         }
 

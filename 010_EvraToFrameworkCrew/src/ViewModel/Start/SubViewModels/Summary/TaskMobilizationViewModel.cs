@@ -110,7 +110,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
         /// preselected ids are copied into it. InitializeTaskStatus must run first so there is
         /// something to count.
         /// </summary>
-        public TaskMobilizationViewModel(List<UserTaskDetailsViewModel> _userTaskDetails, INavigationContext context) : base("Title", "Desciption", context)
+        public TaskMobilizationViewModel(List<UserTaskDetailsViewModel> _userTaskDetails, INavigationContext context) : base("Title", "Desciption", context, null)
         {
             SearchTaskRequest = new TaskSearchRequest();
             CrewExistingTasksCollection = new CrewTaskEditableCollectonViewModel(NavigationContext);

@@ -1,3 +1,5 @@
+using EvraTo.DataServices.Shared.DataAttributes;
+
 namespace EvraTo.DataServices.Shared.Enumerations.Accounts
 {
     /// <summary>
@@ -6,8 +8,11 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
     /// </summary>
     public enum BudgetAnalysisForecastType
     {
+        [EnumValueData(Name = "OPEX", KeyValue = "OPEX")]
         OPEX,
+        [EnumValueData(Name = "CASH", KeyValue = "CASH")]
         CASH,
+        [EnumValueData(Name = "CASH", KeyValue = "CASH")]
         CashForecast = CASH
     }
 }

@@ -375,7 +375,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                         null,
                         this._parameter.BaseAccountDetailsCollection.HasRights,                        
                         this._parameter.BaseAccountDetailsCollection.TempTechnicalCostDetailViewModel.PrevBudgetStartDate,
-                        this._parameter.BaseAccountDetailsCollection.TempTechnicalCostDetailViewModel.PrevBudgetEndDate);
+                        this._parameter.BaseAccountDetailsCollection.TempTechnicalCostDetailViewModel.PrevBudgetEndDate, false);
 
                     // Without these handlers a new row would not feed totals, duplicate checks,
                     // total validation or part-size lookup in the collection, unlike rows the
@@ -389,7 +389,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                     // joins the tree.
                     tempTechnicalCostSplitUpVM.Columns.ToList().ForEach(x => x.IsReadOnly = "S");
                     this._parameter.SelectedItem.ChildBaseTechnicalSplitUp.Add(tempTechnicalCostSplitUpVM);
-                    this._parameter.BaseAccountDetailsCollection.ChangeStatus();
+                    this._parameter.BaseAccountDetailsCollection.ChangeStatus(true);
                     // Identifier is passed to the next row's constructor as a string and then
                     // increased, so each row added in this loop gets a distinct value.
                     this._parameter.BaseAccountDetailsCollection.Identifier++;
@@ -401,14 +401,14 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                     // the tree shows. Only split-up entries with the same chart template id are
                     // touched.
                     this._parameter.BaseAccountDetailsCollection.TempTechnicalCostDetailViewModel.Entity.ListOfTechnicalCostSplitUp.Where(x => x.IsSplitUp && x.ChartTemplateId == item.CostSplitUpId).ToList().ForEach(x => x.IsDeleted = false);
-                    this._parameter.BaseAccountDetailsCollection.ChangeStatus();
+                    this._parameter.BaseAccountDetailsCollection.ChangeStatus(true);
                 }
 
                 if (this._parameter.SelectedItem.ChildBaseTechnicalSplitUp.Where(x => x.ChartTemplateId == item.CostSplitUpId).Any() && item.IsDeleted)
                 {
                     this._parameter.SelectedItem.ChildBaseTechnicalSplitUp.Where(x => x.ChartTemplateId == item.CostSplitUpId).ToList().ForEach(x => x.IsDeleted = true);
                     this._parameter.BaseAccountDetailsCollection.TempTechnicalCostDetailViewModel.Entity.ListOfTechnicalCostSplitUp.Where(x => x.IsSplitUp && x.ChartTemplateId == item.CostSplitUpId).ToList().ForEach(x => x.IsDeleted = true);
-                    this._parameter.BaseAccountDetailsCollection.ChangeStatus();
+                    this._parameter.BaseAccountDetailsCollection.ChangeStatus(true);
                 }
             }
 
@@ -420,7 +420,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
             }
 
             // Recomputes the collection sum after all adds and removes, once rather than per item.
-            this._parameter.BaseAccountDetailsCollection.GetCostSumValue();
+            this._parameter.BaseAccountDetailsCollection.GetCostSumValue(null, null);
         }
         #region Command Methods
 

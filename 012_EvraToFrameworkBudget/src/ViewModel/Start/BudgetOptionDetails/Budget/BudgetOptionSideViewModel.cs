@@ -222,7 +222,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 {
                     // This wrapper is built without callbacks, so changing the selection here does
                     // not trigger the view-change or cost-element handlers.
-                    this.SelectedBudgetRequest = new BudgetOptionFilterItem(this.NavigationContext, (IEnumerable<FilterItemTree<BudgetMenuItem>>)null, budgetMenuItem2, (Action<object>)null, (Action<object>)null);
+                    this.SelectedBudgetRequest = new BudgetOptionFilterItem(this.NavigationContext, (FilterItemTree<BudgetMenuItem>)null, budgetMenuItem2, (Action<object>)null, (Action<object>)null);
                     if (this.CanUpdateBudgetStatus(status))
                     {
                         // The first eligible node is remembered so the next tree reload can
@@ -546,7 +546,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew),
-                ParentId = new int?(),
+                ParentId = null,
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 1
             });
@@ -555,7 +555,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Insurance),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Insurance),
-                ParentId = new int?(),
+                ParentId = null,
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 1
             });
@@ -564,7 +564,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Technical),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Technical),
-                ParentId = new int?(),
+                ParentId = null,
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 1
             });
@@ -573,7 +573,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SafetyAndRisk),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SafetyAndRisk),
-                ParentId = new int?(),
+                ParentId = null,
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 1
             });
@@ -582,7 +582,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.AdministrationOrOverheads),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.AdministrationOrOverheads),
-                ParentId = new int?(),
+                ParentId = null,
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 1
             });
@@ -591,7 +591,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.CrewWages),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.CrewWages),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -600,7 +600,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.CrewTravel),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.CrewTravel),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -609,7 +609,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Victualling),
                 HasChildren = false,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Victualling),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -618,7 +618,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.ManningCosts),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.ManningCosts),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -627,7 +627,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.OtherCrewCosts),
                 HasChildren = false,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.OtherCrewCosts),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Crew),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -636,7 +636,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Luboils),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Luboils),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Technical)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Technical),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -645,7 +645,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Stores),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Stores),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Technical)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Technical),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -654,7 +654,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Spares),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Spares),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Technical)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Technical),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -663,7 +663,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Repairs),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Spares),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Technical)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Technical),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -672,7 +672,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SQAudits),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SQAudits),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SafetyAndRisk)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SafetyAndRisk),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -681,7 +681,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SQOps),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SQOps),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SafetyAndRisk)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SafetyAndRisk),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -690,7 +690,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SQAdmin),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SQAdmin),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SafetyAndRisk)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.SafetyAndRisk),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -699,7 +699,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.RegistrationExpenses),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.RegistrationExpenses),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.AdministrationOrOverheads)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.AdministrationOrOverheads),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -708,7 +708,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.ManagementFees),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.ManagementFees),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.AdministrationOrOverheads)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.AdministrationOrOverheads),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -717,7 +717,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.ManagementExpenses),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.ManagementExpenses),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.AdministrationOrOverheads)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.AdministrationOrOverheads),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -726,7 +726,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.HullAndMachineryPremiums),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.HullAndMachineryPremiums),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Insurance)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Insurance),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -735,7 +735,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.PIPremiums),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.PIPremiums),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Insurance)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Insurance),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -744,7 +744,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Deductibles),
                 HasChildren = true,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Deductibles),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Insurance)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Insurance),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 2
             });
@@ -753,7 +753,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Wages),
                 HasChildren = false,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Wages),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.CrewWages)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.CrewWages),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 3
             });
@@ -762,7 +762,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.LuboilsPurchases),
                 HasChildren = false,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.LuboilsPurchases),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Luboils)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Luboils),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 3
             });
@@ -771,7 +771,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 DisplayText = EnumsHelper.GetDescription<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Recruitment),
                 HasChildren = false,
                 Identifier = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.Recruitment),
-                ParentId = new int?(EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.ManningCosts)),
+                ParentId = EnumsHelper.GetKeyValue<global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem>(global::EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BudgetOptionMenuItem.ManningCosts),
                 Children = new List<EvraTo.Framework.Budget.ViewModel.Start.Data.DummyBudgetOptionMenuItem>(),
                 Level = 3
             });
@@ -789,9 +789,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                         // at any other depth is not linked.
                         if (!(level1 == num & level1 > level2))
                             return false;
-                        int? parentId1 = x.ParentId;
-                        int? parentId2 = node.Identifier;
-                        return parentId1.GetValueOrDefault() == parentId2.GetValueOrDefault() & parentId1.HasValue == parentId2.HasValue;
+                        string parentId1 = x.ParentId;
+                        string parentId2 = node.Identifier;
+                        return parentId1 == parentId2;
                     })));
             }
             ((BaseFilterGroup<FilterItemTree<BudgetMenuItem>>)this._budgetRequestFilters).IsExpanded = true;
@@ -852,7 +852,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
             if (nodes != null && nodes.Any<BudgetMenuItem>())
             {
                 nodes = nodes.Where<BudgetMenuItem>((Func<BudgetMenuItem, bool>)(x => x.Level == 1)).ToList<BudgetMenuItem>();
-                List<BudgetOptionFilterItem> filters = nodes.Select<BudgetMenuItem, BudgetOptionFilterItem>((Func<BudgetMenuItem, BudgetOptionFilterItem>)(x => new BudgetOptionFilterItem(this.NavigationContext, (IEnumerable<FilterItemTree<BudgetMenuItem>>)null, x, this._changeViewOnTreeItemChanged, this._onCostElementItemChange))).ToList<BudgetOptionFilterItem>();
+                List<BudgetOptionFilterItem> filters = nodes.Select<BudgetMenuItem, BudgetOptionFilterItem>((Func<BudgetMenuItem, BudgetOptionFilterItem>)(x => new BudgetOptionFilterItem(this.NavigationContext, (FilterItemTree<BudgetMenuItem>)null, x, this._changeViewOnTreeItemChanged, this._onCostElementItemChange))).ToList<BudgetOptionFilterItem>();
                 if (filters != null && filters.Count > 0)
                 {
                     this.HeaderText = nodes[0].DisplayText;
@@ -872,7 +872,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 // against it. Nodes without an AccountId are not restored.
                 if (this.PrevSelectedBudgetRequest != null && !string.IsNullOrWhiteSpace(this.PrevSelectedBudgetRequest.AccountId))
                 {
-                    this.SelectedBudgetRequest = new BudgetOptionFilterItem(this.NavigationContext, (IEnumerable<FilterItemTree<BudgetMenuItem>>)null, this.PrevSelectedBudgetRequest, this._changeViewOnTreeItemChanged, this._onCostElementItemChange);
+                    this.SelectedBudgetRequest = new BudgetOptionFilterItem(this.NavigationContext, (FilterItemTree<BudgetMenuItem>)null, this.PrevSelectedBudgetRequest, this._changeViewOnTreeItemChanged, this._onCostElementItemChange);
                     this.SelectedBudgetRequest.IsSelected = true;
                 }
                 this.RaiseCommandChanges();

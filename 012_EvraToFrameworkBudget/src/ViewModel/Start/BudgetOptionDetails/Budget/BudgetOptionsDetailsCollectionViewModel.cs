@@ -540,15 +540,15 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
         {
             List<MenuItem<BudgetCompletionStatus>> buildInContextMenu = new List<MenuItem<BudgetCompletionStatus>>
             {
-                new MenuItem<BudgetCompletionStatus>("Account checked", "Account checked", icon: new ResourceIcon("BudgetMarkAsCompleteGeometry")) { Entity = BudgetCompletionStatus.AccountChecked },
-                new MenuItem<BudgetCompletionStatus>("Account not checked", "Account not checked", icon: new ResourceIcon("BudgetRequestRevisionGeometry")) { Entity = BudgetCompletionStatus.AccountNotChecked }
+                new MenuItem<BudgetCompletionStatus>("Account checked", "Account checked", icon: new ResourceIcon("BudgetMarkAsCompleteGeometry"), command: null) { Entity = BudgetCompletionStatus.AccountChecked },
+                new MenuItem<BudgetCompletionStatus>("Account not checked", "Account not checked", icon: new ResourceIcon("BudgetRequestRevisionGeometry"), command: null) { Entity = BudgetCompletionStatus.AccountNotChecked }
             };
             if (IsBudget8)
             {
                 buildInContextMenu.AddRange(new List<MenuItem<BudgetCompletionStatus>>
                 {
-                    new MenuItem<BudgetCompletionStatus>("Account sign-off", "Account not checked", icon: new ResourceIcon("BudgetSignoffGeometry")) { Entity = BudgetCompletionStatus.Signoff },
-                    new MenuItem<BudgetCompletionStatus>("Account clear sign-off", "Account not checked", icon: new ResourceIcon("EndAgreementGeometry")) { Entity = BudgetCompletionStatus.Clearsignoff }
+                    new MenuItem<BudgetCompletionStatus>("Account sign-off", "Account not checked", icon: new ResourceIcon("BudgetSignoffGeometry"), command: null) { Entity = BudgetCompletionStatus.Signoff },
+                    new MenuItem<BudgetCompletionStatus>("Account clear sign-off", "Account not checked", icon: new ResourceIcon("EndAgreementGeometry"), command: null) { Entity = BudgetCompletionStatus.Clearsignoff }
                 });
             }
 

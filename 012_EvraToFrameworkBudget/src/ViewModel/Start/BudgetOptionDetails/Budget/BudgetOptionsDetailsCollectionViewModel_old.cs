@@ -577,15 +577,15 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
         {
             List<MenuItem<BudgetCompletionStatus>> menu = new List<MenuItem<BudgetCompletionStatus>>
             {
-                new MenuItem<BudgetCompletionStatus>("Account checked", "Account checked", new ResourceIcon("BudgetMarkAsCompleteGeometry")) { Entity = BudgetCompletionStatus.AccountChecked },
-                new MenuItem<BudgetCompletionStatus>("Account not checked", "Account not checked", new ResourceIcon("BudgetRequestRevisionGeometry")) { Entity = BudgetCompletionStatus.AccountNotChecked }
+                new MenuItem<BudgetCompletionStatus>("Account checked", "Account checked", new ResourceIcon("BudgetMarkAsCompleteGeometry"), null) { Entity = BudgetCompletionStatus.AccountChecked },
+                new MenuItem<BudgetCompletionStatus>("Account not checked", "Account not checked", new ResourceIcon("BudgetRequestRevisionGeometry"), null) { Entity = BudgetCompletionStatus.AccountNotChecked }
             };
             if (IsBudget8)
             {
                 menu.AddRange(new List<MenuItem<BudgetCompletionStatus>>()
                 {
-                    new MenuItem<BudgetCompletionStatus>("Account sign-off", "Account not checked", new ResourceIcon("BudgetSignoffGeometry")) { Entity = BudgetCompletionStatus.AccountSignoff },
-                    new MenuItem<BudgetCompletionStatus>("Account clear sign-off", "Account not checked", new ResourceIcon("EndAgreementGeometry")) { Entity = BudgetCompletionStatus.AccountClearSignoff },
+                    new MenuItem<BudgetCompletionStatus>("Account sign-off", "Account not checked", new ResourceIcon("BudgetSignoffGeometry"), null) { Entity = BudgetCompletionStatus.AccountSignoff },
+                    new MenuItem<BudgetCompletionStatus>("Account clear sign-off", "Account not checked", new ResourceIcon("EndAgreementGeometry"), null) { Entity = BudgetCompletionStatus.AccountClearSignoff },
                 });
             }
             return menu;

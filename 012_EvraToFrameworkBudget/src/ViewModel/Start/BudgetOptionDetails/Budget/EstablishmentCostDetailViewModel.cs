@@ -1263,7 +1263,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
             {
                 // The detail shares TotalFooterList with this tab, so footer changes show in it
                 // without being passed again.
-                BudgetAdditionalDetail = new BudgetOptionsDetailsViewModel(NavigationContext, BudgetOptionStartViewInstance != null ? BudgetOptionStartViewInstance.chartHeaderDescription : string.Empty, this._budgetOptionId, this.TotalFooterList);
+                BudgetAdditionalDetail = new BudgetOptionsDetailsViewModel(NavigationContext, BudgetOptionStartViewInstance != null ? BudgetOptionStartViewInstance.chartHeaderDescription : string.Empty, this._budgetOptionId, this.TotalFooterList, null, null);
                 BudgetAdditionalDetail.ViewName = BudgetMenuItemType.CLS.GetDescription();
 
                 if (BudgetAdditionalDetail != null && BudgetAdditionalDetail.BudgetOptionsDetailsCollection != null)

@@ -46,6 +46,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
     using Convert = System.Convert;
     using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
     using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
+    using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
     /// <summary>
     /// View model for the budget analysis screen. It loads earlier budgets for similar vessels,
@@ -362,11 +363,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
                     // Picks a display unit label and a divisor from the high total. Every slider
                     // value and every grid filter comparison is divided by _numberDevider, so both
                     // must use the same divisor.
-                    SharedFunctions.CurrencyNumberingConverter(PreviousBudgetFilter.IsCopyFromActual ? BudgetDetailsCollection[0].ActualHighAmount : BudgetDetailsCollection[0].BudgetHighAmount, out _sliderCurrencyLabel, out _numberDevider);
+                    SharedFunctions.CurrencyNumberingConverter(PreviousBudgetFilter.IsCopyFromActual ? BudgetDetailsCollection[0].ActualHighAmount : BudgetDetailsCollection[0].BudgetHighAmount ?? 0, out _sliderCurrencyLabel, out _numberDevider);
                     RaisePropertyChanged(() => this.SliderCurrencyLabel);
                     // Example: a high total of 2,500,000 with a divisor of 1,000,000 gives a
                     // slider maximum of 2.5.
-                    this.SliderMaxValue = Math.Round((PreviousBudgetFilter.IsCopyFromActual ? BudgetDetailsCollection[0].ActualHighAmount : BudgetDetailsCollection[0].BudgetHighAmount) / _numberDevider, 2);
+                    this.SliderMaxValue = Math.Round((PreviousBudgetFilter.IsCopyFromActual ? BudgetDetailsCollection[0].ActualHighAmount : BudgetDetailsCollection[0].BudgetHighAmount ?? 0) / _numberDevider, 2);
                     this.SliderMinValue = Math.Round((PreviousBudgetFilter.IsCopyFromActual ? BudgetDetailsCollection[0].ActualLowAmount : BudgetDetailsCollection[0].BudgetLowAmount) / _numberDevider, 2);
 
                     decimal averageValue = Math.Round((PreviousBudgetFilter.IsCopyFromActual ? BudgetDetailsCollection[0].ActualAverageAmount : BudgetDetailsCollection[0].BudgetAverageAmount) / _numberDevider, 2);
@@ -1517,7 +1518,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
                 this.ClientLookup = null;
             }
 
-            this.ClientLookup = new ClientLookUpViewModel(this.NavigationContext);
+            this.ClientLookup = new ClientLookUpViewModel(this.NavigationContext, null);
 
             this.SliderMouseLeaveCommand = new RelayCommand(this.OnMouseLeave);
 

@@ -207,7 +207,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
             // All benchmark figures come from the first item only; the other items are used just
             // for the scale above. For example, a high amount of 2,500,000 with a divisor of
             // 1,000,000 gives 2.5.
-            var UpperLimit = Math.Round(_budgetDataList[0].BudgetHighAmount / _numberDevider, 2);
+            var UpperLimit = Math.Round((_budgetDataList[0].BudgetHighAmount ?? 0) / _numberDevider, 2);
             var LowerLimit = Math.Round(_budgetDataList[0].BudgetLowAmount / _numberDevider, 2);
             var AverageAmount = Math.Round(_budgetDataList[0].BudgetAverageAmount / _numberDevider, 2);
             var MedianAmount = Math.Round(_budgetDataList[0].BudgetMedianAmount / _numberDevider, 2);

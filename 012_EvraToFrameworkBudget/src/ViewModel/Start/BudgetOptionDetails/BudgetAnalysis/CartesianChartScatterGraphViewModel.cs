@@ -157,7 +157,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
                         {
                         // The high, low, median and average reference values come from the first
                         // remaining option only. The values on the other options are never read.
-                        var _high = Math.Round(_budgetDataList[0].BudgetHighAmount / _numberDevider, 2);
+                        var _high = Math.Round((_budgetDataList[0].BudgetHighAmount ?? 0) / _numberDevider, 2);
                         var _low = Math.Round(_budgetDataList[0].BudgetLowAmount / _numberDevider, 2);
                         var _median = Math.Round(_budgetDataList[0].BudgetMedianAmount / _numberDevider, 2);
                         var _average = Math.Round(_budgetDataList[0].BudgetAverageAmount / _numberDevider, 2);

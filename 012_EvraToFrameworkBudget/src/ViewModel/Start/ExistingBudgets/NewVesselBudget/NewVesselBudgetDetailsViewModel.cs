@@ -458,7 +458,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.NewVesselBudge
 
             if (masterChartItems != null && masterChartItems.Any())
             {
-                var filters = masterChartItems.Select(x => new BudgetOptionFilterItem(this.NavigationContext, null, x, this.OnTreeItemChanged)).FirstOrDefault();
+                var filters = masterChartItems.Select(x => new BudgetOptionFilterItem(this.NavigationContext, null, x, this.OnTreeItemChanged, null)).FirstOrDefault();
                 if (filters != null)
                 {
                     filters.IsExpanded = true;
@@ -576,7 +576,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.NewVesselBudge
                         existingItem.Children.Add(item);
                     }
 
-                    existingItem.EditableCollectionChildren = new CopyExistingBudgetAccountCodeDetailEditableCollection(this.NavigationContext);
+                    existingItem.EditableCollectionChildren = new CopyExistingBudgetAccountCodeDetailEditableCollection(this.NavigationContext, null);
                     foreach (var item in TargetAccountCodeDetail)
                     {
                         existingItem.EditableCollectionChildren.Add(item);
@@ -598,7 +598,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.NewVesselBudge
                         accountCodeDetail.Children.Add(item);
                     }
 
-                    accountCodeDetail.EditableCollectionChildren = new CopyExistingBudgetAccountCodeDetailEditableCollection(this.NavigationContext);
+                    accountCodeDetail.EditableCollectionChildren = new CopyExistingBudgetAccountCodeDetailEditableCollection(this.NavigationContext, null);
                     foreach (var item in this.TargetAccountCodeDetail)
                     {
                         accountCodeDetail.EditableCollectionChildren.Add( item);
@@ -655,7 +655,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.NewVesselBudge
 
                 // Target rows are given the current exchange rate and the amount-changed callback,
                 // so edits recalculate converted amounts and totals.
-                this._tempTargetList = this.CopyExistingBudgetResponse.Entity.ListOfTargetBudgetAccountCodeDetail.Select(x => new CopyExistingBudgetAccountCodeDetailWrapperViewModel(new CopyExistingBudgetAccountCodeDetailViewModel(x, this.NavigationContext), this.NavigationContext, this.OnBudgetAmountChanged) { CurrencyExchangeRate = this.SharedData.CurrencyExchangeRate }).ToList();
+                this._tempTargetList = this.CopyExistingBudgetResponse.Entity.ListOfTargetBudgetAccountCodeDetail.Select(x => new CopyExistingBudgetAccountCodeDetailWrapperViewModel(new CopyExistingBudgetAccountCodeDetailViewModel(x, this.NavigationContext), this.NavigationContext, this.OnBudgetAmountChanged, null) { CurrencyExchangeRate = this.SharedData.CurrencyExchangeRate }).ToList();
                 if (this._tempTargetList != null && this._tempTargetList.Any())
                 {
                     this._tempTargetList.ForEach(x => x.TechnicalPartSize = this.TechnicalPartSizeList.FirstOrDefault(y => string.Equals(y.Identifier, x.SizeId)));
@@ -884,7 +884,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.NewVesselBudge
 
                     if (this.TargetAccountCodeDetail == null)
                     {
-                        this.TargetAccountCodeDetail = new CopyExistingBudgetAccountCodeDetailEditableCollection(this.NavigationContext);
+                        this.TargetAccountCodeDetail = new CopyExistingBudgetAccountCodeDetailEditableCollection(this.NavigationContext, null);
                     }
 
                     if (this.BackupList == null)

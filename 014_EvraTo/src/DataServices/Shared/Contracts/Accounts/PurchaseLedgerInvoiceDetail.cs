@@ -16,5 +16,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Accounts
         public bool MemoExists { get; set; }
         public int? SupplierCreditDays { get; set; }
         public string SupplierTypeDescription { get; set; }
+        public string InvoiceText { get; set; }
+        public string MaxAccountNumber { get; set; }
+        public int DetailsCount { get; set; }
+        public string DocumentEttId { get; set; }
     }
 }

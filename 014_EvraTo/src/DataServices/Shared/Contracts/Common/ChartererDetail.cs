@@ -2,6 +2,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class ChartererDetail
     {
-        public string CharterSpeedLoaded { get; set; }
+        public double CharterSpeedLoaded { get; set; }
+        public string ChartererRef { get; set; }
+        public string ChtCharterer { get; set; }
     }
 }

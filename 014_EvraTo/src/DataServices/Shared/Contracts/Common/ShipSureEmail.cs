@@ -1,15 +1,16 @@
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.DataServices.Shared.Contracts.Common
 {
     public class ShipSureEmail
     {
-        public string BodyType { get; set; }
+        public EmailBodyType BodyType { get; set; }
         public List<string> Recipients { get; set; }
         public List<string> CcRecipients { get; set; }
-        public string BccRecipients { get; set; }
+        public List<string> BccRecipients { get; set; }
         public string Subject { get; set; }
         public string EmailBody { get; set; }
-        public string EmailTemplate { get; set; }
+        public EmailTemplate EmailTemplate { get; set; }
     }
 }

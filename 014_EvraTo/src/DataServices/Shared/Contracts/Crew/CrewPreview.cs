@@ -13,7 +13,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string MiddleName { get; set; }
         public DateTime? SOPSignedDate { get; set; }
         public int? PlanningRestrictedStatusId { get; set; }
-        public int CrewPrimaryPhoneNumber { get; set; }
+        public string CrewPrimaryPhoneNumber { get; set; }
         public string PhoneTelexPrefix { get; set; }
         public string NationalityId { get; set; }
         public string CrewEmailId { get; set; }

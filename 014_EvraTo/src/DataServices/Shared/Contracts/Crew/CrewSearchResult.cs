@@ -184,6 +184,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string NTBRColorCode { set; get; }
 
         public bool IsB2BRelationPresent { set; get; }
+
+        public string OnBoardOrPlannedServiceId { set; get; }
     }
 
     /// <summary>

@@ -6,8 +6,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
     {
         public int ServiceActiveStatusId { get; set; }
         public string CrewStatusId { get; set; }
-        public DateTime? StartDate { get; set; }
-        public DateTime? EndDate { get; set; }
+        public DateTime StartDate { get; set; }
+        public DateTime EndDate { get; set; }
         public string RankShortCode { get; set; }
         public string VesselName { get; set; }
         public string VesselType { get; set; }

@@ -34,5 +34,13 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string PayId { get; set; }
         public int DebriefingCount { get; set; }
         public int? ContractCount { get; set; }
+        public int BriefingCount { get; set; }
+        public int? ServiceSeaDays { get; set; }
+        public string SetExternalRecordId { get; set; }
+        public string CDBId { get; set; }
+        public string SvlId { get; set; }
+        public string BerthRankId { get; set; }
+        public bool IsContractExistsInPolicyPeriodTransHeader { get; set; }
+        public bool IsPermanentContract { get; set; }
     }
 }

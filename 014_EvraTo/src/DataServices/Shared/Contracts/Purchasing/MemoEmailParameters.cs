@@ -7,6 +7,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public List<string> Recipients { get; set; }
         public List<string> CcRecipients { get; set; }
         public string Office { get; set; }
-        public string DisableNotes { get; set; }
+        public bool DisableNotes { get; set; }
     }
 }

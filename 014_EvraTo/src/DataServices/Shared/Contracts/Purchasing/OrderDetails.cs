@@ -16,5 +16,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string OrderId { get; set; }
         public string OrderTitle { get; set; }
         public string VesselName { get; set; }
+        public bool? IsApplicableForDryDock { get; set; }
     }
 }

@@ -74,6 +74,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         not_clearance,
 
         [EnumValueData(Name = "partially_clearance", KeyValue = "partially_clearance")]
-        partially_clearance
+        partially_clearance,
+
+        [EnumValueData(Name = "full_clearance", KeyValue = "full_clearance")]
+        full_clearance
     }
 }

@@ -302,6 +302,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         FN_DASHBOARD_TELENDIA,
 
         [EnumValueData(Name = "VEDTTREE", KeyValue = "VEDTTREE")]
-        VEDTTREE
+        VEDTTREE,
+
+        [EnumValueData(Name = "Generic", KeyValue = "Generic")]
+        Generic
     }
 }

@@ -20,6 +20,13 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         Client,
 
         [EnumValueData(Name = "Standard Market", KeyValue = "StandardMarket")]
-        StandardMarket
+        StandardMarket,
+
+        /// <summary>
+        /// A budget made from a bid request; its number is that of BudgetBidRequestType.BidRequest,
+        /// as the budget option screen casts one into the other.
+        /// </summary>
+        [EnumValueData(Name = "Budget", KeyValue = "Budget")]
+        Budget = BudgetBidRequestType.BidRequest
     }
 }

@@ -191,6 +191,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         Web,
 
         [EnumValueData(Name = "DOC", KeyValue = "DOC")]
-        DOC
+        DOC,
+
+        [EnumValueData(Name = "Microsoft Excel 97-2003 (XLS)", KeyValue = "Microsoft_Excel_97_2003_XLS")]
+        Microsoft_Excel_97_2003_XLS,
+
+        [EnumValueData(Name = "Microsoft Word 2007 to onward", KeyValue = "Microsoft_Word_2007_to_onward")]
+        Microsoft_Word_2007_to_onward
     }
 }

@@ -78,6 +78,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Crew
         Depart,
 
         [EnumValueData(Name = "Annulment", KeyValue = "Annulment")]
-        Annulment
+        Annulment,
+
+        [EnumValueData(Name = "CLOSED", KeyValue = "CLOSED")]
+        CLOSED,
+
+        [EnumValueData(Name = "SIGNED", KeyValue = "SIGNED")]
+        SIGNED
     }
 }

@@ -50,6 +50,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         VesselEventFilterType,
 
         [EnumValueData(Name = "Vessel Specific Attributes", KeyValue = "VesselSpecificAttributes")]
-        VesselSpecificAttributes
+        VesselSpecificAttributes,
+
+        [EnumValueData(Name = "Communication Type", KeyValue = "CommunicationType")]
+        CommunicationType
     }
 }

@@ -200,6 +200,12 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         IsCrewCertificateMaintained,
 
         [EnumValueData(Name = "Vsl Hdr Mst Allow Onboard Crew To View NOK Tab", KeyValue = "VslHdr_Mst_AllowOnboardCrewToViewNOKTab")]
-        VslHdr_Mst_AllowOnboardCrewToViewNOKTab
+        VslHdr_Mst_AllowOnboardCrewToViewNOKTab,
+
+        [EnumValueData(Name = "Enhanced Noon Report Is Enabled For RA", KeyValue = "EnhancedNoonReportIsEnabledForRA")]
+        EnhancedNoonReportIsEnabledForRA,
+
+        [EnumValueData(Name = "Can Fetch Digital Verification Data For Hard Copy Verification", KeyValue = "CanFetchDigitalVerificationDataForHardCopyVerification")]
+        CanFetchDigitalVerificationDataForHardCopyVerification
     }
 }

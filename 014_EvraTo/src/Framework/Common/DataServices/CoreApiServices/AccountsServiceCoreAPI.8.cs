@@ -241,9 +241,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             return await PostAsJSon<PagedResponse<List<AccountMasterReposonse>>, CorePagedRequest<AccountMasterRequest>>("api/v1/AccountsAPI/GetAccountMasterPaged", request, token);
         }
 
-        public async Task<PagedResponse<List<AccountMasterResponse>>> GetAccountListForAccCompany(CorePagedRequest<AccountMasterRequest> request, CancellationToken token)
+        public async Task<PagedResponse<List<AccountMasterResponse>>> GetAccountListForAccCompany(CorePagedRequest<EvraTo.Contracts.Custom.Accounts.AccountMasterRequest> request, CancellationToken token)
         {
-            return await PostAsJSon<PagedResponse<List<AccountMasterResponse>>, CorePagedRequest<AccountMasterRequest>>("api/v1/AccountsAPI/GetAccountListForAccCompany", request, token);
+            return await PostAsJSon<PagedResponse<List<AccountMasterResponse>>, CorePagedRequest<EvraTo.Contracts.Custom.Accounts.AccountMasterRequest>>("api/v1/AccountsAPI/GetAccountListForAccCompany", request, token);
         }
 
         public async Task<PagedResponse<List<OperatingChartAccountDetails>>> GetOperatingChartAccounts(CorePagedRequest<OperatingChartAccountRequest> request, CancellationToken token)

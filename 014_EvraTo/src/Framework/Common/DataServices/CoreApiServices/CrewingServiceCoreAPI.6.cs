@@ -16,7 +16,7 @@ using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Contracts.Custom.Risk_Assessment;
-using CrewExperienceResponse = EvraTo.Framework.Common.Model.Crew.CrewExperienceResponse;
+using CrewExperienceResponse = EvraTo.Contracts.Custom.Crew.CrewExperienceResponse;
 
 namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 {

@@ -1381,7 +1381,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         Task<PagedResponse<List<EntitySalesInvoiceDetail>>> GetEntitySalesInvoiceDetailsByInvIdAndCoyIdPaged(CorePagedRequest<GetEntitySalesInvDetByInvIdAndCoyIdRequest> request, CancellationToken token);
         Task<PagedResponse<List<EntitySalesInvoiceLineDetail>>> GetEntitySalesInvoiceLinesPaged(CorePagedRequest<GetEntitySalesInvoiceLinesRequest> request, CancellationToken token);
         Task<PagedResponse<List<AccountMasterReposonse>>> GetAccountMasterPaged(CorePagedRequest<AccountMasterRequest> request, CancellationToken token);
-        Task<PagedResponse<List<AccountMasterResponse>>> GetAccountListForAccCompany(CorePagedRequest<AccountMasterRequest> request, CancellationToken token);
+        Task<PagedResponse<List<AccountMasterResponse>>> GetAccountListForAccCompany(CorePagedRequest<EvraTo.Contracts.Custom.Accounts.AccountMasterRequest> request, CancellationToken token);
         Task<PagedResponse<List<OperatingChartAccountDetails>>> GetOperatingChartAccounts(CorePagedRequest<OperatingChartAccountRequest> request, CancellationToken token);
         Task<PagedResponse<List<ExchangeRevaluationResponse>>> GetExchangeRevaluationList(CorePagedRequest<GetExchangeRevaluationListRequest> request, CancellationToken token);
         Task<PagedResponse<List<ClientChartMappingResponse>>> GetClientChartMappingDetails(CorePagedRequest<GetClientChartMappingDetailsRequest> request, CancellationToken token);

@@ -38,7 +38,7 @@ using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 using VesselManagementDetail = EvraTo.Framework.Common.Model.Marine.VesselDetails.VesselManagementDetail;
 using CrewContactDetailResponse = EvraTo.Framework.Common.Model.Crew.CrewContactDetailResponse;
 using CrewDocumentTypeLookup = EvraTo.Contracts.Custom.Crew.CrewDocumentTypeLookup;
-using CrewExperienceResponse = EvraTo.Framework.Common.Model.Crew.CrewExperienceResponse;
+using CrewExperienceResponse = EvraTo.Contracts.Custom.Crew.CrewExperienceResponse;
 using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 using CrewListRequest = EvraTo.DataServices.Shared.Contracts.Crew.CrewListRequest;
 using CrewPersonalDetailsResponse = EvraTo.DataServices.Shared.Contracts.Crew.CrewPersonalDetailsResponse;

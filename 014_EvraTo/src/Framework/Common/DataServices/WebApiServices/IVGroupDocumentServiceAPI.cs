@@ -9,7 +9,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.ViewModel;
-using CloudFileVersionRequest = EvraTo.Contracts.Custom.Document.CloudFileVersionRequest;
+using CloudFileVersionRequest = EvraTo.Framework.Common.Model.DocumentAPI.CloudFileVersionRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -39,7 +39,7 @@ using EvraTo.DataServices.Shared.Contracts.Exceptions;
 using System.Reflection;
 using System.Windows;
 using EvraTo.Framework.Common.Model.Finance;
-using CloudFileVersionRequest = EvraTo.Contracts.Custom.Document.CloudFileVersionRequest;
+using CloudFileVersionRequest = EvraTo.Framework.Common.Model.DocumentAPI.CloudFileVersionRequest;
 using ShipSureDocumentUploadRequest = EvraTo.Framework.Common.Model.DocumentAPI.ShipSureDocumentUploadRequest;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices

@@ -40,5 +40,21 @@ namespace EvraTo.Framework.Common.Model.Common
             // given; the class constraint still lets it be null.
             RequestEntity = requestEntity;
         }
+
+        /// <summary>
+        /// A request with the paging defaults, whose entity is set through <see cref="Filter"/>.
+        /// </summary>
+        public CorePagedRequest()
+        {
+        }
+
+        /// <summary>
+        /// The input entity, as <see cref="RequestEntity"/>.
+        /// </summary>
+        public T Filter
+        {
+            get { return RequestEntity; }
+            set { RequestEntity = value; }
+        }
     }
 }

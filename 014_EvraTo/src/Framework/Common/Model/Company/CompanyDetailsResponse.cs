@@ -10,5 +10,6 @@ namespace EvraTo.Framework.Common.Model.Company
         public string CntId { get; set; }
         public string Town { get; set; }
         public string CoyId { get; set; }
+        public string CompanyId { get; set; }
     }
 }

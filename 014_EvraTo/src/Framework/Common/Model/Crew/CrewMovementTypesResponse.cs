@@ -15,5 +15,6 @@ namespace EvraTo.Framework.Common.Model.Crew
         public bool IsAllowTraining { get; set; }
         public bool? IsPermitOverlap { get; set; }
         public bool? IsCanOverlap { get; set; }
+        public string LMCode { get; set; }
     }
 }

@@ -26,5 +26,7 @@ namespace EvraTo.Framework.Common.Model.Crew
         public DateTime? SeniorityDate { get; set; }
 
         #endregion
+
+        public string CrewStatus { get; set; }
     }
 }

@@ -115,5 +115,11 @@ namespace EvraTo.Framework.Common.Model.Crew
         public bool IsCrewAdvancedLookup { get; set; }
         public bool IsFetchOnboard { get; set; }
         public bool IsFetchPlanning { get; set; }
+
+        /// <summary>
+        /// The rank that the crew lookups search in.
+        /// </summary>
+        public string RankId { get; set; }
+        public bool IsClientFilterRequired { get; set; }
     }
 }

@@ -172,7 +172,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddOrEditFixedAssetProjectDialogView", navigationContext, param);
         }
 
-        public void AddOrEditFixedAssetSubclassDialogView(INavigationContext navigationContext, object faSubclassId, Action<object> refreshFixedAssetSubclass, bool isVessel)
+        public void AddOrEditFixedAssetSubclassDialogView(INavigationContext navigationContext, object faSubclassId, Action<EvraTo.Contracts.Custom.Accounts.FixedAssetSubclassResponse> refreshFixedAssetSubclass, bool isVessel)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -183,7 +183,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "AddOrEditFixedAssetSubclassDialogView", navigationContext, parameters);
         }
 
-        public void AddOrEditVesselAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<object> refreshList)
+        public void AddOrEditVesselAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<EvraTo.Contracts.DtoClasses.VesselGeneralAuxiliaryMain> refreshList)
         {
             var parameters = new Dictionary<string, object>
             {

@@ -32,8 +32,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void AddMasterReportDefDialogView(INavigationContext navigationContext, object input);
         void AddOrEditEntityAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<EvraTo.Contracts.DtoClasses.EntityGeneralAuxiliaryMain> refreshAuxiliaryDetail);
         void AddOrEditFixedAssetProjectDialogView(INavigationContext navigationContext, Dictionary<string, object> param);
-        void AddOrEditFixedAssetSubclassDialogView(INavigationContext navigationContext, object faSubclassId, Action<object> refreshFixedAssetSubclass, bool isVessel);
-        void AddOrEditVesselAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<object> refreshList);
+        void AddOrEditFixedAssetSubclassDialogView(INavigationContext navigationContext, object faSubclassId, Action<EvraTo.Contracts.Custom.Accounts.FixedAssetSubclassResponse> refreshFixedAssetSubclass, bool isVessel);
+        void AddOrEditVesselAuxiliaryDialogView(INavigationContext navigationContext, object codeTypeId, object id, Action<EvraTo.Contracts.DtoClasses.VesselGeneralAuxiliaryMain> refreshList);
         void AddReportClientDialogView(INavigationContext navigationContext, Dictionary<string, object> chartOfAccountsInput, bool isViewEditable, object chartCoyType, object parentId);
         void AddSingleTaxCodeDialogNavigation(INavigationContext navigationContext, bool isAddSingleTax, Action refreshTaxList);
         void AddTaxRate(INavigationContext navigationContext, object taxCodeId);

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Drydock;
+using EvraTo.Contracts.Custom.Vessel;
 
 namespace EvraTo.Framework.Common.ModuleNavigation.Common
 {
@@ -27,11 +28,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         public string VlkIdSource { get; set; }
         public bool IsSingleSelect { get; set; }
         public string SelectedRankToLink { get; set; }
-        public string ExistingIds { get; set; }
+        public List<string> ExistingIds { get; set; }
         public bool CanMap { get; set; }
         public bool IsMultiSelect { get; set; }
         public string MappedQuestionIds { get; set; }
         public bool IsAlreadyAddedCrewList { get; set; }
-        public string SelectedCrewList { get; set; }
+        public List<OnboardCrewSearchResponse> SelectedCrewList { get; set; }
     }
 }

@@ -87,5 +87,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
                 Set(() => IsAttachmentDeleteAllowed, ref _isAttachmentDeleteAllowed, value);
             }
         }
+
+        /// <summary>
+        /// The pay slip email to send with the attachment, when it is a pay slip.
+        /// </summary>
+        public EvraTo.Contracts.Custom.Crew.PayslipEmailNotification PayslipEmailNotification { get; set; }
     }
 }

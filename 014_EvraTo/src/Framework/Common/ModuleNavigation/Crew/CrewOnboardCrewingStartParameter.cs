@@ -42,7 +42,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 
         public string CahId { get; set; }
 
-        public ApparisalSourceType ApparisalSourceType { get; set; }
+        public ApparisalSourceType? ApparisalSourceType { get; set; }
 
         public string CrewBriefingId { get; set; }
 

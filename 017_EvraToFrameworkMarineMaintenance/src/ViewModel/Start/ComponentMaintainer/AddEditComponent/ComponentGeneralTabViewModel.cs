@@ -26,6 +26,7 @@ using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 #endregion
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer.AddEditComponent
@@ -397,7 +398,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
             RefreshAttachments();
             // A new list is built from the entity on every load, and ExternalChanges is wired to
             // its edits.
-            AlternativeNumberList = new EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary.GenericComponentAlternateDetailEditableCollection(NavigationContext, SharedObject.Entity.AlternateDetails, SharedObject.PtrId);
+            AlternativeNumberList = new GenericComponentAlternateDetailEditableCollection(NavigationContext, SharedObject.Entity.AlternateDetails, SharedObject.PtrId);
             AlternativeNumberList.OnValueChanged += RaiseExternalChanges;
         }
 

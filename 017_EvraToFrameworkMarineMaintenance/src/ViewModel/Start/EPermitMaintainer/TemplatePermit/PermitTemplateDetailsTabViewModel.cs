@@ -340,7 +340,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EPermitMaintainer.T
             AddIsBusy();
             var request = new MaintenanceAttributeDetailRequest
             {
-                LookupCodes = new List<string> { EnumsHelper.GetKeyValue(MaintenanceAttributeLookupCode.PermitAuthority) }
+                LookupCodes = new List<string> { EnumsHelper.GetKeyValue(MaintenanceAttributeLookupCode.Performance_Authority) }
             };
 
             List<MaintenanceAttributeLookup> result = null;

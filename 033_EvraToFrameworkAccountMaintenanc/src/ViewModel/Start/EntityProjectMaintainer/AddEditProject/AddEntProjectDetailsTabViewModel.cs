@@ -162,7 +162,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityProjectMaint
 
             enumeration.ForEach(x => departmentList.Add(new UserDepartmentViewModel(x, NavigationContext)));
             UsersLookup = new UserLookupControlViewModel(NavigationContext, departmentList, null, UserLookupControl_SelectedItemChanged);
-            CustomerLookup = new CompanyLookupControlViewModel(NavigationContext, companyLookupParameters: new CompanyLookupParameters()
+            CustomerLookup = new CompanyLookupControlViewModel(NavigationContext, parameters: new CompanyLookupParameters()
             {    
                 CompanyTypes = new List<CompanyTypeEnum>() { CompanyTypeEnum.CUSTOMER, CompanyTypeEnum.CUSTOMERSUPPLIER, CompanyTypeEnum.SUPPLIER },            
                 FetchAPValid = true,
@@ -170,7 +170,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityProjectMaint
                 ShowCredit = true,
                 FetchInterCompany = true
             },
-             onSelectedItemChanged: CustomerLookup_SelectedItemChanged);
+             selectedItemChanged: CustomerLookup_SelectedItemChanged);
             // Only existing projects have a saved manager and customer to show. A new project
             // starts with both pickers empty.
             if (IsProjectCodeVisible )

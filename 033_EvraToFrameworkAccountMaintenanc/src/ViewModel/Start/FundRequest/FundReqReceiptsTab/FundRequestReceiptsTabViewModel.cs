@@ -20,6 +20,7 @@ using System.Diagnostics;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase.FundRequest;
+using EvraTo.Framework.Ledger.Model;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundReqReceiptsTab
 {

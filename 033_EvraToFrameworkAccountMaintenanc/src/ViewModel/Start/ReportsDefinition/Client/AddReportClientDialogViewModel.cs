@@ -37,9 +37,9 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
-using Cell = Telerik.Windows.Documents.Spreadsheet.Model.Cell;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 using RelayCommand = GalaSoft.MvvmLight.Command.RelayCommand;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.Client
 {

@@ -56,7 +56,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 CrewTravelDetailsCollection = null;
             }
 
-            CrewTravelDetailsCollection = new CrewTravelDetailsCollectionViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), _budgetId, _viewId, HasRights, null, isRefresh: false, _isPostingNode);
+            CrewTravelDetailsCollection = new CrewTravelDetailsCollectionViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), _budgetId, _viewId, HasRights, null, isFixedInv: null, _isPostingNode);
             CrewTravelDetailsCollection.SaveCancelStatusChagned = RaiseCommandChanges;
         }
 
@@ -101,7 +101,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
             }
             // This collection is built only to be replaced: Initialise below disposes it and
             // builds another that also subscribes to RefreshCompleted.
-            CrewTravelDetailsCollection = new CrewTravelDetailsCollectionViewModel(context, _budgetId, _viewId, HasRights, null, isRefresh: false, _isPostingNode);
+            CrewTravelDetailsCollection = new CrewTravelDetailsCollectionViewModel(context, _budgetId, _viewId, HasRights, null, isFixedInv: null, _isPostingNode);
             CrewTravelDetailsCollection.SaveCancelStatusChagned = RaiseCommandChanges;
             AddAccountItemCommand = new RelayCommand(AddItem, CanAddItem);
 
@@ -194,7 +194,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 CrewTravelDetailsCollection = null;
             }
 
-            CrewTravelDetailsCollection = new CrewTravelDetailsCollectionViewModel(NavigationContext, _budgetId, _viewId, HasRights, null, isRefresh: false, _isPostingNode);
+            CrewTravelDetailsCollection = new CrewTravelDetailsCollectionViewModel(NavigationContext, _budgetId, _viewId, HasRights, null, isFixedInv: null, _isPostingNode);
             // Each refresh of the collection rebuilds the additional detail panel from the new
             // footer totals.
             CrewTravelDetailsCollection.RefreshCompleted += GetBudgetAdditionalDetails;
@@ -237,7 +237,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 if (BudgetAdditionalDetail == null)
                 {
                     // The footer totals of the grid become the input of the panel.
-                    BudgetAdditionalDetail = new BudgetOptionsDetailsViewModel(NavigationContext, BudgetOptionStartViewInstance != null ? BudgetOptionStartViewInstance.chartHeaderDescription : string.Empty, _budgetId, CrewTravelDetailsCollection.TotalFooterList);
+                    BudgetAdditionalDetail = new BudgetOptionsDetailsViewModel(NavigationContext, BudgetOptionStartViewInstance != null ? BudgetOptionStartViewInstance.chartHeaderDescription : string.Empty, _budgetId, CrewTravelDetailsCollection.TotalFooterList, null, null);
                     BudgetAdditionalDetail.ViewName = EnumsHelper.GetDescription(BudgetMenuItemType.Crew);
                     if (BudgetAdditionalDetail != null && BudgetAdditionalDetail.BudgetOptionsDetailsCollection != null)
                     {
@@ -936,7 +936,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                         }
                         else
                         {
-                            CrewTravelDetailsCollection = new CrewTravelDetailsCollectionViewModel(NavigationContext, _budgetId, _viewId, HasRights, null, isRefresh: false, _isPostingNode);
+                            CrewTravelDetailsCollection = new CrewTravelDetailsCollectionViewModel(NavigationContext, _budgetId, _viewId, HasRights, null, isFixedInv: null, _isPostingNode);
                             CrewTravelDetailsCollection.SaveCancelStatusChagned = RaiseCommandChanges;
                             CrewTravelDetailsCollection.ClearIsDirty();
                             if (CrewTravelDetailsCollection.NavigationContext != null)
@@ -965,7 +965,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
         {
             if (CrewTravelDetailsCollection == null)
             {
-                CrewTravelDetailsCollection = new CrewTravelDetailsCollectionViewModel(NavigationContext, _budgetId, _viewId, HasRights, null, isRefresh: false, _isPostingNode);
+                CrewTravelDetailsCollection = new CrewTravelDetailsCollectionViewModel(NavigationContext, _budgetId, _viewId, HasRights, null, isFixedInv: null, _isPostingNode);
                 CrewTravelDetailsCollection.RefreshCompleted += GetBudgetAdditionalDetails;
                 CrewTravelDetailsCollection.SaveCancelStatusChagned = RaiseCommandChanges;
             }

@@ -11,7 +11,9 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Budget.ViewModel.Start.Data;
 using static EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations;
+using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Messaging;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
@@ -419,7 +421,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 // while the loops run. It is reset to 0 only on the success path. If the warning
                 // branch returns, the negated value stays and a second Apply would flip it back to
                 // positive.
-                DiscountPercentage = RecruitmentCosts.SelectedAction == OperationType.IncreaseBy ? DiscountPercentage : -DiscountPercentage;
+                DiscountPercentage = RecruitmentCosts.SelectedAction == AddLessCostAction.Add ? DiscountPercentage : -DiscountPercentage;
                 if (RecruitmentCosts != null && RecruitmentCosts.SelectedRank != null && RecruitmentCosts.SelectedNationality != null && RecruitmentCosts.SelectedCostElement != null)
                 {
                     // Eight branches cover every All or specific combination of rank, nationality

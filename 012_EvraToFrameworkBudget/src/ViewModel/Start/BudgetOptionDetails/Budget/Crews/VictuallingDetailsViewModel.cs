@@ -837,7 +837,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
             {
                 if (BudgetAdditionalDetail != null && this.BudgetAdditionalDetail.BudgetOptionDetails == null)
                 {
-                    BudgetAdditionalDetail.BudgetOptionDetails = new BudgetOptionDetails.BudgetOptionsDetailsViewModel(
+                    BudgetAdditionalDetail.BudgetOptionDetails = new BudgetOptionsDetailsViewModel(
                     NavigationContext,
                     BudgetOptionStartViewInstance != null ? BudgetOptionStartViewInstance.chartHeaderDescription : string.Empty,
                     this._budgetOptionId,
@@ -864,7 +864,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
             {
                 if (BudgetAdditionalDetail != null && this.BudgetAdditionalDetail.BudgetOptionDetails == null)
                 {
-                    this.BudgetAdditionalDetail.BudgetOptionDetails = new BudgetOptionDetails.BudgetOptionsDetailsViewModel(
+                    this.BudgetAdditionalDetail.BudgetOptionDetails = new BudgetOptionsDetailsViewModel(
                     NavigationContext,
                     BudgetOptionStartViewInstance != null ? BudgetOptionStartViewInstance.chartHeaderDescription : string.Empty,
                     _budgetOptionId,

@@ -6,7 +6,7 @@ namespace EvraTo.Framework.Common.Model.Marine.MOCLibrary
     public class MOCLibraryHazardDetailResponse
     {
         public string MohId { get; set; }
-        public string HazardNumber { get; set; }
+        public int HazardNumber { get; set; }
         public string Description { get; set; }
         public string Consequences { get; set; }
         public string ControlMeasures { get; set; }
@@ -16,7 +16,7 @@ namespace EvraTo.Framework.Common.Model.Marine.MOCLibrary
         public string SeverityId { get; set; }
         public string SeverityDescription { get; set; }
         public string RiskFactorDescription { get; set; }
-        public int? RiskCount { get; set; }
+        public int RiskCount { get; set; }
         public DateTime? ReportedDate { get; set; }
         public bool IsDeleted { get; set; }
         public string ModId { get; set; }
@@ -25,7 +25,7 @@ namespace EvraTo.Framework.Common.Model.Marine.MOCLibrary
         public string RavId { get; set; }
         public string RghId { get; set; }
         public string RagId { get; set; }
-        public string IsAdditionalHazard { get; set; }
+        public bool IsAdditionalHazard { get; set; }
         public string InitialLikelihoodId { get; set; }
         public string InitialSeverityId { get; set; }
         public string InitialLikelihoodDescription { get; set; }

@@ -14,7 +14,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase.FundRequest;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using ShipManagerController = EvraTo.Framework.Common.Module.ViewModel.Data.Controller.ShipManagerController;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRequestDetails.Details
 {

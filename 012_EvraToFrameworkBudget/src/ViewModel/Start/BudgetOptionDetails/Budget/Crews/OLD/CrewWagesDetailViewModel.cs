@@ -437,7 +437,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 {
                     // The details view model is created only once. Its RefreshCompleted handler
                     // calls back into this method, and later refreshes reuse the same instance.
-                    BudgetAdditionalDetail = new BudgetOptionsDetailsViewModel(NavigationContext, BudgetHeaderDetailObj != null ? BudgetHeaderDetailObj.ChartHeaderDescription : string.Empty, _budgetOptionId, CrewWagesDetailsCollection.TotalFooterList);
+                    BudgetAdditionalDetail = new BudgetOptionsDetailsViewModel(NavigationContext, BudgetHeaderDetailObj != null ? BudgetHeaderDetailObj.ChartHeaderDescription : string.Empty, _budgetOptionId, CrewWagesDetailsCollection.TotalFooterList, null, null);
                     BudgetAdditionalDetail.ViewName = EnumsHelper.GetDescription(BudgetMenuItemType.Revenue);
                     if (BudgetAdditionalDetail is not null && BudgetAdditionalDetail.BudgetOptionsDetailsCollection is not null)
                     {

@@ -741,6 +741,19 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
         }
 
         /// <summary>
+        /// Shows the split-ups copied from a previous budget or from actuals in place of the loaded
+        /// ones; the copy flags set by the copy dialog go with them when they are saved.
+        /// </summary>
+        public void SetCopiedDetail(TechnicalCostDetail copiedDetail)
+        {
+            IsInitialLoad = true;
+            _tempTechnicalCostDetail = copiedDetail;
+            SetData();
+            IsInitialLoad = false;
+            AddIsDirty();
+        }
+
+        /// <summary>
         /// Sets the data.
         /// </summary>
         private void SetData()

@@ -16,7 +16,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.Budget;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
-using BidRequestStatus = EvraTo.Framework.Budget.ViewModel.Start.Data.Enumerations.BidRequestStatus;
+using BidRequestStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BidRequestStatus;
 using BudgetOptionStatus = EvraTo.DataServices.Shared.Enumerations.Accounts.BudgetOptionStatus;
 
 
@@ -908,7 +908,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
 
                     // The footer passed in here uses TotalLOCost as computed by ChangeTotalValue
                     // just above; swapping these two steps would send a stale or null value.
-                    BudgetAdditionalDetail = new BudgetOptionsDetailsViewModel(NavigationContext, BudgetOptionStartViewInstance != null ? BudgetOptionStartViewInstance.chartHeaderDescription : string.Empty, _budgetOptionId, new SpecialisedObservableCollection<FooterDataTemplate>() { new FooterDataTemplate { AccountCode = "5440100", FooterValue = TotalLOCost.ToString() } });
+                    BudgetAdditionalDetail = new BudgetOptionsDetailsViewModel(NavigationContext, BudgetOptionStartViewInstance != null ? BudgetOptionStartViewInstance.chartHeaderDescription : string.Empty, _budgetOptionId, new SpecialisedObservableCollection<FooterDataTemplate>() { new FooterDataTemplate { AccountCode = "5440100", FooterValue = TotalLOCost.ToString() } }, null, null);
                     BudgetAdditionalDetail.ViewName = BudgetMenuItemType.LubricatingOilConsumption.GetDescription();
                     if (BudgetAdditionalDetail != null)
                     {

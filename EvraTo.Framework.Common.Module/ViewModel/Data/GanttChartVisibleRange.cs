@@ -3,7 +3,7 @@ using System.Linq.Expressions;
 using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.ViewModel;
 
-namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
+namespace EvraTo.Framework.Common.Module.ViewModel.Data
 {
     /// <summary>
     /// Start and End range for the Gantt chart. Each setter raises change notification so the chart

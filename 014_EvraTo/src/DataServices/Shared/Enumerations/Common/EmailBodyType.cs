@@ -1,0 +1,10 @@
+namespace EvraTo.DataServices.Shared.Enumerations.Common
+{
+    /// <summary>
+    /// The format of an email's body.
+    /// </summary>
+    public enum EmailBodyType
+    {
+        Html
+    }
+}

@@ -1,0 +1,63 @@
+using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
+
+namespace EvraTo.Framework.Common.Module.ViewModelBase
+{
+    /// <summary>
+    /// A vessel orders by warehouse response, as its views show and edit it.
+    /// </summary>
+    public class VesselOrdersByWarehouseResponseViewModel : BaseEntityWrapper<VesselOrdersByWarehouseResponse>
+    {
+        #region Constructors
+
+        public VesselOrdersByWarehouseResponseViewModel()
+        {
+        }
+
+        public VesselOrdersByWarehouseResponseViewModel(VesselOrdersByWarehouseResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="VesselOrdersByWarehouseResponse.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselOrdersByWarehouseResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+    }
+}
