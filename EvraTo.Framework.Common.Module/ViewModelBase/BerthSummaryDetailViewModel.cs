@@ -18,6 +18,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// An empty berth, as a lookup list creates its rows.
+        /// </summary>
+        public BerthSummaryDetailViewModel()
+        {
+        }
+
         #endregion
 
         #region Properties

@@ -17,6 +17,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public ClientChartAccountDetailResponseViewModel()
+        {
+        }
+
         #endregion
 
         #region Properties
@@ -84,6 +88,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ClientChartDetailId = value;
                     RaisePropertyChanged(() => ClientChartDetailId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ClientChartAccountDetailResponse.ClientChartDescription"/>
+        /// </summary>
+        public string ClientChartDescription
+        {
+            get { return Entity != null ? Entity.ClientChartDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ClientChartDescription, value))
+                {
+                    Entity.ClientChartDescription = value;
+                    RaisePropertyChanged(() => ClientChartDescription);
                     AddConditionalIsDirty();
                 }
             }

@@ -28,6 +28,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// The form the client chart account dialog creates its rows with.
+        /// </summary>
+        public ClientChartDetailMainViewModel(INavigationContext navigationContext, ClientChartDetailMain entity, bool isNew)
+            : base(entity, navigationContext, isNew, true, true)
+        {
+        }
+
         #endregion
 
         #region Properties

@@ -1,4 +1,6 @@
+using System;
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -24,9 +26,43 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public ClientChartMapLinkMainViewModel()
+        {
+        }
+
+        /// <summary>
+        /// A mapped account row of a client chart posting account: parentList is the list that holds
+        /// it, and onChanged is called whenever the row's dirty state changes.
+        /// </summary>
+        public ClientChartMapLinkMainViewModel(INavigationContext navigationContext, ClientChartMapLinkMain entity, bool isNew, VesselEntityType? vesselEntityType, BaseEditableCollection<ClientChartMapLinkMainViewModel> parentList, Action onChanged)
+            : base(entity, navigationContext, isNew, true, true)
+        {
+            VesselEntityType = vesselEntityType;
+            ParentList = parentList;
+            _onChanged = onChanged;
+        }
+
         #endregion
 
         #region Properties
+
+        private readonly Action _onChanged;
+
+        /// <summary>
+        /// The vessel or entity chart the mapped account belongs to.
+        /// </summary>
+        public VesselEntityType? VesselEntityType { get; }
+
+        /// <summary>
+        /// The list that holds this row.
+        /// </summary>
+        public BaseEditableCollection<ClientChartMapLinkMainViewModel> ParentList { get; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            _onChanged?.Invoke();
+        }
 
         #endregion
     }

@@ -306,6 +306,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CompanySearchResponse.IsGroupCompany"/>
+        /// </summary>
+        public bool? IsGroupCompany
+        {
+            get { return Entity?.IsGroupCompany; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsGroupCompany, value))
+                {
+                    Entity.IsGroupCompany = value;
+                    RaisePropertyChanged(() => IsGroupCompany);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

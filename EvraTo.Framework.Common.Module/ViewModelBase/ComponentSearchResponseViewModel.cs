@@ -76,6 +76,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private System.Action _selectionChanged;
+        /// <summary>
+        /// Called whenever the row is ticked or unticked.
+        /// </summary>
+        public System.Action SelectionChanged
+        {
+            get { return _selectionChanged; }
+            set
+            {
+                if (_selectionChanged == null && value != null)
+                {
+                    PropertyChanged += (sender, e) =>
+                    {
+                        if (e.PropertyName == nameof(IsSelected))
+                        {
+                            _selectionChanged?.Invoke();
+                        }
+                    };
+                }
+                _selectionChanged = value;
+            }
+        }
         #endregion
     }
 }

@@ -263,6 +263,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isCovidVaccineTypeDocument; }
             set { Set(() => IsCovidVaccineTypeDocument, ref _isCovidVaccineTypeDocument, value); }
         }
+
+        /// <summary>
+        /// The user who archived the document (<see cref="CrewArchiveDocumentDetailsResponse.CrdArchivedBy"/>).
+        /// </summary>
+        public string ArchievedByUser
+        {
+            get { return Entity?.CrdArchivedBy; }
+        }
+
+        /// <summary>
+        /// Un-archives the crew document, returning it to the active list.
+        /// </summary>
+        public async System.Threading.Tasks.Task<bool> UnArchiveDocument(string crewDocumentId)
+        {
+            ReleaseCurrentCancelationToken();
+            System.Threading.CancellationToken token = CreateCurrentCancelationToken();
+            try
+            {
+                return await VMService.DataService.CrewingDataserviceAPI.UnArchiveCrewDocument(crewDocumentId, token);
+            }
+            catch (OperationCanceledException)
+            {
+                return false;
+            }
+        }
         #endregion
     }
 }

@@ -181,6 +181,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isB2BPresent;
+
+        /// <summary>
+        /// Whether the crew chosen as compatible has a back-to-back relation.
+        /// </summary>
+        public bool IsB2BPresent
+        {
+            get { return _isB2BPresent; }
+            set { Set(() => IsB2BPresent, ref _isB2BPresent, value); }
+        }
         #endregion
     }
 }

@@ -138,9 +138,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewInterviewDetail.InterviewerPosition"/>
         /// </summary>
-        public string? InterviewerPosition
+        public string InterviewerPosition
         {
-            get { return Entity != null ? Entity.InterviewerPosition : default(string?); }
+            get { return Entity != null ? Entity.InterviewerPosition : default(string); }
             set
             {
                 if (Entity != null && !Equals(Entity.InterviewerPosition, value))
@@ -155,9 +155,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewInterviewDetail.RankDescription"/>
         /// </summary>
-        public string? RankDescription
+        public string RankDescription
         {
-            get { return Entity != null ? Entity.RankDescription : default(string?); }
+            get { return Entity != null ? Entity.RankDescription : default(string); }
             set
             {
                 if (Entity != null && !Equals(Entity.RankDescription, value))
@@ -172,9 +172,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="CrewInterviewDetail.RankId"/>
         /// </summary>
-        public string? RankId
+        public string RankId
         {
-            get { return Entity != null ? Entity.RankId : default(string?); }
+            get { return Entity != null ? Entity.RankId : default(string); }
             set
             {
                 if (Entity != null && !Equals(Entity.RankId, value))

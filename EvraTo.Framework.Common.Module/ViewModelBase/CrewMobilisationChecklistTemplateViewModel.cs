@@ -36,6 +36,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isManualCheckSelected;
+
+        /// <summary>
+        /// True while the user has ticked the check in a list of manual checks, to move it to the
+        /// other list.
+        /// </summary>
+        public bool IsManualCheckSelected
+        {
+            get { return _isManualCheckSelected; }
+            set { Set(() => IsManualCheckSelected, ref _isManualCheckSelected, value); }
+        }
+
         #endregion
     }
 }

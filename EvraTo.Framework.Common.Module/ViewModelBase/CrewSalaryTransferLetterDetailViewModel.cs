@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Services;
@@ -284,6 +285,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        /// <summary>
+        /// The crew member's forename and surname.
+        /// </summary>
+        public string CrewFullName => string.Join(" ", new[] { Forename, Surname }.Where(x => !string.IsNullOrWhiteSpace(x)));
         #endregion
     }
 }

@@ -411,6 +411,63 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private DateTime? _reportDate;
+        private bool _isCourseFound;
+
+        /// <summary>
+        /// A new training need; the entity starts empty.
+        /// </summary>
+        public CrewTrainingNeedMainViewModel(INavigationContext navigationContext)
+            : base(new CrewTrainingNeedMain(), navigationContext, true, true, true)
+        {
+        }
+
+        /// <summary>
+        /// Raised when <see cref="IsCourseFound"/> changes.
+        /// </summary>
+        public event Action OnCourseFoundChanged;
+
+        /// <summary>
+        /// The date of the appraisal or onboard report the need was raised from.
+        /// </summary>
+        public DateTime? ReportDate
+        {
+            get { return _reportDate; }
+            set { Set(() => ReportDate, ref _reportDate, value); }
+        }
+
+        /// <summary>
+        /// Whether the need is met by a document rather than a course.
+        /// </summary>
+        public bool IsCourseFound
+        {
+            get { return _isCourseFound; }
+            set
+            {
+                if (Set(() => IsCourseFound, ref _isCourseFound, value))
+                {
+                    OnCourseFoundChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewTrainingNeedMain.AppraisalVesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.AppraisalVesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AppraisalVesselName, value))
+                {
+                    Entity.AppraisalVesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

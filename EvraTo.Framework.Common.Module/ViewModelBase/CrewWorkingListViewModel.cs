@@ -326,5 +326,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isPayslipSelected; }
             set { Set(() => IsPayslipSelected, ref _isPayslipSelected, value); }
         }
+
+        private string _serviceId;
+        /// <summary>
+        /// The service the crew member is planned from.
+        /// </summary>
+        public string ServiceId
+        {
+            get { return _serviceId; }
+            set { Set(() => ServiceId, ref _serviceId, value); }
+        }
     }
 }

@@ -143,6 +143,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.DueDate = value;
                     RaisePropertyChanged(() => DueDate);
                     AddConditionalIsDirty();
+                    OnDueDateChange?.Invoke();
                 }
             }
         }
@@ -387,6 +388,68 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _isDueDateMandatory; }
             set { Set(() => IsDueDateMandatory, ref _isDueDateMandatory, value); }
+        }
+
+        private bool _isActivateMode;
+        /// <summary>
+        /// True while the drill or campaign is opened to be activated.
+        /// </summary>
+        public bool IsActivateMode
+        {
+            get { return _isActivateMode; }
+            set { Set(() => IsActivateMode, ref _isActivateMode, value); }
+        }
+
+        private bool _isCampaignOverdue;
+        /// <summary>
+        /// True when the campaign's due date has passed.
+        /// </summary>
+        public bool IsCampaignOverdue
+        {
+            get { return _isCampaignOverdue; }
+            set { Set(() => IsCampaignOverdue, ref _isCampaignOverdue, value); }
+        }
+
+        private bool _isMappingNotEmpty;
+        /// <summary>
+        /// True once at least one vessel is mapped.
+        /// </summary>
+        public bool IsMappingNotEmpty
+        {
+            get { return _isMappingNotEmpty; }
+            set { Set(() => IsMappingNotEmpty, ref _isMappingNotEmpty, value); }
+        }
+
+        /// <summary>
+        /// The details tabs' check: given the wrapper's own result, returns whether the tabs are valid too.
+        /// </summary>
+        public Func<bool, bool> ValidateDrillCampaign;
+
+        /// <summary>
+        /// The vessel mapping tab's check: given the result so far, returns whether the mapping is valid too.
+        /// </summary>
+        public Func<bool, bool> ValidateVesselMapping;
+
+        /// <summary>
+        /// Run when the due date changes (the vessel mapping tab passes it to its vessels).
+        /// </summary>
+        public Action OnDueDateChange;
+
+        /// <summary>
+        /// Validates the wrapper, then hands the result to the tabs' checks.
+        /// </summary>
+        public override bool Validate()
+        {
+            bool isValid = base.Validate();
+            if (ValidateDrillCampaign != null)
+            {
+                isValid = ValidateDrillCampaign(isValid);
+            }
+            if (ValidateVesselMapping != null)
+            {
+                isValid = ValidateVesselMapping(isValid);
+            }
+            return isValid;
         }
         #endregion
     }

@@ -70,6 +70,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="FreightReadyPurchaseOrder.FreightOrderNo"/>
+        /// </summary>
+        public string FreightOrderNo
+        {
+            get { return Entity?.FreightOrderNo; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FreightOrderNo, value))
+                {
+                    Entity.FreightOrderNo = value;
+                    RaisePropertyChanged(() => FreightOrderNo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FreightReadyPurchaseOrder.OrdStock"/>
+        /// </summary>
+        public int? OrdStock
+        {
+            get { return Entity?.OrdStock; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdStock, value))
+                {
+                    Entity.OrdStock = value;
+                    RaisePropertyChanged(() => OrdStock);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

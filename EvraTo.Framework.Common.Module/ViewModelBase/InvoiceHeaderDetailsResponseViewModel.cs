@@ -42,6 +42,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="InvoiceHeaderDetailsResponse.VoucherNumber"/>
+        /// </summary>
+        public string VoucherNumber
+        {
+            get { return Entity != null ? Entity.VoucherNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoucherNumber, value))
+                {
+                    Entity.VoucherNumber = value;
+                    RaisePropertyChanged(() => VoucherNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceHeaderDetailsResponse.CompanyName"/>
+        /// </summary>
+        public string CompanyName
+        {
+            get { return Entity != null ? Entity.CompanyName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyName, value))
+                {
+                    Entity.CompanyName = value;
+                    RaisePropertyChanged(() => CompanyName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceHeaderDetailsResponse.InvoiceDate"/>
+        /// </summary>
+        public DateTime? InvoiceDate
+        {
+            get { return Entity != null ? Entity.InvoiceDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceDate, value))
+                {
+                    Entity.InvoiceDate = value;
+                    RaisePropertyChanged(() => InvoiceDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceHeaderDetailsResponse.InvoicePaymentDate"/>
+        /// </summary>
+        public DateTime? InvoicePaymentDate
+        {
+            get { return Entity != null ? Entity.InvoicePaymentDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoicePaymentDate, value))
+                {
+                    Entity.InvoicePaymentDate = value;
+                    RaisePropertyChanged(() => InvoicePaymentDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceHeaderDetailsResponse.CurrencyId"/>
+        /// </summary>
+        public string CurrencyId
+        {
+            get { return Entity != null ? Entity.CurrencyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrencyId, value))
+                {
+                    Entity.CurrencyId = value;
+                    RaisePropertyChanged(() => CurrencyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="InvoiceHeaderDetailsResponse.InvoiceTotalAmount"/>
+        /// </summary>
+        public decimal? InvoiceTotalAmount
+        {
+            get { return Entity != null ? Entity.InvoiceTotalAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceTotalAmount, value))
+                {
+                    Entity.InvoiceTotalAmount = value;
+                    RaisePropertyChanged(() => InvoiceTotalAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -100,5 +100,41 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private JSALibraryTaskBreakdownDetailViewModel _previousTask;
+        /// <summary>
+        /// The task before this one by sequence number; null for the first task.
+        /// </summary>
+        public JSALibraryTaskBreakdownDetailViewModel PreviousTask
+        {
+            get { return _previousTask; }
+            set { Set(() => PreviousTask, ref _previousTask, value); }
+        }
+
+        private JSALibraryTaskBreakdownDetailViewModel _nextTask;
+        /// <summary>
+        /// The task after this one by sequence number; null for the last task.
+        /// </summary>
+        public JSALibraryTaskBreakdownDetailViewModel NextTask
+        {
+            get { return _nextTask; }
+            set { Set(() => NextTask, ref _nextTask, value); }
+        }
+
+        /// <summary>
+        /// Links the task before this one.
+        /// </summary>
+        public void SetPreviousTask(JSALibraryTaskBreakdownDetailViewModel previousTask)
+        {
+            PreviousTask = previousTask;
+        }
+
+        /// <summary>
+        /// Links the task after this one.
+        /// </summary>
+        public void SetNextTask(JSALibraryTaskBreakdownDetailViewModel nextTask)
+        {
+            NextTask = nextTask;
+        }
     }
 }

@@ -192,5 +192,97 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Benchmarks
+
+        private decimal _actualLowAmount;
+
+        /// <summary>
+        /// The low actual amount of the rows compared; every row carries the same value.
+        /// </summary>
+        public decimal ActualLowAmount
+        {
+            get { return _actualLowAmount; }
+            set { Set(() => ActualLowAmount, ref _actualLowAmount, value); }
+        }
+
+        private decimal _budgetLowAmount;
+
+        /// <summary>
+        /// The low budget amount of the rows compared; every row carries the same value.
+        /// </summary>
+        public decimal BudgetLowAmount
+        {
+            get { return _budgetLowAmount; }
+            set { Set(() => BudgetLowAmount, ref _budgetLowAmount, value); }
+        }
+
+        private decimal _actualHighAmount;
+
+        /// <summary>
+        /// The high actual amount of the rows compared; every row carries the same value.
+        /// </summary>
+        public decimal ActualHighAmount
+        {
+            get { return _actualHighAmount; }
+            set { Set(() => ActualHighAmount, ref _actualHighAmount, value); }
+        }
+
+        private decimal _budgetHighAmount;
+
+        /// <summary>
+        /// The high budget amount of the rows compared; every row carries the same value.
+        /// </summary>
+        public decimal BudgetHighAmount
+        {
+            get { return _budgetHighAmount; }
+            set { Set(() => BudgetHighAmount, ref _budgetHighAmount, value); }
+        }
+
+        private decimal _actualMedianAmount;
+
+        /// <summary>
+        /// The median actual amount of the rows compared; every row carries the same value.
+        /// </summary>
+        public decimal ActualMedianAmount
+        {
+            get { return _actualMedianAmount; }
+            set { Set(() => ActualMedianAmount, ref _actualMedianAmount, value); }
+        }
+
+        private decimal _budgetMedianAmount;
+
+        /// <summary>
+        /// The median budget amount of the rows compared; every row carries the same value.
+        /// </summary>
+        public decimal BudgetMedianAmount
+        {
+            get { return _budgetMedianAmount; }
+            set { Set(() => BudgetMedianAmount, ref _budgetMedianAmount, value); }
+        }
+
+        private decimal _actualAverageAmount;
+
+        /// <summary>
+        /// The average actual amount of the rows compared; every row carries the same value.
+        /// </summary>
+        public decimal ActualAverageAmount
+        {
+            get { return _actualAverageAmount; }
+            set { Set(() => ActualAverageAmount, ref _actualAverageAmount, value); }
+        }
+
+        private decimal _budgetAverageAmount;
+
+        /// <summary>
+        /// The average budget amount of the rows compared; every row carries the same value.
+        /// </summary>
+        public decimal BudgetAverageAmount
+        {
+            get { return _budgetAverageAmount; }
+            set { Set(() => BudgetAverageAmount, ref _budgetAverageAmount, value); }
+        }
+
+        #endregion
     }
 }

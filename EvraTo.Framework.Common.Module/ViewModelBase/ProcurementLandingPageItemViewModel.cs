@@ -45,5 +45,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Tells the views that every property of the row may have changed.
+        /// </summary>
+        public void UpdateProperties()
+        {
+            RaisePropertyChanged(string.Empty);
+        }
+
+        #endregion
     }
 }

@@ -49,6 +49,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Methods
 
+        /// <summary>
+        /// Lets the report definition dialog add a rule to this header's validation.
+        /// </summary>
+        public new void AddPropertyValidation<T>(System.Linq.Expressions.Expression<System.Func<T>> propertyExpression, System.Func<string> rule)
+        {
+            base.AddPropertyValidation(propertyExpression, rule);
+        }
+
+        /// <summary>
+        /// Lets the report definition dialog take a rule out of this header's validation.
+        /// </summary>
+        public new void RemovePropertyValidation<T>(System.Linq.Expressions.Expression<System.Func<T>> propertyExpression)
+        {
+            base.RemovePropertyValidation(propertyExpression);
+        }
+
         private void SetRaiseCommandChanges(Action raiseCommandChanges)
         {
             _raiseCommandChanges = raiseCommandChanges;

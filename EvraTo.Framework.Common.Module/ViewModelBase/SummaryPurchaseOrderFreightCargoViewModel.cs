@@ -68,6 +68,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _totalBaseAmount; }
             set { Set(() => TotalBaseAmount, ref _totalBaseAmount, value); }
         }
+
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderFreightCargo.TotalCBM"/>
+        /// </summary>
+        public decimal? TotalCBM
+        {
+            get { return Entity?.TotalCBM; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalCBM, value))
+                {
+                    Entity.TotalCBM = value;
+                    RaisePropertyChanged(() => TotalCBM);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderFreightCargo.TotalPieces"/>
+        /// </summary>
+        public int? TotalPieces
+        {
+            get { return Entity?.TotalPieces; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalPieces, value))
+                {
+                    Entity.TotalPieces = value;
+                    RaisePropertyChanged(() => TotalPieces);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderFreightCargo.TotalWeight"/>
+        /// </summary>
+        public decimal? TotalWeight
+        {
+            get { return Entity?.TotalWeight; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TotalWeight, value))
+                {
+                    Entity.TotalWeight = value;
+                    RaisePropertyChanged(() => TotalWeight);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

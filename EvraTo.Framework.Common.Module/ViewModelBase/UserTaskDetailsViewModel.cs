@@ -2,6 +2,7 @@ using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -17,6 +18,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public UserTaskDetailsViewModel(UserTaskDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+        }
+
+        /// <summary>
+        /// A task row of a crew member's task list, which can show the crew member's photo.
+        /// </summary>
+        public UserTaskDetailsViewModel(string crewId, UserTaskDetails entity, bool isStartMarkingDirty, INavigationContext navigationContext)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            _crewId = crewId;
         }
 
         #endregion
@@ -350,6 +360,48 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _taskPriorityColor; }
             set { Set(() => TaskPriorityColor, ref _taskPriorityColor, value); }
+        }
+
+        #endregion
+
+        #region Crew Image
+
+        private readonly string _crewId;
+        private int _serialNumber;
+        private System.Windows.Media.ImageSource _crewImage;
+
+        /// <summary>
+        /// The row's number in the list.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        /// <summary>
+        /// The crew member's photo, while the list shows photos.
+        /// </summary>
+        public System.Windows.Media.ImageSource CrewImage
+        {
+            get { return _crewImage; }
+            set { Set(() => CrewImage, ref _crewImage, value); }
+        }
+
+        /// <summary>
+        /// Shows the crew member's photo (read once through the photo cache).
+        /// </summary>
+        public void DisplayImage()
+        {
+            CrewImageCacheManager.Instance.FetchImageIfNotInCacheThreadSafe(_crewId ?? CrewId, image => CrewImage = image);
+        }
+
+        /// <summary>
+        /// Hides the crew member's photo.
+        /// </summary>
+        public void HideImage()
+        {
+            CrewImage = null;
         }
 
         #endregion

@@ -2,6 +2,8 @@ using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -18,6 +20,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         public VescertmasterDetailsViewModel()
+        {
+        }
+
+        /// <summary>
+        /// A new certificate master.
+        /// </summary>
+        public VescertmasterDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty, bool showDeleteConfirmation)
+            : this(new VescertmasterDetails(), navigationContext, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 
@@ -242,6 +252,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.CrtRequireShipVisit = value;
                     RaisePropertyChanged(() => CrtRequireShipVisit);
                     AddConditionalIsDirty();
+                    OnIsRequireShipVisitChanged?.Invoke();
                 }
             }
         }
@@ -454,5 +465,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsDuplicateCertificateName, ref _isDuplicateCertificateName, value); }
         }
         #endregion
+
+        /// <summary>
+        /// Run when the user changes whether the certificate needs a ship visit.
+        /// </summary>
+        public System.Action OnIsRequireShipVisitChanged;
+
+        /// <summary>
+        /// The certificate's code (<see cref="VescertmasterDetails.CrtCode"/>).
+        /// </summary>
+        public string CertificateCode
+        {
+            get { return CrtCode; }
+            set
+            {
+                CrtCode = value;
+                RaisePropertyChanged(() => CertificateCode);
+            }
+        }
+
+        /// <summary>
+        /// The certificate's type, whose key is held in <see cref="VescertmasterDetails.CrtType"/>; null when the key names no type.
+        /// </summary>
+        public CertificateType? Type
+        {
+            get { return Entity?.CrtType.TryGetEnumById<CertificateType>(); }
+            set
+            {
+                if (Entity != null && !Equals(Type, value))
+                {
+                    Entity.CrtType = value?.GetKeyValue();
+                    RaisePropertyChanged(() => Type);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -81,5 +81,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="VesselCertificateRestrictionDetails.CrtRestDelete"/>
+        /// </summary>
+        public bool? CrtRestDelete
+        {
+            get { return Entity != null ? Entity.CrtRestDelete : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtRestDelete, value))
+                {
+                    Entity.CrtRestDelete = value;
+                    RaisePropertyChanged(() => CrtRestDelete);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselCertificateRestrictionDetails.CrtRstId"/>
+        /// </summary>
+        public string CrtRstId
+        {
+            get { return Entity != null ? Entity.CrtRstId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrtRstId, value))
+                {
+                    Entity.CrtRstId = value;
+                    RaisePropertyChanged(() => CrtRstId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The restriction's operator as picked (<see cref="VesselCertificateRestrictionDetails.Operator"/>).
+        /// </summary>
+        public string SelectedOperator
+        {
+            get { return Entity != null ? Entity.Operator : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Operator, value))
+                {
+                    Entity.Operator = value;
+                    RaisePropertyChanged(() => SelectedOperator);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -216,5 +216,168 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        #region Tree and variances
+
+        private SpecialisedObservableCollection<ViewPostedBudgetDetailViewModel> _childBaseCopiedPostedBudgetDetail;
+
+        /// <summary>
+        /// The rows one level below this one.
+        /// </summary>
+        public SpecialisedObservableCollection<ViewPostedBudgetDetailViewModel> ChildBaseCopiedPostedBudgetDetail
+        {
+            get { return _childBaseCopiedPostedBudgetDetail; }
+            set { Set(() => ChildBaseCopiedPostedBudgetDetail, ref _childBaseCopiedPostedBudgetDetail, value); }
+        }
+
+        private bool _hasChildren;
+
+        /// <summary>
+        /// True when the row has rows below it.
+        /// </summary>
+        public bool HasChildren
+        {
+            get { return _hasChildren; }
+            set { Set(() => HasChildren, ref _hasChildren, value); }
+        }
+
+        private bool _isTechnical;
+
+        /// <summary>
+        /// True for a technical row.
+        /// </summary>
+        public bool IsTechnical
+        {
+            get { return _isTechnical; }
+            set { Set(() => IsTechnical, ref _isTechnical, value); }
+        }
+
+        private bool _isChildUnselected;
+
+        /// <summary>
+        /// Set while a child clears its parent, so the parent does not clear the other children.
+        /// </summary>
+        public bool IsChildUnselected
+        {
+            get { return _isChildUnselected; }
+            set { Set(() => IsChildUnselected, ref _isChildUnselected, value); }
+        }
+
+        private decimal _actualBudgetvarianceAmount;
+
+        /// <summary>
+        /// A variance of the row against the budgets found.
+        /// </summary>
+        public decimal ActualBudgetvarianceAmount
+        {
+            get { return _actualBudgetvarianceAmount; }
+            set { Set(() => ActualBudgetvarianceAmount, ref _actualBudgetvarianceAmount, value); }
+        }
+
+        private decimal _budgetActualvarianceAmount;
+
+        /// <summary>
+        /// A variance of the row against the budgets found.
+        /// </summary>
+        public decimal BudgetActualvarianceAmount
+        {
+            get { return _budgetActualvarianceAmount; }
+            set { Set(() => BudgetActualvarianceAmount, ref _budgetActualvarianceAmount, value); }
+        }
+
+        private decimal _actualLowAmount;
+
+        /// <summary>
+        /// A variance of the row against the budgets found.
+        /// </summary>
+        public decimal ActualLowAmount
+        {
+            get { return _actualLowAmount; }
+            set { Set(() => ActualLowAmount, ref _actualLowAmount, value); }
+        }
+
+        private decimal _budgetLowAmount;
+
+        /// <summary>
+        /// A variance of the row against the budgets found.
+        /// </summary>
+        public decimal BudgetLowAmount
+        {
+            get { return _budgetLowAmount; }
+            set { Set(() => BudgetLowAmount, ref _budgetLowAmount, value); }
+        }
+
+        private decimal _actualHighAmount;
+
+        /// <summary>
+        /// A variance of the row against the budgets found.
+        /// </summary>
+        public decimal ActualHighAmount
+        {
+            get { return _actualHighAmount; }
+            set { Set(() => ActualHighAmount, ref _actualHighAmount, value); }
+        }
+
+        private decimal _budgetHighAmount;
+
+        /// <summary>
+        /// A variance of the row against the budgets found.
+        /// </summary>
+        public decimal BudgetHighAmount
+        {
+            get { return _budgetHighAmount; }
+            set { Set(() => BudgetHighAmount, ref _budgetHighAmount, value); }
+        }
+
+        private decimal _actualMedianAmount;
+
+        /// <summary>
+        /// A variance of the row against the budgets found.
+        /// </summary>
+        public decimal ActualMedianAmount
+        {
+            get { return _actualMedianAmount; }
+            set { Set(() => ActualMedianAmount, ref _actualMedianAmount, value); }
+        }
+
+        private decimal _budgetMedianAmount;
+
+        /// <summary>
+        /// A variance of the row against the budgets found.
+        /// </summary>
+        public decimal BudgetMedianAmount
+        {
+            get { return _budgetMedianAmount; }
+            set { Set(() => BudgetMedianAmount, ref _budgetMedianAmount, value); }
+        }
+
+        private decimal _actualAverageAmount;
+
+        /// <summary>
+        /// A variance of the row against the budgets found.
+        /// </summary>
+        public decimal ActualAverageAmount
+        {
+            get { return _actualAverageAmount; }
+            set { Set(() => ActualAverageAmount, ref _actualAverageAmount, value); }
+        }
+
+        private decimal _budgetAverageAmount;
+
+        /// <summary>
+        /// A variance of the row against the budgets found.
+        /// </summary>
+        public decimal BudgetAverageAmount
+        {
+            get { return _budgetAverageAmount; }
+            set { Set(() => BudgetAverageAmount, ref _budgetAverageAmount, value); }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// <see cref="ViewPostedBudgetDetail.IsLubOil"/>
+        /// </summary>
+        public bool IsLubOil => Entity != null && Entity.IsLubOil;
     }
 }

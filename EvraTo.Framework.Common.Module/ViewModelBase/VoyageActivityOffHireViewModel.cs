@@ -194,6 +194,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        private Action _closeCalloutAction;
+        /// <summary>
+        /// Closes the off-hire callout of the activity.
+        /// </summary>
+        public Action CloseCalloutAction
+        {
+            get { return _closeCalloutAction; }
+            set { Set(() => CloseCalloutAction, ref _closeCalloutAction, value); }
+        }
+
         #endregion
     }
 }

@@ -1,4 +1,6 @@
 using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
@@ -108,9 +110,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageActivityReport.Date1"/>
         /// </summary>
-        public string Date1
+        public DateTime? Date1
         {
-            get { return Entity != null ? Entity.Date1 : default(string); }
+            get { return Entity != null ? Entity.Date1 : default(DateTime?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Date1, value))
@@ -669,9 +671,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageActivityReport.IsPortAcknowledged"/>
         /// </summary>
-        public bool IsPortAcknowledged
+        public bool? IsPortAcknowledged
         {
-            get { return Entity != null ? Entity.IsPortAcknowledged : default(bool); }
+            get { return Entity != null ? Entity.IsPortAcknowledged : default(bool?); }
             set
             {
                 if (Entity != null && !Equals(Entity.IsPortAcknowledged, value))
@@ -800,6 +802,333 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.PosDate1"/>
+        /// </summary>
+        public DateTime? PosDate1
+        {
+            get { return Entity != null ? Entity.PosDate1 : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosDate1, value))
+                {
+                    Entity.PosDate1 = value;
+                    RaisePropertyChanged(() => PosDate1);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.PosDate2"/>
+        /// </summary>
+        public DateTime? PosDate2
+        {
+            get { return Entity != null ? Entity.PosDate2 : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosDate2, value))
+                {
+                    Entity.PosDate2 = value;
+                    RaisePropertyChanged(() => PosDate2);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.PosDate3"/>
+        /// </summary>
+        public DateTime? PosDate3
+        {
+            get { return Entity != null ? Entity.PosDate3 : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosDate3, value))
+                {
+                    Entity.PosDate3 = value;
+                    RaisePropertyChanged(() => PosDate3);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.PosDate4"/>
+        /// </summary>
+        public DateTime? PosDate4
+        {
+            get { return Entity != null ? Entity.PosDate4 : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PosDate4, value))
+                {
+                    Entity.PosDate4 = value;
+                    RaisePropertyChanged(() => PosDate4);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.BunkeringEventMissing"/>
+        /// </summary>
+        public bool BunkeringEventMissing
+        {
+            get { return Entity != null ? Entity.BunkeringEventMissing : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BunkeringEventMissing, value))
+                {
+                    Entity.BunkeringEventMissing = value;
+                    RaisePropertyChanged(() => BunkeringEventMissing);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.ROBMismatch"/>
+        /// </summary>
+        public bool ROBMismatch
+        {
+            get { return Entity != null ? Entity.ROBMismatch : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ROBMismatch, value))
+                {
+                    Entity.ROBMismatch = value;
+                    RaisePropertyChanged(() => ROBMismatch);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageActivityReport.CIIWithCorrection"/>
+        /// </summary>
+        public bool CIIWithCorrection
+        {
+            get { return Entity != null ? Entity.CIIWithCorrection : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CIIWithCorrection, value))
+                {
+                    Entity.CIIWithCorrection = value;
+                    RaisePropertyChanged(() => CIIWithCorrection);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isBunkeringCallOutClose;
+        /// <summary>
+        /// Whether the bunkering callout of the activity is open.
+        /// </summary>
+        public bool IsBunkeringCallOutClose
+        {
+            get { return _isBunkeringCallOutClose; }
+            set { Set(() => IsBunkeringCallOutClose, ref _isBunkeringCallOutClose, value); }
+        }
+
+        private bool _isBunkeringCallOutCloseLCV;
+        /// <summary>
+        /// Whether the bunkering LCV callout of the activity is open.
+        /// </summary>
+        public bool IsBunkeringCallOutCloseLCV
+        {
+            get { return _isBunkeringCallOutCloseLCV; }
+            set { Set(() => IsBunkeringCallOutCloseLCV, ref _isBunkeringCallOutCloseLCV, value); }
+        }
+
+        private bool _isMismatchCallOutClose;
+        /// <summary>
+        /// Whether the ROB mismatch callout of the activity is open.
+        /// </summary>
+        public bool IsMismatchCallOutClose
+        {
+            get { return _isMismatchCallOutClose; }
+            set { Set(() => IsMismatchCallOutClose, ref _isMismatchCallOutClose, value); }
+        }
+
+        private bool _isIceOperationCalloutClose;
+        /// <summary>
+        /// Whether the ice operation callout of the activity is open.
+        /// </summary>
+        public bool IsIceOperationCalloutClose
+        {
+            get { return _isIceOperationCalloutClose; }
+            set { Set(() => IsIceOperationCalloutClose, ref _isIceOperationCalloutClose, value); }
+        }
+
+        private bool _isBerthMissingCalloutClose;
+        /// <summary>
+        /// Whether the berth missing callout of the activity is open.
+        /// </summary>
+        public bool IsBerthMissingCalloutClose
+        {
+            get { return _isBerthMissingCalloutClose; }
+            set { Set(() => IsBerthMissingCalloutClose, ref _isBerthMissingCalloutClose, value); }
+        }
+
+        private bool _isDelayOpen;
+        /// <summary>
+        /// Whether the delay callout of the activity is open.
+        /// </summary>
+        public bool IsDelayOpen
+        {
+            get { return _isDelayOpen; }
+            set { Set(() => IsDelayOpen, ref _isDelayOpen, value); }
+        }
+
+        private bool _isActivityBadWeatherOpen;
+        /// <summary>
+        /// Whether the bad weather callout of the activity is open.
+        /// </summary>
+        public bool IsActivityBadWeatherOpen
+        {
+            get { return _isActivityBadWeatherOpen; }
+            set { Set(() => IsActivityBadWeatherOpen, ref _isActivityBadWeatherOpen, value); }
+        }
+
+        private List<VoyageActivitySpecificDetailsResponseViewModel> _bunkeringDetails;
+        /// <summary>
+        /// The bunkering details the activity's callout shows.
+        /// </summary>
+        public List<VoyageActivitySpecificDetailsResponseViewModel> BunkeringDetails
+        {
+            get { return _bunkeringDetails; }
+            set { Set(() => BunkeringDetails, ref _bunkeringDetails, value); }
+        }
+
+        private string _fromPortPriorityId;
+        /// <summary>
+        /// The alert priority of the from port.
+        /// </summary>
+        public string FromPortPriorityId
+        {
+            get { return _fromPortPriorityId; }
+            set { Set(() => FromPortPriorityId, ref _fromPortPriorityId, value); }
+        }
+
+        private string _toPortPriorityId;
+        /// <summary>
+        /// The alert priority of the to port.
+        /// </summary>
+        public string ToPortPriorityId
+        {
+            get { return _toPortPriorityId; }
+            set { Set(() => ToPortPriorityId, ref _toPortPriorityId, value); }
+        }
+
+        private bool _isOffHireIncident;
+        /// <summary>
+        /// Whether an off-hire incident is recorded for the activity.
+        /// </summary>
+        public bool IsOffHireIncident
+        {
+            get { return _isOffHireIncident; }
+            set { Set(() => IsOffHireIncident, ref _isOffHireIncident, value); }
+        }
+
+        private bool _showOffHireIncidentDelay;
+        /// <summary>
+        /// Whether the off-hire / incident delay mark is shown.
+        /// </summary>
+        public bool ShowOffHireIncidentDelay
+        {
+            get { return _showOffHireIncidentDelay; }
+            set { Set(() => ShowOffHireIncidentDelay, ref _showOffHireIncidentDelay, value); }
+        }
+
+        private bool _showCertificateIndication;
+        /// <summary>
+        /// Whether the certificate indication is shown.
+        /// </summary>
+        public bool ShowCertificateIndication
+        {
+            get { return _showCertificateIndication; }
+            set { Set(() => ShowCertificateIndication, ref _showCertificateIndication, value); }
+        }
+
+        private KPI _certificateIndicationColor;
+        /// <summary>
+        /// Red when no certificate of the activity is received, else green.
+        /// </summary>
+        public KPI CertificateIndicationColor
+        {
+            get { return _certificateIndicationColor; }
+            set { Set(() => CertificateIndicationColor, ref _certificateIndicationColor, value); }
+        }
+
+        private string _statusColor;
+        /// <summary>
+        /// The colour of the activity's verification status.
+        /// </summary>
+        public string StatusColor
+        {
+            get { return _statusColor; }
+            set { Set(() => StatusColor, ref _statusColor, value); }
+        }
+
+        private bool _berthNonMandatoryReasonMissing;
+        /// <summary>
+        /// Whether the berth details of the port activity are missing.
+        /// </summary>
+        public bool BerthNonMandatoryReasonMissing
+        {
+            get { return _berthNonMandatoryReasonMissing; }
+            set { Set(() => BerthNonMandatoryReasonMissing, ref _berthNonMandatoryReasonMissing, value); }
+        }
+
+        private ActivitySpecificDetailResponse _berthMissingDetail;
+        /// <summary>
+        /// What is missing in the berth details.
+        /// </summary>
+        public ActivitySpecificDetailResponse BerthMissingDetail
+        {
+            get { return _berthMissingDetail; }
+            set { Set(() => BerthMissingDetail, ref _berthMissingDetail, value); }
+        }
+
+        private bool _isDryDockMapped;
+        /// <summary>
+        /// Whether a dry dock is linked to the activity.
+        /// </summary>
+        public bool IsDryDockMapped
+        {
+            get { return _isDryDockMapped; }
+            set { Set(() => IsDryDockMapped, ref _isDryDockMapped, value); }
+        }
+
+        private string _yrdId;
+        /// <summary>
+        /// The linked dry dock.
+        /// </summary>
+        public string YrdId
+        {
+            get { return _yrdId; }
+            set { Set(() => YrdId, ref _yrdId, value); }
+        }
+
+        private string _portAlertText;
+        /// <summary>
+        /// The text of the activity's port alert mark.
+        /// </summary>
+        public string PortAlertText
+        {
+            get { return _portAlertText; }
+            set { Set(() => PortAlertText, ref _portAlertText, value); }
+        }
+
+        /// <summary>
+        /// Sets the port alert text from whether the port alerts are acknowledged.
+        /// </summary>
+        public void SetPortAlertText()
+        {
+            PortAlertText = IsPortAcknowledged == true ? "Port alerts acknowledged" : "Port alerts pending acknowledgement";
         }
 
         #endregion

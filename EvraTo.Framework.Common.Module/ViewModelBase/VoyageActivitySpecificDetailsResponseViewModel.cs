@@ -41,6 +41,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private string _activityId;
+        /// <summary>
+        /// The activity the detail belongs to.
+        /// </summary>
+        public string ActivityId
+        {
+            get { return _activityId; }
+            set { Set(() => ActivityId, ref _activityId, value); }
+        }
+
+        private string _vesselId;
+        /// <summary>
+        /// The vessel of the activity.
+        /// </summary>
+        public string VesselId
+        {
+            get { return _vesselId; }
+            set { Set(() => VesselId, ref _vesselId, value); }
+        }
+
         #endregion
     }
 }

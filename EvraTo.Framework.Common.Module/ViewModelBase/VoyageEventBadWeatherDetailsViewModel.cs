@@ -41,6 +41,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private string _posId;
+        /// <summary>
+        /// The activity the bad weather event belongs to.
+        /// </summary>
+        public string PosId
+        {
+            get { return _posId; }
+            set { Set(() => PosId, ref _posId, value); }
+        }
+
+        private string _vesselId;
+        /// <summary>
+        /// The vessel of the activity.
+        /// </summary>
+        public string VesselId
+        {
+            get { return _vesselId; }
+            set { Set(() => VesselId, ref _vesselId, value); }
+        }
+
         #endregion
     }
 }

@@ -77,5 +77,32 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Agency
         }
 
         #endregion
+
+        /// <summary>
+        /// Run when the record's unsaved state changes (the dialog re-evaluates its commands).
+        /// </summary>
+        public System.Action RaiseExternalChanges;
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            RaiseExternalChanges?.Invoke();
+        }
+
+        /// <summary>
+        /// From now on, edits mark the record dirty.
+        /// </summary>
+        public void StartMarkingDirty()
+        {
+            SetStartMarkDirty();
+        }
+
+        /// <summary>
+        /// Forgets the record's unsaved changes (after a save or a reload).
+        /// </summary>
+        public void ClearAllIsDirty()
+        {
+            ClearIsDirty();
+        }
     }
 }

@@ -1,4 +1,5 @@
-using EvraTo.Contracts.Custom.DrillCampaign;
+using System;
+using EvraTo.Framework.Common.Model.Marine.DrillCampaignMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -18,6 +19,14 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
 
         public DrillCampaignMaintainerVesselDetailsViewModel()
         {
+        }
+
+        /// <param name="dueDate">the campaign's due date, which the vessel's row takes.</param>
+        public DrillCampaignMaintainerVesselDetailsViewModel(DrillCampaignMaintainerVesselDetails entity, INavigationContext navigationContext, DateTime? dueDate)
+            : this(entity, navigationContext)
+        {
+            OldDueDate = entity?.DueDate;
+            SetDueDate(dueDate);
         }
 
         #endregion
@@ -177,6 +186,105 @@ namespace EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer
             }
         }
 
+
+        /// <summary>
+        /// <see cref="DrillCampaignMaintainerVesselDetails.DueDate"/>
+        /// </summary>
+        public DateTime? DueDate
+        {
+            get { return Entity != null ? Entity.DueDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DueDate, value))
+                {
+                    Entity.DueDate = value;
+                    RaisePropertyChanged(() => DueDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _dvfId;
+        /// <summary>
+        /// The id of the vessel's saved mapping to the drill or campaign; empty while unmapped.
+        /// </summary>
+        public string DvfId
+        {
+            get { return _dvfId; }
+            set { Set(() => DvfId, ref _dvfId, value); }
+        }
+
+        /// <summary>
+        /// Gives the vessel the campaign's due date.
+        /// </summary>
+        public void SetDueDate(DateTime? dueDate)
+        {
+            DueDate = dueDate;
+        }
+
+        private DateTime? _oldDueDate;
+        /// <summary>
+        /// The vessel's due date as the service gave it, before the campaign's was set.
+        /// </summary>
+        public DateTime? OldDueDate
+        {
+            get { return _oldDueDate; }
+            set { Set(() => OldDueDate, ref _oldDueDate, value); }
+        }
+
+        private bool _isDueDateEditable = true;
+        /// <summary>
+        /// False when the vessel's due date is locked (a vessel ticked as loaded without validation).
+        /// </summary>
+        public bool IsDueDateEditable
+        {
+            get { return _isDueDateEditable; }
+            set { Set(() => IsDueDateEditable, ref _isDueDateEditable, value); }
+        }
+
+        /// <summary>
+        /// Run after the user changes the row.
+        /// </summary>
+        public Action RaiseExternalChanges;
+
+        private bool? _isSelected;
+
+        /// <summary>
+        /// Raised when the user ticks or unticks the vessel.
+        /// </summary>
+        public event EventHandler IsSelectedChanged;
+
+        /// <summary>
+        /// The user's tick: it marks the row dirty and raises IsSelectedChanged.
+        /// </summary>
+        public new bool? IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    AddConditionalIsDirty();
+                    IsSelectedChanged?.Invoke(this, EventArgs.Empty);
+                    RaiseExternalChanges?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ticks the row as loaded, without marking it dirty or raising IsSelectedChanged; a row
+        /// ticked without validation keeps its due date locked.
+        /// </summary>
+        public void SetIsSelectedInternally(bool value, bool showValidationAfterSelected = true)
+        {
+            _isSelected = value;
+            IsDueDateEditable = showValidationAfterSelected;
+            RaisePropertyChanged(() => IsSelected);
+            if (value && showValidationAfterSelected)
+            {
+                Validate();
+            }
+        }
         #endregion
     }
 }

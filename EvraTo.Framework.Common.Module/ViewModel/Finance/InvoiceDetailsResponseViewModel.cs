@@ -167,5 +167,25 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
             get { return _supplierName; }
             set { Set(() => SupplierName, ref _supplierName, value); }
         }
+
+        private string _technicalOfficeId;
+        /// <summary>
+        /// The id of the invoice vessel's technical office.
+        /// </summary>
+        public string TechnicalOfficeId
+        {
+            get { return _technicalOfficeId; }
+            set { Set(() => TechnicalOfficeId, ref _technicalOfficeId, value); }
+        }
+
+        private string _technicalOffice;
+        /// <summary>
+        /// The name of the invoice vessel's technical office.
+        /// </summary>
+        public string TechnicalOffice
+        {
+            get { return _technicalOffice; }
+            set { Set(() => TechnicalOffice, ref _technicalOffice, value); }
+        }
     }
 }

@@ -65,9 +65,19 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
         /// </summary>
         public int? TotalCount
         {
-            get { return _totalCount; }
+            get { return _totalCount ?? Entity?.totalCount; }
             set { Set(() => TotalCount, ref _totalCount, value); }
         }
         #endregion
+
+        private System.Action<Data.LandingPageDetails> _actionCommand;
+        /// <summary>
+        /// What a click on the count opens (the links tab, filtered to the count's link type).
+        /// </summary>
+        public System.Action<Data.LandingPageDetails> ActionCommand
+        {
+            get { return _actionCommand; }
+            set { Set(() => ActionCommand, ref _actionCommand, value); }
+        }
     }
 }

@@ -59,5 +59,32 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Finance
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="ProjectLinkedOrdersCountRes.totalCount"/>
+        /// </summary>
+        public int TotalCount
+        {
+            get { return Entity != null ? Entity.totalCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.totalCount, value))
+                {
+                    Entity.totalCount = value;
+                    RaisePropertyChanged(() => TotalCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private System.Action<Data.LandingPageDetails> _actionCommand;
+        /// <summary>
+        /// What a click on the count opens (the links tab, filtered to the count's link type).
+        /// </summary>
+        public System.Action<Data.LandingPageDetails> ActionCommand
+        {
+            get { return _actionCommand; }
+            set { Set(() => ActionCommand, ref _actionCommand, value); }
+        }
     }
 }

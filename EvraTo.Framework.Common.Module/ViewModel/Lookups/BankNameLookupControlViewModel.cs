@@ -58,7 +58,8 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                     new CorePagedRequest<BankSearchRequest>(request, new BankSearchRequest
                     {
                         BankSearchText = searchText,
-                        CountryId = CountryId
+                        CountryId = CountryId,
+                        IsFetchProvider = IsFetchProvider
                     }), token);
 
                 if (banks != null && banks.Result != null)
@@ -81,5 +82,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
 
             return ScrollResult<List<BaseScrollItem<Lookup>>>.EmptyResult();
         }
+
+        /// <summary>
+        /// Whether the search also returns the payment card providers.
+        /// </summary>
+        public bool IsFetchProvider { get; set; }
     }
 }

@@ -156,5 +156,41 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
             set { Set(() => IsTemporaryNullable, ref _isTemporaryNullable, value); }
         }
         #endregion
+
+        /// <summary>
+        /// True when the entry applies to offices (its applicable-for key is "Office").
+        /// </summary>
+        public bool ApplicableForOffice
+        {
+            get { return Entity != null && Entity.ApplicableForId == "Office"; }
+        }
+
+        /// <summary>
+        /// True when the entry applies to vessels (its applicable-for key is "VesselName").
+        /// </summary>
+        public bool ApplicableForVessel
+        {
+            get { return Entity != null && Entity.ApplicableForId == "VesselName"; }
+        }
+
+        private System.DateTime? _estStart;
+        /// <summary>
+        /// The estimated start of the change, which the mappings take on save.
+        /// </summary>
+        public System.DateTime? EstStart
+        {
+            get { return _estStart; }
+            set { Set(() => EstStart, ref _estStart, value); }
+        }
+
+        private System.DateTime? _estEnd;
+        /// <summary>
+        /// The estimated end of the change, which the mappings take on save.
+        /// </summary>
+        public System.DateTime? EstEnd
+        {
+            get { return _estEnd; }
+            set { Set(() => EstEnd, ref _estEnd, value); }
+        }
     }
 }

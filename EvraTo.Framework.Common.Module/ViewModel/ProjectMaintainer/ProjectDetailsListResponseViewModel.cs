@@ -253,5 +253,25 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ProjectMaintainer
         }
 
         #endregion
+
+        private string _categoryName;
+        /// <summary>
+        /// The name of the project's category attribute.
+        /// </summary>
+        public string CategoryName
+        {
+            get { return _categoryName; }
+            set { Set(() => CategoryName, ref _categoryName, value); }
+        }
+
+        private string _statusName;
+        /// <summary>
+        /// The name of the project's status attribute.
+        /// </summary>
+        public string StatusName
+        {
+            get { return _statusName; }
+            set { Set(() => StatusName, ref _statusName, value); }
+        }
     }
 }

@@ -210,6 +210,20 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 }
             }
         }
+        /// <summary>
+        /// Takes the values of the saved copy that the engine synopsis dialog edited.
+        /// </summary>
+        public void UpdateEngineSynopsis(object synopsis)
+        {
+            if (synopsis is NoonReportCommentDetail detail)
+            {
+                Comment = detail.Comment;
+                PlkIdCommentCategory = detail.PlkIdCommentCategory;
+                CommentCategory = detail.CommentCategory;
+                Reason = detail.Reason;
+            }
+        }
+
         #endregion
     }
 }

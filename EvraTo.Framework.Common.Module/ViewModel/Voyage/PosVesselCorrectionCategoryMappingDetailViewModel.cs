@@ -155,6 +155,24 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
             return IsDirty || (ChildCategoriesCollection != null && ChildCategoriesCollection.Any(x => x.IsCollectionDirty()));
         }
 
+        /// <summary>
+        /// From now on, edits of this node and of every node below it mark them dirty.
+        /// </summary>
+        public void SetCollectionStartMarkDirty()
+        {
+            SetStartMarkDirty();
+            ChildCategoriesCollection?.ToList().ForEach(x => x.SetCollectionStartMarkDirty());
+        }
+
+        /// <summary>
+        /// Forgets the unsaved changes of this node and of every node below it.
+        /// </summary>
+        public void ClearIsCollectionDirty()
+        {
+            ClearIsDirty();
+            ChildCategoriesCollection?.ToList().ForEach(x => x.ClearIsCollectionDirty());
+        }
+
         private void CreateChildCategoriesCollection()
         {
             CleanupChildCategories();

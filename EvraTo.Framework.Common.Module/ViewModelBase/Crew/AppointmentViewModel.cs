@@ -21,34 +21,34 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
 
         #region Properties
 
+        private ContactDetailsViewModel _contactDetails;
+
         /// <summary>
-        /// <see cref="Appointment.ContactDetails"/>
+        /// <see cref="Appointment.ContactDetails"/>, as its own editable wrapper (made on first use).
         /// </summary>
-        public ContactDetails ContactDetails
+        public ContactDetailsViewModel ContactDetails
         {
-            get { return Entity != null ? Entity.ContactDetails : default(ContactDetails); }
-            set
+            get
             {
-                if (Entity != null && !Equals(Entity.ContactDetails, value))
+                if (_contactDetails == null && Entity != null)
                 {
-                    Entity.ContactDetails = value;
-                    RaisePropertyChanged(() => ContactDetails);
-                    AddConditionalIsDirty();
+                    _contactDetails = new ContactDetailsViewModel(Entity.ContactDetails ?? (Entity.ContactDetails = new ContactDetails()), NavigationContext);
                 }
+                return _contactDetails;
             }
         }
 
         /// <summary>
         /// <see cref="Appointment.StartDateUTC"/>
         /// </summary>
-        public DateTime StartDateUTC
+        public DateTime? StartDateUTC
         {
-            get { return Entity != null ? Entity.StartDateUTC : default(DateTime); }
+            get { return Entity?.StartDateUTC; }
             set
             {
                 if (Entity != null && !Equals(Entity.StartDateUTC, value))
                 {
-                    Entity.StartDateUTC = value;
+                    Entity.StartDateUTC = value ?? default(DateTime);
                     RaisePropertyChanged(() => StartDateUTC);
                     AddConditionalIsDirty();
                 }
@@ -58,14 +58,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
         /// <summary>
         /// <see cref="Appointment.EndDateUTC"/>
         /// </summary>
-        public DateTime EndDateUTC
+        public DateTime? EndDateUTC
         {
-            get { return Entity != null ? Entity.EndDateUTC : default(DateTime); }
+            get { return Entity?.EndDateUTC; }
             set
             {
                 if (Entity != null && !Equals(Entity.EndDateUTC, value))
                 {
-                    Entity.EndDateUTC = value;
+                    Entity.EndDateUTC = value ?? default(DateTime);
                     RaisePropertyChanged(() => EndDateUTC);
                     AddConditionalIsDirty();
                 }

@@ -21,6 +21,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewVesselDetail.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewVesselDetail.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

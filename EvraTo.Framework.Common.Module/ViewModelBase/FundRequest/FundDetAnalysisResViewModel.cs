@@ -128,5 +128,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
         }
 
         #endregion
+
+        #region Pending
+
+        /// <summary>
+        /// The remaining (pending) amount as a percentage of the requested amount; null when
+        /// nothing was requested.
+        /// </summary>
+        public decimal? PendingPercentage => RequestedAmt.GetValueOrDefault() == 0 ? (decimal?)null : RemainingAmt.GetValueOrDefault() / RequestedAmt.Value * 100;
+
+        #endregion
     }
 }

@@ -23,6 +23,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
         {
         }
 
+        /// <summary>
+        /// onBudgetSplitChanged is told the new budget split id whenever it changes.
+        /// </summary>
+        public FundReqSettingDetailsViewModel(FundReqSettingDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty, System.Action<string> onBudgetSplitChanged)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            _onBudgetSplitChanged = onBudgetSplitChanged;
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(BudgetSplitId))
+                {
+                    _onBudgetSplitChanged?.Invoke(BudgetSplitId);
+                }
+            };
+        }
+
         #endregion
 
         #region Properties
@@ -430,6 +446,74 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 {
                     Entity.ExcludeZeroBudgetItems = value;
                     RaisePropertyChanged(() => ExcludeZeroBudgetItems);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Settings tab
+
+        private System.Action<string> _onBudgetSplitChanged;
+        private bool _isCurrMandatory;
+        private EvraTo.DataServices.Shared.Enumerations.Accounts.ChartDetailCurrencyType? _accountCodeCurrencyType;
+
+        /// <summary>
+        /// The currency must be given (the company allows fund requests in another currency).
+        /// </summary>
+        public bool IsCurrMandatory
+        {
+            get { return _isCurrMandatory; }
+            set { Set(() => IsCurrMandatory, ref _isCurrMandatory, value); }
+        }
+
+        /// <summary>
+        /// The currency type of the picked fund request account.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Accounts.ChartDetailCurrencyType? AccountCodeCurrencyType
+        {
+            get { return _accountCodeCurrencyType; }
+            set { Set(() => AccountCodeCurrencyType, ref _accountCodeCurrencyType, value); }
+        }
+
+        /// <summary>
+        /// <see cref="ExtraInfoDetails.InterVessAsAtDate"/>
+        /// </summary>
+        public string InterVessAsAtDate
+        {
+            get { return ExtraInfo?.InterVessAsAtDate; }
+            set
+            {
+                if (ExtraInfo == null)
+                {
+                    ExtraInfo = new ExtraInfoDetails();
+                }
+                if (!Equals(ExtraInfo.InterVessAsAtDate, value))
+                {
+                    ExtraInfo.InterVessAsAtDate = value;
+                    RaisePropertyChanged(() => InterVessAsAtDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="ExtraInfoDetails.OwnersAsAtDate"/>
+        /// </summary>
+        public string OwnersAsAtDate
+        {
+            get { return ExtraInfo?.OwnersAsAtDate; }
+            set
+            {
+                if (ExtraInfo == null)
+                {
+                    ExtraInfo = new ExtraInfoDetails();
+                }
+                if (!Equals(ExtraInfo.OwnersAsAtDate, value))
+                {
+                    ExtraInfo.OwnersAsAtDate = value;
+                    RaisePropertyChanged(() => OwnersAsAtDate);
                     AddConditionalIsDirty();
                 }
             }

@@ -142,17 +142,34 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         }
 
         /// <summary>
-        /// <see cref="FreightOrderCargoEntityDetails.OrderPriority"/>
+        /// <see cref="FreightOrderCargoEntityDetails.OrdOrderStatus"/>, which holds the priority.
         /// </summary>
-        public string OrderPriority
+        public PurchaseOrderPriority? OrderPriority
         {
-            get { return Entity != null ? Entity.OrderPriority : default(string); }
+            get { return Entity?.OrdOrderStatus; }
             set
             {
-                if (Entity != null && !Equals(Entity.OrderPriority, value))
+                if (Entity != null && !Equals(Entity.OrdOrderStatus, value))
                 {
-                    Entity.OrderPriority = value;
+                    Entity.OrdOrderStatus = value;
                     RaisePropertyChanged(() => OrderPriority);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="FreightOrderCargoEntityDetails.OrdStatus"/>
+        /// </summary>
+        public PurchaseOrderStatus? OrderStatus
+        {
+            get { return Entity?.OrdStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrdStatus, value))
+                {
+                    Entity.OrdStatus = value;
+                    RaisePropertyChanged(() => OrderStatus);
                     AddConditionalIsDirty();
                 }
             }

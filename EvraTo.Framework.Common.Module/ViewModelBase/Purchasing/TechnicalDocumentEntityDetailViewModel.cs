@@ -283,6 +283,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="TechnicalDocumentEntityDetail.EttId"/>
+        /// </summary>
+        public string EttId
+        {
+            get { return Entity?.EttId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EttId, value))
+                {
+                    Entity.EttId = value;
+                    RaisePropertyChanged(() => EttId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

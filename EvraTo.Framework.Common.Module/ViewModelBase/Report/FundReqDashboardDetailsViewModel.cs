@@ -163,5 +163,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Report
         }
 
         #endregion
+
+        #region Schedule
+
+        private int _scheduleCount;
+
+        /// <summary>
+        /// The number of escalation e-mails scheduled for the fund request.
+        /// </summary>
+        public int ScheduleCount
+        {
+            get { return _scheduleCount; }
+            set { Set(() => ScheduleCount, ref _scheduleCount, value); }
+        }
+
+        #endregion
     }
 }

@@ -563,7 +563,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                     new UserDepartmentViewModel(Departments.TechnicalEngineering, NavigationContext)
                 },
                 null,
-                AssigneeLookupControl_SelectedItemChanged, isFleetCondition: true);
+                AssigneeLookupControl_SelectedItemChanged, isFilterTpa: false);
 
             TaskOwnerLookup = new UserLookupControlViewModel(navigationContext,
                 new List<UserDepartmentViewModel>()
@@ -573,7 +573,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                     new UserDepartmentViewModel(Departments.TechnicalEngineering, NavigationContext)
                 },
                 null,
-                TaskOwnerLookupControl_SelectedItemChanged, isFleetCondition: true);
+                TaskOwnerLookupControl_SelectedItemChanged, isFilterTpa: false);
 
             #region Set Default User
 

@@ -29,6 +29,7 @@ using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 using static EvraTo.Framework.VoyageReporting.Enumeration;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start

@@ -20,6 +20,8 @@ using EvraTo.Framework.Common.ViewModel.Data;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using VesselModuleAssociationTable = EvraTo.DataServices.Shared.Enumerations.Common.VesselModuleAssociationTable;
+using VesselModuleAssociationType = EvraTo.DataServices.Shared.Enumerations.Common.VesselModuleAssociationType;
 
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start

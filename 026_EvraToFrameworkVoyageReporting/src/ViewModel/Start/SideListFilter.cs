@@ -144,7 +144,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
             // fire before anyone is listening.
             _vessels.Initialised += VesselTreeInitialised;
             // This is set before Initialise so that the tree is built with this option applied.
-            _vessels.IsVesselWithoutCoyRequired = true;
+            _vessels.IsVesselWithoutCoyRequired = 1;
             Vessels.Initialise();
 
             VesselLookup = new CommonVesselLookupControlViewModel(NavigationContext, VesselLookup_SelectedItemChanged, true);

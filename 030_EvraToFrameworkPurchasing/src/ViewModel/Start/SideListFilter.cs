@@ -917,6 +917,24 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             return item;
         }
 
+        /// <summary>
+        /// Orders not yet on their way: raised, issued or held.
+        /// </summary>
+        private MenuItemCheckbox CreateOutstandingStatus()
+        {
+            return CreateMultiCheckBoxItem("Outstanding", PurchaseOrderStatus.DraftOfRequisition, PurchaseOrderStatus.Requisition, PurchaseOrderStatus.OrderIssued,
+                PurchaseOrderStatus.ProFormaInvoiceReceived, PurchaseOrderStatus.OrderReadyEx_Works, PurchaseOrderStatus.NotReceived, PurchaseOrderStatus.OnHold);
+        }
+
+        /// <summary>
+        /// Orders on their way to the vessel.
+        /// </summary>
+        private MenuItemCheckbox CreateInProgressStatus()
+        {
+            return CreateMultiCheckBoxItem("In Progress", PurchaseOrderStatus.DeliveryToAgent, PurchaseOrderStatus.DeliveryToVessel, PurchaseOrderStatus.DeliveryToWarehouse,
+                PurchaseOrderStatus.ReceivedByAgent, PurchaseOrderStatus.ReceivedInTransit, PurchaseOrderStatus.StoredAtWarehouse, PurchaseOrderStatus.PartOrderReceivedByVessel);
+        }
+
         private MenuItemCheckbox CreateAllStatus()
         {
             // "All Active" starts out checked, so a new status list defaults to the active

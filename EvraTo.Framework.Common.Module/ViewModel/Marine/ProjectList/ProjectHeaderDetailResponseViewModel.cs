@@ -199,5 +199,15 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
             get { return _projectStatus; }
             set { Set(() => ProjectStatus, ref _projectStatus, value); }
         }
+
+        private string _categoryName;
+        /// <summary>
+        /// The name of the project's category attribute.
+        /// </summary>
+        public string CategoryName
+        {
+            get { return _categoryName; }
+            set { Set(() => CategoryName, ref _categoryName, value); }
+        }
     }
 }

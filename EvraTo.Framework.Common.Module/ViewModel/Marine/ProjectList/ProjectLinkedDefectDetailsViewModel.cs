@@ -38,5 +38,35 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine.ProjectList
                 }
             }
         }
+
+        private string _vesselName;
+        /// <summary>
+        /// The defect's vessel name.
+        /// </summary>
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
+        }
+
+        private string _cmpId;
+        /// <summary>
+        /// The id of the vessel's technical office.
+        /// </summary>
+        public string CmpId
+        {
+            get { return _cmpId; }
+            set { Set(() => CmpId, ref _cmpId, value); }
+        }
+
+        private string _technicalOffice;
+        /// <summary>
+        /// The name of the vessel's technical office.
+        /// </summary>
+        public string TechnicalOffice
+        {
+            get { return _technicalOffice; }
+            set { Set(() => TechnicalOffice, ref _technicalOffice, value); }
+        }
     }
 }

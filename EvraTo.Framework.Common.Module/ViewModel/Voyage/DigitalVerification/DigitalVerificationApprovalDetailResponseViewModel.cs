@@ -2,6 +2,8 @@ using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
 {
@@ -56,6 +58,21 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                     RaisePropertyChanged(() => ReportUtcDateTime);
                     AddConditionalIsDirty();
                 }
+            }
+        }
+
+
+        private List<DigitalVerificationDetailResponseViewModel> _digitalVerificationAttributeDetailList;
+        /// <summary>
+        /// The verified attributes (<see cref="DigitalVerificationApprovalDetailResponse.DigitalVerificationAttributeDetail"/>), each as its row shows it.
+        /// </summary>
+        public List<DigitalVerificationDetailResponseViewModel> DigitalVerificationAttributeDetailList
+        {
+            get
+            {
+                return _digitalVerificationAttributeDetailList ?? (_digitalVerificationAttributeDetailList = Entity?.DigitalVerificationAttributeDetail == null
+                    ? new List<DigitalVerificationDetailResponseViewModel>()
+                    : Entity.DigitalVerificationAttributeDetail.Select(x => new DigitalVerificationDetailResponseViewModel(x, NavigationContext)).ToList());
             }
         }
 

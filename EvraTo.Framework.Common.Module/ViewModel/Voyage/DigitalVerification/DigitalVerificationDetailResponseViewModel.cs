@@ -1,3 +1,6 @@
+using System;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -350,6 +353,45 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
             get { return _isAttributeVisible; }
             set { Set(() => IsAttributeVisible, ref _isAttributeVisible, value); }
         }
+
+        /// <summary>
+        /// The user marked the value within the estimated range (status WithinRange).
+        /// </summary>
+        public bool IsWithinRange
+        {
+            get { return PlkIdAttributeStatus != null && PlkIdAttributeStatus == DigitalNoonVerificationResponse.WithinRange.GetKeyValue(); }
+            set { if (value) SetRange(DigitalNoonVerificationResponse.WithinRange); }
+        }
+
+        /// <summary>
+        /// The user marked the value outside the estimated range (status OutsideRange).
+        /// </summary>
+        public bool IsOutsideRange
+        {
+            get { return PlkIdAttributeStatus != null && PlkIdAttributeStatus == DigitalNoonVerificationResponse.OutsideRange.GetKeyValue(); }
+            set { if (value) SetRange(DigitalNoonVerificationResponse.OutsideRange); }
+        }
+
+        /// <summary>
+        /// A value outside the range needs a comment.
+        /// </summary>
+        public bool IsCommentRequired => IsOutsideRange;
+
+        /// <summary>
+        /// Called when the user picks within or outside range.
+        /// </summary>
+        public Action OnRangeSelected { get; set; }
+
+        private void SetRange(DigitalNoonVerificationResponse range)
+        {
+            PlkIdAttributeStatus = range.GetKeyValue();
+            AttributeStatusName = EnumsHelper.GetDescription(range);
+            RaisePropertyChanged(() => IsWithinRange);
+            RaisePropertyChanged(() => IsOutsideRange);
+            RaisePropertyChanged(() => IsCommentRequired);
+            OnRangeSelected?.Invoke();
+        }
+
         #endregion
     }
 }

@@ -64,6 +64,129 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
         /// Run to refresh the list after the batch changed.
         /// </summary>
         public Action RefreshAction { get; set; }
+        /// <summary>
+        /// <see cref="DigitalVerificationUploadedCertificateBatchRes.vesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity != null ? Entity.vesId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.vesId, value))
+                {
+                    Entity.vesId = value;
+                    RaisePropertyChanged(() => VesId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationUploadedCertificateBatchRes.dvbId"/>
+        /// </summary>
+        public string DvbId
+        {
+            get { return Entity != null ? Entity.dvbId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.dvbId, value))
+                {
+                    Entity.dvbId = value;
+                    RaisePropertyChanged(() => DvbId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationUploadedCertificateBatchRes.usrIdSubmittedBy"/>
+        /// </summary>
+        public string UsrIdSubmittedBy
+        {
+            get { return Entity != null ? Entity.usrIdSubmittedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.usrIdSubmittedBy, value))
+                {
+                    Entity.usrIdSubmittedBy = value;
+                    RaisePropertyChanged(() => UsrIdSubmittedBy);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="DigitalVerificationUploadedCertificateBatchRes.roleIdSubmittedBy"/>
+        /// </summary>
+        public string RoleIdSubmittedBy
+        {
+            get { return Entity != null ? Entity.roleIdSubmittedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.roleIdSubmittedBy, value))
+                {
+                    Entity.roleIdSubmittedBy = value;
+                    RaisePropertyChanged(() => RoleIdSubmittedBy);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _userName;
+        /// <summary>
+        /// The name of the user who submitted the batch.
+        /// </summary>
+        public string UserName
+        {
+            get { return _userName; }
+            set { Set(() => UserName, ref _userName, value); }
+        }
+
+        private string _roleName;
+        /// <summary>
+        /// The role of the user who submitted the batch.
+        /// </summary>
+        public string RoleName
+        {
+            get { return _roleName; }
+            set { Set(() => RoleName, ref _roleName, value); }
+        }
+
+        private string _vesselName;
+        /// <summary>
+        /// The vessel's name.
+        /// </summary>
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
+        }
+
+        private string _cmpId;
+        /// <summary>
+        /// The vessel's technical office.
+        /// </summary>
+        public string CmpId
+        {
+            get { return _cmpId; }
+            set { Set(() => CmpId, ref _cmpId, value); }
+        }
+
+        private string _technicalOffice;
+        /// <summary>
+        /// The name of the vessel's technical office.
+        /// </summary>
+        public string TechnicalOffice
+        {
+            get { return _technicalOffice; }
+            set { Set(() => TechnicalOffice, ref _technicalOffice, value); }
+        }
+
+        /// <summary>
+        /// Told whether the row's certificate is being opened (busy) or not.
+        /// </summary>
+        public Action<bool> IsViewCertificateAction { get; set; }
+
         #endregion
     }
 }

@@ -250,6 +250,26 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
             }
         }
 
+        /// <summary>
+        /// Takes the values of the saved copy that the navigation synopsis dialog edited.
+        /// </summary>
+        public void UpdateNavigationSynopsis(object synopsis)
+        {
+            if (synopsis is SeaPassageNoonSynopsisDetail detail)
+            {
+                PlkIdType = detail.PlkIdType;
+                TypeName = detail.TypeName;
+                FromDate = detail.FromDate;
+                ToDate = detail.ToDate;
+                TimeDifference = detail.TimeDifference;
+                AvgSpeed = detail.AvgSpeed;
+                Comment = detail.Comment;
+                PlkIdSignificantCurrent = detail.PlkIdSignificantCurrent;
+                SignificantCurrent = detail.SignificantCurrent;
+                Effect = detail.Effect;
+            }
+        }
+
         #endregion
     }
 }

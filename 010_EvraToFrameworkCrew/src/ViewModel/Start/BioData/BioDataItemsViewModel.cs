@@ -33,6 +33,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
     using EvraTo.Framework.Common.Model.Crew;
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.ViewModel.Crew;
+    using EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
     using EvraTo.Framework.Common.ModuleNavigation.Crew;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;

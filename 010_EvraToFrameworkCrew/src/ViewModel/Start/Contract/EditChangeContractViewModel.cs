@@ -1,3 +1,4 @@
+using CrewSearchRequest = EvraTo.Framework.Common.Model.Crew.CrewSearchRequest;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System.Collections.Generic;

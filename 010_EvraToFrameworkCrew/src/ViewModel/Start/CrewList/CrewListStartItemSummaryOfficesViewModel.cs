@@ -1,3 +1,4 @@
+using CompanyDetails = EvraTo.DataServices.Shared.Contracts.Common.CompanyDetails;
 using GalaSoft.MvvmLight.Command;
 using System;
 using System.Collections.Generic;

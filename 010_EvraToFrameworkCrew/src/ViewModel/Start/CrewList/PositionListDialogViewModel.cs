@@ -1,3 +1,4 @@
+using VesselAgent = EvraTo.DataServices.Shared.Contracts.Common.VesselAgent;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.ServiceLocation;

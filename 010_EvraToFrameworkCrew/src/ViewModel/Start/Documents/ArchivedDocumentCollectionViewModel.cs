@@ -625,7 +625,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                 crewName.Append(_crewDetails.CrewForeName);
             }
 
-            FileDialogParameters docAndCertExportDialogParameters = new FileDialogParameters(isMultiSelect: false)
+            FileDialogParameters docAndCertExportDialogParameters = new FileDialogParameters()
             {
                 FileName = crewName.ToString() + "_" + EnumsHelper.GetDescription(CrewFunctions.DocumentAndCertificateArchivedReport) + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff"),
                 Filter = string.Format(("{0} Excel Files|*{1}"), null, provider.SupportedExtensions.First())
@@ -780,7 +780,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
             {
                 // One named custom style is added per workbook and shared by every data cell. The
                 // name must stay the same as the one used in SetStyleName below.
-                CellStyle rowStyle = workbook.Styles.Add("GridDataRowStyle", CellStyleCategory.Custom, canBeRenamedOrRemoved: true);
+                CellStyle rowStyle = workbook.Styles.Add("GridDataRowStyle", CellStyleCategory.Custom, isCustom: true);
                 rowStyle = rowStyle.SetGridDataRowStyle();
                 rowStyle.HorizontalAlignment = RadHorizontalAlignment.Left;
                 rowStyle.VerticalAlignment = RadVerticalAlignment.Center;

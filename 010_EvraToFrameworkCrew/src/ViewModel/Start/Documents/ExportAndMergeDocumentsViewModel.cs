@@ -22,6 +22,7 @@ using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
+using GlobalSettings = EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
 {

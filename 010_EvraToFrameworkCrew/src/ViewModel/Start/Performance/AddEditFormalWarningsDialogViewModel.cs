@@ -1,3 +1,4 @@
+using CrewSearchRequest = EvraTo.Framework.Common.Model.Crew.CrewSearchRequest;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

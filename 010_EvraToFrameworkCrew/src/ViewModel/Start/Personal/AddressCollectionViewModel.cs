@@ -1,3 +1,4 @@
+using CrewSourceTable = EvraTo.Framework.Crew.ViewModel.Data.CrewSourceTable;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -251,7 +252,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 
         protected override void ExecuteAdd()
         {
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddressDialog(NavigationContext, _crewId);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddressDialog(NavigationContext, _crewId, null, false, _crewScreenColumn);
         }
 
         protected override bool CanEdit()

@@ -278,7 +278,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
 
         private void RefreshRecruitment(string recruitmentTracking)
         {
-            var t = RecruitmentTrackingList.RefreshSelectedItem(recruitmentTracking);
+            var t = RecruitmentTrackingList.RefreshSelectedItem(recruitmentTracking, true);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders;

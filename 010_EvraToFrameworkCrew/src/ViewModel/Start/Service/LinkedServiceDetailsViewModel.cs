@@ -1,3 +1,4 @@
+using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
 using GalaSoft.MvvmLight.Command;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

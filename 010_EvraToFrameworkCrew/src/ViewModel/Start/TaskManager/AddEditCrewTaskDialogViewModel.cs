@@ -801,7 +801,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
         {
             if (!string.IsNullOrWhiteSpace(recipientId))
             {
-                base.VMService.ModuleNavigationService.Crew.CrewingNavigateUserNotesDialogView(base.NavigationContext, recipientId);
+                base.VMService.ModuleNavigationService.Crew.CrewingNavigateUserNotesDialogView(base.NavigationContext, recipientId, null);
             }
         }
 
@@ -809,13 +809,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
         {
             if (taskAddInfo != null && !string.IsNullOrWhiteSpace(taskAddInfo.TaskId))
             {
-                base.VMService.ModuleNavigationService.Crew.CrewingNavigateAddUserTaskAdditionalDataDialogView(base.NavigationContext, null, taskAddInfo.TaskId);
+                base.VMService.ModuleNavigationService.Crew.CrewingNavigateAddUserTaskAdditionalDataDialogView(base.NavigationContext, null, taskAddInfo.TaskId, null);
             }
         }
 
         private void OpenAddAdditionalData(UserTaskDetailMainViewModelWrapper taskDetail)
         {
-            base.VMService.ModuleNavigationService.Crew.CrewingNavigateAddUserTaskAdditionalDataDialogView(base.NavigationContext, taskDetail.Entity, null);
+            base.VMService.ModuleNavigationService.Crew.CrewingNavigateAddUserTaskAdditionalDataDialogView(base.NavigationContext, taskDetail.Entity, null, null);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using DtoClasses = EvraTo.Contracts.DtoClasses;
 using UserTaskStatus = EvraTo.DataServices.Shared.Enumerations.Crew.UserTaskStatus;
 using System;
 using System.Collections.Generic;

@@ -245,7 +245,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
                 // The ids are joined by commas, for example tasks 12 and 15 give "12,15".
                 string tasks = string.Join(",", taskDetail.Select(x => x.Identifier));
 
-                var Data = new EvraTo.Framework.Common.Model.CrewNotifications.CrewSeafarerDataAction()
+                var Data = new EvraTo.DataServices.Shared.Contracts.Common.CrewSeafarerDataAction()
                 {
                     Action = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.SeafarerAppNotificationAction.DocumentCheck.ToString(),
                     Id = tasks,
@@ -254,8 +254,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
 
                 bool result = false;
 
-                EvraTo.Framework.Common.Model.CrewNotifications.UpdateCrewSeafarerNotification CrewSeafarerNotificationDetails =
-                new EvraTo.Framework.Common.Model.CrewNotifications.UpdateCrewSeafarerNotification();
+                EvraTo.DataServices.Shared.Contracts.Common.UpdateCrewSeafarerNotification CrewSeafarerNotificationDetails =
+                new EvraTo.DataServices.Shared.Contracts.Common.UpdateCrewSeafarerNotification();
 
                 // The template title is a format string; 1 is filled in as its first placeholder.
                 CrewSeafarerNotificationDetails.Title = string.Format(_seafarerNotificationtemplate.FirstOrDefault().Description, 1);

@@ -642,7 +642,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
                    new UserDepartmentViewModel(Departments.TechnicalSuperintendent,NavigationContext)
             };
 
-            AvailableUsersLookup = new UserLookupControlViewModel(NavigationContext, departmentList, null, UserLookupControl_SelectedItemChanged, isSearchEnabled: true
+            AvailableUsersLookup = new UserLookupControlViewModel(NavigationContext, departmentList, null, UserLookupControl_SelectedItemChanged, isFilterTpa: false
                 );
 
             ReassigneeDetails = new UTRecipientDetailsViewModel(NavigationContext);

@@ -171,7 +171,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
         /// trainingId is empty for a new need. crewId may be empty, in which case a crew must be
         /// picked before linking an appraisal or service.
         /// </summary>
-        public AddEditTrainingNeedsViewModel(string trainingId, string crewId, bool isInViewMode, INavigationContext context) : base("Add Training", "Add Training", context)
+        public AddEditTrainingNeedsViewModel(string trainingId, string crewId, bool isInViewMode, INavigationContext context) : base("Add Training", "Add Training", context, null)
         {
 
             _trainingId = trainingId;

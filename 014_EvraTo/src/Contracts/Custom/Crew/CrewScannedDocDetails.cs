@@ -32,5 +32,12 @@ namespace EvraTo.Contracts.Custom.Crew
         public bool IsSentToSeafarer { get; set; }
         public bool IsCrewPersonalNotesLocked { get; set; }
         public DocumentCategory? EntityTableEnum { get; set; }
+        public string DocumentNumber { get; set; }
+
+        /// <summary>
+        /// The attachment belongs to a statutory waiver of the mandatory document group MandatoryDsgId.
+        /// </summary>
+        public bool IsWaiverTypeStatutory { get; set; }
+        public string MandatoryDsgId { get; set; }
     }
 }

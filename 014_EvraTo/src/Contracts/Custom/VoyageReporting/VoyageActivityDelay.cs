@@ -12,6 +12,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public DateTime? DateTo { get; set; }
         public TimeSpan? DelayDuration { get; set; }
         public string PosId { get; set; }
-        public string PsfDelayDuration { get; set; }
+        public decimal? PsfDelayDuration { get; set; }
     }
 }

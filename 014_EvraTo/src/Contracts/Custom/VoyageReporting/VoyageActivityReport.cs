@@ -11,7 +11,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string ActivityDescription { get; set; }
         public string ActivityId { get; set; }
         public string ChtId { get; set; }
-        public string Date1 { get; set; }
+        public DateTime? Date1 { get; set; }
         public List<EvraTo.Contracts.Custom.VoyageReporting.PositionListPreviewEvent> Events { get; set; }
         public string FromPortName { get; set; }
         public bool IsVesselLoadedFlag { get; set; }
@@ -50,7 +50,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string ToStatus { get; set; }
         public string ToPortId { get; set; }
         public string EventVerificationStatusName { get; set; }
-        public bool IsPortAcknowledged { get; set; }
+        public bool? IsPortAcknowledged { get; set; }
         public bool BDNDocsMissing { get; set; }
         public string AgentName { get; set; }
         public string AgentAddress { get; set; }
@@ -58,5 +58,12 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string AgentEmail { get; set; }
         public string OfficeVoyageNumber { get; set; }
         public string SeaPassageActivityType { get; set; }
+        public DateTime? PosDate1 { get; set; }
+        public DateTime? PosDate2 { get; set; }
+        public DateTime? PosDate3 { get; set; }
+        public DateTime? PosDate4 { get; set; }
+        public bool BunkeringEventMissing { get; set; }
+        public bool ROBMismatch { get; set; }
+        public bool CIIWithCorrection { get; set; }
     }
 }

@@ -23,6 +23,14 @@ namespace EvraTo.Framework.Common.ViewModel
 
         }
 
+        /// <summary>
+        /// A tree with no name, icon or description of its own (a side tree that shows only its items).
+        /// </summary>
+        public FilterGroupTree(INavigationContext context)
+            : this(context, null, null, null)
+        {
+        }
+
         public FilterGroupTree(INavigationContext context, string name, BaseIconViewModel icon, string description, IEnumerable<FilterItemTree<T>> items)
             : base(context, name, icon, description, FilterTypes.Tree, items)
         {

@@ -17,6 +17,7 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Module.ViewModel.Completion;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CertificateMaintainer
 {

@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.Module.ViewModel.DrillCampaignMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts.Custom.DrillCampaign;
 using EvraTo.Framework.Common.ViewModel;
+using DrillCampaignMaintainerVesselDetails = EvraTo.Framework.Common.Model.Marine.DrillCampaignMaintainer.DrillCampaignMaintainerVesselDetails;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

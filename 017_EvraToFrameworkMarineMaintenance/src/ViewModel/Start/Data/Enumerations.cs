@@ -323,7 +323,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             [EnumValueData(Name = "Deactive", KeyValue = "SYST00000428")]
             Deactive,
             [EnumValueData(Name = "Completed", KeyValue = "SYST00000429")]
-            Completed
+            Completed,
+            [EnumValueData(Name = "Scheduled", KeyValue = "Scheduled")]
+            Scheduled,
+            [EnumValueData(Name = "In Port", KeyValue = "InPort")]
+            InPort
         }
 
 

@@ -496,7 +496,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
             this.VesselGroups.ActualChildItemsAdded += OnActualChildItemsAdded;
             this.VesselGroups.IsBusyChanged += VesselGroupsIsBusyChanged;
             // Items can be checked only when the tab is not in view mode.
-            this.VesselGroups.AddRange(topLevelTreeItems.Select(userMenu => new CheckableUserMenuItem(userMenu, isCheckable: !IsViewMode, navigationContext: base.NavigationContext) { ParentChildIdPairs = parentChildIdPairs }));
+            this.VesselGroups.AddRange(topLevelTreeItems.Select(userMenu => new CheckableUserMenuItem(userMenu, isCheckable: !IsViewMode, context: base.NavigationContext) { ParentChildIdPairs = parentChildIdPairs }));
             this.VesselGroups.ToList().ForEach(x => x.UpdateIsCheckedInternally(false));
             StartExpanding();
 
@@ -857,7 +857,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
                 {
                     if (!item.IsDummyItem)
                     {
-                        this.SelectedVesselGroups.Add(new VesselMappingHeaderItemViewModel(item.MenuItem.DisplayText, isCategory: true));
+                        this.SelectedVesselGroups.Add(new VesselMappingHeaderItemViewModel(item.MenuItem.DisplayText, isParent: true));
                     }
 
                     // For each group, a checked parent shows "All". An unchecked parent lists its
@@ -867,12 +867,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
                         foreach (var subItem in item.ChildItems.Where(menu => Convert.ToBoolean(menu.IsChecked)))
                         {
 
-                            this.SelectedVesselGroups.Add(new VesselMappingHeaderItemViewModel(subItem.MenuItem.DisplayText, isCategory: false));
+                            this.SelectedVesselGroups.Add(new VesselMappingHeaderItemViewModel(subItem.MenuItem.DisplayText, isParent: false));
                         }
                     }
                     else if (!item.IsDummyItem && Convert.ToBoolean(item.IsChecked))
                     {
-                        this.SelectedVesselGroups.Add(new VesselMappingHeaderItemViewModel("All", isCategory: false));
+                        this.SelectedVesselGroups.Add(new VesselMappingHeaderItemViewModel("All", isParent: false));
                     }
 
                 }

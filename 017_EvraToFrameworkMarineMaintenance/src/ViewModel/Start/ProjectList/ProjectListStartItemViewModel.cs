@@ -376,7 +376,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList
         /// </summary>
         private void NavigateToLinksTab(LandingPageDetails details)
         {
-            _linksTab.SelectedLinkType = details.Type;
+            _linksTab.SelectedLinkType = (Enum)details.Type;
             _linksTab.IsSelected = true;
         }
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -64,6 +65,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        private List<string> _selectedComponentIds;
+        /// <summary>
+        /// The components picked in the wizard's component step, whose spares the next step lists.
+        /// </summary>
+        public List<string> SelectedComponentIds
+        {
+            get { return _selectedComponentIds; }
+            set { Set(() => SelectedComponentIds, ref _selectedComponentIds, value); }
         }
 
         #endregion

@@ -24,6 +24,37 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="VesselSupplierDetails.SupplierId"/>
+        /// </summary>
+        public string SupplierId
+        {
+            get { return Entity?.SupplierId; }
+        }
+
+        /// <summary>
+        /// <see cref="VesselSupplierDetails.SupplierName"/>
+        /// </summary>
+        public string SupplierName
+        {
+            get { return Entity?.SupplierName; }
+        }
+
+        private SpecialisedObservableCollection<WarehouseOrderDetailsViewModel> _selectedSupplierOrderList;
+        /// <summary>
+        /// The supplier's orders, fetched the first time the supplier is selected.
+        /// </summary>
+        public SpecialisedObservableCollection<WarehouseOrderDetailsViewModel> SelectedSupplierOrderList
+        {
+            get { return _selectedSupplierOrderList; }
+            set { Set(() => SelectedSupplierOrderList, ref _selectedSupplierOrderList, value); }
+        }
+
+        public override string ToString()
+        {
+            return SupplierName;
+        }
+
         #endregion
     }
 }

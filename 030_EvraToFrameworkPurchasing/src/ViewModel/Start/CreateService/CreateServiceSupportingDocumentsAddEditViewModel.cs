@@ -12,6 +12,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Icons;
     using EvraTo.Framework.Common.Model.Marine.Document;
+    using SubModuleCategory = EvraTo.Contracts.Custom.Document.SubModuleCategory;
     using EvraTo.Framework.Common.Model.Purchasing;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Purchasing.ViewModel.Data;

@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
+using OrderLineParameters = EvraTo.Framework.Common.Model.Marine.PMSOrders.OrderLineParameters;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines
 {

@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenance
 {
@@ -142,6 +143,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// Nothing to load: the rows are filled by the owner.
+        /// </summary>
+        public override System.Threading.Tasks.Task RefreshItems(System.Threading.CancellationToken token) => System.Threading.Tasks.Task.FromResult(true);
 
         protected override bool ValidateItem(BatchDetailViewModel item, IDictionary<string, object> oldValues)
         {

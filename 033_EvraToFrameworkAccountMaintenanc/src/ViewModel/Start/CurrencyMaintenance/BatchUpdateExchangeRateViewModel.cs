@@ -35,6 +35,7 @@ using DefaultNavigationContext = EvraTo.Framework.Common.Services.Default.Naviga
 using DialogResult = System.Windows.Forms.DialogResult;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 using TextBlock = System.Windows.Controls.TextBlock;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 #endregion
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenance

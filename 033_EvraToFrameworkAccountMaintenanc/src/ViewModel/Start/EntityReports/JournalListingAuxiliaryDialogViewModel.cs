@@ -27,6 +27,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using static EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
+    using EnumsHelper = EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 
     #endregion References
 
@@ -214,7 +215,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
             FillAuxiliariesType();
             // Default journal type is the entry whose key matches LastInvoiceExportParameters.
             // FirstOrDefault leaves the selection null when the service returns no such entry.
-            SelectedJournalType = JournalTypeList.Where(x => x.JournalType == GetKeyValue<JournalType>(JournalType.LastInvoiceExportParameters)).FirstOrDefault();
+            SelectedJournalType = JournalTypeList.Where(x => x.JournalType == EnumsHelper.GetKeyValue<JournalType>(JournalType.LastInvoiceExportParameters)).FirstOrDefault();
             IsExcel = true;
             AddValidationRule();
             AccountingCompanyLookup = new AccountingCompanyLookupControlViewModel(NavigationContext, AccountingCompanyLookup_SelectedItemChanged);
@@ -301,7 +302,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                         FromAccountLookup.Filter = new ChartAccountDetailRequest()
                         {
                             ChartHeaderId = entity.ChartHeaderId,
-                            ChdPosting = GetKeyValue<AccountType>(AccountType.Neither),
+                            ChdPosting = EnumsHelper.GetKeyValue<AccountType>(AccountType.Neither),
                             IsPayingAccount = false,
                             FetchOnlyActiveAccounts = false
                         };
@@ -311,7 +312,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                         ToAccountLookup.Filter = new ChartAccountDetailRequest()
                         {
                             ChartHeaderId = entity.ChartHeaderId,
-                            ChdPosting = GetKeyValue<AccountType>(AccountType.Neither),
+                            ChdPosting = EnumsHelper.GetKeyValue<AccountType>(AccountType.Neither),
                             IsPayingAccount = false,
                             FetchOnlyActiveAccounts = false
                         };
@@ -450,7 +451,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                     VoucherTo = VoucherTo,
                     AccountFrom = FromAccountLookup != null && FromAccountLookup.SelectedItem != null ? FromAccountLookup.SelectedItem.AccountId : null,
                     AccountTo = ToAccountLookup != null && ToAccountLookup.SelectedItem != null ? ToAccountLookup.SelectedItem.AccountId : null,
-                    AuxTypeDescription = SelectedAuxType != null ? Convert.ToString(GetKeyValue<Auxiliary>(SelectedAuxType.Value)) : null,
+                    AuxTypeDescription = SelectedAuxType != null ? Convert.ToString(EnumsHelper.GetKeyValue<Auxiliary>(SelectedAuxType.Value)) : null,
                     AuxShortCode = EntityAuxLookup != null && EntityAuxLookup.SelectedItem != null && EntityAuxLookup.SelectedItem.Entity != null ? EntityAuxLookup.SelectedItem.Entity.ShortCode : null
                 };
                 ReportTextFormatRequest _reportTextFormatRequest = request;
@@ -492,11 +493,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                 {
                     if (IsPDF)
                     {
-                        reportRequest = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(GetKeyValue<ReportMaster>(ReportMaster.Evlglentreport), token);
+                        reportRequest = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(EnumsHelper.GetKeyValue<ReportMaster>(ReportMaster.Evlglentreport), token);
                     }
                     else
                     {
-                        reportRequest = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(GetKeyValue<ReportMaster>(ReportMaster.Iwjournal), token);
+                        reportRequest = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(EnumsHelper.GetKeyValue<ReportMaster>(ReportMaster.Iwjournal), token);
                     }
                 }
                 catch (OperationCanceledException)
@@ -567,7 +568,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 
                         if (reportParameter.ParameterName.Contains("@AuxTypeDescription"))
                         {
-                            reportParameter.ValueToSet = new List<object>() { SelectedAuxType != null ? Convert.ToString(GetKeyValue<Auxiliary>(SelectedAuxType.Value)) : null };
+                            reportParameter.ValueToSet = new List<object>() { SelectedAuxType != null ? Convert.ToString(EnumsHelper.GetKeyValue<Auxiliary>(SelectedAuxType.Value)) : null };
                         }
 
                         if (reportParameter.ParameterName.Contains("@AuxShortCode"))

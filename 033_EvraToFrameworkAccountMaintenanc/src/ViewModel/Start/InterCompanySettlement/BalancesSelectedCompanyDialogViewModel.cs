@@ -16,6 +16,7 @@ using EvraTo.Contracts.Custom.Document;
 using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Module.ViewModel.InterCompanySettlement;
 using EvraTo.Framework.Common.Module.Helper.Data;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Helpers;

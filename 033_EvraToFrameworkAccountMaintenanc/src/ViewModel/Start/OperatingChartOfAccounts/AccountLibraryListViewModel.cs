@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using AccountMasterRequest = EvraTo.Contracts.Custom.Accounts.AccountMasterRequest;
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts
 {
 	/// <summary>

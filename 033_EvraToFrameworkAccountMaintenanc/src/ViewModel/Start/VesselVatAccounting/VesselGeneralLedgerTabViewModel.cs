@@ -13,9 +13,8 @@ using EvraTo.Framework.Common.ViewModel;
 using ComMessaging = GalaSoft.MvvmLight.Messaging;
 using CommandRelay = GalaSoft.MvvmLight.Command;
 using CommonModel = EvraTo.Framework.Common.Model.Finance;
-using ModuleBase = EvraTo.Framework.Common.Module.ViewModelBase.Accounting.Wrapper;
 using ServiceLocation = Microsoft.Practices.ServiceLocation;
-using ViewModel = EvraTo.Framework.Common.Module.Patterns.Tabs.TabItemViewModel<EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccounting.VesselVatAccountingSearchViewModel>;
+using TabViewModel = EvraTo.Framework.Common.Module.Patterns.Tabs.TabItemViewModel<EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccounting.VesselVatAccountingSearchViewModel>;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccounting
 {
@@ -23,7 +22,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
     /// Tab that loads one month of ledger entries per selected company, groups them by account,
     /// tracks excluded entries and queues consolidated tax report exports.
     /// </summary>
-    public class VesselGeneralLedgerTabViewModel : ViewModel
+    public class VesselGeneralLedgerTabViewModel : TabViewModel
     {
         #region Private Property
 

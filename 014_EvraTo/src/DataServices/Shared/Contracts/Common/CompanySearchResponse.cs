@@ -32,5 +32,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string Town { get; set; }
         public SupplierRating? SupplierRating { get; set; }
         public string WebAddress { get; set; }
+        public bool? IsGroupCompany { get; set; }
     }
 }

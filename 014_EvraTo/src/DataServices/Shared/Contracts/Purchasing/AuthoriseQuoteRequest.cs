@@ -12,5 +12,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string FeedbackSupplierOrderId { get; set; }
         public bool IsFeedbackRequired { get; set; }
         public EvraTo.DataServices.Shared.Contracts.Accounts.AuxiliaryDetail Auxiliaries { get; set; }
+        public string OrdAuthReasonDesc { get; set; }
+        public string PatIdAuthReason { get; set; }
     }
 }

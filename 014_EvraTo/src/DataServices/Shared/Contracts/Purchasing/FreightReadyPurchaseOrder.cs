@@ -5,5 +5,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string AccountingCompanyId { get; set; }
         public string OrderNumber { get; set; }
         public string FreightCoyId { get; set; }
+        public string FreightOrderNo { get; set; }
+        public int? OrdStock { get; set; }
     }
 }

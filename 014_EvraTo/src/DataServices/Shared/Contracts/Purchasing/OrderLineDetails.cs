@@ -7,8 +7,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string VesselInventoryId { get; set; }
         public string OrderLineId { get; set; }
         public decimal? EnquiredQuantity { get; set; }
-        public bool IsCertificateRequired { get; set; }
-        public bool IsDangerousGoods { get; set; }
+        public bool? IsCertificateRequired { get; set; }
+        public bool? IsDangerousGoods { get; set; }
         public string AccountCode { get; set; }
         public string SectionId { get; set; }
     }

@@ -7,5 +7,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     {
         public string FreightCoyId { get; set; }
         public string FreightOrderNumber { get; set; }
+        public decimal? TotalCBM { get; set; }
+        public int? TotalPieces { get; set; }
+        public decimal? TotalWeight { get; set; }
     }
 }

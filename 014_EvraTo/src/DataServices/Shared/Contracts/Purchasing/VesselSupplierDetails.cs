@@ -5,5 +5,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     /// </summary>
     public class VesselSupplierDetails
     {
+        public string SupplierId { get; set; }
+        public string SupplierName { get; set; }
     }
 }

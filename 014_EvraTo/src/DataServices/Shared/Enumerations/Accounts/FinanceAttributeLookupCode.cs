@@ -38,6 +38,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         RESAUTHLOOKUPCODE,
 
         [EnumValueData(Name = "FundRequestStatus", KeyValue = "FundRequestStatus")]
-        FundRequestStatus
+        FundRequestStatus,
+        [EnumValueData(Name = "fncSubTabCodeOfaccNoSetClassFundReq", KeyValue = "fncSubTabCodeOfaccNoSetClassFundReq")]
+        fncSubTabCodeOfaccNoSetClassFundReq
     }
 }

@@ -121,5 +121,18 @@ namespace EvraTo.Framework.Common.Model.Crew
         /// </summary>
         public string RankId { get; set; }
         public bool IsClientFilterRequired { get; set; }
+        public bool IsFetchHistorical { get; set; }
+
+        /// <summary>
+        /// When set, only crew whose service overlaps StartDate to EndDate are returned.
+        /// </summary>
+        public bool IsDateFilterRequired { get; set; }
+        public DateTime? StartDate { get; set; }
+        public DateTime? EndDate { get; set; }
+
+        /// <summary>
+        /// The working list whose crew are searched; null searches no working list.
+        /// </summary>
+        public CrewWorkingListType? CrewWorkingListType { get; set; }
     }
 }

@@ -40,5 +40,6 @@ namespace EvraTo.Framework.Common.Model.Purchasing
         /// </summary>
         public DocCategoryEntityDetail DocCategory { get; set; }
         public TechnicalDocumentCategoryEntityDetail TechnicalDocumentCategory { get; set; }
+        public string EttId { get; set; }
     }
 }

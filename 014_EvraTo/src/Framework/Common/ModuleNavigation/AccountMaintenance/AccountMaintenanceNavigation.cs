@@ -254,21 +254,21 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateExisting(ModuleName, "ChartOfAccountsVesselStartView");
         }
 
-        public void ClientChartAddPostingAccountDialogView(INavigationContext navigationContext, string clhId, object accountNumber, object cldParent, object keyValue, object keyValue2, Action<object> refreshParent)
+        public void ClientChartAddPostingAccountDialogView(INavigationContext navigationContext, string clhId, object accountNumber, object cldParent, object keyValue, object keyValue2, Action<EvraTo.Contracts.DtoClasses.ClientChartDetailMain> refreshParent)
         {
             var parameters = new Dictionary<string, object>
             {
-                { "AccountCode", clhId },
-                { "ParentAccountCode", accountNumber },
-                { "PostingType", cldParent },
-                { "VesselEntityType", keyValue },
-                { "KeyValue2", keyValue2 },
+                { "Chart Header Id", clhId },
+                { "AccountCode", accountNumber },
+                { "ParentAccountCode", cldParent },
+                { "PostingType", keyValue },
+                { "VesselEntityType", keyValue2 },
                 { "Action", refreshParent },
             };
             NavigationService.NavigateDialog(ModuleName, "ClientChartAddPostingAccountDialogView", navigationContext, parameters);
         }
 
-        public void ClientChartAddPostingAccountSelectionDialogView(INavigationContext navigationContext, Action<object> addSelectedAccount, VesselEntityType? vesselEntityType, object c)
+        public void ClientChartAddPostingAccountSelectionDialogView(INavigationContext navigationContext, Action<List<EvraTo.Contracts.Custom.Accounts.AccountMasterResponse>> addSelectedAccount, VesselEntityType? vesselEntityType, object c)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -296,9 +296,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "ClientChartOfAccountsStartView", navigationContext);
         }
 
-        public void ClientChartPrintMappingDialogView(INavigationContext navigationContext, Action<object, object> printMapping)
+        public void ClientChartPrintMappingDialogView(INavigationContext navigationContext, Action<bool, bool> printMapping)
         {
-            NavigationService.NavigateDialog(ModuleName, "ClientChartPrintMappingDialogView", navigationContext, printMapping);
+            NavigationService.NavigateDialog(ModuleName, "ClientChartPrintMappingDialogView", navigationContext, new Dictionary<string, object> { { "ActionAfterPrint", printMapping } });
         }
 
         public void CopyChartOfAccountDialogView(INavigationContext navigationContext, object selectedItem, object chhCoyType)

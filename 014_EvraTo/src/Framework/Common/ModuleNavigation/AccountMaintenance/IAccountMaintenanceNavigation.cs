@@ -42,11 +42,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void AlternativeRateDialogView(INavigationContext navigationContext, Dictionary<string, object> parameter);
         void ChartMappingExportDialogView(INavigationContext navigationContext, object chartDetailListForExport, string chartDescription);
         void ChartOfAccountsVesselMaintenance();
-        void ClientChartAddPostingAccountDialogView(INavigationContext navigationContext, string clhId, object accountNumber, object cldParent, object keyValue, object keyValue2, Action<object> refreshParent);
-        void ClientChartAddPostingAccountSelectionDialogView(INavigationContext navigationContext, Action<object> addSelectedAccount, VesselEntityType? vesselEntityType, object c);
+        void ClientChartAddPostingAccountDialogView(INavigationContext navigationContext, string clhId, object accountNumber, object cldParent, object keyValue, object keyValue2, Action<EvraTo.Contracts.DtoClasses.ClientChartDetailMain> refreshParent);
+        void ClientChartAddPostingAccountSelectionDialogView(INavigationContext navigationContext, Action<List<EvraTo.Contracts.Custom.Accounts.AccountMasterResponse>> addSelectedAccount, VesselEntityType? vesselEntityType, object c);
         void ClientChartLookupDialogView(INavigationContext navigationContext, object currentTextSearch, Action<object> selectedItemChanged, AccountUsedBy accCompanyType, ChartHeaderStatus chartStatus);
         void ClientChartOfAccountsStartView(INavigationContext navigationContext);
-        void ClientChartPrintMappingDialogView(INavigationContext navigationContext, Action<object, object> printMapping);
+        void ClientChartPrintMappingDialogView(INavigationContext navigationContext, Action<bool, bool> printMapping);
         void CopyChartOfAccountDialogView(INavigationContext navigationContext, object selectedItem, object chhCoyType);
         void CopyClientChartOfAccountDialogView(INavigationContext navigationContext, object selectedItem);
         void CopyEntityAuxFlagMaintenanceDialogView(INavigationContext navigationContext, object coyId);

@@ -15,5 +15,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.GrossPayroll
         {
             NavigationService.NavigateExisting(ModuleName, "PayrollStartView", parameters);
         }
+
+        public void NavigatePayrollStartView_MV(Dictionary<string, object> parameters)
+        {
+            NavigationService.NavigateExisting(ModuleName, "PayrollStartView_MV", parameters);
+        }
     }
 }

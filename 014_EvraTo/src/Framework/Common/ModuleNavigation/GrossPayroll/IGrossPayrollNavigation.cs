@@ -8,5 +8,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.GrossPayroll
     public interface IGrossPayrollNavigation
     {
         void NavigatePayrollStartView(Dictionary<string, object> parameters);
+
+        /// <summary>
+        /// Opens the payroll start view of a multi-vessel payroll.
+        /// </summary>
+        void NavigatePayrollStartView_MV(Dictionary<string, object> parameters);
     }
 }

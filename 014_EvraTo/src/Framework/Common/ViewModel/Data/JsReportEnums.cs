@@ -215,6 +215,9 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             Html = HTML,
             [EnumValueData(Name = "ExcelOpenXml", KeyValue = "xlsx")]
             OPENXML_SHEETS_XLSX = ExcelOpenXml,
+            // No recipe of the request's own: the report template's recipe applies.
+            [EnumValueData(Name = "None", KeyValue = "None")]
+            None = 6,
         }
     }
 }

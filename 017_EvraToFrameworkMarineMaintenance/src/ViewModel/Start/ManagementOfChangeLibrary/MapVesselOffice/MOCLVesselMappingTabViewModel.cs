@@ -398,7 +398,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
 
             VesselGroups.AddRange(topLevelTreeItems
                 .Select(userMenu => new CheckableUserMenuItem(userMenu, !IsViewMode, NavigationContext,
-                clearError: false, parentId: null) {ParentChildIdPairs = parentChildIdPairs}));
+                isDummyItem: false, topParentId: null) {ParentChildIdPairs = parentChildIdPairs}));
 
             foreach (var item in VesselGroups)
             {

@@ -1873,14 +1873,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 PieData.Add(new Lookup
                 {
                     Identifier = "Total Pending",
-                    SortOrder = TotalPendingRequest.Value,
+                    SortOrder = (int)TotalPendingRequest.Value,
 
                 });
 
                 PieData.Add(new Lookup
                 {
                     Identifier = "Total Received",
-                    SortOrder = Math.Abs(TotalFundReceived.Value),
+                    SortOrder = (int)Math.Abs(TotalFundReceived.Value),
                 });
             }
 
