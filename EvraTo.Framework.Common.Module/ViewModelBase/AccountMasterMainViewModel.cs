@@ -116,6 +116,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// <see cref="AccountMasterMain.AccAttribute"/>
+        /// </summary>
+        public Int32? AccAttribute
+        {
+            get { return Entity?.AccAttribute; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccAttribute, value))
+                {
+                    Entity.AccAttribute = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => AccAttribute);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountMasterMain.AccCoyTypeVship"/>
+        /// </summary>
+        public String AccCoyTypeVship
+        {
+            get { return Entity?.AccCoyTypeVship; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccCoyTypeVship, value))
+                {
+                    Entity.AccCoyTypeVship = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => AccCoyTypeVship);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountMasterMain.AccCurrType"/>
+        /// </summary>
+        public String AccCurrType
+        {
+            get { return Entity?.AccCurrType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccCurrType, value))
+                {
+                    Entity.AccCurrType = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => AccCurrType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountMasterMain.AccPosting"/>
+        /// </summary>
+        public String AccPosting
+        {
+            get { return Entity?.AccPosting; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccPosting, value))
+                {
+                    Entity.AccPosting = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => AccPosting);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountMasterMain.AccType"/>
+        /// </summary>
+        public String AccType
+        {
+            get { return Entity?.AccType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccType, value))
+                {
+                    Entity.AccType = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => AccType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AccountMasterMain.CurId"/>
+        /// </summary>
+        public String CurId
+        {
+            get { return Entity?.CurId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurId, value))
+                {
+                    Entity.CurId = value;
+                    AddConditionalIsDirty();
+                    RaisePropertyChanged(() => CurId);
+                }
+            }
+        }
+
         #endregion
     }
 }

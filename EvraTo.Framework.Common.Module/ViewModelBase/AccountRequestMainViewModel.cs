@@ -392,6 +392,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="AccountRequestMain.ChartHeaderDesc"/>
+        /// </summary>
+        public String ChartHeaderDesc
+        {
+            get { return Entity != null ? Entity.ChartHeaderDesc : default(String); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChartHeaderDesc, value))
+                {
+                    Entity.ChartHeaderDesc = value;
+                    RaisePropertyChanged(() => ChartHeaderDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -22,6 +22,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A row of a selectable list: <paramref name="isSelectedChanged"/> runs when the user ticks or unticks it.
+        /// </summary>
+        public AccountingCompanyPreviewViewModel(AccountingCompanyPreview entity, INavigationContext context, bool isSelected, Action isSelectedChanged, bool isViewMode)
+            : this(entity, context)
+        {
+            IsSelected = isSelected;
+            IsViewMode = isViewMode;
+            PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(IsSelected) && !_isSettingInternally)
+                    isSelectedChanged?.Invoke();
+            };
+        }
+
         #endregion
 
         #region Properties
@@ -209,6 +224,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _isIconVisible; }
             set { Set(() => IsIconVisible, ref _isIconVisible, value); }
+        }
+    
+        private bool _isSettingInternally;
+
+        /// <summary>
+        /// Whether the row is shown read-only.
+        /// </summary>
+        public bool IsViewMode { get; }
+
+        /// <summary>
+        /// Sets <see cref="BaseScrollItem{T}.IsSelected"/> without running the row's selection callback.
+        /// </summary>
+        public void SetIsSelectedInternally(bool value)
+        {
+            _isSettingInternally = true;
+            IsSelected = value;
+            _isSettingInternally = false;
         }
     }
 }

@@ -39,6 +39,8 @@ namespace CefSharp
         bool IsMain { get; }
 
         void ExecuteJavaScriptAsync(string code, string scriptUrl);
+
+        void ExecuteJavaScriptAsync(string code, string scriptUrl, int startLine);
     }
 
     public interface IRequest

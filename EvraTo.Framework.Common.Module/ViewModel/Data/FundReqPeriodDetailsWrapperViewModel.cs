@@ -2,6 +2,7 @@ using System;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.ViewModel.Menu;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Data
 {
@@ -12,6 +13,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
     {
         private string _displayText;
         private decimal? _totalFundingRequest;
+        private SpecialisedObservableCollection<MenuItem> _actions;
 
         public FundReqPeriodDetailsWrapperViewModel()
         {
@@ -63,6 +65,23 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         {
             get { return _totalFundingRequest; }
             set { Set(() => TotalFundingRequest, ref _totalFundingRequest, value); }
+        }
+    
+        public decimal? RecPercent => Entity?.RecPercent;
+
+        public DateTime? FrdGeneratedOn => Entity?.FrdGeneratedOn;
+
+        public DateTime? OwnersAsAtDate => Entity?.OwnersAsAtDate;
+
+        public DateTime? IntervesselAsAtDate => Entity?.IntervesselAsAtDate;
+
+        /// <summary>
+        /// The stage actions the list offers for the period.
+        /// </summary>
+        public SpecialisedObservableCollection<MenuItem> Actions
+        {
+            get { return _actions; }
+            set { Set(() => Actions, ref _actions, value); }
         }
     }
 }

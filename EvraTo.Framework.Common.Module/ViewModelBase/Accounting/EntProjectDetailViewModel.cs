@@ -272,5 +272,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Accounting
         }
 
         #endregion
+    
+        private EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.EntityProjectStatus? _selectedProjectStatus;
+
+        /// <summary>
+        /// The project status the user picks; keeps <see cref="ProjectStatus"/> at its key.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.EntityProjectStatus? SelectedProjectStatus
+        {
+            get { return _selectedProjectStatus; }
+            set
+            {
+                if (Set(() => SelectedProjectStatus, ref _selectedProjectStatus, value))
+                {
+                    ProjectStatus = value.HasValue ? EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue(value.Value) : null;
+                }
+            }
+        }
     }
 }

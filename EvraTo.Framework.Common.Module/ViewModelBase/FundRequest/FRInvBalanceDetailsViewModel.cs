@@ -55,6 +55,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 }
             }
         }
+
+        /// <summary>
+        /// The date the fund request was generated on.
+        /// </summary>
+        public DateTime? Date { get; set; }
+
+        /// <summary>
+        /// The date the owners account balance is taken at.
+        /// </summary>
+        public DateTime? OwnersAsAtDate { get; set; }
+
+        /// <summary>
+        /// The date the intervessel balance is taken at.
+        /// </summary>
+        public DateTime? IntervesselAsAtDate { get; set; }
         #endregion
     }
 }

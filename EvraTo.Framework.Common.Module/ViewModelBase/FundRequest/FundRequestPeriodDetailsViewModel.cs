@@ -35,6 +35,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                     Entity.FrmOverrideBudgetAmount = value;
                     RaisePropertyChanged(() => FrmOverrideBudgetAmount);
                     AddConditionalIsDirty();
+                    IsRoundingBudgetChanged = true;
                 }
             }
         }
@@ -158,6 +159,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                     Entity.IsExcludeVesselFromFundRequest = value;
                     RaisePropertyChanged(() => IsExcludeVesselFromFundRequest);
                     AddConditionalIsDirty();
+                    IsExcludeFromFundReqChanged?.Invoke();
                 }
             }
         }
@@ -221,5 +223,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.FundRequest
                 }
             }
         }
+    
+        /// <summary>
+        /// The days of the fund request period.
+        /// </summary>
+        public int FRPeriod { get; set; }
+
+        /// <summary>
+        /// Called when the vessel is excluded from or included in the fund request.
+        /// </summary>
+        public Action IsExcludeFromFundReqChanged { get; set; }
+
+        /// <summary>
+        /// Whether the user changed the (rounded) override budget amount.
+        /// </summary>
+        public bool IsRoundingBudgetChanged { get; set; }
     }
 }

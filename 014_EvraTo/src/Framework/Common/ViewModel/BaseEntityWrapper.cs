@@ -26,6 +26,7 @@ namespace EvraTo.Framework.Common.ViewModel
         public bool IsNew
         {
             get { return _isNew; }
+            protected set { _isNew = value; }
         }
 
         /// <summary>

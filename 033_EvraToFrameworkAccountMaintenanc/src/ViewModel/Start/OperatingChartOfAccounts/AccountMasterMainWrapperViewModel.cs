@@ -477,12 +477,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             // or is guarded by IsPosting.
             if (IsPosting)
             {
-                CargoVesselLookUpControl = new ChartMasterLookupControlViewModel(NavigationContext, OnCargoVesselLookupSelectionChanged, VesselTypeAttribute.CARGO);
-                LeisureVesselLookUpControl = new ChartMasterLookupControlViewModel(NavigationContext, OnLeisureVesselLookupSelectionChanged, VesselTypeAttribute.LEISURE);
-                OffshoreVesselLookUpControl = new ChartMasterLookupControlViewModel(NavigationContext, OnOffshoreVesselLookupSelectionChanged, VesselTypeAttribute.OFFSHORE);
+                CargoVesselLookUpControl = new ChartMasterLookupControlViewModel(NavigationContext, OnCargoVesselLookupSelectionChanged, VesselTypeAttribute.CARGO, null);
+                LeisureVesselLookUpControl = new ChartMasterLookupControlViewModel(NavigationContext, OnLeisureVesselLookupSelectionChanged, VesselTypeAttribute.LEISURE, null);
+                OffshoreVesselLookUpControl = new ChartMasterLookupControlViewModel(NavigationContext, OnOffshoreVesselLookupSelectionChanged, VesselTypeAttribute.OFFSHORE, null);
                 // The entity lookup gets no vessel category. Its mapping is stored with a null
                 // ChartType.
-                EntityLookUpControl = new ChartMasterLookupControlViewModel(NavigationContext, OnEntityVesselLookupSelectionChanged);
+                EntityLookUpControl = new ChartMasterLookupControlViewModel(NavigationContext, OnEntityVesselLookupSelectionChanged, null, null);
 
                 CargoChartCodeLookup = new ChartLookupControlViewModel(NavigationContext, CargoChartSelected, AccountUsedBy.VSHIP_ONLY, ChartHeaderStatus.ACTIVE, VesselTypeAttribute.CARGO);
                 LeisureChartCodeLookup = new ChartLookupControlViewModel(NavigationContext, LeisureChartSelected, AccountUsedBy.VSHIP_ONLY, ChartHeaderStatus.ACTIVE, VesselTypeAttribute.LEISURE);

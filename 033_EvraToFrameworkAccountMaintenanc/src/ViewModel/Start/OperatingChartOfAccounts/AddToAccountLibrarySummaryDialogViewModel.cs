@@ -47,7 +47,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             if (IsInDesignMode)
             {
                 // Code runs in expression designer
-                AccountDetails = new AccountMasterMainWrapperViewModel(new AccountMasterMain(), NavigationContext, Enumerations.Accounts.AccountType.Operating, EditMode: false, ServiceAttributes: null, CloseAction: CloseAfterSave);
+                AccountDetails = new AccountMasterMainWrapperViewModel(new AccountMasterMain(), NavigationContext, Enumerations.Accounts.AccountType.Operating, null, isEdit: false, attributeManager: null, closePopup: CloseAfterSave);
 
                 AccountDetails.AccId = "1234";
                 AccountDetails.AccPosting = "Posting";
@@ -125,13 +125,13 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                     {
                         // A missing AccAttribute is passed as 0, meaning no vessel-type attributes
                         // are set initially.
-                        AccountDetails = new AccountMasterMainWrapperViewModel(accountDetails, NavigationContext, Enumerations.Accounts.AccountType.Operating, EditMode: true, ServiceAttributes: serviceAttributes == null ? null : new AttributeManager<Enumerations.Accounts.VesselTypeAttribute>(serviceAttributes, accountDetails.AccAttribute.HasValue ? accountDetails.AccAttribute.Value : 0), CloseAction: CloseAfterSave);
+                        AccountDetails = new AccountMasterMainWrapperViewModel(accountDetails, NavigationContext, Enumerations.Accounts.AccountType.Operating, null, isEdit: true, attributeManager: serviceAttributes == null ? null : new AttributeManager<Enumerations.Accounts.VesselTypeAttribute>(serviceAttributes, accountDetails.AccAttribute.HasValue ? accountDetails.AccAttribute.Value : 0), closePopup: CloseAfterSave);
                     }
                     cancelationToken = new System.Threading.CancellationToken();
                 }
                 else
                 {
-                    AccountDetails = new AccountMasterMainWrapperViewModel(new AccountMasterMain(), NavigationContext, Enumerations.Accounts.AccountType.Operating, EditMode: false, ServiceAttributes: serviceAttributes == null ? null : new AttributeManager<Enumerations.Accounts.VesselTypeAttribute>(serviceAttributes), CloseAction: CloseAfterSave);
+                    AccountDetails = new AccountMasterMainWrapperViewModel(new AccountMasterMain(), NavigationContext, Enumerations.Accounts.AccountType.Operating, null, isEdit: false, attributeManager: serviceAttributes == null ? null : new AttributeManager<Enumerations.Accounts.VesselTypeAttribute>(serviceAttributes), closePopup: CloseAfterSave);
                 }
 
                 accountDetails = null;
@@ -180,7 +180,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
 
                     // The request id is passed to the wrapper only on this path, tying the new
                     // account to the request it came from.
-                    AccountDetails = new AccountMasterMainWrapperViewModel(accMaster, NavigationContext, Enumerations.Accounts.AccountType.Operating, acr.AcrId, EditMode: false, ServiceAttributes: serviceAttributeMgr, CloseAction: CloseAfterSave);
+                    AccountDetails = new AccountMasterMainWrapperViewModel(accMaster, NavigationContext, Enumerations.Accounts.AccountType.Operating, acr.AcrId, isEdit: false, attributeManager: serviceAttributeMgr, closePopup: CloseAfterSave);
 
                     accMaster = null;
                     serviceAttributeMgr = null;

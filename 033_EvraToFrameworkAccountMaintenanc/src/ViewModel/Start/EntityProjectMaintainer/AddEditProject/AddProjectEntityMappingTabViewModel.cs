@@ -262,7 +262,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityProjectMaint
         {
             // A null IsSelected counts as not selected. For example, rows true, null and false
             // give a count of 1.
-            SelectedEntityCount = EntityList.Count(entity => entity.IsSelected.GetValueOrDefault());
+            SelectedEntityCount = EntityList.Count(entity => entity.IsSelected);
         }
 
         private void RaiseCommandChanges()
