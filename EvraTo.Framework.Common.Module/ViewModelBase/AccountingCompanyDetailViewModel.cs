@@ -25,6 +25,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             return entity == null ? null : new AccountingCompanyDetailViewModel(entity, null, false);
         }
 
+        /// <summary>
+        /// The detail the view model holds, for callers that keep the plain detail.
+        /// </summary>
+        public static implicit operator AccountingCompanyDetail(AccountingCompanyDetailViewModel viewModel)
+        {
+            return viewModel == null ? null : viewModel.Entity;
+        }
+
         #endregion
 
         #region Properties

@@ -2,6 +2,9 @@ using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -312,6 +315,93 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        private string _currency;
+        private string _baseCurrency;
+        private bool _isVessel;
+        private List<Lookup> _fixedAssetClassList;
+
+        /// <summary>
+        /// The currency of the ledger line.
+        /// </summary>
+        public string Currency
+        {
+            get { return _currency; }
+            set { Set(() => Currency, ref _currency, value); }
+        }
+
+        /// <summary>
+        /// The base currency of the company.
+        /// </summary>
+        public string BaseCurrency
+        {
+            get { return _baseCurrency; }
+            set { Set(() => BaseCurrency, ref _baseCurrency, value); }
+        }
+
+        /// <summary>
+        /// Whether the asset is a vessel's.
+        /// </summary>
+        public bool IsVessel
+        {
+            get { return _isVessel; }
+            set { Set(() => IsVessel, ref _isVessel, value); }
+        }
+
+        /// <summary>
+        /// The asset classes to choose from.
+        /// </summary>
+        public List<Lookup> FixedAssetClassList
+        {
+            get { return _fixedAssetClassList; }
+            set { Set(() => FixedAssetClassList, ref _fixedAssetClassList, value); }
+        }
+
+        /// <summary>
+        /// <see cref="AddUnrecordedAssetRequest.FacId"/>
+        /// </summary>
+        public string FacId
+        {
+            get { return Entity != null ? Entity.FacId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FacId, value))
+                {
+                    Entity.FacId = value;
+                    RaisePropertyChanged(() => FacId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads the asset classes; a cancelled load leaves the list as it was.
+        /// </summary>
+        public async Task GetFixedAssetClassList()
+        {
+            AddIsBusy();
+            try
+            {
+                FixedAssetClassList = await VMService.DataService.AccountsServiceCoreAPI.GetFixedAssetClassList(null, GetCurrentCancellationToken());
+            }
+            catch (OperationCanceledException)
+            {
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+        }
+
+        /// <summary>
+        /// The asset needs a description, a class and a quantity.
+        /// </summary>
+        public void AddValidationRules()
+        {
+            AddPropertyValidation(() => AssetDescription, () => string.IsNullOrWhiteSpace(AssetDescription) ? "Asset description is missing." : null);
+            AddPropertyValidation(() => FacId, () => string.IsNullOrWhiteSpace(FacId) ? "Asset class is missing." : null);
+            AddPropertyValidation(() => Quantity, () => Quantity > 0 ? null : "Quantity must be greater than zero.");
         }
         #endregion
     }

@@ -632,6 +632,109 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _skipCrewListRefresh; }
             set { Set(() => SkipCrewListRefresh, ref _skipCrewListRefresh, value); }
         }
+        private bool _isCrewMemberSelected;
+
+        /// <summary>
+        /// The row is ticked for import.
+        /// </summary>
+        public bool IsCrewMemberSelected
+        {
+            get { return _isCrewMemberSelected; }
+            set { Set(() => IsCrewMemberSelected, ref _isCrewMemberSelected, value); }
+        }
+
+        /// <summary>
+        /// A TPA user sees a lock on the berth's onboard crew member when that crew member is not
+        /// the TPA's.
+        /// </summary>
+        public bool IsCrewOnboardLockVisible
+        {
+            get { return Entity != null && Entity.IsUserTPA && Entity.CrewId != null && !Entity.IsCrewTPA; }
+        }
+
+        /// <summary>
+        /// <see cref="BudgetedCrewListDetail.SetStartDate"/>
+        /// </summary>
+        public DateTime SetStartDate
+        {
+            get { return Entity != null ? Entity.SetStartDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetStartDate, value))
+                {
+                    Entity.SetStartDate = value;
+                    RaisePropertyChanged(() => SetStartDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+        #region Add/edit berth dialog
+
+        private BaseScrollItem<SearchCrewRankResponse> _selectedRankItem;
+        private bool _isIntialLoad;
+        private DateTime? _validToSelectableDateStart;
+        private int? _duration;
+
+        /// <summary>
+        /// The rank picked in the dialog's rank lookup; the berth takes its id and description.
+        /// </summary>
+        public BaseScrollItem<SearchCrewRankResponse> SelectedRankItem
+        {
+            get { return _selectedRankItem; }
+            set
+            {
+                if (Set(() => SelectedRankItem, ref _selectedRankItem, value) && value?.Entity != null)
+                {
+                    RankId = value.Entity.RankId;
+                    RankDescription = value.Entity.RankDescription;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Set once the dialog has loaded the berth, so the contract fields stay enabled.
+        /// </summary>
+        public bool IsIntialLoad
+        {
+            get { return _isIntialLoad; }
+            set { Set(() => IsIntialLoad, ref _isIntialLoad, value); }
+        }
+
+        /// <summary>
+        /// The first date the valid-to picker offers.
+        /// </summary>
+        public DateTime? ValidToSelectableDateStart
+        {
+            get { return _validToSelectableDateStart; }
+            set { Set(() => ValidToSelectableDateStart, ref _validToSelectableDateStart, value); }
+        }
+
+        /// <summary>
+        /// The dialog's reliever-not-required check box: <see cref="IsRelieverNotRequired"/>.
+        /// </summary>
+        public bool RelieverNotRequired
+        {
+            get { return IsRelieverNotRequired; }
+            set { IsRelieverNotRequired = value; }
+        }
+
+        /// <summary>
+        /// The berth's duration in whole months from valid-from to valid-to (SetDuration).
+        /// </summary>
+        public int? Duration
+        {
+            get { return _duration; }
+            set { Set(() => Duration, ref _duration, value); }
+        }
+
+        public void SetDuration()
+        {
+            Duration = ValidFrom.HasValue && ValidTo.HasValue
+                ? (ValidTo.Value.Year - ValidFrom.Value.Year) * 12 + ValidTo.Value.Month - ValidFrom.Value.Month
+                : (int?)null;
+        }
+
+        #endregion
         #endregion
     }
 }

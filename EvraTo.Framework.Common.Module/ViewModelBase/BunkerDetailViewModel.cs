@@ -159,5 +159,36 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _items;
+        /// <summary>The attachments of the bunker detail.</summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel Items
+        {
+            get { return _items; }
+            set { Set(() => Items, ref _items, value); }
+        }
+
+        private string _status;
+        /// <summary>The approval status of the record, as the list shows it.</summary>
+        public string Status
+        {
+            get { return _status; }
+            set { Set(() => Status, ref _status, value); }
+        }
+
+        private string _statusShortCode;
+        public string StatusShortCode
+        {
+            get { return _statusShortCode; }
+            set { Set(() => StatusShortCode, ref _statusShortCode, value); }
+        }
+
+        private EvraTo.Framework.Common.Model.KPI _statusKPI;
+        /// <summary>The colour the status is shown in.</summary>
+        public EvraTo.Framework.Common.Model.KPI StatusKPI
+        {
+            get { return _statusKPI; }
+            set { Set(() => StatusKPI, ref _statusKPI, value); }
+        }
     }
 }

@@ -198,5 +198,60 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Properties - Standard
+
+        private decimal? _formStandValue;
+        private decimal? _toStandValue;
+        private string _conditionId;
+        private bool _isReadOnly;
+
+        /// <summary>
+        /// The standard's from value as the screen edits it; saving copies it to <see cref="FromValue"/>.
+        /// </summary>
+        public decimal? FormStandValue
+        {
+            get { return _formStandValue; }
+            set { Set(() => FormStandValue, ref _formStandValue, value); }
+        }
+
+        /// <summary>
+        /// The standard's to value as the screen edits it; saving copies it to <see cref="ToValue"/>.
+        /// </summary>
+        public decimal? ToStandValue
+        {
+            get { return _toStandValue; }
+            set { Set(() => ToStandValue, ref _toStandValue, value); }
+        }
+
+        /// <summary>
+        /// The stored condition (TtvId) the standard was loaded from; saving matches on it.
+        /// </summary>
+        public string ConditionId
+        {
+            get { return _conditionId; }
+            set { Set(() => ConditionId, ref _conditionId, value); }
+        }
+
+        /// <summary>
+        /// True while the standard's values come from a stored template and are not edited.
+        /// </summary>
+        public bool IsReadOnly
+        {
+            get { return _isReadOnly; }
+            set { Set(() => IsReadOnly, ref _isReadOnly, value); }
+        }
+
+        /// <summary>
+        /// Sets the standard's from and to values and the condition they came from.
+        /// </summary>
+        public void SetFromAndToValue(decimal? fromValue, decimal? toValue, string conditionId)
+        {
+            FormStandValue = fromValue;
+            ToStandValue = toValue;
+            ConditionId = conditionId;
+        }
+
+        #endregion
     }
 }

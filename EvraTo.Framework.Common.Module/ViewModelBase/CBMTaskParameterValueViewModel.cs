@@ -242,5 +242,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private bool _isParamterChecked;
+        /// <summary>
+        /// True when the parameter is ticked for its measurement point; saving keeps a ticked
+        /// parameter and soft-deletes an unticked stored one.
+        /// </summary>
+        public bool IsParamterChecked
+        {
+            get { return _isParamterChecked; }
+            set { Set(() => IsParamterChecked, ref _isParamterChecked, value); }
+        }
     }
 }

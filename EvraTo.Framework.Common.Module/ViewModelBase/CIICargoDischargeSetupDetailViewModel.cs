@@ -1,7 +1,9 @@
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -19,6 +21,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         public CIICargoDischargeSetupDetailViewModel()
         {
+        }
+
+        /// <summary>
+        /// A category or type of the vessel's setup, with its types and attributes in their view models;
+        /// the attributes pick their unit from <paramref name="unitTypes"/> and report edits through
+        /// <paramref name="raiseCommandChanges"/>.
+        /// </summary>
+        public CIICargoDischargeSetupDetailViewModel(CIICargoDischargeSetupDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty, List<PosAttributeLookupDetail> unitTypes, Action raiseCommandChanges)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            TypeList = entity?.TypeList?.Select(x => new CIICargoDischargeSetupDetailViewModel(x, navigationContext, isStartMarkingDirty, unitTypes, raiseCommandChanges)).ToList();
+            AttributeList = entity?.AttributeDetails?.Select(x => new CIICargoDischargeSetupAttributeDetailViewModel(x, navigationContext, isStartMarkingDirty) { UnitTypes = unitTypes, OnValuesChanged = raiseCommandChanges }).ToList();
         }
 
         #endregion
@@ -128,21 +142,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// <see cref="CIICargoDischargeSetupDetail.TypeList"/>
+        /// The types of a category, in their view models.
         /// </summary>
-        public List<CIICargoDischargeSetupDetail> TypeList
-        {
-            get { return Entity != null ? Entity.TypeList : default(List<CIICargoDischargeSetupDetail>); }
-            set
-            {
-                if (Entity != null && !Equals(Entity.TypeList, value))
-                {
-                    Entity.TypeList = value;
-                    RaisePropertyChanged(() => TypeList);
-                    AddConditionalIsDirty();
-                }
-            }
-        }
+        public List<CIICargoDischargeSetupDetailViewModel> TypeList { get; set; }
+
+        /// <summary>
+        /// The attributes of a type, in their view models.
+        /// </summary>
+        public List<CIICargoDischargeSetupAttributeDetailViewModel> AttributeList { get; set; }
+
+        /// <summary>
+        /// The name of the vessel the setup belongs to.
+        /// </summary>
+        public string VesselName { get; set; }
 
         /// <summary>
         /// <see cref="CIICargoDischargeSetupDetail.VesId"/>

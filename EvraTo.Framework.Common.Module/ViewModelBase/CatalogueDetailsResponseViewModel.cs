@@ -282,5 +282,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public Action<CatalogueDetailsResponseViewModel> RaiseQuantityRequiredChanged;
 
         #endregion
+
+        /// <summary>
+        /// A catalogue line being ordered needs a required quantity above zero.
+        /// </summary>
+        public void AddValidationRules()
+        {
+            AddPropertyValidation(() => RequiredQuantity, () => RequiredQuantity == null || RequiredQuantity <= 0 ? "Required quantity must be greater than zero." : null);
+        }
     }
 }

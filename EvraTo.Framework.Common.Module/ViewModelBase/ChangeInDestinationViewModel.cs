@@ -37,9 +37,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="ChangeInDestination.AvgSpeed"/>
         /// </summary>
-        public decimal? AvgSpeed
+        public float? AvgSpeed
         {
-            get { return Entity != null ? Entity.AvgSpeed : default(decimal?); }
+            get { return Entity != null ? Entity.AvgSpeed : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.AvgSpeed, value))
@@ -47,6 +47,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.AvgSpeed = value;
                     RaisePropertyChanged(() => AvgSpeed);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -64,6 +65,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.NewPort1CntId = value;
                     RaisePropertyChanged(() => NewPort1CntId);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -81,6 +83,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.NewPort1PrtName = value;
                     RaisePropertyChanged(() => NewPort1PrtName);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -98,6 +101,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.NewPortCode = value;
                     RaisePropertyChanged(() => NewPortCode);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -115,6 +119,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.OldPortCntId = value;
                     RaisePropertyChanged(() => OldPortCntId);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -132,6 +137,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.OldPortPrtName = value;
                     RaisePropertyChanged(() => OldPortPrtName);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -149,6 +155,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PlaId = value;
                     RaisePropertyChanged(() => PlaId);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -166,6 +173,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.Port1 = value;
                     RaisePropertyChanged(() => Port1);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -183,6 +191,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PosId = value;
                     RaisePropertyChanged(() => PosId);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -190,9 +199,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="ChangeInDestination.PoslistPosDistGo"/>
         /// </summary>
-        public string PoslistPosDistGo
+        public float? PoslistPosDistGo
         {
-            get { return Entity != null ? Entity.PoslistPosDistGo : default(string); }
+            get { return Entity != null ? Entity.PoslistPosDistGo : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.PoslistPosDistGo, value))
@@ -200,6 +209,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PoslistPosDistGo = value;
                     RaisePropertyChanged(() => PoslistPosDistGo);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -217,6 +227,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PoslistPosStatus3 = value;
                     RaisePropertyChanged(() => PoslistPosStatus3);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -234,6 +245,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaComment = value;
                     RaisePropertyChanged(() => SpaComment);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -251,6 +263,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaDate = value;
                     RaisePropertyChanged(() => SpaDate);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -258,9 +271,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="ChangeInDestination.SpaDeleted"/>
         /// </summary>
-        public string SpaDeleted
+        public bool SpaDeleted
         {
-            get { return Entity != null ? Entity.SpaDeleted : default(string); }
+            get { return Entity != null ? Entity.SpaDeleted : default(bool); }
             set
             {
                 if (Entity != null && !Equals(Entity.SpaDeleted, value))
@@ -268,6 +281,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaDeleted = value;
                     RaisePropertyChanged(() => SpaDeleted);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -285,6 +299,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaDesc = value;
                     RaisePropertyChanged(() => SpaDesc);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -302,6 +317,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaDisToGr = value;
                     RaisePropertyChanged(() => SpaDisToGr);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -309,9 +325,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="ChangeInDestination.SpaDistGo"/>
         /// </summary>
-        public string SpaDistGo
+        public float? SpaDistGo
         {
-            get { return Entity != null ? Entity.SpaDistGo : default(string); }
+            get { return Entity != null ? Entity.SpaDistGo : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SpaDistGo, value))
@@ -319,6 +335,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaDistGo = value;
                     RaisePropertyChanged(() => SpaDistGo);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -336,6 +353,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaDistLog = value;
                     RaisePropertyChanged(() => SpaDistLog);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -343,9 +361,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="ChangeInDestination.SpaEtaDate"/>
         /// </summary>
-        public string SpaEtaDate
+        public DateTime? SpaEtaDate
         {
-            get { return Entity != null ? Entity.SpaEtaDate : default(string); }
+            get { return Entity != null ? Entity.SpaEtaDate : default(DateTime?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SpaEtaDate, value))
@@ -353,6 +371,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaEtaDate = value;
                     RaisePropertyChanged(() => SpaEtaDate);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -370,6 +389,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaId = value;
                     RaisePropertyChanged(() => SpaId);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -387,6 +407,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaLat3 = value;
                     RaisePropertyChanged(() => SpaLat3);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -404,6 +425,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaLong3 = value;
                     RaisePropertyChanged(() => SpaLong3);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -421,6 +443,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaNewLat1 = value;
                     RaisePropertyChanged(() => SpaNewLat1);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -438,6 +461,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaNewLat2 = value;
                     RaisePropertyChanged(() => SpaNewLat2);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -455,6 +479,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaNewLong1 = value;
                     RaisePropertyChanged(() => SpaNewLong1);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -472,6 +497,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaNewLong2 = value;
                     RaisePropertyChanged(() => SpaNewLong2);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -489,6 +515,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaPortNew = value;
                     RaisePropertyChanged(() => SpaPortNew);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -506,6 +533,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaReferenceId = value;
                     RaisePropertyChanged(() => SpaReferenceId);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -523,6 +551,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpaSecurity = value;
                     RaisePropertyChanged(() => SpaSecurity);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
@@ -540,10 +569,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.VesId = value;
                     RaisePropertyChanged(() => VesId);
                     AddConditionalIsDirty();
+                    RaiseExternalCommandChanges?.Invoke();
                 }
             }
         }
 
         #endregion
+
+        /// <summary>
+        /// Called after any field changes, so the page can refresh its commands.
+        /// </summary>
+        public Action RaiseExternalCommandChanges { get; set; }
     }
 }

@@ -523,5 +523,35 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             _progress = null;
             base.Cleanup();
         }
+
+        /// <summary>
+        /// Downloads the stored file through the document service API by its category and opens it.
+        /// </summary>
+        public async Task ViewFileUsingSolmeLixDocumentServiceAPI()
+        {
+            if (Entity == null || string.IsNullOrWhiteSpace(Entity.CloudDocumentIdentifier))
+            {
+                return;
+            }
+
+            AddIsBusy();
+            string documentPath = null;
+            try
+            {
+                documentPath = await VMService.DataService.SolmeLixDocumentServiceAPI.DownloadDocument(new Framework.Common.Model.DocumentAPI.DownloadDocumentRequest { EttId = Entity.CloudDocumentIdentifier, EtxId = Entity.DocumentCateogoryId }, null, CreateCurrentCancelationToken());
+            }
+            catch (OperationCanceledException)
+            {
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+
+            if (!string.IsNullOrWhiteSpace(documentPath) && File.Exists(documentPath))
+            {
+                System.Diagnostics.Process.Start(documentPath);
+            }
+        }
     }
 }

@@ -72,5 +72,45 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="CompanyVesselBudget.BudgetAmountAllocated"/>
+        /// </summary>
+        public decimal BudgetAmountAllocated
+        {
+            get { return Entity != null ? Entity.BudgetAmountAllocated : default(decimal); }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyVesselBudget.BudgetActualSpend"/>
+        /// </summary>
+        public decimal BudgetActualSpend
+        {
+            get { return Entity != null ? Entity.BudgetActualSpend : default(decimal); }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyVesselBudget.TotalAccruals"/>
+        /// </summary>
+        public decimal TotalAccruals
+        {
+            get { return Entity != null ? Entity.TotalAccruals : default(decimal); }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyVesselBudget.BudgetStatus"/>
+        /// </summary>
+        public string BudgetStatus
+        {
+            get { return Entity != null ? Entity.BudgetStatus : default(string); }
+        }
+
+        /// <summary>
+        /// <see cref="CompanyVesselBudget.BudgetDetailId"/>
+        /// </summary>
+        public string BudgetDetailId
+        {
+            get { return Entity != null ? Entity.BudgetDetailId : default(string); }
+        }
     }
 }

@@ -390,5 +390,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// (a component node or a top-level system area refuses).
         /// </summary>
         public bool CanAddComponent => !IsComponent && _parentNode != null && _parentNode._parentNode != null;
+
+        private bool _isRootNode;
+        /// <summary>
+        /// The node is the root of a loaded category tree (marked in marketplace mode).
+        /// </summary>
+        public bool IsRootNode
+        {
+            get { return _isRootNode; }
+            set { Set(() => IsRootNode, ref _isRootNode, value); }
+        }
     }
 }

@@ -12,10 +12,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public CrewAgentDetailViewModel(CrewAgentDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+        /// <param name="isForEditDrawer">The agent is edited in the agent drawer, not only shown.</param>
+        public CrewAgentDetailViewModel(CrewAgentDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool isForEditDrawer = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            IsForEditDrawer = isForEditDrawer;
         }
+
+        /// <summary>
+        /// The agent is edited in the agent drawer; false where a dialog only shows it.
+        /// </summary>
+        public bool IsForEditDrawer { get; }
 
         public CrewAgentDetailViewModel()
         {

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -7,13 +8,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// <summary>
     /// A crew airport detail, as its views show and edit it.
     /// </summary>
-    public class CrewAirportDetailViewModel : BaseEntityWrapper<CrewAirportDetail>
+    public class CrewAirportDetailViewModel : SelectableEntityWrapper<CrewAirportDetail>
     {
         #region Constructors
 
         public CrewAirportDetailViewModel(CrewAirportDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        {    AddAirportValidations();
+        }
+
+        /// <summary>
+        /// A new entry; isPopulated false starts it empty and new.
+        /// </summary>
+        public CrewAirportDetailViewModel(INavigationContext navigationContext, bool isPopulated)
+            : base(new CrewAirportDetail(), navigationContext, !isPopulated, true, true)
         {
+            AddAirportValidations();
         }
 
         public CrewAirportDetailViewModel(INavigationContext navigationContext, CrewAirportDetail entity)
@@ -127,8 +137,65 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsPrimary = value;
                     RaisePropertyChanged(() => IsPrimary);
                     AddConditionalIsDirty();
+                    IsPrimaryChanged?.Invoke(this);
                 }
             }
+        }
+
+        #endregion
+
+        #region Owner list
+
+        private string _airportTypeDesc;
+
+        /// <summary>
+        /// The owning list answers whether no other live entry of the same airport type is primary.
+        /// </summary>
+        public event Predicate<CrewAirportDetailViewModel> IsPrimaryValidating;
+
+        /// <summary>
+        /// The owning list answers whether no other live entry holds the same airport and type.
+        /// </summary>
+        public event Predicate<CrewAirportDetailViewModel> AirportIdAndTypeValidating;
+
+        /// <summary>
+        /// Raised when the user changes IsPrimary, so the list re-checks the other entries.
+        /// </summary>
+        public event Action<CrewAirportDetailViewModel> IsPrimaryChanged;
+
+        /// <summary>
+        /// The owning list gives an airport type's description by its id.
+        /// </summary>
+        public event Func<string, string> AirportTypeDescByIdRequested;
+
+        public string AirportTypeDesc
+        {
+            get { return _airportTypeDesc; }
+            set { Set(() => AirportTypeDesc, ref _airportTypeDesc, value); }
+        }
+
+        /// <summary>
+        /// Refreshes AirportTypeDesc from the owning list without marking the entry dirty.
+        /// </summary>
+        public void UpdateAirportTypeDescInternally()
+        {
+            AirportTypeDesc = AirportTypeDescByIdRequested?.Invoke(AirportTypeId?.ToString());
+        }
+
+        /// <summary>
+        /// Re-checks IsPrimary after another entry's IsPrimary changed.
+        /// </summary>
+        public void RaiseIsPrimaryChangedInternally()
+        {
+            RaisePropertyChanged(() => IsPrimary);
+        }
+
+        private void AddAirportValidations()
+        {
+            AddPropertyValidation(() => IsPrimary, () =>
+                IsPrimaryValidating != null && !IsPrimaryValidating(this) ? "Another airport of this type is already primary." : null);
+            AddPropertyValidation(() => AirportCodeId, () =>
+                AirportIdAndTypeValidating != null && !AirportIdAndTypeValidating(this) ? "Selected airport already exist for this airport type." : null);
         }
 
         #endregion

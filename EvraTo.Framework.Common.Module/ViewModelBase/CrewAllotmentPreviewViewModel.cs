@@ -110,5 +110,81 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private bool _isMaxDeductionPriority;
+        /// <summary>
+        /// Whether the allotment may still take a deduction priority (the cap of priorities is not
+        /// reached).
+        /// </summary>
+        public bool IsMaxDeductionPriority
+        {
+            get { return _isMaxDeductionPriority; }
+            set { Set(() => IsMaxDeductionPriority, ref _isMaxDeductionPriority, value); }
+        }
+
+        /// <summary>
+        /// A preview of one allotment of the crew member <paramref name="crewId"/>.
+        /// </summary>
+        public CrewAllotmentPreviewViewModel(CrewAllotmentPreview entity, INavigationContext navigationContext, bool isStartMarkingDirty, string crewId)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            CrewId = crewId;
+        }
+
+        /// <summary>
+        /// The crew member the allotment belongs to.
+        /// </summary>
+        public string CrewId { get; }
+
+        /// <summary>
+        /// <see cref="CrewAllotmentPreview.IsLocked"/>
+        /// </summary>
+        public bool IsLocked
+        {
+            get { return Entity != null && Entity.IsLocked; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsLocked, value))
+                {
+                    Entity.IsLocked = value;
+                    RaisePropertyChanged(() => IsLocked);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAllotmentPreview.AllotmentStatus"/>
+        /// </summary>
+        public int? AllotmentStatus
+        {
+            get { return Entity?.AllotmentStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AllotmentStatus, value))
+                {
+                    Entity.AllotmentStatus = value;
+                    RaisePropertyChanged(() => AllotmentStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewAllotmentPreview.IsActive"/>
+        /// </summary>
+        public bool IsActive
+        {
+            get { return Entity != null && Entity.IsActive; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -169,5 +169,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private int _selectedAttributeDataType;
+        /// <summary>
+        /// The data type of the attribute the value is for.
+        /// </summary>
+        public int SelectedAttributeDataType
+        {
+            get { return _selectedAttributeDataType; }
+            set { Set(() => SelectedAttributeDataType, ref _selectedAttributeDataType, value); }
+        }
+
+        private bool _isNullable;
+        /// <summary>
+        /// Whether the attribute may be left without a value.
+        /// </summary>
+        public bool IsNullable
+        {
+            get { return _isNullable; }
+            set { Set(() => IsNullable, ref _isNullable, value); }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -45,6 +46,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.CplId = value;
                     RaisePropertyChanged(() => CplId);
                     AddConditionalIsDirty();
+                    QueueSelectionChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -96,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.RqrId = value;
                     RaisePropertyChanged(() => RqrId);
                     AddConditionalIsDirty();
+                    RequirementSelectionChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -164,10 +167,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.TypeId = value;
                     RaisePropertyChanged(() => TypeId);
                     AddConditionalIsDirty();
+                    TypeSelectionChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
 
+        /// <summary>
+        /// Raised when the user picks another queue (CplId), requirement (RqrId) or type (TypeId).
+        /// </summary>
+        public event EventHandler QueueSelectionChanged;
+        public event EventHandler RequirementSelectionChanged;
+        public event EventHandler TypeSelectionChanged;
+
+        /// <summary>
+        /// Links the request to the crew member's planned service: its service record, vessel and
+        /// rank.
+        /// </summary>
+        public void LinkServiceDetails(CrewPlanningPreview service)
+        {
+            if (Entity == null || service == null)
+                return;
+            SetId = service.ServiceId;
+            Entity.VesselId = service.VesselId;
+            Entity.VesselName = service.VesselName;
+            Entity.RankDesc = service.Rank;
+        }
         #endregion
     }
 }

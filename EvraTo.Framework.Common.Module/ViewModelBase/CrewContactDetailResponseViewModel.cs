@@ -267,5 +267,36 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private bool _isHighlight;
+        /// <summary>
+        /// Whether the contact is marked as one of several primary (ICE) contacts of one type.
+        /// </summary>
+        public bool IsHighlight
+        {
+            get { return _isHighlight; }
+            set { Set(() => IsHighlight, ref _isHighlight, value); }
+        }
+
+        private bool _isEditContactDetailAllowed = true;
+        /// <summary>
+        /// Editing is allowed until <see cref="CanEditRecordDetailAllowed"/> says otherwise.
+        /// </summary>
+        public bool IsEditContactDetailAllowed
+        {
+            get { return _isEditContactDetailAllowed; }
+            set { Set(() => IsEditContactDetailAllowed, ref _isEditContactDetailAllowed, value); }
+        }
+
+        /// <summary>
+        /// A contact that came from another application (SourceAppId) whose source is among the
+        /// crew screen's restricted sources may be edited only with the next of kin security key.
+        /// </summary>
+        public void CanEditRecordDetailAllowed(System.Collections.Generic.List<CrewScreenFieldColumnDetail> crewSource)
+        {
+            IsEditContactDetailAllowed = VMService.ModuleService.GetSecurityKey("Crew", "D3F337C4-0046-4960-93D4-A6814A6AE806").Permission
+                                         || Entity == null || string.IsNullOrWhiteSpace(Entity.SourceAppId) || crewSource == null
+                                         || !System.Linq.Enumerable.Any(crewSource, x => x.SourceId == Entity.SourceAppId);
+        }
     }
 }

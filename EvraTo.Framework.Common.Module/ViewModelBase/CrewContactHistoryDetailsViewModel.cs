@@ -119,6 +119,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private BaseScrollItem<EvraTo.DataServices.Shared.Contracts.Common.UserSearchResponse> _selectedContactedBy;
+
+        /// <summary>
+        /// User who made the contact; its user ID is kept in <see cref="CrewContactHistoryDetails.UsrId"/>.
+        /// </summary>
+        public BaseScrollItem<EvraTo.DataServices.Shared.Contracts.Common.UserSearchResponse> SelectedContactedBy
+        {
+            get { return _selectedContactedBy; }
+            set
+            {
+                if (Set(() => SelectedContactedBy, ref _selectedContactedBy, value) && Entity != null)
+                {
+                    Entity.UsrId = value?.Entity?.UserId;
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

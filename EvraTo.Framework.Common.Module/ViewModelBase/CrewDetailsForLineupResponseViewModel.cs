@@ -71,6 +71,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        private bool _isOnsignerCrewSelected;
+        private bool _isOffsignerCrewSelected;
+
+        /// <summary>
+        /// The crew member is ticked to join the line-up as an onsigner.
+        /// </summary>
+        public bool IsOnsignerCrewSelected
+        {
+            get { return _isOnsignerCrewSelected; }
+            set { Set(() => IsOnsignerCrewSelected, ref _isOnsignerCrewSelected, value); }
+        }
+
+        /// <summary>
+        /// The crew member is ticked to join the line-up as an offsigner.
+        /// </summary>
+        public bool IsOffsignerCrewSelected
+        {
+            get { return _isOffsignerCrewSelected; }
+            set { Set(() => IsOffsignerCrewSelected, ref _isOffsignerCrewSelected, value); }
+        }
         #endregion
     }
 }

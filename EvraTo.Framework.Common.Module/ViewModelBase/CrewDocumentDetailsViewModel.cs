@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -194,6 +195,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private Lookup _selectedCountry;
+        private bool _isNumberEntryChecked;
+
+        /// <summary>
+        /// The issue country picked in the country list; the document takes its id.
+        /// </summary>
+        public Lookup SelectedCountry
+        {
+            get { return _selectedCountry; }
+            set
+            {
+                if (Set(() => SelectedCountry, ref _selectedCountry, value))
+                {
+                    CountryId = value?.Identifier;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The document number has been checked by the user.
+        /// </summary>
+        public bool IsNumberEntryChecked
+        {
+            get { return _isNumberEntryChecked; }
+            set { Set(() => IsNumberEntryChecked, ref _isNumberEntryChecked, value); }
+        }
         #endregion
     }
 }

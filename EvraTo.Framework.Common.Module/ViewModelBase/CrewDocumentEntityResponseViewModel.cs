@@ -222,5 +222,85 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CrdApprovedBy"/>
+        /// </summary>
+        public string CrdApprovedBy
+        {
+            get { return Entity != null ? Entity.CrdApprovedBy : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrdApprovedBy, value))
+                {
+                    Entity.CrdApprovedBy = value;
+                    RaisePropertyChanged(() => CrdApprovedBy);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CrewDocumentStatu"/>
+        /// </summary>
+        public CrewDocumentStatusDetials CrewDocumentStatu
+        {
+            get { return Entity != null ? Entity.CrewDocumentStatu : default(CrewDocumentStatusDetials); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewDocumentStatu, value))
+                {
+                    Entity.CrewDocumentStatu = value;
+                    RaisePropertyChanged(() => CrewDocumentStatu);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewDocumentEntityResponse.CRAStatusDescription"/>
+        /// </summary>
+        public string CRAStatusDescription
+        {
+            get { return Entity != null ? Entity.CRAStatusDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CRAStatusDescription, value))
+                {
+                    Entity.CRAStatusDescription = value;
+                    RaisePropertyChanged(() => CRAStatusDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isCovidVaccineTypeDocument;
+        /// <summary>
+        /// Whether the document's type is one of the COVID vaccination document types.
+        /// </summary>
+        public bool IsCovidVaccineTypeDocument
+        {
+            get { return _isCovidVaccineTypeDocument; }
+            set { Set(() => IsCovidVaccineTypeDocument, ref _isCovidVaccineTypeDocument, value); }
+        }
+
+        private bool _isPartiallyVaccinated;
+        /// <summary>
+        /// Whether a vaccination dose of the document is not completed.
+        /// </summary>
+        public bool IsPartiallyVaccinated
+        {
+            get { return _isPartiallyVaccinated; }
+            set { Set(() => IsPartiallyVaccinated, ref _isPartiallyVaccinated, value); }
+        }
+
+        /// <summary>
+        /// Swaps the entity (as reloaded from the server) and refreshes every binding of the row.
+        /// </summary>
+        public void UpdateEntity(CrewDocumentEntityResponse entity)
+        {
+            Entity = entity;
+            RaisePropertyChanged(string.Empty);
+        }
     }
 }

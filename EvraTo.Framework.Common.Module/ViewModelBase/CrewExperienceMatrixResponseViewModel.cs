@@ -2,6 +2,7 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -501,6 +502,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private bool _isInRankMinimum;
+
+        /// <summary>
+        /// The crew member has less in-rank experience than the rank minimum.
+        /// </summary>
+        public bool IsInRankMinimum
+        {
+            get { return _isInRankMinimum; }
+            set { Set(() => IsInRankMinimum, ref _isInRankMinimum, value); }
+        }
+
+        private bool _isVmsMinimum;
+
+        /// <summary>
+        /// The crew member has less VMS experience than the rank minimum.
+        /// </summary>
+        public bool IsVmsMinimum
+        {
+            get { return _isVmsMinimum; }
+            set { Set(() => IsVmsMinimum, ref _isVmsMinimum, value); }
+        }
+
+        /// <summary>
+        /// The crew selected for comparison in the matrix.
+        /// </summary>
+        public List<CrewExperienceMatrixResponseViewModel> SelectedItems { get; private set; }
+
+        public void UpdateSelectedItems(List<CrewExperienceMatrixResponseViewModel> selectedItems)
+        {
+            SelectedItems = selectedItems;
+            RaisePropertyChanged(() => SelectedItems);
+        }
         #endregion
     }
 }

@@ -1,5 +1,8 @@
 using System;
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Contracts.Vessel;
+using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -203,6 +206,54 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private BaseScrollItem<VesselDetails> _selectedVesselItem;
+        private BaseScrollItem<UserSearchResponse> _selectedUserItem;
+
+        /// <summary>
+        /// The vessel picked in the lookup; the line-up takes its id and name.
+        /// </summary>
+        public BaseScrollItem<VesselDetails> SelectedVesselItem
+        {
+            get { return _selectedVesselItem; }
+            set
+            {
+                if (Set(() => SelectedVesselItem, ref _selectedVesselItem, value) && value?.Entity != null)
+                {
+                    VesselId = value.Entity.VesselId;
+                    VesselName = value.Entity.VesselName;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The owner picked in the user lookup; the line-up takes its name.
+        /// </summary>
+        public BaseScrollItem<UserSearchResponse> SelectedUserItem
+        {
+            get { return _selectedUserItem; }
+            set
+            {
+                if (Set(() => SelectedUserItem, ref _selectedUserItem, value) && value?.Entity != null)
+                {
+                    LineupOwner = value.Entity.UserName;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The mobilisation cell the line-up list is opened on, if any.
+        /// </summary>
+        public Lookup MobilisationCell { get; set; }
+
+        /// <summary>
+        /// The line-up filter (active or completed) the line-up was chosen under.
+        /// </summary>
+        public string LineUpType { get; set; }
+
+        /// <summary>
+        /// The crew (joiners or leavers) the line-up is opened for.
+        /// </summary>
+        public CrewType CrewType { get; set; }
         #endregion
     }
 }

@@ -32,6 +32,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        public CrewListDetailViewModel()
+        {
+        }
+
+        /// <summary>
+        /// A new, empty row (a slot to configure).
+        /// </summary>
+        public CrewListDetailViewModel(INavigationContext navigationContext)
+            : base(new CrewListDetail(), navigationContext, true, true)
+        {
+        }
+
+        /// <summary>
+        /// A row of a list that follows its crew selection (IsCrewSelected).
+        /// </summary>
+        public CrewListDetailViewModel(CrewListDetail entity, INavigationContext navigationContext, Action onIsCrewSelectedChanged)
+            : this(entity, navigationContext)
+        {
+            _onIsCrewSelectedChanged = onIsCrewSelectedChanged;
+        }
+
         #endregion
 
         #region Properties
@@ -1099,6 +1120,176 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        #endregion
+
+        #region Crew list rows
+
+        private Action _onIsCrewSelectedChanged;
+
+        /// <summary>
+        /// Set by the owner of the row; invoked when the owner's screen needs refreshing.
+        /// </summary>
+        public Action ExternalChanges;
+
+        /// <summary>
+        /// <see cref="CrewListDetail.JobCode"/>
+        /// </summary>
+        public string JobCode
+        {
+            get { return Entity?.JobCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.JobCode, value))
+                {
+                    Entity.JobCode = value;
+                    RaisePropertyChanged(() => JobCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewListDetail.CostCentre"/>
+        /// </summary>
+        public string CostCentre
+        {
+            get { return Entity?.CostCentre; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostCentre, value))
+                {
+                    Entity.CostCentre = value;
+                    RaisePropertyChanged(() => CostCentre);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewListDetail.CostCentreId"/>
+        /// </summary>
+        public string CostCentreId
+        {
+            get { return Entity?.CostCentreId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostCentreId, value))
+                {
+                    Entity.CostCentreId = value;
+                    RaisePropertyChanged(() => CostCentreId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewListDetail.CostCentreDesc"/>
+        /// </summary>
+        public string CostCentreDesc
+        {
+            get { return Entity?.CostCentreDesc; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CostCentreDesc, value))
+                {
+                    Entity.CostCentreDesc = value;
+                    RaisePropertyChanged(() => CostCentreDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private int? _berthCount;
+        public int? BerthCount
+        {
+            get { return _berthCount; }
+            set { Set(() => BerthCount, ref _berthCount, value); }
+        }
+
+        public int? OldBerthCount { get; set; }
+
+        /// <summary>
+        /// <see cref="CrewListDetail.RankSequenceNumber"/>
+        /// </summary>
+        public int RankSequenceNumber
+        {
+            get { return Entity != null ? Entity.RankSequenceNumber : 0; }
+        }
+
+        private string _crewFullName;
+        public string CrewFullName
+        {
+            get { return _crewFullName; }
+            set { Set(() => CrewFullName, ref _crewFullName, value); }
+        }
+
+        private string _contractDuration;
+        public string ContractDuration
+        {
+            get { return _contractDuration; }
+            set { Set(() => ContractDuration, ref _contractDuration, value); }
+        }
+
+        private string _planningStatusShortCode;
+        public string PlanningStatusShortCode
+        {
+            get { return _planningStatusShortCode; }
+            set { Set(() => PlanningStatusShortCode, ref _planningStatusShortCode, value); }
+        }
+
+        private string _incompatibleSlots;
+        public string IncompatibleSlots
+        {
+            get { return _incompatibleSlots; }
+            set { Set(() => IncompatibleSlots, ref _incompatibleSlots, value); }
+        }
+
+        private bool _isCrewOnboardLockVisible;
+        public bool IsCrewOnboardLockVisible
+        {
+            get { return _isCrewOnboardLockVisible; }
+            set { Set(() => IsCrewOnboardLockVisible, ref _isCrewOnboardLockVisible, value); }
+        }
+
+        private bool _isCrewSelected;
+
+        /// <summary>
+        /// The row is ticked; the owning list hears of a real change.
+        /// </summary>
+        public bool IsCrewSelected
+        {
+            get { return _isCrewSelected; }
+            set
+            {
+                if (Set(() => IsCrewSelected, ref _isCrewSelected, value))
+                {
+                    _onIsCrewSelectedChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whole calendar days from today to the due relief date (0 without one).
+        /// </summary>
+        public int DaysLeft
+        {
+            get { return CrewDueRelief.HasValue ? (CrewDueRelief.Value.Date - DateTime.Today).Days : 0; }
+        }
+
+        /// <summary>
+        /// A configured slot needs its start and end, the start before the end.
+        /// </summary>
+        public void ResetAndAddValidationForConfigureSlotLOC()
+        {
+            ResetValidation();
+            AddPropertyValidation(() => CrewSignOn, () =>
+                !CrewSignOn.HasValue ? "Slot start date cannot be blank"
+                : CrewDueRelief.HasValue && CrewSignOn.Value > CrewDueRelief.Value ? "Slot start date cannot be greater than or equal to Slot end date." : null);
+            AddPropertyValidation(() => CrewDueRelief, () =>
+                !CrewDueRelief.HasValue ? "Slot end date cannot be blank"
+                : CrewSignOn.HasValue && CrewDueRelief.Value < CrewSignOn.Value ? "Slot end date cannot be less than or equal to Slot start date." : null);
+        }
+
         #endregion
     }
 }

@@ -292,6 +292,47 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        private string _mobilisationServiceNotes;
+        private string _planningServiceNotes;
+        private string _onboardServiceNotes;
+
+        /// <summary>
+        /// The assignment's mobilisation, planning and onboard service notes, as the screen loads
+        /// them.
+        /// </summary>
+        public string MobilisationServiceNotes
+        {
+            get { return _mobilisationServiceNotes; }
+            set { Set(() => MobilisationServiceNotes, ref _mobilisationServiceNotes, value); }
+        }
+
+        public string PlanningServiceNotes
+        {
+            get { return _planningServiceNotes; }
+            set { Set(() => PlanningServiceNotes, ref _planningServiceNotes, value); }
+        }
+
+        public string OnboardServiceNotes
+        {
+            get { return _onboardServiceNotes; }
+            set { Set(() => OnboardServiceNotes, ref _onboardServiceNotes, value); }
+        }
+
+        /// <summary>
+        /// Saves the assignment's mobilisation notes (service id, notes); the screen that shows
+        /// the assignment sets it.
+        /// </summary>
+        public Action<string, string> OnSaveMobilisationNotesRequested { get; set; }
+        private bool _canViewGangway;
+
+        /// <summary>
+        /// The assignment's service is linked to a gangway.
+        /// </summary>
+        public bool CanViewGangway
+        {
+            get { return _canViewGangway; }
+            set { Set(() => CanViewGangway, ref _canViewGangway, value); }
+        }
         #endregion
     }
 }

@@ -351,5 +351,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
             base.Cleanup();
         }
+
+        private string _crewId;
+        /// <summary>
+        /// The crew the next of kin belongs to.
+        /// </summary>
+        public string CrewId
+        {
+            get { return _crewId; }
+            set { Set(() => CrewId, ref _crewId, value); }
+        }
     }
 }

@@ -119,6 +119,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isInRankRequirement; }
             set { Set(() => IsInRankRequirement, ref _isInRankRequirement, value); }
         }
+        private bool _isExpRequirement;
+
+        /// <summary>
+        /// The selected crew meet the operator (VMS) experience requirement.
+        /// </summary>
+        public bool IsExpRequirement
+        {
+            get { return _isExpRequirement; }
+            set { Set(() => IsExpRequirement, ref _isExpRequirement, value); }
+        }
+
+        private bool _isTypeRequirement;
+
+        /// <summary>
+        /// The selected crew meet the vessel type experience requirement.
+        /// </summary>
+        public bool IsTypeRequirement
+        {
+            get { return _isTypeRequirement; }
+            set { Set(() => IsTypeRequirement, ref _isTypeRequirement, value); }
+        }
+
+        private bool _isInAllTanker;
+
+        /// <summary>
+        /// The selected crew meet the all-tanker experience requirement.
+        /// </summary>
+        public bool IsInAllTanker
+        {
+            get { return _isInAllTanker; }
+            set { Set(() => IsInAllTanker, ref _isInAllTanker, value); }
+        }
         #endregion
     }
 }

@@ -254,6 +254,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private string _editableNote;
+
+        /// <summary>
+        /// The text being edited in the summary; Note takes it on save.
+        /// </summary>
+        public string EditableNote
+        {
+            get { return _editableNote; }
+            set { Set(() => EditableNote, ref _editableNote, value); }
+        }
+
+        private bool _isOpenedForEdit;
+
+        /// <summary>
+        /// The note is open for editing in the summary.
+        /// </summary>
+        public bool IsOpenedForEdit
+        {
+            get { return _isOpenedForEdit; }
+            set { Set(() => IsOpenedForEdit, ref _isOpenedForEdit, value); }
+        }
+
+        private bool _isOverrideValidationFromSummary;
+
+        /// <summary>
+        /// A note saved from the summary, which passes the note validation rules.
+        /// </summary>
+        public bool IsOverrideValidationFromSummary
+        {
+            get { return _isOverrideValidationFromSummary; }
+            set { Set(() => IsOverrideValidationFromSummary, ref _isOverrideValidationFromSummary, value); }
+        }
         #endregion
 
         /// <summary>

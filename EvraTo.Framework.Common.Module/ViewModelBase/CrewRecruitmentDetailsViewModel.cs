@@ -186,5 +186,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private bool _isRecruitmentStatusUpdatedFromPlanReliever;
+        /// <summary>
+        /// Whether the status is edited from planning a reliever (the edit is reported under its
+        /// own message token).
+        /// </summary>
+        public bool IsRecruitmentStatusUpdatedFromPlanReliever
+        {
+            get { return _isRecruitmentStatusUpdatedFromPlanReliever; }
+            set { Set(() => IsRecruitmentStatusUpdatedFromPlanReliever, ref _isRecruitmentStatusUpdatedFromPlanReliever, value); }
+        }
     }
 }

@@ -619,6 +619,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _requirementStatusDescription; }
             set { Set(() => RequirementStatusDescription, ref _requirementStatusDescription, value); }
         }
+        /// <summary>
+        /// <see cref="CrewRequirementDetail.RankCategory"/>
+        /// </summary>
+        public string RankCategory
+        {
+            get { return Entity != null ? Entity.RankCategory : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankCategory, value))
+                {
+                    Entity.RankCategory = value;
+                    RaisePropertyChanged(() => RankCategory);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewRequirementDetail.GenTypeDesc"/>
+        /// </summary>
+        public string GenTypeDesc
+        {
+            get { return Entity != null ? Entity.GenTypeDesc : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GenTypeDesc, value))
+                {
+                    Entity.GenTypeDesc = value;
+                    RaisePropertyChanged(() => GenTypeDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewRequirementDetail.UpdatedOn"/>
+        /// </summary>
+        public DateTime? UpdatedOn
+        {
+            get { return Entity != null ? Entity.UpdatedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UpdatedOn, value))
+                {
+                    Entity.UpdatedOn = value;
+                    RaisePropertyChanged(() => UpdatedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -2,13 +2,14 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
     /// <summary>
     /// A crew scheduled contact response, as its views show and edit it.
     /// </summary>
-    public class CrewScheduledContactResponseViewModel : BaseEntityWrapper<CrewScheduledContactResponse>
+    public class CrewScheduledContactResponseViewModel : SelectableEntityWrapper<CrewScheduledContactResponse>
     {
         #region Constructors
 
@@ -119,21 +120,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// <see cref="CrewScheduledContactResponse.AssignedBy"/>
+        /// The user who assigned the contact; <see cref="CrewScheduledContactResponse.AssignedBy"/>
+        /// holds the user's id.
         /// </summary>
-        public string AssignedBy
+        public BaseScrollItem<UserSearchResponse> AssignedBy
         {
-            get { return Entity != null ? Entity.AssignedBy : default(string); }
+            get { return _assignedBy; }
             set
             {
-                if (Entity != null && !Equals(Entity.AssignedBy, value))
+                if (Set(() => AssignedBy, ref _assignedBy, value) && Entity != null && !Equals(Entity.AssignedBy, value?.Entity?.UserId))
                 {
-                    Entity.AssignedBy = value;
-                    RaisePropertyChanged(() => AssignedBy);
+                    Entity.AssignedBy = value?.Entity?.UserId;
                     AddConditionalIsDirty();
                 }
             }
         }
+
+        private BaseScrollItem<UserSearchResponse> _assignedBy;
         #endregion
     }
 }

@@ -679,5 +679,64 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsApprovedOverlap, ref _isApprovedOverlap, value); }
         }
         #endregion
+
+        #region Planning screens
+
+        private bool _isOverlap;
+
+        /// <summary>
+        /// The planned service overlaps the service of another crew member on the berth.
+        /// </summary>
+        public bool IsOverlap
+        {
+            get { return _isOverlap; }
+            set { Set(() => IsOverlap, ref _isOverlap, value); }
+        }
+
+        private bool _isBerthAutoApprove;
+
+        /// <summary>
+        /// The berth approves its planning without a separate approval step.
+        /// </summary>
+        public bool IsBerthAutoApprove
+        {
+            get { return _isBerthAutoApprove; }
+            set { Set(() => IsBerthAutoApprove, ref _isBerthAutoApprove, value); }
+        }
+
+        private bool _isCrewRankUpdateRequired;
+
+        /// <summary>
+        /// The rank of the crew member is to be updated to the planned rank on save.
+        /// </summary>
+        public bool IsCrewRankUpdateRequired
+        {
+            get { return _isCrewRankUpdateRequired; }
+            set { Set(() => IsCrewRankUpdateRequired, ref _isCrewRankUpdateRequired, value); }
+        }
+
+        private string _cancellationNotes;
+
+        /// <summary>
+        /// The notes given when the planning is cancelled.
+        /// </summary>
+        public string CancellationNotes
+        {
+            get { return _cancellationNotes; }
+            set { Set(() => CancellationNotes, ref _cancellationNotes, value); }
+        }
+
+        private int? _cancelSubStatus;
+
+        /// <summary>
+        /// The cancellation sub-status given with the notes.
+        /// </summary>
+        public int? CancelSubStatus
+        {
+            get { return _cancelSubStatus; }
+            set { Set(() => CancelSubStatus, ref _cancelSubStatus, value); }
+        }
+
+        #endregion
     }
 }

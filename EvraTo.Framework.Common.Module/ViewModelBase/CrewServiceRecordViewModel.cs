@@ -1,5 +1,6 @@
 using System;
 using EvraTo.Contracts.Custom.Crew;
+using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -287,6 +288,130 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="CrewServiceRecord.ContractLength"/>
+        /// </summary>
+        public int? ContractLength
+        {
+            get { return Entity?.ContractLength; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLength, value))
+                {
+                    Entity.ContractLength = value;
+                    RaisePropertyChanged(() => ContractLength);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceRecord.ContractLengthUnit"/>
+        /// </summary>
+        public string ContractLengthUnit
+        {
+            get { return Entity?.ContractLengthUnit; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractLengthUnit, value))
+                {
+                    Entity.ContractLengthUnit = value;
+                    RaisePropertyChanged(() => ContractLengthUnit);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServiceRecord.PreferredOnBoardDate"/>
+        /// </summary>
+        public DateTime? PreferredOnBoardDate
+        {
+            get { return Entity?.PreferredOnBoardDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PreferredOnBoardDate, value))
+                {
+                    Entity.PreferredOnBoardDate = value;
+                    RaisePropertyChanged(() => PreferredOnBoardDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #region Timeline
+
+        private string _recordtype;
+        private TimeSpan? _contractDuration;
+
+        /// <summary>
+        /// Where the record's bar starts on the timeline (the contract start, or the period start
+        /// when the contract began before it).
+        /// </summary>
+        public DateTime? VisibleStartDate { get; set; }
+
+        /// <summary>
+        /// The bar's length: as set, else from the visible start to the contract end.
+        /// </summary>
+        public TimeSpan? ContractDuration
+        {
+            get { return _contractDuration ?? ContractEndDate - (VisibleStartDate ?? ContractStartDate); }
+            set { _contractDuration = value; }
+        }
+
+        /// <summary>
+        /// "Service" or "Event" (the timeline's row): as set, else "Service" for a record with a
+        /// service id and "Event" for one with an event id.
+        /// </summary>
+        public string Recordtype
+        {
+            get { return _recordtype ?? (!string.IsNullOrWhiteSpace(ServiceId) ? "Service" : !string.IsNullOrWhiteSpace(Entity?.EventId) ? "Event" : null); }
+            set { _recordtype = value; }
+        }
+
+        /// <summary>
+        /// "MajorOverdue" or "MinorOverdue" for the overdue bar after an onboard contract.
+        /// </summary>
+        public string OverdueType { get; set; }
+
+        public bool IsCalenderEventRecord { get; set; }
+        public bool IsTrainingEventRecord { get; set; }
+        public bool IsCadetProgramDetailsEventRecord { get; set; }
+        public string CalenderEventContactName { get; set; }
+        public string CalenderEventTitle { get; set; }
+        public DateTime CalenderEventStart { get; set; }
+        public DateTime CalenderEventEnd { get; set; }
+        public string CalenderEventDescription { get; set; }
+        public CadetProgramDetailsForTimelineResponse CadetProgramDetails { get; set; }
+        public string TravelType { get; set; }
+        public string LinkTo { get; set; }
+        public string LinkToDescription { get; set; }
+
+        /// <summary>
+        /// A travel record departing a port (shown at its arrival date).
+        /// </summary>
+        public bool IsFDSRecord { get; set; }
+
+        /// <summary>
+        /// The row that holds the crew member's preferred onboard date (no availability record).
+        /// </summary>
+        public bool IsPreferredOnBoard { get; private set; }
+
+        /// <summary>
+        /// Marks the row that holds the preferred onboard date and starts its bar on that date.
+        /// </summary>
+        public void SetPreferredOnboardDetails()
+        {
+            IsPreferredOnBoard = !IsAvailabilityRecord && PreferredOnBoardDate.HasValue;
+            if (IsPreferredOnBoard)
+            {
+                VisibleStartDate = PreferredOnBoardDate;
+            }
+            RaisePropertyChanged(() => IsPreferredOnBoard);
+        }
+
+        #endregion
+
         #endregion
     }
 }

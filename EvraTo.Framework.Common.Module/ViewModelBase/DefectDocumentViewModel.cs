@@ -29,5 +29,29 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return Entity != null ? System.IO.Path.GetFileNameWithoutExtension(Entity.FilePath) : null; }
         }
         #endregion
+
+        /// <summary>
+        /// An empty document; subclasses that hold their own file details start from it.
+        /// </summary>
+        public DefectDocumentViewModel()
+        {
+        }
+
+        /// <summary>
+        /// <see cref="DefectDocument.EttId"/>: the stored document, when the file is on the server.
+        /// </summary>
+        public string EttId
+        {
+            get { return Entity != null ? Entity.EttId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EttId, value))
+                {
+                    Entity.EttId = value;
+                    RaisePropertyChanged(() => EttId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -126,5 +126,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public string StatusDescription => Entity?.StatusDescription;
 
         #endregion
+
+        public System.DateTime? EstimatedCompleteDate => Entity?.EstimatedCompleteDate;
+        /// <summary>The rank responsible for the defect.</summary>
+        public string Responsibility => Entity?.Responsibility;
+        /// <summary>The system area (group) of the defect's component.</summary>
+        public string PgrId => Entity?.PgrId;
+        /// <summary>The component of the defect.</summary>
+        public string PtrId => Entity?.PtrId;
     }
 }

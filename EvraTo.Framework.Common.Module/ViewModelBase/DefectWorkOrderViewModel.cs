@@ -21,5 +21,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        public string DwoId => Entity?.DwoId;
+        public string DefectName => Entity?.DefectName;
+        public System.DateTime? EstimatedCompletionDate => Entity?.EstimatedCompletionDate;
+        /// <summary>The rank responsible for the defect.</summary>
+        public string RankDescription => Entity?.RankDescription;
+        /// <summary>The system area (group) of the defect's component.</summary>
+        public string PgrId => Entity?.PgrId;
     }
 }

@@ -60,5 +60,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="DispatchDirectRequest.AccountId"/>
+        /// </summary>
+        public string AccountId
+        {
+            get { return Entity != null ? Entity.AccountId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountId, value))
+                {
+                    Entity.AccountId = value;
+                    RaisePropertyChanged(() => AccountId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isEmailCommunicate;
+        /// <summary>
+        /// The dispatch is communicated by email (chosen on the communication step).
+        /// </summary>
+        public bool IsEmailCommunicate
+        {
+            get { return _isEmailCommunicate; }
+            set { Set(() => IsEmailCommunicate, ref _isEmailCommunicate, value); }
+        }
     }
 }

@@ -858,5 +858,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Sets the local file of the attachment without marking it changed.
+        /// </summary>
+        public void SetFileName(string filePath)
+        {
+            _fileName = filePath;
+            RaisePropertyChanged(() => FileName);
+        }
+
+        /// <summary>
+        /// The record the document is joined to.
+        /// </summary>
+        public string ParentId
+        {
+            get { return _parentId; }
+        }
     }
 }

@@ -1,4 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
+using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -27,6 +35,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public EntityGoodReceiptDetailResponseViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new EntityGoodReceiptDetailResponse(), navigationContext, true, isStartMarkingDirty, true)
         {
+        }
+
+        /// <summary>
+        /// A line of a receipt: onSelect runs with the line and its new tick state whenever the
+        /// user ticks or unticks it; isService tells a service line (received by amount) from a
+        /// goods line (received by quantity).
+        /// </summary>
+        public EntityGoodReceiptDetailResponseViewModel(EntityGoodReceiptDetailResponse entity, INavigationContext navigationContext, Action<EntityGoodReceiptDetailResponseViewModel, bool> onSelect, bool isStartMarkingDirty, bool isService)
+            : base(entity, navigationContext, false, isStartMarkingDirty, true)
+        {
+            _onSelect = onSelect;
+            _isService = isService;
+            Attachments = new DocumentDetailCollectionViewModel(navigationContext, new AttachmentParameters
+            {
+                IsFinalSave = false,
+                DocumentSubModule = SubModule.EntityPurchaseOrderLine,
+                Category = DocumentCategory.BuildingAndConstructionDocument,
+                SourceId = entity?.OrderLineId
+            });
         }
 
         #endregion
@@ -567,9 +594,207 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsSelect
         {
             get { return _isSelect; }
-            set { Set(() => IsSelect, ref _isSelect, value); }
+            set
+            {
+                if (Set(() => IsSelect, ref _isSelect, value))
+                {
+                    _onSelect?.Invoke(this, value);
+                    SelectionChanged?.Invoke();
+                }
+            }
         }
 
         #endregion
+
+        private readonly Action<EntityGoodReceiptDetailResponseViewModel, bool> _onSelect;
+        private readonly bool _isService;
+        private decimal? _discountedUnitPrice;
+        private decimal? _balanceAmount;
+        private decimal? _balanceAmountWithoutDiscount;
+        private decimal? _totalReceivedAmount;
+
+        /// <summary>
+        /// Raised after the user ticks or unticks the line.
+        /// </summary>
+        public event Action SelectionChanged;
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.EppId"/>
+        /// </summary>
+        public string EppId
+        {
+            get { return Entity != null ? Entity.EppId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EppId, value))
+                {
+                    Entity.EppId = value;
+                    RaisePropertyChanged(() => EppId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityGoodReceiptDetailResponse.PreviouslyReceivedTotalAmount"/>
+        /// </summary>
+        public decimal? PreviouslyReceivedTotalAmount
+        {
+            get { return Entity != null ? Entity.PreviouslyReceivedTotalAmount : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PreviouslyReceivedTotalAmount, value))
+                {
+                    Entity.PreviouslyReceivedTotalAmount = value;
+                    RaisePropertyChanged(() => PreviouslyReceivedTotalAmount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isCertificateSelected;
+
+        public bool IsCertificateSelected
+        {
+            get { return _isCertificateSelected; }
+            set { Set(() => IsCertificateSelected, ref _isCertificateSelected, value); }
+        }
+
+        private bool _isPackingQualityGood;
+
+        public bool IsPackingQualityGood
+        {
+            get { return _isPackingQualityGood; }
+            set { Set(() => IsPackingQualityGood, ref _isPackingQualityGood, value); }
+        }
+
+        private bool _isActionsOpen;
+
+        public bool IsActionsOpen
+        {
+            get { return _isActionsOpen; }
+            set { Set(() => IsActionsOpen, ref _isActionsOpen, value); }
+        }
+
+        private bool _isRejected;
+
+        public bool IsRejected
+        {
+            get { return _isRejected; }
+            set { Set(() => IsRejected, ref _isRejected, value); }
+        }
+
+        private bool _hasDeleteButton;
+
+        public bool HasDeleteButton
+        {
+            get { return _hasDeleteButton; }
+            set { Set(() => HasDeleteButton, ref _hasDeleteButton, value); }
+        }
+
+        private bool _hasPreloadedAttachments;
+
+        public bool HasPreloadedAttachments
+        {
+            get { return _hasPreloadedAttachments; }
+            set { Set(() => HasPreloadedAttachments, ref _hasPreloadedAttachments, value); }
+        }
+
+        private KPI _orderStatusColor;
+
+        public KPI OrderStatusColor
+        {
+            get { return _orderStatusColor; }
+            set { Set(() => OrderStatusColor, ref _orderStatusColor, value); }
+        }
+
+        private DateTime? _generalLedgerCutoffDate;
+
+        public DateTime? GeneralLedgerCutoffDate
+        {
+            get { return _generalLedgerCutoffDate; }
+            set { Set(() => GeneralLedgerCutoffDate, ref _generalLedgerCutoffDate, value); }
+        }
+
+        private int? _previouslyDamagedQty;
+
+        public int? PreviouslyDamagedQty
+        {
+            get { return _previouslyDamagedQty; }
+            set { Set(() => PreviouslyDamagedQty, ref _previouslyDamagedQty, value); }
+        }
+
+        private List<AuxiliaryDetail> _auxiliaryList;
+
+        public List<AuxiliaryDetail> AuxiliaryList
+        {
+            get { return _auxiliaryList; }
+            set { Set(() => AuxiliaryList, ref _auxiliaryList, value); }
+        }
+
+        private DocumentDetailCollectionViewModel _attachments;
+
+        public DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
+        /// <summary>
+        /// The quoted unit price less the line's discount percent; set, it keeps the given value.
+        /// </summary>
+        public decimal? DiscountedUnitPrice
+        {
+            get { return _discountedUnitPrice ?? (QuotedAmount.HasValue ? QuotedAmount * (100 - DiscountPercent.GetValueOrDefault()) / 100 : null); }
+            set { Set(() => DiscountedUnitPrice, ref _discountedUnitPrice, value); }
+        }
+
+        /// <summary>
+        /// What is left to receive on the line: the discounted line amount less what was received
+        /// before; set, it keeps the given value.
+        /// </summary>
+        public decimal? BalanceAmount
+        {
+            get { return _balanceAmount ?? (DiscountedUnitPrice.HasValue ? DiscountedUnitPrice * QuantityOrdered - PreviouslyReceivedTotalAmount.GetValueOrDefault() : null); }
+            set { Set(() => BalanceAmount, ref _balanceAmount, value); }
+        }
+
+        /// <summary>
+        /// What is left to receive on the line before the discount; set, it keeps the given value.
+        /// </summary>
+        public decimal? BalanceAmountWithoutDiscount
+        {
+            get { return _balanceAmountWithoutDiscount ?? (QuotedAmount.HasValue ? QuotedAmount * QuantityOrdered - PreviouslyReceivedTotalAmount.GetValueOrDefault() : null); }
+            set { Set(() => BalanceAmountWithoutDiscount, ref _balanceAmountWithoutDiscount, value); }
+        }
+
+        /// <summary>
+        /// The value received now: a service line's received amount, or a goods line's received
+        /// quantity at the discounted unit price; set, it keeps the given value.
+        /// </summary>
+        public decimal? TotalReceivedAmount
+        {
+            get { return _totalReceivedAmount ?? (_isService ? PreviouslyReceivedUnitPrice : ReceivedQty * DiscountedUnitPrice); }
+            set { Set(() => TotalReceivedAmount, ref _totalReceivedAmount, value); }
+        }
+
+        /// <summary>
+        /// Saves the line's documents against the order line.
+        /// </summary>
+        public async Task UploadAttachments()
+        {
+            if (Attachments != null)
+            {
+                await Attachments.UploadAttachments(null, OrderLineId, DocumentCategory.BuildingAndConstructionDocument);
+            }
+        }
+
+        private bool _canAllocateLocation;
+
+        public bool CanAllocateLocation
+        {
+            get { return _canAllocateLocation; }
+            set { Set(() => CanAllocateLocation, ref _canAllocateLocation, value); }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -26,6 +27,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public EntityInventoryLocationViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new EntityInventoryLocation(), navigationContext, true, isStartMarkingDirty, true)
         {
+        }
+
+        /// <summary>
+        /// A location holding part of a received line: totalReceivedQuantity is the line's
+        /// received quantity to be spread over its locations.
+        /// </summary>
+        public EntityInventoryLocationViewModel(EntityInventoryLocation entity, INavigationContext navigationContext, int totalReceivedQuantity)
+            : this(entity, navigationContext)
+        {
+            TotalReceivedQuantity = totalReceivedQuantity;
+        }
+
+        /// <summary>
+        /// A new location for a received line: isFirstLocation is true for the line's first
+        /// location; damagedQuantity is the line's damaged quantity.
+        /// </summary>
+        public EntityInventoryLocationViewModel(INavigationContext navigationContext, int totalReceivedQuantity, bool isFirstLocation, int? damagedQuantity)
+            : this(navigationContext)
+        {
+            TotalReceivedQuantity = totalReceivedQuantity;
+            IsFirstLocation = isFirstLocation;
+            DamagedQuantity = damagedQuantity;
         }
 
         #endregion
@@ -103,9 +126,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="EntityInventoryLocation.ReceivedQuantity"/>
         /// </summary>
-        public decimal? ReceivedQuantity
+        public int? ReceivedQuantity
         {
-            get { return Entity != null ? Entity.ReceivedQuantity : default(decimal?); }
+            get { return Entity != null ? Entity.ReceivedQuantity : default(int?); }
             set
             {
                 if (Entity != null && !Equals(Entity.ReceivedQuantity, value))
@@ -113,9 +136,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.ReceivedQuantity = value;
                     RaisePropertyChanged(() => ReceivedQuantity);
                     AddConditionalIsDirty();
+                    OnValueChanged?.Invoke();
                 }
             }
         }
         #endregion
+
+        /// <summary>
+        /// Raised when the location's received quantity changes.
+        /// </summary>
+        public event Action OnValueChanged;
+
+        public int TotalReceivedQuantity { get; private set; }
+
+        public bool IsFirstLocation { get; private set; }
+
+        public int? DamagedQuantity { get; private set; }
+
+        /// <summary>
+        /// <see cref="EntityInventoryLocation.Deleted"/>
+        /// </summary>
+        public bool? Deleted
+        {
+            get { return Entity != null ? Entity.Deleted : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Deleted, value))
+                {
+                    Entity.Deleted = value;
+                    RaisePropertyChanged(() => Deleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

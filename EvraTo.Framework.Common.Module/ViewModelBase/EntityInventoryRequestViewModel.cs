@@ -63,5 +63,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="EntityInventoryRequest.COYId"/>
+        /// </summary>
+        public string COYId
+        {
+            get { return Entity != null ? Entity.COYId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.COYId, value))
+                {
+                    Entity.COYId = value;
+                    RaisePropertyChanged(() => COYId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -25,5 +25,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         #endregion
+
+        /// <summary>
+        /// <see cref="EntityInventoryResponse.EntPurchInventoryId"/>
+        /// </summary>
+        public string EntPurchInventoryId
+        {
+            get { return Entity != null ? Entity.EntPurchInventoryId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EntPurchInventoryId, value))
+                {
+                    Entity.EntPurchInventoryId = value;
+                    RaisePropertyChanged(() => EntPurchInventoryId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

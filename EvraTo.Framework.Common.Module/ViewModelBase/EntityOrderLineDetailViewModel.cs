@@ -4,6 +4,8 @@ using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using EvraTo.Contracts.Custom.Accounts;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -21,6 +23,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public EntityOrderLineDetailViewModel(EntityOrderLineDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+        }
+
+        /// <summary>
+        /// A line of an order's line list: its equipment, and an account lookup on the order's
+        /// chart, narrowed by the order type, showing the line's account.
+        /// </summary>
+        public EntityOrderLineDetailViewModel(EntityOrderLineDetail entity, INavigationContext navigationContext, EntityOrderLineEquipmentDetailViewModel equipmentDetail, bool isStartMarkingDirty, string chhId, string accountingCompanyId, string orderTypeId = null)
+            : base(entity, navigationContext, false, isStartMarkingDirty, true)
+        {
+            EquipmentDetailViewModel = equipmentDetail;
+            AccountLookupControl = new ChartDetailAccountLookupControlViewModel(navigationContext, x => AccId = x?.AccountId)
+            {
+                Filter = new ChartAccountDetailRequest() { ChartHeaderId = chhId, FetchOnlyActiveAccounts = true }
+            };
+            Model.SharedFunctions.SetChartDetailAccountLookupFilter(orderTypeId, AccountLookupControl);
+            if (AccId != null)
+            {
+                AccountLookupControl.SelectedItem = new ChartAccountDetailResponseViewModel(new ChartAccountDetailResponse() { AccountId = AccId, ChartHeaderId = chhId, ChartDescription = entity?.AccDescription }, navigationContext);
+            }
         }
 
         #endregion
@@ -214,5 +235,46 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private EntityOrderLineEquipmentDetailViewModel _equipmentDetailViewModel;
+
+        public EntityOrderLineEquipmentDetailViewModel EquipmentDetailViewModel
+        {
+            get { return _equipmentDetailViewModel; }
+            set { Set(() => EquipmentDetailViewModel, ref _equipmentDetailViewModel, value); }
+        }
+
+        private ChartDetailAccountLookupControlViewModel _accountLookupControl;
+
+        public ChartDetailAccountLookupControlViewModel AccountLookupControl
+        {
+            get { return _accountLookupControl; }
+            set { Set(() => AccountLookupControl, ref _accountLookupControl, value); }
+        }
+
+        /// <summary>
+        /// The quantity requested for the line; <see cref="EntityOrderLineDetail.ReqestedQuantity"/>.
+        /// </summary>
+        public int? REQ
+        {
+            get { return Entity?.ReqestedQuantity; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReqestedQuantity, value))
+                {
+                    Entity.ReqestedQuantity = value;
+                    RaisePropertyChanged(() => REQ);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives the line the order header's auxiliary details.
+        /// </summary>
+        public void SetAuxiliaryDetailsFromHeader(AuxiliaryDetail auxiliaryDetail)
+        {
+            AuxiliaryDetail = auxiliaryDetail;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Framework.Common.Services;
@@ -27,5 +28,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         #endregion
+
+        private bool _isAuxDetailVisible;
+
+        public bool IsAuxDetailVisible
+        {
+            get { return _isAuxDetailVisible; }
+            set { Set(() => IsAuxDetailVisible, ref _isAuxDetailVisible, value); }
+        }
+
+        private RelayCommand<object> _showAuxDetailCommand;
+
+        /// <summary>
+        /// Shows or hides the line's auxiliary details.
+        /// </summary>
+        public RelayCommand<object> ShowAuxDetailCommand
+        {
+            get { return _showAuxDetailCommand ?? (_showAuxDetailCommand = new RelayCommand<object>(x => IsAuxDetailVisible = !IsAuxDetailVisible)); }
+        }
     }
 }

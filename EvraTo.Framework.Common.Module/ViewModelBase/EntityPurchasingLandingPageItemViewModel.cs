@@ -77,5 +77,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private bool _isActionsOpen;
+
+        public bool IsActionsOpen
+        {
+            get { return _isActionsOpen; }
+            set { Set(() => IsActionsOpen, ref _isActionsOpen, value); }
+        }
     }
 }

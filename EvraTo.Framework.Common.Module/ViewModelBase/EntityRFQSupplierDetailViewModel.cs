@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -15,6 +18,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public EntityRFQSupplierDetailViewModel(EntityRFQSupplierDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+        }
+
+        /// <summary>
+        /// A supplier of the RFQ; documents are the order's documents the user may attach to the
+        /// supplier's email.
+        /// </summary>
+        public EntityRFQSupplierDetailViewModel(EntityRFQSupplierDetail entity, INavigationContext navigationContext, List<EntityTechnicalDocument> documents, bool isStartMarkingDirty)
+            : base(entity, navigationContext, false, isStartMarkingDirty, true)
+        {
+            DocumentsList = new SpecialisedObservableCollection<EntityTechnicalDocumentViewModel>(navigationContext, (documents ?? new List<EntityTechnicalDocument>()).Select(x => new EntityTechnicalDocumentViewModel(x, navigationContext)));
+            CCRecipientsList = new ObservableCollection<string>();
         }
 
         #endregion
@@ -82,5 +96,70 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsLastItem, ref _isLastItem, value); }
         }
         #endregion
+
+        /// <summary>
+        /// Run when a change of the supplier affects the screen's commands.
+        /// </summary>
+        public Action RaiseParentCommandChanges { get; set; }
+
+        private bool _isPrintSelected;
+
+        public bool IsPrintSelected
+        {
+            get { return _isPrintSelected; }
+            set
+            {
+                if (Set(() => IsPrintSelected, ref _isPrintSelected, value))
+                {
+                    RaiseParentCommandChanges?.Invoke();
+                }
+            }
+        }
+
+        private bool _isEmailSelected;
+
+        public bool IsEmailSelected
+        {
+            get { return _isEmailSelected; }
+            set
+            {
+                if (Set(() => IsEmailSelected, ref _isEmailSelected, value))
+                {
+                    RaiseParentCommandChanges?.Invoke();
+                }
+            }
+        }
+
+        private string _printRequestId;
+
+        public string PrintRequestId
+        {
+            get { return _printRequestId; }
+            set { Set(() => PrintRequestId, ref _printRequestId, value); }
+        }
+
+        private bool _isPrintRequested;
+
+        public bool IsPrintRequested
+        {
+            get { return _isPrintRequested; }
+            set { Set(() => IsPrintRequested, ref _isPrintRequested, value); }
+        }
+
+        private SpecialisedObservableCollection<EntityTechnicalDocumentViewModel> _documentsList;
+
+        public SpecialisedObservableCollection<EntityTechnicalDocumentViewModel> DocumentsList
+        {
+            get { return _documentsList; }
+            set { Set(() => DocumentsList, ref _documentsList, value); }
+        }
+
+        private ObservableCollection<string> _cCRecipientsList;
+
+        public ObservableCollection<string> CCRecipientsList
+        {
+            get { return _cCRecipientsList; }
+            set { Set(() => CCRecipientsList, ref _cCRecipientsList, value); }
+        }
     }
 }

@@ -97,5 +97,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="EntityReceiptFeedback.FeedbackType"/>
+        /// </summary>
+        public string FeedbackType
+        {
+            get { return Entity != null ? Entity.FeedbackType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FeedbackType, value))
+                {
+                    Entity.FeedbackType = value;
+                    RaisePropertyChanged(() => FeedbackType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -22,6 +22,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A requisition line of the accounting company: component is the equipment the part is
+        /// ordered for; isMapComponentsEnabled lets the user map the part to other components.
+        /// </summary>
+        public EntityRequisitionOrderLineDetailViewModel(EntityRequisitionOrderLineDetail entity, INavigationContext navigationContext, EntityOrderLineEquipmentDetailViewModel component, string accountingCompanyId, bool isMapComponentsEnabled)
+            : base(entity, navigationContext, false, true, true)
+        {
+            OrderLineComponent = component;
+            AccountingCompanyId = accountingCompanyId;
+            IsMapComponentsEnabled = isMapComponentsEnabled;
+        }
+
         #endregion
 
         #region Properties
@@ -145,5 +157,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private EntityOrderLineEquipmentDetailViewModel _orderLineComponent;
+
+        public EntityOrderLineEquipmentDetailViewModel OrderLineComponent
+        {
+            get { return _orderLineComponent; }
+            set { Set(() => OrderLineComponent, ref _orderLineComponent, value); }
+        }
+
+        private string _eciId;
+
+        public string EciId
+        {
+            get { return _eciId; }
+            set { Set(() => EciId, ref _eciId, value); }
+        }
+
+        /// <summary>
+        /// The accounting company the line is ordered for.
+        /// </summary>
+        public string AccountingCompanyId { get; private set; }
+
+        /// <summary>
+        /// True when the user may map the part to other components.
+        /// </summary>
+        public bool IsMapComponentsEnabled { get; private set; }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -210,5 +211,62 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             _updateTotalAction?.Invoke();
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="EntitySupplierOrderLineQuoteDetail.BaseSubTotal"/>
+        /// </summary>
+        public decimal BaseSubTotal
+        {
+            get { return Entity != null ? Entity.BaseSubTotal : default(decimal); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BaseSubTotal, value))
+                {
+                    Entity.BaseSubTotal = value;
+                    RaisePropertyChanged(() => BaseSubTotal);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private int _itemNo;
+
+        public int ItemNo
+        {
+            get { return _itemNo; }
+            set { Set(() => ItemNo, ref _itemNo, value); }
+        }
+
+        private int? _orderLineQuantity;
+
+        public int? OrderLineQuantity
+        {
+            get { return _orderLineQuantity; }
+            set { Set(() => OrderLineQuantity, ref _orderLineQuantity, value); }
+        }
+
+        private bool _hasQuoted;
+
+        public bool HasQuoted
+        {
+            get { return _hasQuoted; }
+            set { Set(() => HasQuoted, ref _hasQuoted, value); }
+        }
+
+        private bool _isLowestPrice;
+
+        public bool IsLowestPrice
+        {
+            get { return _isLowestPrice; }
+            set { Set(() => IsLowestPrice, ref _isLowestPrice, value); }
+        }
+
+        private KPI _subTotalKPI;
+
+        public KPI SubTotalKPI
+        {
+            get { return _subTotalKPI; }
+            set { Set(() => SubTotalKPI, ref _subTotalKPI, value); }
+        }
     }
 }

@@ -264,5 +264,109 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="EntityTechnicalDocument.TechnicalDocumentId"/>
+        /// </summary>
+        public string TechnicalDocumentId
+        {
+            get { return Entity != null ? Entity.TechnicalDocumentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TechnicalDocumentId, value))
+                {
+                    Entity.TechnicalDocumentId = value;
+                    RaisePropertyChanged(() => TechnicalDocumentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityTechnicalDocument.Description"/>
+        /// </summary>
+        public string Description
+        {
+            get { return Entity != null ? Entity.Description : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Description, value))
+                {
+                    Entity.Description = value;
+                    RaisePropertyChanged(() => Description);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityTechnicalDocument.CreatedOn"/>
+        /// </summary>
+        public DateTime? CreatedOn
+        {
+            get { return Entity != null ? Entity.CreatedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CreatedOn, value))
+                {
+                    Entity.CreatedOn = value;
+                    RaisePropertyChanged(() => CreatedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityTechnicalDocument.CloudStatus"/>
+        /// </summary>
+        public CloudUploadStatus? CloudStatus
+        {
+            get { return Entity != null ? Entity.CloudStatus : default(CloudUploadStatus?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CloudStatus, value))
+                {
+                    Entity.CloudStatus = value;
+                    RaisePropertyChanged(() => CloudStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fetches the saved document from the document store by its record id and opens it.
+        /// </summary>
+        public async Task ViewFile()
+        {
+            if (!CanViewFile())
+            {
+                return;
+            }
+
+            string documentPath = null;
+            ReleaseCurrentCancelationToken();
+            var token = CreateCurrentCancelationToken();
+            AddIsBusy();
+            try
+            {
+                documentPath = await VMService.DataService.SolmeLixDocumentServiceAPI.DownloadDocumentByMatchedId(new DownloadDocumentRequest { MatchedId = Entity.TechnicalDocumentId, EtxId = "GLAS00000148" }, null, token);
+            }
+            catch (OperationCanceledException)
+            {
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+
+            if (!string.IsNullOrWhiteSpace(documentPath) && File.Exists(documentPath))
+            {
+                System.Diagnostics.Process.Start(documentPath);
+            }
+            else
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Document does not exist.");
+            }
+        }
     }
 }

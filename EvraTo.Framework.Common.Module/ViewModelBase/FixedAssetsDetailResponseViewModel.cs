@@ -1,5 +1,7 @@
 using System;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -32,6 +34,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         public FixedAssetsDetailResponseViewModel()
         {
+        }
+
+        /// <summary>
+        /// A line of a header, with the company of the header's parent invoice.
+        /// </summary>
+        public FixedAssetsDetailResponseViewModel(INavigationContext navigationContext, FixedAssetsDetailResponse entity, string parentInvCoyId)
+            : this(entity, navigationContext)
+        {
+            ParentInvCoyId = parentInvCoyId;
         }
 
         #endregion
@@ -68,6 +79,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.IsImpairment = value;
                     RaisePropertyChanged(() => IsImpairment);
                     AddConditionalIsDirty();
+                    ImpairmentChanged?.Invoke();
                 }
             }
         }
@@ -102,6 +114,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.ImpairmentValue = value;
                     RaisePropertyChanged(() => ImpairmentValue);
                     AddConditionalIsDirty();
+                    ImpairmentChanged?.Invoke();
                 }
             }
         }
@@ -119,6 +132,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.Status = value;
                     RaisePropertyChanged(() => Status);
                     AddConditionalIsDirty();
+                    StatusChanged?.Invoke();
                 }
             }
         }
@@ -481,6 +495,65 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// The company of the header's parent invoice.
+        /// </summary>
+        public string ParentInvCoyId { get; private set; }
+
+        /// <summary>
+        /// The status as its member; null for a status no member has.
+        /// </summary>
+        public FixedAssetStatus? FixedAssetStatus
+        {
+            get { return EnumsHelper.TryGetEnumById<FixedAssetStatus>(Status); }
+        }
+
+        /// <summary>
+        /// Raised when the status changes.
+        /// </summary>
+        public event Action StatusChanged;
+
+        /// <summary>
+        /// Raised when the impairment flag or value changes.
+        /// </summary>
+        public event Action ImpairmentChanged;
+
+        /// <summary>
+        /// The impairment the line held when it was loaded for editing.
+        /// </summary>
+        public decimal? OldImpairmentAmount { get; private set; }
+
+        /// <summary>
+        /// A line with a credit amount.
+        /// </summary>
+        public bool IsCreditAmount
+        {
+            get { return CreditAmount > 0; }
+        }
+
+        /// <summary>
+        /// Whether the header's credit is linked to a ledger voucher.
+        /// </summary>
+        public bool HasLinkedLedger { get; set; }
+
+        /// <summary>
+        /// Keeps the impairment held now as the earlier impairment.
+        /// </summary>
+        public void SetOldImpairmentAmount()
+        {
+            OldImpairmentAmount = ImpairmentValue;
+        }
+
+        /// <summary>
+        /// Tells of a transfer company written to the entity directly.
+        /// </summary>
+        public void CallOnTransferredToCoyChanged()
+        {
+            RaisePropertyChanged(() => TransferredToCoy);
+            RaisePropertyChanged(() => TransferredToCoyName);
+            AddConditionalIsDirty();
         }
 
         #endregion

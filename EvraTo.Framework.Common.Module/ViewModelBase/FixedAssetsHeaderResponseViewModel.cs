@@ -464,6 +464,71 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        private bool _isFixedAssetDetailExpanded;
+        private bool _noItemsFound;
+        private SpecialisedObservableCollection<FixedAssetsDetailResponseViewModel> _fixedAssetsRowDetails;
+
+        /// <summary>
+        /// Whether the header shows its lines.
+        /// </summary>
+        public bool IsFixedAssetDetailExpanded
+        {
+            get { return _isFixedAssetDetailExpanded; }
+            set { Set(() => IsFixedAssetDetailExpanded, ref _isFixedAssetDetailExpanded, value); }
+        }
+
+        /// <summary>
+        /// Whether the expanded header found no lines.
+        /// </summary>
+        public bool NoItemsFound
+        {
+            get { return _noItemsFound; }
+            set { Set(() => NoItemsFound, ref _noItemsFound, value); }
+        }
+
+        /// <summary>
+        /// The lines of the header, loaded when it expands.
+        /// </summary>
+        public SpecialisedObservableCollection<FixedAssetsDetailResponseViewModel> FixedAssetsRowDetails
+        {
+            get { return _fixedAssetsRowDetails; }
+            set { Set(() => FixedAssetsRowDetails, ref _fixedAssetsRowDetails, value); }
+        }
+
+        /// <summary>
+        /// A header with a credit amount.
+        /// </summary>
+        public bool IsCreditAmount
+        {
+            get { return CreditAmount > 0; }
+        }
+
+        /// <summary>
+        /// Whether the credit is linked to a ledger voucher.
+        /// </summary>
+        public bool HasLinkedLedger
+        {
+            get { return !string.IsNullOrWhiteSpace(GLLinkedVoucher); }
+        }
+
+        /// <summary>
+        /// Expands or collapses the header, always telling of it.
+        /// </summary>
+        public void SetIsBidRequestExpanded(bool value)
+        {
+            _isFixedAssetDetailExpanded = value;
+            RaisePropertyChanged(() => IsFixedAssetDetailExpanded);
+        }
+
+        /// <summary>
+        /// Sets whether no lines were found, always telling of it.
+        /// </summary>
+        public void SetNoItemsFound(bool value)
+        {
+            _noItemsFound = value;
+            RaisePropertyChanged(() => NoItemsFound);
+        }
+
         #endregion
     }
 }

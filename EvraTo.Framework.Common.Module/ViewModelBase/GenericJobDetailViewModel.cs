@@ -532,5 +532,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private string _jobCode;
+        /// <summary>
+        /// The job's code as the screen shows it.
+        /// </summary>
+        public string JobCode
+        {
+            get { return _jobCode; }
+            set { Set(() => JobCode, ref _jobCode, value); }
+        }
+
+        /// <summary>
+        /// Fills this new job with the details of the job it is a copy of; saving clears the id.
+        /// </summary>
+        public void SetCopyDetails(GenericJobDetail source)
+        {
+            if (source != null && Entity != null)
+            {
+                Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(source), Entity);
+                RaisePropertyChanged(string.Empty);
+            }
+        }
     }
 }

@@ -117,5 +117,78 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Mapping
+
+        private bool _isComponentSelectable;
+
+        /// <summary>
+        /// A stored component; <paramref name="onSelectedChanged"/> is called after each change of its tick.
+        /// </summary>
+        public GenericSpareMappedComponentDetailsViewModel(GenericSpareMappedComponentDetails entity, INavigationContext navigationContext, System.Action onSelectedChanged)
+            : this(entity, navigationContext)
+        {
+            OnSelectedChanged(onSelectedChanged);
+        }
+
+        /// <summary>
+        /// A new component; <paramref name="onSelectedChanged"/> is called after each change of its tick.
+        /// </summary>
+        public GenericSpareMappedComponentDetailsViewModel(INavigationContext navigationContext, System.Action onSelectedChanged)
+            : this(navigationContext)
+        {
+            OnSelectedChanged(onSelectedChanged);
+        }
+
+        /// <summary>
+        /// Called after a value of the component changes.
+        /// </summary>
+        public System.Action ValuesChanged;
+
+        /// <summary>
+        /// <see cref="GenericSpareMappedComponentDetails.IsDeleted"/>: the component is unmapped.
+        /// </summary>
+        public bool Deleted
+        {
+            get { return Entity != null && Entity.IsDeleted; }
+            set
+            {
+                if (Entity != null && Entity.IsDeleted != value)
+                {
+                    Entity.IsDeleted = value;
+                    RaisePropertyChanged(() => Deleted);
+                    AddConditionalIsDirty();
+                    ValuesChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// False while the component is the only one mapped, so it cannot be ticked for unmapping.
+        /// </summary>
+        public bool IsComponentSelectable
+        {
+            get { return _isComponentSelectable; }
+            set { Set(() => IsComponentSelectable, ref _isComponentSelectable, value); }
+        }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            ValuesChanged?.Invoke();
+        }
+
+        private void OnSelectedChanged(System.Action onSelectedChanged)
+        {
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(IsSelected))
+                {
+                    onSelectedChanged?.Invoke();
+                }
+            };
+        }
+
+        #endregion
     }
 }

@@ -31,5 +31,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         #endregion
+
+        /// <summary>
+        /// The form the vessel order screens use: the dirty-marking flag before the context.
+        /// </summary>
+        public GoodReceiptDetailResponseViewModel(GoodReceiptDetailResponse entity, bool isStartMarkingDirty, INavigationContext navigationContext)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+        }
     }
 }

@@ -147,6 +147,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="HierarchyExplorerMappingDetail.IsCritical"/>
+        /// </summary>
+        public bool IsCritical
+        {
+            get { return Entity != null ? Entity.IsCritical : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

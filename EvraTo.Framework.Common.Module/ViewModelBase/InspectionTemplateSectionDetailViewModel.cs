@@ -336,5 +336,47 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             ExternalChange?.Invoke();
         }
         #endregion
+
+        #region Properties - Structure
+
+        private InspectionTemplateSectionDetailViewModel _parentSection;
+        private List<InspectionTemplateSectionAttributeViewModel> _additionalAttributes;
+
+        /// <summary>
+        /// The section this subsection sits under; null for a top section.
+        /// </summary>
+        public InspectionTemplateSectionDetailViewModel ParentSection
+        {
+            get { return _parentSection; }
+            set { Set(() => ParentSection, ref _parentSection, value); }
+        }
+
+        /// <summary>
+        /// The section's stored attributes (<see cref="InspectionTemplateSectionDetail.SubSectionAttributes"/>
+        /// not deleted), made once.
+        /// </summary>
+        public List<InspectionTemplateSectionAttributeViewModel> AdditionalAttributes
+        {
+            get
+            {
+                if (_additionalAttributes == null && Entity != null)
+                {
+                    _additionalAttributes = new List<InspectionTemplateSectionAttributeViewModel>();
+                    if (Entity.SubSectionAttributes != null)
+                    {
+                        foreach (InspectionTemplateSectionAttribute attribute in Entity.SubSectionAttributes)
+                        {
+                            if (!attribute.IsDeleted)
+                            {
+                                _additionalAttributes.Add(new InspectionTemplateSectionAttributeViewModel(attribute, NavigationContext));
+                            }
+                        }
+                    }
+                }
+                return _additionalAttributes;
+            }
+        }
+
+        #endregion
     }
 }

@@ -320,25 +320,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
 
-        private bool _isApplicableForAllOfficeRolesChecked;
         /// <summary>
-        /// True when the type applies to all office roles.
+        /// Called with the tick when the type is made applicable (or not) to all office roles.
         /// </summary>
-        public bool IsApplicableForAllOfficeRolesChecked
-        {
-            get { return _isApplicableForAllOfficeRolesChecked; }
-            set { Set(() => IsApplicableForAllOfficeRolesChecked, ref _isApplicableForAllOfficeRolesChecked, value); }
-        }
+        public Action<bool> IsApplicableForAllOfficeRolesChecked;
 
-        private bool _isApplicableForAllVesselRolesChecked;
         /// <summary>
-        /// True when the type applies to all vessel roles.
+        /// Called with the tick when the type is made applicable (or not) to all vessel roles.
         /// </summary>
-        public bool IsApplicableForAllVesselRolesChecked
-        {
-            get { return _isApplicableForAllVesselRolesChecked; }
-            set { Set(() => IsApplicableForAllVesselRolesChecked, ref _isApplicableForAllVesselRolesChecked, value); }
-        }
+        public Action<bool> IsApplicableForAllVesselRolesChecked;
         #endregion
     }
 }

@@ -21,6 +21,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private string _vesselId;
+        /// <summary>
+        /// The vessel of the order the defect is shown for.
+        /// </summary>
+        public string VesselId
+        {
+            get { return _vesselId; }
+            set { Set(() => VesselId, ref _vesselId, value); }
+        }
+
         #endregion
     }
 }

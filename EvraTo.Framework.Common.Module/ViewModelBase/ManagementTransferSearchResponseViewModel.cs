@@ -17,8 +17,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
-        public ManagementTransferSearchResponseViewModel(ManagementTransferSearchResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        public ManagementTransferSearchResponseViewModel(ManagementTransferSearchResponse entity, INavigationContext NavigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool isForTransferToPurchasing = false)
+            : base(entity, NavigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 

@@ -14,6 +14,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public MtsInterfaceErrorDetailsViewModel(MtsInterfaceErrorDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            OldCusSupEntity = entity != null ? entity.CusSupp : null;
         }
 
         public MtsInterfaceErrorDetailsViewModel(INavigationContext navigationContext, MtsInterfaceErrorDetails entity)
@@ -215,6 +216,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// The customer/supplier entity the error was loaded with, kept when the user picks another.
+        /// </summary>
+        public string OldCusSupEntity { get; private set; }
 
         #endregion
     }

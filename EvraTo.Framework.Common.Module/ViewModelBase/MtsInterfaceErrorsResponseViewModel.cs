@@ -41,6 +41,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="MtsInterfaceErrorsResponse.RowId"/>
+        /// </summary>
+        public string RowId
+        {
+            get { return Entity != null ? Entity.RowId : default(string); }
+        }
+
         #endregion
     }
 }

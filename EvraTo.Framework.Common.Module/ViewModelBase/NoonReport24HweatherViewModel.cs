@@ -58,9 +58,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReport24Hweather.PhwRecordedFrom"/>
         /// </summary>
-        public string PhwRecordedFrom
+        public DateTime? PhwRecordedFrom
         {
-            get { return Entity != null ? Entity.PhwRecordedFrom : default(string); }
+            get { return Entity?.PhwRecordedFrom; }
             set
             {
                 if (Entity != null && !Equals(Entity.PhwRecordedFrom, value))
@@ -104,6 +104,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// The rules of a row saved as a draft: only what is entered is checked, and the wind speed
+        /// cannot be negative.
+        /// </summary>
+        public void ResetAndAddValidationsForSaveAsDraft()
+        {
+            RemovePropertyValidation(() => PhwWindSpeed);
+            AddPropertyValidation(() => PhwWindSpeed, () => PhwWindSpeed < 0 ? "Wind speed cannot be negative." : null);
         }
         #endregion
     }

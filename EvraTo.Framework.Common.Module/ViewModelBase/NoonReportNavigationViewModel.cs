@@ -738,5 +738,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private TimeSpan _stoppageTime;
+        /// <summary>The time the vessel stopped in the report's breaks; steam time plus it is the business time.</summary>
+        public TimeSpan StoppageTime
+        {
+            get { return _stoppageTime; }
+            set { Set(() => StoppageTime, ref _stoppageTime, value); }
+        }
     }
 }

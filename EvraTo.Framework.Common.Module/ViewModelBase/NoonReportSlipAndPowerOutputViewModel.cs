@@ -223,7 +223,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// The vessel's main engine MCR, from the previous sea passage.
         /// </summary>
-        public string VesselMainEngineMCR { get; set; }
+        public decimal? VesselMainEngineMCR { get; set; }
 
         /// <summary>
         /// The vessel's maximum electrical load, from the previous sea passage.
@@ -238,7 +238,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// The vessel's propeller pitch, from the previous sea passage (the slip is worked out from it).
         /// </summary>
-        public string VesPropellerPitch { get; set; }
+        public float? VesPropellerPitch { get; set; }
 
         #endregion
     }

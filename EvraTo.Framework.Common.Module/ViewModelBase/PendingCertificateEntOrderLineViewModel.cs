@@ -1,4 +1,9 @@
 using System;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
+using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -19,6 +24,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public PendingCertificateEntOrderLineViewModel(PendingCertificateEntOrderLine entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            Attachments = new DocumentDetailCollectionViewModel(navigationContext, new AttachmentParameters
+            {
+                IsFinalSave = false,
+                DocumentSubModule = SubModule.EntityPurchaseOrderLine,
+                Category = DocumentCategory.BuildingAndConstructionDocument,
+                SourceId = entity?.OrderLineId
+            });
         }
 
         #endregion
@@ -53,5 +65,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             ExternalChanges?.Invoke();
         }
         #endregion
+
+        private DocumentDetailCollectionViewModel _attachments;
+
+        public DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
+        /// <summary>
+        /// True when the line or its certificate documents changed.
+        /// </summary>
+        public bool IsItemDirty()
+        {
+            return IsDirty || (Attachments != null && Attachments.IsDirty);
+        }
+
+        /// <summary>
+        /// Saves the line's certificate documents against the order line.
+        /// </summary>
+        public async Task UploadAttachments()
+        {
+            if (Attachments != null)
+            {
+                await Attachments.UploadAttachments(null, Entity?.OrderLineId, DocumentCategory.BuildingAndConstructionDocument);
+            }
+        }
     }
 }

@@ -93,5 +93,45 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Run when the line's dirty state changes, so the owning list refreshes its screen.
+        /// </summary>
+        public System.Action ExternalChanges { get; set; }
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            ExternalChanges?.Invoke();
+        }
+
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _attachments;
+        /// <summary>
+        /// The certificates attached to the order line.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
+        /// <summary>
+        /// Whether the line, its attachment list or any attachment changed.
+        /// </summary>
+        public bool IsItemDirty()
+        {
+            return IsDirty || (_attachments != null && (_attachments.IsDirty || System.Linq.Enumerable.Any(_attachments, attachment => attachment.IsDirty)));
+        }
+
+        /// <summary>
+        /// Uploads the line's new, changed and deleted certificates under its order line id.
+        /// </summary>
+        public async System.Threading.Tasks.Task UploadAttachments()
+        {
+            if (_attachments?.Parameters != null)
+            {
+                await _attachments.UploadAttachments(_attachments.Parameters.VesselId ?? VesselId, Entity?.OrderLineId, _attachments.Parameters.Category);
+            }
+        }
     }
 }

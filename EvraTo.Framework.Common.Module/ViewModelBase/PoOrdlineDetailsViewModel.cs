@@ -110,5 +110,59 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        private readonly Action _raiseCommandChanges;
+
+        /// <summary>
+        /// A line of the requesting vessels' list; <paramref name="raiseCommandChanges"/> runs when
+        /// the quantity to allocate changes.
+        /// </summary>
+        public PoOrdlineDetailsViewModel(PoOrdlineDetails entity, Action raiseCommandChanges, INavigationContext navigationContext)
+            : this(entity, navigationContext)
+        {
+            _raiseCommandChanges = raiseCommandChanges;
+        }
+
+        private string _vesselName;
+        /// <summary>
+        /// The name of the requesting vessel.
+        /// </summary>
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
+        }
+
+        private int _allocatedQty;
+        /// <summary>
+        /// The quantity already allocated to the requesting vessel.
+        /// </summary>
+        public int AllocatedQty
+        {
+            get { return _allocatedQty; }
+            set { Set(() => AllocatedQty, ref _allocatedQty, value); }
+        }
+
+        private int _allocatedQtyRequested;
+        /// <summary>
+        /// The quantity the user allocates to the requesting vessel now.
+        /// </summary>
+        public int AllocatedQtyRequested
+        {
+            get { return _allocatedQtyRequested; }
+            set
+            {
+                if (Set(() => AllocatedQtyRequested, ref _allocatedQtyRequested, value))
+                {
+                    RaisePropertyChanged(() => IsErrorTriangleVisible);
+                    _raiseCommandChanges?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The quantity to allocate is negative or more than the vessel enquired for.
+        /// </summary>
+        public bool IsErrorTriangleVisible => AllocatedQtyRequested < 0 || AllocatedQtyRequested > RodQtyEnquired;
     }
 }

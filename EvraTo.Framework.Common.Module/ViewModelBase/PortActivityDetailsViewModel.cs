@@ -228,5 +228,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="PortActivityDetails.OfficeVoyage"/>
+        /// </summary>
+        public string OfficeVoyage
+        {
+            get { return Entity?.OfficeVoyage; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OfficeVoyage, value))
+                {
+                    Entity.OfficeVoyage = value;
+                    RaisePropertyChanged(() => OfficeVoyage);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

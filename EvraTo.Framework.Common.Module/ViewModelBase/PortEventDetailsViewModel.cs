@@ -1555,5 +1555,63 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 : string.Empty);
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PlkIdDelayReason"/>
+        /// </summary>
+        public string PlkIdDelayReason
+        {
+            get { return Entity != null ? Entity.PlkIdDelayReason : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdDelayReason, value))
+                {
+                    Entity.PlkIdDelayReason = value;
+                    RaisePropertyChanged(() => PlkIdDelayReason);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortEventDetails.PsfApprovedHrs"/>
+        /// </summary>
+        public decimal? PsfApprovedHrs
+        {
+            get { return Entity != null ? Entity.PsfApprovedHrs : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfApprovedHrs, value))
+                {
+                    Entity.PsfApprovedHrs = value;
+                    RaisePropertyChanged(() => PsfApprovedHrs);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The delay reason must be given while the delay is long enough to need one.
+        /// </summary>
+        public void AddDelayValidations()
+        {
+            AddPropertyValidation(() => PlkIdDelayReason, () => IsMandatoryDelayReason && string.IsNullOrWhiteSpace(PlkIdDelayReason) ? "Delay reason cannot be blank." : string.Empty);
+        }
+
+        /// <summary>
+        /// The approved hours cannot exceed the delay they approve.
+        /// </summary>
+        public void AddDelayApproveHrsValidation()
+        {
+            AddPropertyValidation(() => PsfApprovedHrs, () => PsfApprovedHrs.HasValue && DelayDuration.HasValue && PsfApprovedHrs.Value > DelayDuration.Value ? "Approved hours cannot be more than the delay duration." : string.Empty);
+        }
+
+        /// <summary>
+        /// The rule a berth or unberth draft is checked by: only the event date.
+        /// </summary>
+        public void ValidateDatesForBerthUnberth()
+        {
+            AddPortBerthUnberthValidations();
+        }
     }
 }

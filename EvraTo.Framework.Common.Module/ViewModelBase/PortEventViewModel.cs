@@ -370,5 +370,99 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// The FAOP date of the port call (or the latest event date): the event cannot end after it.
+        /// </summary>
+        public DateTime? FaopOrMaxDate { get; set; }
+
+        /// <summary>
+        /// Names the FAOP the event is checked against in the date messages ("current" by default).
+        /// </summary>
+        public string FaopValidationMessage { get; set; }
+
+        /// <summary>True when the in-bound / out-bound choice must be made.</summary>
+        public bool IsInBoundMandatory { get; set; }
+
+        /// <summary>Gives the name of the event for the validation messages.</summary>
+        public Func<string> GetEventName;
+
+        private string _personInCharge;
+        /// <summary>The full name of the crew member in charge of the event.</summary>
+        public string PersonInCharge
+        {
+            get { return _personInCharge; }
+            set
+            {
+                if (Set(() => PersonInCharge, ref _personInCharge, value))
+                {
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>An event without its end date is saved as incomplete.</summary>
+        public void SetIsIncompleteFlag()
+        {
+            if (Entity != null)
+            {
+                Entity.PsfIsIncompleteEvent = !PsfTo.HasValue;
+            }
+        }
+
+        /// <summary>The event date: given, not before the last event and not after the FAOP.</summary>
+        public void AddOneDateValidations()
+        {
+            AddPropertyValidation(() => PsfFrom, () => GetFromDateError(true));
+            AddInBoundValidation();
+        }
+
+        /// <summary>Both event dates: given, in order, after the last event and not after the FAOP.</summary>
+        public void AddTwoDateValidations()
+        {
+            AddPropertyValidation(() => PsfFrom, () => GetFromDateError(true));
+            AddPropertyValidation(() => PsfTo, () => GetToDateError(true));
+            AddInBoundValidation();
+        }
+
+        /// <summary>The from date is needed; the to date, when given, follows it within the FAOP.</summary>
+        public void AddTwoDateBasicValidations()
+        {
+            AddPropertyValidation(() => PsfFrom, () => GetFromDateError(true));
+            AddPropertyValidation(() => PsfTo, () => GetToDateError(false));
+        }
+
+        private void AddInBoundValidation()
+        {
+            AddPropertyValidation(() => PsfIsInBound, () => IsInBoundMandatory && !PsfIsInBound.HasValue ? string.Format("{0} in bound / out bound cannot be blank.", EventName) : string.Empty);
+        }
+
+        private string EventName => GetEventName?.Invoke() ?? "Event";
+
+        private string GetFromDateError(bool isMandatory)
+        {
+            if (!PsfFrom.HasValue)
+            {
+                return isMandatory ? string.Format("{0} from date cannot be blank.", EventName) : string.Empty;
+            }
+            if (LastUpdatedEventDate.HasValue && PsfFrom < LastUpdatedEventDate)
+            {
+                return string.Format("{0} from date cannot be before the last event date.", EventName);
+            }
+            return FaopOrMaxDate.HasValue && PsfFrom > FaopOrMaxDate ? string.Format("{0} from date cannot be after the {1} FAOP date.", EventName, FaopValidationMessage) : string.Empty;
+        }
+
+        private string GetToDateError(bool isMandatory)
+        {
+            if (!PsfTo.HasValue)
+            {
+                return isMandatory ? string.Format("{0} to date cannot be blank.", EventName) : string.Empty;
+            }
+            if (PsfFrom.HasValue && PsfTo < PsfFrom)
+            {
+                return string.Format("{0} to date cannot be before its from date.", EventName);
+            }
+            return FaopOrMaxDate.HasValue && PsfTo > FaopOrMaxDate ? string.Format("{0} to date cannot be after the {1} FAOP date.", EventName, FaopValidationMessage) : string.Empty;
+        }
     }
 }

@@ -103,5 +103,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>The date of the last event of the port call: the tug cannot start before it.</summary>
+        public DateTime? LastUpdatedEventDate { get; set; }
+
+        /// <summary>The FAOP date of the port call: the tug cannot end after it.</summary>
+        public DateTime? FaopOrMaxEventDate { get; set; }
+
+        /// <summary>Names the FAOP in the date messages.</summary>
+        public string FaopValidationMessage { get; set; }
     }
 }

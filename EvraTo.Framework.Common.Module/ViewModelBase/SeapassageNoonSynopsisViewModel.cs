@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using System;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
@@ -93,9 +94,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="SeapassageNoonSynopsis.FromDate"/>
         /// </summary>
-        public DateTime FromDate
+        public DateTime? FromDate
         {
-            get { return Entity != null ? Entity.FromDate : default(DateTime); }
+            get { return Entity?.FromDate; }
             set
             {
                 if (Entity != null && !Equals(Entity.FromDate, value))
@@ -144,9 +145,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="SeapassageNoonSynopsis.ToDate"/>
         /// </summary>
-        public DateTime ToDate
+        public DateTime? ToDate
         {
-            get { return Entity != null ? Entity.ToDate : default(DateTime); }
+            get { return Entity?.ToDate; }
             set
             {
                 if (Entity != null && !Equals(Entity.ToDate, value))
@@ -157,6 +158,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        private Lookup _selectedSynopsisType;
+        /// <summary>
+        /// The synopsis type chosen for the entry.
+        /// </summary>
+        public Lookup SelectedSynopsisType
+        {
+            get { return _selectedSynopsisType; }
+            set { Set(() => SelectedSynopsisType, ref _selectedSynopsisType, value); }
+        }
+
+        private Lookup _selectedCurrentType;
+        /// <summary>
+        /// The significant current chosen for the entry.
+        /// </summary>
+        public Lookup SelectedCurrentType
+        {
+            get { return _selectedCurrentType; }
+            set { Set(() => SelectedCurrentType, ref _selectedCurrentType, value); }
+        }
+
+        /// <summary>
+        /// The entry's number in the noon report's synopsis (1, 2, 3 ...).
+        /// </summary>
+        public int NoonIdentifier { get; set; }
+
+        /// <summary>
+        /// The previous report's date and the current noon date, between which the entry lies.
+        /// </summary>
+        public DateTime? PrevReportDate { get; set; }
+
+        public DateTime? CurrentNoonDate { get; set; }
+
         #endregion
     }
 }

@@ -159,7 +159,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="SearchPartResponse.QuantityRequired"/>
         /// </summary>
-        public int? QuantityRequired
+        public float? QuantityRequired
         {
             get { return Entity?.QuantityRequired; }
             set
@@ -169,6 +169,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.QuantityRequired = value;
                     RaisePropertyChanged(() => QuantityRequired);
                     AddConditionalIsDirty();
+                    QuantityValueChanged?.Invoke();
                 }
             }
         }
@@ -184,5 +185,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsDeleted, ref _isDeleted, value); }
         }
         #endregion
+
+        /// <summary>
+        /// Raised after the required quantity changes.
+        /// </summary>
+        public event System.Action QuantityValueChanged;
     }
 }

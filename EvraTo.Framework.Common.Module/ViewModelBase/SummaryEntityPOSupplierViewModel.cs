@@ -1,3 +1,4 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -21,5 +22,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         #endregion
+
+        /// <summary>
+        /// <see cref="SummaryEntityPOSupplier.CompanyDetails"/>
+        /// </summary>
+        public CompanySearchResponse CompanyDetails
+        {
+            get { return Entity != null ? Entity.CompanyDetails : default(CompanySearchResponse); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyDetails, value))
+                {
+                    Entity.CompanyDetails = value;
+                    RaisePropertyChanged(() => CompanyDetails);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SummaryEntityPOSupplier.SupplierReference"/>
+        /// </summary>
+        public string SupplierReference
+        {
+            get { return Entity != null ? Entity.SupplierReference : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierReference, value))
+                {
+                    Entity.SupplierReference = value;
+                    RaisePropertyChanged(() => SupplierReference);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

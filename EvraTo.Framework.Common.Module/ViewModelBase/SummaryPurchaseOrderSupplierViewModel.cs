@@ -20,6 +20,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderSupplier.CompanyDetails"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.CompanyDetails CompanyDetails
+        {
+            get { return Entity?.CompanyDetails; }
+        }
+
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderSupplier.SupplierReference"/>
+        /// </summary>
+        public string SupplierReference
+        {
+            get { return Entity?.SupplierReference; }
+        }
+
         #endregion
     }
 }

@@ -21,6 +21,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// raiseCommandChanges is called whenever a value of the supplier changes, so the list
+        /// re-evaluates its commands.
+        /// </summary>
+        public SupplierOrderDetailViewModel(SupplierOrderDetail entity, INavigationContext navigationContext, System.Action raiseCommandChanges)
+            : this(entity, navigationContext)
+        {
+            _raiseCommandChanges = raiseCommandChanges;
+            PropertyChanged += OnValueChanged;
+        }
+
+        private System.Action _raiseCommandChanges;
+
         #endregion
 
         #region Properties
@@ -186,6 +199,271 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _isLowestPrice; }
             set { Set(() => IsLowestPrice, ref _isLowestPrice, value); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.PortName"/>
+        /// </summary>
+        public string PortName
+        {
+            get { return Entity != null ? Entity.PortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortName, value))
+                {
+                    Entity.PortName = value;
+                    RaisePropertyChanged(() => PortName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.SupplierNotes"/>
+        /// </summary>
+        public string SupplierNotes
+        {
+            get { return Entity != null ? Entity.SupplierNotes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierNotes, value))
+                {
+                    Entity.SupplierNotes = value;
+                    RaisePropertyChanged(() => SupplierNotes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.IsHazardous"/>
+        /// </summary>
+        public bool IsHazardous
+        {
+            get { return Entity != null ? Entity.IsHazardous : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsHazardous, value))
+                {
+                    Entity.IsHazardous = value;
+                    RaisePropertyChanged(() => IsHazardous);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.BaseFreightCost"/>
+        /// </summary>
+        public decimal? BaseFreightCost
+        {
+            get { return Entity != null ? Entity.BaseFreightCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BaseFreightCost, value))
+                {
+                    Entity.BaseFreightCost = value;
+                    RaisePropertyChanged(() => BaseFreightCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.BasePackagingCost"/>
+        /// </summary>
+        public decimal? BasePackagingCost
+        {
+            get { return Entity != null ? Entity.BasePackagingCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BasePackagingCost, value))
+                {
+                    Entity.BasePackagingCost = value;
+                    RaisePropertyChanged(() => BasePackagingCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.IncoTermCode"/>
+        /// </summary>
+        public string IncoTermCode
+        {
+            get { return Entity != null ? Entity.IncoTermCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IncoTermCode, value))
+                {
+                    Entity.IncoTermCode = value;
+                    RaisePropertyChanged(() => IncoTermCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.IncoTermName"/>
+        /// </summary>
+        public string IncoTermName
+        {
+            get { return Entity != null ? Entity.IncoTermName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IncoTermName, value))
+                {
+                    Entity.IncoTermName = value;
+                    RaisePropertyChanged(() => IncoTermName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.IsOrderAuthorised"/>
+        /// </summary>
+        public bool? IsOrderAuthorised
+        {
+            get { return Entity != null ? Entity.IsOrderAuthorised : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsOrderAuthorised, value))
+                {
+                    Entity.IsOrderAuthorised = value;
+                    RaisePropertyChanged(() => IsOrderAuthorised);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.IsPreferred"/>
+        /// </summary>
+        public bool IsPreferred
+        {
+            get { return Entity != null ? Entity.IsPreferred : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPreferred, value))
+                {
+                    Entity.IsPreferred = value;
+                    RaisePropertyChanged(() => IsPreferred);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.IsProformaRequested"/>
+        /// </summary>
+        public bool IsProformaRequested
+        {
+            get { return Entity != null ? Entity.IsProformaRequested : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsProformaRequested, value))
+                {
+                    Entity.IsProformaRequested = value;
+                    RaisePropertyChanged(() => IsProformaRequested);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.IsQuoteSubmitted"/>
+        /// </summary>
+        public bool IsQuoteSubmitted
+        {
+            get { return Entity != null ? Entity.IsQuoteSubmitted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsQuoteSubmitted, value))
+                {
+                    Entity.IsQuoteSubmitted = value;
+                    RaisePropertyChanged(() => IsQuoteSubmitted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.SupplierOrderLineTotalCost"/>
+        /// </summary>
+        public decimal? SupplierOrderLineTotalCost
+        {
+            get { return Entity != null ? Entity.SupplierOrderLineTotalCost : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderLineTotalCost, value))
+                {
+                    Entity.SupplierOrderLineTotalCost = value;
+                    RaisePropertyChanged(() => SupplierOrderLineTotalCost);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.TermsAndConditionDocId"/>
+        /// </summary>
+        public string TermsAndConditionDocId
+        {
+            get { return Entity != null ? Entity.TermsAndConditionDocId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TermsAndConditionDocId, value))
+                {
+                    Entity.TermsAndConditionDocId = value;
+                    RaisePropertyChanged(() => TermsAndConditionDocId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isBaseTotalNotMatched;
+
+        /// <summary>
+        /// True when the order's base total and the sum of its lines differ by more than 0.05.
+        /// </summary>
+        public bool IsBaseTotalNotMatched
+        {
+            get { return _isBaseTotalNotMatched; }
+            set { Set(() => IsBaseTotalNotMatched, ref _isBaseTotalNotMatched, value); }
+        }
+
+        #endregion
+
+        #region Methods
+
+        private void OnValueChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            _raiseCommandChanges?.Invoke();
+        }
+
+        public override void Cleanup()
+        {
+            PropertyChanged -= OnValueChanged;
+            _raiseCommandChanges = null;
+            base.Cleanup();
         }
 
         #endregion

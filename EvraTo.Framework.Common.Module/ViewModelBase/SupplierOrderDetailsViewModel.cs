@@ -1,4 +1,4 @@
-using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.Custom.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -53,6 +53,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.SupplierOrderCurrency = value;
                     RaisePropertyChanged(() => SupplierOrderCurrency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+        /// <summary>
+        /// <see cref="SupplierOrderDetails.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId
+        {
+            get { return Entity != null ? Entity.AccountingCompanyId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AccountingCompanyId, value))
+                {
+                    Entity.AccountingCompanyId = value;
+                    RaisePropertyChanged(() => AccountingCompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetails.OrderNumber"/>
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return Entity != null ? Entity.OrderNumber : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderNumber, value))
+                {
+                    Entity.OrderNumber = value;
+                    RaisePropertyChanged(() => OrderNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetails.SupplierOrderId"/>
+        /// </summary>
+        public string SupplierOrderId
+        {
+            get { return Entity != null ? Entity.SupplierOrderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierOrderId, value))
+                {
+                    Entity.SupplierOrderId = value;
+                    RaisePropertyChanged(() => SupplierOrderId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetails.PortId"/>
+        /// </summary>
+        public string PortId
+        {
+            get { return Entity != null ? Entity.PortId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortId, value))
+                {
+                    Entity.PortId = value;
+                    RaisePropertyChanged(() => PortId);
                     AddConditionalIsDirty();
                 }
             }

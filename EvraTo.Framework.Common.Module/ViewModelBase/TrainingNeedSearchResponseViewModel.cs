@@ -365,5 +365,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private int _serialNumber;
+        /// <summary>
+        /// The row's serial number in the tracking list.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        /// <summary>
+        /// The crew's first and last name.
+        /// </summary>
+        public string CrewFullName => (Entity?.CrewFirstName + " " + Entity?.CrewLastName).Trim();
+
+        /// <summary>
+        /// The appraisal the need was raised in: its vessel and report date.
+        /// </summary>
+        public string AppraisalDesc => Entity?.AppraisalReportDate == null ? Entity?.AppraisalVesselName : $"{Entity.AppraisalVesselName} - {Entity.AppraisalReportDate:dd-MMM-yyyy}";
     }
 }

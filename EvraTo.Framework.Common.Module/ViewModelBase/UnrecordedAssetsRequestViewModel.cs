@@ -109,6 +109,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private string _accountDescription;
+
+        /// <summary>
+        /// The description of the chosen account, shown beside it.
+        /// </summary>
+        public string AccountDescription
+        {
+            get { return _accountDescription; }
+            set { Set(() => AccountDescription, ref _accountDescription, value); }
+        }
+
         #endregion
     }
 }

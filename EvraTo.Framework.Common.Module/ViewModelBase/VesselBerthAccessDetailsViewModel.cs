@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -7,7 +8,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// <summary>
     /// A vessel berth access details, as its views show and edit it.
     /// </summary>
-    public class VesselBerthAccessDetailsViewModel : BaseEntityWrapper<VesselBerthAccessDetails>
+    public class VesselBerthAccessDetailsViewModel : SelectableEntityWrapper<VesselBerthAccessDetails>
     {
         #region Constructors
 
@@ -18,6 +19,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public VesselBerthAccessDetailsViewModel(VesselBerthAccessDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            AddCompanyValidation();
         }
 
         /// <summary>
@@ -26,6 +28,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public VesselBerthAccessDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new VesselBerthAccessDetails(), navigationContext, true, isStartMarkingDirty, true)
         {
+            AddCompanyValidation();
         }
 
         #endregion
@@ -100,5 +103,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// The owning list answers whether no other live entry holds the same company.
+        /// </summary>
+        public event Predicate<VesselBerthAccessDetailsViewModel> CompanyIdValidating;
+
+        private void AddCompanyValidation()
+        {
+            AddPropertyValidation(() => CompanyId, () =>
+            {
+                if (CompanyIdValidating != null && !CompanyIdValidating(this))
+                    return "Selected Company already exist.";
+                return null;
+            });
+        }
+
     }
 }

@@ -1,4 +1,4 @@
-using EvraTo.Contracts.Custom.ProcurementAndBudget;
+using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -38,5 +38,41 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private bool _isOrderButton;
+
+        /// <summary>
+        /// Whether the row offers its order.
+        /// </summary>
+        public bool IsOrderButton
+        {
+            get { return _isOrderButton; }
+            set { Set(() => IsOrderButton, ref _isOrderButton, value); }
+        }
+
+        /// <summary>
+        /// <see cref="VesselCostAnalysisTransactionResponse.Voucher"/>
+        /// </summary>
+        public string Voucher => Entity?.Voucher;
+
+        /// <summary>
+        /// <see cref="VesselCostAnalysisTransactionResponse.Type"/>
+        /// </summary>
+        public string Type => Entity?.Type;
+
+        /// <summary>
+        /// <see cref="VesselCostAnalysisTransactionResponse.DocumentId"/>
+        /// </summary>
+        public string DocumentId => Entity?.DocumentId;
+
+        /// <summary>
+        /// <see cref="VesselCostAnalysisTransactionResponse.DocumentEttId"/>
+        /// </summary>
+        public string DocumentEttId => Entity?.DocumentEttId;
+
+        /// <summary>
+        /// <see cref="VesselCostAnalysisTransactionResponse.DocumentCount"/>
+        /// </summary>
+        public int? DocumentCount => Entity?.DocumentCount;
     }
 }

@@ -53,9 +53,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.AuxLubOilRob"/>
         /// </summary>
-        public string AuxLubOilRob
+        public float? AuxLubOilRob
         {
-            get { return Entity != null ? Entity.AuxLubOilRob : default(string); }
+            get { return Entity != null ? Entity.AuxLubOilRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.AuxLubOilRob, value))
@@ -70,9 +70,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.AuxLuboilCapacity"/>
         /// </summary>
-        public string AuxLuboilCapacity
+        public float? AuxLuboilCapacity
         {
-            get { return Entity != null ? Entity.AuxLuboilCapacity : default(string); }
+            get { return Entity != null ? Entity.AuxLuboilCapacity : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.AuxLuboilCapacity, value))
@@ -104,9 +104,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.BilgeRob"/>
         /// </summary>
-        public string BilgeRob
+        public float? BilgeRob
         {
-            get { return Entity != null ? Entity.BilgeRob : default(string); }
+            get { return Entity != null ? Entity.BilgeRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.BilgeRob, value))
@@ -121,9 +121,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.CLOLuboilCapacity"/>
         /// </summary>
-        public string CLOLuboilCapacity
+        public float? CLOLuboilCapacity
         {
-            get { return Entity != null ? Entity.CLOLuboilCapacity : default(string); }
+            get { return Entity != null ? Entity.CLOLuboilCapacity : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.CLOLuboilCapacity, value))
@@ -138,9 +138,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.ClyLubeOilRob"/>
         /// </summary>
-        public string ClyLubeOilRob
+        public float? ClyLubeOilRob
         {
-            get { return Entity != null ? Entity.ClyLubeOilRob : default(string); }
+            get { return Entity != null ? Entity.ClyLubeOilRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.ClyLubeOilRob, value))
@@ -155,9 +155,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.CrankCaseRob"/>
         /// </summary>
-        public string CrankCaseRob
+        public float? CrankCaseRob
         {
-            get { return Entity != null ? Entity.CrankCaseRob : default(string); }
+            get { return Entity != null ? Entity.CrankCaseRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.CrankCaseRob, value))
@@ -172,9 +172,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.CrankLuboilCapacity"/>
         /// </summary>
-        public string CrankLuboilCapacity
+        public float? CrankLuboilCapacity
         {
-            get { return Entity != null ? Entity.CrankLuboilCapacity : default(string); }
+            get { return Entity != null ? Entity.CrankLuboilCapacity : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.CrankLuboilCapacity, value))
@@ -206,9 +206,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.DoRob"/>
         /// </summary>
-        public string DoRob
+        public float? DoRob
         {
-            get { return Entity != null ? Entity.DoRob : default(string); }
+            get { return Entity != null ? Entity.DoRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.DoRob, value))
@@ -223,9 +223,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.FWDomesticCapacity"/>
         /// </summary>
-        public string FWDomesticCapacity
+        public float? FWDomesticCapacity
         {
-            get { return Entity != null ? Entity.FWDomesticCapacity : default(string); }
+            get { return Entity != null ? Entity.FWDomesticCapacity : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.FWDomesticCapacity, value))
@@ -240,9 +240,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.FWTechnicalCapacity"/>
         /// </summary>
-        public string FWTechnicalCapacity
+        public float? FWTechnicalCapacity
         {
-            get { return Entity != null ? Entity.FWTechnicalCapacity : default(string); }
+            get { return Entity != null ? Entity.FWTechnicalCapacity : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.FWTechnicalCapacity, value))
@@ -274,9 +274,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.FoRob"/>
         /// </summary>
-        public string FoRob
+        public float? FoRob
         {
-            get { return Entity != null ? Entity.FoRob : default(string); }
+            get { return Entity != null ? Entity.FoRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.FoRob, value))
@@ -308,9 +308,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.FwRob"/>
         /// </summary>
-        public string FwRob
+        public float? FwRob
         {
-            get { return Entity != null ? Entity.FwRob : default(string); }
+            get { return Entity != null ? Entity.FwRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.FwRob, value))
@@ -325,9 +325,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.FwTech"/>
         /// </summary>
-        public string FwTech
+        public float? FwTech
         {
-            get { return Entity != null ? Entity.FwTech : default(string); }
+            get { return Entity != null ? Entity.FwTech : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.FwTech, value))
@@ -342,9 +342,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.GeneralLubOilRob"/>
         /// </summary>
-        public string GeneralLubOilRob
+        public float? GeneralLubOilRob
         {
-            get { return Entity != null ? Entity.GeneralLubOilRob : default(string); }
+            get { return Entity != null ? Entity.GeneralLubOilRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.GeneralLubOilRob, value))
@@ -359,9 +359,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.GeneralLuboilCapacity"/>
         /// </summary>
-        public string GeneralLuboilCapacity
+        public float? GeneralLuboilCapacity
         {
-            get { return Entity != null ? Entity.GeneralLuboilCapacity : default(string); }
+            get { return Entity != null ? Entity.GeneralLuboilCapacity : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.GeneralLuboilCapacity, value))
@@ -393,9 +393,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.GoRob"/>
         /// </summary>
-        public string GoRob
+        public float? GoRob
         {
-            get { return Entity != null ? Entity.GoRob : default(string); }
+            get { return Entity != null ? Entity.GoRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.GoRob, value))
@@ -427,9 +427,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.LngRob"/>
         /// </summary>
-        public string LngRob
+        public float? LngRob
         {
-            get { return Entity != null ? Entity.LngRob : default(string); }
+            get { return Entity != null ? Entity.LngRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.LngRob, value))
@@ -444,9 +444,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.LsfoCapacity"/>
         /// </summary>
-        public string LsfoCapacity
+        public float? LsfoCapacity
         {
-            get { return Entity != null ? Entity.LsfoCapacity : default(string); }
+            get { return Entity != null ? Entity.LsfoCapacity : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.LsfoCapacity, value))
@@ -461,9 +461,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.LsfoRob"/>
         /// </summary>
-        public string LsfoRob
+        public float? LsfoRob
         {
-            get { return Entity != null ? Entity.LsfoRob : default(string); }
+            get { return Entity != null ? Entity.LsfoRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.LsfoRob, value))
@@ -478,9 +478,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.SewageCapacity"/>
         /// </summary>
-        public string SewageCapacity
+        public float? SewageCapacity
         {
-            get { return Entity != null ? Entity.SewageCapacity : default(string); }
+            get { return Entity != null ? Entity.SewageCapacity : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SewageCapacity, value))
@@ -495,9 +495,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.SewageRob"/>
         /// </summary>
-        public string SewageRob
+        public float? SewageRob
         {
-            get { return Entity != null ? Entity.SewageRob : default(string); }
+            get { return Entity != null ? Entity.SewageRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SewageRob, value))
@@ -529,9 +529,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.SlopRob"/>
         /// </summary>
-        public string SlopRob
+        public float? SlopRob
         {
-            get { return Entity != null ? Entity.SlopRob : default(string); }
+            get { return Entity != null ? Entity.SlopRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SlopRob, value))
@@ -563,9 +563,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="VoyageReportPrevFaopDetail.SludgeRob"/>
         /// </summary>
-        public string SludgeRob
+        public float? SludgeRob
         {
-            get { return Entity != null ? Entity.SludgeRob : default(string); }
+            get { return Entity != null ? Entity.SludgeRob : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SludgeRob, value))

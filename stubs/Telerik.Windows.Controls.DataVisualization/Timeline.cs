@@ -46,4 +46,11 @@ namespace Telerik.Windows.Controls
         public static readonly DependencyProperty DurationPathProperty = DependencyProperty.Register("DurationPath", typeof(string), typeof(RadTimeline), new FrameworkPropertyMetadata(default(string)));
         public string DurationPath { get { return (string)GetValue(DurationPathProperty); } set { SetValue(DurationPathProperty, value); } }
     }
+    /// <summary>A period from Start to End (the timeline's visible period).</summary>
+    public struct SelectionRange<T>
+    {
+        public SelectionRange(T start, T end) { Start = start; End = end; }
+        public T Start { get; set; }
+        public T End { get; set; }
+    }
 }

@@ -55,6 +55,12 @@ namespace Telerik.Windows.Controls.ScheduleView
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
+
+        /// <summary>Raises PropertyChanged for the property the expression reads, e.g. () =&gt; Subject.</summary>
+        protected void OnPropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> propertyExpression)
+        {
+            OnPropertyChanged((propertyExpression.Body as System.Linq.Expressions.MemberExpression)?.Member.Name);
+        }
     }
 
     /// <summary>A time slot of the view, on some resources.</summary>

@@ -246,6 +246,7 @@ namespace Telerik.Windows.Data
     {
         public System.Linq.Expressions.Expression<Func<TElement, TKey>> GroupingExpression { get; set; }
         public override string GroupMember { get { return (GroupingExpression?.Body as System.Linq.Expressions.MemberExpression)?.Member.Name; } }
+        public System.Linq.Expressions.Expression<Func<System.Linq.IGrouping<TKey, TElement>, TGroupSortingKey>> GroupSortingExpression { get; set; }
     }
 
     public class GroupDescriptorCollection : ObservableCollection<IGroupDescriptor>

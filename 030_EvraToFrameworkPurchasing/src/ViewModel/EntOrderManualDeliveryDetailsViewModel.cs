@@ -48,5 +48,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel
                 }
             }
         }
+
+        private bool _isLastIndex;
+
+        public bool IsLastIndex
+        {
+            get { return _isLastIndex; }
+            set { Set(() => IsLastIndex, ref _isLastIndex, value); }
+        }
     }
 }

@@ -203,5 +203,22 @@ namespace EvraTo.Framework.Purchasing.ViewModel
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="EntityOrderPreview.EpoId"/>
+        /// </summary>
+        public string EpoId
+        {
+            get { return Entity != null ? Entity.EpoId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EpoId, value))
+                {
+                    Entity.EpoId = value;
+                    RaisePropertyChanged(() => EpoId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

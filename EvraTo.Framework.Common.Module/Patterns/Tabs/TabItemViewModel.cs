@@ -373,6 +373,21 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         public bool IsMandatory { get; }
         public bool AllowMultipleTabs { get; }
 
+        /// <summary>
+        /// The form the port call tabs use with named arguments: isSubscribeCloudRecords (the tab
+        /// follows records synchronised from the cloud) and isCountVisible (the header shows the
+        /// item count) are kept for the tab view.
+        /// </summary>
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool isSubscribeCloudRecords, bool isCountVisible, params string[] unused)
+            : base(navigationContext, header)
+        {
+            IsSubscribeCloudRecords = isSubscribeCloudRecords;
+            IsCountVisible = isCountVisible;
+        }
+
+        public bool IsSubscribeCloudRecords { get; }
+        public bool IsCountVisible { get; }
+
         public new T Parameter
         {
             get { return _parameter; }
@@ -423,6 +438,16 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         {
             _parameter = default(T);
             base.Cleanup();
+        }
+
+        /// <summary>
+        /// The form the return-of-goods tabs use with named arguments: needShowNotice and
+        /// isClosable are the tab view's to show (a nullable flag keeps positional calls on the
+        /// first form).
+        /// </summary>
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool needShowNotice, bool? isClosable)
+            : base(navigationContext, header)
+        {
         }
     }
 }

@@ -248,5 +248,14 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             : base(context, title, raiseCommandChangesAction, sharedData, index)
         {
         }
+
+        /// <summary>
+        /// The shared data, read by the steps through its own members (e.g. SharedData.Entity).
+        /// </summary>
+        public new dynamic SharedData
+        {
+            get { return base.SharedData; }
+            set { base.SharedData = value; }
+        }
     }
 }

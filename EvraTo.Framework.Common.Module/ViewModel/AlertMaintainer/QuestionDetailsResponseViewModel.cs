@@ -96,6 +96,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                     Entity.IsAnswerMandatory = value;
                     RaisePropertyChanged(() => IsAnswerMandatory);
                     AddConditionalIsDirty();
+                    OnChanged?.Invoke();
                 }
             }
         }
@@ -235,6 +236,32 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                 }
             }
         }
+
+        private bool _isViewMode;
+        private int _sequenceNo;
+
+        /// <summary>
+        /// True when the owning screen only shows the question.
+        /// </summary>
+        public bool IsViewMode
+        {
+            get { return _isViewMode; }
+            set { Set(() => IsViewMode, ref _isViewMode, value); }
+        }
+
+        /// <summary>
+        /// Position of the question in its list, starting at 1.
+        /// </summary>
+        public int SequenceNo
+        {
+            get { return _sequenceNo; }
+            set { Set(() => SequenceNo, ref _sequenceNo, value); }
+        }
+
+        /// <summary>
+        /// Told the owner when the mandatory flag changes.
+        /// </summary>
+        public System.Action OnChanged { get; set; }
 
         #endregion
     }

@@ -63,5 +63,13 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         /// The components cannot be picked, only the hierarchy.
         /// </summary>
         public bool IsDisableComponent { get; set; }
+
+        /// <summary>
+        /// Lets go of the components already chosen.
+        /// </summary>
+        public void Cleanup()
+        {
+            SelectedComponents = null;
+        }
     }
 }

@@ -27,5 +27,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
             get { return _trackerStatus; }
             set { Set(() => TrackerStatus, ref _trackerStatus, value); }
         }
+
+        public string StatusBy { get; set; }
+        public string StatusByLabel { get; set; }
+        public bool LabelVisible { get; set; }
     }
 }

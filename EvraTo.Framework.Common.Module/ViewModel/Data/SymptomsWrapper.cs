@@ -41,5 +41,15 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
             OnSelected = null;
             base.Cleanup();
         }
+
+        /// <summary>
+        /// Clears the tick without calling <see cref="OnSelected"/>; the owner rebuilds its
+        /// selection itself afterwards.
+        /// </summary>
+        public void UnselectSymptom()
+        {
+            _isSelected = false;
+            RaisePropertyChanged(() => IsSelected);
+        }
     }
 }

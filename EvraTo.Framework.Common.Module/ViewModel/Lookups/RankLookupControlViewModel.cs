@@ -56,7 +56,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
             var search = new SearchCrewRankRequest
             {
                 RankSearchText = searchText,
-                DepartmentId = _filter?.DepartmentId,
+                DepartmentId = this.DepartmentId ?? _filter?.DepartmentId,
                 CategoryId = _filter?.CategoryId,
                 RankList = _filter?.RankList,
                 IsHODRank = _filter?.IsHODRank,
@@ -76,5 +76,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                 response.PageSize,
                 response.PageNumber);
         }
+
+        /// <summary>
+        /// The department the owner limits the search to; when unset the filter's department applies.
+        /// </summary>
+        public string DepartmentId { get; set; }
     }
 }

@@ -16,6 +16,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
         public PortCallEventDetailViewModel(PortCallEventDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            AddPropertyValidation(() => EventDate, GetEventDateError);
         }
 
         public PortCallEventDetailViewModel()
@@ -73,6 +74,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                     Entity.EventDate = value;
                     RaisePropertyChanged(() => EventDate);
                     AddConditionalIsDirty();
+                    OnRaiseCommandChanges?.Invoke();
                 }
             }
         }
@@ -146,5 +148,37 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
         }
 
         #endregion
+
+        /// <summary>The earliest date the event may take (the EOSP of the port call).</summary>
+        public DateTime? StartDate { get; set; }
+
+        /// <summary>The latest date the event may take (the FAOP of the port call).</summary>
+        public DateTime? EndDate { get; set; }
+
+        /// <summary>The date of the paired ice condition event (the exit for an entry, the entry for an exit).</summary>
+        public DateTime? EntryDate { get; set; }
+
+        /// <summary>True for the ice condition exit, which must follow its entry.</summary>
+        public bool IsIceConditionExit { get; set; }
+
+        /// <summary>Called when the event date changes, so the dialog re-checks its commands.</summary>
+        public Action OnRaiseCommandChanges { get; set; }
+
+        private string GetEventDateError()
+        {
+            if (!EventDate.HasValue)
+            {
+                return "Event date cannot be blank.";
+            }
+            if ((StartDate.HasValue && EventDate < StartDate) || (EndDate.HasValue && EventDate > EndDate))
+            {
+                return "Event date must lie between the EOSP and FAOP dates.";
+            }
+            if (EntryDate.HasValue && (IsIceConditionExit ? EventDate < EntryDate : EventDate > EntryDate))
+            {
+                return IsIceConditionExit ? "Exit date cannot be before the entry date." : "Entry date cannot be after the exit date.";
+            }
+            return string.Empty;
+        }
     }
 }

@@ -73,6 +73,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                     Entity.EventDate = value;
                     RaisePropertyChanged(() => EventDate);
                     AddConditionalIsDirty();
+                    OnRaiseCommandChanges?.Invoke();
                 }
             }
         }
@@ -280,6 +281,26 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 }
             }
         }
+
+        /// <summary>
+        /// The next noon report's date, which the event must not pass.
+        /// </summary>
+        public DateTime? NextNoonDate { get; set; }
+
+        /// <summary>
+        /// The previous event's date, which the event must not precede.
+        /// </summary>
+        public DateTime? PreviousEventDate { get; set; }
+
+        /// <summary>
+        /// True when the event is the exit from ice conditions.
+        /// </summary>
+        public bool IsIceConditionExit { get; set; }
+
+        /// <summary>
+        /// Called when the event date changes, so the owner re-evaluates its commands.
+        /// </summary>
+        public Action OnRaiseCommandChanges { get; set; }
 
         #endregion
     }

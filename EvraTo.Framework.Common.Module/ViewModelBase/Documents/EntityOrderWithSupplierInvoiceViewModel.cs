@@ -1,4 +1,6 @@
 using System;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -90,5 +92,35 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Documents
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="EntityOrderWithSupplierInvoice.InvoiceHeaderId"/>
+        /// </summary>
+        public string InvoiceHeaderId
+        {
+            get { return Entity != null ? Entity.InvoiceHeaderId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceHeaderId, value))
+                {
+                    Entity.InvoiceHeaderId = value;
+                    RaisePropertyChanged(() => InvoiceHeaderId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A Draft or Rejected invoice may be deleted (the rule of the vessel order's invoices).
+        /// </summary>
+        public bool IsInvoiceDeletable
+        {
+            get
+            {
+                return Entity != null
+                    && (Entity.InvoiceStatusCode == Convert.ToInt32(InvoiceStatus.Draft.GetKeyValue())
+                        || Entity.InvoiceStatusCode == Convert.ToInt32(InvoiceStatus.Rejected.GetKeyValue()));
+            }
+        }
     }
 }

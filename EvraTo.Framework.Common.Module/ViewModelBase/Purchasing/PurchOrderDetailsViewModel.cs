@@ -471,5 +471,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         }
 
         #endregion
+
+        private EvraTo.DataServices.Shared.Contracts.Accounts.ApplicableAccountAuxiliaries _applicableAuxFlags;
+        /// <summary>
+        /// The auxiliary codes that the order's account takes; null when none was looked up.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Accounts.ApplicableAccountAuxiliaries ApplicableAuxFlags
+        {
+            get { return _applicableAuxFlags; }
+            set { Set(() => ApplicableAuxFlags, ref _applicableAuxFlags, value); }
+        }
+
+        private bool _canShowReasonAndJustification;
+        /// <summary>
+        /// The order's reason and justification fields are shown.
+        /// </summary>
+        public bool CanShowReasonAndJustification
+        {
+            get { return _canShowReasonAndJustification; }
+            set { Set(() => CanShowReasonAndJustification, ref _canShowReasonAndJustification, value); }
+        }
     }
 }

@@ -177,5 +177,60 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             }
         }
         #endregion
+
+        private bool _isDeleted;
+        /// <summary>
+        /// The row is marked for removal when the allocations are saved.
+        /// </summary>
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set { Set(() => IsDeleted, ref _isDeleted, value); }
+        }
+
+        private int _totalAllocatedQty;
+        /// <summary>
+        /// The quantity allocated over all rows.
+        /// </summary>
+        public int TotalAllocatedQty
+        {
+            get { return _totalAllocatedQty; }
+            set { Set(() => TotalAllocatedQty, ref _totalAllocatedQty, value); }
+        }
+
+        private int _totalOtherAllocatedQty;
+        /// <summary>
+        /// The quantity allocated on the other rows.
+        /// </summary>
+        public int TotalOtherAllocatedQty
+        {
+            get { return _totalOtherAllocatedQty; }
+            set { Set(() => TotalOtherAllocatedQty, ref _totalOtherAllocatedQty, value); }
+        }
+
+        private int _currentStock;
+        /// <summary>
+        /// The warehouse stock the rows are allocated from.
+        /// </summary>
+        public int CurrentStock
+        {
+            get { return _currentStock; }
+            set { Set(() => CurrentStock, ref _currentStock, value); }
+        }
+
+        private bool _isStockRuleAdded;
+
+        /// <summary>
+        /// A row's quantity, with the quantity on the other rows, may not exceed the current stock.
+        /// </summary>
+        public override bool Validate()
+        {
+            if (!_isStockRuleAdded)
+            {
+                AddPropertyValidation(() => vtiQuantity, () => vtiQuantity + TotalOtherAllocatedQty > CurrentStock ? "The allocated quantity exceeds the current stock." : null);
+                _isStockRuleAdded = true;
+            }
+            return base.Validate();
+        }
     }
 }

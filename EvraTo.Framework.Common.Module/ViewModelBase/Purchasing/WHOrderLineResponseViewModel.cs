@@ -278,5 +278,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         }
 
         #endregion
+
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _attachments;
+        /// <summary>
+        /// The documents attached to the received line.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
+        /// <summary>
+        /// Uploads the line's new, changed and deleted documents under its RodId.
+        /// </summary>
+        public async System.Threading.Tasks.Task UploadAttachments()
+        {
+            if (_attachments?.Parameters != null)
+            {
+                await _attachments.UploadAttachments(_attachments.Parameters.VesselId ?? VesselId, RodId, _attachments.Parameters.Category);
+            }
+        }
     }
 }

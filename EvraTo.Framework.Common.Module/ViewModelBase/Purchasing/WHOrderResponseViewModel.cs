@@ -12,8 +12,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
     {
         #region Constructors
 
-        public WHOrderResponseViewModel(WHOrderResponse entity, INavigationContext context)
-            : base(entity ?? new WHOrderResponse(), context, false)
+        public WHOrderResponseViewModel(WHOrderResponse entity, INavigationContext context, bool isStartMarkingDirty = true)
+            : base(entity ?? new WHOrderResponse(), context, false, isStartMarkingDirty, true)
         {
         }
 
@@ -145,5 +145,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             }
         }
         #endregion
+
+        private string _freightOrderNumber;
+        /// <summary>
+        /// The freight order that carries the order, once one is raised.
+        /// </summary>
+        public string FreightOrderNumber
+        {
+            get { return _freightOrderNumber; }
+            set { Set(() => FreightOrderNumber, ref _freightOrderNumber, value); }
+        }
+
+        private string _freightCoyId;
+        /// <summary>
+        /// The accounting company of the freight order.
+        /// </summary>
+        public string FreightCoyId
+        {
+            get { return _freightCoyId; }
+            set { Set(() => FreightCoyId, ref _freightCoyId, value); }
+        }
     }
 }

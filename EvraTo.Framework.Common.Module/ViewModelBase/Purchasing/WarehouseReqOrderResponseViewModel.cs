@@ -13,8 +13,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
     {
         #region Constructors
 
-        public WarehouseReqOrderResponseViewModel(WarehouseReqOrderResponse entity, INavigationContext context)
-            : base(entity ?? new WarehouseReqOrderResponse(), context, false)
+        public WarehouseReqOrderResponseViewModel(WarehouseReqOrderResponse entity, INavigationContext context, bool isStartMarkingDirty = true)
+            : base(entity ?? new WarehouseReqOrderResponse(), context, false, isStartMarkingDirty, true)
         {
         }
 
@@ -248,5 +248,75 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             }
         }
         #endregion
+
+        private string _warehouseCoy;
+        /// <summary>
+        /// The accounting company of the warehouse searched.
+        /// </summary>
+        public string WarehouseCoy
+        {
+            get { return _warehouseCoy; }
+            set { Set(() => WarehouseCoy, ref _warehouseCoy, value); }
+        }
+
+        private string _warehousename;
+        /// <summary>
+        /// The name of the warehouse searched.
+        /// </summary>
+        public string Warehousename
+        {
+            get { return _warehousename; }
+            set { Set(() => Warehousename, ref _warehousename, value); }
+        }
+
+        private string _orderVesselId;
+        /// <summary>
+        /// The vessel whose orders are searched.
+        /// </summary>
+        public string OrderVesselId
+        {
+            get { return _orderVesselId; }
+            set { Set(() => OrderVesselId, ref _orderVesselId, value); }
+        }
+
+        private string _orderCoyId;
+        /// <summary>
+        /// The accounting company of the vessel whose orders are searched.
+        /// </summary>
+        public string OrderCoyId
+        {
+            get { return _orderCoyId; }
+            set { Set(() => OrderCoyId, ref _orderCoyId, value); }
+        }
+
+        private string _ordVesName;
+        /// <summary>
+        /// The name of the vessel whose orders are searched.
+        /// </summary>
+        public string OrdVesName
+        {
+            get { return _ordVesName; }
+            set { Set(() => OrdVesName, ref _ordVesName, value); }
+        }
+
+        private System.Collections.Generic.List<WarehouseReqOrderResponse> _whOrderLineList;
+        /// <summary>
+        /// The order lines of an order row (the rows grouped by order).
+        /// </summary>
+        public System.Collections.Generic.List<WarehouseReqOrderResponse> WhOrderLineList
+        {
+            get { return _whOrderLineList; }
+            set { Set(() => WhOrderLineList, ref _whOrderLineList, value); }
+        }
+
+        private bool _allocation;
+        /// <summary>
+        /// Every line of the order that requests a quantity has some quantity allocated.
+        /// </summary>
+        public bool Allocation
+        {
+            get { return _allocation; }
+            set { Set(() => Allocation, ref _allocation, value); }
+        }
     }
 }

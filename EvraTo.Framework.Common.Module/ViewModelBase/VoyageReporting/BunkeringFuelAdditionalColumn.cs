@@ -77,5 +77,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
             get { return _isReadOnly; }
             set { Set(() => IsReadOnly, ref _isReadOnly, value); }
         }
+
+        /// <summary>
+        /// The additional column whose values the column totals (matched on the events' additional column data).
+        /// </summary>
+        public string AdditionalColumnId { get; set; }
     }
 }

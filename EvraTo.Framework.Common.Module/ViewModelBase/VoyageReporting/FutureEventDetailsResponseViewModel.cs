@@ -3,6 +3,7 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
 {
@@ -21,6 +22,34 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The row's value for each additional fuel column, keyed by the column's identifier (the fuel's ROB type).
+        /// </summary>
+        public Dictionary<string, decimal?> Columns { get; private set; }
+
+        #endregion
+
+        #region Methods
+
+        private List<BunkeringFuelAdditionalColumn> _additionalColumns;
+
+        /// <summary>
+        /// Takes the additional fuel columns that the grid shows.
+        /// </summary>
+        public void SetColumns(IEnumerable<BunkeringFuelAdditionalColumn> columns)
+        {
+            _additionalColumns = columns?.ToList();
+        }
+
+        /// <summary>
+        /// Fills <see cref="Columns"/> with the event's actual consumption of each column's fuel.
+        /// </summary>
+        public void SetValuesForColumns()
+        {
+            Columns = _additionalColumns?.Where(c => c.Identifier != null).ToDictionary(c => c.Identifier, c => Entity?.FuelConsumptionList?.Where(f => f.RobTypeId == c.Identifier).Sum(f => f.ActualValue));
+            RaisePropertyChanged(() => Columns);
+        }
 
         #endregion
     }

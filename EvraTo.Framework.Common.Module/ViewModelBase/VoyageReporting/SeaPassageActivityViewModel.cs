@@ -2,6 +2,9 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Linq;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
 {
@@ -16,6 +19,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
             ParameterSupport = parameterSupport;
+            ActivityDetails = entity?.ActivityDetails?.Select(x => new SeaPassageReportDetailsViewModel(x, navigationContext, isStartMarkingDirty, showDeleteConfirmation)).ToList();
         }
 
         #endregion
@@ -28,21 +32,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
         public bool ParameterSupport { get; }
 
         /// <summary>
-        /// <see cref="SeaPassageActivity.ActivityDetails"/>
+        /// The events of <see cref="SeaPassageActivity.ActivityDetails"/>, each in its view model.
         /// </summary>
-        public List<SeaPassageReportDetails> ActivityDetails
-        {
-            get { return Entity?.ActivityDetails; }
-            set
-            {
-                if (Entity != null && !Equals(Entity.ActivityDetails, value))
-                {
-                    Entity.ActivityDetails = value;
-                    RaisePropertyChanged(() => ActivityDetails);
-                    AddConditionalIsDirty();
-                }
-            }
-        }
+        public List<SeaPassageReportDetailsViewModel> ActivityDetails { get; }
+
+        /// <summary>
+        /// The extra columns the events grid shows, with their footer totals.
+        /// </summary>
+        public SpecialisedObservableCollection<BunkeringFuelAdditionalColumn> AdditionalColumns { get; set; }
+
+        /// <summary>
+        /// True when the passage holds a full away on passage (FAOP) report.
+        /// </summary>
+        public bool HasFaopReport => ActivityDetails != null && ActivityDetails.Any(x => x.PositionListActivityType == SeaPassageActivityType.FAOP.GetKeyValue());
 
         /// <summary>
         /// <see cref="SeaPassageActivity.TotalDistance"/>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
@@ -337,6 +338,77 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageReportDetails.BreakHours"/>
+        /// </summary>
+        public string BreakHours => Entity?.BreakHours;
+
+        public decimal? OtherDistance => Entity?.OtherDistance;
+
+        public List<SeaPassageActivityFuelConsumptionDetails> OtherConsumptionList => Entity?.OtherConsumptionList;
+
+        public List<SeaPassageAdditionalColumnData> AdditionalColumnsData => Entity?.AdditionalColumnsData;
+
+        public List<SeaPassageAdditionalColumnData> Columns => Entity?.Columns;
+
+        public string DvrId => Entity?.DvrId;
+
+        public string EnhanceNoonReportId => Entity?.EnhanceNoonReportId;
+
+        public bool IsRequiredForCorrection => Entity != null && Entity.IsRequiredForCorrection;
+
+        public bool IsIDL
+        {
+            get { return Entity != null && Entity.IsIDL; }
+            set { if (Entity != null && Entity.IsIDL != value) { Entity.IsIDL = value; RaisePropertyChanged(() => IsIDL); AddConditionalIsDirty(); } }
+        }
+
+        /// <summary>
+        /// The LSFO and LNG remaining on board and their loaded charter requirements, the speed and FO
+        /// consumption of the event, and whether its average speed is in error.
+        /// </summary>
+        public float? LSFOROB
+        {
+            get { return Entity?.LSFOROB; }
+            set { if (Entity != null && !Equals(Entity.LSFOROB, value)) { Entity.LSFOROB = value; RaisePropertyChanged(() => LSFOROB); AddConditionalIsDirty(); } }
+        }
+
+        public float? LsfoCharterRequirementLoaded
+        {
+            get { return Entity?.LsfoCharterRequirementLoaded; }
+            set { if (Entity != null && !Equals(Entity.LsfoCharterRequirementLoaded, value)) { Entity.LsfoCharterRequirementLoaded = value; RaisePropertyChanged(() => LsfoCharterRequirementLoaded); AddConditionalIsDirty(); } }
+        }
+
+        public float? LNGROB
+        {
+            get { return Entity?.LNGROB; }
+            set { if (Entity != null && !Equals(Entity.LNGROB, value)) { Entity.LNGROB = value; RaisePropertyChanged(() => LNGROB); AddConditionalIsDirty(); } }
+        }
+
+        public float? LNGCharterRequirementLoaded
+        {
+            get { return Entity?.LNGCharterRequirementLoaded; }
+            set { if (Entity != null && !Equals(Entity.LNGCharterRequirementLoaded, value)) { Entity.LNGCharterRequirementLoaded = value; RaisePropertyChanged(() => LNGCharterRequirementLoaded); AddConditionalIsDirty(); } }
+        }
+
+        public float? Speed
+        {
+            get { return Entity?.Speed; }
+            set { if (Entity != null && !Equals(Entity.Speed, value)) { Entity.Speed = value; RaisePropertyChanged(() => Speed); AddConditionalIsDirty(); } }
+        }
+
+        public bool IsAverageSpeedError
+        {
+            get { return Entity != null && Entity.IsAverageSpeedError; }
+            set { if (Entity != null && Entity.IsAverageSpeedError != value) { Entity.IsAverageSpeedError = value; RaisePropertyChanged(() => IsAverageSpeedError); AddConditionalIsDirty(); } }
+        }
+
+        public float? Fo
+        {
+            get { return Entity?.Fo; }
+            set { if (Entity != null && !Equals(Entity.Fo, value)) { Entity.Fo = value; RaisePropertyChanged(() => Fo); AddConditionalIsDirty(); } }
         }
 
         #endregion

@@ -87,6 +87,7 @@ namespace EvraTo.Tests.Shell
             new object[] { "OfficeManagementOfChange", "EvraTo.Framework.OfficeManagementOfChange", "OfficeManagementOfChangeStartView" },
             new object[] { "OnboardCrewing", "EvraTo.Framework.OnboardCrewing", "OnboardCrewingStartView" },
             new object[] { "Budget", "EvraTo.Framework.Budget", "BudgetStartView" },
+            new object[] { "AccountMaintenance", "EvraTo.Framework.AccountMaintenance", "AccountMaintenanceStartView" },
         };
 
         /// <summary>

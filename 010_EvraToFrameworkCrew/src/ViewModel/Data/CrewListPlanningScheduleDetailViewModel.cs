@@ -31,6 +31,7 @@ using EvraTo.Framework.Resource.Helpers;
 using KeyboardModifiers = Telerik.Windows.Controls.KeyboardModifiers;
 using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
 
 #endregion Using NameSpaces
 

@@ -9,9 +9,9 @@ namespace EvraTo.Contracts.DtoClasses
     {
         public string PdrIdSwellDirection { get; set; }
         public string PhwId { get; set; }
-        public string PhwIsDeleted { get; set; }
+        public bool PhwIsDeleted { get; set; }
         public DateTime? PhwRecordedAt { get; set; }
-        public string PhwRecordedFrom { get; set; }
+        public DateTime? PhwRecordedFrom { get; set; }
         public string PhwWindDir { get; set; }
         public string PhwWindForce { get; set; }
         public decimal? PhwWindSpeed { get; set; }

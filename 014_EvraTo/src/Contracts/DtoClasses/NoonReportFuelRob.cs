@@ -10,7 +10,7 @@ namespace EvraTo.Contracts.DtoClasses
         public string PosId { get; set; }
         public string VesId { get; set; }
         public string SpaId { get; set; }
-        public decimal? FoRob { get; set; }
+        public float? FoRob { get; set; }
         public decimal? FoConsumption { get; set; }
         public decimal? FoMainEngine { get; set; }
         public decimal? FoMainEngineBreak { get; set; }
@@ -18,7 +18,7 @@ namespace EvraTo.Contracts.DtoClasses
         public decimal? FoCargoHeat { get; set; }
         public decimal? FoOther { get; set; }
         public decimal? FoSulphur { get; set; }
-        public decimal? LsfoRob { get; set; }
+        public float? LsfoRob { get; set; }
         public decimal? LsfoConsumption { get; set; }
         public decimal? LsfoMainEngine { get; set; }
         public decimal? LsfoMainEngineBreak { get; set; }
@@ -26,7 +26,7 @@ namespace EvraTo.Contracts.DtoClasses
         public decimal? LsfoCargoHeat { get; set; }
         public decimal? LsfoOther { get; set; }
         public decimal? LsfoSulphur { get; set; }
-        public decimal? DoRob { get; set; }
+        public float? DoRob { get; set; }
         public decimal? DoConsumption { get; set; }
         public decimal? DoMainEngine { get; set; }
         public decimal? DoMainEngineBreak { get; set; }
@@ -34,7 +34,7 @@ namespace EvraTo.Contracts.DtoClasses
         public decimal? DoCargoHeat { get; set; }
         public decimal? DoOther { get; set; }
         public decimal? DoSulphur { get; set; }
-        public decimal? GoRob { get; set; }
+        public float? GoRob { get; set; }
         public decimal? GoConsumption { get; set; }
         public decimal? GoMainEngine { get; set; }
         public decimal? GoMainEngineBreak { get; set; }

@@ -16,5 +16,19 @@ namespace EvraTo.Contracts.DtoClasses
         public string OrderNumber { get; set; }
         public string SupplierCompanyName { get; set; }
         public string SupplierOrderCurrency { get; set; }
+        public string PortName { get; set; }
+        public string SupplierNotes { get; set; }
+        public bool IsHazardous { get; set; }
+        public decimal? BaseFreightCost { get; set; }
+        public decimal? BasePackagingCost { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string IncoTermCode { get; set; }
+        public string IncoTermName { get; set; }
+        public bool? IsOrderAuthorised { get; set; }
+        public bool IsPreferred { get; set; }
+        public bool IsProformaRequested { get; set; }
+        public bool IsQuoteSubmitted { get; set; }
+        public decimal? SupplierOrderLineTotalCost { get; set; }
+        public string TermsAndConditionDocId { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-namespace EvraTo.Contracts.DtoClasses
+namespace EvraTo.Contracts.Custom.Purchasing
 {
     /// <summary>
     /// The supplier order details returned by DeclineSupplierQuote.
@@ -9,5 +9,9 @@ namespace EvraTo.Contracts.DtoClasses
         public string SupplierCompanyId { get; set; }
         public string SupplierCompanyName { get; set; }
         public string SupplierOrderCurrency { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
+        public string SupplierOrderId { get; set; }
+        public string PortId { get; set; }
     }
 }

@@ -19,6 +19,6 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         public bool? Deleted { get; set; }
         [DataMember]
         public string LocationName { get; set; }
-        public decimal? ReceivedQuantity { get; set; }
+        public int? ReceivedQuantity { get; set; }
     }
 }

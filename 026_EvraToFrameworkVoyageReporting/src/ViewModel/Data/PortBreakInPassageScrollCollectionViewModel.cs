@@ -38,6 +38,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using DataEnumerations = EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
 using LinkedModuleDetailRequest = EvraTo.Framework.Common.Model.Marine.PMSOrders.LinkedModuleDetailRequest;
+using LinkedDefectWorkOrderDetail = EvraTo.Framework.Common.Model.Marine.PMSWorkBasket.LinkedDefectWorkOrderDetail;
 
 #endregion
 

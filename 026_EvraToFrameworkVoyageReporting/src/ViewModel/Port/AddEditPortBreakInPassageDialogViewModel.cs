@@ -26,6 +26,7 @@ using EvraTo.Framework.Common.ModuleNavigation.DefectManager;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using GlobalSettings = EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
 {

@@ -24,6 +24,7 @@ using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Resource.Helpers;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
+using Constants = EvraTo.Framework.Resource.Helpers.Constants;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 {

@@ -24,6 +24,7 @@ using Telerik.Windows.Controls.ChartView;
 using System.Windows.Controls;
 
 using System.ComponentModel;
+using Enumerations = EvraTo.DataServices.Shared.Enumerations;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 {

@@ -74,5 +74,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
         }
 
         #endregion
+
+        /// <summary>
+        /// A stored document (no local file).
+        /// </summary>
+        public SupportingDocumentViewModel(INavigationContext navigationContext, TechnicalDocument entity)
+            : this(navigationContext, entity, null)
+        {
+        }
     }
 }

@@ -105,5 +105,41 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
         {
             base.Cleanup();
         }
+
+        private string _address;
+
+        /// <summary>
+        /// The warehouse's address on one line.
+        /// </summary>
+        public string Address
+        {
+            get { return _address; }
+            set { Set(() => Address, ref _address, value); }
+        }
+
+        private SpecialisedObservableCollection<WarehouseOrderDetailsViewModel> _warehouseOrders;
+
+        /// <summary>
+        /// The warehouse's orders for the vessel, when loaded.
+        /// </summary>
+        public SpecialisedObservableCollection<WarehouseOrderDetailsViewModel> WarehouseOrders
+        {
+            get { return _warehouseOrders; }
+            set { Set(() => WarehouseOrders, ref _warehouseOrders, value); }
+        }
+
+        /// <summary>
+        /// The address lines joined with ", "; blank lines are left out, and a line break counts
+        /// as a separator.
+        /// </summary>
+        private static string GetFullAddress(DataServices.Shared.Contracts.Purchasing.WarehouseDetails entity)
+        {
+            if (entity == null || string.IsNullOrWhiteSpace(entity.Address))
+            {
+                return string.Empty;
+            }
+
+            return string.Join(", ", entity.Address.Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.None).Select(x => x.Trim()).Where(x => !string.IsNullOrWhiteSpace(x)));
+        }
     }
 }

@@ -13,6 +13,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
     using EvraTo.Framework.Common.DataServiceSharedContracts.Purchasing;
     using EvraTo.Framework.Common.Helpers;
+    using EvraTo.Framework.Common.IoC;
     using EvraTo.Framework.Common.Messaging;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Model.Purchasing;

@@ -442,7 +442,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                         NavigationContext,
                         SelectedOrderDetails.PurchaseOrderDetails.AccountingCompanyId,
                         SelectedOrderDetails.PurchaseOrderDetails.OrderNumber,
-                        SharedData.Entity.DeliverToCompanyType,
+                        SharedData.Entity.DeliverToCompanyType.Value,
                         CommunicationEmailSource.OrderIssue,
                         true,
                         OnCommunicationClose

@@ -13,6 +13,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
         Rejected,
         Returned,
         Future,
-        Present
+        Present,
+        NonCompletedStage,
+        CompletedStage,
+        CurrentlyAt
     }
 }

@@ -1,7 +1,10 @@
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
 {
@@ -19,6 +22,23 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
 
         public DigitalVerificationSetupResponseViewModel()
         {
+        }
+
+        /// <summary>
+        /// A vessel's setup row, with each of its settings taken from <see cref="AttributeList"/> by its key
+        /// (a new setting when the vessel has none yet).
+        /// </summary>
+        public DigitalVerificationSetupResponseViewModel(DigitalVerificationSetupResponse entity, INavigationContext navigationContext, Action raiseCommandChanges, User currentUser)
+            : this(entity, navigationContext)
+        {
+            DigitalVerificationSetupAttributesDetailsViewModel Setting(string key) => new DigitalVerificationSetupAttributesDetailsViewModel(
+                entity?.AttributeList?.FirstOrDefault(x => x.VlkID == key && !x.IsDeleted) ?? new DigitalVerificationSetupAttributesDetails { VesID = entity?.VesselId, VlkID = key },
+                navigationContext, raiseCommandChanges, currentUser);
+            EnableDigitalVerification = Setting(nameof(EnableDigitalVerification));
+            MaxEventDays = Setting(nameof(MaxEventDays));
+            EnableFuelAcknoledgement = Setting(nameof(EnableFuelAcknoledgement));
+            SubmitAudit = Setting(nameof(SubmitAudit));
+            AdditionalEvent = Setting(nameof(AdditionalEvent));
         }
 
         #endregion
@@ -126,6 +146,20 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                 }
             }
         }
+
+        /// <summary>
+        /// The settings of the row: digital verification on, the most days an event may wait,
+        /// fuel acknowledgement on, submission for audit on and additional events on.
+        /// </summary>
+        public DigitalVerificationSetupAttributesDetailsViewModel EnableDigitalVerification { get; }
+
+        public DigitalVerificationSetupAttributesDetailsViewModel MaxEventDays { get; }
+
+        public DigitalVerificationSetupAttributesDetailsViewModel EnableFuelAcknoledgement { get; }
+
+        public DigitalVerificationSetupAttributesDetailsViewModel SubmitAudit { get; }
+
+        public DigitalVerificationSetupAttributesDetailsViewModel AdditionalEvent { get; }
 
         #endregion
     }

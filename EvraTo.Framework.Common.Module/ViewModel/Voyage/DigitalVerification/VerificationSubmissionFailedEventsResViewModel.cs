@@ -2,6 +2,10 @@ using EvraTo.Framework.Common.Model.Marine.NodeJs.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
 {
@@ -278,6 +282,86 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        #region Selection and navigation
+
+        private Action<VerificationSubmissionFailedEventsResViewModel> _selectionChange;
+        private bool _isSettingSelection;
+
+        /// <summary>
+        /// A batch row holding its events: a change of its selection is passed on to its events and reported
+        /// through <paramref name="selectionChange"/>, as is a change of an event's selection.
+        /// </summary>
+        public VerificationSubmissionFailedEventsResViewModel(VerificationSubmissionFailedEventsRes entity, INavigationContext navigationContext, bool isStartMarkingDirty, Action<VerificationSubmissionFailedEventsResViewModel> selectionChange, List<VerificationSubmissionFailedEventsRes> eventsList)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            _selectionChange = selectionChange;
+            EventsList = eventsList?.Select(x => new VerificationSubmissionFailedEventsResViewModel(x, navigationContext, isStartMarkingDirty, selectionChange, null)).ToList();
+            PropertyChanged += OnSelectionChanged;
+        }
+
+        /// <summary>
+        /// The events of a batch row; null on an event row.
+        /// </summary>
+        public List<VerificationSubmissionFailedEventsResViewModel> EventsList { get; }
+
+        /// <summary>
+        /// True on a batch row (one that holds events).
+        /// </summary>
+        public bool IsBatch => EventsList != null;
+
+        /// <summary>
+        /// Sets the selection without reporting it.
+        /// </summary>
+        public void SetIsSelected(bool isSelected)
+        {
+            _isSettingSelection = true;
+            IsSelected = isSelected;
+            _isSettingSelection = false;
+        }
+
+        private void OnSelectionChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName != nameof(IsSelected) || _isSettingSelection) return;
+            EventsList?.ForEach(x => x.SetIsSelected(IsSelected));
+            _selectionChange?.Invoke(this);
+        }
+
+        private VoyageListParameter GetEventParameter() => new VoyageListParameter
+        {
+            PosId = Entity.posId,
+            VesselId = Entity.vesId,
+            SpaId = Entity.spaId,
+            PsfId = Entity.psfId,
+            PpfId = Entity.ppfId,
+            DvrId = Entity.dvrId,
+            EventName = Entity.eventName,
+            EventViewName = Entity.eventViewName,
+            IsFuelConsumptionVerificationApplicable = Entity.isFuelConsumptionVerificationApplicable,
+            StatusId = Entity.plkIdEventVerificationStatus,
+            IsViewMode = true
+        };
+
+        /// <summary>
+        /// Opens the event's report in view mode (its own view when it has an enhanced noon report, else the fallback view).
+        /// </summary>
+        public void NavigateToEventDetail()
+        {
+            VMService.ModuleNavigationService.VoyageReporting.NavigateToDigitalVerificationReportDialogView(NavigationContext,
+                !string.IsNullOrWhiteSpace(Entity.enhancedNoonReportID) ? Entity.viewName : Entity.fallbackViewName, GetEventParameter());
+        }
+
+        /// <summary>
+        /// Opens the event's verification history.
+        /// </summary>
+        public void ViewVerification()
+        {
+            var parameter = GetEventParameter();
+            parameter.IsFromVerificationHistory = true;
+            VMService.ModuleNavigationService.VoyageReporting.NavigateToVerificationHistoryView(NavigationContext, parameter);
         }
 
         #endregion

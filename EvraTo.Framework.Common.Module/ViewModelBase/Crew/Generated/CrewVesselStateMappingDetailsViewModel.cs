@@ -8,7 +8,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
     /// <summary>
     /// A crew vessel state mapping details, as its views show and edit it.
     /// </summary>
-    public class CrewVesselStateMappingDetailsViewModel : BaseEntityWrapper<CrewVesselStateMappingDetails>
+    public class CrewVesselStateMappingDetailsViewModel : SelectableEntityWrapper<CrewVesselStateMappingDetails>
     {
         #region Constructors
 
@@ -18,7 +18,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
 
         public CrewVesselStateMappingDetailsViewModel(CrewVesselStateMappingDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
-        {
+        {    AddEffectiveFromValidation();
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
         /// </summary>
         public CrewVesselStateMappingDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new CrewVesselStateMappingDetails(), navigationContext, true, isStartMarkingDirty, true)
-        {
+        {    AddEffectiveFromValidation();
         }
 
         #endregion
@@ -118,6 +118,44 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew.Generated
             }
         }
 
+        private string _vesselStateDesc;
+
+        /// <summary>
+        /// The owning list answers whether the start date falls outside every other active period.
+        /// </summary>
+        public event Predicate<CrewVesselStateMappingDetailsViewModel> VesselStateValidating;
+
+        /// <summary>
+        /// The owning list gives a vessel state's code and name by its id.
+        /// </summary>
+        public event Func<string, string> VesselStateDescByIdRequested;
+
+        /// <summary>
+        /// The code and name of the mapped vessel state (StateId).
+        /// </summary>
+        public string VesselStateDesc
+        {
+            get { return _vesselStateDesc; }
+            set { Set(() => VesselStateDesc, ref _vesselStateDesc, value); }
+        }
+
+        /// <summary>
+        /// Refreshes VesselStateDesc from the owning list without marking the row dirty.
+        /// </summary>
+        public void UpdateVesselStateDescInternally()
+        {
+            VesselStateDesc = VesselStateDescByIdRequested?.Invoke(Entity?.StateId);
+        }
+
+        private void AddEffectiveFromValidation()
+        {
+            AddPropertyValidation(() => EffectiveFrom, () =>
+            {
+                if (VesselStateValidating != null && !VesselStateValidating(this))
+                    return "Effective From overlaps another active vessel state.";
+                return null;
+            });
+        }
         #endregion
     }
 }

@@ -97,6 +97,13 @@ namespace EvraTo.Framework.Crew.Module.ViewModel.Lookups
         }
 
         /// <summary>
+        /// Users of the given departments, no selection callback.
+        /// </summary>
+        public UserLookupControlViewModel(INavigationContext context, List<UserDepartmentViewModel> departmentList) : this(context, departmentList, null, null, null, false, false, null, null, false)
+        {
+        }
+
+        /// <summary>
         /// Loads one page of users for the typed text; a null, result-less or empty reply becomes
         /// an empty scroll result rather than an error.
         /// </summary>

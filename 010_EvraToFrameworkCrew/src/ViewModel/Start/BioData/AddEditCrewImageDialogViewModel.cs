@@ -39,14 +39,12 @@ using Spire.Pdf;
 using Spire.Pdf.Graphics;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Spire.Pdf.Widget;
 using GalaSoft.MvvmLight.Command;
 
 using System.Windows.Input;
 using Telerik.Windows.Media.Imaging.FormatProviders;
 using EvraTo.DataServices.Shared.Enumerations;
 using System.Text.RegularExpressions;
-using CefSharp.DevTools.Overlay;
 using System.Windows.Media.Media3D;
 
 using Telerik.Windows.Controls.Spreadsheet.Commands;
@@ -59,12 +57,8 @@ using Telerik.Windows.Controls.FixedDocumentViewers;
 using System.Windows.Controls;
 
 
-using Emgu.CV.Sfm;
 using System.Windows.Interop;
 using Emgu.CV;
-using Emgu.CV.CvEnum;
-using Emgu.CV.Util;
-using Emgu.CV.Structure;
 using System.Runtime.InteropServices;
 #endregion
 

@@ -22,7 +22,6 @@ using System.Collections.Generic;
 using System.Linq;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using Telerik.Windows.Controls;
-using CefSharp.DevTools.IO;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using System.Windows;
 using EvraTo.Contracts.Custom.Security;
@@ -32,7 +31,6 @@ using Microsoft.Practices.Unity;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Module.ViewModel;
 using System.Windows.Media.Media3D;
-using End = EvraTo.DataServices.Shared.Contracts.Crew.SelectionCriteria.CrewWorkingListSelectionCriteria.End;
 
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.BioData

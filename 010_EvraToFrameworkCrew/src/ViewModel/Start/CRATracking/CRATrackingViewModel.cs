@@ -27,6 +27,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
+using CrewSearchResultViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewSearchResultViewModel;
 using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CRATracking

@@ -80,7 +80,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         {
 
         }
-        public CrewContractFilipinoInfoSheetTabViewModel() : base(Framework.Common.Services.Default.NavigationContext.DesignContext())
+        public CrewContractFilipinoInfoSheetTabViewModel() : base(Framework.Common.Services.Default.NavigationContext.DesignContext(), "ALLOTMENTS, NOK & OTHER")
         {
             if (IsInDesignMode)
             {
@@ -109,7 +109,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                 // The call is not awaited: Refresh returns while data is loading, and the busy
                 // markers on each list show progress in the meantime.
                 var task = GetAllData();
-                CrewPaymentCardsCollection = new CrewPaymentCardsCollectionViewModel(NavigationContext, _crewId);
+                CrewPaymentCardsCollection = new CrewPaymentCardsCollectionViewModel(NavigationContext, _crewId, null);
                 CrewPaymentCardsCollection.Refresh();
             }
             base.Refresh(parameter);

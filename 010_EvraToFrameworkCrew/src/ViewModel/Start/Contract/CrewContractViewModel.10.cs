@@ -20,7 +20,6 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Crew;
-using CommonResources=EvraTo.Framework.Resources.Common;
 using EvraTo.Framework.Common.Messaging;
 #endregion
 

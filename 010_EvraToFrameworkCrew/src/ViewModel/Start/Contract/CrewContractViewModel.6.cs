@@ -27,7 +27,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit;
-using C = EvraTo.Framework.Common.Constants.Constants;
 using M = EvraTo.Framework.Common.Module.Helper;
 #endregion
 

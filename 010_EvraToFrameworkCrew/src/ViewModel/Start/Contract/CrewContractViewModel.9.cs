@@ -5,7 +5,6 @@ using Spire.Doc;
 using Spire.Doc.Collections;
 using Spire.Doc.Documents;
 using Spire.Doc.Fields;
-using Spire.Pdf.Lists;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -14,7 +14,6 @@ using Telerik.Windows.Documents.Spreadsheet.Model;
 using System.Threading;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.Accounts;
-using static EvraTo.Framework.Crew.ViewModel.Data.Contract.CrewContractHelper;
 using System.Windows;
 using System.Linq;
 using static EvraTo.Framework.Common.Module.ViewModelBase.PayrollPayscaleRankViewModel;

@@ -15,7 +15,6 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
-using WindowService = EvraTo.Framework.Common.Services.Window;
 using EvraTo.DataServices.Shared;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Contracts.DtoClasses;

@@ -633,7 +633,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 
         #region constructor
         public POEAPrintTabViewModel(INavigationContext context,  Action updateContractProgressStatus)
-            : base(context, "POEA PRINT", canBeRemoved: true, isCouplingRequired: false)
+            : base(context, "POEA PRINT")
         {
 
             _updateContractProgressStatus = updateContractProgressStatus;

@@ -24,6 +24,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     using EvraTo.DataServices.Shared.Contracts.Crew;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.Framework.Common.Model.Crew;
+    using UserRole = EvraTo.Framework.Crew.ViewModel.Data.Enumerations.UserRole;
 
     /// <summary>
     /// BudgetedCrewListCollectionViewModel.

@@ -23,6 +23,7 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

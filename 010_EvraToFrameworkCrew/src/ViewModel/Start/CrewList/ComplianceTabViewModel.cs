@@ -25,6 +25,7 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using Newtonsoft.Json;
 using System.IO;
 using EvraTo.Contracts.Custom.Crew;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

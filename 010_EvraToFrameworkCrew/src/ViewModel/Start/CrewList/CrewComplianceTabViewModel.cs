@@ -28,6 +28,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     using EvraTo.DataServices.Shared.Contracts.Purchasing;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using GalaSoft.MvvmLight.Messaging;
+    using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
     /// <summary>
     /// Compliance Tab view model

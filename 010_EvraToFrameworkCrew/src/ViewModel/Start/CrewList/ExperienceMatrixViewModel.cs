@@ -29,6 +29,7 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
@@ -1929,7 +1930,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             RemoveIsBusy();
             // Other views are told a planned record was added, and then the screen closes. This
             // also happens when the save was cancelled.
-            Messenger.Default.Send(new EntityChangedMessage<CrewServicePlannedDetailViewModel>(planningDetails, ChangeTypes.Added));
+            Messenger.Default.Send(new EntityChangedMessage<CrewServicePlannedDetailViewModel>(planningDetails, ChangeTypes.Added, null));
 
             Close();
         }

@@ -991,7 +991,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             {
                 switch (contractUnit)
                 {
-                    case ContractLengthUnit.Months:
+                    case EvraTo.DataServices.Shared.Enumerations.Crew.ContractLengthUnit.Months:
                         // Months use AddMonths, which clamps to the month's last day. Example: 31
                         // Aug plus 6 months gives 28 or 29 Feb, not a fixed day count.
                         EndDate = StartDate.Value.AddMonths(ContractLength.Value);

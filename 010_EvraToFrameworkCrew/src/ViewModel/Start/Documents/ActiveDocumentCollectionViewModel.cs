@@ -282,7 +282,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                 List<CrewDocumentEntityResponse> data = null;
                 try
                 {
-                    data = await VMService.DataService.CrewingDataserviceAPI.GetCrewDocsAndCertsByCrewId(token, _crewId);
+                    data = await VMService.DataService.CrewingDataserviceAPI.GetCrewDocsAndCertsByCrewId(token, _crewId, null);
                 }
                 catch (OperationCanceledException)
                 {

@@ -250,7 +250,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
         /// </summary>
         /// <param name="context"></param>
         public CoreCertificateCheckTabViewModel(INavigationContext context)
-                    : base(context, "CORE CERTIFICATE CHECK", isClosable: false)
+                    : base(context, "CORE CERTIFICATE CHECK")
         {
         }
         #endregion

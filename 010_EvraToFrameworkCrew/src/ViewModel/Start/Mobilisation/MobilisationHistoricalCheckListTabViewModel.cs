@@ -142,7 +142,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
             }
             this.ServiceDetails = new MobilisationChecklistNextAssignmentViewModel(
                 NavigationContext,
-                this.Parameter)
+                this.Parameter, false)
             {
                 RaiseParentCommandChanges = RaiseCommandChanges
             };

@@ -24,6 +24,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
     using EvraTo.DataServices.Shared.Contracts.Crew;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Crew;
+    using CrewContactDetailResponse = EvraTo.Framework.Common.Model.Crew.CrewContactDetailResponse;
 
     public class AddNextOfKinViewModel : BaseNavigationViewModel
     {
@@ -423,7 +424,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
             CountryList = new List<Lookup>();
             try
             {
-                CountryList = await VMService.DataService.SSSharedAPI.GetCountriesForLookup(cancelToken:cancelToken);
+                CountryList = await VMService.DataService.SSSharedAPI.GetCountriesForLookup(null, null, false, cancelToken);
             }
             catch (OperationCanceledException ex)
             {
@@ -791,7 +792,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                         }
                         else
                         {
-                            NokContactList = new NextOfKinContactListViewModel(NavigationContext, new List<CrewContactDetailResponseViewModel>(), _crewId);
+                            NokContactList = new NextOfKinContactListViewModel(NavigationContext, new List<CrewContactDetailResponseViewModel>(), _crewId, _nokId);
                             NokContactList.RaiseCommandChanged += RaiseCommandChanged;
                         }
                     }
@@ -823,7 +824,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                         IsVisibleAddressSameAsCrew = true;
                     }
                 }
-                NokContactList = new NextOfKinContactListViewModel(NavigationContext, new List<CrewContactDetailResponseViewModel>(), _crewId);
+                NokContactList = new NextOfKinContactListViewModel(NavigationContext, new List<CrewContactDetailResponseViewModel>(), _crewId, _nokId);
                 NextOfKinDetail.ClearIsDirty();
             }
 

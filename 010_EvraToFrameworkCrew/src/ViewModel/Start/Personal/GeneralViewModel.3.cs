@@ -46,17 +46,12 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Crew.ViewModel.Data;
 
 
-using TabItem = EvraTo.Framework.Common.Module.Patterns.Tabs.TabItem;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 
-using static EvraTo.Framework.Common.Util.FileExtensionHelper;
-using static EvraTo.Framework.Common.Util.FileMimeTypeHelper;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
-using FileCheckerResult = EvraTo.Framework.Common.Module.Model.Common.FileCheckerResult;
 
 #endregion
 
-using CommandFactory = EvraTo.Framework.Common.Module.Patterns.Tabs.CommandFactory;
 using RelayCommand = GalaSoft.MvvmLight.Command.RelayCommand;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Personal

@@ -13,7 +13,6 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using System.Linq.Expressions;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Messaging;
-using FleetResponse = EvraTo.DataServices.Shared.Contracts.Common.Custom.FleetResponse;
 using EvraTo.Framework.Common.Model;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.DtoClasses;

@@ -32,7 +32,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.View.Start.Personal;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Resource;
-using static EvraTo.Framework.Crew.Service.Constants.TypeACAM;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 {

@@ -50,7 +50,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
         #region constructor
 
         public PersonalDetailsLocalTabViewModel(INavigationContext context)
-            : base(context, "PERSONAL DETAILS LOCAL", closable: false)
+            : base(context, "PERSONAL DETAILS LOCAL")
         {
             // The registration is dropped again in Cleanup. Without that, the messenger would keep
             // calling RefreshTab on a tab that has been disposed.
@@ -58,7 +58,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
         }
 
         public PersonalDetailsLocalTabViewModel()
-            : base(Common.Services.Default.NavigationContext.DesignContext(), "PERSONAL DETAILS LOCAL", closable: false)
+            : base(Common.Services.Default.NavigationContext.DesignContext(), "PERSONAL DETAILS LOCAL")
         {
             if (IsInDesignMode)
             {

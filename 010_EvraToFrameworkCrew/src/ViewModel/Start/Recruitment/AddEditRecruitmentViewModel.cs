@@ -209,7 +209,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
         #region Constructor
 
         public AddEditRecruitmentViewModel()
-            : base(moduleName: "Recruitment Request", jobDescription: "Recruitment Request")
+            : base(title: "Recruitment Request", description: "Recruitment Request")
         {
             this.ShowTransparentBackground = true;
 

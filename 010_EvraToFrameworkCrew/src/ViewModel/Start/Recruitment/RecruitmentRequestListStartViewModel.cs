@@ -369,7 +369,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
 
             // Both ServiceId and VesselId from the row are passed. Which argument each one fills
             // is fixed by the order of the arguments.
-            VMService.ModuleNavigationService.Crew.CrewingNavigateContractStartView(crewId, vessId, vesselId, crewContractDetailId, returnVM: crewViewModel, isPermanent: isPermanent);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateContractStartView(crewId, vessId, vesselId, crewContractDetailId, null, crewDetails: crewViewModel, isContractPermanent: isPermanent);
         }
 
         private bool CanSearch()

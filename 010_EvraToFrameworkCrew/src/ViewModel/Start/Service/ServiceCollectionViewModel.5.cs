@@ -10,6 +10,7 @@ using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.Unity;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
+using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;

@@ -33,7 +33,6 @@ using Telerik.Windows.Data;
 using Newtonsoft.Json.Linq;
 using EvraTo.DataServices.Shared.Enumerations.GrossPayroll;
 using EvraTo.Framework.Common.Model.GrossPayroll;
-using CrewEventType = EvraTo.Framework.Common.Model.Crew.CrewEventType;
 
 #endregion Using
 

@@ -25,6 +25,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using CrewDocumentTypeLookup = EvraTo.Framework.Common.Model.Crew.CrewDocumentTypeLookup;
+using UserTaskDetailMainTypes = EvraTo.Contracts.DtoClasses.UserTaskDetailMainTypes;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
 {
@@ -458,7 +459,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
 				this.Save(CrewDocumentStatus.Rejected);
 
 				// Send message to refresh data
-				Messenger.Default.Send(new EntityChangedMessage<UserTaskDetailMain>(new UserTaskDetailMain(), ChangeTypes.Update));
+				Messenger.Default.Send(new EntityChangedMessage<UserTaskDetailMain>(new UserTaskDetailMain(), ChangeTypes.Update, null));
 			}
 		}
 

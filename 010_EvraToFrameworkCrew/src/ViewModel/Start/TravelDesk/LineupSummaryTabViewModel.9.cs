@@ -1,4 +1,3 @@
-using PropertyChanged;
 using System;
 using System.Collections.Generic;
 using System.Data;

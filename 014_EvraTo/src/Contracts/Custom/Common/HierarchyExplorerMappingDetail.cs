@@ -11,5 +11,6 @@ namespace EvraTo.Contracts.Custom.Common
         public string ClassCode { get; set; }
         public string PgrId { get; set; }
         public string HemId { get; set; }
+        public bool IsCritical { get; set; }
     }
 }

@@ -21,5 +21,8 @@ namespace EvraTo.Contracts.Custom.DefectManager
         public string StatusId { get; set; }
         public string Status { get; set; }
         public string StatusDescription { get; set; }
+        public string Responsibility { get; set; }
+        public string PgrId { get; set; }
+        public string PtrId { get; set; }
     }
 }

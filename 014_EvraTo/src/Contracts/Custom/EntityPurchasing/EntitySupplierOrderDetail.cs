@@ -8,5 +8,15 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         public string SupplierOrderStatusId { get; set; }
         public string BaseCurrency { get; set; }
         public bool IsPreferred { get; set; }
+        public string SupplierCompanyName { get; set; }
+        public string SupplierOrderCurrency { get; set; }
+        public string SupplierNotes { get; set; }
+        public bool IsQuoteSubmitted { get; set; }
+        public bool IsOrderAuthorised { get; set; }
+        public decimal? BaseTotalCost { get; set; }
+        public decimal? BaseFreightCost { get; set; }
+        public decimal? TotalCostUSD { get; set; }
+        public decimal? SupplierOrderLineTotalCost { get; set; }
+        public int? ExWorkDays { get; set; }
     }
 }

@@ -14,5 +14,9 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         public string SupplierOrderId { get; set; }
         public string SupplierOrderLineId { get; set; }
         public bool IsSupplierQtyMismatch { get; set; }
+        /// <summary>
+        /// The line's subtotal in the order's base currency.
+        /// </summary>
+        public decimal BaseSubTotal { get; set; }
     }
 }

@@ -10,6 +10,6 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
         public string DrawingPosition { get; set; }
         public string MeasurUnit { get; set; }
         public int? NumberFitted { get; set; }
-        public int? QuantityRequired { get; set; }
+        public float? QuantityRequired { get; set; }
     }
 }

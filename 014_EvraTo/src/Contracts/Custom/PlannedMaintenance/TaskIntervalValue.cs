@@ -10,5 +10,6 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
         public string EventDescription { get; set; }
         public string PtvId { get; set; }
         public bool IsDeleted { get; set; }
+        public int? IntervalToValue { get; set; }
     }
 }

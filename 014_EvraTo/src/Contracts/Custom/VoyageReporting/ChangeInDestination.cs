@@ -7,13 +7,13 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     {
         public string SpaId { get; set; }
         public string SpaPortNew { get; set; }
-        public string SpaDistGo { get; set; }
+        public float? SpaDistGo { get; set; }
         public DateTime? SpaDate { get; set; }
-        public string PoslistPosDistGo { get; set; }
+        public float? PoslistPosDistGo { get; set; }
         public string OldPortPrtName { get; set; }
         public string OldPortCntId { get; set; }
-        public string SpaEtaDate { get; set; }
-        public decimal? AvgSpeed { get; set; }
+        public DateTime? SpaEtaDate { get; set; }
+        public float? AvgSpeed { get; set; }
         public string NewPort1CntId { get; set; }
         public string NewPort1PrtName { get; set; }
         public string PlaId { get; set; }
@@ -22,7 +22,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string PoslistPosDate3 { get; set; }
         public string PoslistPosStatus3 { get; set; }
         public string SpaComment { get; set; }
-        public string SpaDeleted { get; set; }
+        public bool SpaDeleted { get; set; }
         public string SpaDesc { get; set; }
         public string SpaDistLog { get; set; }
         public float? SpaDisToGr { get; set; }

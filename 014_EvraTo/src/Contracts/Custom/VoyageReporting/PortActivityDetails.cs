@@ -36,5 +36,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public float? GoTotal { get; set; }
         public float? LngTotal { get; set; }
         public float? LngCargoTotal { get; set; }
+        public string OfficeVoyage { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public decimal? AuxLubOilRob { get; set; }
         public float? AuxLuboilCapacity { get; set; }
         public float BilgeCapacity { get; set; }
-        public float? BilgeRob { get; set; }
+        public decimal? BilgeRob { get; set; }
         public float? CLOLuboilCapacity { get; set; }
         public Nullable<decimal> CharterSpeed { get; set; }
         public decimal? ClyLubeOilRob { get; set; }
@@ -38,24 +38,24 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public float? LngCapacity { get; set; }
         public decimal? Lsfo { get; set; }
         public string LsfoCapacity { get; set; }
-        public string MCR { get; set; }
+        public decimal? MCR { get; set; }
         public decimal? MidDraft { get; set; }
         public List<PortEventAttributeDetail> NoonReportFuelROBList { get; set; }
-        public float? RobSewageGreyWater { get; set; }
-        public string SewageCapacity { get; set; }
-        public string SewageCapacityGreyWater { get; set; }
-        public float? SewageRob { get; set; }
+        public decimal? RobSewageGreyWater { get; set; }
+        public decimal? SewageCapacity { get; set; }
+        public decimal? SewageCapacityGreyWater { get; set; }
+        public decimal? SewageRob { get; set; }
         public float SlopCapacity { get; set; }
-        public float? SlopRob { get; set; }
+        public decimal? SlopRob { get; set; }
         public float SludgeCapacity { get; set; }
-        public float? SludgeRob { get; set; }
+        public decimal? SludgeRob { get; set; }
         public DateTime? SpaDate { get; set; }
         public float? TotalDistance { get; set; }
         public string TotalRev { get; set; }
         public string TotalTimeSailedD { get; set; }
         public int VesCountFit { get; set; }
         public double? VesMinDrft { get; set; }
-        public string VesPropellerPitch { get; set; }
+        public float? VesPropellerPitch { get; set; }
         public string VoyageRunningHourFigures { get; set; }
     }
 }

@@ -9,8 +9,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     {
         public List<SeaPassageReportDetails> ActivityDetails { get; set; }
         public float? TotalDistance { get; set; }
-        public decimal? TotalFo { get; set; }
-        public decimal? TotalGo { get; set; }
+        public float? TotalFo { get; set; }
+        public float? TotalGo { get; set; }
         public string TotalTime { get; set; }
         public string StartPortName { get; set; }
         public string StartPortCountryCode { get; set; }

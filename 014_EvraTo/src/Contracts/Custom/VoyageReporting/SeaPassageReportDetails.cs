@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 namespace EvraTo.Contracts.Custom.VoyageReporting
@@ -29,5 +30,26 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public bool IsIDL { get; set; }
         public EvraTo.DataServices.Shared.Enumerations.Vessel.SeaPassageActivityType ReportType { get; set; }
         public string VesselId { get; set; }
+        /// <summary>
+        /// The time lost in breaks, as "H:MM".
+        /// </summary>
+        public string BreakHours { get; set; }
+        public decimal? OtherDistance { get; set; }
+        public List<SeaPassageActivityFuelConsumptionDetails> OtherConsumptionList { get; set; }
+        public List<SeaPassageAdditionalColumnData> AdditionalColumnsData { get; set; }
+        public List<SeaPassageAdditionalColumnData> Columns { get; set; }
+        /// <summary>
+        /// The digital verification of the event; set once the event is verified.
+        /// </summary>
+        public string DvrId { get; set; }
+        public string EnhanceNoonReportId { get; set; }
+        public bool IsRequiredForCorrection { get; set; }
+        public float? LSFOROB { get; set; }
+        public float? LsfoCharterRequirementLoaded { get; set; }
+        public float? LNGROB { get; set; }
+        public float? LNGCharterRequirementLoaded { get; set; }
+        public float? Speed { get; set; }
+        public bool IsAverageSpeedError { get; set; }
+        public float? Fo { get; set; }
     }
 }

@@ -6,8 +6,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     {
         public string PosId { get; set; }
         public string Comment { get; set; }
-        public DateTime FromDate { get; set; }
-        public DateTime ToDate { get; set; }
+        public DateTime? FromDate { get; set; }
+        public DateTime? ToDate { get; set; }
         public float? DistanceByEngine { get; set; }
         public decimal? AvgSpeed { get; set; }
         public decimal? Course { get; set; }

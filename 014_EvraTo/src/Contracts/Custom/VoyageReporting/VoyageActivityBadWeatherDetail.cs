@@ -4,8 +4,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     {
         public bool IsBreakInPassage { get; set; }
         public bool BadWeatherAlert { get; set; }
-        public int DistanceLog { get; set; }
-        public int DistanceOnPassage { get; set; }
+        public decimal DistanceLog { get; set; }
+        public decimal DistanceOnPassage { get; set; }
         public string VES_ID { get; set; }
     }
 }

@@ -8,38 +8,38 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     public class VoyageReportPrevFaopDetail
     {
         public string ActivityName { get; set; }
-        public string AuxLubOilRob { get; set; }
-        public string AuxLuboilCapacity { get; set; }
+        public float? AuxLubOilRob { get; set; }
+        public float? AuxLuboilCapacity { get; set; }
         public float BilgeCapacity { get; set; }
-        public string BilgeRob { get; set; }
-        public string CLOLuboilCapacity { get; set; }
-        public string ClyLubeOilRob { get; set; }
-        public string CrankCaseRob { get; set; }
-        public string CrankLuboilCapacity { get; set; }
+        public float? BilgeRob { get; set; }
+        public float? CLOLuboilCapacity { get; set; }
+        public float? ClyLubeOilRob { get; set; }
+        public float? CrankCaseRob { get; set; }
+        public float? CrankLuboilCapacity { get; set; }
         public float? DoCapacity { get; set; }
-        public string DoRob { get; set; }
-        public string FWDomesticCapacity { get; set; }
-        public string FWTechnicalCapacity { get; set; }
+        public float? DoRob { get; set; }
+        public float? FWDomesticCapacity { get; set; }
+        public float? FWTechnicalCapacity { get; set; }
         public float? FoCapacity { get; set; }
-        public string FoRob { get; set; }
+        public float? FoRob { get; set; }
         public List<PortEventAttributeDetail> FuelRobs { get; set; }
-        public string FwRob { get; set; }
-        public string FwTech { get; set; }
-        public string GeneralLubOilRob { get; set; }
-        public string GeneralLuboilCapacity { get; set; }
+        public float? FwRob { get; set; }
+        public float? FwTech { get; set; }
+        public float? GeneralLubOilRob { get; set; }
+        public float? GeneralLuboilCapacity { get; set; }
         public float? GoCapacity { get; set; }
-        public string GoRob { get; set; }
+        public float? GoRob { get; set; }
         public float? LngCapacity { get; set; }
-        public string LngRob { get; set; }
-        public string LsfoCapacity { get; set; }
-        public string LsfoRob { get; set; }
+        public float? LngRob { get; set; }
+        public float? LsfoCapacity { get; set; }
+        public float? LsfoRob { get; set; }
         public string MCR { get; set; }
-        public string SewageCapacity { get; set; }
-        public string SewageRob { get; set; }
+        public float? SewageCapacity { get; set; }
+        public float? SewageRob { get; set; }
         public float SlopCapacity { get; set; }
-        public string SlopRob { get; set; }
+        public float? SlopRob { get; set; }
         public float SludgeCapacity { get; set; }
-        public string SludgeRob { get; set; }
+        public float? SludgeRob { get; set; }
         public string SpaId { get; set; }
         public int VesCountFit { get; set; }
         public double? VesMinDrft { get; set; }

@@ -56,6 +56,24 @@ namespace EvraTo.DataServices.Shared.Enumerations
         }
 
         /// <summary>
+        /// The stored code of a member, for callers that import this class with <c>using static</c>
+        /// (which brings in no extension methods): <c>GetKeyValue(member)</c>.
+        /// </summary>
+        public static string GetKeyValue(Enum value)
+        {
+            return GetEnumValueData(value)?.KeyValue;
+        }
+
+        /// <summary>
+        /// The stored code of a member, for <c>using static</c> callers that name the type:
+        /// <c>GetKeyValue&lt;T&gt;(member)</c>; null for no member.
+        /// </summary>
+        public static string GetKeyValue<T>(T? value) where T : struct
+        {
+            return value.HasValue ? GetEnumValueData(value.Value)?.KeyValue : null;
+        }
+
+        /// <summary>
         /// The labels of all members in declaration order.
         /// </summary>
         public static IEnumerable<string> GetDescriptions<T>() where T : struct

@@ -13,6 +13,7 @@ namespace EvraTo.Framework.Common.Model
         Requested,
         Completed,
         created,
-        updated
+        updated,
+        Reserve
     }
 }

@@ -10,7 +10,9 @@ namespace EvraTo.Framework.Common.Model
     {
 
         [EnumValueDataAttribute(Name = "Authorise", KeyValue = "Authorise")]
-        Authorise       
+        Authorise,
+        [EnumValueDataAttribute(Name = "OrderAuthorisation", KeyValue = "OrderAuthorisation")]
+        OrderAuthorisation
     }
 
 }

@@ -421,5 +421,10 @@ namespace EvraTo.Framework.Common.ViewModel
 
             return isValid;
         }
+
+        /// <summary>
+        /// How many loads are running (see <see cref="AddIsBusy"/>).
+        /// </summary>
+        public int IsBusyCount => _isBusyCount;
     }
 }

@@ -13,6 +13,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using JobType = EvraTo.DataServices.Shared.Enumerations.Vessel.JobType;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
@@ -400,7 +401,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
                 if (_createCopy)
                 {
                     SharedObject = new GenericJobDetailViewModel(NavigationContext);
-                    SharedObject.SetCopyDetails();
+                    SharedObject.SetCopyDetails(jobDetails);
                 }
                 else
                 {

@@ -25,15 +25,6 @@ using EvraTo.Framework.Resource;
 
 // User Defined
 using EvraTo.Contracts.Custom.PlannedMaintenance;
-using Commands.PMS.Jobs.JobsMaintainer.GetJobKeyTaskDetailsFromJobId;
-using Commands.PMS.Jobs.JobsMaintainer.GetKeyTaskDetailsBySearchText;
-using Commands.PMS.Jobs.JobsMaintainer.GetUpdatedKeyTaskDetails;
-using Commands.PMS.Others.AutoUpdate.GetAutoUpdatedRecommendedPermitsListFromJobsCriteria;
-using Commands.PMS.SharedCommand.AttachmentAndLinks.GetAttachmentsByTargetId;
-using Commands.PMS.SharedCommand.AttachmentAndLinks.GetAttachmentsByTargetIdInHierarchy;
-using Commands.PMS.SharedCommand.AttachmentAndLinks.GetLinksByTargetId;
-using Commands.PMS.SharedCommand.AttachmentAndLinks.GetLinksByTargetIdInHierarchy;
-using Commands.PMSLibrary.TopParentGlobalAndShared.GetTopParentNameByDetailId;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintainer;

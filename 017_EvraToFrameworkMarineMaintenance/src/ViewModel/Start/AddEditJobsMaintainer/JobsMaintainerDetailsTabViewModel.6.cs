@@ -247,7 +247,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
                         null,
                         ID,
                         IsInEdit ? SharedObject.PgrId : _selectedSystemAreaId,
-                        false);
+                        false, null, null, false);
         }
 
         private bool CanNavigateSystemArea()

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using static EvraTo.Framework.MarineMaintenance.Messages;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using Criticality = EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations.Criticality;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentExplorer
 {   

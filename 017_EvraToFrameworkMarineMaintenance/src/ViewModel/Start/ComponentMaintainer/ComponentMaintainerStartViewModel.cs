@@ -25,6 +25,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.MarineMaintenance;
 using EvraTo.Framework.MarineMaintenance.View.Start.ComponentMaintainer;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using Criticality = EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations.Criticality;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
 {

@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.DataServiceContracts.EnvironmentalManagement;
 using EvraTo.DataServices.Shared.Enumerations;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using Criticality = EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations.Criticality;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

@@ -158,7 +158,7 @@ public class QuestionDetailsEditableCollectionViewModel : BaseEditableCollection
         var navigationParameter = new CommonViewNavigationParameter
         {
             ParentId = ID,
-            VlkIdSource = Enumerations.EnumsHelper.GetKeyValue(Enumerations.QuestionnaireLibrarySourceType.AlertDetails),
+            VlkIdSource = DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue(Enumerations.QuestionnaireLibrarySourceType.AlertDetails),
             CanMap = true,
             IsMultiSelect = true,
             MappedQuestionIds = Items != null && Items.Any() ? Items.Select(x => x.QudId).ToList() : null

@@ -33,5 +33,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
         }
 
         #endregion
+
+        /// <summary>The fuel ROB grid this piece names FuelRob: the screen's fuel consumptions.</summary>
+        private FuelROBEditableCollection FuelRob => FuelConsumptions;
     }
 }

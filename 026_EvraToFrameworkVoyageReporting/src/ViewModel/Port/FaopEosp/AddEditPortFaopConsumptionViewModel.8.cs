@@ -169,9 +169,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                 _parameter.VesselId,
                 _tankList,
                 _consumptionList,
-                showLastUpdateColumn: true,
-                allowVLSFO: false,
-                forVoyageStart: false)
+                true,
+                false,
+                false)
             {
                 ExternalChanges = RaiseCommandChanges
             };

@@ -8,6 +8,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 
     using EvraTo.Contracts.Custom.VoyageReporting;
     using EvraTo.DataServices.Shared.Contracts.Common;
+    using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
     using EvraTo.Framework.Common.Model;
     using EvraTo.Framework.Common.Module.ViewModel.Marine;

@@ -18,6 +18,7 @@ using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox;
 using GalaSoft.MvvmLight.CommandWpf;
 using EvraTo.Framework.Common.Model;
+using Microsoft.Practices.ObjectBuilder2;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 {

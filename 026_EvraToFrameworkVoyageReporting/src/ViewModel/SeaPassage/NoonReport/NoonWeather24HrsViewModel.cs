@@ -358,8 +358,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
       NoonReport24HweatherViewModel weather24Hr = sender as NoonReport24HweatherViewModel;
       if (weather24Hr != null && weather24Hr.PhwWindSpeed.HasValue)
       {
-        var selectedWindForce = WindForceList.FirstOrDefault(obj => obj.MaxSpeed >= weather24Hr.PhwWindSpeed.Value &&
-                  obj.MinSpeed <= weather24Hr.PhwWindSpeed.Value);
+        var selectedWindForce = WindForceList.FirstOrDefault(obj => obj.MaxSpeed >= (float)weather24Hr.PhwWindSpeed.Value &&
+                  obj.MinSpeed <= (float)weather24Hr.PhwWindSpeed.Value);
         if (selectedWindForce != null)
         {
           weather24Hr.PhwWindForce = selectedWindForce.Id;

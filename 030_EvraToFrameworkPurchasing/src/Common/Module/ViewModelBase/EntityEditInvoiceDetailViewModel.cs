@@ -76,5 +76,56 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="EntityEditInvoiceDetail.Currency"/>
+        /// </summary>
+        public string Currency
+        {
+            get { return Entity != null ? Entity.Currency : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Currency, value))
+                {
+                    Entity.Currency = value;
+                    RaisePropertyChanged(() => Currency);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityEditInvoiceDetail.InvoiceDocumentIdentifier"/>
+        /// </summary>
+        public string InvoiceDocumentIdentifier
+        {
+            get { return Entity != null ? Entity.InvoiceDocumentIdentifier : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.InvoiceDocumentIdentifier, value))
+                {
+                    Entity.InvoiceDocumentIdentifier = value;
+                    RaisePropertyChanged(() => InvoiceDocumentIdentifier);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityEditInvoiceDetail.TaxDescriptor"/>
+        /// </summary>
+        public EntityInvoiceTaxDescriptor TaxDescriptor
+        {
+            get { return Entity != null ? Entity.TaxDescriptor : default(EntityInvoiceTaxDescriptor); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TaxDescriptor, value))
+                {
+                    Entity.TaxDescriptor = value;
+                    RaisePropertyChanged(() => TaxDescriptor);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

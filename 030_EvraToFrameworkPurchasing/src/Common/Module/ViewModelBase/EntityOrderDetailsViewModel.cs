@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
@@ -230,5 +231,282 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Raised with the new order type when the user picks another one.
+        /// </summary>
+        public event Action<string> OrderTypeChanged;
+
+        private string _selectedOrderType;
+
+        /// <summary>
+        /// The order type the user picked for the order.
+        /// </summary>
+        public string SelectedOrderType
+        {
+            get { return _selectedOrderType; }
+            set
+            {
+                if (Set(() => SelectedOrderType, ref _selectedOrderType, value))
+                {
+                    OrderTypeChanged?.Invoke(value);
+                }
+            }
+        }
+
+        private string _orderName;
+
+        public string OrderName
+        {
+            get { return _orderName; }
+            set { Set(() => OrderName, ref _orderName, value); }
+        }
+
+        private DateTime? _deliveryDate;
+
+        public DateTime? DeliveryDate
+        {
+            get { return _deliveryDate; }
+            set { Set(() => DeliveryDate, ref _deliveryDate, value); }
+        }
+
+        private ApplicableAccountAuxiliaries _applicableAuxFlags;
+
+        public ApplicableAccountAuxiliaries ApplicableAuxFlags
+        {
+            get { return _applicableAuxFlags; }
+            set { Set(() => ApplicableAuxFlags, ref _applicableAuxFlags, value); }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.EntityVesselId"/> of the auxiliary detail.
+        /// </summary>
+        public string EntityVesselId
+        {
+            get { return AuxiliaryDetail?.EntityVesselId; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.EntityVesselId, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.EntityVesselId = value;
+                    RaisePropertyChanged(() => EntityVesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.ExpenseId"/> of the auxiliary detail.
+        /// </summary>
+        public string ExpenseId
+        {
+            get { return AuxiliaryDetail?.ExpenseId; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.ExpenseId, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.ExpenseId = value;
+                    RaisePropertyChanged(() => ExpenseId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.Aux7Id"/> of the auxiliary detail.
+        /// </summary>
+        public string Aux7Id
+        {
+            get { return AuxiliaryDetail?.Aux7Id; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.Aux7Id, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.Aux7Id = value;
+                    RaisePropertyChanged(() => Aux7Id);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.Aux8Id"/> of the auxiliary detail.
+        /// </summary>
+        public string Aux8Id
+        {
+            get { return AuxiliaryDetail?.Aux8Id; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.Aux8Id, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.Aux8Id = value;
+                    RaisePropertyChanged(() => Aux8Id);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.Aux9Id"/> of the auxiliary detail.
+        /// </summary>
+        public string Aux9Id
+        {
+            get { return AuxiliaryDetail?.Aux9Id; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.Aux9Id, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.Aux9Id = value;
+                    RaisePropertyChanged(() => Aux9Id);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.GroupId"/> of the auxiliary detail.
+        /// </summary>
+        public string GroupId
+        {
+            get { return AuxiliaryDetail?.GroupId; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.GroupId, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.GroupId = value;
+                    RaisePropertyChanged(() => GroupId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.DepartmentId"/> of the auxiliary detail.
+        /// </summary>
+        public string DepartmentId
+        {
+            get { return AuxiliaryDetail?.DepartmentId; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.DepartmentId, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.DepartmentId = value;
+                    RaisePropertyChanged(() => DepartmentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.ProjectId"/> of the auxiliary detail.
+        /// </summary>
+        public string ProjectAuxId
+        {
+            get { return AuxiliaryDetail?.ProjectId; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.ProjectId, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.ProjectId = value;
+                    RaisePropertyChanged(() => ProjectAuxId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.EmployeeId"/> of the auxiliary detail.
+        /// </summary>
+        public string EmployeeId
+        {
+            get { return AuxiliaryDetail?.EmployeeId; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.EmployeeId, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.EmployeeId = value;
+                    RaisePropertyChanged(() => EmployeeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.Hfmc1Id"/> of the auxiliary detail.
+        /// </summary>
+        public string HfmC1
+        {
+            get { return AuxiliaryDetail?.Hfmc1Id; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.Hfmc1Id, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.Hfmc1Id = value;
+                    RaisePropertyChanged(() => HfmC1);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AuxiliaryDetail.Hfmc3Id"/> of the auxiliary detail.
+        /// </summary>
+        public string HfmC3
+        {
+            get { return AuxiliaryDetail?.Hfmc3Id; }
+            set
+            {
+                if (Entity != null && !Equals(AuxiliaryDetail?.Hfmc3Id, value))
+                {
+                    if (AuxiliaryDetail == null)
+                    {
+                        AuxiliaryDetail = new AuxiliaryDetail();
+                    }
+                    AuxiliaryDetail.Hfmc3Id = value;
+                    RaisePropertyChanged(() => HfmC3);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

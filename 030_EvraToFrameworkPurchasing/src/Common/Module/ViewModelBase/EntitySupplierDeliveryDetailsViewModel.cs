@@ -25,5 +25,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         #endregion
+
+        private bool _isLastIndex;
+
+        public bool IsLastIndex
+        {
+            get { return _isLastIndex; }
+            set { Set(() => IsLastIndex, ref _isLastIndex, value); }
+        }
     }
 }

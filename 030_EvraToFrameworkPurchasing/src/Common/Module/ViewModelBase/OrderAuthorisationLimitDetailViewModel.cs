@@ -24,6 +24,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="OrderAuthorisationLimitDetail.IsCrossAnyLimitCurrently"/>
+        /// </summary>
+        public bool IsCrossAnyLimitCurrently
+        {
+            get { return Entity != null && Entity.IsCrossAnyLimitCurrently; }
+        }
+
         #endregion
     }
 }

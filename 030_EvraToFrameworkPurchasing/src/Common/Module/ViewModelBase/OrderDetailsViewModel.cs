@@ -178,5 +178,83 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="OrderDetails.OrderType"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType? OrderType
+        {
+            get { return Entity != null ? Entity.OrderType : default(EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderType, value))
+                {
+                    Entity.OrderType = value;
+                    RaisePropertyChanged(() => OrderType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDetails.OrderName"/>
+        /// </summary>
+        public string OrderName
+        {
+            get { return Entity != null ? Entity.OrderName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OrderName, value))
+                {
+                    Entity.OrderName = value;
+                    RaisePropertyChanged(() => OrderName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDetails.SparePartTypeId"/>
+        /// </summary>
+        public string SparePartTypeId
+        {
+            get { return Entity != null ? Entity.SparePartTypeId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SparePartTypeId, value))
+                {
+                    Entity.SparePartTypeId = value;
+                    RaisePropertyChanged(() => SparePartTypeId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDetails.DeliveryDate"/>
+        /// </summary>
+        public System.DateTime? DeliveryDate
+        {
+            get { return Entity != null ? Entity.DeliveryDate : default(System.DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliveryDate, value))
+                {
+                    Entity.DeliveryDate = value;
+                    RaisePropertyChanged(() => DeliveryDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType? _selectedOrderType;
+        /// <summary>
+        /// The order type the user picks (starts as the order's own type).
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType? SelectedOrderType
+        {
+            get { return _selectedOrderType; }
+            set { Set(() => SelectedOrderType, ref _selectedOrderType, value); }
+        }
     }
 }

@@ -9,7 +9,6 @@ using EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
-using NavigationHelper = EvraTo.Framework.Resource.NavigationHelper;
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.Supplier
 {

@@ -12,10 +12,7 @@ using EvraTo.Framework.Common;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier;
 using EvraTo.Framework.Resource;
 using EvraTo.Framework.Resource.Controls;
-using DataFilter=EvraTo.Framework.Resource.UIComponents.FloatingListBox.DataFilter;
-using GridViewAggregateColumnHelper=EvraTo.Framework.Resource.Helpers.GridViewAggregateColumnHelper;
 using HyperlinkHelper=EvraTo.Framework.Resource.Helpers.HyperlinkHelper;
-using NavigationHelper=EvraTo.Framework.Resource.NavigationHelper;
 
 
 namespace EvraTo.Framework.Purchasing.View.EntityPO.Supplier

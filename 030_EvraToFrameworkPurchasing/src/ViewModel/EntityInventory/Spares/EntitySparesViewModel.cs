@@ -1028,7 +1028,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares
 
         private void NavigateCreateQuotation()
         {
-            VMService.ModuleNavigationService.SalesInvoicing.OpenCreateEntityQuotation(null, null);
+            VMService.ModuleNavigationService.SalesInvoicing.OpenCreateEntityQuotation(null, null, null);
         }
 
         private void SalesOrderSearch()

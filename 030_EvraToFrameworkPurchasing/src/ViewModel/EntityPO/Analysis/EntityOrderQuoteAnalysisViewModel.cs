@@ -27,6 +27,8 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Analysis
 {

@@ -372,7 +372,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CloseEntityOrder
         private void DocumentAdded(EntityChangedMessage<EntityServiceTechnicalDocumentWrapper> selectedDocument)
         {
             if (AttachmentList == null)
-                AttachmentList = new EntityServiceReqDocumentCollection(NavigationContext, ID);
+                AttachmentList = new EntityServiceReqDocumentCollection(NavigationContext, ID, null);
 
             if (selectedDocument != null)
             {

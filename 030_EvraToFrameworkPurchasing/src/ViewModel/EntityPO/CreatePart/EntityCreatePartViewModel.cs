@@ -16,6 +16,8 @@ using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreatePart
 {
+    using EntityInventory = EvraTo.Contracts.Custom.EntityPurchasing.EntityInventory;
+
     /// <summary>
     /// Dialog view model for attaching a spare part to one component: either map an existing
     /// inventory part picked from the search list, or save a new part entered in PartDetail.

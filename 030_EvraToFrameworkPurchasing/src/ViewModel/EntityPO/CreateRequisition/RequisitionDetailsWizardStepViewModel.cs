@@ -29,6 +29,7 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Common;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
 {

@@ -473,7 +473,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
         {
             if(Items == null)
             {
-                Items = new EntityServiceReqDocumentCollection(NavigationContext, ID);
+                Items = new EntityServiceReqDocumentCollection(NavigationContext, ID, null);
             }
 
             if(selectedDocument != null)
@@ -540,7 +540,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
                 SharedData.PropertyChanged += SharedData_PropertyChanged;
             }
 
-            Items = new EntityServiceReqDocumentCollection(NavigationContext, ID);
+            Items = new EntityServiceReqDocumentCollection(NavigationContext, ID, null);
 
             // The lookup is limited to supplier companies and shows their currency.
             CompanyLookup = new CompanyLookupControlViewModel(NavigationContext, new CompanyLookupParameters

@@ -16,6 +16,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses;
+    using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
     /// <summary>
     ///     This view model is used to view summary of create requestion details. 

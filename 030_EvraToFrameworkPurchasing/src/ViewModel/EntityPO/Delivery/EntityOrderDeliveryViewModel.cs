@@ -499,7 +499,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Delivery
             // Closing takes up to two confirmations. The first is this prompt. Then the server
             // validates the order, and the user is asked a second time only if the server returns
             // a warning text. An empty or whitespace-only warning skips the second prompt.
-            VMService.DialogService.Confirm(message: "Do you want to close order?", messageAction: async closeOrder =>
+            VMService.DialogService.Confirm(content: "Do you want to close order?", closed: async closeOrder =>
             {
                 if (closeOrder.HasValue && closeOrder.Value)
                 {

@@ -230,11 +230,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EditInvoice
                 // Preselects the current supplier so the lookup does not start empty.
                 if (responseInvoiceDetails != null && !string.IsNullOrWhiteSpace(responseInvoiceDetails.InvoiceSupplierId))
                 {
-                    filter.SelectedItem = new CompanySearchResponse()
+                    filter.SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse()
                     {
                         CompanyId = responseInvoiceDetails.InvoiceSupplierId,
                         CompanyName = responseInvoiceDetails.InvoiceSupplierName
-                    };
+                    });
                 }
 
                 SupplierLookup = new CompanyLookupControlViewModel(NavigationContext, filter, OnSelectedCompanyChange, false);

@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Purchasing.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Common;
+using ReportLightTypes = EvraTo.Contracts.DtoClasses.ReportLightTypes;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.OrderDetailReport
 {

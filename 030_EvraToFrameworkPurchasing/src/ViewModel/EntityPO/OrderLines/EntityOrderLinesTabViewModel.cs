@@ -21,6 +21,7 @@ using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Contracts;
 using EvraTo.Contracts.Custom.EntityPurchasing;
+using Services = EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.OrderLines
 {

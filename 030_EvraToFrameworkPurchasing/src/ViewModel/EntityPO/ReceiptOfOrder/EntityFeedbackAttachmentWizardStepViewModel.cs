@@ -14,6 +14,7 @@ using EvraTo.Framework.Common.Module.Patterns.Wizard;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses;
+using Services = EvraTo.Framework.Common.Services;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
 {

@@ -108,7 +108,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
                 SharedData.SaveExecuted += SharedData_SaveExecuted;
                 // The parts collection loads on its own. The steps are built only in
                 // RefreshComplete, after it finishes, because CreateItems filters _parts.
-                _parts = new EntityGoodReceiptPartEditableCollection(NavigationContext, _accountingCompanyId, _orderNumber, isCorrectiveOrder: true, idIsService: _patIdOrderType == EnumsHelper.GetKeyValue(EntityPurchaseOrderType.Purchaseorder));
+                _parts = new EntityGoodReceiptPartEditableCollection(NavigationContext, _accountingCompanyId, _orderNumber, isForSave: true, isService: _patIdOrderType == EnumsHelper.GetKeyValue(EntityPurchaseOrderType.Purchaseorder));
                 _parts.OnRefreshComplete += RefreshComplete;
                 _parts.Refresh();
             }

@@ -327,7 +327,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
 															ReceivedDate = x.ReceivedDate ?? default(DateTime),
 															ReceivedQuantity = x.ReceivedQty ?? default(int),
 															EpiId = x.EpiId,
-															PackingQuality = x.PackingQuality ?? default(bool),
+															PackingQuality = x.PackingQuality ?? default(int),
 															ItemDamagedQty = x.DamagedQuantity,
 															DamagedQtyRemark = x.RemarkForDamagedQuantity,
 															IsItemRejected = x.IsRejected,

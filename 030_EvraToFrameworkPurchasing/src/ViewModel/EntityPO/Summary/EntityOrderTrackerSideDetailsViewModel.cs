@@ -13,9 +13,6 @@ using EvraTo.Framework.Purchasing.Model;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using CommonMessagingHelper = EvraTo.Framework.Common.Messaging.DataChangedMessageHelper;
-using PurchasingMessagingHelper = EvraTo.Framework.Purchasing.Messaging.DataChangedMessageHelper;
-using DataserviceRequestModel = EvraTo.Framework.Common.Model.Purchasing.GetEntityOrderTrackerRequest;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Summary
 {

@@ -16,7 +16,7 @@ using DomainModels = EvraTo.Framework.Common.Model;
 using EnumsHelper = EvraTo.DataServices.Shared.Enumerations.EnumsHelper;
 using EnumTracker = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EntityViewModelBase = EvraTo.Framework.Common.Module.ViewModelBase.EntityPO;
-using EntityOrderPreviewViewModel = EvraTo.Framework.Common.Module.ViewModelBase.EntityOrderPreviewViewModel;
+using EntityOrderPreviewViewModel = EvraTo.Framework.Purchasing.ViewModel.EntityOrderPreviewViewModel;
 
 #endregion
 

@@ -90,7 +90,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier
             {
                 SupplierOrder = new EntitySupplierOrderDetailsViewModel()
                 {
-                    Entity = new Contracts.Custom.Purchasing.EntitySupplierOrderDetails()
+                    Entity = new Contracts.Custom.EntityPurchasing.EntitySupplierOrderDetails()
                     {
                         SupplierCompanyId="Test1",
                         SupplierCompanyName ="Test Supplier",
@@ -232,7 +232,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier
             {
                 this.ReleaseCurrentCancelationToken();
                 var token = this.CreateCurrentCancelationToken();
-                Contracts.Custom.Purchasing.EntitySupplierOrderDetails supplier = null;
+                Contracts.Custom.EntityPurchasing.EntitySupplierOrderDetails supplier = null;
                 try
                 {
                     AddIsBusy();

@@ -28,6 +28,7 @@ using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using System.ComponentModel;
 using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Contracts.Custom.Accounts;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier
 {

@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Purchasing;
+using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Model.Security;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Model.VesselSharedService;

@@ -233,7 +233,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
         }
         private void LoadDummyData()
         {
-            ComponentDetailList = new ComponentDetailsScrollCollectionViewModel(NavigationContext.DesignContext(), ID, null, false, false);
+            ComponentDetailList = new ComponentDetailsScrollCollectionViewModel(Common.Services.Default.NavigationContext.DesignContext(), ID, null, false, false);
             ComponentDetailList.Add(new SearchJobMapComponentResponseViewModel(new SearchJobMapComponentResponse()
             {
                 ComponentId = "PT00101",
@@ -242,7 +242,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
                 Position = "6509001500",
                 Maker = "BADA HEAVY  INDUSTRIES Co.Ltd",
                 SystemAreaName = "Davits & Davit Winches"
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             ComponentDetailList.Add(new SearchJobMapComponentResponseViewModel(new SearchJobMapComponentResponse()
             {
                 ComponentId = "PT10121",
@@ -251,7 +251,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
                 Position = "6509001500",
                 Maker = "HYUNDAI HEAVY IND CO",
                 SystemAreaName = "Davits & Davit Winches"
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
 
             ComponentDetailList.Add(new SearchJobMapComponentResponseViewModel(new SearchJobMapComponentResponse()
             {
@@ -262,7 +262,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
                 Maker = "HYUNDAI HEAVY IND CO",
                 SystemAreaName = "Lifeboat Engines",
                 ClassId = "LR"
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             ComponentDetailList.ComponentName = "LIFE BOAT ENGINES";
             ComponentDetailList.Criticality = new SpecialisedObservableCollection<Criticality>(Enum.GetValues(typeof(Criticality))
                 .OfType<Criticality>().ToList());
@@ -276,44 +276,44 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
             ComponentCategoryTreeResponseViewModel componentCategoryList = new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "ALL",
-            }, NavigationContext.DesignContext());
+            }, Common.Services.Default.NavigationContext.DesignContext());
             componentCategoryList.ChildCategoryComponent = new SpecialisedObservableCollection<ComponentCategoryTreeResponseViewModel>();
             componentCategoryList.ChildCategoryComponent.Add(new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "PROPULSION PLANTS",
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             componentCategoryList.ChildCategoryComponent.Add(new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "ELECTRICAL POWER PLANTS",
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             componentCategoryList.ChildCategoryComponent.Add(new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "CARGO HANDLING EQUIPMENT",
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             componentCategoryList.ChildCategoryComponent.Add(new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "HULL, DECK, ACCOMMODATION & STRUCTURES",
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             componentCategoryList.ChildCategoryComponent.Add(new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "OPERATIONS PLANTS & MACHINERY",
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             componentCategoryList.ChildCategoryComponent.Add(new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "HANDLING & NAVIGATION",
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             componentCategoryList.ChildCategoryComponent.Add(new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "VESSEL SAFETY & MARPOL",
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             componentCategoryList.ChildCategoryComponent.Add(new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "CREW AND PASSENGER EQUIPMENT & FACILITIES",
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
             componentCategoryList.ChildCategoryComponent.Add(new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "AUTOMATION, MONITORING & PROTECTION SYSTEMS",
-            }, NavigationContext.DesignContext()));
+            }, Common.Services.Default.NavigationContext.DesignContext()));
 
             CategoryComponent.Add(componentCategoryList);
         }

@@ -167,7 +167,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.IssueOrder {
         public IssueOrderSelectDeliveryViewModel() : base(DesignNavigationContext.DesignContext(), "Select Delivery Address", null, new IssueOrderRequestViewModel(new IssueOrderRequest(), DesignNavigationContext.DesignContext()), 1) {
             if (base.IsInDesignMode) {
                 CompanyLookupParameters companyLookupParameters = new CompanyLookupParameters {
-                    SelectedItem = new CompanySearchResponse { CompanyId = "GLAS00034329", CompanyName = "Sample Supplies Inc." },
+                    SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse { CompanyId = "GLAS00034329", CompanyName = "Sample Supplies Inc." }),
                     CompanyTypes = new List<CompanyTypeEnum> { CompanyTypeEnum.Manufacturers },
                     ShowCurrency = true,
                     ShowCredit = false

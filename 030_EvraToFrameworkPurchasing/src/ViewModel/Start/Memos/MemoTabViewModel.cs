@@ -72,7 +72,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Memos
             // The list must exist before the context menu is built, because its menu items are
             // copied from it.
             Memos = new MemoListViewModel(NavigationContext);
-            MemoDetailsView = new MemoDetailsViewModel(NavigationContext, warnForEntityChanges: false);
+            MemoDetailsView = new MemoDetailsViewModel(NavigationContext, isDetailVisible: false);
 
             MemoContextMenu = new List<MenuItem>();
             // Reply items come first, followed by the detail pane's show-details items.

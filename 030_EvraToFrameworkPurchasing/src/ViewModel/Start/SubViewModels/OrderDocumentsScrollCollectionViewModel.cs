@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.DataServices.Shared;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
 {

@@ -16,6 +16,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Purchasing.ViewModel.Start.LandingForms;
+using EvraTo.Framework.Common.Module.ViewModel.DefectManager;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
 {

@@ -134,7 +134,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferManagementOrders
         {
             if (CanNavigateVessel())
             {
-                VMService.ModuleNavigationService.Vessel.VesselNavigateItem(_vesselId, showFuelTech: false, showSpecialInstruction: false);
+                VMService.ModuleNavigationService.Vessel.VesselNavigateItem(_vesselId);
             }
         }
 

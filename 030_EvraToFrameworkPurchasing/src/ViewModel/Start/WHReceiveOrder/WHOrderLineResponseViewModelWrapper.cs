@@ -14,6 +14,8 @@ using GalaSoft.MvvmLight.Command;
 using Microsoft.Practices.ServiceLocation;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.ViewModel;
 
 #endregion
 
@@ -28,6 +30,21 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHReceiveOrder
             if (IsInDesignMode)
             {
             }
+        }
+
+        /// <summary>
+        /// The lines of a warehouse order being received, under the order's header, with the
+        /// warehouse's own company details.
+        /// </summary>
+        public WHOrderLineResponseViewModelWrapper(SpecialisedObservableCollection<WHOrderLineResponseViewModel> whOrderLineList, WHOrderResponseViewModel orderHeaderDetail, string warehouseName, string warehouseId, string orderStatus, INavigationContext navigationContext)
+            : base(navigationContext)
+        {
+            _orderHeaderDetail = orderHeaderDetail;
+            _warehouseName = warehouseName;
+            _ordStatus = orderStatus;
+            _parts = new Data.WHOrderLineResponseEditableCollectionViewModel(navigationContext, whOrderLineList, orderHeaderDetail?.VesselId);
+            AddValidationsRule();
+            Task load = GetCompanyHeaderDetail(warehouseId);
         }
 
         private async Task GetCompanyHeaderDetail(string companyId)

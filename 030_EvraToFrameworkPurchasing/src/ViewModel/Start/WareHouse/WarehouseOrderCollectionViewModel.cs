@@ -317,7 +317,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WareHouse
         private void InitialiseContextMenu()
         {
             ContextMenu = [
-                new(Constant.ReceiveOrderMenu, null, Constant.ReceiptOfOrderGeometry, ReceiveOrderCommand)
+                new MenuItem(Constant.ReceiveOrderMenu, null, Constant.ReceiptOfOrderGeometry, ReceiveOrderCommand)
             ];
         }
 

@@ -25,7 +25,6 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated;
 using CountryEntityDetails = EvraTo.Framework.Common.Model.Purchasing.CountryEntityDetails;
-using Popups.ShowPopupChoiceOfChangeVessel;
 using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using GalaSoft.MvvmLight.CommandWpf;
 

@@ -377,7 +377,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Analysis
                                   MatchedIdentifiers = new List<string>() { voucherNo },
                                   DocumentCategories = new List<DocumentCategory>() { DocumentCategory.PurchaseInvoice },
                                   Status = CloudUploadStatus.Document,
-                                  FieldInfo = new EvraTo.DataServices.Shared.Contracts.Common.FieldInfo(CloudDocumentFieldIndex.CloudDocumentFieldCoyId),
+                                  FieldInfo = new EvraTo.DataServices.Shared.Contracts.Common.FieldInfo(CloudDocumentFieldIndex.CoyId),
                                   FieldValue = coyId
                               }, token);
         }

@@ -457,7 +457,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
             if (IsInDesignMode)
             {
                 IsEditable = true;
-                UnrecordedAssetList = new UnrecordedAssetsScrollCollectionViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(),null,true);
+                UnrecordedAssetList = new UnrecordedAssetsScrollCollectionViewModel(EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(),null,true,false);
                 GetUnrecordedAssetList();
             }
         }
@@ -891,6 +891,29 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
                 // and IsVessel is taken again from the parameter's vessel id.
                 var parm = new Dictionary<string, object> { { "CoyId", Parameter.AccountingCompanyId }, { "ChdId", Parameter.ChartHeaderId }, { "BaseCurrencyId", Parameter.BaseCurrency }, { "IsForLedger", true }, { "GltId", UnrecordedAssetList.SelectedItem.GltId }, { "AccontId", UnrecordedAssetList.SelectedItem.AccountId }, {"IsForGRNIVoucher", this._isForGRNIVoucher },{"IsVessel", !string.IsNullOrWhiteSpace(Parameter.VesselId) }};
                 VMService.ModuleNavigationService.AccountMaintenance.NavigateAddToRegisterView(NavigationContext, parm);
+            }
+        }
+
+        /// <summary>
+        /// Opens the assets excluded from the register; the list is read again when one is taken back.
+        /// </summary>
+        private void ViewExcludedAsset()
+        {
+            if (Parameter != null)
+            {
+                Dictionary<string, object> parameter = new Dictionary<string, object>
+                {
+                    { "CoyId", Parameter.AccountingCompanyId },
+                    { "ChdId", Parameter.ChartHeaderId },
+                    { "BaseCurrencyId", Parameter.BaseCurrency },
+                    { "IsForLedger", true },
+                    { "IsForGRNIVoucher", this._isForGRNIVoucher },
+                    { "RefreshList", (Action)(() => Refresh(Parameter)) },
+                    { "CompanyName", Parameter.AccountingCompanyName },
+                    { "IsCoyActive", _isCoyActive },
+                    { "IsVessel", !string.IsNullOrWhiteSpace(Parameter.VesselId) }
+                };
+                Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<INavigationService>().NavigateDialog("AccountMaintenance", "ExcludedAssetView", NavigationContext, parameter);
             }
         }
 

@@ -669,6 +669,28 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
         }
 
         /// <summary>
+        /// Opens the assets excluded from the register; the list is read again when one is taken back.
+        /// </summary>
+        private void ViewExcludedAsset()
+        {
+            if (Parameter != null)
+            {
+                Dictionary<string, object> parameter = new Dictionary<string, object>
+                {
+                    { "CoyId", Parameter.AccountingCompanyId },
+                    { "ChdId", Parameter.ChartHeaderId },
+                    { "BaseCurrencyId", Parameter.BaseCurrency },
+                    { "IsForLedger", false },
+                    { "RefreshList", (Action)(() => Refresh(Parameter)) },
+                    { "CompanyName", Parameter.AccountingCompanyName },
+                    { "IsCoyActive", _isCoyActive },
+                    { "IsVessel", _isVessel }
+                };
+                Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<INavigationService>().NavigateDialog("AccountMaintenance", "ExcludedAssetView", NavigationContext, parameter);
+            }
+        }
+
+        /// <summary>
         /// Linking to an existing asset is offered only for negative amounts, so this applies to
         /// credit lines; CanAddToRegister needs a non-negative amount, so a line with a non-zero
         /// amount can never be both added and linked.

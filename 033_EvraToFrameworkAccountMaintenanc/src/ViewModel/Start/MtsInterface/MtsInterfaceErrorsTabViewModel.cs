@@ -23,6 +23,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 using Timer = System.Timers.Timer;
+using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 
 namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MtsInterface
 {
@@ -885,7 +886,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MtsInterface
             Stream stream = new MemoryStream();
             // The workbook is built from the grid view, so the exported columns and rows are the
             // ones the grid shows, with the search range and invoice number as the header.
-            Workbook workbook = ExportGridHelper.CreateWorkbook(dataGrid, header, IncludeRowNumber: false, IncludeAutoFilter: false);
+            Workbook workbook = ExportGridHelper.CreateWorkbook(dataGrid, header);
             formatProvider.Export(workbook, stream);
             // The stream is rewound after export so the download reads the workbook from its first
             // byte.
@@ -898,8 +899,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MtsInterface
 
             AddIsBusy();
             var path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response: response,
-                                                                              progressIndicator: new ProgressIndicator(),
-                                                                              customRequest: new CustomQueueRequest { HideDownloadedDocumentOnUI = false }
+                                                                              progress: new ProgressIndicator(),
+                                                                              customQueueRequest: new CustomQueueRequest { HideDownloadedDocumentOnUI = false }
                                                                               );
             RemoveIsBusy();
             // A blank path means nothing was saved, so no success message is shown and no file is

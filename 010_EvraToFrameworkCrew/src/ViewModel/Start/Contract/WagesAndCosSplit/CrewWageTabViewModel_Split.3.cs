@@ -10,13 +10,11 @@ using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
-using ShowHelper = EvraTo.Framework.Common.Module.Utility.ShowHelper;
 using GalaSoft.MvvmLight.Command;
 using System.Linq;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
-using EvraTo.Framework.Crew.Messages.Recruitment;
 
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit

@@ -14,12 +14,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
     using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
-    using static EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.CrewEnums;
-    using static EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.Enumerations;
-    using static EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.Enumerations.ContractMgmt;
-    using static EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.Enumerations.Port;
-    using static EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.WagePackageEnums;
-    using WageRequest = EvraTo.DataServices.Shared.Model.Crew.WageAndCos.WageRequest;
 
     public partial class CrewWageTabViewModel_Split : TabItemViewModel
     {

@@ -18,8 +18,6 @@ using Telerik.Windows.Controls.GridView;
 
 using EvraTo.DataServices;
 using EvraTo.Contracts.Custom.Crew;
-using static EvraTo.Contracts.Shared.Constants;
-using static EvraTo.Framework.Common.Static;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
 {

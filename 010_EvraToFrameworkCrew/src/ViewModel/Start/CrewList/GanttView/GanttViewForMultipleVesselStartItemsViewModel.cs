@@ -874,7 +874,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.GanttView
         /// </summary>
         private void NavigateToLineupCommand()
         {
-            VMService.ModuleNavigationService.Crew.CrewingNavigateLineUpStartView();
+            VMService.ModuleNavigationService.Crew.CrewingNavigateLineUpStartView(null);
         }
 
         /// <summary>

@@ -22,9 +22,9 @@ using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using Spire.Doc.Documents;
 using Spire.Doc;
-using Spire.Doc.Bookmarks;
 using Spire.Pdf.Graphics;
 using Path = System.IO.Path;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {

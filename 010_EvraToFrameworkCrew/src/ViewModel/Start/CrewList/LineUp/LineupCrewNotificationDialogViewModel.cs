@@ -12,6 +12,7 @@ using EvraTo.Framework.Common.Model.CrewNotifications;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using DL = EvraTo.DataServices.Shared.Contracts;
+using UpdateCrewSeafarerNotification = EvraTo.DataServices.Shared.Contracts.Common.UpdateCrewSeafarerNotification;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {

@@ -97,7 +97,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
             set { this.Set(() => this.CrewVMSLinkAppraisalMessage, ref _crewVMSLinkAppraisalMessage, value); }
         }
 
-        bool _isFromPerformance;
         public bool IsFromPerformance
         {
             get { return _isFromPerformance; }
@@ -655,7 +654,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
             set { this.Set(() => this.ReviewBysList, ref _reviewBysList, value); }
         }
 
-        bool _isLastAppraisal;
         public bool IsLastAppraisal
         {
             get { return _isLastAppraisal; }
@@ -671,7 +669,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
             }
         }
 
-        bool _isSelfAppraisal;
         public bool IsSelfAppraisal
         {
             get { return _isSelfAppraisal; }

@@ -22,7 +22,7 @@ using EvraTo.Framework.Common.Model.Icons;
 using Telerik.Windows.Controls;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Model.Crew;
-using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using CrewListDetail = EvraTo.Framework.Common.Model.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
 {

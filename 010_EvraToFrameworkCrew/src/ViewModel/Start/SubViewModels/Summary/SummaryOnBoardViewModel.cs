@@ -27,6 +27,7 @@ using EvraTo.Framework.Common.Model.CrewCMS;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using System.Diagnostics;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
+using UserTaskStatus = EvraTo.DataServices.Shared.Enumerations.Crew.UserTaskStatus;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
 {

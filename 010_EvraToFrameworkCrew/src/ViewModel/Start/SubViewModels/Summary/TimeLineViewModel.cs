@@ -21,6 +21,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
 {

@@ -17,5 +17,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string FleetDescription { get; set; }
         public bool IsForwardPlanningApplicable { get; set; }
         public EvraTo.DataServices.Shared.Enumerations.Common.CompanyTypeEnum CompanyType { get; set; }
+        public decimal SupplierRating { get; set; }
     }
 }

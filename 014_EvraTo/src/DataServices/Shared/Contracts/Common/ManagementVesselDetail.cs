@@ -11,5 +11,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public DateTime? ManagementEndDate { get; set; }
         public DateTime? VesselManagementPurchasingDateEnd { get; set; }
         public string VesType { get; set; }
+        public string VesselManagementId { get; set; }
     }
 }

@@ -36,5 +36,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string CrewCell { get; set; }
         public string PlaceOfBirth { get; set; }
         public string CrewPromotionHeaderId { get; set; }
+        public DateTime? PreferredOnboard { get; set; }
     }
 }

@@ -19,5 +19,13 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public DateTime? ExpectedDeliveryDate { get; set; }
         public List<CopyOrderLinesDetails> OrderLineDetails { get; set; }
         public AuxiliaryDetail Auxiliaries { get; set; }
+        /// <summary>
+        /// The order lines to copy, as XML.
+        /// </summary>
+        public string XmlOrderDetail { get; set; }
+        /// <summary>
+        /// The accounting companies (vessels) the order is copied to; null copies to the one destination.
+        /// </summary>
+        public List<string> DestinationCoys { get; set; }
     }
 }

@@ -16,5 +16,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public decimal? Tax3Amount { get; set; }
         public decimal? Tax4Amount { get; set; }
         public decimal? TotalAmount { get; set; }
+        public string Currency { get; set; }
+        public string InvoiceDocumentIdentifier { get; set; }
+        public EntityInvoiceTaxDescriptor TaxDescriptor { get; set; }
     }
 }

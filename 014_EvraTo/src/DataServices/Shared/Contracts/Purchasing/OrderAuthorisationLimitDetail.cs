@@ -5,5 +5,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     /// </summary>
     public class OrderAuthorisationLimitDetail
     {
+        /// <summary>
+        /// The order crosses one of the authorisation limits now.
+        /// </summary>
+        public bool IsCrossAnyLimitCurrently { get; set; }
     }
 }

@@ -17,5 +17,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string OrderTitle { get; set; }
         public string VesselName { get; set; }
         public bool? IsApplicableForDryDock { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType? OrderType { get; set; }
+        public string OrderName { get; set; }
+        public string SparePartTypeId { get; set; }
+        public System.DateTime? DeliveryDate { get; set; }
     }
 }

@@ -17,6 +17,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string SupplierId { get; set; }
         public DateTime? OrderDate { get; set; }
         public string OrderId { get; set; }
+        public string ComponentId { get; set; }
         public string CatalogId { get; set; }
         public DateTime? FinancialYearEnd { get; set; }
         public bool IsSmartSplitApplicable { get; set; }

@@ -1,3 +1,5 @@
+using EvraTo.DataServices.Shared.Contracts.Common;
+
 namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     /// <summary>
@@ -5,5 +7,14 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     /// </summary>
     public class SummaryEntityPOSupplier
     {
+        /// <summary>
+        /// The supplier company: its name, address and rating.
+        /// </summary>
+        public CompanySearchResponse CompanyDetails { get; set; }
+
+        /// <summary>
+        /// The supplier's own reference for the order.
+        /// </summary>
+        public string SupplierReference { get; set; }
     }
 }

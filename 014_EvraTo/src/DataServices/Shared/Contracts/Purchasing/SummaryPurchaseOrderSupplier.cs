@@ -5,5 +5,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     /// </summary>
     public class SummaryPurchaseOrderSupplier
     {
+        public EvraTo.DataServices.Shared.Contracts.Common.CompanyDetails CompanyDetails { get; set; }
+        public string SupplierReference { get; set; }
     }
 }

@@ -185,6 +185,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Accounts
         ReversalNormalEntry,
 
         [EnumValueData(Name = "Receipts", KeyValue = "Receipts")]
-        Receipts
+        Receipts,
+
+        [EnumValueData(Name = "General Journal Voucher", KeyValue = "GeneralJournalVoucher")]
+        GeneralJournalVoucher
     }
 }

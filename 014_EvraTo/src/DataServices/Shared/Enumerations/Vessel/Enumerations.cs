@@ -633,7 +633,25 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
 		[EnumValueData(Name = "MarketPlaceProductItemName", KeyValue = "MarketPlaceProductItemName")]
 		MarketPlaceProductItemName,
 		[EnumValueData(Name = "MarketPlaceActivateText", KeyValue = "MarketPlaceActivateText")]
-		MarketPlaceActivateText
+		MarketPlaceActivateText,
+		[EnumValueData(Name = "MarketPlaceActivated", KeyValue = "MarketPlaceActivated")]
+		MarketPlaceActivated,
+		[EnumValueData(Name = "ItemText", KeyValue = "ItemText")]
+		ItemText,
+		[EnumValueData(Name = "Enabled", KeyValue = "Enabled")]
+		Enabled,
+		[EnumValueData(Name = "ItemMapped", KeyValue = "ItemMapped")]
+		ItemMapped,
+		[EnumValueData(Name = "EnabledPurchaseBasketRequisition", KeyValue = "EnabledPurchaseBasketRequisition")]
+		EnabledPurchaseBasketRequisition,
+		[EnumValueData(Name = "ActivatedPurchaseBasketRequisition", KeyValue = "ActivatedPurchaseBasketRequisition")]
+		ActivatedPurchaseBasketRequisition,
+		[EnumValueData(Name = "MappedPurchaseBasketRequisition", KeyValue = "MappedPurchaseBasketRequisition")]
+		MappedPurchaseBasketRequisition,
+		[EnumValueData(Name = "MarketPlaceEnable", KeyValue = "MarketPlaceEnable")]
+		MarketPlaceEnable,
+		[EnumValueData(Name = "ActivatedText", KeyValue = "ActivatedText")]
+		ActivatedText
 	}
 
 	public enum MeasurementUnitType

@@ -47,7 +47,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "Drill Ship", KeyValue = "DrillShip")]
         DrillShip,
         [EnumValueData(Name = "Undefined", KeyValue = "Undefined")]
-        Undefined
+        Undefined,
+        [EnumValueData(Name = "Vessel", KeyValue = "VESSEL")]
+        VESSEL
     }
 
 }

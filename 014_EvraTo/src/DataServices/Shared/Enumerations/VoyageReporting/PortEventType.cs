@@ -329,6 +329,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         AtSeaEnd,
 
         [EnumValueData(Name = "IceConditionExit", KeyValue = "IceConditionExit")]
-        IceConditionExit
+        IceConditionExit,
+
+        [EnumValueData(Name = "IceConditionEntry", KeyValue = "IceConditionEntry")]
+        IceConditionEntry
     }
 }

@@ -11,5 +11,11 @@ namespace EvraTo.Framework.Common.Model.Crew
         public string Identifier { get; set; }
         public string Description { get; set; }
         public bool IsFullTerm { get; set; }
+
+        /// <summary>
+        /// The statuses a task's document verification gives the document.
+        /// </summary>
+        public static readonly CrewDocumentStatus Verified = new CrewDocumentStatus { Identifier = "Verified", Description = "Verified" };
+        public static readonly CrewDocumentStatus Rejected = new CrewDocumentStatus { Identifier = "Rejected", Description = "Rejected" };
     }
 }

@@ -25,5 +25,10 @@ namespace EvraTo.Framework.Common.Model.Purchasing
         public string Compservs { get; set; }
         public bool? CmpBelvito { get; set; }
         public EvraTo.Framework.Common.Model.Crew.CountryDetails Country { get; set; }
+        /// <summary>
+        /// The accounting company that the supplier company maps to (a warehouse's own company).
+        /// </summary>
+        public string CmpCoyId { get; set; }
+        public System.Collections.Generic.List<EvraTo.Framework.Common.Model.Marine.VesselDetails.CompanyPaymentDetails> CompanyPayments { get; set; }
     }
 }

@@ -376,6 +376,7 @@ namespace EvraTo.Framework.Common.Model.SharedAPI
 		public int CrwHistoricalChecklistLastXMonthRecords { get; set; }
 		public string CrewOwnerStartInstruction { get; set; }
 		public string CrewChangeB2BDefaultSignOffReason { get; set; }
+		public bool PurchBypassLoginOrderAuth { get; set; }
 	}
 
 	/// <summary>

@@ -862,9 +862,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             NavigationService.NavigateDialog(ModuleName, "PrintAnalysisDashboardDialogView", navigationContext, data);
         }
 
-        public void NavigatePrintFixedAssetsDialogView(INavigationContext navigationContext, Action<object, object> printFixedAssets)
+        public void NavigatePrintFixedAssetsDialogView(INavigationContext navigationContext, Action<bool, bool> printFixedAssets)
         {
-            NavigationService.NavigateDialog(ModuleName, "PrintFixedAssetsDailogView", navigationContext, printFixedAssets);
+            NavigationService.NavigateDialog(ModuleName, "PrintFixedAssetsDailogView", navigationContext, new Dictionary<string, object> { { "ActionAfterPrint", printFixedAssets } });
         }
 
         public void NavigatePublishReportDialog(INavigationContext navigationContext, Dictionary<string, object> parameters, Action refreshList)

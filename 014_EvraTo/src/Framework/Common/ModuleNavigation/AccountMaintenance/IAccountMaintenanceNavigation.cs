@@ -144,7 +144,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         void NavigatePeriodEndProcessOverviewStartView(INavigationContext navigationContext);
         void NavigatePreviousYearDialogView(INavigationContext navigationContext, bool parameter1);
         void NavigatePrintAnalysisDashboardDialogView(INavigationContext navigationContext, Dictionary<string, object> data);
-        void NavigatePrintFixedAssetsDialogView(INavigationContext navigationContext, Action<object, object> printFixedAssets);
+        void NavigatePrintFixedAssetsDialogView(INavigationContext navigationContext, Action<bool, bool> printFixedAssets);
         void NavigatePublishReportDialog(INavigationContext navigationContext, Dictionary<string, object> parameters, Action refreshList);
         void NavigatePublishReports();
         void NavigatePurchaseOrderAndInvoiceAccrual();

@@ -31,7 +31,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         public List<string> ExistingIds { get; set; }
         public bool CanMap { get; set; }
         public bool IsMultiSelect { get; set; }
-        public string MappedQuestionIds { get; set; }
+        public List<string> MappedQuestionIds { get; set; }
         public bool IsAlreadyAddedCrewList { get; set; }
         public List<OnboardCrewSearchResponse> SelectedCrewList { get; set; }
     }

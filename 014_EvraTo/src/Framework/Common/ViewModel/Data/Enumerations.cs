@@ -80,7 +80,9 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "Entity Purchase Invoice", KeyValue = "16")]
             EntityPurchaseInvoice,
             [EnumValueData(Name = "Office HazOcc", KeyValue = "OfficeHazOcc")]
-            OfficeHazOcc
+            OfficeHazOcc,
+            [EnumValueData(Name = "Entity Purchase Order", KeyValue = "15")]
+            PurchaseEntityOrder
         }
 
         #endregion
@@ -501,7 +503,21 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "RequisitionOrder", KeyValue = "RequisitionOrder")]
             RequisitionOrder,
             [EnumValueData(Name = "TaskMaster", KeyValue = "TaskMaster")]
-            TaskMaster
+            TaskMaster,
+            [EnumValueData(Name = "VoyagePreBreakInPassage", KeyValue = "VoyagePreBreakInPassage")]
+            VoyagePreBreakInPassage,
+            [EnumValueData(Name = "VoyageDtlPreBreakInPassage", KeyValue = "VoyageDtlPreBreakInPassage")]
+            VoyageDtlPreBreakInPassage,
+            [EnumValueData(Name = "PmsJob", KeyValue = "PmsJob")]
+            PmsJob,
+            [EnumValueData(Name = "tPortPOSBreaks", KeyValue = "tPortPOSBreaks")]
+            tPortPOSBreaks,
+            [EnumValueData(Name = "tWODefects", KeyValue = "tWODefects")]
+            tWODefects,
+            [EnumValueData(Name = "tShipWorkOrders", KeyValue = "tShipWorkOrders")]
+            tShipWorkOrders,
+            [EnumValueData(Name = "tTSIncidentReporting", KeyValue = "tTSIncidentReporting")]
+            tTSIncidentReporting
         }
         /// <summary>
         /// KeyValue mixes two code prefixes and is not ordered. The member ordinals follow
@@ -588,7 +604,17 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "Requisition", KeyValue = "Requisition")]
             Requisition,
             [EnumValueData(Name = "Task", KeyValue = "Task")]
-            Task
+            Task,
+            [EnumValueData(Name = "VesselPmsJobBreakInPassage", KeyValue = "VesselPmsJobBreakInPassage")]
+            VesselPmsJobBreakInPassage,
+            [EnumValueData(Name = "VesselPMSDefectBreakInPassage", KeyValue = "VesselPMSDefectBreakInPassage")]
+            VesselPMSDefectBreakInPassage,
+            [EnumValueData(Name = "WorkOrderDefects", KeyValue = "WorkOrderDefects")]
+            WorkOrderDefects,
+            [EnumValueData(Name = "ShipWorkOrders", KeyValue = "ShipWorkOrders")]
+            ShipWorkOrders,
+            [EnumValueData(Name = "OffHireTriggeredNotification", KeyValue = "OffHireTriggeredNotification")]
+            OffHireTriggeredNotification
         }
 
         /// <summary>

@@ -15,6 +15,7 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
+using Criticality = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.Criticality;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer.AddEditComponent
 {

@@ -126,7 +126,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
 
                 // Any id key absent from the parameters passes null or the value kept from an
                 // earlier Refresh into the collection.
-                ReceiptedOrderLines = new EntityReceiptLinesCollectionViewModel(NavigationContext, _accountingCompanyId, _orderNumber, _epiId);
+                ReceiptedOrderLines = new EntityReceiptLinesCollectionViewModel(NavigationContext, _accountingCompanyId, _orderNumber, _epiId, false);
                 ReceiptedOrderLines.Refresh();
                 // The handler is attached after Refresh is started, so a load that completes
                 // synchronously would not re-evaluate the export command.

@@ -12,7 +12,6 @@ using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.DataServices.CoreApiServices;
 using static EvraTo.Framework.Common.Messages;
-using EvraTo.Framework.Common.Messages.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
@@ -567,7 +566,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
                 new CompanyLookupParameters
                 {
                     CompanyType = null,
-                    SelectedItem = this.GetSavedRentedCompany(),
+                    SelectedItem = this.GetSavedRentedCompany() is CompanySearchResponse rented ? new BaseScrollItem<CompanySearchResponse>(rented) : null,
                     CompanyTypes = new List<CompanyTypeEnum>
                     {
                         CompanyTypeEnum.VESSELCOMPANEY,

@@ -203,5 +203,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
             _deleteStockLocationCommand = null;
             base.Cleanup();
         }
+
+        /// <summary>
+        /// Nothing is reloaded; the items come only from the constructor or from Create.
+        /// </summary>
+        public override System.Threading.Tasks.Task RefreshItems(System.Threading.CancellationToken token)
+        {
+            return System.Threading.Tasks.Task.FromResult(0);
+        }
     }
 }

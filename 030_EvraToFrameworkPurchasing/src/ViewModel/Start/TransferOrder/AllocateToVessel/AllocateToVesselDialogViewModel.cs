@@ -127,7 +127,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.AllocateToVe
                 // A null CurrentStock is passed as 0, so the collection starts with no stock to
                 // allocate. RaiseCommandChanges is handed over so that edits inside the grid can
                 // re-evaluate Save.
-                AllocatedVessels = new VesInvAllocationCollectionViewModel(NavigationContext, WarehouseMgmtPartResponse.PilId, WarehouseMgmtPartResponse.PartId, VesselHeaderDetail.Id, VesselHeaderDetail.Name, (WarehouseMgmtPartResponse.CurrentStock == null ? 0 : (decimal)WarehouseMgmtPartResponse.CurrentStock), RaiseCommandChanges);
+                AllocatedVessels = new VesInvAllocationCollectionViewModel(NavigationContext, WarehouseMgmtPartResponse.PilId, WarehouseMgmtPartResponse.PartId, VesselHeaderDetail.Id, VesselHeaderDetail.Name, (WarehouseMgmtPartResponse.CurrentStock == null ? 0 : (int)WarehouseMgmtPartResponse.CurrentStock), RaiseCommandChanges);
                 AllocatedVessels.Refresh();
                 RaiseCommandChanges();
             }

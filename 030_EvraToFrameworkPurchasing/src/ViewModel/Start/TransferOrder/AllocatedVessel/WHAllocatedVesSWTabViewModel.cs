@@ -31,6 +31,7 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Data;
 using EvraTo.Framework.Common.Model.Company;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.AllocatedVessel
 {

@@ -11,7 +11,7 @@ namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
         [EnumValueData(Name = "Sea State", KeyValue = "Sea State")]
         SeaState,
         [EnumValueData(Name = "Wind Direction", KeyValue = "Wind Direction")]
-        WindDirection,
+        Wind,
         /// <summary>
         /// Name and KeyValue differ here: the display name keeps the trailing dot, the key does
         /// not. Matching on one must not assume the other.
@@ -24,11 +24,11 @@ namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
         [EnumValueData(Name = "FW Tech.", KeyValue = "FW Tech")]
         FWTech,
         [EnumValueData(Name = "CLO", KeyValue = "CLO")]
-        CLO,
+        IDL,
         [EnumValueData(Name = "AUX", KeyValue = "AUX")]
         AUX,
         [EnumValueData(Name = "Crankcase", KeyValue = "Crankcase")]
-        Crankcase,
+        CrankCaseOil,
         [EnumValueData(Name = "General", KeyValue = "General")]
         General
     }

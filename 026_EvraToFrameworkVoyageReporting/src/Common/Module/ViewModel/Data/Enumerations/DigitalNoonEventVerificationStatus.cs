@@ -35,6 +35,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
         Deleted,
 
         [EnumValueData(Name = "Reject", KeyValue = "Reject")]
-        Reject
+        Reject,
+
+        [EnumValueData(Name = "Event report not submitted", KeyValue = "Event_Report_Not_Submited")]
+        Event_Report_Not_Submited
     }
 }

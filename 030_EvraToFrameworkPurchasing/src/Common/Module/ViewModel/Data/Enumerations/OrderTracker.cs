@@ -58,6 +58,30 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations
         Closed,
 
         [EnumValueData(Name = "Cancelled", KeyValue = "6")]
-        Cancelled
+        Cancelled,
+
+        [EnumValueData(Name = "Created", KeyValue = "1")]
+        Created,
+
+        [EnumValueData(Name = "Requested", KeyValue = "1")]
+        Requested,
+
+        [EnumValueData(Name = "Convert To Enquiry", KeyValue = "2")]
+        ConvertToEnquire,
+
+        [EnumValueData(Name = "Enquiry In Progress", KeyValue = "2")]
+        EnquireInProgress,
+
+        [EnumValueData(Name = "Authorised", KeyValue = "3")]
+        Authorise,
+
+        [EnumValueData(Name = "Ordered", KeyValue = "4")]
+        Order,
+
+        [EnumValueData(Name = "Received", KeyValue = "6")]
+        Received,
+
+        [EnumValueData(Name = "Completed", KeyValue = "6")]
+        Completed
     }
 }

@@ -1,0 +1,14 @@
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
+{
+    /// <summary>
+    /// The tax accounts an entity invoice's supplier carries; a tax applies to the invoice when its
+    /// account is set.
+    /// </summary>
+    public class EntityInvoiceTaxDescriptor
+    {
+        public string Tax1AccountId { get; set; }
+        public string Tax2AccountId { get; set; }
+        public string Tax3AccountId { get; set; }
+        public string Tax4AccountId { get; set; }
+    }
+}
