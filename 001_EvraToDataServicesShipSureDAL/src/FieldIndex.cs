@@ -1727,7 +1727,13 @@ namespace EvraTo.DataServices.ShipSure.DAL
 		/// Equals 34, the CloudDocument field count. EttId is 13 and VesId is 33. Adding a member
 		/// above this point shifts every later index and raises the count.
 		/// </summary>
-		AmountOfFields
+		AmountOfFields,
+		///<summary>The company agreement a pay scale's documents are filed under (no column of the table). </summary>
+		CompanyAgreement,
+		///<summary>The crew image a crew member's photo is filed under (no column of the table). </summary>
+		CrewImage,
+		///<summary>The GWAM contract a crew contract's documents are filed under (no column of the table). </summary>
+		GWAM_Contract_Id
 	}
 	/// <summary>Enum definition of the fields for the CloudEntityExtension table.</summary>
 	public enum CloudEntityExtensionFieldIndex

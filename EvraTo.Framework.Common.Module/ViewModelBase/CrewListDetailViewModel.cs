@@ -1251,6 +1251,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsCrewOnboardLockVisible, ref _isCrewOnboardLockVisible, value); }
         }
 
+        private bool _isCrewRelieverLockVisible;
+        /// <summary>
+        /// Whether the reliever is locked: his lock shows beside him.
+        /// </summary>
+        public bool IsCrewRelieverLockVisible
+        {
+            get { return _isCrewRelieverLockVisible; }
+            set { Set(() => IsCrewRelieverLockVisible, ref _isCrewRelieverLockVisible, value); }
+        }
+
         private bool _isCrewSelected;
 
         /// <summary>

@@ -513,5 +513,19 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Selections
+
+        private BaseScrollItem<SearchCrewRankResponse> _selectedRankItem;
+        /// <summary>
+        /// The rank picked in the rank list for this crew member.
+        /// </summary>
+        public BaseScrollItem<SearchCrewRankResponse> SelectedRankItem
+        {
+            get { return _selectedRankItem; }
+            set { Set(() => SelectedRankItem, ref _selectedRankItem, value); }
+        }
+
+        #endregion
     }
 }

@@ -22,10 +22,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        private bool _isHeaderSelected;
         /// <summary>
-        /// The isHeaderSelected flag the view model was built with.
+        /// Whether the row is ticked; starts as the isHeaderSelected flag the view model was built
+        /// with. A tick by the user calls OnSelectionChanged with the row's category.
         /// </summary>
-        public bool IsHeaderSelected { get; }
+        public bool IsHeaderSelected
+        {
+            get { return _isHeaderSelected; }
+            set
+            {
+                if (Set(() => IsHeaderSelected, ref _isHeaderSelected, value))
+                {
+                    OnSelectionChanged?.Invoke(PolicyCategoryId);
+                }
+            }
+        }
 
         /// <summary>
         /// <see cref="CrewPolicyDetail.PolicyCategoryName"/>
@@ -240,6 +252,63 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isMapped; }
             set { Set(() => IsMapped, ref _isMapped, value); }
         }
+
+        private bool _isGroupSelected;
+        /// <summary>
+        /// The category's tick, held by the category's first row. A tick by the user calls
+        /// OnGroupSelectionChanged with the category and the value.
+        /// </summary>
+        public bool IsGroupSelected
+        {
+            get { return _isGroupSelected; }
+            set
+            {
+                if (Set(() => IsGroupSelected, ref _isGroupSelected, value))
+                {
+                    OnGroupSelectionChanged?.Invoke(PolicyCategoryId, value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether the row may be ticked: an agreed policy on the assigned list stays as it is.
+        /// </summary>
+        public bool CanSelect
+        {
+            get { return !IsMapped || !IsPolicyAgreed.GetValueOrDefault(); }
+        }
+
+        /// <summary>
+        /// Called with the row's category when the user ticks or clears the row.
+        /// </summary>
+        public Action<string> OnSelectionChanged { get; set; }
+
+        /// <summary>
+        /// Called with the category and the value when the user ticks or clears the category.
+        /// </summary>
+        public Action<string, bool> OnGroupSelectionChanged { get; set; }
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Sets IsHeaderSelected without calling OnSelectionChanged (the list's own updates).
+        /// </summary>
+        public void UpdateIsHeaderSelectedInternally(bool value)
+        {
+            _isHeaderSelected = value;
+            RaisePropertyChanged(() => IsHeaderSelected);
+        }
+
+        /// <summary>
+        /// Sets IsGroupSelected without calling OnGroupSelectionChanged (the list's own updates).
+        /// </summary>
+        public void UpdateIsGroupSelectedInternally(bool value)
+        {
+            _isGroupSelected = value;
+            RaisePropertyChanged(() => IsGroupSelected);
+        }
+
         #endregion
     }
 }

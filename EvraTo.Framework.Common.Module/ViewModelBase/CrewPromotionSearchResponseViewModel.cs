@@ -92,6 +92,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private int _serialNumber;
+        /// <summary>
+        /// The row's number in the promotion list.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
         #endregion
     }
 }

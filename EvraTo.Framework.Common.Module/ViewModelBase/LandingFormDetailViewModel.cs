@@ -184,6 +184,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _attachments;
+        /// <summary>
+        /// The landing form's attachments, shown on its attachment tab.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
         #endregion
     }
 }

@@ -23,7 +23,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="OrderDeliveryDetails.CompanyType"/>
         /// </summary>
-        public string CompanyType
+        public EvraTo.DataServices.Shared.Enumerations.Common.CompanyTypeEnum? CompanyType
         {
             get { return Entity?.CompanyType; }
             set
@@ -69,6 +69,50 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDeliveryDetails.ExpectedDate"/>
+        /// </summary>
+        public System.DateTime? ExpectedDate
+        {
+            get { return Entity?.ExpectedDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExpectedDate, value))
+                {
+                    Entity.ExpectedDate = value;
+                    RaisePropertyChanged(() => ExpectedDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDeliveryDetails.ReceivedDate"/>
+        /// </summary>
+        public System.DateTime? ReceivedDate
+        {
+            get { return Entity?.ReceivedDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReceivedDate, value))
+                {
+                    Entity.ReceivedDate = value;
+                    RaisePropertyChanged(() => ReceivedDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isLastIndex;
+        /// <summary>
+        /// True for the last delivery of the order's delivery history.
+        /// </summary>
+        public bool IsLastIndex
+        {
+            get { return _isLastIndex; }
+            set { Set(() => IsLastIndex, ref _isLastIndex, value); }
         }
 
         #endregion

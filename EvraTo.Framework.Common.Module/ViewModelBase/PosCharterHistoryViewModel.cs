@@ -3,6 +3,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -304,6 +306,76 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        #region Fuel columns
+
+        /// <summary>
+        /// Called when a fuel cell of the row changes; the owning collection records it on the selected row.
+        /// </summary>
+        public Action<BunkeringFuelAdditionalColumn> OnValuesChanged { get; set; }
+
+        /// <summary>
+        /// Asks the owning collection for the charter's delivery date.
+        /// </summary>
+        public event Func<DateTime?> GetCharterDeliveryDate;
+
+        /// <summary>
+        /// Asks the owning collection whether another row has the same order date.
+        /// </summary>
+        public event Func<PosCharterHistoryViewModel, bool> CheckHchOrderUpdatedDateForDuplicate;
+
+        private List<CharterConsumptionHistoryViewModel> _fuelConsumptionList;
+
+        /// <summary>
+        /// The row's fuel consumptions, wrapped from <see cref="PosCharterHistory.FuelConsumptionDetails"/>.
+        /// </summary>
+        public List<CharterConsumptionHistoryViewModel> FuelConsumptionList
+        {
+            get { return _fuelConsumptionList ?? (_fuelConsumptionList = Entity?.FuelConsumptionDetails?.Select(x => new CharterConsumptionHistoryViewModel(x, NavigationContext, false)).ToList()); }
+            set { Set(() => FuelConsumptionList, ref _fuelConsumptionList, value); }
+        }
+
+        private SpecialisedObservableCollection<BunkeringFuelAdditionalColumn> _columns;
+
+        /// <summary>
+        /// The row's own copy of the grid's fuel columns; a cell holds the row's value of that fuel.
+        /// </summary>
+        public SpecialisedObservableCollection<BunkeringFuelAdditionalColumn> Columns
+        {
+            get { return _columns; }
+            set { Set(() => Columns, ref _columns, value); }
+        }
+
+        /// <summary>
+        /// Gives the row a cell for each of the grid's fuel columns.
+        /// </summary>
+        public void SetColumns(IEnumerable<BunkeringFuelAdditionalColumn> columns)
+        {
+            Columns = new SpecialisedObservableCollection<BunkeringFuelAdditionalColumn>(NavigationContext);
+            columns?.ToList().ForEach(c => Columns.Add(new BunkeringFuelAdditionalColumn(NavigationContext)
+            {
+                Identifier = c.Identifier, VesselId = c.VesselId, PlkId = c.PlkId, PlkName = c.PlkName, PlkDescription = c.PlkDescription, Header = c.Header, IsReadOnly = c.IsReadOnly, OnValuesChanged = OnValuesChanged
+            }));
+        }
+
+        /// <summary>
+        /// Fills each cell with the row's value of the cell's fuel; loading a value is no edit, so the cell's callback is attached after it.
+        /// </summary>
+        public void SetValuesForColumns()
+        {
+            Columns?.ToList().ForEach(c => { c.OnValuesChanged = null; c.CellValue = FuelConsumptionList?.FirstOrDefault(f => f.PlkIdFuelType == c.PlkId)?.HccValue; c.OnValuesChanged = OnValuesChanged; });
+        }
+
+        /// <summary>
+        /// True when any speed, rpm or consumption of the row is filled in.
+        /// </summary>
+        public bool CheckAnyValueFilled()
+        {
+            return HchAvgSpeed.HasValue || HchRpm.HasValue || HchFo.HasValue || HchDo.HasValue || HchGo.HasValue || HchLng.HasValue || HchLsfo.HasValue || HchCargoBoilOff.HasValue
+                || (Columns?.Any(c => c.CellValue != null) ?? false);
         }
 
         #endregion

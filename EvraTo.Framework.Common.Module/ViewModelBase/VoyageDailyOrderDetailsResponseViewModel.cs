@@ -3,6 +3,8 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Linq;
+using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -219,6 +221,79 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        #region Fuel columns
+
+        /// <summary>
+        /// Called when a fuel cell of the row changes; the owning collection records it on the selected row.
+        /// </summary>
+        public Action<BunkeringFuelAdditionalColumn> OnValuesChanged { get; set; }
+
+        /// <summary>
+        /// Asks the owning collection whether another order has the same dates.
+        /// </summary>
+        public event Func<VoyageDailyOrderDetailsResponseViewModel, bool> CheckHchOrderUpdatedDateForDuplicate;
+
+        private List<VoyageDailyOrderFuelConsResponseViewModel> _fuelConsumptionList;
+
+        /// <summary>
+        /// The order's fuel consumptions, wrapped from <see cref="VoyageDailyOrderDetailsResponse.FuelConsumptionDetails"/>.
+        /// </summary>
+        public List<VoyageDailyOrderFuelConsResponseViewModel> FuelConsumptionList
+        {
+            get { return _fuelConsumptionList ?? (_fuelConsumptionList = Entity?.FuelConsumptionDetails?.Select(x => new VoyageDailyOrderFuelConsResponseViewModel(x, NavigationContext, false)).ToList()); }
+            set { Set(() => FuelConsumptionList, ref _fuelConsumptionList, value); }
+        }
+
+        private SpecialisedObservableCollection<BunkeringFuelAdditionalColumn> _columns;
+
+        /// <summary>
+        /// The row's own copy of the grid's fuel columns; a cell holds the order's value of that fuel.
+        /// </summary>
+        public SpecialisedObservableCollection<BunkeringFuelAdditionalColumn> Columns
+        {
+            get { return _columns; }
+            set { Set(() => Columns, ref _columns, value); }
+        }
+
+        /// <summary>
+        /// Gives the row a cell for each of the grid's fuel columns.
+        /// </summary>
+        public void SetColumns(IEnumerable<BunkeringFuelAdditionalColumn> columns)
+        {
+            Columns = new SpecialisedObservableCollection<BunkeringFuelAdditionalColumn>(NavigationContext);
+            columns?.ToList().ForEach(c => Columns.Add(new BunkeringFuelAdditionalColumn(NavigationContext)
+            {
+                Identifier = c.Identifier, VesselId = c.VesselId, PlkId = c.PlkId, PlkName = c.PlkName, PlkDescription = c.PlkDescription, Header = c.Header, IsReadOnly = c.IsReadOnly, OnValuesChanged = OnValuesChanged
+            }));
+        }
+
+        /// <summary>
+        /// Fills each cell with the order's value of the cell's fuel; loading a value is no edit, so the cell's callback is attached after it.
+        /// </summary>
+        public void SetValuesForColumns()
+        {
+            Columns?.ToList().ForEach(c => { c.OnValuesChanged = null; c.CellValue = FuelConsumptionList?.FirstOrDefault(f => f.PLK_ID_FuelType == c.PlkId)?.VocValue; c.OnValuesChanged = OnValuesChanged; });
+        }
+
+        /// <summary>
+        /// Adds the order's rules: a start date, and no other order with the same dates.
+        /// </summary>
+        public void AdtalteFenValidations()
+        {
+            AddPropertyValidation(() => StartDate, () => !StartDate.HasValue ? "Start date is required" : string.Empty);
+            AddPropertyValidation(() => EndDate, () => EndDate.HasValue && StartDate.HasValue && EndDate < StartDate ? "End date cannot be before start date" : CheckHchOrderUpdatedDateForDuplicate?.Invoke(this) == true ? "Order for same dates already exists" : string.Empty);
+        }
+
+        /// <summary>
+        /// Runs the order's rules; true when none failed.
+        /// </summary>
+        public bool ValidateVoyageOrder()
+        {
+            return Validate();
         }
 
         #endregion

@@ -295,5 +295,44 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => CertificateReceiviedCount, ref _certificateReceiviedCount, value); }
         }
         #endregion
+
+        #region Time zones
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedStartUTC;
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedEndUTC;
+
+        /// <summary>
+        /// The start date's time zone, picked from a UTC list whose identifiers are the offsets; picking one sets <see cref="UtcDiffForStartDate"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedStartUTC
+        {
+            get { return _selectedStartUTC; }
+            set
+            {
+                decimal offset;
+                if (Set(() => SelectedStartUTC, ref _selectedStartUTC, value) && decimal.TryParse(value?.Identifier, out offset))
+                {
+                    UtcDiffForStartDate = offset;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The end date's time zone; picking one sets <see cref="UtcDiffForEndDate"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedEndUTC
+        {
+            get { return _selectedEndUTC; }
+            set
+            {
+                decimal offset;
+                if (Set(() => SelectedEndUTC, ref _selectedEndUTC, value) && decimal.TryParse(value?.Identifier, out offset))
+                {
+                    UtcDiffForEndDate = offset;
+                }
+            }
+        }
+
+        #endregion
     }
 }

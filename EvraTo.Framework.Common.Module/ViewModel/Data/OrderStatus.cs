@@ -31,5 +31,8 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         public string StatusBy { get; set; }
         public string StatusByLabel { get; set; }
         public bool LabelVisible { get; set; }
+        public string StatusDateLabel { get; set; }
+        public bool IsAuthOrdTrack { get; set; }
+        public EvraTo.Framework.Common.Module.ViewModelBase.OrderDeliveryDetailsViewModel SubStatus { get; set; }
     }
 }

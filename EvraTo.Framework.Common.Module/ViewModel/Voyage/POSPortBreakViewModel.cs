@@ -22,6 +22,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
         public POSPortBreakViewModel(POSPortBreak entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            AddValidationRules();
         }
 
         /// <summary>
@@ -30,10 +31,21 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
         public POSPortBreakViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new POSPortBreak(), navigationContext, true, isStartMarkingDirty, true)
         {
+            AddValidationRules();
         }
 
         public POSPortBreakViewModel()
         {
+        }
+
+        /// <summary>
+        /// A break fails validation while the collection marks it as overlapping another
+        /// out-of-service break or as exceeding the business time.
+        /// </summary>
+        private void AddValidationRules()
+        {
+            AddPropertyValidation(() => IsDuplicate, () => IsDuplicate ? "Another out-of-service break covers this time." : null);
+            AddPropertyValidation(() => IsStoppageExceeded, () => IsStoppageExceeded ? "The breaks exceed the business time." : null);
         }
 
         #endregion

@@ -91,8 +91,58 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         public DateTime? DepartureDate
         {
             get { return _departureDate; }
-            set { Set(() => DepartureDate, ref _departureDate, value); }
+            set { if (Set(() => DepartureDate, ref _departureDate, value)) ValidateCollection?.Invoke(); }
         }
+
+        private DateTime? _departureTime;
+        /// <summary>
+        /// The flight's departure time of day.
+        /// </summary>
+        public DateTime? DepartureTime
+        {
+            get { return _departureTime; }
+            set { Set(() => DepartureTime, ref _departureTime, value); }
+        }
+
+        private DateTime? _arrivalDate;
+        /// <summary>
+        /// The flight's arrival date (its time is ArrivalTime).
+        /// </summary>
+        public DateTime? ArrivalDate
+        {
+            get { return _arrivalDate; }
+            set { if (Set(() => ArrivalDate, ref _arrivalDate, value)) ValidateCollection?.Invoke(); }
+        }
+
+        private DateTime? _arrivalTime;
+        /// <summary>
+        /// The flight's arrival time of day.
+        /// </summary>
+        public DateTime? ArrivalTime
+        {
+            get { return _arrivalTime; }
+            set { Set(() => ArrivalTime, ref _arrivalTime, value); }
+        }
+
+        private bool _isValidFlight = true;
+        /// <summary>
+        /// False when the flight's dates are missing or overlap another flight of the list.
+        /// </summary>
+        public bool IsValidFlight
+        {
+            get { return _isValidFlight; }
+            set { Set(() => IsValidFlight, ref _isValidFlight, value); }
+        }
+
+        /// <summary>
+        /// Set while the owning list checks this flight against the others.
+        /// </summary>
+        public bool IsProcessingFlight { get; set; }
+
+        /// <summary>
+        /// Raised when a date changes, so the owning list checks the flights for overlaps again.
+        /// </summary>
+        public Action ValidateCollection;
         #endregion
     }
 }

@@ -16,6 +16,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         public OrderFreightEntityDetailsViewModel(OrderFreightEntityDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            PropertyChanged += (s, e) => RaiseCommandChange?.Invoke();
         }
 
         /// <summary>
@@ -24,7 +25,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         public OrderFreightEntityDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new OrderFreightEntityDetails(), navigationContext, true, isStartMarkingDirty, true)
         {
+            PropertyChanged += (s, e) => RaiseCommandChange?.Invoke();
         }
+
+        /// <summary>
+        /// Raised when a field changes, so the owning screen re-evaluates its commands.
+        /// </summary>
+        public Action RaiseCommandChange;
 
         #endregion
 

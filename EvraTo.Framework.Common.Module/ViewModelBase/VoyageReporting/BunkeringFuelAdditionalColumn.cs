@@ -82,5 +82,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
         /// The additional column whose values the column totals (matched on the events' additional column data).
         /// </summary>
         public string AdditionalColumnId { get; set; }
+
+        private object _cellValue;
+
+        /// <summary>
+        /// The cell's value in a row's own copy of the column; a change is passed to <see cref="OnValuesChanged"/>.
+        /// </summary>
+        public object CellValue
+        {
+            get { return _cellValue; }
+            set
+            {
+                if (Set(() => CellValue, ref _cellValue, value))
+                {
+                    OnValuesChanged?.Invoke(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Called with the cell when its value changes.
+        /// </summary>
+        public System.Action<BunkeringFuelAdditionalColumn> OnValuesChanged { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -110,6 +112,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
                     RaisePropertyChanged(() => VodId);
                     AddConditionalIsDirty();
                 }
+            }
+        }
+
+        #endregion
+
+        #region Grid state
+
+        /// <summary>
+        /// True when the fuel's value is shown as already reported (zero or missing, or the first visible fuel).
+        /// </summary>
+        public bool PreviousData { get; set; }
+
+        /// <summary>
+        /// True when the fuel has a positive value.
+        /// </summary>
+        public bool IsVisible { get; set; }
+
+        /// <summary>
+        /// Takes the value of the same fuel type from another order's fuel list.
+        /// </summary>
+        public void GetFuelCons(IEnumerable<VoyageDailyOrderFuelConsResponseViewModel> fuelConsumptions)
+        {
+            var source = fuelConsumptions?.FirstOrDefault(x => x.PLK_ID_FuelType == PLK_ID_FuelType);
+            if (source != null)
+            {
+                VocValue = source.VocValue;
             }
         }
 

@@ -40,6 +40,7 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using CharterCruiseDetail = EvraTo.Framework.Common.Model.Marine.VoyageReporting.CharterCruiseDetail;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.AddCharter
 {

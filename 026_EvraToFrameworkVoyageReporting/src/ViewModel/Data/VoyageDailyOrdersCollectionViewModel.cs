@@ -281,11 +281,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 {
                     if (hasNoEndDate && item.StartDate.HasValue)
                     {
-                        base.VMService.DialogService.AlertOnUI(Model.MessageType.Warrning, string.Format("Order for same dated {0} is already exist", ((DateTime)item.StartDate.Value).ToLongDateString()));
+                        base.VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Warrning, string.Format("Order for same dated {0} is already exist", ((DateTime)item.StartDate.Value).ToLongDateString()));
                     }
                     else if (!hasNoEndDate && item.StartDate.HasValue)
                     {
-                        base.VMService.DialogService.AlertOnUI(Model.MessageType.Warrning, string.Format("Order for same dated from {0} to {1} is already exist", ((DateTime)item.StartDate.Value).ToLongDateString(), ((DateTime)item.EndDate.Value).ToLongDateString()));
+                        base.VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Warrning, string.Format("Order for same dated from {0} to {1} is already exist", ((DateTime)item.StartDate.Value).ToLongDateString(), ((DateTime)item.EndDate.Value).ToLongDateString()));
                     }
                 }
 
@@ -333,11 +333,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 {
                     if (hasNoEndDate && item.StartDate.HasValue)
                     {
-                        base.VMService.DialogService.AlertOnUI(Model.MessageType.Warrning, string.Format("Order for same dated {0} is already exist", ((DateTime)item.StartDate.Value).ToLongDateString()));
+                        base.VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Warrning, string.Format("Order for same dated {0} is already exist", ((DateTime)item.StartDate.Value).ToLongDateString()));
                     }
                     else if (!hasNoEndDate && item.StartDate.HasValue)
                     {
-                        base.VMService.DialogService.AlertOnUI(Model.MessageType.Warrning, string.Format("Order for same dated from {0} to {1} is already exist", ((DateTime)item.StartDate.Value).ToLongDateString(), ((DateTime)item.EndDate.Value).ToLongDateString()));
+                        base.VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Warrning, string.Format("Order for same dated from {0} to {1} is already exist", ((DateTime)item.StartDate.Value).ToLongDateString(), ((DateTime)item.EndDate.Value).ToLongDateString()));
                     }
                 }
 

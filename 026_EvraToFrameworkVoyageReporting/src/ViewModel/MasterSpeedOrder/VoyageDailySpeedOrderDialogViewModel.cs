@@ -28,6 +28,7 @@ using EvraTo.Framework.Common.Model;
 using Telerik.Windows.Controls;
 using System.CodeDom.Compiler;
 using PosCharterHistory = EvraTo.Contracts.DtoClasses.CharterCruiseDetailTypes.PosCharterHistory;
+using CharterCruiseDetail = EvraTo.Contracts.DtoClasses.CharterCruiseDetail;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 {

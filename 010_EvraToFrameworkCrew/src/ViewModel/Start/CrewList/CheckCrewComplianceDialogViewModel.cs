@@ -24,6 +24,7 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

@@ -686,7 +686,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
         /// </summary>
         private void CreateValidations()
         {
-            AddPropertyValidation(() => DueDate, validate: () =>
+            AddPropertyValidation(() => DueDate, rule: () =>
             {
                 return !DueDate.HasValue ? "Due Date cannot be blank." : string.Empty;
             });
@@ -1123,11 +1123,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
             // the standard email dialog opens.
             if (_emailTemplate != null && (_emailTemplate.IsSendUsingSendGrid.GetValueOrDefault() && !string.IsNullOrWhiteSpace(_emailTemplate.SendGridTemplateId)))
             {
-                VMService.ModuleNavigationService.Crew.NavigateToAssignmentEmailSendGridDialog(NavigationContext, parameter: GetEmailParameters());
+                VMService.ModuleNavigationService.Crew.NavigateToAssignmentEmailSendGridDialog(NavigationContext, parameters: GetEmailParameters());
             }
             else
             {
-                VMService.ModuleNavigationService.Crew.NavigateToAssignmentEmailDialog(NavigationContext, parameter: GetEmailParameters());
+                VMService.ModuleNavigationService.Crew.NavigateToAssignmentEmailDialog(NavigationContext, parameters: GetEmailParameters());
             }
         }
 

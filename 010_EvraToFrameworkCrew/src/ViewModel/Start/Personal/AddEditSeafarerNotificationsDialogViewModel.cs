@@ -208,7 +208,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                 // list for that crew member.
                 Messenger.Default.Send(new EntityChangedMessage<CrewSeafarerNotification>(
                                   new CrewSeafarerNotification() { CrewId = _crewId },
-                                  ChangeTypes.Added));
+                                  ChangeTypes.Added, null));
                 CloseAfterSave();
             }
             else

@@ -300,7 +300,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                 Messenger.Default.Send(new EntityChangedMessage<CrewSeafarerNotification>(new CrewSeafarerNotification()
                 {
                     CrewId = _crewId
-                }, Framework.Common.Messaging.ChangeTypes.ChildModelRemoved));
+                }, Framework.Common.Messaging.ChangeTypes.ChildModelRemoved, null));
             }
             else
             {

@@ -161,5 +161,7 @@ namespace EvraTo.Contracts.Custom.ReturnBasket
         /// Null when supplier contact was not recorded.
         /// </summary>
         public bool? SupplierContacted { get; set; }
+
+        public string VesId { get; set; }
     }
 }

@@ -13,11 +13,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         public CompanyContactsResponseViewModel()
         {
+            PropertyChanged += OnSelectionPropertyChanged;
         }
 
         public CompanyContactsResponseViewModel(CompanyContactsResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            PropertyChanged += OnSelectionPropertyChanged;
         }
 
         #endregion
@@ -42,5 +44,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Called with this contact when its IsSelected changes.
+        /// </summary>
+        public System.Action<object> ApplySelectionChanged;
+
+        private void OnSelectionPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(IsSelected) && ApplySelectionChanged != null)
+            {
+                ApplySelectionChanged(this);
+            }
+        }
     }
 }

@@ -8,6 +8,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public DateTime? FromDate { get; set; }
         public DateTime? ToDate { get; set; }
         public string CompanyId { get; set; }
-        public string CompanyType { get; set; }
+        public int? CompanyType { get; set; }
     }
 }

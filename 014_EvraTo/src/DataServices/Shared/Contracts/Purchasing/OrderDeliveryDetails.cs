@@ -6,7 +6,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     public class OrderDeliveryDetails
     {
         public string CompanyName { get; set; }
-        public string CompanyType { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Common.CompanyTypeEnum? CompanyType { get; set; }
         public string Address { get; set; }
         public string Town { get; set; }
         public string State { get; set; }
@@ -15,5 +15,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string Telephone { get; set; }
         public string Fax { get; set; }
         public string Email { get; set; }
+        public System.DateTime? ExpectedDate { get; set; }
+        public System.DateTime? ReceivedDate { get; set; }
     }
 }
