@@ -1733,7 +1733,9 @@ namespace EvraTo.DataServices.ShipSure.DAL
 		///<summary>The crew image a crew member's photo is filed under (no column of the table). </summary>
 		CrewImage,
 		///<summary>The GWAM contract a crew contract's documents are filed under (no column of the table). </summary>
-		GWAM_Contract_Id
+		GWAM_Contract_Id,
+		///<summary>The contract a crew contract's split wage documents are filed under (no column of the table). </summary>
+		ContractIdentifier
 	}
 	/// <summary>Enum definition of the fields for the CloudEntityExtension table.</summary>
 	public enum CloudEntityExtensionFieldIndex

@@ -1,4 +1,6 @@
+using System;
 using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
@@ -60,6 +62,99 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+        /// <summary>
+        /// <see cref="AgentDetail.AgentId"/>
+        /// </summary>
+        public string AgentId
+        {
+            get { return Entity != null ? Entity.AgentId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentId, value))
+                {
+                    Entity.AgentId = value;
+                    RaisePropertyChanged(() => AgentId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AgentDetail.AgentName"/>
+        /// </summary>
+        public string AgentName
+        {
+            get { return Entity != null ? Entity.AgentName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentName, value))
+                {
+                    Entity.AgentName = value;
+                    RaisePropertyChanged(() => AgentName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AgentDetail.AgentAddress"/>
+        /// </summary>
+        public string AgentAddress
+        {
+            get { return Entity != null ? Entity.AgentAddress : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AgentAddress, value))
+                {
+                    Entity.AgentAddress = value;
+                    RaisePropertyChanged(() => AgentAddress);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AgentDetail.Telephone"/>
+        /// </summary>
+        public string Telephone
+        {
+            get { return Entity != null ? Entity.Telephone : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Telephone, value))
+                {
+                    Entity.Telephone = value;
+                    RaisePropertyChanged(() => Telephone);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Raised when the user picks another agent company for this row.
+        /// </summary>
+        public event Action ValuesChanged;
+
+        private CompanyLookupControlViewModel _ownersAgentLookupControl;
+        /// <summary>
+        /// The row's agent company lookup; picking a company fills the agent's id, name, address
+        /// and telephone.
+        /// </summary>
+        public CompanyLookupControlViewModel OwnersAgentLookupControl
+        {
+            get { return _ownersAgentLookupControl ?? (NavigationContext == null ? null : _ownersAgentLookupControl = new CompanyLookupControlViewModel(NavigationContext, null, OnOwnersAgentChanged)); }
+        }
+
+        private void OnOwnersAgentChanged(BaseScrollItem<CompanySearchResponse> item)
+        {
+            CompanySearchResponse company = item?.Entity;
+            SelectedCompany = company;
+            AgentId = company?.CompanyId;
+            AgentName = company?.CompanyName;
+            AgentAddress = company?.Address;
+            Telephone = company?.Telephone;
+            ValuesChanged?.Invoke();
         }
         #endregion
     }

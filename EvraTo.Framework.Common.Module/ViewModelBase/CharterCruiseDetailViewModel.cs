@@ -3,6 +3,14 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.DataServices.Shared.Enumerations.Document;
+using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;
+using EvraTo.Framework.Common.ModuleNavigation.Common;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -540,6 +548,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.StartDate = value;
                     RaisePropertyChanged(() => StartDate);
                     AddConditionalIsDirty();
+                    OnStartDateChangedAction?.Invoke();
                 }
             }
         }
@@ -672,6 +681,294 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _isPassengerVessel; }
             set { Set(() => IsPassengerVessel, ref _isPassengerVessel, value); }
+        }
+        private bool _isVoyageCharter;
+        /// <summary>
+        /// True when the charter is a voyage charter; choosing it sets the charter type.
+        /// </summary>
+        public bool IsVoyageCharter
+        {
+            get { return _isVoyageCharter; }
+            set
+            {
+                if (Set(() => IsVoyageCharter, ref _isVoyageCharter, value) && value)
+                {
+                    OnCharterTypeSelected(VoyageCharterType.VoyageCharter);
+                }
+            }
+        }
+
+        private bool _isNoCharter;
+        /// <summary>
+        /// True when the vessel sails under no charter; choosing it sets the charter type.
+        /// </summary>
+        public bool IsNoCharter
+        {
+            get { return _isNoCharter; }
+            set
+            {
+                if (Set(() => IsNoCharter, ref _isNoCharter, value) && value)
+                {
+                    OnCharterTypeSelected(VoyageCharterType.NoCharter);
+                }
+            }
+        }
+
+        private bool _isTimeCharter;
+        /// <summary>
+        /// True when the charter is a time charter; choosing it sets the charter type.
+        /// </summary>
+        public bool IsTimeCharter
+        {
+            get { return _isTimeCharter; }
+            set
+            {
+                if (Set(() => IsTimeCharter, ref _isTimeCharter, value) && value)
+                {
+                    OnCharterTypeSelected(VoyageCharterType.Time);
+                }
+            }
+        }
+
+        private bool _isOperatorCharter;
+        /// <summary>
+        /// True when the charter is an operator charter; choosing it sets the charter type.
+        /// </summary>
+        public bool IsOperatorCharter
+        {
+            get { return _isOperatorCharter; }
+            set
+            {
+                if (Set(() => IsOperatorCharter, ref _isOperatorCharter, value) && value)
+                {
+                    OnCharterTypeSelected(VoyageCharterType.OperatorCharter);
+                }
+            }
+        }
+
+        private bool _isCruiseCharter;
+        /// <summary>
+        /// True when the record is a cruise; choosing it sets the charter type.
+        /// </summary>
+        public bool IsCruiseCharter
+        {
+            get { return _isCruiseCharter; }
+            set
+            {
+                if (Set(() => IsCruiseCharter, ref _isCruiseCharter, value) && value)
+                {
+                    OnCharterTypeSelected(VoyageCharterType.Cruise);
+                }
+            }
+        }
+
+        private bool _isProjectOrder;
+        /// <summary>
+        /// True when the record is an offshore vessel's project order.
+        /// </summary>
+        public bool IsProjectOrder
+        {
+            get { return _isProjectOrder; }
+            set { Set(() => IsProjectOrder, ref _isProjectOrder, value); }
+        }
+
+        private bool _isOperatorCharterVisible;
+        /// <summary>
+        /// True when the operator charter option is offered.
+        /// </summary>
+        public bool IsOperatorCharterVisible
+        {
+            get { return _isOperatorCharterVisible; }
+            set { Set(() => IsOperatorCharterVisible, ref _isOperatorCharterVisible, value); }
+        }
+
+        private bool _isOffShoreVessel;
+        /// <summary>
+        /// True when the vessel is an offshore vessel.
+        /// </summary>
+        public bool IsOffShoreVessel
+        {
+            get { return _isOffShoreVessel; }
+            set { Set(() => IsOffShoreVessel, ref _isOffShoreVessel, value); }
+        }
+
+        private bool _canEditView;
+        /// <summary>
+        /// True when the user may edit the record.
+        /// </summary>
+        public bool CanEditView
+        {
+            get { return _canEditView; }
+            set { Set(() => CanEditView, ref _canEditView, value); }
+        }
+
+        private bool _isCharterCruiseEnabled;
+        /// <summary>
+        /// True when the record's fields can be edited.
+        /// </summary>
+        public bool IsCharterCruiseEnabled
+        {
+            get { return _isCharterCruiseEnabled; }
+            set { Set(() => IsCharterCruiseEnabled, ref _isCharterCruiseEnabled, value); }
+        }
+
+        private bool _isCharterNumberMandatory;
+        /// <summary>
+        /// True when the charter number must be given.
+        /// </summary>
+        public bool IsCharterNumberMandatory
+        {
+            get { return _isCharterNumberMandatory; }
+            set { Set(() => IsCharterNumberMandatory, ref _isCharterNumberMandatory, value); }
+        }
+
+        private bool _isCPEndDateMandatory;
+        /// <summary>
+        /// True when the CP end date must be given.
+        /// </summary>
+        public bool IsCPEndDateMandatory
+        {
+            get { return _isCPEndDateMandatory; }
+            set { Set(() => IsCPEndDateMandatory, ref _isCPEndDateMandatory, value); }
+        }
+
+        private Lookup _selectedStartUTC;
+        /// <summary>
+        /// The start time zone picked from the UTC list; its Identifier is the StartTimeZone.
+        /// </summary>
+        public Lookup SelectedStartUTC
+        {
+            get { return _selectedStartUTC; }
+            set
+            {
+                if (Set(() => SelectedStartUTC, ref _selectedStartUTC, value))
+                {
+                    StartTimeZone = decimal.TryParse(value?.Identifier, out decimal zone) ? zone : (decimal?)null;
+                }
+            }
+        }
+
+        private Lookup _selectedEndUTC;
+        /// <summary>
+        /// The end time zone picked from the UTC list; its Identifier is the EndTimeZone.
+        /// </summary>
+        public Lookup SelectedEndUTC
+        {
+            get { return _selectedEndUTC; }
+            set
+            {
+                if (Set(() => SelectedEndUTC, ref _selectedEndUTC, value))
+                {
+                    EndTimeZone = decimal.TryParse(value?.Identifier, out decimal zone) ? zone : (decimal?)null;
+                }
+            }
+        }
+
+        private DocumentDetailCollectionViewModel _items;
+        /// <summary>
+        /// The record's attachments.
+        /// </summary>
+        public DocumentDetailCollectionViewModel Items
+        {
+            get { return _items; }
+            set { Set(() => Items, ref _items, value); }
+        }
+
+        /// <summary>
+        /// Called when the start date changes.
+        /// </summary>
+        public Action OnStartDateChangedAction { get; set; }
+
+        /// <summary>
+        /// Asked on validation whether the charter's order history is valid.
+        /// </summary>
+        public event Func<bool> ValidatePosCharterHistories;
+
+        /// <summary>
+        /// Raised when the user chooses another charter type.
+        /// </summary>
+        public event EventHandler TypeChanged;
+
+        private List<EvraTo.Contracts.Custom.VoyageReporting.VoyageCharterCruiseDetail> _charterList;
+        private bool _hasMandatoryValidations;
+        #endregion
+
+        #region Methods
+
+        private void OnCharterTypeSelected(VoyageCharterType type)
+        {
+            CharterType = EnumsHelper.GetKeyValue(type);
+            TypeChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The record's fields can be edited only when the user may edit it.
+        /// </summary>
+        public void SetCharterCruiseEnability()
+        {
+            IsCharterCruiseEnabled = CanEditView;
+        }
+
+        /// <summary>
+        /// The charter number is mandatory for every charter but no charter, and the CP end date
+        /// for a time charter; neither for passenger or offshore vessels.
+        /// </summary>
+        public void SetMandatoryFields()
+        {
+            IsCharterNumberMandatory = !IsNoCharter && !IsPassengerVessel && !IsOffShoreVessel;
+            IsCPEndDateMandatory = IsTimeCharter && !IsPassengerVessel && !IsOffShoreVessel;
+            if (!_hasMandatoryValidations)
+            {
+                _hasMandatoryValidations = true;
+                AddPropertyValidation(() => Number, () => IsCharterNumberMandatory && string.IsNullOrWhiteSpace(Number) ? "Charter number cannot be blank." : string.Empty);
+                AddPropertyValidation(() => StartDate, () => !StartDate.HasValue ? "Start date cannot be blank."
+                    : EndDate.HasValue && EndDate < StartDate ? "End date cannot be before the start date."
+                    : _charterList != null && _charterList.Any(x => x.StartDate.HasValue && (!x.EndDate.HasValue || x.EndDate >= StartDate) && (!EndDate.HasValue || x.StartDate <= EndDate))
+                        ? "The charter period overlaps another charter of the vessel." : string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// The vessel's other charters, that this one's period must not overlap.
+        /// </summary>
+        public void SetCharterList(List<EvraTo.Contracts.Custom.VoyageReporting.VoyageCharterCruiseDetail> charters)
+        {
+            _charterList = charters;
+        }
+
+        /// <summary>
+        /// A project order needs its type, its start date and its charterer.
+        /// </summary>
+        public void CreateProjectValidations()
+        {
+            AddPropertyValidation(() => CharterType, () => string.IsNullOrWhiteSpace(CharterType) ? "Type cannot be blank." : string.Empty);
+            AddPropertyValidation(() => ChtCharterer, () => string.IsNullOrWhiteSpace(ChtCharterer) ? "Charterer cannot be blank." : string.Empty);
+            AddPropertyValidation(() => StartDate, () => !StartDate.HasValue ? "Start date cannot be blank." : string.Empty);
+        }
+
+        /// <summary>
+        /// A project order row of the bulk entry: a project type, and its attachments.
+        /// </summary>
+        public void InitialiseLookupsForProjectOrder()
+        {
+            IsProjectOrder = true;
+            CharterType = EnumsHelper.GetKeyValue(VoyageCharterType.Project);
+            Items = new DocumentDetailCollectionViewModel(NavigationContext, new AttachmentParameters
+            {
+                SourceId = ChtId,
+                VesselId = VesId,
+                DocumentSubModule = SubModule.Module,
+                Category = DocumentCategory.CharterHire
+            });
+        }
+
+        /// <summary>
+        /// Valid when the fields are valid and the charter's order history is valid.
+        /// </summary>
+        public override bool Validate()
+        {
+            bool isValid = base.Validate();
+            return (ValidatePosCharterHistories == null || ValidatePosCharterHistories()) && isValid;
         }
         #endregion
     }

@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using EvraTo.Contracts.Custom.Maintainer;
+using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services;
@@ -27,6 +32,33 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public ComponentParameterViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new ComponentParameter(), navigationContext, true, isStartMarkingDirty, true)
         {
+        }
+
+        /// <summary>
+        /// Row rowIndex of a component's parameter grid, holding the component's saved values of
+        /// this parameter (those whose PpsId is its ParameterId): all of them as ParamIds for a
+        /// List parameter, else the first as its value.
+        /// </summary>
+        public ComponentParameterViewModel(ComponentParameter entity, INavigationContext navigationContext, int rowIndex, List<GenericComponentParameterValue> parameterValues, List<VesselAttributeDetail> dropdownValues, bool isInViewMode)
+            : this(entity, navigationContext, false)
+        {
+            RowIndex = rowIndex;
+            IsInViewMode = isInViewMode;
+            DropdownValues = dropdownValues;
+            IsNumeric = ComponentParameterDatatype == ComponentParameterDataType.Numeric;
+            IsTextBox = ComponentParameterDatatype == ComponentParameterDataType.AlphaNumeric;
+            List<string> values = parameterValues != null && entity != null
+                ? parameterValues.Where(x => x.PpsId == entity.ParameterId).Select(x => x.ParameterValue).ToList()
+                : new List<string>();
+            if (ComponentParameterDatatype == ComponentParameterDataType.List)
+            {
+                _paramIds = values;
+                RecordCount = values.Count;
+            }
+            else if (entity != null && values.Any())
+            {
+                entity.ParameterValue = values.First();
+            }
         }
 
         #endregion
@@ -114,6 +146,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.ParameterValue = value;
                     RaisePropertyChanged(() => ParameterValue);
                     AddConditionalIsDirty();
+                    ValuesChanged?.Invoke();
                 }
             }
         }
@@ -137,6 +170,53 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isTextBox; }
             set { Set(() => IsTextBox, ref _isTextBox, value); }
         }
+
+        /// <summary>
+        /// The row's place in the grid, from 1.
+        /// </summary>
+        public int RowIndex { get; set; }
+
+        private bool _isNumeric;
+        /// <summary>
+        /// True when the parameter's value is a number.
+        /// </summary>
+        public bool IsNumeric
+        {
+            get { return _isNumeric; }
+            set { Set(() => IsNumeric, ref _isNumeric, value); }
+        }
+
+        /// <summary>
+        /// True when the grid is read-only.
+        /// </summary>
+        public bool IsInViewMode { get; set; }
+
+        /// <summary>
+        /// The values a Dropdown or List parameter offers.
+        /// </summary>
+        public List<VesselAttributeDetail> DropdownValues { get; set; }
+
+        private List<string> _paramIds;
+        /// <summary>
+        /// The values picked for a List parameter.
+        /// </summary>
+        public List<string> ParamIds
+        {
+            get { return _paramIds; }
+            set
+            {
+                if (Set(() => ParamIds, ref _paramIds, value))
+                {
+                    AddConditionalIsDirty();
+                    ValuesChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Run when the row's value or picked values change.
+        /// </summary>
+        public Action ValuesChanged { get; set; }
         #endregion
     }
 }

@@ -410,5 +410,117 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+    
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.DeliveryFromCompanyId"/>
+        /// </summary>
+        public string DeliveryFromCompanyId
+        {
+            get { return Entity?.DeliveryFromCompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliveryFromCompanyId, value))
+                {
+                    Entity.DeliveryFromCompanyId = value;
+                    RaisePropertyChanged(() => DeliveryFromCompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateFreightOrderInput.DeliverFromCompanyType"/>
+        /// </summary>
+        public CompanyTypeEnum DeliverFromCompanyType
+        {
+            get { return Entity != null ? Entity.DeliverFromCompanyType : default(CompanyTypeEnum); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DeliverFromCompanyType, value))
+                {
+                    Entity.DeliverFromCompanyType = value;
+                    RaisePropertyChanged(() => DeliverFromCompanyType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private SpecialisedObservableCollection<EvraTo.Contracts.Custom.Purchasing.PurchasingAttributeLookupCodeDetail> _issueOrderApplicableOffice;
+
+        /// <summary>
+        /// The offices the order can be issued from.
+        /// </summary>
+        public SpecialisedObservableCollection<EvraTo.Contracts.Custom.Purchasing.PurchasingAttributeLookupCodeDetail> IssueOrderApplicableOffice
+        {
+            get { return _issueOrderApplicableOffice; }
+            set { Set(() => IssueOrderApplicableOffice, ref _issueOrderApplicableOffice, value); }
+        }
+
+        private decimal? _freightLimit;
+
+        /// <summary>
+        /// The freight order limit that the accrual is checked against.
+        /// </summary>
+        public decimal? FreightLimit
+        {
+            get { return _freightLimit; }
+            set { Set(() => FreightLimit, ref _freightLimit, value); }
+        }
+
+        private decimal? _accrualAmount;
+
+        /// <summary>
+        /// The freight accrual amount, in the carrier's currency.
+        /// </summary>
+        public decimal? AccrualAmount
+        {
+            get { return _accrualAmount; }
+            set { Set(() => AccrualAmount, ref _accrualAmount, value); }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedFreightCode;
+
+        /// <summary>
+        /// The freight account code picked in the lookup.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedFreightCode
+        {
+            get { return _selectedFreightCode; }
+            set { Set(() => SelectedFreightCode, ref _selectedFreightCode, value); }
+        }
+
+        private string _groupCurrency;
+
+        /// <summary>
+        /// The group currency the accrual is converted into.
+        /// </summary>
+        public string GroupCurrency
+        {
+            get { return _groupCurrency; }
+            set { Set(() => GroupCurrency, ref _groupCurrency, value); }
+        }
+
+        private System.Collections.Generic.List<EvraTo.Contracts.Custom.Accounts.CmpCurrDetail> _freightCarrierCurrencyList;
+
+        /// <summary>
+        /// The currencies the freight carrier trades in.
+        /// </summary>
+        public System.Collections.Generic.List<EvraTo.Contracts.Custom.Accounts.CmpCurrDetail> FreightCarrierCurrencyList
+        {
+            get { return _freightCarrierCurrencyList; }
+            set { Set(() => FreightCarrierCurrencyList, ref _freightCarrierCurrencyList, value); }
+        }
+
+        private decimal? _convertedFreightAccrualAmount;
+
+        /// <summary>
+        /// The accrual amount converted into the group currency.
+        /// </summary>
+        public decimal? ConvertedFreightAccrualAmount
+        {
+            get { return _convertedFreightAccrualAmount; }
+            set { Set(() => ConvertedFreightAccrualAmount, ref _convertedFreightAccrualAmount, value); }
+        }
     }
 }

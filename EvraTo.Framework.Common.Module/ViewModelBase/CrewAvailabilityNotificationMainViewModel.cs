@@ -212,5 +212,29 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public bool IsForCalendarView { get; }
         #endregion
+
+        #region Validation
+
+        /// <summary>
+        /// The rules of an availability the user filled in: a from date, a contract length above
+        /// zero with its unit, and a preferred onboard date not before the from date.
+        /// </summary>
+        public void CreateValidations()
+        {
+            CreateClearFromDateValidation();
+            AddPropertyValidation(() => ContractLength, () => ContractLength.HasValue && ContractLength <= 0 ? "Contract length should be greater than zero." : null);
+            AddPropertyValidation(() => ContractLengthUnit, () => ContractLength.HasValue && string.IsNullOrWhiteSpace(ContractLengthUnit) ? "Contract length unit cannot be blank." : null);
+            AddPropertyValidation(() => PreferredOnBoardDate, () => PreferredOnBoardDate.HasValue && FromDate.HasValue && PreferredOnBoardDate.Value.Date < FromDate.Value.Date ? "Preferred onboard date cannot be before the available from date." : null);
+        }
+
+        /// <summary>
+        /// The from date is required.
+        /// </summary>
+        public void CreateClearFromDateValidation()
+        {
+            AddPropertyValidation(() => FromDate, () => !FromDate.HasValue ? "Available from date cannot be blank." : null);
+        }
+
+        #endregion
     }
 }

@@ -296,5 +296,144 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        #region Assignment notification
+
+        /// <summary>
+        /// <see cref="CrewLOIDetail.BerthId"/>
+        /// </summary>
+        public string BerthId
+        {
+            get { return Entity != null ? Entity.BerthId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BerthId, value))
+                {
+                    Entity.BerthId = value;
+                    RaisePropertyChanged(() => BerthId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLOIDetail.IsRequirementCancelledAccepted"/>
+        /// </summary>
+        public bool IsRequirementCancelledAccepted
+        {
+            get { return Entity != null ? Entity.IsRequirementCancelledAccepted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsRequirementCancelledAccepted, value))
+                {
+                    Entity.IsRequirementCancelledAccepted = value;
+                    RaisePropertyChanged(() => IsRequirementCancelledAccepted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLOIDetail.CancellationNotes"/>
+        /// </summary>
+        public string CancellationNotes
+        {
+            get { return Entity != null ? Entity.CancellationNotes : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CancellationNotes, value))
+                {
+                    Entity.CancellationNotes = value;
+                    RaisePropertyChanged(() => CancellationNotes);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLOIDetail.CancelSubStatus"/>
+        /// </summary>
+        public int? CancelSubStatus
+        {
+            get { return Entity != null ? Entity.CancelSubStatus : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CancelSubStatus, value))
+                {
+                    Entity.CancelSubStatus = value;
+                    RaisePropertyChanged(() => CancelSubStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLOIDetail.AssignmentDetailJSON"/>
+        /// </summary>
+        public string AssignmentDetailJSON
+        {
+            get { return Entity != null ? Entity.AssignmentDetailJSON : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AssignmentDetailJSON, value))
+                {
+                    Entity.AssignmentDetailJSON = value;
+                    RaisePropertyChanged(() => AssignmentDetailJSON);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLOIDetail.IsResend"/>
+        /// </summary>
+        public bool IsResend
+        {
+            get { return Entity != null ? Entity.IsResend : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsResend, value))
+                {
+                    Entity.IsResend = value;
+                    RaisePropertyChanged(() => IsResend);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewLOIDetail.ExistingAssignmentNotificationId"/>
+        /// </summary>
+        public string ExistingAssignmentNotificationId
+        {
+            get { return Entity != null ? Entity.ExistingAssignmentNotificationId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExistingAssignmentNotificationId, value))
+                {
+                    Entity.ExistingAssignmentNotificationId = value;
+                    RaisePropertyChanged(() => ExistingAssignmentNotificationId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isEditServiceRecordAllowed = true;
+
+        /// <summary>
+        /// False when the record comes from an external system whose fields are locked.
+        /// </summary>
+        public bool IsEditServiceRecordAllowed
+        {
+            get { return _isEditServiceRecordAllowed; }
+            set { Set(() => IsEditServiceRecordAllowed, ref _isEditServiceRecordAllowed, value); }
+        }
+
+        /// <summary>
+        /// The navigation id of the view that opened the dialog; the saved record is sent back to it.
+        /// </summary>
+        public string ParentNavigationId { get; set; }
+
+        #endregion
     }
 }

@@ -738,5 +738,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// The assignment notification (NAN) of a planned record, as the NAN manager saves it:
+        /// the record's crew, rank, vessel, berth and planned dates with its response.
+        /// </summary>
+        public EvraTo.Contracts.DtoClasses.CrewAssignmentNotificationMain GetCrewNANDetail(CrewServicePlannedDetailViewModel record)
+        {
+            var entity = record?.Entity;
+            if (entity == null)
+            {
+                return null;
+            }
+
+            return new EvraTo.Contracts.DtoClasses.CrewAssignmentNotificationMain
+            {
+                AssignmentNotificationId = entity.AssignmentNotificationId,
+                CrewId = entity.CrewId,
+                RankId = entity.RankId,
+                VesselId = entity.VesselId,
+                BerthId = entity.BerthId,
+                ServiceId = entity.ServiceId,
+                SignOnDate = entity.StartDate.GetValueOrDefault(),
+                SignOffDate = entity.EndDate.GetValueOrDefault(),
+                ExpiryDate = entity.NANExpiryDate,
+                ResponseDate = entity.ResponseDate,
+                ResponseStatusId = entity.ResponseStatusId,
+                RejectReasonId = entity.RejectReasonId,
+                Notes = entity.InternalNote,
+                ContractLength = entity.ContractLength,
+                ContractLengthUnit = entity.ContractLengthUnit,
+                MobilisationCellId = entity.MobilisationCellId,
+                IsForResendNAN = entity.IsResend
+            };
+        }
     }
 }

@@ -1,3 +1,4 @@
+using EvraTo.Framework.Common.Model.GrossPayroll;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -227,6 +228,112 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     RaisePropertyChanged(() => ToDate);
                     AddConditionalIsDirty();
                 }
+            }
+        }
+
+        #endregion
+
+        #region Status history
+
+        private readonly Action _statusDatesChanged;
+        private readonly Action _statusIdChanged;
+        private bool _isStatusOverlap;
+        private bool _isOneDayOverlapPresent;
+        private bool _allowServiceOverlap;
+        private bool _canEditServiceRecord = true;
+        private PayPeriodDetails _payrollPeriod;
+
+        /// <summary>
+        /// statusDatesChanged is called when the from or to date changes (the overlap check),
+        /// statusIdChanged when the status changes; either may be null.
+        /// </summary>
+        public CrewStatusDetailViewModel(CrewStatusDetail entity, INavigationContext navigationContext, Action statusDatesChanged, Action statusIdChanged)
+            : this(entity, navigationContext)
+        {
+            _statusDatesChanged = statusDatesChanged;
+            _statusIdChanged = statusIdChanged;
+            PropertyChanged += OnStatusPropertyChanged;
+        }
+
+        /// <summary>
+        /// isLeaveLockApplicable: the crew's leave locks the record; serviceExtensionDays: the days a
+        /// service may be extended by.
+        /// </summary>
+        public CrewStatusDetailViewModel(CrewStatusDetail entity, INavigationContext navigationContext, Action statusDatesChanged, Action statusIdChanged, bool isLeaveLockApplicable, int? serviceExtensionDays)
+            : this(entity, navigationContext, statusDatesChanged, statusIdChanged)
+        {
+            IsLeaveLockApplicable = isLeaveLockApplicable;
+            ServiceExtensionDays = serviceExtensionDays;
+        }
+
+        public bool IsLeaveLockApplicable { get; private set; }
+
+        public int? ServiceExtensionDays { get; private set; }
+
+        /// <summary>
+        /// The record overlaps another in a way the movement types do not allow.
+        /// </summary>
+        public bool IsStatusOverlap
+        {
+            get { return _isStatusOverlap; }
+            set { Set(() => IsStatusOverlap, ref _isStatusOverlap, value); }
+        }
+
+        /// <summary>
+        /// The record shares only one day with another.
+        /// </summary>
+        public bool IsOneDayOverlapPresent
+        {
+            get { return _isOneDayOverlapPresent; }
+            set { Set(() => IsOneDayOverlapPresent, ref _isOneDayOverlapPresent, value); }
+        }
+
+        /// <summary>
+        /// The record's overlap with the edited status is allowed.
+        /// </summary>
+        public bool AllowServiceOverlap
+        {
+            get { return _allowServiceOverlap; }
+            set { Set(() => AllowServiceOverlap, ref _allowServiceOverlap, value); }
+        }
+
+        /// <summary>
+        /// False when the record comes from an external system whose fields are locked.
+        /// </summary>
+        public bool CanEditServiceRecord
+        {
+            get { return _canEditServiceRecord; }
+            set { Set(() => CanEditServiceRecord, ref _canEditServiceRecord, value); }
+        }
+
+        /// <summary>
+        /// An onshore record that starts after today.
+        /// </summary>
+        public bool IsFutureOnshoreRecord => !IsStatusOnBoard && FromDate.HasValue && FromDate.Value.Date > DateTime.Today;
+
+        /// <summary>
+        /// The payroll period the record's service falls in.
+        /// </summary>
+        public PayPeriodDetails PayrollPeriod
+        {
+            get { return _payrollPeriod; }
+            private set { Set(() => PayrollPeriod, ref _payrollPeriod, value); }
+        }
+
+        public void SetPayrollPeriod(PayPeriodDetails payPeriodDetails)
+        {
+            PayrollPeriod = payPeriodDetails;
+        }
+
+        private void OnStatusPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(FromDate) || e.PropertyName == nameof(ToDate))
+            {
+                _statusDatesChanged?.Invoke();
+            }
+            else if (e.PropertyName == nameof(StatusId))
+            {
+                _statusIdChanged?.Invoke();
             }
         }
 

@@ -37,9 +37,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.Aft"/>
         /// </summary>
-        public string Aft
+        public float? Aft
         {
-            get { return Entity != null ? Entity.Aft : default(string); }
+            get { return Entity != null ? Entity.Aft : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Aft, value))
@@ -105,9 +105,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.DraftMean"/>
         /// </summary>
-        public string DraftMean
+        public decimal? DraftMean
         {
-            get { return Entity != null ? Entity.DraftMean : default(string); }
+            get { return Entity != null ? Entity.DraftMean : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.DraftMean, value))
@@ -122,9 +122,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.Fore"/>
         /// </summary>
-        public string Fore
+        public float? Fore
         {
-            get { return Entity != null ? Entity.Fore : default(string); }
+            get { return Entity != null ? Entity.Fore : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Fore, value))
@@ -156,9 +156,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.MeanDraft"/>
         /// </summary>
-        public decimal MeanDraft
+        public decimal? MeanDraft
         {
-            get { return Entity != null ? Entity.MeanDraft : default(decimal); }
+            get { return Entity != null ? Entity.MeanDraft : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.MeanDraft, value))
@@ -173,9 +173,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.Mid"/>
         /// </summary>
-        public decimal Mid
+        public decimal? Mid
         {
-            get { return Entity != null ? Entity.Mid : default(decimal); }
+            get { return Entity != null ? Entity.Mid : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Mid, value))
@@ -224,9 +224,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.Poslist"/>
         /// </summary>
-        public EvraTo.Contracts.DtoClasses.SEEMPVoyageDetailTypes.Poslist Poslist
+        public EvraTo.Contracts.DtoClasses.FaopDetailTypes.Poslist Poslist
         {
-            get { return Entity != null ? Entity.Poslist : default(EvraTo.Contracts.DtoClasses.SEEMPVoyageDetailTypes.Poslist); }
+            get { return Entity != null ? Entity.Poslist : default(EvraTo.Contracts.DtoClasses.FaopDetailTypes.Poslist); }
             set
             {
                 if (Entity != null && !Equals(Entity.Poslist, value))
@@ -258,9 +258,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobAuxLubeOil"/>
         /// </summary>
-        public decimal RobAuxLubeOil
+        public decimal? RobAuxLubeOil
         {
-            get { return Entity != null ? Entity.RobAuxLubeOil : default(decimal); }
+            get { return Entity != null ? Entity.RobAuxLubeOil : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobAuxLubeOil, value))
@@ -292,9 +292,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobClo"/>
         /// </summary>
-        public decimal RobClo
+        public decimal? RobClo
         {
-            get { return Entity != null ? Entity.RobClo : default(decimal); }
+            get { return Entity != null ? Entity.RobClo : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobClo, value))
@@ -309,9 +309,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobCrankCase"/>
         /// </summary>
-        public decimal RobCrankCase
+        public decimal? RobCrankCase
         {
-            get { return Entity != null ? Entity.RobCrankCase : default(decimal); }
+            get { return Entity != null ? Entity.RobCrankCase : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobCrankCase, value))
@@ -326,9 +326,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobDo"/>
         /// </summary>
-        public string RobDo
+        public float? RobDo
         {
-            get { return Entity != null ? Entity.RobDo : default(string); }
+            get { return Entity != null ? Entity.RobDo : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobDo, value))
@@ -343,9 +343,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobDomestic"/>
         /// </summary>
-        public decimal RobDomestic
+        public decimal? RobDomestic
         {
-            get { return Entity != null ? Entity.RobDomestic : default(decimal); }
+            get { return Entity != null ? Entity.RobDomestic : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobDomestic, value))
@@ -360,9 +360,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobFo"/>
         /// </summary>
-        public string RobFo
+        public float? RobFo
         {
-            get { return Entity != null ? Entity.RobFo : default(string); }
+            get { return Entity != null ? Entity.RobFo : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobFo, value))
@@ -377,9 +377,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobGo"/>
         /// </summary>
-        public string RobGo
+        public float? RobGo
         {
-            get { return Entity != null ? Entity.RobGo : default(string); }
+            get { return Entity != null ? Entity.RobGo : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobGo, value))
@@ -394,9 +394,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobLng"/>
         /// </summary>
-        public decimal RobLng
+        public decimal? RobLng
         {
-            get { return Entity != null ? Entity.RobLng : default(decimal); }
+            get { return Entity != null ? Entity.RobLng : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobLng, value))
@@ -411,9 +411,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobLngCargo"/>
         /// </summary>
-        public string RobLngCargo
+        public decimal? RobLngCargo
         {
-            get { return Entity != null ? Entity.RobLngCargo : default(string); }
+            get { return Entity != null ? Entity.RobLngCargo : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobLngCargo, value))
@@ -428,9 +428,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobLsfo"/>
         /// </summary>
-        public string RobLsfo
+        public float? RobLsfo
         {
-            get { return Entity != null ? Entity.RobLsfo : default(string); }
+            get { return Entity != null ? Entity.RobLsfo : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobLsfo, value))
@@ -462,9 +462,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobSewageGreyWater"/>
         /// </summary>
-        public string RobSewageGreyWater
+        public decimal? RobSewageGreyWater
         {
-            get { return Entity != null ? Entity.RobSewageGreyWater : default(string); }
+            get { return Entity != null ? Entity.RobSewageGreyWater : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobSewageGreyWater, value))
@@ -513,9 +513,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.RobTechnical"/>
         /// </summary>
-        public string RobTechnical
+        public float? RobTechnical
         {
-            get { return Entity != null ? Entity.RobTechnical : default(string); }
+            get { return Entity != null ? Entity.RobTechnical : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.RobTechnical, value))
@@ -564,9 +564,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="FaopDetail.SpaDate"/>
         /// </summary>
-        public DateTime SpaDate
+        public DateTime? SpaDate
         {
-            get { return Entity != null ? Entity.SpaDate : default(DateTime); }
+            get { return Entity != null ? Entity.SpaDate : default(DateTime?); }
             set
             {
                 if (Entity != null && !Equals(Entity.SpaDate, value))
@@ -661,6 +661,326 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Only the cargo and ballast quantity rules: in NRS mode a loaded vessel reports its cargo, a vessel in ballast its ballast.
+        /// </summary>
+        public void ResetValidationToCargoAndBallastOnly()
+        {
+            ResetValidation();
+            AddPropertyValidation(() => SpaCargoQty, () => CanValidateCargo == true && SpaCargoQty.GetValueOrDefault() == 0 ? "Cargo quantity is required." : string.Empty);
+            AddPropertyValidation(() => SpaBallastQty, () => CanValidateBallast == true && SpaBallastQty.GetValueOrDefault() == 0 ? "Ballast quantity is required." : string.Empty);
+        }
+
+        /// <summary>
+        /// The reefer count does not exceed the cargo holds' reefer plugs.
+        /// </summary>
+        public void AddValidationsForReeferCount()
+        {
+            AddPropertyValidation(() => SpaCargoReefer, () => SpaCargoReefer > ReeferCountCapacity ? string.Format("Reefer count cannot be greater than {0}.", ReeferCountCapacity) : string.Empty);
+        }
+
+        /// <summary>
+        /// <see cref="FaopDetail.SpaCargoReefer"/>
+        /// </summary>
+        public decimal? SpaCargoReefer
+        {
+            get { return Entity != null ? Entity.SpaCargoReefer : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpaCargoReefer, value))
+                {
+                    Entity.SpaCargoReefer = value;
+                    RaisePropertyChanged(() => SpaCargoReefer);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #region FAOP screen state (previous ROBs, tank capacities, validation flags)
+
+        private DateTime? _eventDateForValidation;
+        private float? _vesMaxDraft;
+        private float? _robPrevSludge;
+        private float? _robPrevBilge;
+        private float? _robPrevSlops;
+        private float? _robPrevSewage;
+        private float? _robPrevSewageGreyWater;
+        private float? _robPrevAuxLubeOil;
+        private float? _robPrevClo;
+        private float? _robPrevCrankCase;
+        private float? _robPrevGeneralLubeOil;
+        private float? _robPrevDo;
+        private float? _robPrevDomestic;
+        private float? _robPrevFo;
+        private float? _robPrevGo;
+        private float? _robPrevLng;
+        private float? _robPrevLsfo;
+        private float? _robPrevTechnical;
+        private float? _cLOLuboilCapacity;
+        private float? _auxLuboilCapacity;
+        private float? _fWTechnicalCapacity;
+        private float? _fWDomesticCapacity;
+        private float? _lngCapacity;
+        private float? _lngCargoCapacity;
+        private float? _doCapacity;
+        private float? _goCapacity;
+        private float? _lsfoCapacity;
+        private float? _foCapacity;
+        private float? _crankLuboilCapacity;
+        private float? _sludgeCapacity;
+        private float? _bilgeCapacity;
+        private float? _slopsCapacity;
+        private float? _sewageCapacity;
+        private float? _generalLubOilCapacity;
+        private float? _sewageCapacityGreyWater;
+        private decimal? _ballastTankCapacity;
+        private int? _reeferCountCapacity;
+        private int? _nonReeferCapacity;
+        private bool? _canValidateCargo;
+        private bool? _canValidateBallast;
+
+        public DateTime? EventDateForValidation
+        {
+            get => _eventDateForValidation;
+            set => Set(() => EventDateForValidation, ref _eventDateForValidation, value);
+        }
+
+        public float? VesMaxDraft
+        {
+            get => _vesMaxDraft;
+            set => Set(() => VesMaxDraft, ref _vesMaxDraft, value);
+        }
+
+        public float? RobPrevSludge
+        {
+            get => _robPrevSludge;
+            set => Set(() => RobPrevSludge, ref _robPrevSludge, value);
+        }
+
+        public float? RobPrevBilge
+        {
+            get => _robPrevBilge;
+            set => Set(() => RobPrevBilge, ref _robPrevBilge, value);
+        }
+
+        public float? RobPrevSlops
+        {
+            get => _robPrevSlops;
+            set => Set(() => RobPrevSlops, ref _robPrevSlops, value);
+        }
+
+        public float? RobPrevSewage
+        {
+            get => _robPrevSewage;
+            set => Set(() => RobPrevSewage, ref _robPrevSewage, value);
+        }
+
+        public float? RobPrevSewageGreyWater
+        {
+            get => _robPrevSewageGreyWater;
+            set => Set(() => RobPrevSewageGreyWater, ref _robPrevSewageGreyWater, value);
+        }
+
+        public float? RobPrevAuxLubeOil
+        {
+            get => _robPrevAuxLubeOil;
+            set => Set(() => RobPrevAuxLubeOil, ref _robPrevAuxLubeOil, value);
+        }
+
+        public float? RobPrevClo
+        {
+            get => _robPrevClo;
+            set => Set(() => RobPrevClo, ref _robPrevClo, value);
+        }
+
+        public float? RobPrevCrankCase
+        {
+            get => _robPrevCrankCase;
+            set => Set(() => RobPrevCrankCase, ref _robPrevCrankCase, value);
+        }
+
+        public float? RobPrevGeneralLubeOil
+        {
+            get => _robPrevGeneralLubeOil;
+            set => Set(() => RobPrevGeneralLubeOil, ref _robPrevGeneralLubeOil, value);
+        }
+
+        public float? RobPrevDo
+        {
+            get => _robPrevDo;
+            set => Set(() => RobPrevDo, ref _robPrevDo, value);
+        }
+
+        public float? RobPrevDomestic
+        {
+            get => _robPrevDomestic;
+            set => Set(() => RobPrevDomestic, ref _robPrevDomestic, value);
+        }
+
+        public float? RobPrevFo
+        {
+            get => _robPrevFo;
+            set => Set(() => RobPrevFo, ref _robPrevFo, value);
+        }
+
+        public float? RobPrevGo
+        {
+            get => _robPrevGo;
+            set => Set(() => RobPrevGo, ref _robPrevGo, value);
+        }
+
+        public float? RobPrevLng
+        {
+            get => _robPrevLng;
+            set => Set(() => RobPrevLng, ref _robPrevLng, value);
+        }
+
+        public float? RobPrevLsfo
+        {
+            get => _robPrevLsfo;
+            set => Set(() => RobPrevLsfo, ref _robPrevLsfo, value);
+        }
+
+        public float? RobPrevTechnical
+        {
+            get => _robPrevTechnical;
+            set => Set(() => RobPrevTechnical, ref _robPrevTechnical, value);
+        }
+
+        public float? CLOLuboilCapacity
+        {
+            get => _cLOLuboilCapacity;
+            set => Set(() => CLOLuboilCapacity, ref _cLOLuboilCapacity, value);
+        }
+
+        public float? AuxLuboilCapacity
+        {
+            get => _auxLuboilCapacity;
+            set => Set(() => AuxLuboilCapacity, ref _auxLuboilCapacity, value);
+        }
+
+        public float? FWTechnicalCapacity
+        {
+            get => _fWTechnicalCapacity;
+            set => Set(() => FWTechnicalCapacity, ref _fWTechnicalCapacity, value);
+        }
+
+        public float? FWDomesticCapacity
+        {
+            get => _fWDomesticCapacity;
+            set => Set(() => FWDomesticCapacity, ref _fWDomesticCapacity, value);
+        }
+
+        public float? LngCapacity
+        {
+            get => _lngCapacity;
+            set => Set(() => LngCapacity, ref _lngCapacity, value);
+        }
+
+        public float? LngCargoCapacity
+        {
+            get => _lngCargoCapacity;
+            set => Set(() => LngCargoCapacity, ref _lngCargoCapacity, value);
+        }
+
+        public float? DoCapacity
+        {
+            get => _doCapacity;
+            set => Set(() => DoCapacity, ref _doCapacity, value);
+        }
+
+        public float? GoCapacity
+        {
+            get => _goCapacity;
+            set => Set(() => GoCapacity, ref _goCapacity, value);
+        }
+
+        public float? LsfoCapacity
+        {
+            get => _lsfoCapacity;
+            set => Set(() => LsfoCapacity, ref _lsfoCapacity, value);
+        }
+
+        public float? FoCapacity
+        {
+            get => _foCapacity;
+            set => Set(() => FoCapacity, ref _foCapacity, value);
+        }
+
+        public float? CrankLuboilCapacity
+        {
+            get => _crankLuboilCapacity;
+            set => Set(() => CrankLuboilCapacity, ref _crankLuboilCapacity, value);
+        }
+
+        public float? SludgeCapacity
+        {
+            get => _sludgeCapacity;
+            set => Set(() => SludgeCapacity, ref _sludgeCapacity, value);
+        }
+
+        public float? BilgeCapacity
+        {
+            get => _bilgeCapacity;
+            set => Set(() => BilgeCapacity, ref _bilgeCapacity, value);
+        }
+
+        public float? SlopsCapacity
+        {
+            get => _slopsCapacity;
+            set => Set(() => SlopsCapacity, ref _slopsCapacity, value);
+        }
+
+        public float? SewageCapacity
+        {
+            get => _sewageCapacity;
+            set => Set(() => SewageCapacity, ref _sewageCapacity, value);
+        }
+
+        public float? GeneralLubOilCapacity
+        {
+            get => _generalLubOilCapacity;
+            set => Set(() => GeneralLubOilCapacity, ref _generalLubOilCapacity, value);
+        }
+
+        public float? SewageCapacityGreyWater
+        {
+            get => _sewageCapacityGreyWater;
+            set => Set(() => SewageCapacityGreyWater, ref _sewageCapacityGreyWater, value);
+        }
+
+        public decimal? BallastTankCapacity
+        {
+            get => _ballastTankCapacity;
+            set => Set(() => BallastTankCapacity, ref _ballastTankCapacity, value);
+        }
+
+        public int? ReeferCountCapacity
+        {
+            get => _reeferCountCapacity;
+            set => Set(() => ReeferCountCapacity, ref _reeferCountCapacity, value);
+        }
+
+        public int? NonReeferCapacity
+        {
+            get => _nonReeferCapacity;
+            set => Set(() => NonReeferCapacity, ref _nonReeferCapacity, value);
+        }
+
+        public bool? CanValidateCargo
+        {
+            get => _canValidateCargo;
+            set => Set(() => CanValidateCargo, ref _canValidateCargo, value);
+        }
+
+        public bool? CanValidateBallast
+        {
+            get => _canValidateBallast;
+            set => Set(() => CanValidateBallast, ref _canValidateBallast, value);
         }
 
         #endregion

@@ -180,5 +180,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Change airport
+
+        /// <summary>
+        /// isFly2cBookTicketPreviewDialog: whether the header is shown in the booking preview
+        /// dialog; the change airport lookup writes the picked airport to the header.
+        /// </summary>
+        public Fly2cHeaderDetailsViewModel(Fly2cHeaderDetails entity, INavigationContext navigationContext, bool isFly2cBookTicketPreviewDialog)
+            : this(entity, navigationContext)
+        {
+            IsFly2cBookTicketPreviewDialog = isFly2cBookTicketPreviewDialog;
+            ChangeAirportLookup = new EvraTo.Framework.Common.Module.ViewModel.Lookups.AirportLookupControlViewModel(navigationContext, null, OnChangeAirportChanged);
+        }
+
+        public bool IsFly2cBookTicketPreviewDialog { get; private set; }
+
+        /// <summary>
+        /// The airport the crew change flights are booked to or from.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Lookups.AirportLookupControlViewModel ChangeAirportLookup { get; private set; }
+
+        private void OnChangeAirportChanged(EvraTo.Framework.Common.Module.ViewModel.Lookups.Data.AirportLookupWrapper airport)
+        {
+            AirportId = airport?.Entity?.AirportCode;
+            AirportName = airport?.Entity?.AirportName;
+        }
+
+        public override void Cleanup()
+        {
+            ChangeAirportLookup?.Cleanup();
+            base.Cleanup();
+        }
+
+        #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.SpareMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -178,6 +179,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.OnRented = value;
                     RaisePropertyChanged(() => OnRented);
                     AddConditionalIsDirty();
+                    OnIsRentedChanged?.Invoke();
                 }
             }
         }
@@ -294,6 +296,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _quantityRequired; }
             set { Set(() => QuantityRequired, ref _quantityRequired, value); }
         }
+
+        /// <summary>
+        /// Run when the spare is marked rented or not rented (the owner then clears the company).
+        /// </summary>
+        public Action OnIsRentedChanged { get; set; }
         #endregion
 
         private System.Action _onValueChanged;

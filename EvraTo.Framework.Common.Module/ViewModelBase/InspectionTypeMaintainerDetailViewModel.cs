@@ -196,6 +196,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.ApplicableForId = value;
                     RaisePropertyChanged(() => ApplicableForId);
                     AddConditionalIsDirty();
+                    ApplicableForIdChanged?.Invoke();
                 }
             }
         }
@@ -329,6 +330,111 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// Called with the tick when the type is made applicable (or not) to all vessel roles.
         /// </summary>
         public Action<bool> IsApplicableForAllVesselRolesChecked;
+
+        /// <summary>
+        /// Run when the details' dirty state changes, so the owning screen refreshes its commands.
+        /// </summary>
+        public Action ExternalChanges { get; set; }
+
+        /// <summary>
+        /// Raised when the applicable-for value changes (the vessel tabs show only for vessels).
+        /// </summary>
+        public event Action ApplicableForIdChanged;
+
+        /// <summary>
+        /// Raised when interval applicability changes (the interval units are then cleared).
+        /// </summary>
+        public event Action IntervalApplicableChanged;
+
+        /// <summary>
+        /// True when the inspection type is being added in this application.
+        /// </summary>
+        public bool IsAddInspectionThroughApplication { get; set; }
+
+        private bool? _isIntervalApplicable;
+        /// <summary>
+        /// True when intervals apply; by default when a default or initial interval is stored.
+        /// </summary>
+        public bool? IsIntervalApplicable
+        {
+            get { return _isIntervalApplicable ?? (Entity != null && (Entity.DefaultInterval > 0 || Entity.IntervalMonths > 0)); }
+            set
+            {
+                if (Set(() => IsIntervalApplicable, ref _isIntervalApplicable, value))
+                {
+                    AddConditionalIsDirty();
+                    IntervalApplicableChanged?.Invoke();
+                }
+            }
+        }
+
+        private bool _isInspectionMandatory;
+        /// <summary>
+        /// True when the inspection is mandatory (its due date type cannot then be not applicable).
+        /// </summary>
+        public bool IsInspectionMandatory
+        {
+            get { return _isInspectionMandatory; }
+            set { Set(() => IsInspectionMandatory, ref _isInspectionMandatory, value); }
+        }
+
+        private string _category;
+        /// <summary>
+        /// The shown name of the selected category.
+        /// </summary>
+        public string Category
+        {
+            get { return _category; }
+            set { Set(() => Category, ref _category, value); }
+        }
+
+        private string _type;
+        /// <summary>
+        /// The shown name of the selected type.
+        /// </summary>
+        public string Type
+        {
+            get { return _type; }
+            set { Set(() => Type, ref _type, value); }
+        }
+
+        private string _intervalDescription;
+        /// <summary>
+        /// The shown text of the default interval unit.
+        /// </summary>
+        public string IntervalDescription
+        {
+            get { return _intervalDescription; }
+            set { Set(() => IntervalDescription, ref _intervalDescription, value); }
+        }
         #endregion
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            ExternalChanges?.Invoke();
+        }
+
+        /// <summary>
+        /// True when the details hold an unsaved change.
+        /// </summary>
+        public bool IsDetailsDirty()
+        {
+            return IsDirty;
+        }
+
+        /// <summary>
+        /// Readies the details for the save: without applicable intervals none is stored.
+        /// </summary>
+        public void SetSave()
+        {
+            if (Entity != null && IsIntervalApplicable != true)
+            {
+                Entity.DefaultInterval = null;
+                Entity.IntervalMonths = null;
+                Entity.DefIntervalUnit = null;
+                Entity.InitialIntervalUnit = null;
+            }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -18,6 +19,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         public InventoryAttributeDetailViewModel()
         {
+        }
+
+        /// <param name="externalChanges">run when the attribute's dirty state changes; may be null.</param>
+        public InventoryAttributeDetailViewModel(InventoryAttributeDetail entity, INavigationContext navigationContext, Action externalChanges)
+            : this(entity, navigationContext)
+        {
+            _externalChanges = externalChanges;
+        }
+
+        private readonly Action _externalChanges;
+
+        protected override void OnIsDirtyChanged()
+        {
+            base.OnIsDirtyChanged();
+            _externalChanges?.Invoke();
         }
 
         #endregion

@@ -161,5 +161,46 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Office briefing
+
+        private bool _isObjCreatedFromOffice;
+        private DateTime? _serviceStartDate;
+        private DateTime? _serviceEndDate;
+
+        /// <summary>
+        /// Whether the briefing is made in the office (not onboard).
+        /// </summary>
+        public bool IsObjCreatedFromOffice
+        {
+            get { return _isObjCreatedFromOffice; }
+            set { Set(() => IsObjCreatedFromOffice, ref _isObjCreatedFromOffice, value); }
+        }
+
+        /// <summary>
+        /// The start of the service the briefing belongs to.
+        /// </summary>
+        public DateTime? ServiceStartDate
+        {
+            get { return _serviceStartDate; }
+            set { Set(() => ServiceStartDate, ref _serviceStartDate, value); }
+        }
+
+        /// <summary>
+        /// The end of the service the briefing belongs to.
+        /// </summary>
+        public DateTime? ServiceEndDate
+        {
+            get { return _serviceEndDate; }
+            set { Set(() => ServiceEndDate, ref _serviceEndDate, value); }
+        }
+
+        /// <summary>
+        /// Set while the reviewer is put back from a saved briefing, so that the change does not
+        /// update the reviewer's user lookup.
+        /// </summary>
+        public bool SkipUpdateUserLookup { get; set; }
+
+        #endregion
     }
 }

@@ -31,6 +31,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => VesselId, ref _vesselId, value); }
         }
 
+        /// <summary>
+        /// <see cref="LinkedDefect.DefectNumber"/>
+        /// </summary>
+        public string DefectNumber
+        {
+            get { return Entity?.DefectNumber; }
+        }
+
+        private bool _isCorrectiveActionLinked;
+        /// <summary>
+        /// True for a defect reached through the order's corrective actions rather than linked to
+        /// the order itself.
+        /// </summary>
+        public bool IsCorrectiveActionLinked
+        {
+            get { return _isCorrectiveActionLinked; }
+            set { Set(() => IsCorrectiveActionLinked, ref _isCorrectiveActionLinked, value); }
+        }
+
+        /// <summary>
+        /// Raised when the user opens the defect, so a popup that lists it can close.
+        /// </summary>
+        public event System.EventHandler NavigatingViewDefects;
+
         #endregion
     }
 }

@@ -1,4 +1,7 @@
+using System.Threading;
+using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.MakerMaintainer;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -30,24 +33,46 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #endregion
 
-        private string _makerId;
         /// <summary>
-        /// The maker's id.
+        /// <see cref="MakerInformation.MakerId"/>
         /// </summary>
         public string MakerId
         {
-            get { return _makerId; }
-            set { Set(() => MakerId, ref _makerId, value); }
+            get { return Entity?.MakerId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerId, value))
+                {
+                    Entity.MakerId = value;
+                    RaisePropertyChanged(() => MakerId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
-        private string _makerName;
         /// <summary>
-        /// The maker's name.
+        /// <see cref="MakerInformation.MakerName"/>
         /// </summary>
         public string MakerName
         {
-            get { return _makerName; }
-            set { Set(() => MakerName, ref _makerName, value); }
+            get { return Entity?.MakerName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakerName, value))
+                {
+                    Entity.MakerName = value;
+                    RaisePropertyChanged(() => MakerName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves the maker with its suppliers, models and designers through the maintainer service.
+        /// </summary>
+        protected override Task<UpdateResponse<MakerInformation>> ExecuteSave(MakerInformation entity, CancellationToken token)
+        {
+            return VMService.DataService.MaintainerService.SaveMakerDetail(entity, true, token);
         }
     }
 }

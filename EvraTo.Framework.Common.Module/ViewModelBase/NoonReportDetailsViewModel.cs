@@ -3,6 +3,9 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.DtoClasses;
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -21,8 +24,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// A new, empty noon report details; the caller fills it in.
         /// </summary>
-        public NoonReportDetailsViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
-            : base(new NoonReportDetails(), navigationContext, true, isStartMarkingDirty, true)
+        public NoonReportDetailsViewModel(INavigationContext NavigationContext, bool validateOnLoad = true)
+            : base(new NoonReportDetails(), NavigationContext, true, validateOnLoad, true)
         {
         }
 
@@ -406,6 +409,71 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// The charter orders of the report's charter that match the vessel's loaded state; the
+        /// charter speed in force at the report's date is read from them.
+        /// </summary>
+        public List<EvraTo.Framework.Common.Model.Marine.VoyageReporting.PosCharterHistory> CharterHistory { get; set; }
+
+        private NoonReportNavigationViewModel _navigationDetail;
+        /// <summary>
+        /// The report's navigation part (date, position, distances), as the event screens edit it.
+        /// </summary>
+        public NoonReportNavigationViewModel NavigationDetail
+        {
+            get { return _navigationDetail; }
+            set { Set(() => NavigationDetail, ref _navigationDetail, value); }
+        }
+
+        /// <summary>The label of the event being reported.</summary>
+        public string CurrentEventLabel { get; private set; }
+
+        /// <summary>Sets the label of the event being reported.</summary>
+        public void SetCurrentEventLabel(string label)
+        {
+            CurrentEventLabel = label;
+        }
+
+        /// <summary>
+        /// The rules of an event report other than noon (sea passage commenced, completed): the
+        /// report must hold its navigation part.
+        /// </summary>
+        public void SetOtherEventsValidations()
+        {
+            AddPropertyValidation(() => NoonReportNvaigation, () => NoonReportNvaigation == null ? "Please enter the navigation details." : null);
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.ReasonForDataCorrection"/>
+        /// </summary>
+        public string ReasonForDataCorrection
+        {
+            get { return Entity?.ReasonForDataCorrection; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ReasonForDataCorrection, value))
+                {
+                    Entity.ReasonForDataCorrection = value;
+                    RaisePropertyChanged(() => ReasonForDataCorrection);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>A corrected report must give the reason its values were updated.</summary>
+        public void SetReasonValidation()
+        {
+            AddPropertyValidation(() => ReasonForDataCorrection, () => IsDataCorrected && string.IsNullOrWhiteSpace(ReasonForDataCorrection) ? "Please enter the reason for updating values." : null);
+        }
+
+        /// <summary>
+        /// Saves the whole report through the vessel service and reads it back.
+        /// </summary>
+        protected override Task<UpdateResponse<NoonReportDetails>> ExecuteSave(NoonReportDetails entity, CancellationToken token)
+        {
+            return VMService.DataService.VesselServiceCoreAPI.SaveNoonReportDetails(entity, true, token);
         }
         #endregion
     }

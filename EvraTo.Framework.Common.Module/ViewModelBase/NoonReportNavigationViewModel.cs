@@ -13,8 +13,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public NoonReportNavigationViewModel(NoonReportNavigation entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        public NoonReportNavigationViewModel(NoonReportNavigation entity, INavigationContext NavigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, NavigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
 
@@ -54,9 +54,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportNavigation.BreakTimeD"/>
         /// </summary>
-        public string BreakTimeD
+        public float? BreakTimeD
         {
-            get { return Entity != null ? Entity.BreakTimeD : default(string); }
+            get { return Entity != null ? Entity.BreakTimeD : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.BreakTimeD, value))
@@ -71,9 +71,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportNavigation.Course"/>
         /// </summary>
-        public decimal? Course
+        public float? Course
         {
-            get { return Entity != null ? Entity.Course : default(decimal?); }
+            get { return Entity != null ? Entity.Course : default(float?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Course, value))
@@ -98,6 +98,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.Date = value;
                     RaisePropertyChanged(() => Date);
                     AddConditionalIsDirty();
+                    DateChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -115,6 +116,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.DisToGr = value;
                     RaisePropertyChanged(() => DisToGr);
                     AddConditionalIsDirty();
+                    DisToGrChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -149,6 +151,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.DistLog = value;
                     RaisePropertyChanged(() => DistLog);
                     AddConditionalIsDirty();
+                    DistLogChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -156,9 +159,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="NoonReportNavigation.DistanceByEngine"/>
         /// </summary>
-        public float? DistanceByEngine
+        public decimal? DistanceByEngine
         {
-            get { return Entity != null ? Entity.DistanceByEngine : default(float?); }
+            get { return Entity != null ? Entity.DistanceByEngine : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.DistanceByEngine, value))
@@ -574,6 +577,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SpeedOverGround = value;
                     RaisePropertyChanged(() => SpeedOverGround);
                     AddConditionalIsDirty();
+                    SpeedOverGroundChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -608,6 +612,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SteamTime = value;
                     RaisePropertyChanged(() => SteamTime);
                     AddConditionalIsDirty();
+                    TimeOnPassageChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -746,5 +751,264 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _stoppageTime; }
             set { Set(() => StoppageTime, ref _stoppageTime, value); }
         }
+
+        #region Passage totals
+
+        private float? _totalCharterDistance;
+        /// <summary>The passage's whole distance (the previous report's total distance); the distance to go counts down from it.</summary>
+        public float? TotalCharterDistance
+        {
+            get { return _totalCharterDistance; }
+            set { Set(() => TotalCharterDistance, ref _totalCharterDistance, value); }
+        }
+
+        private float? _prevDistanceTravelled;
+        /// <summary>The distance travelled on the passage up to the previous report.</summary>
+        public float? PrevDistanceTravelled
+        {
+            get { return _prevDistanceTravelled; }
+            set { Set(() => PrevDistanceTravelled, ref _prevDistanceTravelled, value); }
+        }
+
+        private float? _actualPrevDistanceTravelled;
+        /// <summary>The previous report's distance travelled as read, kept apart from <see cref="PrevDistanceTravelled"/>.</summary>
+        public float? ActualPrevDistanceTravelled
+        {
+            get { return _actualPrevDistanceTravelled; }
+            set { Set(() => ActualPrevDistanceTravelled, ref _actualPrevDistanceTravelled, value); }
+        }
+
+        private DateTime? _previousDate;
+        /// <summary>The previous report's date.</summary>
+        public DateTime? PreviousDate
+        {
+            get { return _previousDate; }
+            set { Set(() => PreviousDate, ref _previousDate, value); }
+        }
+
+        private float? _charterSpeed;
+        /// <summary>The charter party (ordered) speed in force at the report's date.</summary>
+        public float? CharterSpeed
+        {
+            get { return _charterSpeed; }
+            set { Set(() => CharterSpeed, ref _charterSpeed, value); }
+        }
+
+        private float? _prevTotalTimeSailedD;
+        /// <summary>The hours sailed on the passage up to the previous report.</summary>
+        public float? PrevTotalTimeSailedD
+        {
+            get { return _prevTotalTimeSailedD; }
+            set { Set(() => PrevTotalTimeSailedD, ref _prevTotalTimeSailedD, value); }
+        }
+
+        private float? _breakDist;
+        /// <summary>The distance covered during the report's breaks in passage.</summary>
+        public float? BreakDist
+        {
+            get { return _breakDist; }
+            set { Set(() => BreakDist, ref _breakDist, value); }
+        }
+
+        private float? _totalDistanceOnPassage;
+        /// <summary>The distance travelled on the passage up to this report.</summary>
+        public float? TotalDistanceOnPassage
+        {
+            get { return _totalDistanceOnPassage; }
+            set { Set(() => TotalDistanceOnPassage, ref _totalDistanceOnPassage, value); }
+        }
+
+        private string _totalTimeSailed;
+        /// <summary>The time sailed on the passage up to this report, as "hh:mm".</summary>
+        public string TotalTimeSailed
+        {
+            get { return _totalTimeSailed; }
+            set { Set(() => TotalTimeSailed, ref _totalTimeSailed, value); }
+        }
+
+        private float? _totalTimeSailedD;
+        /// <summary>The hours sailed on the passage up to this report.</summary>
+        public float? TotalTimeSailedD
+        {
+            get { return _totalTimeSailedD; }
+            set { Set(() => TotalTimeSailedD, ref _totalTimeSailedD, value); }
+        }
+
+        private float? _totalAvgSpeed;
+        /// <summary>The average speed over the passage so far: total distance over total hours sailed.</summary>
+        public float? TotalAvgSpeed
+        {
+            get { return _totalAvgSpeed; }
+            set { Set(() => TotalAvgSpeed, ref _totalAvgSpeed, value); }
+        }
+
+        private string _businessTime;
+        /// <summary>The report's business time (steaming plus stoppage), as "hh:mm".</summary>
+        public string BusinessTime
+        {
+            get { return _businessTime; }
+            set { Set(() => BusinessTime, ref _businessTime, value); }
+        }
+
+        private float? _businessTimeD;
+        /// <summary>The report's business time in hours.</summary>
+        public float? BusinessTimeD
+        {
+            get { return _businessTimeD; }
+            set { Set(() => BusinessTimeD, ref _businessTimeD, value); }
+        }
+
+        /// <summary>The event the report was opened from.</summary>
+        public string EntryEventId { get; set; }
+
+        /// <summary>True when the user may edit the navigation.</summary>
+        public bool CanEditView { get; set; }
+
+        /// <summary>The date of the passage's end of sea passage, if reported.</summary>
+        public DateTime? EospDate { get; set; }
+
+        /// <summary>The label of the event being reported.</summary>
+        public string CurrentEventLabel { get; private set; }
+
+        /// <summary>Sets the label of the event being reported.</summary>
+        public void SetCurrentEventLabel(string label)
+        {
+            CurrentEventLabel = label;
+        }
+
+        /// <summary>Takes the distance covered during the breaks; the passage totals count it.</summary>
+        public void UpdateBreakDistance(float breakDistance)
+        {
+            BreakDist = breakDistance;
+        }
+
+        /// <summary>
+        /// Total distance on passage: the previous total, this report's distance over ground and
+        /// the break distance; the distance to go is recalculated separately.
+        /// </summary>
+        public void CalculateTotalDistanceOnPassage()
+        {
+            TotalDistanceOnPassage = PrevDistanceTravelled.GetValueOrDefault() + DisToGr.GetValueOrDefault() + BreakDist.GetValueOrDefault();
+            UpdateTotalAvgSpeed();
+        }
+
+        /// <summary>Recalculates the total distance on passage and leaves the distance to go as stored.</summary>
+        public void UpdateTotalDistanceOnPassageWithoutDistToGo()
+        {
+            CalculateTotalDistanceOnPassage();
+        }
+
+        /// <summary>Distance to go: the passage's distance less the total distance on passage, never below 0.</summary>
+        public void CalculateDistGo()
+        {
+            DistGo = TotalCharterDistance.HasValue ? Math.Max(0, TotalCharterDistance.Value - TotalDistanceOnPassage.GetValueOrDefault()) : (float?)null;
+        }
+
+        /// <summary>ETA: the report's date plus the distance to go sailed at the report's average speed (else the charter speed).</summary>
+        public void CalculateETA()
+        {
+            var speed = Speed.GetValueOrDefault() > 0 ? Speed.Value : CharterSpeed.GetValueOrDefault();
+            EtaDate = Date.HasValue && DistGo.HasValue && speed > 0 ? Date.Value.AddHours(DistGo.Value / speed) : (DateTime?)null;
+        }
+
+        /// <summary>Total time sailed: the previous report's hours plus this report's steaming hours.</summary>
+        public void UpdatedTotalTimeSailed(float? steamD, float? prevTotalTimeSailedD)
+        {
+            TotalTimeSailedD = prevTotalTimeSailedD.GetValueOrDefault() + steamD.GetValueOrDefault();
+            TotalTimeSailed = GetFormattedTimeString(TimeSpan.FromHours(TotalTimeSailedD.Value));
+            UpdateTotalAvgSpeed();
+        }
+
+        /// <summary>Takes the stoppage time of the report's breaks.</summary>
+        public void UpdatedStoppageTime(TimeSpan stoppageTime)
+        {
+            StoppageTime = stoppageTime;
+        }
+
+        /// <summary>Business time from the given steaming plus stoppage time; none when the steaming time is unknown.</summary>
+        public void CalculateBusinessTime(TimeSpan? businessTime)
+        {
+            BusinessTime = GetFormattedTimeString(businessTime);
+            BusinessTimeD = businessTime.HasValue ? (float)Math.Round(businessTime.Value.TotalHours, 2) : (float?)null;
+            BusinessTimeChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The date of the previous event; the report's date must come after it.</summary>
+        public DateTime? EventDateForValidation { get; set; }
+
+        /// <summary>Start of the window the report's date must fall in when the date line is crossed.</summary>
+        public DateTime? EventDateForValidationIDL { get; set; }
+
+        /// <summary>End of the window the report's date must fall in when the date line is crossed.</summary>
+        public DateTime? EndEventDateForValidationIDL { get; set; }
+
+        /// <summary>Raised when the report's date changes.</summary>
+        public event EventHandler DateChanged;
+
+        /// <summary>Raised when the distance over ground changes.</summary>
+        public event EventHandler DisToGrChanged;
+
+        /// <summary>Raised when the distance by log changes.</summary>
+        public event EventHandler DistLogChanged;
+
+        /// <summary>Raised when the speed over ground changes.</summary>
+        public event EventHandler SpeedOverGroundChanged;
+
+        /// <summary>Raised when the time on passage (steaming time) changes.</summary>
+        public event EventHandler TimeOnPassageChanged;
+
+        /// <summary>Raised when the business time is recalculated.</summary>
+        public event EventHandler BusinessTimeChanged;
+
+        /// <summary>
+        /// The rules of an event report other than noon: a date after the previous event's date,
+        /// and the distance over ground when the event shows distances.
+        /// </summary>
+        public void SetOtherEventsValidations(bool showDistance)
+        {
+            AddPropertyValidation(() => Date, () => !Date.HasValue ? "Please enter the date."
+                : EventDateForValidation.HasValue && Date.Value <= EventDateForValidation.Value ? "The date must be after the previous event's date." : null);
+            if (showDistance)
+            {
+                AddPropertyValidation(() => DisToGr, () => !DisToGr.HasValue ? "Please enter the distance." : null);
+            }
+        }
+
+        /// <summary>The out-of-service time: the hours of the report's out-of-service breaks.</summary>
+        public void CalculateOutServTime(TimeSpan outServTime)
+        {
+            if (Entity != null)
+            {
+                Entity.OutServD = (float)Math.Round(outServTime.TotalHours, 2);
+            }
+        }
+
+        /// <summary>The break time of the report: the total of its breaks, as text and as hours.</summary>
+        public void CalculateBreakTime(TimeSpan breakTime)
+        {
+            BreakTime = GetFormattedTimeString(breakTime);
+            BreakTimeD = (float)Math.Round(breakTime.TotalHours, 2);
+        }
+
+        /// <summary>Replaces the rules with those of a noon report: its date and distance.</summary>
+        public void ResetAndAddValidations()
+        {
+            ResetValidation();
+            SetOtherEventsValidations(true);
+        }
+
+        /// <summary>Replaces the rules with those of a daily report's navigation: its date.</summary>
+        public void ResetAndAddValidationsForDailyReportNavigation()
+        {
+            ResetValidation();
+            SetOtherEventsValidations(false);
+        }
+
+        private void UpdateTotalAvgSpeed()
+        {
+            TotalAvgSpeed = TotalTimeSailedD.GetValueOrDefault() > 0 ? (float)Math.Round(TotalDistanceOnPassage.GetValueOrDefault() / TotalTimeSailedD.Value, 2) : (float?)null;
+        }
+
+        #endregion
     }
 }

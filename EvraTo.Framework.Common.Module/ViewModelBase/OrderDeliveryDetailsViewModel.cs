@@ -115,6 +115,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsLastIndex, ref _isLastIndex, value); }
         }
 
+        /// <summary>
+        /// <see cref="OrderDeliveryDetails.OrderStatus"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatus? OrderStatus
+        {
+            get { return Entity?.OrderStatus; }
+        }
+
+        /// <summary>
+        /// <see cref="OrderDeliveryDetails.OrderPreviousStatus"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatus? OrderPreviousStatus
+        {
+            get { return Entity?.OrderPreviousStatus; }
+        }
+
         #endregion
     }
 }

@@ -59,6 +59,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="OrderPreview.OrderId"/>
+        /// </summary>
+        public string OrderId
+        {
+            get { return Entity?.OrderId; }
+        }
+
         #endregion
     }
 }

@@ -21,6 +21,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="OrderWithSupplierInvoice.InvoiceVoucherNumber"/>
+        /// </summary>
+        public string InvoiceVoucherNumber
+        {
+            get { return Entity?.InvoiceVoucherNumber; }
+        }
+
+        /// <summary>
+        /// <see cref="OrderWithSupplierInvoice.CanInvDelete"/>
+        /// </summary>
+        public bool CanInvDelete
+        {
+            get { return Entity != null && Entity.CanInvDelete; }
+        }
+
         #endregion
     }
 }

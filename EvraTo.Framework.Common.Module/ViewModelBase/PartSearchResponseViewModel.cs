@@ -1,4 +1,4 @@
-using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -173,5 +173,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// An empty row, as the lookups create them.
+        /// </summary>
+        public PartSearchResponseViewModel()
+        {
+        }
     }
 }

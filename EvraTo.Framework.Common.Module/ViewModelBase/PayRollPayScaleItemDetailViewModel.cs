@@ -305,5 +305,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// True when the user changed the value loaded with the row.
+        /// </summary>
+        public bool IsPayElementVaueUpdated => !Equals(PayItemValue, OldPayItemValue);
+
+        /// <see cref="PayRollPayScaleItemDetail.IsSeniorityBandingsAdded"/>
+        public bool IsSeniorityBandingsAdded
+        {
+            get { return Entity != null && Entity.IsSeniorityBandingsAdded; }
+            set
+            {
+                if (Entity != null && Entity.IsSeniorityBandingsAdded != value)
+                {
+                    Entity.IsSeniorityBandingsAdded = value;
+                    RaisePropertyChanged(() => IsSeniorityBandingsAdded);
+                }
+            }
+        }
     }
 }

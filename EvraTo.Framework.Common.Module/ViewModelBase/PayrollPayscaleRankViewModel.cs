@@ -308,5 +308,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => WageScaleStatus, ref _wageScaleStatus, value); }
         }
         #endregion
+
+        private bool _isCurrentSeniorityRecord;
+        /// <summary>
+        /// True on the row of the crew member's current seniority year.
+        /// </summary>
+        public bool IsCurrentSeniorityRecord
+        {
+            get { return _isCurrentSeniorityRecord; }
+            set { Set(() => IsCurrentSeniorityRecord, ref _isCurrentSeniorityRecord, value); }
+        }
+
+        private bool _isWageScaleOverride;
+        /// <summary>
+        /// True when the user kept this wage scale against the crew member's seniority year.
+        /// </summary>
+        public bool IsWageScaleOverride
+        {
+            get { return _isWageScaleOverride; }
+            set { Set(() => IsWageScaleOverride, ref _isWageScaleOverride, value); }
+        }
     }
 }

@@ -429,5 +429,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     ? "Effective end date cannot be before the effective start date."
                     : string.Empty);
         }
+
+        private WageSplitPayScaleGroupHeaderViewModel _groupKey;
+        /// <summary>
+        /// The pay scale header group the row is shown under.
+        /// </summary>
+        public WageSplitPayScaleGroupHeaderViewModel GroupKey
+        {
+            get { return _groupKey; }
+            set { Set(() => GroupKey, ref _groupKey, value); }
+        }
+
+        /// <summary>
+        /// Raised when a value of the row changes, as PropertyChanged is.
+        /// </summary>
+        public event System.ComponentModel.PropertyChangedEventHandler ValueChanged
+        {
+            add { PropertyChanged += value; }
+            remove { PropertyChanged -= value; }
+        }
     }
 }

@@ -3,6 +3,9 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -336,6 +339,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PortId = value;
                     RaisePropertyChanged(() => PortId);
                     AddConditionalIsDirty();
+                    PortIdChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -404,6 +408,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PosDate1 = value;
                     RaisePropertyChanged(() => PosDate1);
                     AddConditionalIsDirty();
+                    OnDateChaged?.Invoke();
                 }
             }
         }
@@ -421,6 +426,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PosDate2 = value;
                     RaisePropertyChanged(() => PosDate2);
                     AddConditionalIsDirty();
+                    OnDateChaged?.Invoke();
                 }
             }
         }
@@ -438,6 +444,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PosDate3 = value;
                     RaisePropertyChanged(() => PosDate3);
                     AddConditionalIsDirty();
+                    OnDateChaged?.Invoke();
                 }
             }
         }
@@ -455,6 +462,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PosDate4 = value;
                     RaisePropertyChanged(() => PosDate4);
                     AddConditionalIsDirty();
+                    OnDateChaged?.Invoke();
                 }
             }
         }
@@ -642,6 +650,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.VoyId = value;
                     RaisePropertyChanged(() => VoyId);
                     AddConditionalIsDirty();
+                    VoyIdChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -671,7 +680,216 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool IsNoCharter
         {
             get { return _isNoCharter; }
-            set { Set(() => IsNoCharter, ref _isNoCharter, value); }
+            set
+            {
+                if (Set(() => IsNoCharter, ref _isNoCharter, value))
+                {
+                    IsNoCharterChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+        /// <summary>
+        /// Raised when the port changes, so the owner can load the port's default agents.
+        /// </summary>
+        public event EventHandler PortIdChanged;
+
+        /// <summary>
+        /// Raised when the voyage changes.
+        /// </summary>
+        public event EventHandler VoyIdChanged;
+
+        /// <summary>
+        /// Raised when IsNoCharter changes.
+        /// </summary>
+        public event EventHandler IsNoCharterChanged;
+
+        /// <summary>
+        /// Called when any of the four dates changes.
+        /// </summary>
+        public Action OnDateChaged { get; set; }
+
+        private bool _isLinkSurveyService;
+        /// <summary>
+        /// True when a drydock survey or service can be linked to this port call.
+        /// </summary>
+        public bool IsLinkSurveyService
+        {
+            get { return _isLinkSurveyService; }
+            set { Set(() => IsLinkSurveyService, ref _isLinkSurveyService, value); }
+        }
+
+        private bool _isMandatoryEtaEtc;
+        /// <summary>
+        /// True when the vessel's settings make the ETA (PosDate1) and ETC (PosDate3) mandatory.
+        /// </summary>
+        public bool IsMandatoryEtaEtc
+        {
+            get { return _isMandatoryEtaEtc; }
+            set { Set(() => IsMandatoryEtaEtc, ref _isMandatoryEtaEtc, value); }
+        }
+
+        private bool _isPortPlanning;
+        /// <summary>
+        /// True when the row is edited in the advance port planning grid.
+        /// </summary>
+        public bool IsPortPlanning
+        {
+            get { return _isPortPlanning; }
+            set { Set(() => IsPortPlanning, ref _isPortPlanning, value); }
+        }
+
+        private DateTime? _alertAcknowledgementStartDate;
+        /// <summary>
+        /// The date from which port alerts must be acknowledged.
+        /// </summary>
+        public DateTime? AlertAcknowledgementStartDate
+        {
+            get { return _alertAcknowledgementStartDate; }
+            set { Set(() => AlertAcknowledgementStartDate, ref _alertAcknowledgementStartDate, value); }
+        }
+
+        private PosActivityType _portCallLocTypeSelectedItem;
+        /// <summary>
+        /// The selected location type; selecting one sets PortLocType.
+        /// </summary>
+        public PosActivityType PortCallLocTypeSelectedItem
+        {
+            get { return _portCallLocTypeSelectedItem; }
+            set
+            {
+                if (Set(() => PortCallLocTypeSelectedItem, ref _portCallLocTypeSelectedItem, value) && value != null)
+                {
+                    PortLocType = value.Id;
+                }
+            }
+        }
+
+        private string _agent1Id;
+        /// <summary>
+        /// The company id of agent slot 1.
+        /// </summary>
+        public string Agent1Id
+        {
+            get { return _agent1Id; }
+            set { if (Set(() => Agent1Id, ref _agent1Id, value)) { AddConditionalIsDirty(); } }
+        }
+
+        private VesselAgentType? _agent1Type;
+        /// <summary>
+        /// The agent type of slot 1.
+        /// </summary>
+        public VesselAgentType? Agent1Type
+        {
+            get { return _agent1Type; }
+            set { if (Set(() => Agent1Type, ref _agent1Type, value)) { AddConditionalIsDirty(); } }
+        }
+
+        /// <summary>
+        /// The company lookup of agent slot 1; picking a company sets Agent1Id.
+        /// </summary>
+        public CompanyLookupControlViewModel Agent1Lookup { get; private set; }
+
+        private string _agent2Id;
+        /// <summary>
+        /// The company id of agent slot 2.
+        /// </summary>
+        public string Agent2Id
+        {
+            get { return _agent2Id; }
+            set { if (Set(() => Agent2Id, ref _agent2Id, value)) { AddConditionalIsDirty(); } }
+        }
+
+        private VesselAgentType? _agent2Type;
+        /// <summary>
+        /// The agent type of slot 2.
+        /// </summary>
+        public VesselAgentType? Agent2Type
+        {
+            get { return _agent2Type; }
+            set { if (Set(() => Agent2Type, ref _agent2Type, value)) { AddConditionalIsDirty(); } }
+        }
+
+        /// <summary>
+        /// The company lookup of agent slot 2; picking a company sets Agent2Id.
+        /// </summary>
+        public CompanyLookupControlViewModel Agent2Lookup { get; private set; }
+
+        private string _agent3Id;
+        /// <summary>
+        /// The company id of agent slot 3.
+        /// </summary>
+        public string Agent3Id
+        {
+            get { return _agent3Id; }
+            set { if (Set(() => Agent3Id, ref _agent3Id, value)) { AddConditionalIsDirty(); } }
+        }
+
+        private VesselAgentType? _agent3Type;
+        /// <summary>
+        /// The agent type of slot 3.
+        /// </summary>
+        public VesselAgentType? Agent3Type
+        {
+            get { return _agent3Type; }
+            set { if (Set(() => Agent3Type, ref _agent3Type, value)) { AddConditionalIsDirty(); } }
+        }
+
+        /// <summary>
+        /// The company lookup of agent slot 3; picking a company sets Agent3Id.
+        /// </summary>
+        public CompanyLookupControlViewModel Agent3Lookup { get; private set; }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Makes the ETA and ETC mandatory when IsMandatoryEtaEtc is set.
+        /// </summary>
+        public void CreateValidationsForEtaEtcDates()
+        {
+            AddPropertyValidation(() => PosDate1, () => IsMandatoryEtaEtc && !PosDate1.HasValue ? "ETA cannot be blank." : string.Empty);
+            AddPropertyValidation(() => PosDate3, () => IsMandatoryEtaEtc && !PosDate3.HasValue ? "ETC cannot be blank." : string.Empty);
+        }
+
+        /// <summary>
+        /// Sets up the three agent lookups, filling them from the given agents (slot order), and
+        /// whether the row is edited in port planning.
+        /// </summary>
+        public void InitialiseInternalLookups(List<AgentDetail> agents, bool isPortPlanning)
+        {
+            IsPortPlanning = isPortPlanning;
+            Agent1Lookup = new CompanyLookupControlViewModel(NavigationContext, null, x => Agent1Id = x?.Entity?.CompanyId);
+            Agent2Lookup = new CompanyLookupControlViewModel(NavigationContext, null, x => Agent2Id = x?.Entity?.CompanyId);
+            Agent3Lookup = new CompanyLookupControlViewModel(NavigationContext, null, x => Agent3Id = x?.Entity?.CompanyId);
+            List<AgentDetail> list = agents ?? AgentDetailList;
+            if (list != null)
+            {
+                CompanyLookupControlViewModel[] lookups = { Agent1Lookup, Agent2Lookup, Agent3Lookup };
+                for (int i = 0; i < list.Count && i < 3; i++)
+                {
+                    AgentDetail agent = list[i];
+                    lookups[i].SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse { CompanyId = agent.AgentId, CompanyName = agent.AgentName, Address = agent.AgentAddress, Telephone = agent.Telephone });
+                    if (i == 0) { Agent1Type = agent.AgentType; } else if (i == 1) { Agent2Type = agent.AgentType; } else { Agent3Type = agent.AgentType; }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the filled agent slots into AgentDetailList, in slot order, before saving.
+        /// </summary>
+        public void UpdateAgentListForAdvPortPlanning()
+        {
+            var agents = new List<AgentDetail>();
+            foreach (var slot in new[] { Tuple.Create(Agent1Id, Agent1Type, Agent1Lookup), Tuple.Create(Agent2Id, Agent2Type, Agent2Lookup), Tuple.Create(Agent3Id, Agent3Type, Agent3Lookup) })
+            {
+                if (!string.IsNullOrWhiteSpace(slot.Item1))
+                {
+                    CompanySearchResponse company = slot.Item3?.SelectedItem?.Entity;
+                    agents.Add(new AgentDetail { AgentId = slot.Item1, AgentType = slot.Item2, AgentName = company?.CompanyName, AgentAddress = company?.Address, Telephone = company?.Telephone });
+                }
+            }
+            AgentDetailList = agents;
         }
         #endregion
     }

@@ -3,6 +3,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;
+using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -20,6 +21,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         public PortCallLocationEventDetailViewModel()
         {
+        }
+
+        /// <summary>
+        /// An event row of a grid whose fuel columns are given.
+        /// </summary>
+        public PortCallLocationEventDetailViewModel(PortCallLocationEventDetail entity, INavigationContext navigationContext, SpecialisedObservableCollection<BunkeringFuelAdditionalColumn> columns)
+            : this(entity, navigationContext, false)
+        {
+            Columns = columns;
         }
 
         #endregion
@@ -46,9 +56,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="PortCallLocationEventDetail.Distance"/>
         /// </summary>
-        public float? Distance
+        public decimal? Distance
         {
-            get { return Entity != null ? Entity.Distance : default(float?); }
+            get { return Entity != null ? Entity.Distance : default(decimal?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Distance, value))
@@ -114,9 +124,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="PortCallLocationEventDetail.FuelConsumptions"/>
         /// </summary>
-        public List<EvraTo.Contracts.Custom.VoyageReporting.PosEventFuelCorrectionAttributeDetail> FuelConsumptions
+        public List<PortEventAttributeData> FuelConsumptions
         {
-            get { return Entity != null ? Entity.FuelConsumptions : default(List<EvraTo.Contracts.Custom.VoyageReporting.PosEventFuelCorrectionAttributeDetail>); }
+            get { return Entity != null ? Entity.FuelConsumptions : default(List<PortEventAttributeData>); }
             set
             {
                 if (Entity != null && !Equals(Entity.FuelConsumptions, value))
@@ -131,9 +141,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="PortCallLocationEventDetail.Lop"/>
         /// </summary>
-        public bool Lop
+        public bool? Lop
         {
-            get { return Entity != null ? Entity.Lop : default(bool); }
+            get { return Entity != null ? Entity.Lop : default(bool?); }
             set
             {
                 if (Entity != null && !Equals(Entity.Lop, value))
@@ -148,9 +158,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="PortCallLocationEventDetail.OffHire"/>
         /// </summary>
-        public bool OffHire
+        public bool? OffHire
         {
-            get { return Entity != null ? Entity.OffHire : default(bool); }
+            get { return Entity != null ? Entity.OffHire : default(bool?); }
             set
             {
                 if (Entity != null && !Equals(Entity.OffHire, value))
@@ -182,9 +192,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="PortCallLocationEventDetail.TimeElapsed"/>
         /// </summary>
-        public string TimeElapsed
+        public TimeSpan? TimeElapsed
         {
-            get { return Entity != null ? Entity.TimeElapsed : default(string); }
+            get { return Entity != null ? Entity.TimeElapsed : default(TimeSpan?); }
             set
             {
                 if (Entity != null && !Equals(Entity.TimeElapsed, value))
@@ -416,6 +426,67 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.IsBadWeather"/>
+        /// </summary>
+        public bool IsBadWeather
+        {
+            get { return Entity != null ? Entity.IsBadWeather : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBadWeather, value))
+                {
+                    Entity.IsBadWeather = value;
+                    RaisePropertyChanged(() => IsBadWeather);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.PsfIsIncompleteEvent"/>
+        /// </summary>
+        public bool? PsfIsIncompleteEvent
+        {
+            get { return Entity != null ? Entity.PsfIsIncompleteEvent : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfIsIncompleteEvent, value))
+                {
+                    Entity.PsfIsIncompleteEvent = value;
+                    RaisePropertyChanged(() => PsfIsIncompleteEvent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PortCallLocationEventDetail.RequiredForDataCorrection"/>
+        /// </summary>
+        public bool RequiredForDataCorrection
+        {
+            get { return Entity != null ? Entity.RequiredForDataCorrection : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RequiredForDataCorrection, value))
+                {
+                    Entity.RequiredForDataCorrection = value;
+                    RaisePropertyChanged(() => RequiredForDataCorrection);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private SpecialisedObservableCollection<BunkeringFuelAdditionalColumn> _columns;
+        /// <summary>
+        /// The grid's fuel columns.
+        /// </summary>
+        public SpecialisedObservableCollection<BunkeringFuelAdditionalColumn> Columns
+        {
+            get { return _columns; }
+            set { Set(() => Columns, ref _columns, value); }
+        }
+
         #endregion
     }
 }

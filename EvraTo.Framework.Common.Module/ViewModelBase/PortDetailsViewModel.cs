@@ -3,6 +3,9 @@ using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -309,7 +312,28 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isEndDateMandatory; }
             set { Set(() => IsEndDateMandatory, ref _isEndDateMandatory, value); }
         }
+
+        private bool _countryRequired;
+        /// <summary>
+        /// True when the country must be given (no location type, or a LOCATION).
+        /// </summary>
+        public bool CountryRequired
+        {
+            get { return _countryRequired; }
+            set { Set(() => CountryRequired, ref _countryRequired, value); }
+        }
         #endregion
+
+        /// <summary>
+        /// Requires the start date, and an end date (when mandatory) that is not before it; the
+        /// country too when CountryRequired.
+        /// </summary>
+        public void CreateValidationForStartDate()
+        {
+            AddPropertyValidation(() => CountryCode, () => CountryRequired && string.IsNullOrWhiteSpace(CountryCode) ? "Country cannot be blank." : string.Empty);
+            AddPropertyValidation(() => StartDate, () => StartDate == null ? "Start date cannot be blank." : string.Empty);
+            AddPropertyValidation(() => EndDate, () => IsEndDateMandatory && EndDate == null ? "End date cannot be blank." : EndDate < StartDate ? "End date cannot be before start date." : string.Empty);
+        }
 
         /// <summary>
         /// Takes the port's mapped services for the save.
@@ -320,6 +344,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             {
                 Entity.MappedServices = services;
             }
+        }
+
+        /// <summary>
+        /// Saves the port through the maintainer service and reads it back.
+        /// </summary>
+        protected override Task<UpdateResponse<PortDetails>> ExecuteSave(PortDetails entity, CancellationToken token)
+        {
+            return VMService.DataService.MaintainerService.SavePortDetail(entity, true, token);
         }
     }
 }

@@ -1613,5 +1613,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             AddPortBerthUnberthValidations();
         }
+
+        /// <summary>
+        /// The voyage adjustment event's rule: its date lies between the last event and the FAOP
+        /// or latest date.
+        /// </summary>
+        public void AdtalteFenAdjustmentValidations()
+        {
+            AddEventDateValidation();
+        }
     }
 }

@@ -621,5 +621,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Equipment row
+
+        private string _typeName;
+        /// <summary>
+        /// The name of the attribute's type.
+        /// </summary>
+        public string TypeName
+        {
+            get { return _typeName; }
+            set { Set(() => TypeName, ref _typeName, value); }
+        }
+
+        private int _attachmentCount;
+        /// <summary>
+        /// The number of documents attached to the attribute.
+        /// </summary>
+        public int AttachmentCount
+        {
+            get { return _attachmentCount; }
+            set { Set(() => AttachmentCount, ref _attachmentCount, value); }
+        }
+
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _items;
+        /// <summary>
+        /// The documents attached to the attribute.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel Items
+        {
+            get { return _items; }
+            set { Set(() => Items, ref _items, value); }
+        }
+
+        #endregion
     }
 }

@@ -3,6 +3,8 @@ using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Linq;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -487,6 +489,417 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             base.OnIsDirtyChanged();
             ExternalChange?.Invoke();
         }
+        #endregion
+
+        #region Voyage adjustment
+
+        /// <summary>
+        /// A row of a grid whose parameter columns are given; the row gets a cell for each.
+        /// </summary>
+        public PosEventFuelCorrectionDetailViewModel(PosEventFuelCorrectionDetail entity, INavigationContext navigationContext, IEnumerable<VoyageAdjustmentParameterGenricColumn> columns, bool isStartMarkingDirty = true)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            SetColumns(columns);
+        }
+
+        private DateTime? _prevReportDate;
+        /// <summary>
+        /// The date of the previous report, as the owning list gives it.
+        /// </summary>
+        public DateTime? PrevReportDate
+        {
+            get { return _prevReportDate; }
+            set { Set(() => PrevReportDate, ref _prevReportDate, value); }
+        }
+
+        private DateTime? _currentNoonDate;
+        /// <summary>
+        /// The date of the current noon report, as the owning list gives it.
+        /// </summary>
+        public DateTime? CurrentNoonDate
+        {
+            get { return _currentNoonDate; }
+            set { Set(() => CurrentNoonDate, ref _currentNoonDate, value); }
+        }
+
+        /// <summary>
+        /// Asks the owning list whether another row has this row's correction type.
+        /// </summary>
+        public Func<PosEventFuelCorrectionDetailViewModel, bool> CheckForDuplicateFuelCorrectionType { get; set; }
+
+        private SpecialisedObservableCollection<VoyageAdjustmentParameterGenricColumn> _columns;
+        /// <summary>
+        /// The row's cells, one copy of each parameter column holding the row's value of it.
+        /// </summary>
+        public SpecialisedObservableCollection<VoyageAdjustmentParameterGenricColumn> Columns
+        {
+            get { return _columns; }
+            set { Set(() => Columns, ref _columns, value); }
+        }
+
+        /// <summary>
+        /// Gives the row a cell for each column, bound to the row's attribute of the column's key
+        /// (a new attribute is added for a key the row does not hold yet).
+        /// </summary>
+        public void SetColumns(IEnumerable<VoyageAdjustmentParameterGenricColumn> columns)
+        {
+            Columns = new SpecialisedObservableCollection<VoyageAdjustmentParameterGenricColumn>(NavigationContext);
+            if (columns == null || Entity == null)
+            {
+                return;
+            }
+            if (Entity.AttributeDetails == null)
+            {
+                Entity.AttributeDetails = new List<PosEventFuelCorrectionAttributeDetail>();
+            }
+            foreach (VoyageAdjustmentParameterGenricColumn column in columns)
+            {
+                PosEventFuelCorrectionAttributeDetail attribute = Entity.AttributeDetails.FirstOrDefault(a => a.PlkIdFuelCorrectionTypeAttribute == column.Identifier);
+                if (attribute == null)
+                {
+                    attribute = new PosEventFuelCorrectionAttributeDetail { FcdId = FcdId, PlkIdFuelCorrectionTypeAttribute = column.Identifier };
+                    Entity.AttributeDetails.Add(attribute);
+                }
+                Columns.Add(new VoyageAdjustmentParameterGenricColumn(NavigationContext)
+                {
+                    Identifier = column.Identifier, Header = column.Header, DataTypeId = column.DataTypeId, IsMandatory = column.IsMandatory, MandatoryIds = column.MandatoryIds, Attribute = attribute
+                });
+            }
+        }
+
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _distanceTravelledItems;
+        /// <summary>
+        /// The distance travelled documents of the correction.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel DistanceTravelledItems
+        {
+            get { return _distanceTravelledItems; }
+            set { Set(() => DistanceTravelledItems, ref _distanceTravelledItems, value); }
+        }
+
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _consumptionItems;
+        /// <summary>
+        /// The fuel flow documents of the correction.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel ConsumptionItems
+        {
+            get { return _consumptionItems; }
+            set { Set(() => ConsumptionItems, ref _consumptionItems, value); }
+        }
+
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _otherEvidenceItems;
+        /// <summary>
+        /// The supporting documents of the correction.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel OtherEvidenceItems
+        {
+            get { return _otherEvidenceItems; }
+            set { Set(() => OtherEvidenceItems, ref _otherEvidenceItems, value); }
+        }
+
+        private string _plkIdFuelCorrectionParent;
+        /// <summary>
+        /// The correction type's parent type.
+        /// </summary>
+        public string PlkIdFuelCorrectionParent
+        {
+            get { return _plkIdFuelCorrectionParent; }
+            set { Set(() => PlkIdFuelCorrectionParent, ref _plkIdFuelCorrectionParent, value); }
+        }
+
+        private List<PosEventFuelCorrectionAttributeDetailViewModel> _equipmentList;
+        /// <summary>
+        /// The correction's equipment rows (its attributes that have a category).
+        /// </summary>
+        public List<PosEventFuelCorrectionAttributeDetailViewModel> EquipmentList
+        {
+            get { return _equipmentList; }
+            set { Set(() => EquipmentList, ref _equipmentList, value); }
+        }
+
+        /// <summary>
+        /// A row of a grid whose parameter columns are given; the row gets a cell for each.
+        /// </summary>
+        public PosEventFuelCorrectionDetailViewModel(PosEventFuelCorrectionDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty, IEnumerable<VoyageAdjustmentParameterGenricColumn> columns)
+            : this(entity, navigationContext, columns, isStartMarkingDirty)
+        {
+        }
+
+        private Guid? _parentUniqueIdentifier;
+        /// <summary>
+        /// For an equipment row: the UniqueIdenifier of the correction it belongs to.
+        /// </summary>
+        public Guid? ParentUniqueIdentifier
+        {
+            get { return _parentUniqueIdentifier; }
+            set { Set(() => ParentUniqueIdentifier, ref _parentUniqueIdentifier, value); }
+        }
+
+        private Guid? _equipmentUniqueId;
+        /// <summary>
+        /// For an equipment row: the UniqueIdenifier of its equipment attribute.
+        /// </summary>
+        public Guid? EquipmentUniqueId
+        {
+            get { return _equipmentUniqueId; }
+            set { Set(() => EquipmentUniqueId, ref _equipmentUniqueId, value); }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.PsfId"/>
+        /// </summary>
+        public string PsfId
+        {
+            get { return Entity != null ? Entity.PsfId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PsfId, value))
+                {
+                    Entity.PsfId = value;
+                    RaisePropertyChanged(() => PsfId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.EquipmentName"/>
+        /// </summary>
+        public string EquipmentName
+        {
+            get { return Entity != null ? Entity.EquipmentName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EquipmentName, value))
+                {
+                    Entity.EquipmentName = value;
+                    RaisePropertyChanged(() => EquipmentName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.StartLat1"/>
+        /// </summary>
+        public decimal? StartLat1
+        {
+            get { return Entity != null ? Entity.StartLat1 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartLat1, value))
+                {
+                    Entity.StartLat1 = value;
+                    RaisePropertyChanged(() => StartLat1);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.StartLat2"/>
+        /// </summary>
+        public decimal? StartLat2
+        {
+            get { return Entity != null ? Entity.StartLat2 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartLat2, value))
+                {
+                    Entity.StartLat2 = value;
+                    RaisePropertyChanged(() => StartLat2);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.StartLatIndicator"/>
+        /// </summary>
+        public string StartLatIndicator
+        {
+            get { return Entity != null ? Entity.StartLatIndicator : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartLatIndicator, value))
+                {
+                    Entity.StartLatIndicator = value;
+                    RaisePropertyChanged(() => StartLatIndicator);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.StartLong1"/>
+        /// </summary>
+        public decimal? StartLong1
+        {
+            get { return Entity != null ? Entity.StartLong1 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartLong1, value))
+                {
+                    Entity.StartLong1 = value;
+                    RaisePropertyChanged(() => StartLong1);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.StartLong2"/>
+        /// </summary>
+        public decimal? StartLong2
+        {
+            get { return Entity != null ? Entity.StartLong2 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartLong2, value))
+                {
+                    Entity.StartLong2 = value;
+                    RaisePropertyChanged(() => StartLong2);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.StartLongIndicator"/>
+        /// </summary>
+        public string StartLongIndicator
+        {
+            get { return Entity != null ? Entity.StartLongIndicator : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.StartLongIndicator, value))
+                {
+                    Entity.StartLongIndicator = value;
+                    RaisePropertyChanged(() => StartLongIndicator);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.EndtLat1"/>
+        /// </summary>
+        public decimal? EndtLat1
+        {
+            get { return Entity != null ? Entity.EndtLat1 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndtLat1, value))
+                {
+                    Entity.EndtLat1 = value;
+                    RaisePropertyChanged(() => EndtLat1);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.EndLat2"/>
+        /// </summary>
+        public decimal? EndLat2
+        {
+            get { return Entity != null ? Entity.EndLat2 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndLat2, value))
+                {
+                    Entity.EndLat2 = value;
+                    RaisePropertyChanged(() => EndLat2);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.EndLatIndicator"/>
+        /// </summary>
+        public string EndLatIndicator
+        {
+            get { return Entity != null ? Entity.EndLatIndicator : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndLatIndicator, value))
+                {
+                    Entity.EndLatIndicator = value;
+                    RaisePropertyChanged(() => EndLatIndicator);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.EndtLong1"/>
+        /// </summary>
+        public decimal? EndtLong1
+        {
+            get { return Entity != null ? Entity.EndtLong1 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndtLong1, value))
+                {
+                    Entity.EndtLong1 = value;
+                    RaisePropertyChanged(() => EndtLong1);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.EndLong2"/>
+        /// </summary>
+        public decimal? EndLong2
+        {
+            get { return Entity != null ? Entity.EndLong2 : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndLong2, value))
+                {
+                    Entity.EndLong2 = value;
+                    RaisePropertyChanged(() => EndLong2);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="PosEventFuelCorrectionDetail.EndLongIndicator"/>
+        /// </summary>
+        public string EndLongIndicator
+        {
+            get { return Entity != null ? Entity.EndLongIndicator : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EndLongIndicator, value))
+                {
+                    Entity.EndLongIndicator = value;
+                    RaisePropertyChanged(() => EndLongIndicator);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives a row of the summary grid its cells, as <see cref="SetColumns"/> does.
+        /// </summary>
+        public void SetColumnListForSummary(IEnumerable<VoyageAdjustmentParameterGenricColumn> columns)
+        {
+            SetColumns(columns);
+        }
+
+        /// <summary>
+        /// Readies the row's attributes for saving: the cells wrote their values into them, and a
+        /// cell's attribute that was never stored and holds no value is left out.
+        /// </summary>
+        public void SetAttibuteForSave()
+        {
+            Entity?.AttributeDetails?.RemoveAll(a => string.IsNullOrWhiteSpace(a.FcaId) && a.NumericValue == null && a.BooleanValue == null && a.DateValue == null && a.TextValue == null);
+        }
+
         #endregion
     }
 }

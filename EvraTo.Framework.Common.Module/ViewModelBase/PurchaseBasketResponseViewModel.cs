@@ -50,5 +50,42 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// A row of a purchase basket list: it starts selected when isSelected is set, and tells
+        /// the list through SelectionChanged whenever it is ticked or unticked.
+        /// </summary>
+        public PurchaseBasketResponseViewModel(INavigationContext navigationContext, PurchaseBasketResponse entity, bool isStartMarkingDirty, bool isSelected)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            IsSelected = isSelected;
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(IsSelected))
+                {
+                    SelectionChanged?.Invoke();
+                }
+            };
+        }
+
+        /// <summary>
+        /// The vessel and main component the basket list was read for.
+        /// </summary>
+        public string VesselId { get; set; }
+
+        public string MainComponentId { get; set; }
+
+        /// <summary>
+        /// Called when the row's selection changes.
+        /// </summary>
+        public Action SelectionChanged { get; set; }
+
+        /// <summary>
+        /// The part's estimated price: its last purchase cost.
+        /// </summary>
+        public decimal? EstimatedPrice
+        {
+            get { return Entity != null ? Entity.LastPurchaseCost : null; }
+        }
     }
 }

@@ -4,6 +4,11 @@ using System;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System.Linq;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
+using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
+using EvraTo.Framework.Common.DataServiceContracts.Custom.VoyageReporting;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -36,28 +41,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Properties
 
         /// <summary>
-        /// <see cref="SeaPassageBreak.ActiveLink"/>
-        /// </summary>
-        public string ActiveLink
-        {
-            get { return Entity?.ActiveLink; }
-            set
-            {
-                if (Entity != null && !Equals(Entity.ActiveLink, value))
-                {
-                    Entity.ActiveLink = value;
-                    RaisePropertyChanged(() => ActiveLink);
-                    AddConditionalIsDirty();
-                }
-            }
-        }
-
-        /// <summary>
         /// <see cref="SeaPassageBreak.From"/>
         /// </summary>
-        public DateTime From
+        public DateTime? From
         {
-            get { return Entity != null ? Entity.From : default(DateTime); }
+            get { return Entity?.From; }
             set
             {
                 if (Entity != null && !Equals(Entity.From, value))
@@ -72,9 +60,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="SeaPassageBreak.To"/>
         /// </summary>
-        public DateTime To
+        public DateTime? To
         {
-            get { return Entity != null ? Entity.To : default(DateTime); }
+            get { return Entity?.To; }
             set
             {
                 if (Entity != null && !Equals(Entity.To, value))
@@ -106,9 +94,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="SeaPassageBreak.BreakTime"/>
         /// </summary>
-        public DateTime BreakTime
+        public TimeSpan? BreakTime
         {
-            get { return Entity != null ? Entity.BreakTime : default(DateTime); }
+            get { return Entity?.BreakTime; }
             set
             {
                 if (Entity != null && !Equals(Entity.BreakTime, value))
@@ -242,9 +230,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="SeaPassageBreak.IsOutOfService"/>
         /// </summary>
-        public int IsOutOfService
+        public byte? IsOutOfService
         {
-            get { return Entity != null ? Entity.IsOutOfService : default(int); }
+            get { return Entity?.IsOutOfService; }
             set
             {
                 if (Entity != null && !Equals(Entity.IsOutOfService, value))
@@ -325,6 +313,74 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
 
+        /// <summary>
+        /// <see cref="SeaPassageBreak.PtrId"/>
+        /// </summary>
+        public string PtrId
+        {
+            get { return Entity?.PtrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrId, value))
+                {
+                    Entity.PtrId = value;
+                    RaisePropertyChanged(() => PtrId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.PgrId"/>
+        /// </summary>
+        public string PgrId
+        {
+            get { return Entity?.PgrId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PgrId, value))
+                {
+                    Entity.PgrId = value;
+                    RaisePropertyChanged(() => PgrId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.EquipmentName"/>
+        /// </summary>
+        public string EquipmentName
+        {
+            get { return Entity?.EquipmentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EquipmentName, value))
+                {
+                    Entity.EquipmentName = value;
+                    RaisePropertyChanged(() => EquipmentName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.ApprovedHrs"/>
+        /// </summary>
+        public decimal? ApprovedHrs
+        {
+            get { return Entity?.ApprovedHrs; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApprovedHrs, value))
+                {
+                    Entity.ApprovedHrs = value;
+                    RaisePropertyChanged(() => ApprovedHrs);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         private DateTime? _currentNoonDate;
         /// <summary>
         /// The date of the noon report the break belongs to.
@@ -343,6 +399,235 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _fuelConsumption; }
             set { Set(() => FuelConsumption, ref _fuelConsumption, value); }
+        }
+
+        #endregion
+
+        #region Break in passage
+
+        /// <summary>Raised when the break is set out of service or back.</summary>
+        public event EventHandler IsOutOfServiceChanged;
+
+        /// <summary>Raised when the break is deleted or restored.</summary>
+        public event EventHandler IsDeletedChanged;
+
+        /// <summary>Raised when the break type changes.</summary>
+        public event EventHandler BreakTypeChanged;
+
+        /// <summary>Raised when the break time changes.</summary>
+        public event EventHandler BreakTimeChanged;
+
+        /// <summary>Raised when the distance lost in the break changes.</summary>
+        public event EventHandler BreakDistanceChanged;
+
+        /// <summary>Called when a fuel value of the break changes.</summary>
+        public Action<BunkeringFuelAdditionalColumn> OnFuelValuesChanged;
+
+        private PosActivityType _selectedReason;
+        public PosActivityType SelectedReason
+        {
+            get { return _selectedReason; }
+            set { Set(() => SelectedReason, ref _selectedReason, value); }
+        }
+
+        private Lookup _selectedBreakType;
+        public Lookup SelectedBreakType
+        {
+            get { return _selectedBreakType; }
+            set { Set(() => SelectedBreakType, ref _selectedBreakType, value); }
+        }
+
+        private Lookup _selectedOffHireType;
+        public Lookup SelectedOffHireType
+        {
+            get { return _selectedOffHireType; }
+            set { Set(() => SelectedOffHireType, ref _selectedOffHireType, value); }
+        }
+
+        /// <summary>The break time as hours.minutes (5:30 is 5.30).</summary>
+        private decimal? _breakTimeD;
+        public decimal? BreakTimeD
+        {
+            get { return _breakTimeD; }
+            set { Set(() => BreakTimeD, ref _breakTimeD, value); }
+        }
+
+        private HazoccLinkResponseViewModel _linkedOffhireIncident;
+        /// <summary>The off-hire incident linked to the break.</summary>
+        public HazoccLinkResponseViewModel LinkedOffhireIncident
+        {
+            get { return _linkedOffhireIncident; }
+            set
+            {
+                if (Set(() => LinkedOffhireIncident, ref _linkedOffhireIncident, value))
+                {
+                    RaiseCommandChanges?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>The incident that was linked before it was deleted, kept so the save can unlink it.</summary>
+        public HazoccLinkResponseViewModel AlreadyLinekedIncident { get; set; }
+
+        private BreakInPassageLinksViewModel _activeLink;
+        /// <summary>The job or defect linked to the break.</summary>
+        public BreakInPassageLinksViewModel ActiveLink
+        {
+            get { return _activeLink; }
+            set
+            {
+                if (Set(() => ActiveLink, ref _activeLink, value))
+                {
+                    RaiseCommandChanges?.Invoke();
+                }
+            }
+        }
+
+        public List<BreakInPassageLinksViewModel> Links { get; set; }
+
+        public bool IsLinkOptionSelected { get; set; }
+
+        public Guid LinkedItemGuid { get; set; }
+
+        /// <summary>The ID of the list row the dialog's copy was made from.</summary>
+        public string LocalID { get; set; }
+
+        public bool IsEditMode { get; set; }
+
+        public DateTime? PrevReportDate { get; set; }
+
+        public DateTime? SeaPassageStartDate { get; set; }
+
+        public DateTime? SeaPassageEndDate { get; set; }
+
+        public string VoyageNumber { get; set; }
+
+        public string ChtId { get; set; }
+
+        public bool IsVesselLoadedFlag { get; set; }
+
+        public string ActivityName { get; set; }
+
+        public DateTime? CharterStartDate { get; set; }
+
+        public DateTime? CharterEndDate { get; set; }
+
+        public string ChartererName { get; set; }
+
+        public string CharterNumber { get; set; }
+
+        public string VesName { get; set; }
+
+        /// <summary>The steaming plus stoppage time of the report the break belongs to.</summary>
+        public TimeSpan? BusinessTime { get; set; }
+
+        private bool _isStoppageExceeded;
+        /// <summary>True when the breaks add up to more than the business time.</summary>
+        public bool IsStoppageExceeded
+        {
+            get { return _isStoppageExceeded; }
+            set { Set(() => IsStoppageExceeded, ref _isStoppageExceeded, value); }
+        }
+
+        private bool _isDuplicate;
+        /// <summary>True when another out-of-service break covers the same time.</summary>
+        public bool IsDuplicate
+        {
+            get { return _isDuplicate; }
+            set { Set(() => IsDuplicate, ref _isDuplicate, value); }
+        }
+
+        private Dictionary<string, decimal?> _fuelConsumptionColumns;
+        /// <summary>The consumption of the break per fuel type, one value a fuel column.</summary>
+        public Dictionary<string, decimal?> FuelConsumptionColumns
+        {
+            get { return _fuelConsumptionColumns; }
+            set { Set(() => FuelConsumptionColumns, ref _fuelConsumptionColumns, value); }
+        }
+
+        /// <summary>Set by the dialog that edits the break: re-checks its commands when a link changes.</summary>
+        public new Action RaiseCommandChanges { get; set; }
+
+        /// <summary>The linked off-hire incident was deleted: it is kept aside for the save.</summary>
+        public void OnHazoccDeleted()
+        {
+            AlreadyLinekedIncident = LinkedOffhireIncident;
+            LinkedOffhireIncident = null;
+        }
+
+        /// <summary>Gives each consumption row the tank and fuel type names of its tank.</summary>
+        public void SetFuelTypeName(List<PortEventAttributeDetail> fuelConsumption, List<PortEventAttributeDetail> tankList)
+        {
+            if (fuelConsumption == null || tankList == null)
+            {
+                return;
+            }
+            foreach (var item in fuelConsumption)
+            {
+                var tank = tankList.FirstOrDefault(x => !string.IsNullOrWhiteSpace(x.TankId) && x.TankId == item.TankId);
+                if (tank != null)
+                {
+                    item.TankName = tank.TankName;
+                    item.FuelTypeName = string.IsNullOrWhiteSpace(item.FuelTypeName) ? tank.FuelTypeName : item.FuelTypeName;
+                }
+            }
+        }
+
+        /// <summary>Sums the break's consumption rows per fuel type into its fuel columns.</summary>
+        public void SetFuelConsumptionColumns(List<PortEventAttributeDetail> fuelConsumption)
+        {
+            FuelConsumptionColumns = fuelConsumption?.Where(x => !x.IsDeleted && !string.IsNullOrWhiteSpace(x.RobTypeId))
+                .GroupBy(x => x.RobTypeId)
+                .ToDictionary(g => g.Key, g => g.Any(x => x.Value.HasValue) ? g.Sum(x => x.Value) : null);
+        }
+
+        /// <summary>Writes the consumption rows and the chosen reason back to the entity before it is saved.</summary>
+        public void SetDataForSave()
+        {
+            if (Entity == null)
+            {
+                return;
+            }
+            if (SelectedReason != null && !string.IsNullOrWhiteSpace(SelectedReason.Id))
+            {
+                PlaId = SelectedReason.Id;
+            }
+            if (FuelConsumption != null)
+            {
+                Entity.FuelConsumptionsAttribute = FuelConsumption.Select(x => new POSSeaBreakAttributeData
+                {
+                    SbaId = x.PpeId,
+                    SpbId = SpbId,
+                    VesId = VesId,
+                    PlkIdFuelType = x.RobTypeId,
+                    SbaValue = x.Value,
+                    IsDeleted = x.IsDeleted,
+                    PlkIdAttribute = x.AttributeId,
+                    SbaTankId = x.TankId,
+                    SbaGradeId = x.GrdId,
+                    SbaReason = x.Reason,
+                    FuelTypeName = x.FuelTypeName,
+                    TankName = x.TankName,
+                    GradeName = x.GradeName,
+                    AttributeName = x.AttributeName,
+                    IsReadOnly = x.IsReadOnly,
+                    IsViewOnly = x.IsViewOnly,
+                    SortIndex = x.SortIndex,
+                    IsNew = string.IsNullOrWhiteSpace(x.PpeId),
+                    TankCapacity = x.TankCapacity
+                }).ToList();
+            }
+        }
+
+        /// <summary>Sets what the dialog that edits the break holds: the vessel name and its own ID, to which the break's links are tied.</summary>
+        public void SetInternalProperties(string vesName, string id)
+        {
+            VesName = vesName;
+            Guid guid;
+            if (Guid.TryParse(id, out guid))
+            {
+                LinkedItemGuid = guid;
+            }
         }
 
         #endregion

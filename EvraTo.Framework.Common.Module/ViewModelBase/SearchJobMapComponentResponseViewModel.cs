@@ -14,7 +14,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Constructors
 
         public SearchJobMapComponentResponseViewModel(SearchJobMapComponentResponse entity, INavigationContext context)
-            : base(entity ?? new SearchJobMapComponentResponse(), context, false)
+            : this(entity, context, false)
+        {
+        }
+
+        /// <summary>
+        /// isNew: the component is newly mapped (a new row of the list).
+        /// </summary>
+        public SearchJobMapComponentResponseViewModel(SearchJobMapComponentResponse entity, INavigationContext context, bool isNew)
+            : base(entity ?? new SearchJobMapComponentResponse(), context, isNew)
         {
             PropertyChanged += (sender, e) =>
             {
@@ -37,7 +45,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// Raised when the component is ticked or unticked.
         /// </summary>
-        public event Action SelectionChanged;
+        public Action SelectionChanged { get; set; }
 
         /// <summary>
         /// <see cref="SearchJobMapComponentResponse.ComponentId"/>
@@ -195,5 +203,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private string _orderId;
+        private string _serviceName;
+
+        /// <summary>
+        /// The order the component was already requisitioned on; none for a new row.
+        /// </summary>
+        public string OrderId
+        {
+            get { return _orderId; }
+            set { Set(() => OrderId, ref _orderId, value); }
+        }
+
+        /// <summary>
+        /// The name of the service the component is mapped to.
+        /// </summary>
+        public string ServiceName
+        {
+            get { return _serviceName; }
+            set { Set(() => ServiceName, ref _serviceName, value); }
+        }
     }
 }

@@ -1,4 +1,4 @@
-using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -19,6 +19,34 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public SummaryPurchaseOrderComponentViewModel()
             : base(new SummaryPurchaseOrderComponent(), null, false)
         {
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderComponent.ComponentId"/>
+        /// </summary>
+        public string ComponentId
+        {
+            get { return Entity?.ComponentId; }
+        }
+
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderComponent.PtrDetails"/>
+        /// </summary>
+        public string PtrDetails
+        {
+            get { return Entity?.PtrDetails; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PtrDetails, value))
+                {
+                    Entity.PtrDetails = value;
+                    RaisePropertyChanged(() => PtrDetails);
+                }
+            }
         }
 
         #endregion

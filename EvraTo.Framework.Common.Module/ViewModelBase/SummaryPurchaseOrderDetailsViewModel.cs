@@ -1,4 +1,4 @@
-using EvraTo.Contracts.DtoClasses;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -19,6 +19,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderDetails.HasMaterialDeclarationReceived"/>
+        /// </summary>
+        public bool HasMaterialDeclarationReceived
+        {
+            get { return Entity != null && Entity.HasMaterialDeclarationReceived; }
+        }
+
+        /// <summary>
+        /// <see cref="SummaryPurchaseOrderDetails.IsHazardousOrder"/>
+        /// </summary>
+        public bool IsHazardousOrder
+        {
+            get { return Entity != null && Entity.IsHazardousOrder; }
+        }
 
         #endregion
     }

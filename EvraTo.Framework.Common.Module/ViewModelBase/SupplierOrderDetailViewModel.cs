@@ -1,4 +1,5 @@
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
@@ -448,6 +449,143 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _isBaseTotalNotMatched; }
             set { Set(() => IsBaseTotalNotMatched, ref _isBaseTotalNotMatched, value); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.ExWorkDays"/>
+        /// </summary>
+        public int? ExWorkDays
+        {
+            get { return Entity != null ? Entity.ExWorkDays : default(int?); }
+        }
+
+        private bool _isVisible;
+
+        /// <summary>
+        /// True when the supplier's quote is shown in the analysis.
+        /// </summary>
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set
+            {
+                if (Set(() => IsVisible, ref _isVisible, value))
+                {
+                    VisibilityChanged?.Invoke(this, System.EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Raised after the quote is shown or hidden.
+        /// </summary>
+        public event System.EventHandler VisibilityChanged;
+
+        private SpecialisedObservableCollection<SupplierOrderLineQuoteDetailViewModel> _items;
+
+        /// <summary>
+        /// The quote's lines, in the order's item order.
+        /// </summary>
+        public SpecialisedObservableCollection<SupplierOrderLineQuoteDetailViewModel> Items
+        {
+            get { return _items; }
+            set { Set(() => Items, ref _items, value); }
+        }
+
+        private bool _isItemsNotQuoted;
+
+        public bool IsItemsNotQuoted
+        {
+            get { return _isItemsNotQuoted; }
+            set { Set(() => IsItemsNotQuoted, ref _isItemsNotQuoted, value); }
+        }
+
+        private int _notQuotedItemsCount;
+
+        public int NotQuotedItemsCount
+        {
+            get { return _notQuotedItemsCount; }
+            set { Set(() => NotQuotedItemsCount, ref _notQuotedItemsCount, value); }
+        }
+
+        private decimal? _supplierOrderLineSubTotal;
+
+        public decimal? SupplierOrderLineSubTotal
+        {
+            get { return _supplierOrderLineSubTotal; }
+            set { Set(() => SupplierOrderLineSubTotal, ref _supplierOrderLineSubTotal, value); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.TotalCost"/>
+        /// </summary>
+        public decimal? TotalCost
+        {
+            get { return Entity != null ? Entity.TotalCost : default(decimal?); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.FreightCost"/>
+        /// </summary>
+        public decimal? FreightCost
+        {
+            get { return Entity != null ? Entity.FreightCost : default(decimal?); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.PackagingCost"/>
+        /// </summary>
+        public decimal? PackagingCost
+        {
+            get { return Entity != null ? Entity.PackagingCost : default(decimal?); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.IsCompleteQuote"/>
+        /// </summary>
+        public bool? IsCompleteQuote
+        {
+            get { return Entity != null ? Entity.IsCompleteQuote : default(bool?); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.IsContracted"/>
+        /// </summary>
+        public bool IsContracted
+        {
+            get { return Entity != null ? Entity.IsContracted : default(bool); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.PortId"/>
+        /// </summary>
+        public string PortId
+        {
+            get { return Entity != null ? Entity.PortId : default(string); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.SparePartTypeId"/>
+        /// </summary>
+        public string SparePartTypeId
+        {
+            get { return Entity != null ? Entity.SparePartTypeId : default(string); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.ExWorkCountryId"/>
+        /// </summary>
+        public string ExWorkCountryId
+        {
+            get { return Entity != null ? Entity.ExWorkCountryId : default(string); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderDetail.SupplierReferenceNumber"/>
+        /// </summary>
+        public string SupplierReferenceNumber
+        {
+            get { return Entity != null ? Entity.SupplierReferenceNumber : default(string); }
         }
 
         #endregion

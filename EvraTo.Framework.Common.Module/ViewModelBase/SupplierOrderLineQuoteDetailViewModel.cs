@@ -320,6 +320,166 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => SubTotal, ref _subTotal, value); }
         }
 
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.SupplierOrderId"/>
+        /// </summary>
+        public string SupplierOrderId
+        {
+            get { return Entity != null ? Entity.SupplierOrderId : default(string); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.OrderLineId"/>
+        /// </summary>
+        public string OrderLineId
+        {
+            get { return Entity != null ? Entity.OrderLineId : default(string); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.BaseSubTotal"/>
+        /// </summary>
+        public decimal BaseSubTotal
+        {
+            get { return Entity != null ? Entity.BaseSubTotal : default(decimal); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.ItemNo"/>
+        /// </summary>
+        public decimal? ItemNo
+        {
+            get { return Entity != null ? Entity.ItemNo : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ItemNo, value))
+                {
+                    Entity.ItemNo = value;
+                    RaisePropertyChanged(() => ItemNo);
+                }
+            }
+        }
+
+        private int? _orderLineQuantity;
+
+        /// <summary>
+        /// The quantity the line is compared against: ordered once confirmed, enquired before.
+        /// </summary>
+        public int? OrderLineQuantity
+        {
+            get { return _orderLineQuantity; }
+            set { Set(() => OrderLineQuantity, ref _orderLineQuantity, value); }
+        }
+
+        private bool _hasQuoted;
+
+        public bool HasQuoted
+        {
+            get { return _hasQuoted; }
+            set { Set(() => HasQuoted, ref _hasQuoted, value); }
+        }
+
+        private bool _isLowestPrice;
+
+        public bool IsLowestPrice
+        {
+            get { return _isLowestPrice; }
+            set { Set(() => IsLowestPrice, ref _isLowestPrice, value); }
+        }
+
+        private EvraTo.Framework.Common.Model.KPI _subTotalKPI;
+
+        /// <summary>
+        /// Marks the line as the cheapest or dearest of the quotes for its order line.
+        /// </summary>
+        public EvraTo.Framework.Common.Model.KPI SubTotalKPI
+        {
+            get { return _subTotalKPI; }
+            set { Set(() => SubTotalKPI, ref _subTotalKPI, value); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.Units"/>
+        /// </summary>
+        public int? Units
+        {
+            get { return Entity != null ? Entity.Units : default(int?); }
+        }
+
+        /// <summary>
+        /// <see cref="SupplierOrderLineQuoteDetail.BaseUnitPrice"/>
+        /// </summary>
+        public decimal? BaseUnitPrice
+        {
+            get { return Entity != null ? Entity.BaseUnitPrice : default(decimal?); }
+        }
+
+        private bool _isLowestDeliveryDays;
+
+        /// <summary>
+        /// True when the line has the fewest ex-works days of the quotes.
+        /// </summary>
+        public bool IsLowestDeliveryDays
+        {
+            get { return _isLowestDeliveryDays; }
+            set { Set(() => IsLowestDeliveryDays, ref _isLowestDeliveryDays, value); }
+        }
+
+        private string _componentId;
+
+        /// <summary>
+        /// The order line's component.
+        /// </summary>
+        public string ComponentId
+        {
+            get { return _componentId; }
+            set { Set(() => ComponentId, ref _componentId, value); }
+        }
+
+        private bool? _isCritical;
+
+        /// <summary>
+        /// The order line's critical flag.
+        /// </summary>
+        public bool? IsCritical
+        {
+            get { return _isCritical; }
+            set { Set(() => IsCritical, ref _isCritical, value); }
+        }
+
+        private int? _quantityRequested;
+
+        /// <summary>
+        /// The order line's requested quantity.
+        /// </summary>
+        public int? QuantityRequested
+        {
+            get { return _quantityRequested; }
+            set { Set(() => QuantityRequested, ref _quantityRequested, value); }
+        }
+
+        private int? _rOB;
+
+        /// <summary>
+        /// The order line's remaining on board.
+        /// </summary>
+        public int? ROB
+        {
+            get { return _rOB; }
+            set { Set(() => ROB, ref _rOB, value); }
+        }
+
+        private string _vesselInventoryId;
+
+        /// <summary>
+        /// The order line's vessel inventory item.
+        /// </summary>
+        public string VesselInventoryId
+        {
+            get { return _vesselInventoryId; }
+            set { Set(() => VesselInventoryId, ref _vesselInventoryId, value); }
+        }
+
         #endregion
 
         #region Methods

@@ -109,6 +109,70 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => FromPortIsHub, ref _fromPortIsHub, value); }
         }
 
+        /// <summary>
+        /// <see cref="VesselPosition.FromPortId"/>
+        /// </summary>
+        public string FromPortId
+        {
+            get { return Entity?.FromPortId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromPortId, value))
+                {
+                    Entity.FromPortId = value;
+                    RaisePropertyChanged(() => FromPortId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselPosition.VesId"/>
+        /// </summary>
+        public string VesId
+        {
+            get { return Entity?.VesId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesId, value))
+                {
+                    Entity.VesId = value;
+                    RaisePropertyChanged(() => VesId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselPosition.FromPort"/>
+        /// </summary>
+        public string FromPort
+        {
+            get { return Entity?.FromPort; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromPort, value))
+                {
+                    Entity.FromPort = value;
+                    RaisePropertyChanged(() => FromPort);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VesselPosition.CountryName"/>
+        /// </summary>
+        public string CountryName
+        {
+            get { return Entity?.CountryName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CountryName, value))
+                {
+                    Entity.CountryName = value;
+                    RaisePropertyChanged(() => CountryName);
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -188,6 +188,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        private int _vesselAge;
+        /// <summary>
+        /// The vessel's age in years, as a caller gives it.
+        /// </summary>
+        public int VesselAge
+        {
+            get { return _vesselAge; }
+            set { Set(() => VesselAge, ref _vesselAge, value); }
+        }
         #endregion
     }
 }

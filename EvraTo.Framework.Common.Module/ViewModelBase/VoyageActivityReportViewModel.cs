@@ -1132,5 +1132,34 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Port call dialog
+
+        /// <summary>
+        /// Whether a bunkering or a ROB of the activity is missing.
+        /// </summary>
+        public bool IsBunkeringOrRobMissing { get; set; }
+
+        /// <summary>
+        /// Whether a ROB of the activity is missing and a reason is given.
+        /// </summary>
+        public bool IsROBMissingWithReason { get; set; }
+
+        /// <summary>
+        /// Whether the activity is shown in the port call dialog.
+        /// </summary>
+        public bool IsFromPortCallDialog { get; set; }
+
+        /// <summary>
+        /// Opens the bunkering tab of the given event, when the missing LCV is clicked.
+        /// </summary>
+        public Action<string> OnLCVBunkeringTabSelect { get; set; }
+
+        /// <summary>
+        /// The ice operation details shown for the activity; cleared when the activity reloads.
+        /// </summary>
+        public object IceOperationDetails { get; set; }
+
+        #endregion
     }
 }

@@ -1,8 +1,12 @@
+using VoyageLandingPageDetails = EvraTo.Framework.Common.Model.Marine.VoyageReporting.VoyageLandingPageDetails;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
+using EvraTo.Framework.Common.Module.ViewModelBase.Enumeration;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -738,6 +742,283 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        #region Landing page
+
+        /// <summary>
+        /// <see cref="VoyageLandingPageDetails.FromPortId"/>
+        /// </summary>
+        public string FromPortId
+        {
+            get { return Entity != null ? Entity.FromPortId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FromPortId, value))
+                {
+                    Entity.FromPortId = value;
+                    RaisePropertyChanged(() => FromPortId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageLandingPageDetails.ToPortId"/>
+        /// </summary>
+        public string ToPortId
+        {
+            get { return Entity != null ? Entity.ToPortId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ToPortId, value))
+                {
+                    Entity.ToPortId = value;
+                    RaisePropertyChanged(() => ToPortId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageLandingPageDetails.NextPortId"/>
+        /// </summary>
+        public string NextPortId
+        {
+            get { return Entity != null ? Entity.NextPortId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NextPortId, value))
+                {
+                    Entity.NextPortId = value;
+                    RaisePropertyChanged(() => NextPortId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageLandingPageDetails.NextPortDate"/>
+        /// </summary>
+        public DateTime? NextPortDate
+        {
+            get { return Entity != null ? Entity.NextPortDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NextPortDate, value))
+                {
+                    Entity.NextPortDate = value;
+                    RaisePropertyChanged(() => NextPortDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _fromPortPriorityId;
+        /// <summary>
+        /// The alert priority of the port the row sails from.
+        /// </summary>
+        public string FromPortPriorityId
+        {
+            get { return _fromPortPriorityId; }
+            set { Set(() => FromPortPriorityId, ref _fromPortPriorityId, value); }
+        }
+
+        private string _toPortPriorityId;
+        /// <summary>
+        /// The alert priority of the port the row sails to.
+        /// </summary>
+        public string ToPortPriorityId
+        {
+            get { return _toPortPriorityId; }
+            set { Set(() => ToPortPriorityId, ref _toPortPriorityId, value); }
+        }
+
+        private string _nextPortPriorityId;
+        /// <summary>
+        /// The alert priority of the next port, when the row has no destination port.
+        /// </summary>
+        public string NextPortPriorityId
+        {
+            get { return _nextPortPriorityId; }
+            set { Set(() => NextPortPriorityId, ref _nextPortPriorityId, value); }
+        }
+
+        private List<EvraTo.Framework.Common.Model.JourneyRoutesWeather> _routeForecastAlerts;
+        /// <summary>
+        /// The route forecast weather warnings of the row's passage.
+        /// </summary>
+        public List<EvraTo.Framework.Common.Model.JourneyRoutesWeather> RouteForecastAlerts
+        {
+            get { return _routeForecastAlerts; }
+            set { Set(() => RouteForecastAlerts, ref _routeForecastAlerts, value); }
+        }
+
+        private EvraTo.Framework.Common.Module.ViewModel.VesselDashboard.VoyageDashboardDetailResponseViewModel _voyageDashboardExtraDetails;
+        /// <summary>
+        /// The vessel's activity statuses and proposed port calls.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.VesselDashboard.VoyageDashboardDetailResponseViewModel VoyageDashboardExtraDetails
+        {
+            get { return _voyageDashboardExtraDetails; }
+            set { Set(() => VoyageDashboardExtraDetails, ref _voyageDashboardExtraDetails, value); }
+        }
+
+        private EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard.VesselSentinelScoreResponseViewModel _vesselSentinelValue;
+        /// <summary>
+        /// The vessel's sentinel score.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.SentinelDashboard.VesselSentinelScoreResponseViewModel VesselSentinelValue
+        {
+            get { return _vesselSentinelValue; }
+            set { Set(() => VesselSentinelValue, ref _vesselSentinelValue, value); }
+        }
+
+        private bool _arrowFlag;
+        /// <summary>
+        /// True while one of the row's overview counts has its details open.
+        /// </summary>
+        public bool ArrowFlag
+        {
+            get { return _arrowFlag; }
+            set { Set(() => ArrowFlag, ref _arrowFlag, value); }
+        }
+
+        private bool _showAwtConfirmationArrowFlag;
+        /// <summary>
+        /// True while a confirmation or sign-off list of the row is shown.
+        /// </summary>
+        public bool ShowAwtConfirmationArrowFlag
+        {
+            get { return _showAwtConfirmationArrowFlag; }
+            set { Set(() => ShowAwtConfirmationArrowFlag, ref _showAwtConfirmationArrowFlag, value); }
+        }
+
+        private bool _showAvgSpeedArrowFlag;
+        /// <summary>
+        /// True while the row's average speed details are shown.
+        /// </summary>
+        public bool ShowAvgSpeedArrowFlag
+        {
+            get { return _showAvgSpeedArrowFlag; }
+            set { Set(() => ShowAvgSpeedArrowFlag, ref _showAvgSpeedArrowFlag, value); }
+        }
+
+        private LandingPageDetails _awtOfficeConfirmation;
+        /// <summary>
+        /// The row's count of events awaiting office confirmation.
+        /// </summary>
+        public LandingPageDetails AwtOfficeConfirmation
+        {
+            get { return _awtOfficeConfirmation; }
+            set { Set(() => AwtOfficeConfirmation, ref _awtOfficeConfirmation, value); }
+        }
+
+        private LandingPageDetails _awtVesselConfirmation;
+        /// <summary>
+        /// The row's count of events awaiting vessel confirmation.
+        /// </summary>
+        public LandingPageDetails AwtVesselConfirmation
+        {
+            get { return _awtVesselConfirmation; }
+            set { Set(() => AwtVesselConfirmation, ref _awtVesselConfirmation, value); }
+        }
+
+        private LandingPageDetails _awtEventConfirmation;
+        /// <summary>
+        /// The row's count of events awaiting confirmation.
+        /// </summary>
+        public LandingPageDetails AwtEventConfirmation
+        {
+            get { return _awtEventConfirmation; }
+            set { Set(() => AwtEventConfirmation, ref _awtEventConfirmation, value); }
+        }
+
+        private LandingPageDetails _avgSpeedCount;
+        /// <summary>
+        /// The row's average speed entry.
+        /// </summary>
+        public LandingPageDetails AvgSpeedCount
+        {
+            get { return _avgSpeedCount; }
+            set { Set(() => AvgSpeedCount, ref _avgSpeedCount, value); }
+        }
+
+        private LandingPageDetails _awtSignOffActivity;
+        /// <summary>
+        /// The row's count of activities awaiting sign-off.
+        /// </summary>
+        public LandingPageDetails AwtSignOffActivity
+        {
+            get { return _awtSignOffActivity; }
+            set { Set(() => AwtSignOffActivity, ref _awtSignOffActivity, value); }
+        }
+
+        /// <summary>
+        /// Told when the row is selected or deselected.
+        /// </summary>
+        public Action<VoyageLandingPageDetailsViewModel, bool> SelectedChanged { get; set; }
+
+        /// <summary>
+        /// Runs when one of the row's overview counts is clicked.
+        /// </summary>
+        public Action<LandingPageDetails> ActionCommandMethod { get; set; }
+
+        private bool _isSelected;
+        /// <summary>
+        /// True when the row is the selected one; a change is passed to SelectedChanged.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    SelectedChanged?.Invoke(this, value);
+                }
+            }
+        }
+
+        private List<VoyageActivityBadWeatherDetailViewModel> _badWeatherDetails;
+        /// <summary>
+        /// The row's breaks in passage and bad weather alerts, from <see cref="WeatherDetail"/>.
+        /// </summary>
+        public List<VoyageActivityBadWeatherDetailViewModel> BadWeatherDetails
+        {
+            get
+            {
+                return _badWeatherDetails ?? (_badWeatherDetails = WeatherDetail?.Where(obj => obj.IsBreakInPassage || obj.BadWeatherAlert)
+                    .Select(obj => new VoyageActivityBadWeatherDetailViewModel(obj, NavigationContext)).ToList());
+            }
+            set { Set(() => BadWeatherDetails, ref _badWeatherDetails, value); }
+        }
+
+        /// <summary>
+        /// Builds the row's overview counts, each opening its details for the row's vessel
+        /// through ActionCommandMethod.
+        /// </summary>
+        public void InitialiseFuelDetailList()
+        {
+            AwtOfficeConfirmation = CreateOverviewItem(VoyageRepotingOverviewFlag.OfficeConfirmation, "Awaiting Office Confirmation");
+            AwtVesselConfirmation = CreateOverviewItem(VoyageRepotingOverviewFlag.VesselConfirmation, "Awaiting Vessel Confirmation");
+            AwtEventConfirmation = CreateOverviewItem(VoyageRepotingOverviewFlag.EventConfirmation, "Awaiting Event Confirmation");
+            AvgSpeedCount = CreateOverviewItem(VoyageRepotingOverviewFlag.AverageSpeed, "Average Speed");
+            AwtSignOffActivity = CreateOverviewItem(VoyageRepotingOverviewFlag.AwaitingSignOff, "Awaiting Sign Off");
+        }
+
+        private LandingPageDetails CreateOverviewItem(object type, string description)
+        {
+            return new LandingPageDetails
+            {
+                Type = type,
+                Description = description,
+                ToolTip = description,
+                CommandData = ActionCommandMethod,
+                ParametersData = new Dictionary<string, object> { { "VesselId", VES_ID } }
+            };
         }
 
         #endregion

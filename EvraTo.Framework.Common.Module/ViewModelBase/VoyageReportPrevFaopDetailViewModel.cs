@@ -628,6 +628,142 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.IsFromPortFaop"/>
+        /// </summary>
+        public bool IsFromPortFaop
+        {
+            get { return Entity != null ? Entity.IsFromPortFaop : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsFromPortFaop, value))
+                {
+                    Entity.IsFromPortFaop = value;
+                    RaisePropertyChanged(() => IsFromPortFaop);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.FwdDraft"/>
+        /// </summary>
+        public float? FwdDraft
+        {
+            get { return Entity != null ? Entity.FwdDraft : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FwdDraft, value))
+                {
+                    Entity.FwdDraft = value;
+                    RaisePropertyChanged(() => FwdDraft);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.MidDraft"/>
+        /// </summary>
+        public float? MidDraft
+        {
+            get { return Entity != null ? Entity.MidDraft : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MidDraft, value))
+                {
+                    Entity.MidDraft = value;
+                    RaisePropertyChanged(() => MidDraft);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.AftDraft"/>
+        /// </summary>
+        public float? AftDraft
+        {
+            get { return Entity != null ? Entity.AftDraft : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AftDraft, value))
+                {
+                    Entity.AftDraft = value;
+                    RaisePropertyChanged(() => AftDraft);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.IsVesCount"/>
+        /// </summary>
+        public bool IsVesCount
+        {
+            get { return Entity != null ? Entity.IsVesCount : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsVesCount, value))
+                {
+                    Entity.IsVesCount = value;
+                    RaisePropertyChanged(() => IsVesCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.RobSewageGreyWater"/>
+        /// </summary>
+        public float? RobSewageGreyWater
+        {
+            get { return Entity != null ? Entity.RobSewageGreyWater : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RobSewageGreyWater, value))
+                {
+                    Entity.RobSewageGreyWater = value;
+                    RaisePropertyChanged(() => RobSewageGreyWater);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.SewageCapacityGreyWater"/>
+        /// </summary>
+        public float? SewageCapacityGreyWater
+        {
+            get { return Entity != null ? Entity.SewageCapacityGreyWater : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SewageCapacityGreyWater, value))
+                {
+                    Entity.SewageCapacityGreyWater = value;
+                    RaisePropertyChanged(() => SewageCapacityGreyWater);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="VoyageReportPrevFaopDetail.LngCargoCapacity"/>
+        /// </summary>
+        public float? LngCargoCapacity
+        {
+            get { return Entity != null ? Entity.LngCargoCapacity : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LngCargoCapacity, value))
+                {
+                    Entity.LngCargoCapacity = value;
+                    RaisePropertyChanged(() => LngCargoCapacity);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

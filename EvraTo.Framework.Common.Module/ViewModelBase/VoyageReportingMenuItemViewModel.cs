@@ -110,5 +110,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Pairs
+
+        /// <summary>
+        /// <see cref="VoyageReportingMenuItem.ParentPpfId"/>: the event this entry closes.
+        /// </summary>
+        public string ParentPpfId
+        {
+            get { return Entity?.ParentPpfId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ParentPpfId, value))
+                {
+                    Entity.ParentPpfId = value;
+                    RaisePropertyChanged(() => ParentPpfId);
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -38,5 +39,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private Action _onNavigationChanged;
+        private SpecialisedObservableCollection<WarehouseOrderDetailsViewModel> _selectedWarehouseOrderList;
+        private SpecialisedObservableCollection<WarehouseOrderDetailsViewModel> _filteredWarehouseOrderList;
+
+        /// <summary>
+        /// A warehouse whose order lists the user selects and filters; onNavigationChanged is
+        /// kept for the owner's navigation.
+        /// </summary>
+        public WarehouseDetailsViewModel(WarehouseDetails entity, INavigationContext navigationContext, Action onNavigationChanged)
+            : this(entity, navigationContext)
+        {
+            _onNavigationChanged = onNavigationChanged;
+        }
+
+        public SpecialisedObservableCollection<WarehouseOrderDetailsViewModel> SelectedWarehouseOrderList
+        {
+            get { return _selectedWarehouseOrderList; }
+            set { Set(() => SelectedWarehouseOrderList, ref _selectedWarehouseOrderList, value); }
+        }
+
+        public SpecialisedObservableCollection<WarehouseOrderDetailsViewModel> FilteredWarehouseOrderList
+        {
+            get { return _filteredWarehouseOrderList; }
+            set { Set(() => FilteredWarehouseOrderList, ref _filteredWarehouseOrderList, value); }
+        }
     }
 }

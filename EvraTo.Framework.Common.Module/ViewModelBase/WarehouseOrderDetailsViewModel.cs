@@ -1,3 +1,4 @@
+using System;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -93,5 +94,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="WarehouseOrderDetails.CanSelectOrder"/>
+        /// </summary>
+        public bool CanSelectOrder
+        {
+            get { return Entity != null && Entity.CanSelectOrder; }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseOrderDetails.WarehouseExpectedDate"/>
+        /// </summary>
+        public DateTime? WarehouseExpectedDate
+        {
+            get { return Entity != null ? Entity.WarehouseExpectedDate : null; }
+        }
     }
 }

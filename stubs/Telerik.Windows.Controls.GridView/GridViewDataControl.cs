@@ -265,6 +265,11 @@ namespace Telerik.Windows.Controls
                 }
             }
         }
+
+        /// <summary>Expands a group of the grid's items; the stand-in shows every group expanded.</summary>
+        public void ExpandGroup(Telerik.Windows.Data.IGroup group)
+        {
+        }
     }
 
     public class RadGridView : GridViewDataControl

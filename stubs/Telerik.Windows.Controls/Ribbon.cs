@@ -44,8 +44,24 @@ namespace Telerik.Windows.Controls
         public static readonly DependencyProperty IsContextMenuEnabledProperty = DependencyProperty.Register("IsContextMenuEnabled", typeof(bool), typeof(RadRibbonToggleButton), new FrameworkPropertyMetadata(true));
         public bool IsContextMenuEnabled { get { return (bool)GetValue(IsContextMenuEnabledProperty); } set { SetValue(IsContextMenuEnabledProperty, value); } }
     }
+    [System.Windows.Markup.ContentProperty("Items")]
     public class RadRibbonSplitButton : RadDropDownButton
     {
+        /// <summary>
+        /// Entries given as the button's children; the first one makes them its drop-down content
+        /// unless one is set.
+        /// </summary>
+        public System.Collections.ObjectModel.ObservableCollection<object> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<object>();
+        public RadRibbonSplitButton()
+        {
+            Items.CollectionChanged += (s, e) =>
+            {
+                if (DropDownContent == null)
+                {
+                    DropDownContent = new ItemsControl { ItemsSource = Items };
+                }
+            };
+        }
         public static readonly DependencyProperty SizeProperty = DependencyProperty.Register("Size", typeof(ButtonSize), typeof(RadRibbonSplitButton), new FrameworkPropertyMetadata(default(ButtonSize)));
         public ButtonSize Size { get { return (ButtonSize)GetValue(SizeProperty); } set { SetValue(SizeProperty, value); } }
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register("Text", typeof(string), typeof(RadRibbonSplitButton), new FrameworkPropertyMetadata(default(string)));

@@ -192,5 +192,20 @@ namespace EvraTo.Framework.Common.Module.Helper.Data
 
             return workbook;
         }
+
+        /// <summary>
+        /// Writes the grid's visible columns but those at the given display indexes (e.g. a
+        /// leading action column).
+        /// </summary>
+        public static Workbook CreateWorkbook(RadGridView grid, string header, int[] excludedColumnIndexes)
+        {
+            var columns = grid == null
+                ? new List<GridViewBoundColumnBase>()
+                : grid.Columns.OfType<GridViewBoundColumnBase>()
+                    .Where(c => c.IsVisible && (excludedColumnIndexes == null || !excludedColumnIndexes.Contains(c.DisplayIndex)))
+                    .ToList();
+
+            return CreateWorkbook(grid, header, columns, false, false);
+        }
     }
 }

@@ -313,6 +313,14 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
         public bool IsVesselOfficeUserView => VMService.ModuleService.VesselUserDetail != null
             && !string.IsNullOrWhiteSpace(VMService.ModuleService.VesselUserDetail.CrewId)
             && VMService.ModuleService.GetSecurityKey(null, "49610780-5685-4A09-88AF-C547A1413B96").Permission;
+
+        /// <summary>
+        /// Raises VisiblityChanged, for a tab that keeps its own visibility flag.
+        /// </summary>
+        protected void OnIsVisibleChanged()
+        {
+            VisiblityChanged(this, EventArgs.Empty);
+        }
     }
 
     /// <summary>

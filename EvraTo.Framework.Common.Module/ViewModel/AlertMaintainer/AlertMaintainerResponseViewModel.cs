@@ -1,7 +1,9 @@
 using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Model.AlertMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
 {
@@ -217,6 +219,30 @@ namespace EvraTo.Framework.Common.Module.ViewModel.AlertMaintainer
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="AlertMaintainerResponse.MappedQuestionList"/>
+        /// </summary>
+        public List<QuestionDetailsResponse> MappedQuestionList
+        {
+            get { return Entity?.MappedQuestionList; }
+        }
+
+        /// <summary>
+        /// <see cref="AlertMaintainerResponse.MappedCountryPortList"/>
+        /// </summary>
+        public List<CountryPortResponse> MappedCountryPortList
+        {
+            get { return Entity?.MappedCountryPortList; }
+        }
+
+        /// <summary>
+        /// <see cref="AlertMaintainerResponse.MappedRank"/>
+        /// </summary>
+        public List<AlertAcknowledgementRankResponse> MappedRanksList
+        {
+            get { return Entity?.MappedRank; }
         }
         #endregion
 

@@ -57,7 +57,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         /// <summary>
         /// Shows the marketplace mark on components with marketplace items.
         /// </summary>
-        public bool ShowMarketPlaceIcon { get; set; }
+        public bool? ShowMarketPlaceIcon { get; set; }
 
         /// <summary>
         /// The components cannot be picked, only the hierarchy.

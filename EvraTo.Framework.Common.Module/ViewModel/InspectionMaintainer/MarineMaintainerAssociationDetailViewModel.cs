@@ -11,8 +11,8 @@ namespace EvraTo.Framework.Common.Module.ViewModel.InspectionMaintainer
     {
         #region Constructors
 
-        public MarineMaintainerAssociationDetailViewModel(MarineMaintainerAssociationDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
-            : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
+        public MarineMaintainerAssociationDetailViewModel(MarineMaintainerAssociationDetail entity, INavigationContext navigationContext, bool canSetDirty = true, bool showDeleteConfirmation = true)
+            : base(entity, navigationContext, false, canSetDirty, showDeleteConfirmation)
         {
         }
 

@@ -161,5 +161,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                 SelectedItem = found.Result.First();
             }
         }
+
+        /// <summary>
+        /// The company the owner names by id (CmpId), for the lookup to reselect.
+        /// </summary>
+        public EvraTo.Framework.Common.Model.Marine.Common.CompanyDetails CompanyDetail { get; } = new EvraTo.Framework.Common.Model.Marine.Common.CompanyDetails();
     }
 }

@@ -18,7 +18,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine
     {
         private string _vesselId;
 
-        public MarineProjectLookupControlViewModel(INavigationContext context, Action<ProjectLookupSearchResponseViewModel> singleSelectedItemChangedAction, string vesselId)
+        public MarineProjectLookupControlViewModel(INavigationContext context, Action<ProjectLookupSearchResponseViewModel> singleSelectedItemChangedAction, string vesselId = null)
             : base(context, singleSelectedItemChangedAction)
         {
             _vesselId = vesselId;

@@ -621,5 +621,94 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
             set { Set(() => Items, ref _items, value); }
         }
         #endregion
+
+        #region Tanker cargo
+
+        private int _serialNumber;
+        /// <summary>
+        /// The entry's number in its list; 0 for an entry not in the list yet.
+        /// </summary>
+        public int SerialNumber
+        {
+            get { return _serialNumber; }
+            set { Set(() => SerialNumber, ref _serialNumber, value); }
+        }
+
+        private EvraTo.Framework.Common.ModuleNavigation.VoyageReporting.VoyageListParameter _parameter;
+        /// <summary>
+        /// The wizard's navigation parameter.
+        /// </summary>
+        public EvraTo.Framework.Common.ModuleNavigation.VoyageReporting.VoyageListParameter Parameter
+        {
+            get { return _parameter; }
+            set { Set(() => Parameter, ref _parameter, value); }
+        }
+
+        private decimal _sFOCValue;
+        /// <summary>
+        /// The vessel's specific fuel oil consumption, as the parameter gives it.
+        /// </summary>
+        public decimal SFOCValue
+        {
+            get { return _sFOCValue; }
+            set { Set(() => SFOCValue, ref _sFOCValue, value); }
+        }
+
+        private string _consumptionType;
+        /// <summary>
+        /// Whether the consumption is measured or calculated (a ConsumptionType key).
+        /// </summary>
+        public string ConsumptionType
+        {
+            get { return _consumptionType; }
+            set { Set(() => ConsumptionType, ref _consumptionType, value); }
+        }
+
+        private int? _reeferCountCapacity;
+        /// <summary>
+        /// The vessel's reefer plugs.
+        /// </summary>
+        public int? ReeferCountCapacity
+        {
+            get { return _reeferCountCapacity; }
+            set { Set(() => ReeferCountCapacity, ref _reeferCountCapacity, value); }
+        }
+
+        private int? _nonReeferCapacity;
+        /// <summary>
+        /// The vessel's container places that are no reefer plugs.
+        /// </summary>
+        public int? NonReeferCapacity
+        {
+            get { return _nonReeferCapacity; }
+            set { Set(() => NonReeferCapacity, ref _nonReeferCapacity, value); }
+        }
+
+        /// <summary>
+        /// Recalculates the consumption, when the counts it rests on change.
+        /// </summary>
+        public Action CalculationAction { get; set; }
+
+        /// <summary>
+        /// Both readings of the measuring device are given, and the end one is not below the
+        /// start one.
+        /// </summary>
+        public void CreateTankerValidations()
+        {
+            AddPropertyValidation(() => FcaStartReading, () => !FcaStartReading.HasValue ? "Start reading cannot be blank." : string.Empty);
+            AddPropertyValidation(() => FcaEndReading, () => !FcaEndReading.HasValue ? "End reading cannot be blank."
+                : FcaStartReading.HasValue && FcaEndReading < FcaStartReading ? "End reading cannot be less than the start reading." : string.Empty);
+        }
+
+        /// <summary>
+        /// The consumption is what the measuring device counted: the end reading less the start
+        /// reading; none while a reading is missing.
+        /// </summary>
+        public void GetConsumptionValue()
+        {
+            NumericValue = FcaStartReading.HasValue && FcaEndReading.HasValue ? FcaEndReading - FcaStartReading : null;
+        }
+
+        #endregion
     }
 }

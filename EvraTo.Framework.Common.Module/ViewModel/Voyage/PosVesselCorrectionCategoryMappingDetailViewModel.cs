@@ -210,5 +210,19 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
         }
 
         #endregion
+
+        #region Selection
+
+        private bool _isActivitySelected;
+        /// <summary>
+        /// True when the user picked this correction type or category.
+        /// </summary>
+        public bool IsActivitySelected
+        {
+            get { return _isActivitySelected; }
+            set { Set(() => IsActivitySelected, ref _isActivitySelected, value); }
+        }
+
+        #endregion
     }
 }

@@ -71,5 +71,36 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
             get { return _isColumnVisible; }
             set { Set(() => IsColumnVisible, ref _isColumnVisible, value); }
         }
+
+        /// <summary>
+        /// In a row's copy of the column (a cell): the row's attribute of this column's key, that
+        /// the cell reads and edits.
+        /// </summary>
+        public EvraTo.Contracts.Custom.VoyageReporting.PosEventFuelCorrectionAttributeDetail Attribute { get; set; }
+
+        /// <summary>
+        /// In a cell: the row's value of this column, a number, a flag, a date or a text, as
+        /// the attribute holds it; setting it marks the cell dirty.
+        /// </summary>
+        public object ParameterValue
+        {
+            get
+            {
+                return Attribute == null ? null
+                    : Attribute.NumericValue ?? Attribute.BooleanValue ?? Attribute.DateValue ?? (object)Attribute.TextValue;
+            }
+            set
+            {
+                if (Attribute != null && !Equals(ParameterValue, value))
+                {
+                    Attribute.NumericValue = value as decimal?;
+                    Attribute.BooleanValue = value as bool?;
+                    Attribute.DateValue = value as System.DateTime?;
+                    Attribute.TextValue = value as string;
+                    RaisePropertyChanged(() => ParameterValue);
+                    IsDirty = true;
+                }
+            }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -19,6 +20,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Enumeration
         public VoyageActivityBadWeatherDetailViewModel()
             : base(new VoyageActivityBadWeatherDetail(), null, false)
         {
+        }
+
+        #endregion
+
+        #region Properties
+
+        private BreaksAndBadWeatherDetailViewModel _breaksAndBadWeatherDetail;
+        /// <summary>
+        /// The breaks and the worst weather of the activity, as its details popup shows them.
+        /// </summary>
+        public BreaksAndBadWeatherDetailViewModel BreaksAndBadWeatherDetail
+        {
+            get { return _breaksAndBadWeatherDetail; }
+            set { Set(() => BreaksAndBadWeatherDetail, ref _breaksAndBadWeatherDetail, value); }
+        }
+
+        private List<VoyageActivityDelayViewModel> _delays;
+        /// <summary>
+        /// The delays of the activity.
+        /// </summary>
+        public List<VoyageActivityDelayViewModel> Delays
+        {
+            get { return _delays; }
+            set { Set(() => Delays, ref _delays, value); }
         }
 
         #endregion

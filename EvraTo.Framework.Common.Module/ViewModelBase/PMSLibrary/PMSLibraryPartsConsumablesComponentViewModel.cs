@@ -83,6 +83,36 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 }
             }
         }
+
+        private string _systemAreaName;
+        /// <summary>
+        /// The component's system area.
+        /// </summary>
+        public string SystemAreaName
+        {
+            get { return _systemAreaName; }
+            set { Set(() => SystemAreaName, ref _systemAreaName, value); }
+        }
+
+        private string _makerName;
+        /// <summary>
+        /// The component's maker.
+        /// </summary>
+        public string MakerName
+        {
+            get { return _makerName; }
+            set { Set(() => MakerName, ref _makerName, value); }
+        }
+
+        private string _modelType;
+        /// <summary>
+        /// The component's model type.
+        /// </summary>
+        public string ModelType
+        {
+            get { return _modelType; }
+            set { Set(() => ModelType, ref _modelType, value); }
+        }
         #endregion
 
         private System.Action _selectionChanged;

@@ -237,6 +237,86 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.PMSLibrary
                 }
             }
         }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedCriticality;
+        /// <summary>
+        /// Yes (identifier 1) or No (2); sets <see cref="PMSLibraryPartsConsumables.IsCritical"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedCriticality
+        {
+            get { return _selectedCriticality; }
+            set
+            {
+                if (Set(() => SelectedCriticality, ref _selectedCriticality, value))
+                {
+                    IsCritical = value != null && value.Identifier == "1";
+                }
+            }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedMeasurementUnit;
+        /// <summary>
+        /// The picked unit; its identifier is <see cref="PMSLibraryPartsConsumables.MeasurementUnit"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedMeasurementUnit
+        {
+            get { return _selectedMeasurementUnit; }
+            set
+            {
+                if (Set(() => SelectedMeasurementUnit, ref _selectedMeasurementUnit, value) && Entity != null)
+                {
+                    Entity.MeasurementUnit = value?.Identifier;
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceAttributeLookup _selectedPartTypeId;
+        /// <summary>
+        /// The picked part type; its id is <see cref="PMSLibraryPartsConsumables.PartTypeId"/>.
+        /// </summary>
+        public EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceAttributeLookup SelectedPartTypeId
+        {
+            get { return _selectedPartTypeId; }
+            set
+            {
+                if (Set(() => SelectedPartTypeId, ref _selectedPartTypeId, value) && Entity != null)
+                {
+                    Entity.PartTypeId = value?.AttributeId;
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private bool _isInvalid;
+        /// <summary>
+        /// True when the imported row failed validation.
+        /// </summary>
+        public bool IsInvalid
+        {
+            get { return _isInvalid; }
+            set { Set(() => IsInvalid, ref _isInvalid, value); }
+        }
+
+        private bool _showDuplicateAlert;
+        /// <summary>
+        /// True when the row is marked as a duplicate.
+        /// </summary>
+        public bool ShowDuplicateAlert
+        {
+            get { return _showDuplicateAlert; }
+            set { Set(() => ShowDuplicateAlert, ref _showDuplicateAlert, value); }
+        }
+
+        private bool _duplicateInImportedList;
+        /// <summary>
+        /// True when the duplicate is within the imported rows (else on the vessel).
+        /// </summary>
+        public bool DuplicateInImportedList
+        {
+            get { return _duplicateInImportedList; }
+            set { Set(() => DuplicateInImportedList, ref _duplicateInImportedList, value); }
+        }
         #endregion
     }
 }

@@ -310,6 +310,74 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             set { Set(() => PortName, ref _portName, value); }
         }
 
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.CatalogId"/>
+        /// </summary>
+        public string CatalogId
+        {
+            get { return Entity != null ? Entity.CatalogId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogId, value))
+                {
+                    Entity.CatalogId = value;
+                    RaisePropertyChanged(() => CatalogId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.CatalogueSource"/>
+        /// </summary>
+        public string CatalogueSource
+        {
+            get { return Entity != null ? Entity.CatalogueSource : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogueSource, value))
+                {
+                    Entity.CatalogueSource = value;
+                    RaisePropertyChanged(() => CatalogueSource);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.CertificateRequired"/>
+        /// </summary>
+        public bool? CertificateRequired
+        {
+            get { return Entity != null ? Entity.CertificateRequired : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CertificateRequired, value))
+                {
+                    Entity.CertificateRequired = value;
+                    RaisePropertyChanged(() => CertificateRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CreateRequisitionRequest.ApplicableForDryDock"/>
+        /// </summary>
+        public bool? IsApplicableForDryDock
+        {
+            get { return Entity != null ? Entity.ApplicableForDryDock : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ApplicableForDryDock, value))
+                {
+                    Entity.ApplicableForDryDock = value;
+                    RaisePropertyChanged(() => IsApplicableForDryDock);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

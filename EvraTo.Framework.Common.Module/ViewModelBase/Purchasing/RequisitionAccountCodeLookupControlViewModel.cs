@@ -21,5 +21,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
             : base(context, singleSelectedItemChangedAction, vesselId, accountingCompanyId)
         {
         }
+
+        public RequisitionAccountCodeLookupControlViewModel(INavigationContext context, Action<BaseScrollItem<AccountLookupWrapper>> singleSelectedItemChangedAction)
+            : base(context, singleSelectedItemChangedAction)
+        {
+        }
     }
 }

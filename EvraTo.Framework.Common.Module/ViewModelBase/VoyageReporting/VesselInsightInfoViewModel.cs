@@ -1,17 +1,18 @@
-using EvraTo.DataServices.Shared;
+using System;
+using EvraTo.Framework.Common.Model.VesselRoutingInfo;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
 {
     /// <summary>
-    /// A vessel insight info, as its views show and edit it.
+    /// One position report of the vessel (a routing insight), as the average speed chart shows it.
     /// </summary>
-    public class VesselInsightInfoViewModel : BaseEntityWrapper<VesselInsightInfo>
+    public class VesselInsightInfoViewModel : BaseEntityWrapper<InsightInfo>
     {
         #region Constructors
 
-        public VesselInsightInfoViewModel(VesselInsightInfo entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+        public VesselInsightInfoViewModel(InsightInfo entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
         }
@@ -19,6 +20,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// The report's date on the chart's axis; only the day's first report shows its label.
+        /// </summary>
+        public CategoricalAxisData<DateTime> SpeedData { get; set; }
+
+        /// <summary>
+        /// The charter speed in force on the report's date.
+        /// </summary>
+        public decimal? CharterSpeed { get; set; }
 
         #endregion
     }

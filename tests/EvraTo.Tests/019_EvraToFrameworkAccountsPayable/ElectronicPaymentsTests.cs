@@ -23,7 +23,7 @@ namespace EvraTo.Tests.AccountsPayable
         public async Task TheFirstBanksPaymentFiles_AreSearched_AndTheChosenOnesMerged()
         {
             using (var api = new LocalApi(r => r.Path == "/api/v1/AccountsAPI/GetBankDetailsForElectronicPaymentBatchProcess/True" ? Tuple.Create(200, "[{\"AbgId\":\"B1\",\"BankName\":\"Evra Bank\"},{\"AbgId\":\"B2\"}]")
-                : r.Path.EndsWith("/GetPaymentTypeById") ? Tuple.Create(200, "[{\"BptId\":\"T1\"},{\"BptId\":\"T2\"}]")
+                : r.Path.EndsWith("/GetPaymentTypeById") && Pause() ? Tuple.Create(200, "[{\"BptId\":\"T1\"},{\"BptId\":\"T2\"}]")
                 : r.Path.EndsWith("/GetElectronicDetailXMLsToMerge") ? Tuple.Create(200, "{\"TotalRecords\":2,\"TotalPages\":1,\"PageNumber\":1,\"PageSize\":50,\"Result\":[{\"EpxId\":\"E1\",\"NoOfTransaction\":3},{\"EpxId\":\"E2\",\"NoOfTransaction\":5}]}")
                 : r.Path.EndsWith("/MergeElectronicPaymentXML") ? Tuple.Create(200, "\"queued\"")
                 : Tuple.Create(404, "")))
@@ -47,6 +47,17 @@ namespace EvraTo.Tests.AccountsPayable
                 Assert.True(await PartTestHost.Until(() => program.Dialogs.Invocations.Any(i => i.Arguments.Contains(MessageType.Message))));
                 await PartTestHost.Settle(api);
             }
+        }
+
+        /// <summary>
+        /// The payment types are answered a moment late, as the screen's one thread would take
+        /// them only after the bank's setter has marked the search stale (the tests have no UI
+        /// thread: a quick answer could search first and be marked stale after).
+        /// </summary>
+        private static bool Pause()
+        {
+            System.Threading.Thread.Sleep(300);
+            return true;
         }
     }
 }

@@ -23,6 +23,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "CrewNOK", KeyValue = "CrewNOK")]
         CrewNOK,
         [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "HSQCrewWorkingList", KeyValue = "HSQCrewWorkingList")]
-        HSQCrewWorkingList
+        HSQCrewWorkingList,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "Recruitment", KeyValue = "Recruitment")]
+        Recruitment,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "CrewChange", KeyValue = "CrewChange")]
+        CrewChange,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "CrewWageScaleHeader", KeyValue = "CrewWageScaleHeader")]
+        CrewWageScaleHeader,
+        [EvraTo.DataServices.Shared.DataAttributes.EnumValueData(Name = "SET_SERVICE", KeyValue = "SET_SERVICE")]
+        SET_SERVICE
     }
 }

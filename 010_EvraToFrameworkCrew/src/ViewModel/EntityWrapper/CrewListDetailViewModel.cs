@@ -729,5 +729,99 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         };
         #endregion
 
+        private string _reason;
+        /// <summary>
+        /// The reason the user gives for the planning status change.
+        /// </summary>
+        public string Reason
+        {
+            get { return _reason; }
+            set { Set(() => this.Reason, ref _reason, value); }
+        }
+
+        public string RelieverMiddleName
+        {
+            get { return Entity?.RelieverMiddleName; }
+            set
+            {
+                if (Entity != null)
+                {
+                    if (!Equals(Entity.RelieverMiddleName, value))
+                    {
+                        Entity.RelieverMiddleName = value;
+                        AddConditionalIsDirty();
+                    }
+                    RaisePropertyChanged(() => RelieverMiddleName);
+                }
+            }
+        }
+
+        public bool? IsRelieverStatusReady
+        {
+            get { return Entity?.IsRelieverStatusReady; }
+            set
+            {
+                if (Entity != null)
+                {
+                    if (!Equals(Entity.IsRelieverStatusReady, value))
+                    {
+                        Entity.IsRelieverStatusReady = value;
+                        AddConditionalIsDirty();
+                    }
+                    RaisePropertyChanged(() => IsRelieverStatusReady);
+                }
+            }
+        }
+
+        public bool? IsForwardPlanning
+        {
+            get { return Entity?.IsForwardPlanning; }
+            set
+            {
+                if (Entity != null)
+                {
+                    if (!Equals(Entity.IsForwardPlanning, value))
+                    {
+                        Entity.IsForwardPlanning = value;
+                        AddConditionalIsDirty();
+                    }
+                    RaisePropertyChanged(() => IsForwardPlanning);
+                }
+            }
+        }
+
+        public string PortOn
+        {
+            get { return Entity?.PortOn; }
+            set
+            {
+                if (Entity != null)
+                {
+                    if (!Equals(Entity.PortOn, value))
+                    {
+                        Entity.PortOn = value;
+                        AddConditionalIsDirty();
+                    }
+                    RaisePropertyChanged(() => PortOn);
+                }
+            }
+        }
+
+        public string PortOff
+        {
+            get { return Entity?.PortOff; }
+            set
+            {
+                if (Entity != null)
+                {
+                    if (!Equals(Entity.PortOff, value))
+                    {
+                        Entity.PortOff = value;
+                        AddConditionalIsDirty();
+                    }
+                    RaisePropertyChanged(() => PortOff);
+                }
+            }
+        }
     }
 }

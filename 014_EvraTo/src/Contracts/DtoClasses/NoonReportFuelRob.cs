@@ -11,37 +11,37 @@ namespace EvraTo.Contracts.DtoClasses
         public string VesId { get; set; }
         public string SpaId { get; set; }
         public float? FoRob { get; set; }
-        public decimal? FoConsumption { get; set; }
-        public decimal? FoMainEngine { get; set; }
-        public decimal? FoMainEngineBreak { get; set; }
-        public decimal? FoBoiler { get; set; }
-        public decimal? FoCargoHeat { get; set; }
-        public decimal? FoOther { get; set; }
-        public decimal? FoSulphur { get; set; }
+        public float? FoConsumption { get; set; }
+        public float? FoMainEngine { get; set; }
+        public float? FoMainEngineBreak { get; set; }
+        public float? FoBoiler { get; set; }
+        public float? FoCargoHeat { get; set; }
+        public float? FoOther { get; set; }
+        public float? FoSulphur { get; set; }
         public float? LsfoRob { get; set; }
-        public decimal? LsfoConsumption { get; set; }
-        public decimal? LsfoMainEngine { get; set; }
-        public decimal? LsfoMainEngineBreak { get; set; }
-        public decimal? LsfoBoiler { get; set; }
-        public decimal? LsfoCargoHeat { get; set; }
-        public decimal? LsfoOther { get; set; }
-        public decimal? LsfoSulphur { get; set; }
+        public float? LsfoConsumption { get; set; }
+        public float? LsfoMainEngine { get; set; }
+        public float? LsfoMainEngineBreak { get; set; }
+        public float? LsfoBoiler { get; set; }
+        public float? LsfoCargoHeat { get; set; }
+        public float? LsfoOther { get; set; }
+        public float? LsfoSulphur { get; set; }
         public float? DoRob { get; set; }
-        public decimal? DoConsumption { get; set; }
-        public decimal? DoMainEngine { get; set; }
-        public decimal? DoMainEngineBreak { get; set; }
-        public decimal? DoBoiler { get; set; }
-        public decimal? DoCargoHeat { get; set; }
-        public decimal? DoOther { get; set; }
-        public decimal? DoSulphur { get; set; }
+        public float? DoConsumption { get; set; }
+        public float? DoMainEngine { get; set; }
+        public float? DoMainEngineBreak { get; set; }
+        public float? DoBoiler { get; set; }
+        public float? DoCargoHeat { get; set; }
+        public float? DoOther { get; set; }
+        public float? DoSulphur { get; set; }
         public float? GoRob { get; set; }
-        public decimal? GoConsumption { get; set; }
-        public decimal? GoMainEngine { get; set; }
-        public decimal? GoMainEngineBreak { get; set; }
-        public decimal? GoBoiler { get; set; }
-        public decimal? GoCargoHeat { get; set; }
-        public decimal? GoOther { get; set; }
-        public decimal? GoSulphur { get; set; }
+        public float? GoConsumption { get; set; }
+        public float? GoMainEngine { get; set; }
+        public float? GoMainEngineBreak { get; set; }
+        public float? GoBoiler { get; set; }
+        public float? GoCargoHeat { get; set; }
+        public float? GoOther { get; set; }
+        public float? GoSulphur { get; set; }
         public decimal? LngRob { get; set; }
         public decimal? LngConsumption { get; set; }
         public decimal? LngMainEngine { get; set; }
@@ -58,15 +58,15 @@ namespace EvraTo.Contracts.DtoClasses
         public decimal? LngcargoCargoHeat { get; set; }
         public decimal? LngCargoOther { get; set; }
         public decimal? LngCargoSulphur { get; set; }
-        public decimal? SpaFoDeball { get; set; }
-        public decimal? SpaFoInert { get; set; }
-        public decimal? SpaFoTnkClean { get; set; }
+        public float? SpaFoDeball { get; set; }
+        public float? SpaFoInert { get; set; }
+        public float? SpaFoTnkClean { get; set; }
         public decimal? SpaLsfoDeball { get; set; }
         public decimal? SpaLsfoInert { get; set; }
         public decimal? SpaLsfoTnkClean { get; set; }
-        public decimal? SpaDoDeball { get; set; }
-        public decimal? SpaDoInert { get; set; }
-        public decimal? SpaDoTnkClean { get; set; }
+        public float? SpaDoDeball { get; set; }
+        public float? SpaDoInert { get; set; }
+        public float? SpaDoTnkClean { get; set; }
         public decimal? SpaGoDeball { get; set; }
         public decimal? SpaGoInert { get; set; }
         public decimal? SpaGoTnkClean { get; set; }

@@ -1,4 +1,4 @@
-namespace EvraTo.Contracts.DtoClasses
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     /// <summary>
     /// The order line history returned by GetOrderLineHistory.
@@ -7,5 +7,8 @@ namespace EvraTo.Contracts.DtoClasses
     {
         public decimal BaseCostPerUnit { get; set; }
         public string VesselCurrencyId { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStage OrderStage { get; set; }
+        public string OrderPortReceived { get; set; }
+        public string OrderPortRequested { get; set; }
     }
 }

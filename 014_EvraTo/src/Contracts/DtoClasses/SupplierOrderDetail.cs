@@ -1,6 +1,6 @@
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 
-namespace EvraTo.Contracts.DtoClasses
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     /// <summary>
     /// The supplier order detail returned by GetSupplierListByPurchaseOrder.
@@ -28,6 +28,16 @@ namespace EvraTo.Contracts.DtoClasses
         public bool IsPreferred { get; set; }
         public bool IsProformaRequested { get; set; }
         public bool IsQuoteSubmitted { get; set; }
+        public int? ExWorkDays { get; set; }
+        public decimal? TotalCost { get; set; }
+        public decimal? FreightCost { get; set; }
+        public decimal? PackagingCost { get; set; }
+        public bool? IsCompleteQuote { get; set; }
+        public bool IsContracted { get; set; }
+        public string PortId { get; set; }
+        public string SparePartTypeId { get; set; }
+        public string ExWorkCountryId { get; set; }
+        public string SupplierReferenceNumber { get; set; }
         public decimal? SupplierOrderLineTotalCost { get; set; }
         public string TermsAndConditionDocId { get; set; }
     }

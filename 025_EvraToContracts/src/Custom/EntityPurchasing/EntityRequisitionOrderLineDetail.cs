@@ -73,5 +73,11 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
 		/// </summary>
 		[DataMember]
 		public Nullable<decimal> UnitCost { get; set; }
+
+		/// <summary>
+		/// The catalogue item the line was ordered from; none for a part.
+		/// </summary>
+		[DataMember]
+		public string EciId { get; set; }
 	}
 }

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using CharterCruiseDetail = EvraTo.Framework.Common.Model.Marine.VoyageReporting.CharterCruiseDetail;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.AddCharter
 {

@@ -28,6 +28,7 @@ using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Resource.Controls;
 using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
 using LinkedModuleDetailRequest = EvraTo.Framework.Common.Model.Marine.PMSOrders.LinkedModuleDetailRequest;
+using LinkedDefectWorkOrderDetail = EvraTo.Framework.Common.Model.Marine.PMSWorkBasket.LinkedDefectWorkOrderDetail;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

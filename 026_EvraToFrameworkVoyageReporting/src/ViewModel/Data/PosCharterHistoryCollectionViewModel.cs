@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Resource.Helpers;
+using PosCharterHistoryViewModel = EvraTo.Contracts.DtoClasses.CharterCruiseDetailTypes.PosCharterHistoryViewModel;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 {

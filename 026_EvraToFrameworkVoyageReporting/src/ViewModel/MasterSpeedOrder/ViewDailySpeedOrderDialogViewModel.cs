@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.ViewModel.VesselDashboard;
+using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
@@ -25,7 +26,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
         #region Properties
         VesselHeaderDetailViewModel _vesselHeaderDetail = new VesselHeaderDetailViewModel()
         {
-            VesselDetail = new VesselPreviewViewModel()
+            VesselDetail = new VesselPreview()
             {
                 VesselAge = 5,
             }

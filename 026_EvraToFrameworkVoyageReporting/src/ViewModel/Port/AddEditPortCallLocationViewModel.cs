@@ -270,7 +270,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
         }
 
         #region Constructors
-        public AddEditPortCallLocationViewModel() : base(iconViewModel: new ResourceIcon("AccountMaintenanceGeometry"))
+        public AddEditPortCallLocationViewModel() : base(icon: new ResourceIcon("AccountMaintenanceGeometry"))
         {
             if (this.IsInDesignMode)
             {

@@ -38,6 +38,9 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
+using VesselPreview = EvraTo.DataServices.Shared.Contracts.Vessel.VesselPreview;
+using VoyageLandingPageDetails = EvraTo.Framework.Common.Model.Marine.VoyageReporting.VoyageLandingPageDetails;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
 {
@@ -524,7 +527,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
             if (VMService.ModuleService.GetSecurityKey("VoyageReporting", "3DCA37C0-852C-46CD-A394-9D99EB3C3E91")
                 .Permission)
             {
-                otherAction.Items.Add(new MenuItem("Performance Insights", "Performance Insights", commandImage: "ReportGeometry",
+                otherAction.Items.Add(new MenuItem("Performance Insights", "Performance Insights", icon: "ReportGeometry",
                     command: PerformanceInsightCommand){DisplaySize = DisplaySize.Regular});
             }
 
@@ -533,7 +536,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
                 "7D7B3CBE-D1FF-48A1-A5E5-51D45F5DF8FB").Permission)
             {
                 otherAction.Items.Add(new MenuItem("Digital Verification Setup", "Digital Verification Setup",
-                    commandImage: "ReceiptOfOrderGeometry",
+                    icon: "ReceiptOfOrderGeometry",
                     command: DigitalVerificationSetupCommand) {DisplaySize = DisplaySize.Regular});
             }
 
@@ -1920,7 +1923,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
 
             if (DashboardSideView == null)
             {
-                DashboardSideView = new DashboardSideViewModel(NavigationContext);
+                DashboardSideView = new DashboardSideViewModel(NavigationContext, null, null, null);
 
                 if (IsVesselView)
                 {

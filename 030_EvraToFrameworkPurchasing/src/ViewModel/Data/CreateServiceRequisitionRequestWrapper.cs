@@ -1372,5 +1372,50 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
         }
 
         #endregion
+
+        #region Picked service and created order
+
+        private string _orderNumber;
+        private string _accountCode;
+        private string _project;
+        private long? _accessoryWorkAttributeValue;
+
+        /// <summary>
+        /// The accessory work the user ticked, one bit a work.
+        /// </summary>
+        public long? AccessoryWorkAttributeValue
+        {
+            get { return _accessoryWorkAttributeValue; }
+            set { Set(() => AccessoryWorkAttributeValue, ref _accessoryWorkAttributeValue, value); }
+        }
+
+        /// <summary>
+        /// The number the server gave the created requisition.
+        /// </summary>
+        public string OrderNumber
+        {
+            get { return _orderNumber; }
+            set { Set(() => OrderNumber, ref _orderNumber, value); }
+        }
+
+        /// <summary>
+        /// The description of the picked account code, as the summary shows it.
+        /// </summary>
+        public string AccountCode
+        {
+            get { return _accountCode; }
+            set { Set(() => AccountCode, ref _accountCode, value); }
+        }
+
+        /// <summary>
+        /// The description of the picked project, as the summary shows it.
+        /// </summary>
+        public string Project
+        {
+            get { return _project; }
+            set { Set(() => Project, ref _project, value); }
+        }
+
+        #endregion
     }
 }

@@ -32,5 +32,36 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             get { return _isCorrectiveActionLinked; }
             set { Set(() => IsCorrectiveActionLinked, ref _isCorrectiveActionLinked, value); }
         }
+
+        /// <summary>
+        /// <see cref="LinkedDefectDetailsResponse.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                }
+            }
+        }
+
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+        }
+
+        public string DefectWorkOrderId
+        {
+            get { return Entity?.DefectWorkOrderId; }
+        }
+
+        public string DefectWorkNumber
+        {
+            get { return Entity?.DefectWorkNumber; }
+        }
     }
 }

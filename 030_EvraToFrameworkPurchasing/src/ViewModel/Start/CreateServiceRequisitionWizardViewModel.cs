@@ -8,6 +8,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.DocumentAPI;
@@ -290,8 +291,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                                 EquipmentId = x.ComponentId,
                                 VesselInventoryId = serviceRequisitionRequest.ServiceDetails.VesselInventoryId,
                                 AccountId = serviceRequisitionRequest.AccountId,
-                                QuantityRequired = Constant.Constant.QuantityRequiredOne,
-                                Unit = Constant.Constant.ServiceTypeId
+                                QuantityRequired = Constant.QuantityRequiredOne,
+                                Unit = Constant.ServiceTypeId
                             }));
                         }
                     }

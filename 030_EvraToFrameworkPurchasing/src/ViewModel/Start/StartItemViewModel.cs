@@ -46,6 +46,8 @@ using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using static EvraTo.Framework.Common.Helpers.ContextDataHelper;
 using EvraTo.Contracts.Custom.Purchasing;
+using VesselModuleAssociationType = EvraTo.DataServices.Shared.Enumerations.Common.VesselModuleAssociationType;
+using VesselModuleAssociationTable = EvraTo.DataServices.Shared.Enumerations.Common.VesselModuleAssociationTable;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start
 {

@@ -70,6 +70,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance.AlertMa
                 }
             }
         }
+
+        private bool _isSelected;
+        /// <summary>
+        /// True when the row is ticked in the grid; a change runs SelectionChanged.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    SelectionChanged?.Invoke();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Run when the row's tick changes, so the owner refreshes its commands.
+        /// </summary>
+        public System.Action SelectionChanged { get; set; }
         #endregion
     }
 }

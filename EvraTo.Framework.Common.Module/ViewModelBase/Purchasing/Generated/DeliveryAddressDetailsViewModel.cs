@@ -69,6 +69,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing.Generated
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="DeliveryAddressDetails.Company"/>
+        /// </summary>
+        public EvraTo.Framework.Common.Model.VesselDetails.CompanyEntityDetails Company
+        {
+            get { return Entity?.Company; }
+        }
         #endregion
     }
 }

@@ -151,7 +151,8 @@ namespace EvraTo.Framework.Crew.Module.ViewModel.Lookups
                 RoleList = _userRoles != null && _userRoles.Any() ? _userRoles : null,
                 ResponsibilityTypeList = (_responsibilityTypes != null && _responsibilityTypes.Any()) ? _responsibilityTypes : null,
                 ControlIds = _controlIds,
-                FilterPrimaryRoleOnly = _filterPrimaryRoleOnly
+                FilterPrimaryRoleOnly = _filterPrimaryRoleOnly,
+                RoleIdentifiers = _roleIds
             };
         }
 
@@ -207,6 +208,23 @@ namespace EvraTo.Framework.Crew.Module.ViewModel.Lookups
             }
 
             base.Cleanup();
+        }
+
+        private List<string> _roleIds;
+
+        /// <summary>
+        /// Whether the view lets the user pick more than one user.
+        /// </summary>
+        public bool AllowMultipleSelect { get; private set; }
+
+        /// <summary>
+        /// roles: only users holding one of these role ids; allowMultipleSelect: the view lets the
+        /// user pick more than one user.
+        /// </summary>
+        public UserLookupControlViewModel(INavigationContext context, List<UserDepartmentViewModel> departmentList, UserDepartmentViewModel selectedDepartment = null, List<UserSecurityRole> userRoles = null, Action<BaseScrollItem<UserSearchResponse>> selectionAction = null, List<Guid> roles = null, bool allowMultipleSelect = false) : this(context, departmentList, selectedDepartment, userRoles, selectionAction, false, false, null, null, false)
+        {
+            _roleIds = roles?.Select(x => x.ToString()).ToList();
+            AllowMultipleSelect = allowMultipleSelect;
         }
     }
 }

@@ -16,7 +16,6 @@ using Microsoft.Practices.Prism.ViewModel;
 using EvraTo.Framework.Common.Model.Common;
 using System.Linq.Expressions;
 using EvraTo.Framework.Common.Extensions;
-using ViewComponentId = EvraTo.Framework.Resource.ViewComponentId;
 using EvraTo.Framework.Crew.Module.ViewModel.Lookups.Data;
 using GalaSoft.MvvmLight.Command;
 

@@ -143,7 +143,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data.Helper
         }
         #endregion
 
-        public static string GetNumberWithSuffix(string number)
+        public static string GetNumberWithSuffix(this string number)
         {
             // Numbers ending in 11, 12 or 13 are checked before 1, 2 and 3, so 111 gives "111th"
             // and 21 gives "21st".

@@ -455,7 +455,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
                 AddIsBusy();
                 try
                 {
-                    documentsAndCertificates = await VMService.DataService.CrewingDataserviceAPI.GetCrewDocsAndCertsByCrewId(token, _crewId);
+                    documentsAndCertificates = await VMService.DataService.CrewingDataserviceAPI.GetCrewDocsAndCertsByCrewId(token, _crewId, null);
                 }
                 catch (OperationCanceledException)
                 {
@@ -1258,7 +1258,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
             AddIsBusy();
             try
             {
-                result = await VMService.DataService.SSCrewingAPI.GetNTBRDetailsByCrewId(token, _crewId);
+                result = await VMService.DataService.SSCrewingAPI.GetNTBRDetailsByCrewId(token, _crewId, null);
             }
             catch (OperationCanceledException)
             {

@@ -28,6 +28,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.GrossPayroll;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

@@ -6,6 +6,7 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Crew.ViewModel.ShipConfiguration;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

@@ -25,6 +25,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 	using EvraTo.Framework.Common.Model.Crew;
 	using EvraTo.Framework.Common.Model.DocumentAPI;
 	using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
+	using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
 	using EvraTo.Framework.Common.Module.Patterns.Tabs;
 	using EvraTo.Framework.Common.Module.ViewModel;
 	using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;

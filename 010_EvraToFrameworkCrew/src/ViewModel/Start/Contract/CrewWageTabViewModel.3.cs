@@ -651,5 +651,26 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         public RelayCommand SearchCommand =>
             _searchCommand ?? (_searchCommand =
                new RelayCommand(Search, CanSearch));
+
+        private DateTime? _offeredOn;
+        /// <summary>
+        /// The first date of the offer the contract is made on; the contract and wage start may
+        /// not fall before it.
+        /// </summary>
+        public DateTime? OfferedOn
+        {
+            get { return _offeredOn; }
+            set { Set(() => OfferedOn, ref _offeredOn, value); }
+        }
+
+        private DateTime? _offeredTo;
+        /// <summary>
+        /// The last date of the offer; the wage start may not fall after it.
+        /// </summary>
+        public DateTime? OfferedTo
+        {
+            get { return _offeredTo; }
+            set { Set(() => OfferedTo, ref _offeredTo, value); }
+        }
     }
 }

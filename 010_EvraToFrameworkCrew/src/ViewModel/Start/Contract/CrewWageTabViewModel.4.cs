@@ -23,6 +23,7 @@ using EvraTo.Contracts.Custom;
 using Telerik.Windows.Data;
 using Crew = EvraTo.Contracts.Custom.Crew;
 using ViewModelBase = EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Crew.ViewModel.ShipConfiguration;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

@@ -376,7 +376,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                 AddIsBusy();
                 try
                 {
-                    data = await VMService.DataService.CrewingDataserviceAPI.GetPayScaleItemNames(token: token);
+                    data = await VMService.DataService.CrewingDataserviceAPI.GetPayScaleItemNames(null, token: token);
                 }
                 catch (OperationCanceledException)
                 {

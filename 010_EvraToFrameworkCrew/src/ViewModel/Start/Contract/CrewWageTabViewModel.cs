@@ -20,6 +20,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
+using EvraTo.Framework.Crew.ViewModel.ShipConfiguration;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

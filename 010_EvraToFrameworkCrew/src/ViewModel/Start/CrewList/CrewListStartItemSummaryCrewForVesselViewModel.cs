@@ -44,6 +44,8 @@ using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.Framework.Resource.Helpers;
 using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
+using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
@@ -948,6 +950,23 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             crewListDetail.RelieverCrewEmploymentType = null;
         }
 
+        /// <summary>
+        /// The same reset on the row a crew list line wraps.
+        /// </summary>
+        private void ResetRelieverDetailsOfCrewListRecord(EvraTo.Framework.Common.Model.Crew.CrewListDetail crewListDetail)
+        {
+            crewListDetail.RelieverServiceId = null;
+            crewListDetail.RelieverId = null;
+            crewListDetail.RelieverFirstName = null;
+            crewListDetail.RelieverLastName = null;
+            crewListDetail.RelieverMiddleName = null;
+            crewListDetail.IsRelieverStatusReady = false;
+            crewListDetail.LOIStatus = null;
+            crewListDetail.IsRelieverWageScaleAssigned = false;
+            crewListDetail.TORVALIXStatusId = null;
+            crewListDetail.RelieverCrewEmploymentType = null;
+        }
+
         #endregion "Processing"
 
         private void UpdateCrewRequestTodate()
@@ -1132,7 +1151,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         {
             IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
             string customFilePath = string.Empty;
-            FileDialogParameters parameters = new FileDialogParameters(isFolderSelect: false)
+            FileDialogParameters parameters = new FileDialogParameters()
             {
                 FileName = ExportFileName,
                 Filter = string.Format("{0} Excel Files|*{1}", null, formatProvider.SupportedExtensions.First())

@@ -25,6 +25,7 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.DtoClasses;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

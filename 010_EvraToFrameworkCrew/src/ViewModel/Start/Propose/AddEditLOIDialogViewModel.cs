@@ -20,6 +20,7 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
+using CrewSourceTable = EvraTo.Framework.Crew.ViewModel.Data.CrewSourceTable;
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 {
     /// <summary>

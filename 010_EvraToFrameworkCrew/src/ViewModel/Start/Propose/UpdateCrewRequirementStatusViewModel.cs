@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Crew.ViewModel.Start.Recruitment;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 {

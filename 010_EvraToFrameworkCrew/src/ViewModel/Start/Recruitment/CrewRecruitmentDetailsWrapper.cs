@@ -44,5 +44,49 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
                 }
             }
         }
+
+        private bool _canModifyStatus = true;
+        private bool _isRejectionVissible = true;
+
+        public CrewRecruitmentDetailsWrapper(CrewRecruitmentDetails entity, INavigationContext navigationContext, bool isStartMarkingDirty)
+            : base(entity, navigationContext, isStartMarkingDirty)
+        {
+            AddPropertyValidation(() => SelectedRecruitmentStatus, () => SelectedRecruitmentStatus == null ? "Recruitment Status cannot be blank." : null);
+        }
+
+        /// <summary>
+        /// Whether the user may change this candidate's recruitment status.
+        /// </summary>
+        public bool CanModifyStatus
+        {
+            get { return _canModifyStatus; }
+            set { Set(() => CanModifyStatus, ref _canModifyStatus, value); }
+        }
+
+        /// <summary>
+        /// Whether the rejection reason is shown for this candidate.
+        /// </summary>
+        public bool IsRejectionVissible
+        {
+            get { return _isRejectionVissible; }
+            set { Set(() => IsRejectionVissible, ref _isRejectionVissible, value); }
+        }
+
+        /// <summary>
+        /// <see cref="CrewRecruitmentDetails.RccRejectionReason"/>
+        /// </summary>
+        public string RccRejectionReason
+        {
+            get { return Entity?.RccRejectionReason; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RccRejectionReason, value))
+                {
+                    Entity.RccRejectionReason = value;
+                    RaisePropertyChanged(() => RccRejectionReason);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

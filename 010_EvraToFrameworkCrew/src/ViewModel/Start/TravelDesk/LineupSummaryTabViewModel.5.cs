@@ -11,8 +11,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
     public partial class LineupSummaryTabViewModel
         : TabItemViewModel<TravelDeskLineupSummaryRequest>
     {
-        public SpecialisedObservableCollection<LineupTravelDeskDetailsViewModel> LineupListDetailsCollection { get; set; }
-        public SpecialisedObservableCollection<CrewTravelDeskDetailsViewModel> CrewListDetailsCollection { get; set; }
         /// <summary>
         /// Builds the travel-desk export for the selected lineup; when there is no lineup
         /// selection, no lineup list or an empty crew list, the workbook still holds one blank

@@ -8,7 +8,7 @@ namespace EvraTo.Contracts.Custom.Accounts
         public string ChartHeaderId { get; set; }
         public string ChdPosting { get; set; }
         public string BaseCurrencyId { get; set; }
-        public bool IsPayingAccount { get; set; }
+        public bool? IsPayingAccount { get; set; }
         public bool FetchOnlyActiveAccounts { get; set; }
         public bool IsDebtorAccountRequired { get; set; }
         public bool IsZPDiscarded { get; set; }

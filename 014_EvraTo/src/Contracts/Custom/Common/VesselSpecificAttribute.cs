@@ -10,7 +10,7 @@ namespace EvraTo.Contracts.Custom.Common
         public bool IsDeleted { get; set; }
         public string WelnerenId { get; set; }
         public bool? ValueBit { get; set; }
-        public int ValueInt { get; set; }
+        public int? ValueInt { get; set; }
         public DateTime? ValueDate { get; set; }
         public EvraTo.Framework.Common.Model.VesselDetails.VesselSpecificAttributeDetail AttributeDetail { get; set; }
     }

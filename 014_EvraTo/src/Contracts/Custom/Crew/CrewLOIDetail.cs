@@ -51,5 +51,24 @@ namespace EvraTo.Contracts.Custom.Crew
         public string? ContractRate { get; set; }
         public string? SetExternalRecordId { get; set; }
         public string ResponseStatusDescription { get; set; }
+        /// <summary>
+        /// The berth the assignment is for.
+        /// </summary>
+        public string BerthId { get; set; }
+        /// <summary>
+        /// The user accepted cancelling the crew requirement with this assignment.
+        /// </summary>
+        public bool IsRequirementCancelledAccepted { get; set; }
+        public string CancellationNotes { get; set; }
+        public int? CancelSubStatus { get; set; }
+        /// <summary>
+        /// The assignment details the notification shows, as JSON.
+        /// </summary>
+        public string AssignmentDetailJSON { get; set; }
+        /// <summary>
+        /// The notification is sent again.
+        /// </summary>
+        public bool IsResend { get; set; }
+        public string ExistingAssignmentNotificationId { get; set; }
     }
 }

@@ -18,5 +18,8 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         public decimal? TotalCostUSD { get; set; }
         public decimal? SupplierOrderLineTotalCost { get; set; }
         public int? ExWorkDays { get; set; }
+        public string SupplierCompanyId { get; set; }
+        public string SupplierReferenceNumber { get; set; }
+        public decimal? TotalCost { get; set; }
     }
 }

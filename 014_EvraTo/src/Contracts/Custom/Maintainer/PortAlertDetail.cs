@@ -20,5 +20,9 @@ namespace EvraTo.Contracts.Custom.Maintainer
         public string PriorityId { get; set; }
         public string PortReferenceId { get; set; }
         public string PrtName { get; set; }
+        /// <summary>
+        /// The ranks that must acknowledge this alert.
+        /// </summary>
+        public System.Collections.Generic.List<EvraTo.Framework.Common.Model.AlertMaintainer.AlertAcknowledgementRankResponse> MappedRank { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-namespace EvraTo.Contracts.Custom.Purchasing
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     /// <summary>
     /// The part search response returned by GetPartsByVesselComponent.

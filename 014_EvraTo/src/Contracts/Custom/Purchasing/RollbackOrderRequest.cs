@@ -1,9 +1,11 @@
-namespace EvraTo.Contracts.Custom.Purchasing
+namespace EvraTo.DataServices.Shared.Contracts.Purchasing
 {
     /// <summary>
     /// The rollback order request sent with RollbackOrder.
     /// </summary>
     public class RollbackOrderRequest
     {
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
     }
 }

@@ -38,5 +38,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string SpaOffHire { get; set; }
         public string EntryEventId { get; set; }
         public bool IsEventInIceCondition { get; set; }
+        public string TemplateId { get; set; }
+        public string ReasonForDataCorrection { get; set; }
     }
 }

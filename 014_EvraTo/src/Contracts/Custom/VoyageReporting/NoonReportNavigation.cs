@@ -8,16 +8,16 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     public class NoonReportNavigation
     {
         public string BreakTime { get; set; }
-        public string BreakTimeD { get; set; }
-        public decimal? Course { get; set; }
+        public float? BreakTimeD { get; set; }
+        public float? Course { get; set; }
         public DateTime? Date { get; set; }
         public float? DisToGr { get; set; }
         public float? DistGo { get; set; }
         public float? DistLog { get; set; }
-        public float? DistanceByEngine { get; set; }
+        public decimal? DistanceByEngine { get; set; }
         public DateTime? EtaDate { get; set; }
         public string IdldoMebrCp { get; set; }
-        public string IdldoMecp { get; set; }
+        public byte? IdldoMecp { get; set; }
         public bool IsDeleted { get; set; }
         public decimal? Lat1 { get; set; }
         public decimal? Lat2 { get; set; }
@@ -58,5 +58,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public decimal? TimeZoneClock { get; set; }
         public string VesId { get; set; }
         public bool IsCrossedIDL { get; set; }
+        public EvraTo.Contracts.DtoClasses.NoonReportNavigationTypes.PosAttributeLookup PosAttributeLookup { get; set; }
+        public EvraTo.Contracts.DtoClasses.NoonReportNavigationTypes.Poslist Poslist { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     /// </summary>
     public class PortActivityDetails
     {
-        public string BerthStatus { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.VoyageReporting.PositionListDateStatus? BerthStatus { get; set; }
         public TimeSpan? BerthTime { get; set; }
         public DateTime? Berthed { get; set; }
         public TimeSpan? CargoOperationTime { get; set; }
@@ -19,15 +19,15 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string ChtVessel { get; set; }
         public string ChtVoycode { get; set; }
         public DateTime? EOSP { get; set; }
-        public string EospStatus { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.VoyageReporting.PositionListDateStatus? EospStatus { get; set; }
         public DateTime? Faop { get; set; }
-        public string FaopStatus { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.VoyageReporting.PositionListDateStatus? FaopStatus { get; set; }
         public List<EvraTo.Contracts.Custom.VoyageReporting.PortActivityFuelConsumptionDetails> FuelConsumptionList { get; set; }
         public TimeSpan? OutofserviceTime { get; set; }
         public string Port { get; set; }
         public TimeSpan? PortTime { get; set; }
         public TimeSpan? TotalTime { get; set; }
-        public string UnBerthStatus { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.VoyageReporting.PositionListDateStatus? UnBerthStatus { get; set; }
         public DateTime? UnBerthed { get; set; }
         public string ActivityDescription { get; set; }
         public float? FoTotal { get; set; }

@@ -9,16 +9,16 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     public class PortCallLocationEventDetail
     {
         public string Comments { get; set; }
-        public float? Distance { get; set; }
+        public decimal? Distance { get; set; }
         public string EventId { get; set; }
         public string EventName { get; set; }
         public DateTime? FromDate { get; set; }
-        public List<EvraTo.Contracts.Custom.VoyageReporting.PosEventFuelCorrectionAttributeDetail> FuelConsumptions { get; set; }
-        public bool Lop { get; set; }
-        public bool OffHire { get; set; }
+        public List<PortEventAttributeData> FuelConsumptions { get; set; }
+        public bool? Lop { get; set; }
+        public bool? OffHire { get; set; }
         public string PpfId { get; set; }
         public DateTime? SupplyStarted { get; set; }
-        public string TimeElapsed { get; set; }
+        public TimeSpan? TimeElapsed { get; set; }
         public DateTime? ToDate { get; set; }
         public decimal? TotalFo { get; set; }
         public bool? ApplicableForRob { get; set; }
@@ -34,5 +34,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public bool IsDataCorrected { get; set; }
         public bool IsDelay { get; set; }
         public bool IsInComplete { get; set; }
+        public bool IsBadWeather { get; set; }
+        public bool? PsfIsIncompleteEvent { get; set; }
+        public bool RequiredForDataCorrection { get; set; }
     }
 }

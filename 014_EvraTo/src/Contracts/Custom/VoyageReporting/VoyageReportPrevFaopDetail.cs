@@ -45,5 +45,13 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public double? VesMinDrft { get; set; }
         public string VesPropPitch { get; set; }
         public List<EvraTo.Contracts.Custom.VoyageReporting.VoyageRunningHour> VoyageRunningHourList { get; set; }
+        public bool IsFromPortFaop { get; set; }
+        public float? FwdDraft { get; set; }
+        public float? MidDraft { get; set; }
+        public float? AftDraft { get; set; }
+        public bool IsVesCount { get; set; }
+        public float? RobSewageGreyWater { get; set; }
+        public float? SewageCapacityGreyWater { get; set; }
+        public float? LngCargoCapacity { get; set; }
     }
 }

@@ -31,6 +31,8 @@ namespace EvraTo.Framework.Common.Model
         // The purchasing screen's name for the same download of technical (MD and SDoc) cloud
         // documents, with the same data.
         [EnumValueData(Name = "GetCustomCloudDocument", KeyValue = "GetCustomCloudDocument")]
-        DownloadExternalVesselsMaterialDeclarationAndSdocDocumentsFromCloud = GetCustomCloudDocument
+        DownloadExternalVesselsMaterialDeclarationAndSdocDocumentsFromCloud = GetCustomCloudDocument,
+        // The order screen's name for the same MD and SDoc download.
+        PurchasingOrder = GetCustomCloudDocument
     }
 }

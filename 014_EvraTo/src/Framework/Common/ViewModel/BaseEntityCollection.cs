@@ -308,5 +308,22 @@ namespace EvraTo.Framework.Common.ViewModel
 
             base.Cleanup();
         }
+
+        /// <summary>
+        /// Sets the field and raises the property change when the value differs, then runs
+        /// onChanged; true when it changed.
+        /// </summary>
+        protected bool SetProperty<TValue>(ref TValue field, TValue value, Action onChanged = null, [System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
+        {
+            if (Equals(field, value))
+            {
+                return false;
+            }
+
+            field = value;
+            RaisePropertyChanged(propertyName);
+            onChanged?.Invoke();
+            return true;
+        }
     }
 }

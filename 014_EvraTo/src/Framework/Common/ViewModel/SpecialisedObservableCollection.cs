@@ -470,12 +470,29 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         /// <summary>
-        /// Selects the given items from code, as if the user had selected them.
+        /// Selects the given items from code, as if the user had selected them. A handler that
+        /// marks items itself while it runs is not called again, as a grid raises no selection
+        /// change for the selection that it already shows.
         /// </summary>
         public virtual void MarkSelectedItems(ObservableCollection<T> selectedItems)
         {
-            SelectedItemsChanged(selectedItems);
+            if (_isMarkingSelectedItems)
+            {
+                return;
+            }
+
+            _isMarkingSelectedItems = true;
+            try
+            {
+                SelectedItemsChanged(selectedItems);
+            }
+            finally
+            {
+                _isMarkingSelectedItems = false;
+            }
         }
+
+        private bool _isMarkingSelectedItems;
 
         /// <summary>
         /// Reloads the items; a plain collection has nothing to load.

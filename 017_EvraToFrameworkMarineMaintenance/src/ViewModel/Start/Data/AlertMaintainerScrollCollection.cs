@@ -14,7 +14,6 @@ using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
-using AlertMaintainerResponse = EvraTo.DataServices.Shared.Contracts.Common.AlertMaintainerResponse;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 {

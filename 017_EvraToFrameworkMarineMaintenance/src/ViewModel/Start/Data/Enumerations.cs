@@ -300,6 +300,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             MarinePort,
             [EnumValueData(Name = "Wind Farm", KeyValue = "WF")]
             WindFarm,
+            [EnumValueData(Name = "Location", KeyValue = "LOC")]
+            LOCATION,
 
         }
 

@@ -10,6 +10,8 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model.Icons;
 using static EvraTo.Framework.Common.Model.Marine.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
+using Telerik.Windows.Controls;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.InspectionTypeMaintainer;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;

@@ -12,6 +12,7 @@ using Telerik.Windows.Controls;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common;
 using static EvraTo.Framework.Common.Model.Marine.Enumerations;
+using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Model.Marine.Maintainer.InspectionTypeMaintainer;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;

@@ -21,6 +21,7 @@ using Telerik.Windows.Data;
 using EvraTo.Framework.Common.Helpers;
 using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.Maintainer;
+using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
 {

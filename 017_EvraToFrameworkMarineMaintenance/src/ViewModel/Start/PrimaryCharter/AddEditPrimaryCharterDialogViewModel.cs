@@ -429,7 +429,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PrimaryCharter
                                                                                                           {
                                                                                                               DataServices.Shared.Enumerations.Common.CompanyTypeEnum.Charterer
                                                                                                           },
-                                                                                           SelectedItem = GetSavedChartererCompany()
+                                                                                           SelectedItem = new BaseScrollItem<CompanySearchResponse>(GetSavedChartererCompany())
                                                                                        }, OnSelectedChartererChanged, false);
             }
         }
@@ -481,7 +481,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PrimaryCharter
                                                                                                        {
                                                                                                            DataServices.Shared.Enumerations.Common.CompanyTypeEnum.Client
                                                                                                        },
-                                                                                        SelectedItem = GetSavedClientCompany()
+                                                                                        SelectedItem = new BaseScrollItem<CompanySearchResponse>(GetSavedClientCompany())
                                                                                     }, OnSelectedClientChanged, false);
             }
         }
@@ -526,7 +526,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PrimaryCharter
                                                                                                               DataServices.Shared.Enumerations.Common.CompanyTypeEnum.Manager,
                                                                                                               DataServices.Shared.Enumerations.Common.CompanyTypeEnum.StorageandRecords
                                                                                                           },
-                                                                                           SelectedItem = GetSavedOfficeDocHolder(),
+                                                                                           SelectedItem = new BaseScrollItem<CompanySearchResponse>(GetSavedOfficeDocHolder()),
                                                                                            IsFullTextSearch = true
                                                                                        }, OnSelectedOfficeDocHolderChanged, false);
             }

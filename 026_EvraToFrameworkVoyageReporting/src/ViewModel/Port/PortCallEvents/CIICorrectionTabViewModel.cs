@@ -466,7 +466,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
         /// <returns></returns>
         private async Task GetPortCallHeaderDetailsAsync(CancellationToken token)
         {
-            EvraTo.Framework.Common.Module.Patterns.ViewModelDataService viewModelService = VMService;
+            var viewModelService = VMService;
 
             AddIsBusy();
 
@@ -518,7 +518,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
         /// </summary>
         private async Task GetPortCallFuelCosumptionDetails(CancellationToken token)
         {
-            EvraTo.Framework.Common.Module.Patterns.ViewModelDataService viewModelService = VMService;
+            var viewModelService = VMService;
 
             AddIsBusy();
             _fuelType = new List<Contracts.Custom.VoyageReporting.PortEventAttributeDetail>();
@@ -850,7 +850,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
         /// <returns></returns>
         private async Task ConsiderCIIAsync()
         {
-            EvraTo.Framework.Common.Module.Patterns.ViewModelDataService viewModelService = VMService;
+            var viewModelService = VMService;
 
             //cancel any previous query and replace it with a new one
             ReleaseCurrentCancelationToken();
@@ -949,7 +949,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
         /// <returns></returns>
         private async Task DeleteCorrectionAsync()
         {
-            EvraTo.Framework.Common.Module.Patterns.ViewModelDataService viewModelService = VMService;
+            var viewModelService = VMService;
 
             //cancel any previous query and replace it with a new one
             ReleaseCurrentCancelationToken();

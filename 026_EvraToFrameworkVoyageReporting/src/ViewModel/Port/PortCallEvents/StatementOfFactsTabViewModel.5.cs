@@ -12,6 +12,7 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
+using VesselAttributeSpecific = EvraTo.Framework.Common.Model.VesselDetails.VesselAttributeSpecific;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 {

@@ -25,6 +25,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
     using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.VoyageReporting.ViewModel.Data;
+    using GlobalSettings = EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings;
 
     public class AddEditBreakInPassageDialogViewModel : BaseNavigationViewModel
     {

@@ -52,7 +52,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                     // The current noon date is the report date moved back by the new ship time in
                     // hours, so with 03:00 on the 5th and a ship time of 2 it becomes 01:00 on the
                     // 5th. It stays null unless both values are present.
-                    obj.CurrentNoonDate = (navigation.Date.HasValue && navigation.NewShipTime.HasValue) ? (DateTime?)navigation.Date.Value.AddHours(-navigation.NewShipTime.GetValueOrDefault()) : null;
+                    obj.CurrentNoonDate = (navigation.Date.HasValue && navigation.NewShipTime.HasValue) ? (DateTime?)navigation.Date.Value.AddHours(-(double)navigation.NewShipTime.GetValueOrDefault()) : null;
                 });
             }
         }

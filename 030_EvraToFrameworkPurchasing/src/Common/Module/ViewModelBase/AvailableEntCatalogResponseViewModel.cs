@@ -24,6 +24,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AvailableEntCatalogResponse.EchId"/>
+        /// </summary>
+        public string EchId
+        {
+            get { return Entity != null ? Entity.EchId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EchId, value))
+                {
+                    Entity.EchId = value;
+                    RaisePropertyChanged(() => EchId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AvailableEntCatalogResponse.CatalogName"/>
+        /// </summary>
+        public string CatalogName
+        {
+            get { return Entity != null ? Entity.CatalogName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogName, value))
+                {
+                    Entity.CatalogName = value;
+                    RaisePropertyChanged(() => CatalogName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AvailableEntCatalogResponse.CatalogURL"/>
+        /// </summary>
+        public string CatalogURL
+        {
+            get { return Entity != null ? Entity.CatalogURL : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogURL, value))
+                {
+                    Entity.CatalogURL = value;
+                    RaisePropertyChanged(() => CatalogURL);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

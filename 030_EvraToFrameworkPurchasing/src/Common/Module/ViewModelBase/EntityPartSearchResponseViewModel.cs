@@ -75,6 +75,125 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="EntityPartSearchResponse.UnitPrice"/>
+        /// </summary>
+        public decimal? UnitPrice
+        {
+            get { return Entity?.UnitPrice; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitPrice, value))
+                {
+                    Entity.UnitPrice = value;
+                    RaisePropertyChanged(() => UnitPrice);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityPartSearchResponse.MakersReference"/>
+        /// </summary>
+        public string MakersReference
+        {
+            get { return Entity != null ? Entity.MakersReference : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MakersReference, value))
+                {
+                    Entity.MakersReference = value;
+                    RaisePropertyChanged(() => MakersReference);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityPartSearchResponse.DrawingPosition"/>
+        /// </summary>
+        public string DrawingPosition
+        {
+            get { return Entity != null ? Entity.DrawingPosition : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DrawingPosition, value))
+                {
+                    Entity.DrawingPosition = value;
+                    RaisePropertyChanged(() => DrawingPosition);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityPartSearchResponse.UnitOfMeasurement"/>
+        /// </summary>
+        public string UnitOfMeasurement
+        {
+            get { return Entity != null ? Entity.UnitOfMeasurement : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.UnitOfMeasurement, value))
+                {
+                    Entity.UnitOfMeasurement = value;
+                    RaisePropertyChanged(() => UnitOfMeasurement);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityPartSearchResponse.Comment"/>
+        /// </summary>
+        public string Comment
+        {
+            get { return Entity != null ? Entity.Comment : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Comment, value))
+                {
+                    Entity.Comment = value;
+                    RaisePropertyChanged(() => Comment);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityPartSearchResponse.Component"/>
+        /// </summary>
+        public EntityOrderLineEquipmentDetail Component
+        {
+            get { return Entity != null ? Entity.Component : default(EntityOrderLineEquipmentDetail); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Component, value))
+                {
+                    Entity.Component = value;
+                    RaisePropertyChanged(() => Component);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="EntityPartSearchResponse.IsCritical"/>
+        /// </summary>
+        public bool? IsCritical
+        {
+            get { return Entity != null ? Entity.IsCritical : default(bool?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCritical, value))
+                {
+                    Entity.IsCritical = value;
+                    RaisePropertyChanged(() => IsCritical);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -24,6 +24,38 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="PurchaseOrderDetailResponse.CoyID"/>
+        /// </summary>
+        public string CoyID
+        {
+            get { return Entity?.CoyID; }
+        }
+
+        /// <summary>
+        /// <see cref="PurchaseOrderDetailResponse.OrderNo"/>
+        /// </summary>
+        public string OrderNo
+        {
+            get { return Entity?.OrderNo; }
+        }
+
+        /// <summary>
+        /// <see cref="PurchaseOrderDetailResponse.CmpId"/>
+        /// </summary>
+        public string CmpId
+        {
+            get { return Entity?.CmpId; }
+        }
+
+        /// <summary>
+        /// True when the order holds at least one MD or SDoc document to download.
+        /// </summary>
+        public bool ShowAllDownloadIcon
+        {
+            get { return Entity != null && (Entity.MDDocumentCount > 0 || Entity.SDocCount > 0); }
+        }
+
         #endregion
     }
 }

@@ -46,6 +46,63 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsSelectedOrderLinesForSplit, ref _isSelectedOrderLinesForSplit, value); }
         }
 
+        private string _projectId;
+
+        /// <summary>
+        /// The project the new order is booked to.
+        /// </summary>
+        public string ProjectId
+        {
+            get { return _projectId; }
+            set { Set(() => ProjectId, ref _projectId, value); }
+        }
+
+        private string _projectDescription;
+
+        public string ProjectDescription
+        {
+            get { return _projectDescription; }
+            set { Set(() => ProjectDescription, ref _projectDescription, value); }
+        }
+
+        private OrderDetails _splitOrderDetails;
+
+        /// <summary>
+        /// The header of the new order, copied from the parent.
+        /// </summary>
+        public OrderDetails SplitOrderDetails
+        {
+            get { return _splitOrderDetails; }
+            set { Set(() => SplitOrderDetails, ref _splitOrderDetails, value); }
+        }
+
+        private int _totalOrderLines;
+
+        public int TotalOrderLines
+        {
+            get { return _totalOrderLines; }
+            set { Set(() => TotalOrderLines, ref _totalOrderLines, value); }
+        }
+
+        private int _selectedOrderLines;
+
+        public int SelectedOrderLines
+        {
+            get { return _selectedOrderLines; }
+            set { Set(() => SelectedOrderLines, ref _selectedOrderLines, value); }
+        }
+
+        private int _zeroValueOrderLinesSelected;
+
+        /// <summary>
+        /// How many of the moved lines have no requested quantity.
+        /// </summary>
+        public int ZeroValueOrderLinesSelected
+        {
+            get { return _zeroValueOrderLinesSelected; }
+            set { Set(() => ZeroValueOrderLinesSelected, ref _zeroValueOrderLinesSelected, value); }
+        }
+
         #endregion
     }
 }

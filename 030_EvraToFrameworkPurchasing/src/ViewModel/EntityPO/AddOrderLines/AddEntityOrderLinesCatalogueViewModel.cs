@@ -13,6 +13,7 @@ using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.Model;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;

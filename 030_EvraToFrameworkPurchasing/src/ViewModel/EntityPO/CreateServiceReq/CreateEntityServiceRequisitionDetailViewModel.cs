@@ -1,4 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -250,5 +255,157 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
                 }
             }
         }
+
+        #region Wizard data
+
+        private EntityPartSearchResponse _serviceDetails;
+        private string _selectedServiceDescription;
+        private string _userNotes;
+        private string _accountingCompanyName;
+        private string _accountCodeDescription;
+        private string _projectDescription;
+        private bool _isServiceLineChanged;
+        private bool _isUserComeBackOrderlineStep;
+        private ApplicableAccountAuxiliaries _applicableAuxFlags;
+        private List<EntityTechnicalDocument> _attachments;
+        private SpecialisedObservableCollection<Lookup> _componentDetailList;
+        private SpecialisedObservableCollection<TableAttributeViewModel> _accessoryWorkList;
+
+        /// <summary>
+        /// The service picked on the service step; its components are the order lines' components.
+        /// </summary>
+        public EntityPartSearchResponse ServiceDetails
+        {
+            get { return _serviceDetails; }
+            set { Set(() => ServiceDetails, ref _serviceDetails, value); }
+        }
+
+        /// <summary>
+        /// The picked service's description, put at the head of the order notes.
+        /// </summary>
+        public string SelectedServiceDescription
+        {
+            get { return _selectedServiceDescription; }
+            set { Set(() => SelectedServiceDescription, ref _selectedServiceDescription, value); }
+        }
+
+        /// <summary>
+        /// The notes the user typed, added to the order notes after the service and accessory work.
+        /// </summary>
+        public string UserNotes
+        {
+            get { return _userNotes; }
+            set { Set(() => UserNotes, ref _userNotes, value); }
+        }
+
+        public string AccountingCompanyName
+        {
+            get { return _accountingCompanyName; }
+            set { Set(() => AccountingCompanyName, ref _accountingCompanyName, value); }
+        }
+
+        public string AccountCodeDescription
+        {
+            get { return _accountCodeDescription; }
+            set { Set(() => AccountCodeDescription, ref _accountCodeDescription, value); }
+        }
+
+        public string ProjectDescription
+        {
+            get { return _projectDescription; }
+            set { Set(() => ProjectDescription, ref _projectDescription, value); }
+        }
+
+        /// <summary>
+        /// Set when the service changed on the service step, so the order lines step reloads.
+        /// </summary>
+        public bool IsServiceLineChanged
+        {
+            get { return _isServiceLineChanged; }
+            set { Set(() => IsServiceLineChanged, ref _isServiceLineChanged, value); }
+        }
+
+        /// <summary>
+        /// Set when the user comes back to the order lines step from a later step.
+        /// </summary>
+        public bool IsUserComeBackOrderlineStep
+        {
+            get { return _isUserComeBackOrderlineStep; }
+            set { Set(() => IsUserComeBackOrderlineStep, ref _isUserComeBackOrderlineStep, value); }
+        }
+
+        /// <summary>
+        /// The auxiliaries the account code takes.
+        /// </summary>
+        public ApplicableAccountAuxiliaries ApplicableAuxFlags
+        {
+            get { return _applicableAuxFlags; }
+            set { Set(() => ApplicableAuxFlags, ref _applicableAuxFlags, value); }
+        }
+
+        /// <summary>
+        /// The technical documents saved with the order once it is created.
+        /// </summary>
+        public List<EntityTechnicalDocument> Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
+
+        /// <summary>
+        /// The components of the picked service.
+        /// </summary>
+        public SpecialisedObservableCollection<Lookup> ComponentDetailList
+        {
+            get { return _componentDetailList; }
+            set { Set(() => ComponentDetailList, ref _componentDetailList, value); }
+        }
+
+        /// <summary>
+        /// The accessory work the user selected.
+        /// </summary>
+        public SpecialisedObservableCollection<TableAttributeViewModel> AccessoryWorkList
+        {
+            get { return _accessoryWorkList; }
+            set { Set(() => AccessoryWorkList, ref _accessoryWorkList, value); }
+        }
+
+        public string EntityVesselId { get { return Entity?.AuxiliaryDetail?.EntityVesselId; } set { SetAuxiliary(x => x.EntityVesselId, (x, v) => x.EntityVesselId = v, value); } }
+        public string DepartmentId { get { return Entity?.AuxiliaryDetail?.DepartmentId; } set { SetAuxiliary(x => x.DepartmentId, (x, v) => x.DepartmentId = v, value); } }
+        public string EmployeeId { get { return Entity?.AuxiliaryDetail?.EmployeeId; } set { SetAuxiliary(x => x.EmployeeId, (x, v) => x.EmployeeId = v, value); } }
+        public string GroupId { get { return Entity?.AuxiliaryDetail?.GroupId; } set { SetAuxiliary(x => x.GroupId, (x, v) => x.GroupId = v, value); } }
+        public string ProjectAuxId { get { return Entity?.AuxiliaryDetail?.ProjectId; } set { SetAuxiliary(x => x.ProjectId, (x, v) => x.ProjectId = v, value); } }
+        public string ExpenseId { get { return Entity?.AuxiliaryDetail?.ExpenseId; } set { SetAuxiliary(x => x.ExpenseId, (x, v) => x.ExpenseId = v, value); } }
+        public string Aux7Id { get { return Entity?.AuxiliaryDetail?.Aux7Id; } set { SetAuxiliary(x => x.Aux7Id, (x, v) => x.Aux7Id = v, value); } }
+        public string Aux8Id { get { return Entity?.AuxiliaryDetail?.Aux8Id; } set { SetAuxiliary(x => x.Aux8Id, (x, v) => x.Aux8Id = v, value); } }
+        public string Aux9Id { get { return Entity?.AuxiliaryDetail?.Aux9Id; } set { SetAuxiliary(x => x.Aux9Id, (x, v) => x.Aux9Id = v, value); } }
+
+        /// <summary>
+        /// Writes one id of the entity's auxiliary detail, creating the detail on first use.
+        /// </summary>
+        private void SetAuxiliary(Func<AuxiliaryDetail, string> get, Action<AuxiliaryDetail, string> set, string value, [CallerMemberName] string propertyName = null)
+        {
+            if (Entity == null || Equals(Entity.AuxiliaryDetail == null ? null : get(Entity.AuxiliaryDetail), value))
+            {
+                return;
+            }
+            if (Entity.AuxiliaryDetail == null)
+            {
+                Entity.AuxiliaryDetail = new AuxiliaryDetail();
+            }
+            set(Entity.AuxiliaryDetail, value);
+            RaisePropertyChanged(propertyName);
+            AddConditionalIsDirty();
+        }
+
+        /// <summary>
+        /// Tells the views that every property may have changed.
+        /// </summary>
+        public void RaisePropertiesChanged()
+        {
+            RaisePropertyChanged(string.Empty);
+        }
+
+        #endregion
     }
 }

@@ -74,7 +74,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
         #region Constructor
 
         public ServiceRequisitionServiceDetailsWizardStepViewModel(INavigationContext navigationContext, CreateEntityServiceRequisitionDetailViewModel requisition)
-            : base(navigationContext, "Service Details", null, requisition, Common.Module.Enums.HelpTopicId.EntPOServiceRequisitionServiceDetails)
+            : base(navigationContext, "Service Details", null, requisition)
         {
             this.AccessoryWorkList = new SpecialisedObservableCollection<AccessoryWorkViewModel>(navigationContext);
             // Loading is started without awaiting so the constructor returns at once; the list is
@@ -83,7 +83,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
         }
 
         public ServiceRequisitionServiceDetailsWizardStepViewModel()
-           : base(Common.Services.Default.NavigationContext.DesignContext(), "Service Details", null, new CreateEntityServiceRequisitionDetailViewModel(Common.Services.Default.NavigationContext.DesignContext()), Common.Module.Enums.HelpTopicId.EntPOServiceRequisitionServiceDetails)
+           : base(Common.Services.Default.NavigationContext.DesignContext(), "Service Details", null, new CreateEntityServiceRequisitionDetailViewModel(Common.Services.Default.NavigationContext.DesignContext()))
         { }
 
         #endregion

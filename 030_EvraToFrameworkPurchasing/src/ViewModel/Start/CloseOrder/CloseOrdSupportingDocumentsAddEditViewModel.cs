@@ -215,7 +215,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CloseOrder
 
             try
             {
-                DocumentCategoryTypes = await VMService.DataService.SSMarineDocumentAPI.GetSubModuleCategory(request, token);
+                DocumentCategoryTypes = (await VMService.DataService.SSMarineDocumentAPI.GetSubModuleCategory(request, token))?.Select(c => new SubModuleCategory { SsmId = c.SsmId, SubModuleName = c.SubModuleName, DctId = c.DctId, Category = c.Category, ModuleIdentifier = c.ModuleIdentifier, SearchTag = c.SearchTag }).ToList();
             }
             catch (OperationCanceledException) { }
             finally

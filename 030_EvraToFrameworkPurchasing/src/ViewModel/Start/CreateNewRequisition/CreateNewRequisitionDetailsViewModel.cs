@@ -329,8 +329,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                 // order type at that moment.
                 if ((SharedData as CreateNewRequisitionRequestWrapper).ValidationRules != null)
                 {
-                    (SharedData as CreateNewRequisitionRequestWrapper).ValidationRules.Remove(ObservableObject.GetPropertyName(() => ((CreateNewRequisitionRequestWrapper)this.SharedData).SelectedSparePartType));
-                    (SharedData as CreateNewRequisitionRequestWrapper).ValidationRules.Add(ObservableObject.GetPropertyName(() => ((CreateNewRequisitionRequestWrapper)this.SharedData).SelectedSparePartType), () =>
+                    (SharedData as CreateNewRequisitionRequestWrapper).ValidationRules.Remove(ObservableObject.GetPropertyName(() => ((CreateNewRequisitionRequestWrapper)(object)this.SharedData).SelectedSparePartType));
+                    (SharedData as CreateNewRequisitionRequestWrapper).ValidationRules.Add(ObservableObject.GetPropertyName(() => ((CreateNewRequisitionRequestWrapper)(object)this.SharedData).SelectedSparePartType), () =>
                     {
                         return (SharedData as CreateNewRequisitionRequestWrapper).SelectedSparePartType == null ? string.Format("{0} is mandatory.", SparePartTypeLabel) : null;
                     });
@@ -407,7 +407,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                 CreateRequisitionRequest request = new CreateRequisitionRequest();
                 request.OrderName = "Order 1";
 
-                base.SharedData = new CreateNewRequisitionRequestWrapper(request, DefaultNavigationContext.DesignContext())
+                base.SharedData = new CreateNewRequisitionRequestWrapper(request, DefaultNavigationContext.DesignContext(), false, null)
                 {
                     SelectedOrderType = PurchaseOrderType.ConsumableStores,
                     SelectedOrderPriority = PurchaseOrderPriority.High,
@@ -941,7 +941,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
         {
             if (eventArgs != null)
             {
-                if (eventArgs.PropertyName == ObservableObject.GetPropertyName(() => ((CreateNewRequisitionRequestWrapper)this.SharedData).SelectedOrderType))
+                if (eventArgs.PropertyName == ObservableObject.GetPropertyName(() => ((CreateNewRequisitionRequestWrapper)(object)this.SharedData).SelectedOrderType))
                 {
                     RaisePropertyChanged(() => SparePartTypeLabel);
 

@@ -30,6 +30,8 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
+using GalaSoft.MvvmLight;
+using OrderLineParameters = EvraTo.Framework.Common.Model.Marine.PMSOrders.OrderLineParameters;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
 {
@@ -438,7 +440,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                     }
                 }
 
-                SharedData = new CreateNewRequisitionRequestWrapper(new CreateRequisitionRequest(), Common.Services.Default.NavigationContext.DesignContext());
+                SharedData = new CreateNewRequisitionRequestWrapper(new CreateRequisitionRequest(), Common.Services.Default.NavigationContext.DesignContext(), false, null);
                 CreateNewRequisitionRequestWrapper req = (CreateNewRequisitionRequestWrapper)SharedData;
                 req.CatalogueIds = new List<AvailableCatalogResponseViewModel>()
                 {

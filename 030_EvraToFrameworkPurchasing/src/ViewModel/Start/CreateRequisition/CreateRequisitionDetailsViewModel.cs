@@ -34,6 +34,8 @@ using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Contracts.Custom.Catalogue;
 using System.Xml;
 using GalaSoft.MvvmLight.Views;
+using MarketPlaceTextEnum = EvraTo.DataServices.Shared.Enumerations.Vessel.MarketPlaceTextEnum;
+using static EvraTo.Framework.Common.Services.Default.NavigationContext;
 
 #endregion //Using Directives
 
@@ -337,8 +339,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                 (((CreateRequisitionRequestWrapper)(SharedData))).PropertyChanged += OnPropertyChanged;
                 if (((((CreateRequisitionRequestWrapper)(SharedData))).ValidationRules != null))
                 {
-                    (((CreateRequisitionRequestWrapper)(SharedData))).ValidationRules.Remove(ObservableObject.GetPropertyName(() => ((CreateRequisitionRequestWrapper)SharedData).SelectedSparePartType));
-                    (((CreateRequisitionRequestWrapper)(SharedData))).ValidationRules.Add(ObservableObject.GetPropertyName(() => ((CreateRequisitionRequestWrapper)SharedData).SelectedSparePartType), () =>
+                    (((CreateRequisitionRequestWrapper)(SharedData))).ValidationRules.Remove(ObservableObject.GetPropertyName(() => ((CreateRequisitionRequestWrapper)(object)SharedData).SelectedSparePartType));
+                    (((CreateRequisitionRequestWrapper)(SharedData))).ValidationRules.Add(ObservableObject.GetPropertyName(() => ((CreateRequisitionRequestWrapper)(object)SharedData).SelectedSparePartType), () =>
                     {
                         return (this.SharedData).SelectedSparePartType == null ? string.Format("{0} is mandatory.", SparePartTypeLabel) : null;
                     });
@@ -1204,7 +1206,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs eventArgs)
         {
             if ((eventArgs != null))
-                if (eventArgs.PropertyName == ObservableObject.GetPropertyName(() => ((CreateRequisitionRequestWrapper)SharedData).SelectedOrderType))
+                if (eventArgs.PropertyName == ObservableObject.GetPropertyName(() => ((CreateRequisitionRequestWrapper)(object)SharedData).SelectedOrderType))
                 {
                     // The label switches between "Consumable Quality" and "Spare Part Type" with
                     // the order type. It is raised before the list is rebuilt so that the caption

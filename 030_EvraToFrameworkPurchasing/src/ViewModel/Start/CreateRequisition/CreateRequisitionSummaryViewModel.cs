@@ -17,7 +17,6 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using System.Windows;
 using EvraTo.Framework.Common.Model;
 using System.Windows.Controls;
-using PartSearchResponse = EvraTo.Contracts.Custom.Purchasing.PartSearchResponse;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
 {

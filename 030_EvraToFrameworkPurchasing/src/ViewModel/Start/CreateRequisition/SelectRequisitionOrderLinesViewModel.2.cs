@@ -13,7 +13,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
     using GalaSoft.MvvmLight.Command;
     using EvraTo.Contracts.Custom.Catalogue;
     using EvraTo.DataServices.Shared.Contracts.Purchasing;
-    using PartSearchResponse = EvraTo.Contracts.Custom.Purchasing.PartSearchResponse;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.DataServices.Shared.Enumerations.Purchasing;
     using EvraTo.DataServices.Shared.Enumerations.Vessel;

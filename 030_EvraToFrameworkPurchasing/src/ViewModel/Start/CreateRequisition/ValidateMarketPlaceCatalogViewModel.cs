@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Purchasing.ViewModel.Data;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
 {

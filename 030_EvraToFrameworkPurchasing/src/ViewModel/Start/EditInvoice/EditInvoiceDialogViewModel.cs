@@ -636,7 +636,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EditInvoice
                         VMService.DialogService.Alert("Invoice created. Document upload failed!");
                         // Raises a change notification for invoice comparators so that listeners
                         // can refresh after a failed upload.
-                        new InvoiceComparatorViewModel(new InvoiceComparatorEntity(), NavigationContext).RaiseEntityChangeMessage(ChangeTypes.Modified);
+                        new Data.InvoiceComparatorViewModel(new InvoiceComparatorEntity(), NavigationContext).RaiseEntityChangeMessage(ChangeTypes.Modified);
                     }
 
                     // Notifies purchase-order views of the change using the invoice's own company

@@ -246,7 +246,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.FreightDetails
                 }
                 else
                 {
-                    OrderTransportEntryList = new FreightDetailsListViewModel(NavigationContext, null);
+                    OrderTransportEntryList = new FreightDetailsListViewModel(NavigationContext, null, false, default, null, null, default);
                     InvoiceDeliveryDetail = null;
                 }
             }

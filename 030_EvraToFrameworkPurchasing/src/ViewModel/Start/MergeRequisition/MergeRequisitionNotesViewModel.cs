@@ -201,7 +201,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MergeRequisition
         {
             bool isReload = true;
 
-            if (SharedData != null && SharedData.Entity != null && SharedData.Entity.SourceMergeOrders.Any() && _mergedOrderList != null)
+            if (SharedData != null && SharedData.Entity != null && Enumerable.Any(SharedData.Entity.SourceMergeOrders) && _mergedOrderList != null)
             {
                 foreach (var item in SharedData.Entity.SourceMergeOrders)
                 {

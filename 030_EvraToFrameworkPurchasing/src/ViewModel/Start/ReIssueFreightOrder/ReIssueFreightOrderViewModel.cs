@@ -29,6 +29,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using System.Collections.Specialized;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
+using GetReportDetailByOfficeRequest = EvraTo.Framework.Common.Model.ReportMaintainer.GetReportDetailByOfficeRequest;
 #endregion Namespace Import
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReIssueFreightOrder
@@ -229,7 +230,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReIssueFreightOrder
                         // it has an email address, and only while emailing without printing. The
                         // same rule is repeated in the IsEmail setter and RefreshAsync, so keep
                         // all three in step.
-                        IsAgentAvailable = DeliveryCompanyDetails?.CompanyType == 2 && !string.IsNullOrWhiteSpace(DeliveryCompanyDetails.Email) && IsEmail && !IsPrint;
+                        IsAgentAvailable = (int?)DeliveryCompanyDetails?.CompanyType == 2 && !string.IsNullOrWhiteSpace(DeliveryCompanyDetails.Email) && IsEmail && !IsPrint;
                     }
                 }
             }
@@ -255,7 +256,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReIssueFreightOrder
                             _isValidEmail = !string.IsNullOrWhiteSpace(EnterEmailAddress) ? _emailRegex.IsMatch(EnterEmailAddress) : true;
                             // This is recomputed only when email is switched on. Switching email
                             // off updates it through the IsPrint setter when print is toggled.
-                            IsAgentAvailable = DeliveryCompanyDetails?.CompanyType == 2 && !string.IsNullOrWhiteSpace(DeliveryCompanyDetails.Email) && IsEmail && !IsPrint;
+                            IsAgentAvailable = (int?)DeliveryCompanyDetails?.CompanyType == 2 && !string.IsNullOrWhiteSpace(DeliveryCompanyDetails.Email) && IsEmail && !IsPrint;
                         }
 
                         RaiseCommandChanges();
@@ -414,7 +415,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReIssueFreightOrder
                 RaisePropertyChanged(() => IncludeAgentEmail);
                 RaisePropertyChanged(() => IsEmail);
                 RaisePropertyChanged(() => IsPrint);
-                IsAgentAvailable = DeliveryCompanyDetails?.CompanyType == 2 && !string.IsNullOrWhiteSpace(DeliveryCompanyDetails.Email) && IsEmail && !IsPrint;
+                IsAgentAvailable = (int?)DeliveryCompanyDetails?.CompanyType == 2 && !string.IsNullOrWhiteSpace(DeliveryCompanyDetails.Email) && IsEmail && !IsPrint;
 
                 CompanyDetails = new SupplierOrderDetailViewModel();
                 // Each call adds another Closed subscription that clears the dirty state.

@@ -248,7 +248,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReceiptOfOrder
             try
             {
                 // If the call is cancelled, DocumentCategoryTypes keeps its previous value.
-                DocumentCategoryTypes = await VMService.DataService.SSMarineDocumentAPI.GetSubModuleCategory(request, token);
+                DocumentCategoryTypes = (await VMService.DataService.SSMarineDocumentAPI.GetSubModuleCategory(request, token))?.Select(c => new SubModuleCategory { SsmId = c.SsmId, SubModuleName = c.SubModuleName, DctId = c.DctId, Category = c.Category, ModuleIdentifier = c.ModuleIdentifier, SearchTag = c.SearchTag }).ToList();
             }
             catch (OperationCanceledException) { }
             finally

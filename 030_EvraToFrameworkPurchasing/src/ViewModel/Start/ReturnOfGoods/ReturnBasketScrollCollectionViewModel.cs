@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model.Common;
+using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Common;

@@ -23,6 +23,8 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using PurchaseOrderStage = EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStage;
 using PurchaseOrderStatus = EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatus;
+using CompanyDetails = EvraTo.DataServices.Shared.Contracts.Common.CompanyDetails;
+using OrderLineParameters = EvraTo.Framework.Common.Model.Marine.PMSOrders.OrderLineParameters;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
 {
@@ -757,7 +759,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                 List<CountryRes> countryRes =new List<CountryRes>();
                 try
                 {
-                    response = await VMService.DataService.PurchaseOrderAPI.getExWorkCountry(request, cancelToken: cancelToken);
+                    response = await VMService.DataService.PurchaseOrderAPI.getExWorkCountry(request, token: cancelToken);
                     // Only the first non-empty ex-works country is looked up; the list may hold
                     // several rows for the one order.
                     if (response != null && response.Any() && response.Where(x => x.RSPExWorksCountry != null).Any())

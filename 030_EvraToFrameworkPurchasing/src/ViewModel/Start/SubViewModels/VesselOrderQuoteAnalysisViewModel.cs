@@ -31,6 +31,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using WeakEventManager = Telerik.Windows.Controls.WeakEventManager;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
 {

@@ -343,7 +343,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WarehouseIssueOrder
                         // Its country carries only the description.
                         DeliveryAddressDetails selfDeliveryAddress = new DeliveryAddressDetails()
                         {
-                            Company = new Common.Model.Accounts.CompanyEntityDetails()
+                            Company = new Common.Model.VesselDetails.CompanyEntityDetails()
                             {
                                 CmpId = WarehouseLookupControl.SelectedItem.Entity.CompanyId,
                                 CmpName = WarehouseLookupControl.SelectedItem == null || WarehouseLookupControl.SelectedItem.Entity == null ? "" : WarehouseLookupControl.SelectedItem.Entity.CompanyName,

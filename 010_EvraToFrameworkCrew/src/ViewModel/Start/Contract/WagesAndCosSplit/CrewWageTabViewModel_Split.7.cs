@@ -545,5 +545,10 @@ private async Task AddSelectedPersonalizeWageScale()
             RaisePropertyChanged(() => SelectedCurrency);
             OnSelectedCurrencyChanged();
         }
+
+        private static int GetCachedKeyInt<T>(T value)
+        {
+            return EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions.GetCachedKeyInt(value);
+        }
     }
 }

@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.LookupCache.Factories;
 using EvraTo.Framework.Common.Module.Helper.Crew.LookupCache.Interfaces;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
 {

@@ -43,16 +43,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
 		private decimal? _totalSeniorityRate;
 
 		public bool IsCurrentSeniorityDateChanged;
-		/// <summary>
-		/// The caches below are keyed by string, so data already fetched for a key is reused
-		/// instead of being rebuilt.
-		/// </summary>
-		private Dictionary<string, string> _conditionOfServiceContractCache;
-		private Dictionary<string, WageSplitPayScaleGroupHeaderViewModel> _payScaleHeaderCache;
-		private Dictionary<string, PayElementEditableCollectionViewModel_Split> _payElementEditableCollectionCache;
 
-		private Dictionary<string, ContributionAndRatesEditableCollectionViewModel_Split>
-			_contributionAndRatesEditableCollectionCache;
 
 		private List<PayRollPayScaleItemDetail> _payElementsForEarningsAndDeduction;
 		private List<PayRollPayScaleItemDetail> _payElementsForContribution;
@@ -197,39 +188,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
 		private bool _isPermanentContract;
 		private DateTime? _permanentContractEndDate;
 		private DateTime? _nextSenioritySelectableStartDate;
-		private bool _isCBAVisible;
-		private bool _isContractAndCBAMissing;
-		private bool _isBudgetVarianceVisible;
-		private KPI _budgetVarianceKPI;
-		public string _budgetVarianceToolTip;
-		private double? _budgetedCrewWageTotal;
-		private bool _isPreviousPersonalizedWageScaleDetailsVissible;
-		private bool _previousPersonalisedContractDetailsBusyIndicator;
-		private string _previousPersonalisedContractDetailsDropDownContent;
-		private SpecialisedObservableCollection<RankSeniorityRatesResponse> _rankSeniorityRatesList;
-		private SpecialisedObservableCollection<SeniorityBandingDetails> _seniorityBandingDetailsList;
-		private SpecialisedObservableCollection<SeniorityBandingDetails> _contractBasedSeniorityDetailsList;
-		private int _selectedBandingsWageScaleItemCount;
-		private int _selectedContractBasedSenioritySelectedItemcount;
-		private int _seniorityRatesItemCount;
-		private string _psnName;
-		private RelayCommand _removeWageScaleCommand;
-		private RelayCommand _showSeniorityRatesCommand;
-		private RelayCommand _showPayScalePreviewCommand;
-		private RelayCommand _showSeniorityBandingsCommand;
-		private RelayCommand<bool> _personalisedButtonCommand;
-		private RelayCommand<bool> _defaultButtonCommand;
-		private RelayCommand _personalisePayElementCommand;
-		private RelayCommand _personaliseContributionCommand;
-		private RelayCommand _searchCommand;
-		private RelayCommand _clearCommand;
-		private RelayCommand _showEarnigAndContrubutionCommand;
-		private RelayCommand _showConditionsOfServiceCommand;
-		private RelayCommand _viewCBACommand;
-		private RelayCommand _showPreviousPersonalisedContractCommand;
-		private RelayCommand _addPersonalizeWageScaleCommand;
-		private RelayCommand _addWageScaleCommand;
-		private RelayCommand _showContractBasedSeniorityCommand;
 
 		public bool IsPayScalePreviewDetailsVisible
 		{

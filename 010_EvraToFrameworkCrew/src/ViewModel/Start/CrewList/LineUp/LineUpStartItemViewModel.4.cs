@@ -25,7 +25,6 @@ using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.Model.Enums;
 using EvraTo.Framework.Crew.ViewModel.Data;
-using IMessageService = EvraTo.Framework.Common.Services.IMessageService;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {

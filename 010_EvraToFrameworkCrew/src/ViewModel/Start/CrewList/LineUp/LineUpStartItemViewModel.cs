@@ -30,7 +30,6 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using System.Windows;
 using EvraTo.Contracts.Custom.Vessel;
 using EvraTo.Framework.Common.Module.ViewModel.Attachments;
-using PatternsHelper = EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.PatternsHelper;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {
@@ -961,26 +960,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
         /// </summary>
         private string _vesselStatusId;
 
-        /// <summary>
-        /// Gets the vessel status of the selected lineup
-        /// </summary>
-        public string VesselStatusId
-        {
-            get { return _vesselStatusId; }
-        }
 
         /// <summary>
         /// Exposed read-only; it is assigned elsewhere in the class.
         /// </summary>
         private IControlInstanceProvider _crewLineupGridView;
 
-        /// <summary>
-        /// Gets the Crew Lineup List Grid View
-        /// </summary>
-        public IControlInstanceProvider CrewLineupGridView
-        {
-            get { return _crewLineupGridView; }
-        }
 
         #endregion
 

@@ -10,7 +10,6 @@ using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
-using TM = EvraTo.Framework.Resource.TranslationManager.TranslationManager;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {

@@ -23,6 +23,7 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Crew.ViewModel.Start.Documents;
 using EvraTo.Framework.Crew.ViewModel.Start.Training;
+using UserTaskStatus = EvraTo.DataServices.Shared.Enumerations.Crew.UserTaskStatus;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
 {
@@ -319,7 +320,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
         }        
 
         public SummaryOnShoreViewModel(INavigationContext navigationContext, CrewWorkingList crewDetails, ContactsTabViewModel contactsTab)
-            : base(navigationContext, "SUMMARY", isConfigurable: false)
+            : base(navigationContext, "SUMMARY", false)
         {
             _crewId = crewDetails.CrewId;
             // Initialised runs synchronously only until its first await. Everything after this

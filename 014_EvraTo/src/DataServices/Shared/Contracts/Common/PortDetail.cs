@@ -14,9 +14,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         public string WorldRegion { get; set; }
         public string PriorityId { get; set; }
         public bool? PortAlertAdded { get; set; }
-        public bool CompanyPortMapped { get; set; }
-        public bool PortAgentMapped { get; set; }
-        public bool PortServiceMapped { get; set; }
+        public bool? CompanyPortMapped { get; set; }
+        public bool? PortAgentMapped { get; set; }
+        public bool? PortServiceMapped { get; set; }
 
         /// <summary>
         /// The port's name followed by its country code, as lookups show it: "Rotterdam (NL)".

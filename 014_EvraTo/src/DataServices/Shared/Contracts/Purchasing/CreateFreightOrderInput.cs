@@ -27,5 +27,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string DeliveryToCompanyId { get; set; }
         public bool IsFileDownload { get; set; }
         public bool IncludeAgent { get; set; }
+        public string DeliveryFromCompanyId { get; set; }
+        public CompanyTypeEnum DeliverFromCompanyType { get; set; }
     }
 }

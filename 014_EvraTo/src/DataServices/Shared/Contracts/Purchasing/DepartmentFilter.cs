@@ -8,7 +8,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string VesselId { get; set; }
         public string ProjectDescription { get; set; }
         public bool? IsValidPO { get; set; }
-        public bool IsValidForEntity { get; set; }
+        public bool? IsValidForEntity { get; set; }
         public bool IsUsedInMarine { get; set; }
         public bool IsHotelMaintenance { get; set; }
     }

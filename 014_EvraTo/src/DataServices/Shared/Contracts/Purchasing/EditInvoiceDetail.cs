@@ -16,5 +16,15 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public decimal? Tax3Amount { get; set; }
         public decimal? Tax4Amount { get; set; }
         public decimal? TotalAmount { get; set; }
+        public string InvoiceSupplierName { get; set; }
+        public string SupplierId { get; set; }
+        public string AccountingCompanyId { get; set; }
+        public string OrderNumber { get; set; }
+        public string VoucherNumber { get; set; }
+        public string InvoiceIdentifier { get; set; }
+        public string Currency { get; set; }
+        public string InvoiceDocumentIdentifier { get; set; }
+        public string InvoiceDocEttId { get; set; }
+        public InvoiceTaxDescriptor TaxDescriptor { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string OrderNumber { get; set; }
         public bool IncludeOrderNotes { get; set; }
         public bool IsEmailCommunicationSelected { get; set; }
-        public string AttachmentDocumentsId { get; set; }
+        public List<string> AttachmentDocumentsId { get; set; }
         public bool IncludeAgent { get; set; }
         public List<string> CcRecipients { get; set; }
         public bool IsReissueOrder { get; set; }

@@ -17,5 +17,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string Email { get; set; }
         public System.DateTime? ExpectedDate { get; set; }
         public System.DateTime? ReceivedDate { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatus? OrderStatus { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatus? OrderPreviousStatus { get; set; }
     }
 }

@@ -8,8 +8,8 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string AccountCode { get; set; }
         public string AccountingCompanyId { get; set; }
         public string OrderNumber { get; set; }
-        public string OrderStage { get; set; }
-        public string OrderStatus { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStage OrderStage { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatus OrderStatus { get; set; }
         public string ProjectId { get; set; }
         public string ProjectName { get; set; }
         public string VesselId { get; set; }

@@ -27,6 +27,11 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public DateTime? RequisitionDate { get; set; }
         public string SupplierName { get; set; }
         public string WarehouseName { get; set; }
+        public string VcsId { get; set; }
+        public bool? IsRequestAdditionalInfo { get; set; }
+        public string CatalogueSource { get; set; }
+        public string InsuranceClaimsId { get; set; }
+        public DateTime? InsuranceClaimsDate { get; set; }
 
         /// <summary>
         /// The vessel id under the spelling some callers read it by.

@@ -5,6 +5,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
     /// </summary>
     public class PurchaseOrderSplitResponse
     {
-        public string SplitPurchaseOrderIdentifiers { get; set; }
+        public System.Collections.Generic.List<PurchaseOrderIdentifier> SplitPurchaseOrderIdentifiers { get; set; }
     }
 }

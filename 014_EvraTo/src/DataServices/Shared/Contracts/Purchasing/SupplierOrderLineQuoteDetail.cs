@@ -13,7 +13,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string PartName { get; set; }
         public int? QuantityEnquired { get; set; }
         public decimal? UnitPrice { get; set; }
-        public decimal? Units { get; set; }
+        public int? Units { get; set; }
         public string VesselPartId { get; set; }
         public string SupplierOrderLineId { get; set; }
         public string DglId { get; set; }
@@ -23,5 +23,9 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public bool? SolDangerousGoods { get; set; }
         public bool? PartSolDangerousGoods { get; set; }
         public bool IsSupplierQtyMismatch { get; set; }
+        public string SupplierOrderId { get; set; }
+        public string OrderLineId { get; set; }
+        public decimal BaseSubTotal { get; set; }
+        public decimal? BaseUnitPrice { get; set; }
     }
 }

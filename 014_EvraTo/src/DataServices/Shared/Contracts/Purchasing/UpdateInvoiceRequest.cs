@@ -21,7 +21,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public decimal? Tax2Amount { get; set; }
         public decimal? Tax3Amount { get; set; }
         public decimal? Tax4Amount { get; set; }
-        public string TaxDescriptor { get; set; }
+        public InvoiceTaxDescriptor TaxDescriptor { get; set; }
         public string UpdatedInvoiceDocumentId { get; set; }
         public string VoucherNumber { get; set; }
     }

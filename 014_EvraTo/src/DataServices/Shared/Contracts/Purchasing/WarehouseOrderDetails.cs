@@ -18,7 +18,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string OrderTitle { get; set; }
         public DateTime? SupplierDeliveredDate { get; set; }
         public string SupplierName { get; set; }
-        public string TotalCubicMeters { get; set; }
+        public decimal? TotalCubicMeters { get; set; }
         public string VesselName { get; set; }
         public DateTime? WarehouseExpectedDate { get; set; }
         public decimal? Weight { get; set; }

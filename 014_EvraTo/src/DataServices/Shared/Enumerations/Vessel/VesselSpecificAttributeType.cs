@@ -206,6 +206,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         EnhancedNoonReportIsEnabledForRA,
 
         [EnumValueData(Name = "Can Fetch Digital Verification Data For Hard Copy Verification", KeyValue = "CanFetchDigitalVerificationDataForHardCopyVerification")]
-        CanFetchDigitalVerificationDataForHardCopyVerification
+        CanFetchDigitalVerificationDataForHardCopyVerification,
+
+        // No file gives its key, so the key is the name.
+        [EnumValueData(Name = "Enable Digital Noon Verification Functionality", KeyValue = "EnableDigitalNoonVerificationFunctionality")]
+        EnableDigitalNoonVerificationFunctionality
     }
 }

@@ -332,6 +332,14 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         IceConditionExit,
 
         [EnumValueData(Name = "IceConditionEntry", KeyValue = "IceConditionEntry")]
-        IceConditionEntry
+        IceConditionEntry,
+
+        // The statement of facts' cargo operations and anchorage events; no file gives their
+        // keys, so the key is the name.
+        [EnumValueData(Name = "Cargo Operations", KeyValue = "CargoOperations")]
+        CargoOperations,
+
+        [EnumValueData(Name = "Anchorage", KeyValue = "Anchorage")]
+        Anchorage
     }
 }

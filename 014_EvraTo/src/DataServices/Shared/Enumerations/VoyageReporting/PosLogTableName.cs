@@ -57,6 +57,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         [EnumValueData(Name = "Pos Event Audit Log", KeyValue = "PosEventAuditLog")]
         PosEventAuditLog = 17,
         [EnumValueData(Name = "Pos Header Audit Log", KeyValue = "PosHeaderAuditLog")]
-        PosHeaderAuditLog = 18
+        PosHeaderAuditLog = 18,
+        // The port times' audit log; no file gives its key, so the key is the name.
+        [EnumValueData(Name = "VesselReportPortTimes", KeyValue = "VesselReportPortTimes")]
+        VesselReportPortTimes = 19
     }
 }

@@ -1781,5 +1781,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         Task<UpdateResponse<List<string>>> MapInventoryLocations(MapLocationRequest request, bool refetchAfterSave, CancellationToken token);
         Task<List<LocationPartDetail>> GetInventoryByLocationId(string inventoryLocationId, CancellationToken token);
         Task<InventoryLocationDetail> GetInventoryLocationById(string inventoryLocationId, CancellationToken token);
+        /// <summary>
+        /// The same save for the framework model's charter cruise details (the project charter bulk entry's rows), posted and read back in the contract's shape.
+        /// </summary>
+        Task<UpdateResponse<List<EvraTo.Framework.Common.Model.Marine.VoyageReporting.CharterCruiseDetail>>> SaveProjectCharterCruiseDetails(List<EvraTo.Framework.Common.Model.Marine.VoyageReporting.CharterCruiseDetail> request, bool refetchAfterSave, CancellationToken token);
     }
 }

@@ -315,5 +315,10 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             // reads.
             return await Get<List<VoyageActivityReport>>(token, PostURL + "GetEOSPFAOPAttributesForPosId?posId={0}", posId);
         }
+
+        public async Task<UpdateResponse<List<EvraTo.Framework.Common.Model.Marine.VoyageReporting.CharterCruiseDetail>>> SaveProjectCharterCruiseDetails(List<EvraTo.Framework.Common.Model.Marine.VoyageReporting.CharterCruiseDetail> request, bool refetchAfterSave, CancellationToken token)
+        {
+            return await PostAsJSon<UpdateResponse<List<EvraTo.Framework.Common.Model.Marine.VoyageReporting.CharterCruiseDetail>>, List<EvraTo.Framework.Common.Model.Marine.VoyageReporting.CharterCruiseDetail>>(PostURL + "SaveProjectCharterCruiseDetails?refetchAfterSave=" + refetchAfterSave + "", request, token);
+        }
     }
 }

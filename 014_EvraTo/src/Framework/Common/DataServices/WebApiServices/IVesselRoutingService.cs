@@ -6,6 +6,7 @@ using EvraTo.Framework.Common.Services.Default;
 
 using EvraTo.DataServices.Shared;
 using Coordinate = EvraTo.Framework.Common.Model.PolstarVesselInfo.Coordinate;
+using InsightInfo = EvraTo.Framework.Common.Model.VesselRoutingInfo.InsightInfo;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

@@ -9,6 +9,7 @@ using EvraTo.Framework.Common.Services;
 using System.Globalization;
 using EvraTo.Framework.Common.Model.VesselRoutingInfo;
 using Coordinate = EvraTo.Framework.Common.Model.PolstarVesselInfo.Coordinate;
+using InsightInfo = EvraTo.Framework.Common.Model.VesselRoutingInfo.InsightInfo;
 
 namespace EvraTo.Framework.Common.DataServices.WebApiServices
 {

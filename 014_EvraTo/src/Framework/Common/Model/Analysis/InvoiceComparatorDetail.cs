@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 
 namespace EvraTo.Framework.Common.Model.Analysis
@@ -21,5 +23,13 @@ namespace EvraTo.Framework.Common.Model.Analysis
         public decimal? OrderPackagingAmount { get; set; }
         public decimal? InvoicePackagingAmount { get; set; }
         public DateTime? InvoiceDate { get; set; }
+        public decimal? InvoiceTaxAmount { get; set; }
+        public decimal? FreightLimit { get; set; }
+        public InvoiceComparatorStatus StatusInComparator { get; set; }
+        public WarningPriority? ComparatorWarningType { get; set; }
+        public List<ComparatorWarning> WarningList { get; set; }
+        public string EttId { get; set; }
+        public string InvoiceDocumentId { get; set; }
+        public string InvoiceId { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 
 namespace EvraTo.Framework.Common.Model.Crew
@@ -191,6 +192,51 @@ namespace EvraTo.Framework.Common.Model.Crew
         /// The Recruitement spelling is part of the property name and must be kept for binding.
         /// </summary>
         public bool IsExternalRecruitement{ get; set; }
+        /// <summary>
+        /// Where the service change was made; null when no source was recorded.
+        /// </summary>
+        public CrewServiceDetailsChangedSource? ServiceDetailChangedSource { get; set; }
+        /// <summary>
+        /// The user's answer to unlinking the service's attachments; null when not asked.
+        /// </summary>
+        public bool? IsUnlinkAttachmentRequested { get; set; }
+        public string RelieverMiddleName { get; set; }
+        public bool? IsRelieverStatusReady { get; set; }
+        public bool? IsForwardPlanning { get; set; }
+        public string PortOn { get; set; }
+        public string PortOff { get; set; }
+        public string RelieverNationality { get; set; }
+
+        /// <summary>
+        /// The crew list row the crewing service sends, as this model: every property of the same
+        /// name and type is copied (both are posted as the same JSON).
+        /// </summary>
+        public static implicit operator CrewListDetail(EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail detail)
+        {
+            return detail == null ? null : CopyProperties(detail, new CrewListDetail());
+        }
+
+        /// <summary>
+        /// This model as the crewing service's crew list row (for the navigation that takes it).
+        /// </summary>
+        public static implicit operator EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail(CrewListDetail detail)
+        {
+            return detail == null ? null : CopyProperties(detail, new EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail());
+        }
+
+        private static T CopyProperties<T>(object detail, T result)
+        {
+            foreach (var source in detail.GetType().GetProperties().Where(x => x.CanRead))
+            {
+                var target = typeof(T).GetProperty(source.Name);
+                if (target != null && target.CanWrite && target.PropertyType.IsAssignableFrom(source.PropertyType))
+                {
+                    target.SetValue(result, source.GetValue(detail));
+                }
+            }
+
+            return result;
+        }
     }
 
 }

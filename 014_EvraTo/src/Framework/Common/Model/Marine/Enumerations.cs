@@ -363,6 +363,19 @@ namespace EvraTo.Framework.Common.Model.Marine
 
             [EnumValueDataAttribute(Name = "Notification", KeyValue = "Notification")]
             Notification,
+
+            // The port call screen's names for the four priorities above, with their keys.
+            [EnumValueDataAttribute(Name = "Low-Routine", KeyValue = "MRAA00000155")]
+            Routine,
+
+            [EnumValueDataAttribute(Name = "Medium-Important", KeyValue = "MRAA00000156")]
+            Important,
+
+            [EnumValueDataAttribute(Name = "High-Urgent", KeyValue = "MRAA00000157")]
+            Urgent,
+
+            [EnumValueDataAttribute(Name = "Critical-Immediate Action", KeyValue = "MRAA00000158")]
+            ImmediateAction,
         }
 
         /// <summary>
@@ -495,7 +508,12 @@ namespace EvraTo.Framework.Common.Model.Marine
             Office = 6,
 
             [EnumValueData(Name = "Vessel", KeyValue = "Vessel")]
-            Vessel = 7
+            Vessel = 7,
+
+            [EnumValueDataAttribute(KeyValue = "GLAS00000506", Name = "Inspection Type And Rank Mapping")]
+            InspectionType = 8,
+            [EnumValueDataAttribute(KeyValue = "GLAS00000507", Name = "Inspection Type And Role Mapping")]
+            MapOfficeRoleWithInspectionType = 9
         }
         /// <summary>
         /// Keys run SYST00000395 to SYST00000404 for values 0 to 9, then jump to SYST00000456 for

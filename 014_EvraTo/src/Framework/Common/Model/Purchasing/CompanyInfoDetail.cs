@@ -22,7 +22,7 @@ namespace EvraTo.Framework.Common.Model.Purchasing
         public string CmpWww { get; set; }
         public string CmpMobile { get; set; }
         public string ProcurementType { get; set; }
-        public string Compservs { get; set; }
+        public List<EvraTo.Framework.Common.Model.Accounts.CompservsEntityDetail> Compservs { get; set; }
         public bool? CmpBelvito { get; set; }
         public EvraTo.Framework.Common.Model.Crew.CountryDetails Country { get; set; }
         /// <summary>

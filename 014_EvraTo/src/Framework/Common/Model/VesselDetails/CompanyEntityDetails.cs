@@ -30,5 +30,6 @@ namespace EvraTo.Framework.Common.Model.VesselDetails
         public bool? CmpBlocked { get; set; }
         public bool? IsOneTimeSupplier { get; set; }
         public System.Collections.Generic.List<EvraTo.Framework.Common.Model.Accounts.CompservsEntityDetail> Compservs { get; set; }
+        public System.Collections.Generic.List<CompanyContactEntityDetails> CompanyContacts { get; set; }
     }
 }

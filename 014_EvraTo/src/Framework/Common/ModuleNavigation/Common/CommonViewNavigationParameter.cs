@@ -27,7 +27,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         public List<string> SelectedIds { get; set; }
         public string VlkIdSource { get; set; }
         public bool IsSingleSelect { get; set; }
-        public string SelectedRankToLink { get; set; }
+        public Action<IEnumerable<EvraTo.DataServices.Shared.Contracts.Crew.SearchCrewRankResponse>> SelectedRankToLink { get; set; }
         public List<string> ExistingIds { get; set; }
         public bool CanMap { get; set; }
         public bool IsMultiSelect { get; set; }

@@ -14,6 +14,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance
 
         Context = 4,
 
-        Component = 5
+        Component = 5,
+
+        MaintainerHeirarchyExplorer = 6
     }
 }

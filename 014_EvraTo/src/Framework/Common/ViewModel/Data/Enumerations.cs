@@ -82,7 +82,9 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "Office HazOcc", KeyValue = "OfficeHazOcc")]
             OfficeHazOcc,
             [EnumValueData(Name = "Entity Purchase Order", KeyValue = "15")]
-            PurchaseEntityOrder
+            PurchaseEntityOrder,
+            [EnumValueData(Name = "PO Voyage Job", KeyValue = "POVoyageJob")]
+            POVoyageJob
         }
 
         #endregion
@@ -517,7 +519,23 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "tShipWorkOrders", KeyValue = "tShipWorkOrders")]
             tShipWorkOrders,
             [EnumValueData(Name = "tTSIncidentReporting", KeyValue = "tTSIncidentReporting")]
-            tTSIncidentReporting
+            tTSIncidentReporting,
+            [EnumValueData(Name = "VES_WOR", KeyValue = "VES_WOR")]
+            VES_WOR,
+            [EnumValueData(Name = "VES_SPA", KeyValue = "VES_SPA")]
+            VES_SPA,
+            [EnumValueData(Name = "VES_DEF", KeyValue = "VES_DEF")]
+            VES_DEF,
+            [EnumValueData(Name = "BreakInPassage", KeyValue = "BreakInPassage")]
+            BreakInPassage,
+            [EnumValueData(Name = "SeaPassageDetail", KeyValue = "SeaPassageDetail")]
+            SeaPassageDetail,
+            [EnumValueData(Name = "WorkOrder", KeyValue = "WorkOrder")]
+            WorkOrder,
+            [EnumValueData(Name = "MarineMaintainerAssociation", KeyValue = "MarineMaintainerAssociation")]
+            MarineMaintainerAssociation,
+            [EnumValueData(Name = "InspectionTypeRolesMapping", KeyValue = "InspectionTypeRolesMapping")]
+            InspectionTypeRolesMapping
         }
         /// <summary>
         /// KeyValue mixes two code prefixes and is not ordered. The member ordinals follow
@@ -614,7 +632,17 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "ShipWorkOrders", KeyValue = "ShipWorkOrders")]
             ShipWorkOrders,
             [EnumValueData(Name = "OffHireTriggeredNotification", KeyValue = "OffHireTriggeredNotification")]
-            OffHireTriggeredNotification
+            OffHireTriggeredNotification,
+            [EnumValueData(Name = "Activity", KeyValue = "Activity")]
+            Activity,
+            [EnumValueData(Name = "Breakouts", KeyValue = "Breakouts")]
+            Breakouts,
+            [EnumValueData(Name = "IncidentSeapassageBreak", KeyValue = "IncidentSeapassageBreak")]
+            IncidentSeapassageBreak,
+            [EnumValueData(Name = "WOSeapassageBreak", KeyValue = "WOSeapassageBreak")]
+            WOSeapassageBreak,
+            [EnumValueData(Name = "DefectSeapassageBreak", KeyValue = "DefectSeapassageBreak")]
+            DefectSeapassageBreak
         }
 
         /// <summary>

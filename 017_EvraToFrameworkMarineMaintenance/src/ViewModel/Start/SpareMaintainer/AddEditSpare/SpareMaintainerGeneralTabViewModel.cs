@@ -406,7 +406,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer.Add
                     new CompanyLookupParameters
                     {
                         CompanyType = null,
-                        SelectedItem = GetSavedRentedCompany(),
+                        SelectedItem = new BaseScrollItem<CompanySearchResponse>(GetSavedRentedCompany()),
                         CompanyTypes = new List<CompanyTypeEnum>
                         {
                             CompanyTypeEnum.Supplier,

@@ -36,6 +36,7 @@ using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 #endregion
 

@@ -249,7 +249,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                 _currentUser = VMService.ModuleService.VesselUserDetail;
                 // Navigation and Details must exist before the parallel loads finish, because
                 // their child objects are wired from the loaded report afterwards.
-                Navigation = new NoonNavigationViewModel(NavigationContext, false, false);
+                Navigation = new NoonNavigationViewModel(NavigationContext, false, false, null);
                 Details = new NoonDetailsViewModel(NavigationContext, false, false, false, false, false, true);
 
                 AddIsBusy();
@@ -273,13 +273,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                         SetPreviousNoonReportDetailAsync(token));
                     if (Navigation != null)
                     {
-                        Navigation.SetChildOject(_noonReport, _previousSeaPassageDetails);
+                        Navigation.SetChildOject(_noonReport, _previousSeaPassageDetails, false);
                     }
                     if (Details != null)
                     {
                         // Navigation is not null-checked on this line. It is only safe here
                         // because Navigation is always assigned earlier in this method.
-                        Details.SetChildOject(Navigation.NoonReportNavigation);
+                        Details.SetChildOject(Navigation.NoonReportNavigation, null, false);
                     }
                     if (Navigation != null && Navigation.NoonReportNavigation != null)
                     {

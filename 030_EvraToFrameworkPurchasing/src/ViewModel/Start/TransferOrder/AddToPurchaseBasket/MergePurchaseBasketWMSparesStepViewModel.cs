@@ -118,7 +118,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.AddToPurchas
 		{
 			// OnSelection is tied to RaiseCommandChanges so the wizard re-checks CanGoNext
 			// whenever a part's selection changes.
-			PartList = new PurchaseBasketWMScrollCollectionViewModel(this.NavigationContext, this._vesselId)
+			PartList = new PurchaseBasketWMScrollCollectionViewModel(this.NavigationContext, this._vesselId, false)
 			{
 				OnSelection = this.RaiseCommandChanges
 			};

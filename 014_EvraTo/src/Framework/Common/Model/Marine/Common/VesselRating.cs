@@ -48,6 +48,14 @@ namespace EvraTo.Framework.Common.Model.Marine.Common
         [EnumValueData(Name = "Officer", KeyValue = "Officer")]
         Officer,
         [EnumValueData(Name = "Rating", KeyValue = "Rating")]
-        Rating
+        Rating,
+        // The ratings the voyage landing page asks for; no file gives their keys, so the key is
+        // the name.
+        [EnumValueData(Name = "Technical", KeyValue = "Technical")]
+        Technical,
+        [EnumValueData(Name = "Voyage1", KeyValue = "Voyage1")]
+        Voyage1,
+        [EnumValueData(Name = "Voyage2", KeyValue = "Voyage2")]
+        Voyage2
     }
 }

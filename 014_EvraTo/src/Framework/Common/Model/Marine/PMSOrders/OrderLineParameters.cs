@@ -88,6 +88,12 @@ namespace EvraTo.Framework.Common.Model.Marine.PMSOrders
         /// </summary>
         public Action<CreateCatalogItemInventoryRequest> OnMappedMarketPlaceItem { get; set; }
 
+        public DateTime? RequestedDate { get; set; }
+
+        public string OrderId { get; set; }
+
+        public bool SendMessageForRefresh { get; set; }
+
         /// <summary>
         /// Lets go of the marketplace data and the callback.
         /// </summary>

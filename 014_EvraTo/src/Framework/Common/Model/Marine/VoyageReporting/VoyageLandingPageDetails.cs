@@ -52,5 +52,9 @@ namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
         public DateTime? UnBerthDate { get; set; }
         public DateTime? EospDate { get; set; }
         public bool IsPortBadWeather { get; set; }
+        public string FromPortId { get; set; }
+        public string ToPortId { get; set; }
+        public string NextPortId { get; set; }
+        public DateTime? NextPortDate { get; set; }
     }
 }

@@ -35,5 +35,9 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine
         public string VdiRemark => Entity?.VdiRemark;
 
         public string VmaId { get; set; }
+
+        public DateTime? VdiFromDate => Entity?.VdiFromDate;
+
+        public DateTime? VdiToDate => Entity?.VdiToDate;
     }
 }
