@@ -73,5 +73,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="AvailableCatalogResponse.GoToMarketPlace"/>
+        /// </summary>
+        public bool? GoToMarketPlace => Entity?.GoToMarketPlace;
     }
 }

@@ -290,5 +290,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             AddPropertyValidation(() => RequiredQuantity, () => RequiredQuantity == null || RequiredQuantity <= 0 ? "Required quantity must be greater than zero." : null);
         }
+
+        /// <summary>
+        /// The estimated unit cost of the catalogue item, in base currency.
+        /// </summary>
+        public decimal? EstimatedCostValue => Entity?.BaseUnitCost;
     }
 }

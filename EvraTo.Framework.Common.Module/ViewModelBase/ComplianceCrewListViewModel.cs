@@ -433,6 +433,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private bool _isCrewOnboardLockVisible;
+        /// <summary>
+        /// Whether the onboard crew member is locked: his lock shows beside him.
+        /// </summary>
+        public bool IsCrewOnboardLockVisible
+        {
+            get { return _isCrewOnboardLockVisible; }
+            set { Set(() => IsCrewOnboardLockVisible, ref _isCrewOnboardLockVisible, value); }
+        }
+
         #endregion
     }
 }

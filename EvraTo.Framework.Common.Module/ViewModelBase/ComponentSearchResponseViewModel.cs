@@ -99,5 +99,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
         #endregion
+
+        /// <summary>
+        /// <see cref="ComponentSearchResponse.InventoryId"/>
+        /// </summary>
+        public string InventoryId => Entity?.InventoryId;
     }
 }

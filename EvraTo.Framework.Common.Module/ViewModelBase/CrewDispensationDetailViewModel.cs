@@ -1,4 +1,7 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -350,6 +353,88 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        #region Save
+
+        /// <summary>
+        /// Set when the waiver is approved, cleared otherwise.
+        /// </summary>
+        public bool IsApproved
+        {
+            get { return _isApproved; }
+            set
+            {
+                _isApproved = value;
+                RaisePropertyChanged(() => IsApproved);
+            }
+        }
+        private bool _isApproved;
+
+        /// <summary>
+        /// True when the waiver was granted by an approver outside the company (GrantedByExternal).
+        /// </summary>
+        public bool IsExternalApprover
+        {
+            get { return _isExternalApprover; }
+            set
+            {
+                _isExternalApprover = value;
+                RaisePropertyChanged(() => IsExternalApprover);
+            }
+        }
+        private bool _isExternalApprover;
+
+        /// <summary>
+        /// Runs after a successful save, once the waiver has its DispensationId (e.g. to upload its attachments).
+        /// </summary>
+        public Func<CrewDispensationDetailViewModel, Task> AfterSaveAction { get; set; }
+
+        /// <summary>
+        /// Sets the date the waiver was requested on.
+        /// </summary>
+        public void SetRequestedDate(DateTime requestedOn)
+        {
+            if (Entity != null)
+            {
+                Entity.RequestedOn = requestedOn;
+            }
+        }
+
+        /// <summary>
+        /// Links the service of the given default waiver (vessel and service dates); null links nothing.
+        /// </summary>
+        public void SetDefaultLinkService(CrewDispensationDetail defaultDispensation)
+        {
+            if (defaultDispensation != null)
+            {
+                VesselName = defaultDispensation.VesselName;
+                SignOnDate = defaultDispensation.SignOnDate;
+                SignOffDate = defaultDispensation.SignOffDate;
+            }
+        }
+
+        /// <summary>
+        /// Saves the waiver through the crewing API; a new waiver takes the returned key before AfterSaveAction runs.
+        /// </summary>
+        protected override async Task<UpdateResponse<CrewDispensationDetail>> ExecuteSave(CrewDispensationDetail entity, CancellationToken token)
+        {
+            var result = await VMService.DataService.CrewingDataserviceAPI.SaveCrewDispensationDetails(entity, token);
+            if (result == null || !result.IsDataSaved)
+            {
+                return null;
+            }
+            if (string.IsNullOrWhiteSpace(entity.DispensationId))
+            {
+                entity.DispensationId = result.PrimaryKey;
+            }
+            if (AfterSaveAction != null)
+            {
+                await AfterSaveAction(this);
+            }
+            return new UpdateResponse<CrewDispensationDetail> { OperationSuccess = true, Result = entity };
         }
 
         #endregion

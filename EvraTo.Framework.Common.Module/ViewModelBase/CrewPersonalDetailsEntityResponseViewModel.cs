@@ -527,5 +527,264 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Personal general tab
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CpdPlanRestrictType"/>
+        /// </summary>
+        public int? CpdPlanRestrictType
+        {
+            get { return Entity?.CpdPlanRestrictType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CpdPlanRestrictType, value))
+                {
+                    Entity.CpdPlanRestrictType = value;
+                    RaisePropertyChanged(() => CpdPlanRestrictType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CplIdCmp"/>
+        /// </summary>
+        public string CplIdCmp
+        {
+            get { return Entity?.CplIdCmp; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CplIdCmp, value))
+                {
+                    Entity.CplIdCmp = value;
+                    RaisePropertyChanged(() => CplIdCmp);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.RnkId"/>
+        /// </summary>
+        public string RnkId
+        {
+            get { return Entity?.RnkId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RnkId, value))
+                {
+                    Entity.RnkId = value;
+                    RaisePropertyChanged(() => RnkId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.FltId"/>
+        /// </summary>
+        public string FltId
+        {
+            get { return Entity?.FltId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FltId, value))
+                {
+                    Entity.FltId = value;
+                    RaisePropertyChanged(() => FltId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwShipManagementOff"/>
+        /// </summary>
+        public string CrwShipManagementOff
+        {
+            get { return Entity?.CrwShipManagementOff; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwShipManagementOff, value))
+                {
+                    Entity.CrwShipManagementOff = value;
+                    RaisePropertyChanged(() => CrwShipManagementOff);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwOwnerStartDate"/>
+        /// </summary>
+        public DateTime? CrwOwnerStartDate
+        {
+            get { return Entity?.CrwOwnerStartDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwOwnerStartDate, value))
+                {
+                    Entity.CrwOwnerStartDate = value;
+                    RaisePropertyChanged(() => CrwOwnerStartDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwNearAirport"/>
+        /// </summary>
+        public string CrwNearAirport
+        {
+            get { return Entity?.CrwNearAirport; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwNearAirport, value))
+                {
+                    Entity.CrwNearAirport = value;
+                    RaisePropertyChanged(() => CrwNearAirport);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwJoinedDate"/>
+        /// </summary>
+        public DateTime? CrwJoinedDate
+        {
+            get { return Entity?.CrwJoinedDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwJoinedDate, value))
+                {
+                    Entity.CrwJoinedDate = value;
+                    RaisePropertyChanged(() => CrwJoinedDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrewRankForPromotion"/>
+        /// </summary>
+        public CrewRankDetails CrewRankForPromotion
+        {
+            get { return Entity?.CrewRankForPromotion; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewRankForPromotion, value))
+                {
+                    Entity.CrewRankForPromotion = value;
+                    RaisePropertyChanged(() => CrewRankForPromotion);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.RnkIdForPromotion"/>
+        /// </summary>
+        public string RnkIdForPromotion
+        {
+            get { return Entity?.RnkIdForPromotion; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RnkIdForPromotion, value))
+                {
+                    Entity.RnkIdForPromotion = value;
+                    RaisePropertyChanged(() => RnkIdForPromotion);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CplIdPlan"/>
+        /// </summary>
+        public string CplIdPlan
+        {
+            get { return Entity?.CplIdPlan; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CplIdPlan, value))
+                {
+                    Entity.CplIdPlan = value;
+                    RaisePropertyChanged(() => CplIdPlan);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.IsRemoveFromPool"/>
+        /// </summary>
+        public bool IsRemoveFromPool
+        {
+            get { return (Entity != null && Entity.IsRemoveFromPool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsRemoveFromPool, value))
+                {
+                    Entity.IsRemoveFromPool = value;
+                    RaisePropertyChanged(() => IsRemoveFromPool);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwReadyForPromotion"/>
+        /// </summary>
+        public bool? CrwReadyForPromotion
+        {
+            get { return Entity?.CrwReadyForPromotion; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwReadyForPromotion, value))
+                {
+                    Entity.CrwReadyForPromotion = value;
+                    RaisePropertyChanged(() => CrwReadyForPromotion);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CplId"/>
+        /// </summary>
+        public string CplId
+        {
+            get { return Entity?.CplId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CplId, value))
+                {
+                    Entity.CplId = value;
+                    RaisePropertyChanged(() => CplId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.CrwPid"/>
+        /// </summary>
+        public string CrwPid
+        {
+            get { return Entity?.CrwPid; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrwPid, value))
+                {
+                    Entity.CrwPid = value;
+                    RaisePropertyChanged(() => CrwPid);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
     }
 }

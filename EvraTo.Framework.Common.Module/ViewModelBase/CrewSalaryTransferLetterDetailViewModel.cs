@@ -1,5 +1,8 @@
 using System.Linq;
 using System;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -290,6 +293,25 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// The crew member's forename and surname.
         /// </summary>
         public string CrewFullName => string.Join(" ", new[] { Forename, Surname }.Where(x => !string.IsNullOrWhiteSpace(x)));
+        #endregion
+
+        #region Save
+
+        /// <summary>
+        /// Saves the letter through the crewing API; its response is mapped to an update response,
+        /// and a refused save, or none, is no save. The id the server gives is kept on the entity.
+        /// </summary>
+        protected override async Task<UpdateResponse<CrewSalaryTransferLetterDetail>> ExecuteSave(CrewSalaryTransferLetterDetail entity, CancellationToken token)
+        {
+            var response = await VMService.DataService.CrewingDataserviceAPI.SaveCrewSalaryTransferLetterDetail(entity, token);
+            if (response == null || !response.IsSaveSuccesful)
+            {
+                return null;
+            }
+            entity.CrewSalaryTransferId = response.CrewSalaryTransferId ?? entity.CrewSalaryTransferId;
+            return new UpdateResponse<CrewSalaryTransferLetterDetail> { OperationSuccess = true, Result = entity };
+        }
+
         #endregion
     }
 }

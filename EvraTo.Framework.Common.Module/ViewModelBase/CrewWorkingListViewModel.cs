@@ -336,5 +336,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _serviceId; }
             set { Set(() => ServiceId, ref _serviceId, value); }
         }
+
+        private CrewDispensationDetailViewModel _crewDispensationDetailViewModel;
+        /// <summary>
+        /// A waiver prepared for the crew member, which the waiver tab opens for adding.
+        /// </summary>
+        public CrewDispensationDetailViewModel CrewDispensationDetailViewModel
+        {
+            get { return _crewDispensationDetailViewModel; }
+            set { Set(() => CrewDispensationDetailViewModel, ref _crewDispensationDetailViewModel, value); }
+        }
     }
 }

@@ -379,5 +379,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// A charter history as the charter cruise detail service returns it.
+        /// </summary>
+        public PosCharterHistoryViewModel(EvraTo.Contracts.DtoClasses.CharterCruiseDetailTypes.PosCharterHistory entity, INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : this(entity == null ? null : new PosCharterHistory
+            {
+                ChtId = entity.ChtId,
+                HchAvgSpeed = entity.HchAvgSpeed,
+                HchCargoBoilOff = entity.HchCargoBoilOff,
+                HchComment = entity.HchComment,
+                HchDeleted = entity.HchDeleted,
+                HchDo = entity.HchDo,
+                HchFo = entity.HchFo,
+                HchGo = entity.HchGo,
+                HchId = entity.HchId,
+                HchLng = entity.HchLng,
+                HchLsfo = entity.HchLsfo,
+                HchOrderUpdatedDate = entity.HchOrderUpdatedDate,
+                HchOrderUpdatedToDate = entity.HchOrderUpdatedToDate,
+                HchRpm = entity.HchRpm,
+                PlkId = entity.PlkId,
+                UserDisplayName = entity.UserDisplayName
+            }, navigationContext, isStartMarkingDirty)
+        {
+        }
     }
 }

@@ -774,5 +774,128 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// A new, empty position list; the caller fills it in.
+        /// </summary>
+        public PosListViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
+            : base(new PosList(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        private bool _isNoCharter;
+        private bool _isHooked;
+        private EventHandler _voyIdChanged;
+        private Action _onDateChaged;
+        private Action _onPosDate3Chages;
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedStartUTC;
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedEndUTC;
+
+        /// <summary>
+        /// True when the passage runs without a charter; a change raises <see cref="IsNoCharterChanged"/>.
+        /// </summary>
+        public bool IsNoCharter
+        {
+            get { return _isNoCharter; }
+            set
+            {
+                if (Set(() => IsNoCharter, ref _isNoCharter, value))
+                {
+                    IsNoCharterChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        public event EventHandler IsNoCharterChanged;
+
+        /// <summary>
+        /// Raised when <see cref="VoyId"/> changes.
+        /// </summary>
+        public event EventHandler VoyIdChanged
+        {
+            add { HookChanges(); _voyIdChanged += value; }
+            remove { _voyIdChanged -= value; }
+        }
+
+        /// <summary>
+        /// Called when the start date (<see cref="PosDate2"/>) changes.
+        /// </summary>
+        public Action OnDateChaged
+        {
+            get { return _onDateChaged; }
+            set { HookChanges(); _onDateChaged = value; }
+        }
+
+        /// <summary>
+        /// Called when the end date (<see cref="PosDate3"/>) changes.
+        /// </summary>
+        public Action OnPosDate3Chages
+        {
+            get { return _onPosDate3Chages; }
+            set { HookChanges(); _onPosDate3Chages = value; }
+        }
+
+        /// <summary>
+        /// The start date's time zone, picked from a UTC list whose identifiers are the offsets; picking one sets <see cref="PosGmtdate2"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedStartUTC
+        {
+            get { return _selectedStartUTC; }
+            set
+            {
+                decimal offset;
+                if (Set(() => SelectedStartUTC, ref _selectedStartUTC, value) && decimal.TryParse(value?.Identifier, out offset))
+                {
+                    PosGmtdate2 = offset;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The end date's time zone; picking one sets <see cref="PosGmtdate3"/>.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedEndUTC
+        {
+            get { return _selectedEndUTC; }
+            set
+            {
+                decimal offset;
+                if (Set(() => SelectedEndUTC, ref _selectedEndUTC, value) && decimal.TryParse(value?.Identifier, out offset))
+                {
+                    PosGmtdate3 = offset;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The labels of the start (full away on passage) and end (end of sea passage) dates.
+        /// </summary>
+        public string FaopDateHeader => "FAOP Date";
+
+        public string EospDateHeader => "EOSP Date";
+
+        private void HookChanges()
+        {
+            if (_isHooked)
+            {
+                return;
+            }
+            _isHooked = true;
+            PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(VoyId))
+                {
+                    _voyIdChanged?.Invoke(this, EventArgs.Empty);
+                }
+                else if (e.PropertyName == nameof(PosDate2))
+                {
+                    _onDateChaged?.Invoke();
+                }
+                else if (e.PropertyName == nameof(PosDate3))
+                {
+                    _onPosDate3Chages?.Invoke();
+                }
+            };
+        }
     }
 }

@@ -26,6 +26,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public SeaPassageBreakViewModel(SeaPassageBreak entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            AddValidationRules();
         }
 
         /// <summary>
@@ -34,6 +35,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public SeaPassageBreakViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new SeaPassageBreak(), navigationContext, true, isStartMarkingDirty, true)
         {
+            AddValidationRules();
+        }
+
+        /// <summary>
+        /// A break fails validation while the collection marks it as overlapping another
+        /// out-of-service break or as exceeding the business time.
+        /// </summary>
+        private void AddValidationRules()
+        {
+            AddPropertyValidation(() => IsDuplicate, () => IsDuplicate ? "Another out-of-service break covers this time." : null);
+            AddPropertyValidation(() => IsStoppageExceeded, () => IsStoppageExceeded ? "The breaks exceed the business time." : null);
         }
 
         #endregion

@@ -15,10 +15,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     {
         #region Constructors
 
-        public VoyageActivityReportViewModel(VoyageActivityReport entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+        public VoyageActivityReportViewModel(VoyageActivityReport entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool parameterSupport = false)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            ParameterSupport = parameterSupport;
         }
+
+        /// <summary>
+        /// The parameterSupport flag the view model was built with.
+        /// </summary>
+        public bool ParameterSupport { get; }
 
         /// <summary>
         /// A new, empty voyage activity report; the caller fills it in.
@@ -50,6 +56,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// Whether the activity has ice operations.
         /// </summary>
         public bool IsInIceOperation { get; set; }
+
+        /// <summary>
+        /// The number of ice events of the activity.
+        /// </summary>
+        public int IceEventCount { get; set; }
 
         /// <summary>
         /// Whether an off-hire of the activity is still open.

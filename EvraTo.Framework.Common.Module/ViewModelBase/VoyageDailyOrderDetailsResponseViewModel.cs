@@ -296,6 +296,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             return Validate();
         }
 
+        /// <summary>
+        /// True when the ordered speed differs from the order in force.
+        /// </summary>
+        public bool IsSpeedChanged { get; set; }
+
+        /// <summary>
+        /// True when the ordered RPM differs from the order in force.
+        /// </summary>
+        public bool IsRPMChanged { get; set; }
+
         #endregion
     }
 }

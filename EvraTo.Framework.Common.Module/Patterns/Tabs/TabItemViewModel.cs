@@ -457,5 +457,30 @@ namespace EvraTo.Framework.Common.Module.Patterns.Tabs
             : base(navigationContext, header)
         {
         }
+
+        /// <summary>
+        /// The form the sea passage tabs use with named arguments: parameterSupport and
+        /// setAvailableTasks are the tab view's to use (the params tail keeps positional calls on
+        /// the first form).
+        /// </summary>
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool parameterSupport, bool setAvailableTasks, params int[] unused)
+            : base(navigationContext, header)
+        {
+        }
+
+        /// <summary>
+        /// The form the crew list's pay scale tab uses with named arguments: isSingleLoad (the tab
+        /// loads once rather than each time it opens) and cachePageData (its pages are cached) are
+        /// kept for the tab view; the params tail keeps positional calls on the other forms.
+        /// </summary>
+        protected TabItemViewModel(INavigationContext navigationContext, string header, bool isSingleLoad, bool cachePageData = false, params long[] unused)
+            : base(navigationContext, header)
+        {
+            IsSingleLoad = isSingleLoad;
+            CachePageData = cachePageData;
+        }
+
+        public bool IsSingleLoad { get; }
+        public bool CachePageData { get; }
     }
 }

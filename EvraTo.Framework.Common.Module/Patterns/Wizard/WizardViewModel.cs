@@ -151,7 +151,7 @@ namespace EvraTo.Framework.Common.Module.Patterns.Wizard
             var steps = CreateSteps(NavigationContext);
             if (steps != null)
             {
-                _steps.AddRange(steps.Where(x => x != null).ToList());
+                _steps.AddRange(steps.Where(x => x != null && !_steps.Contains(x)).ToList());
             }
 
             RaisePropertyChanged(() => Steps);

@@ -405,6 +405,23 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="VerificationAwtSignOffResponse.toDate"/>
+        /// </summary>
+        public System.DateTime? ToDate
+        {
+            get { return Entity != null ? Entity.toDate : default(System.DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.toDate, value))
+                {
+                    Entity.toDate = value;
+                    RaisePropertyChanged(() => ToDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

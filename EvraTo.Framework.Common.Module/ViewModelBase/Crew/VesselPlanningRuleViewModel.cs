@@ -91,5 +91,12 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
         }
 
         #endregion
+
+        /// <summary>
+        /// A wrapper with no entity yet, as a collection of rules makes it.
+        /// </summary>
+        public VesselPlanningRuleViewModel()
+        {
+        }
     }
 }

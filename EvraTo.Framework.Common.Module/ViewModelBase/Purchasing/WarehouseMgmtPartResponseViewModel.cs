@@ -209,5 +209,127 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Purchasing
         public string VesselId { get; private set; }
 
         #endregion
+
+        #region Stock adjustment
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.LocationId"/>
+        /// </summary>
+        public string LocationId
+        {
+            get { return Entity != null ? Entity.LocationId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LocationId, value))
+                {
+                    Entity.LocationId = value;
+                    RaisePropertyChanged(() => LocationId);
+                    RaisePropertyChanged(() => IsCommentsRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.PilId"/>
+        /// </summary>
+        public string PilId
+        {
+            get { return Entity != null ? Entity.PilId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PilId, value))
+                {
+                    Entity.PilId = value;
+                    RaisePropertyChanged(() => PilId);
+                    RaisePropertyChanged(() => IsCommentsRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.PartConditionid"/>
+        /// </summary>
+        public string PartConditionid
+        {
+            get { return Entity != null ? Entity.PartConditionid : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PartConditionid, value))
+                {
+                    Entity.PartConditionid = value;
+                    RaisePropertyChanged(() => PartConditionid);
+                    RaisePropertyChanged(() => IsCommentsRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="WarehouseMgmtPartResponse.AdjustQuantity"/>
+        /// </summary>
+        public int? AdjustQuantity
+        {
+            get { return Entity != null ? Entity.AdjustQuantity : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AdjustQuantity, value))
+                {
+                    Entity.AdjustQuantity = value;
+                    RaisePropertyChanged(() => AdjustQuantity);
+                    RaisePropertyChanged(() => IsCommentsRequired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _adjustComment;
+        /// <summary>
+        /// The comment given with the adjustment.
+        /// </summary>
+        public string AdjustComment
+        {
+            get { return _adjustComment; }
+            set { if (Set(() => AdjustComment, ref _adjustComment, value)) AddConditionalIsDirty(); }
+        }
+
+        private string _mlaIdComment;
+        /// <summary>
+        /// The reason picked for the adjustment.
+        /// </summary>
+        public string MlaIdComment
+        {
+            get { return _mlaIdComment; }
+            set { if (Set(() => MlaIdComment, ref _mlaIdComment, value)) AddConditionalIsDirty(); }
+        }
+
+        /// <summary>
+        /// The project the adjustment is booked to.
+        /// </summary>
+        public string PrjId => ProjectLookup?.SelectedItem?.ProjectId;
+
+        /// <summary>
+        /// The warehouse the part is allocated to.
+        /// </summary>
+        public string WareId { get; set; }
+
+        private ViewModel.Marine.MarineProjectLookupControlViewModel _projectLookup;
+        /// <summary>
+        /// The project (code) the row is allocated to, searched on the row's vessel.
+        /// </summary>
+        public ViewModel.Marine.MarineProjectLookupControlViewModel ProjectLookup => _projectLookup ?? (_projectLookup = new ViewModel.Marine.MarineProjectLookupControlViewModel(NavigationContext, x => { RaisePropertyChanged(() => IsAllocatingCode); AddConditionalIsDirty(); }, VesselId));
+
+        /// <summary>
+        /// True when a project code is picked for the row.
+        /// </summary>
+        public bool IsAllocatingCode => !string.IsNullOrWhiteSpace(PrjId);
+
+        /// <summary>
+        /// A row whose quantity is adjusted needs a reason and a comment.
+        /// </summary>
+        public bool IsCommentsRequired => AdjustQuantity.GetValueOrDefault() != 0;
+
+        #endregion
     }
 }

@@ -47,6 +47,24 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
         public bool HasFaopReport => ActivityDetails != null && ActivityDetails.Any(x => x.PositionListActivityType == SeaPassageActivityType.FAOP.GetKeyValue());
 
         /// <summary>
+        /// <see cref="SeaPassageActivity.TotalOtherConsumption"/>
+        /// </summary>
+        public float? TotalOtherConsumption
+        {
+            get { return Entity?.TotalOtherConsumption; }
+            set { if (Entity != null && !Equals(Entity.TotalOtherConsumption, value)) { Entity.TotalOtherConsumption = value; RaisePropertyChanged(() => TotalOtherConsumption); AddConditionalIsDirty(); } }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageActivity.AverageSpeed"/>
+        /// </summary>
+        public float? AverageSpeed
+        {
+            get { return Entity?.AverageSpeed; }
+            set { if (Entity != null && !Equals(Entity.AverageSpeed, value)) { Entity.AverageSpeed = value; RaisePropertyChanged(() => AverageSpeed); AddConditionalIsDirty(); } }
+        }
+
+        /// <summary>
         /// <see cref="SeaPassageActivity.TotalDistance"/>
         /// </summary>
         public float? TotalDistance

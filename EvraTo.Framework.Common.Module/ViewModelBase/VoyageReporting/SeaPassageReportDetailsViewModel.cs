@@ -359,6 +359,36 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
 
         public bool IsRequiredForCorrection => Entity != null && Entity.IsRequiredForCorrection;
 
+        public float? OtherConsumption
+        {
+            get { return Entity?.OtherConsumption; }
+            set { if (Entity != null && !Equals(Entity.OtherConsumption, value)) { Entity.OtherConsumption = value; RaisePropertyChanged(() => OtherConsumption); AddConditionalIsDirty(); } }
+        }
+
+        public float? SpeedCharterRequirementLoaded
+        {
+            get { return Entity?.SpeedCharterRequirementLoaded; }
+            set { if (Entity != null && !Equals(Entity.SpeedCharterRequirementLoaded, value)) { Entity.SpeedCharterRequirementLoaded = value; RaisePropertyChanged(() => SpeedCharterRequirementLoaded); AddConditionalIsDirty(); } }
+        }
+
+        public float? SpeedCharterRequirementBallast
+        {
+            get { return Entity?.SpeedCharterRequirementBallast; }
+            set { if (Entity != null && !Equals(Entity.SpeedCharterRequirementBallast, value)) { Entity.SpeedCharterRequirementBallast = value; RaisePropertyChanged(() => SpeedCharterRequirementBallast); AddConditionalIsDirty(); } }
+        }
+
+        public float? FWDomesticROB
+        {
+            get { return Entity?.FWDomesticROB; }
+            set { if (Entity != null && !Equals(Entity.FWDomesticROB, value)) { Entity.FWDomesticROB = value; RaisePropertyChanged(() => FWDomesticROB); AddConditionalIsDirty(); } }
+        }
+
+        public float? FWTechnicalROB
+        {
+            get { return Entity?.FWTechnicalROB; }
+            set { if (Entity != null && !Equals(Entity.FWTechnicalROB, value)) { Entity.FWTechnicalROB = value; RaisePropertyChanged(() => FWTechnicalROB); AddConditionalIsDirty(); } }
+        }
+
         public bool IsIDL
         {
             get { return Entity != null && Entity.IsIDL; }

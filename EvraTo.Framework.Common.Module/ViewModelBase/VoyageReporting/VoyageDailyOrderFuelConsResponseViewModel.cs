@@ -141,6 +141,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.VoyageReporting
             }
         }
 
+        /// <summary>
+        /// True when the value differs from the order in force for the same fuel type.
+        /// </summary>
+        public bool IsValueChanged { get; set; }
+
         #endregion
     }
 }

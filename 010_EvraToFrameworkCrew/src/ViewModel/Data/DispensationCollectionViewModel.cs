@@ -128,6 +128,37 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
             }
         }
 
+        /// <summary>
+        /// Opens the expander on one waiver of the crew member (a new one when the id is null),
+        /// in view mode or for editing.
+        /// </summary>
+        private void SetAddEditView(bool isInViewMode, string dispensationId)
+        {
+            CleanupAddEditView();
+            AddEditView = new AddEditDispensationViewModel(NavigationContext, _crewId, dispensationId, isInViewMode)
+            {
+                OnCancelled = OnCancelled,
+                ExternalChanges = RaiseCommandChanges,
+                RefreshExternalView = () => Refresh()
+            };
+            ExpandAddEditView();
+        }
+
+        /// <summary>
+        /// Opens the expander on a new waiver filled from the one prepared by the caller.
+        /// </summary>
+        private void SetDefaultAddView(EvraTo.Contracts.Custom.Crew.CrewDispensationDetail defaultDispensation)
+        {
+            CleanupAddEditView();
+            AddEditView = new AddEditDispensationViewModel(NavigationContext, _crewId, defaultDispensation)
+            {
+                OnCancelled = OnCancelled,
+                ExternalChanges = RaiseCommandChanges,
+                RefreshExternalView = () => Refresh()
+            };
+            ExpandAddEditView();
+        }
+
         private void OnCancelled()
         {
             CleanupAddEditView();

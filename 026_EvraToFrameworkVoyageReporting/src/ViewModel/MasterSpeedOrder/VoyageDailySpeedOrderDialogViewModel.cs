@@ -28,6 +28,7 @@ using EvraTo.Framework.Common.Model;
 using Telerik.Windows.Controls;
 using System.CodeDom.Compiler;
 using PosCharterHistory = EvraTo.Contracts.DtoClasses.CharterCruiseDetailTypes.PosCharterHistory;
+using PosCharterHistoryViewModel = EvraTo.Contracts.DtoClasses.CharterCruiseDetailTypes.PosCharterHistoryViewModel;
 using CharterCruiseDetail = EvraTo.Contracts.DtoClasses.CharterCruiseDetail;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
@@ -917,7 +918,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
                     var response = await VMService.DataService.VesselServiceCoreAPI.GetVoyageDetails(VoyageActivity.VoyId, token);
                     if (response != null)
                     {
-                        VoyageOrders = new VoyageDailyOrdersCollectionViewModel(response.VoyageOrders, _vesselId, _positionId, NavigationContext);
+                        VoyageOrders = new VoyageDailyOrdersCollectionViewModel(response.VoyageOrders, _vesselId, _positionId, NavigationContext, null);
                         // Read-only because these orders are only a reference for change marking
                         // and are never saved.
                         VoyageOrders.IsReadOnly = true;

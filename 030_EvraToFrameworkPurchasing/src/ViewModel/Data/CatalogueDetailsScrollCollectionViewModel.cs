@@ -109,5 +109,67 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             OnRefreshComplete = null;
             base.Cleanup();
         }
+
+        #region Marketplace
+
+        private string _belvitoCategoryId;
+        private Common.Model.Marketplace.BelvitoTokenResponse _belvitoToken;
+
+        /// <summary>
+        /// The marketplace category the products are searched in.
+        /// </summary>
+        public void SetSelectedBelvitoCategoryId(string categoryId)
+        {
+            _belvitoCategoryId = categoryId;
+        }
+
+        /// <summary>
+        /// The marketplace token the products are searched with.
+        /// </summary>
+        public void SetBelvitoToken(Common.Model.Marketplace.BelvitoTokenResponse token)
+        {
+            _belvitoToken = token;
+        }
+
+        /// <summary>
+        /// Fills the list with the marketplace products of the category, filtered as GetCatalogItems filters.
+        /// </summary>
+        public async Task GetMarketPlaceProducts()
+        {
+            ReleaseCurrentCancelationToken();
+            var token = CreateCurrentCancelationToken();
+            var request = new EvraTo.Contracts.Custom.Belvito.BelvitoProductRequest
+            {
+                PageNumber = 1,
+                PageSize = PageSize,
+                VesselId = VesselId,
+                PartName = IsAdvancedFilterApplied ? PartName : null,
+                MakerReferenceNumber = IsAdvancedFilterApplied ? MakerRefNo : null,
+                CategoryIds = int.TryParse(_belvitoCategoryId, out int categoryId) ? new List<int> { categoryId } : new List<int>(),
+                AccessToken = _belvitoToken?.AccessToken,
+                BaseUrl = _belvitoToken?.BaseUrl
+            };
+            List<CatalogueDetailsResponse> items = null;
+            AddIsBusy();
+            try
+            {
+                items = (await VMService.DataService.VesselPMSService.GetBelvitoProducts(request, token))?.Result;
+            }
+            catch (OperationCanceledException) { }
+            finally
+            {
+                RemoveIsBusy();
+            }
+
+            if (!token.IsCancellationRequested)
+            {
+                CleanupItems();
+                Clear();
+                AddRange((items ?? new List<CatalogueDetailsResponse>()).Select(x => new CatalogueDetailsResponseViewModel(x, NavigationContext)));
+                OnRefreshComplete?.Invoke();
+            }
+        }
+
+        #endregion
     }
 }

@@ -564,5 +564,30 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             base.Cleanup();
         }
 
+
+        /// <summary>
+        /// What the owning step runs when the part is chosen.
+        /// </summary>
+        public Action OnJobSelected { get; set; }
+
+        /// <summary>
+        /// The catalogue section of the part; blank when the part has no section ("Unassigned").
+        /// </summary>
+        public string SectionId { get; set; }
+
+        /// <summary>
+        /// The marketplace (Belvito) item the part is mapped to.
+        /// </summary>
+        public string CatalogItemSourceId { get; set; }
+
+        /// <summary>
+        /// The marketplace product id the part was validated against.
+        /// </summary>
+        public string InternalRefNo { get; set; }
+
+        /// <summary>
+        /// True when the part comes from the marketplace.
+        /// </summary>
+        public bool IsMarketPlacePart { get; set; }
     }
 }

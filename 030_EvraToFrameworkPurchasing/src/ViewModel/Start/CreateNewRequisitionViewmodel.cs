@@ -28,6 +28,7 @@ using EvraTo.Framework.Common.Model.Marine.PMSOrders;
 using EvraTo.Framework.Common.Model.VesselSharedService;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
+using MarketPlaceTextEnum = EvraTo.DataServices.Shared.Enumerations.Vessel.MarketPlaceTextEnum;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start
 {
@@ -297,7 +298,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             }
 
             // Result the page content
-            return Steps;
+            return Steps.Cast<WizardStepViewModel>();
         }
 
         /// <summary>
@@ -354,7 +355,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                     string orderNumber = createRequisitionResponse.OrderNumber;
 
                     // Announces the new order so other views showing orders can pick it up.
-                    new OrderItemViewModel(createRequisitionResponse, NavigationContext).RaiseEntityChangeMessage();
+                    new OrderItemViewModel(createRequisitionResponse, NavigationContext).RaiseEntityChangeMessage(ChangeTypes.Created);
                     if ((SharedData as CreateNewRequisitionRequestWrapper).OrderLines != null && (SharedData as CreateNewRequisitionRequestWrapper).OrderLines.Any())
                     {
                         foreach (var orderline in (SharedData as CreateNewRequisitionRequestWrapper).OrderLines)

@@ -899,7 +899,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
         /// </summary>
         protected override void Initialise()
         {
-            VesselLookup = new VesselLookupControlViewModel(NavigationContext, VesselLookup_SelectedItemChanged, handleMessage: true, showOnlyPriorityVessel: false);
+            VesselLookup = new VesselLookupControlViewModel(NavigationContext, VesselLookup_SelectedItemChanged);
             WareHouseLookup = new CompanyLookupControlViewModel(NavigationContext, new CompanyLookupParameters() { ShowCurrency = true, ShowCredit = false, CompanyTypes = new List<CompanyTypeEnum> { CompanyTypeEnum.Warehouse } }, WareHouseSelectionChanged, false);
             Actions = new SpecialisedObservableCollection<MenuItem>();
             IsVesselSearch = true;

@@ -1,3 +1,7 @@
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.ModuleNavigation.Common;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
+using EvraTo.Framework.Common.ViewModel.Data;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -315,6 +319,27 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
         {
             get { return _technicalOffice; }
             set { Set(() => TechnicalOffice, ref _technicalOffice, value); }
+        }
+
+        /// <summary>
+        /// Opens the attachments dialog to upload the batch's verifier certificate, then refreshes the owner.
+        /// </summary>
+        public void AddAttachment()
+        {
+            VMService.ModuleNavigationService.Common.NavigateCommonAttachmentsDialog(NavigationContext, new ViewDocumentsParameters(NavigationContext)
+            {
+                AttachmentsParameters = new AttachmentParameters
+                {
+                    IsFinalSave = true,
+                    DocumentSubModule = SubModule.VerifierCertificate,
+                    SourceId = DvbId,
+                    VesselId = VesId,
+                    EtxId = CloudDocumentTableIds.VerifierCertificate
+                },
+                ParentId = DvbId,
+                SourceId = DvbId
+            });
+            RefreshAction?.Invoke();
         }
 
         #endregion

@@ -1,3 +1,10 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using EvraTo.Contracts.Custom.Document;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.Framework.Common.Model.Marine.Document;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -15,6 +22,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
         public DigitalVerificationUploadedCertificateBatchResViewModel(DigitalVerificationUploadedCertificateBatchRes entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            if (entity?.isCertificateUploaded == true)
+            {
+                LoadCertificate();
+            }
         }
 
         public DigitalVerificationUploadedCertificateBatchResViewModel()
@@ -186,6 +197,44 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Voyage.DigitalVerification
         /// Told whether the row's certificate is being opened (busy) or not.
         /// </summary>
         public Action<bool> IsViewCertificateAction { get; set; }
+
+        /// <summary>
+        /// The batch's uploaded verifier certificate document; null until loaded or when none is found.
+        /// </summary>
+        public DocumentDetail Certificate
+        {
+            get { return _certificate; }
+            set { Set(() => Certificate, ref _certificate, value); }
+        }
+        private DocumentDetail _certificate;
+
+        /// <summary>
+        /// Loads the batch's verifier certificate document.
+        /// </summary>
+        public async void LoadCertificate()
+        {
+            var documents = await VMService.DataService.SSMarineDocumentAPI.GetDocumentDetails(new DocumentDetailRequest { SourceId = DvbId, SsmId = SubModule.VerifierCertificate.GetKeyValue() }, CancellationToken.None);
+            Certificate = documents?.FirstOrDefault(x => !x.IsDeleted);
+        }
+
+        /// <summary>
+        /// Deletes the batch's certificate document, then refreshes the owner.
+        /// </summary>
+        public async void DeleteDocAttachment()
+        {
+            Certificate.IsDeleted = true;
+            AddIsBusy();
+            try
+            {
+                await VMService.DataService.SSMarineDocumentAPI.SaveDocumentDetails(new SaveDocumentRequest { saveObject = new List<DocumentDetail> { Certificate }, refetchAfterSave = false }, CancellationToken.None);
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+            Certificate = null;
+            RefreshAction?.Invoke();
+        }
 
         #endregion
     }

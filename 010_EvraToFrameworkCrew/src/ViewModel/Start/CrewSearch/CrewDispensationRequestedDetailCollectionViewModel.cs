@@ -393,6 +393,22 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             }
         }
 
+        /// <summary>
+        /// Opens the expander on one requested waiver, for the crew member it belongs to.
+        /// </summary>
+        private void SetAddEditView(bool isInViewMode, string dispensationId)
+        {
+            CleanupAddEditView();
+            var crewId = Items.FirstOrDefault(x => x.DispensationId == dispensationId)?.Entity.CrewId;
+            AddEditView = new Start.Documents.DispensationSubViewModels.AddEditDispensationViewModel(NavigationContext, crewId, dispensationId, isInViewMode)
+            {
+                OnCancelled = OnCancelled,
+                ExternalChanges = RaiseCommandChanges,
+                RefreshExternalView = () => Refresh()
+            };
+            ExpandAddEditView();
+        }
+
         private void ExpandAddEditView()
         {
             if (AddEditView != null)

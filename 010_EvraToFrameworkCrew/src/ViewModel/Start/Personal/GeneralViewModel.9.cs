@@ -20,6 +20,8 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Common;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
@@ -446,7 +448,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                 {
                     IsDirectEmployment = true;
                 }
-                else if (SelectedContractType.Identifier.Equals(CrewEmploymentType.ThirtdPartyAgent.GetKeyValue()))
+                else if (SelectedContractType.Identifier.Equals(CrewEmploymentType.ThirdPartyAgent.GetKeyValue()))
                 {
                     IsThirdPartyAgent = true;
                 }
@@ -493,7 +495,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                 {
                     // Only companies of the third-party agent type are requested here; owners are
                     // loaded by GetDirectEmployment.
-                    var thirdPartyAgentList = await VMService.DataService.ShipsureMaintainerService.GetCompanyByType(new List<string>() { CompanyTypeEnum.ThirdpartyAgent.GetKeyValue() }, token);
+                    var thirdPartyAgentList = await VMService.DataService.ShipsureMaintainerService.GetCompanyByType(new List<string>() { CompanyTypeEnum.ThirdPartyAgent.GetKeyValue() }, token);
                     ThirdPartyAgentList = thirdPartyAgentList;
                 }
                 catch (OperationCanceledException) { }

@@ -490,94 +490,28 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                 }
             }
         }
-        private DateTime? _selectedJoinedCompanyDate;
-        private DateTime? _selectedOwnerStartDate;
 
-        private CrewPersonalEducationDetailsViewModel _crewEducationDetails;
-        private CrewCadetProgramDetailsViewModel _cadetProgramDetails;
-        private bool _isCadetProgramAttachmentPresent;
-        private bool _isCadetProgramAttachmentPopupOpen;
-        private List<CrewScannedDocDetailsViewModel> _cadetProgramAttachments;
-        private bool _hasPermission;
 
         public List<CadetProgramTypeDetails> _cadetProgramTypeList;
         private List<Lookup> _cadetStudyStageList;
         private CadetProgramTypeDetails _selectedCadetProgramType;
         private DateTime? _educationStartDate;
 
-        private List<Lookup> _contractTypeList;
 
-        private List<CrewTrainingMatrixTemplate> _oldCoreCertificateCheckList;
-        private SpecialisedObservableCollection<SearchableDropDownItem> _coreCertificateCheckList;
-        private Lookup _selectedContractType;
-        private bool _isThirdPartyAgent;
-        private bool _isDirectEmployment;
-        private List<Lookup> _thirdPartyAgentList;
-        private List<Lookup> _directEmploymentList;
-        private CompanyLookupControlViewModel _ownerPoolLookup;
-        private List<CrewBoilerSuitTypesResponse> _boilerSuitSizeList;
-        private SpecialisedObservableCollection<FleetDetailViewModel> _planningFleetList;
-        private string _toSearchFleetText;
-        private SpecialisedObservableCollection<FleetDetailViewModel> _selectedFleet;
-        private bool _isRestrictedFleet;
-        private bool _isRestrictedVessel;
-        private bool _isRestrictionTypeEnabled;
-        private bool _isRestrictedFieldEnabled;
-        private bool _isExpectedWagesDropDownEnabled;
-        private bool _isExpectedWagesEnabled;
-        private bool _isNotesEnabled;
 
-        private SpecialisedObservableCollection<VesselMasterDetailViewModel> _vesselList;
-        private string _toSearchVesselText;
-        private SpecialisedObservableCollection<VesselMasterDetailViewModel> _selectedVessels;
-        private List<Lookup> _planRestrictedTypeList;
 
-        private Lookup _selectedPlanRestrictedType;
 
-        private bool _isRequriedForPlanningRestrictedType;
 
-        private CrewPoolDetails _selectedPlanningCell;
 
-        private bool _isPlanningCellRequried;
 
-        private string _coordinationOffice;
 
-        private string _supplyOffice;
 
-        private RankLookupControlViewModel _rankListForPromotion;
 
-        private BaseScrollItem<SearchCrewRankResponse> _selectedRankForPromotion;
 
-        private bool _isCrewReadyForPromotion;
 
-        private bool _isRankForPromotionLookupEnabled;
 
-        private bool isCrewRankPromotable;
 
-        private bool _isTechnicalOfficeEnabled;
 
-        private bool _isShowEducationAndCadetProgrammeGroupbox;
-        private bool _isMobilisationCellEnabled;
-        private bool _showVLoyaltyEnabled;
-        private bool _isOwnerLookupEnabled;
-        private bool _userHasCrewPermission;
-        private SpecialisedObservableCollection<CrewPoolUserDetail> _planningCrewPoolUserDetailList;
-        private SpecialisedObservableCollection<CrewPoolUserDetail> _mobilisationCrewPoolUserDetailList;
-        private SpecialisedObservableCollection<CrewPoolUserDetail> _cmpCellCrewPoolUserDetailList;
-        private bool _isUserTPA;
-        private bool _isPlanningCellEnable;
-        private CrewAirportDetailCollection _airportDetails;
-        private bool _isRankNoteVisible;
-        private string _joinedCompanyInstruction;
-        private string _ownerStartInstruction;
-        private string _rankSeniorityInstruction;
-        private bool _canEditLockedCrewPlanningAttributes;
-        private bool _isPlanningAttributesEnabled;
-        private bool _isCMPAttributesEnabled;
-        private string _cannotEditLockedCrewPlanningAttributesMessage;
-        private string _cannotEditCrewAccessDeniedMessage;
-        private string _cannotEditPoolStatusAccessDeniedMessage;
-        private bool _isCrewLocked;
         private string _optimiserIconShortCode;
         private string _optimiserIconDescription;
         private KPI _planningSearchTypeBackground;

@@ -336,7 +336,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
         {
             if (selectedItem != null && selectedItem.Entity != null)
             {
-                VMService.ModuleNavigationService.Crew.NavigateToCrewlistLineupTab(selectedItem.Entity.VesselId, selectedItem.Entity.VesselName, selectedItem.Entity.LineupId);
+                VMService.ModuleNavigationService.Crew.NavigateToCrewlistLineupTab(selectedItem.Entity.VesselId, selectedItem.Entity.VesselName, selectedItem.Entity.LineupId, null);
             }
         }
 

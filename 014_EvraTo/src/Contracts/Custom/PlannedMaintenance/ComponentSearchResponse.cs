@@ -18,5 +18,6 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
         public string SystemAreaName { get; set; }
         public bool IsMarketPlaceActive { get; set; }
         public DateTime? WarrantyDate { get; set; }
+        public string InventoryId { get; set; }
     }
 }

@@ -9,6 +9,8 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
     {
         public List<SeaPassageReportDetails> ActivityDetails { get; set; }
         public float? TotalDistance { get; set; }
+        public float? TotalOtherConsumption { get; set; }
+        public float? AverageSpeed { get; set; }
         public float? TotalFo { get; set; }
         public float? TotalGo { get; set; }
         public string TotalTime { get; set; }

@@ -34,6 +34,13 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         /// The time lost in breaks, as "H:MM".
         /// </summary>
         public string BreakHours { get; set; }
+        public float? OtherConsumption { get; set; }
+        public float? SpeedCharterRequirementLoaded { get; set; }
+        public float? SpeedCharterRequirementBallast { get; set; }
+        public float? FWDomesticROB { get; set; }
+        public float? FWTechnicalROB { get; set; }
+        public List<PortEventAttributeData> FuelRob { get; set; }
+        public List<PortEventAttributeData> CharterConsumptions { get; set; }
         public decimal? OtherDistance { get; set; }
         public List<SeaPassageActivityFuelConsumptionDetails> OtherConsumptionList { get; set; }
         public List<SeaPassageAdditionalColumnData> AdditionalColumnsData { get; set; }

@@ -53,5 +53,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public float? RobSewageGreyWater { get; set; }
         public float? SewageCapacityGreyWater { get; set; }
         public float? LngCargoCapacity { get; set; }
+        public string PosId { get; set; }
     }
 }

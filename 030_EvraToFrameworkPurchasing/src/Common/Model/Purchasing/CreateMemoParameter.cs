@@ -21,5 +21,9 @@ namespace EvraTo.Framework.Common.Model.Purchasing
         /// Run when the memo screen closes.
         /// </summary>
         public Action ParentAction { get; set; }
+        /// <summary>
+        /// The memo is raised from the return of goods basket.
+        /// </summary>
+        public bool IsReturnOfGoods { get; set; }
     }
 }

@@ -1,4 +1,7 @@
+using System.Threading;
+using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.LandingBasket;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -58,6 +61,57 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _successMessage; }
             set { Set(() => SuccessMessage, ref _successMessage, value); }
+        }
+
+        /// <summary>
+        /// <see cref="RejectLandingRequest.MlaIdRejectReason"/>
+        /// </summary>
+        public string MlaIdRejectReason
+        {
+            get { return Entity?.MlaIdRejectReason; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MlaIdRejectReason, value))
+                {
+                    Entity.MlaIdRejectReason = value;
+                    RaisePropertyChanged(() => MlaIdRejectReason);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="RejectLandingRequest.RejectReason"/>
+        /// </summary>
+        public string RejectReason
+        {
+            get { return Entity?.RejectReason; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RejectReason, value))
+                {
+                    Entity.RejectReason = value;
+                    RaisePropertyChanged(() => RejectReason);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Save
+
+        /// <summary>
+        /// Saves through the vessel RejectLanding API.
+        /// </summary>
+        protected override Task<UpdateResponse<RejectLandingRequest>> ExecuteSave(RejectLandingRequest entity, CancellationToken token)
+        {
+            return VMService.DataService.VesselPMSService.RejectLanding(entity, token);
+        }
+
+        protected override string GetSuccessSaveMessage(RejectLandingRequest entity)
+        {
+            return SuccessMessage ?? base.GetSuccessSaveMessage(entity);
         }
 
         #endregion

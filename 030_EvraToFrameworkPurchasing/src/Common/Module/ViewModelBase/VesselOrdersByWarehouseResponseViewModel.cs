@@ -1,4 +1,5 @@
 using EvraTo.Contracts.Custom.Purchasing;
+using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -56,6 +57,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        private SpecialisedObservableCollection<WarehouseOrderDetailsViewModel> _selectedWarehouseOrderList;
+        /// <summary>
+        /// The orders of this vessel, once the logistics screen has loaded them.
+        /// </summary>
+        public SpecialisedObservableCollection<WarehouseOrderDetailsViewModel> SelectedWarehouseOrderList
+        {
+            get { return _selectedWarehouseOrderList; }
+            set { Set(() => SelectedWarehouseOrderList, ref _selectedWarehouseOrderList, value); }
+        }
+
+        private VesselPostionViewModel _vesselNextPosition;
+        /// <summary>
+        /// The vessel's next position, as the logistics screen loads it.
+        /// </summary>
+        public VesselPostionViewModel VesselNextPosition
+        {
+            get { return _vesselNextPosition; }
+            set { Set(() => VesselNextPosition, ref _vesselNextPosition, value); }
         }
 
         #endregion

@@ -23,7 +23,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.DeclineQuote
     public class DeclineEntitySupplierQuoteViewModel : BaseNavigationViewModel
     {
         #region Properties
-        private string _supplierOrderId;
+        protected string _supplierOrderId;
         private List<Lookup> _declineQuoteReasons;
         public List<Lookup> DeclineQuoteReasons
         {
@@ -154,7 +154,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.DeclineQuote
         /// Any earlier pending call is cancelled before a fresh token is taken, so an older
         /// response cannot race this one.
         /// </summary>
-        private async Task DeclineSupplierQuote()
+        protected virtual async Task DeclineSupplierQuote()
         {
             AddIsBusy();
             ReleaseCurrentCancelationToken();

@@ -274,7 +274,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
 
                 CompanyLookupParameters freightCarrierParam = new CompanyLookupParameters()
                 {
-                    SelectedItem = new CompanySearchResponse() { CompanyId = "GLAS00034329", CompanyName = "Sample Freight Carrier Ltd." },
+                    SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse() { CompanyId = "GLAS00034329", CompanyName = "Sample Freight Carrier Ltd." }),
                     CompanyTypes = new List<CompanyTypeEnum>() { CompanyTypeEnum.Purchaser },
                     ShowCurrency = false,
                     ShowCredit = false,

@@ -209,7 +209,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
 
                 if (SelectedCatalogue != null && !string.IsNullOrWhiteSpace(SelectedCatalogue.CatId))
                 {
-                    _orderLineParameters.SelectedPart.CatalogueId = SelectedCatalogue.CatId;
+                    _orderLineParameters.SelectedPart.Entity.CatalogueId = SelectedCatalogue.CatId;
                 }
                 _orderLineParameters.VesselId = (SharedData as CreateRequisitionRequestWrapper).VesselId;
                 if (_belvitoToken != null)

@@ -206,7 +206,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                     }
                 }
 
-                SelectedPartToValidate = _orderLineParameters.SelectedPart;
+                SelectedPartToValidate = (VesselInventoryResponseWrapper)_orderLineParameters.SelectedPart;
                 CurrencyName = _orderLineParameters.CurrencyName;
                 _validateShipsureCatalogItemInMarketPlace = _orderLineParameters.ValidateShipsureCatalogItemInMarketPlace;
                 _marketplaceProducts = _orderLineParameters.MarketplaceMatchedProducts;

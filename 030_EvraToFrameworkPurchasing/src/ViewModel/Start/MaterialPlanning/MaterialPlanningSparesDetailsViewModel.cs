@@ -269,7 +269,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MaterialPlanning
         {
             if (!string.IsNullOrWhiteSpace(componentId) && !string.IsNullOrWhiteSpace(VesselId))
             {
-                VMService.ModuleNavigationService.PlannedMaintenance.NavigateAddOrEditComponent(ID, cmpId: componentId, userMenuItem: new UserMenuItem() { Identifier = VesselId, UserMenuItemType = UserMenuItemType.Vessel });
+                VMService.ModuleNavigationService.PlannedMaintenance.NavigateAddOrEditComponent(ID, null, componentId, null, new UserMenuItem() { Identifier = VesselId, UserMenuItemType = UserMenuItemType.Vessel });
             }
         }
 
@@ -281,7 +281,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MaterialPlanning
         {
             if (jobDetail != null && !string.IsNullOrWhiteSpace(jobDetail.PjbId))
             {
-                VMService.ModuleNavigationService.PlannedMaintenance.NavigateAddEditJob(vesselId: VesselId, pjbId: jobDetail.PjbId, pgrId: jobDetail.PgrId, fromViewText: ID, isOpenInNew: true, navigationContext: NavigationContext);
+                VMService.ModuleNavigationService.PlannedMaintenance.NavigateAddEditJob(null, VesselId, jobDetail.PjbId, jobDetail.PgrId, ID, false, true, NavigationContext);
             }
         }
 

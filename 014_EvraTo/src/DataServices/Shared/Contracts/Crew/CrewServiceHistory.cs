@@ -42,5 +42,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string BerthRankId { get; set; }
         public bool IsContractExistsInPolicyPeriodTransHeader { get; set; }
         public bool IsPermanentContract { get; set; }
+        public EvraTo.Contracts.Custom.Crew.VesselEngineSpecification VesselEngineSpecifications { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Vessel
         public string GrossTon { get; set; }
         public DateTime? BuiltDate { get; set; }
         public string CountryId { get; set; }
-        public string VesselEnginesSpecification { get; set; }
+        public List<EvraTo.Contracts.Custom.Crew.VesselEngineSpecification> VesselEnginesSpecification { get; set; }
         public List<string> VlkIds { get; set; }
         public string AccountingCompanyId { get; set; }
         public bool IsOptimiserEnabled { get; set; }

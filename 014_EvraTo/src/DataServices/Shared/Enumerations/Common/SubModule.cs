@@ -990,7 +990,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "Appraisal", KeyValue = "Appraisal")]
         Appraisal = 260,
         [EnumValueData(Name = "Vsl OB Crew Profile Certificate Edit", KeyValue = "VslOBCrewProfileCertificateEdit")]
-        VslOBCrewProfileCertificateEdit = 261
+        VslOBCrewProfileCertificateEdit = 261,
+        [EnumValueData(Name = "Noon Report Fuel Consumption Correction Transit Data", KeyValue = "NoonReport_FuelConsumptionCorrectionTransitData")]
+        NoonReport_FuelConsumptionCorrectionTransitData = 262
 
         
 

@@ -785,6 +785,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Document
         OBCrewDocument,
 
         [EnumValueData(Name = "Fpd", KeyValue = "Fpd")]
-        Fpd
+        Fpd,
+
+        [EnumValueData(Name = "Voyage Reporting Fuel Consumption Correction Transit Data", KeyValue = "VoyageReporting_FuelConsumptionCorrectionTransitData")]
+        VoyageReporting_FuelConsumptionCorrectionTransitData
     }
 }

@@ -238,7 +238,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
         /// Create PO Step final constructor
         /// </summary>
         public CreatePurchBasketRequisitionDetailsViewModel(INavigationContext navigationContext, CreatePurchBasketRequisitionRequestWrapper requisition, Action raiseCommandChangesAction)
-            : base(navigationContext, label: "Requisition Details", raiseCommandChangesAction: raiseCommandChangesAction, sharedData: requisition)
+            : base(navigationContext, title: "Requisition Details", raiseCommandChangesAction: raiseCommandChangesAction, sharedData: requisition)
         {
             if (requisition != null)
             {
@@ -271,7 +271,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
             var fillDropDownAsync = FillDropdownsAsync();
 
 
-            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, singleSelectedItemChangedAction: VesselLookupControl_SelectedItemChanged, isSelectVesselInFirstTime: false, vesselLookupParams: new VesselLookupParameter { ShowPurchasingDateColumns = true, IsVesselsInPurchasingManagement = true });
+            VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, selectedItemChangedAction: VesselLookupControl_SelectedItemChanged, enableFirstResultDefaultSelection: false, parameter: new VesselLookupParameter { ShowPurchasingDateColumns = true, IsVesselsInPurchasingManagement = true });
             AccountLookupControl = new AccountCodeLookupControlViewModel(NavigationContext, singleSelectedItemChangedAction: AccountLookupControl_SelectedItemChanged
                 , new AccountCodeLookupParameter { IsVesselsInPurchasingManagement = true });
 
@@ -284,9 +284,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
                 // Quality" for CON orders and "Spare Part Type" for the others.
                 if (((CreatePurchBasketRequisitionRequestWrapper)SharedData).ValidationRules != null)
                 {
-                    ((CreatePurchBasketRequisitionRequestWrapper)SharedData).ValidationRules.Remove(GetPropertyName<SparePartType>(() => ((CreatePurchBasketRequisitionRequestWrapper)SharedData).SelectedSparePartType));
+                    ((CreatePurchBasketRequisitionRequestWrapper)SharedData).ValidationRules.Remove(GetPropertyName<SparePartType>(() => ((CreatePurchBasketRequisitionRequestWrapper)(object)SharedData).SelectedSparePartType));
                     ((CreatePurchBasketRequisitionRequestWrapper)SharedData).ValidationRules.Add(
-                       GetPropertyName<SparePartType>(() => ((CreatePurchBasketRequisitionRequestWrapper)SharedData).SelectedSparePartType)
+                       GetPropertyName<SparePartType>(() => ((CreatePurchBasketRequisitionRequestWrapper)(object)SharedData).SelectedSparePartType)
                        , () => ((CreatePurchBasketRequisitionRequestWrapper)SharedData).SelectedSparePartType == null ?
                     $"{SparePartTypeLabel} is mandatory." : null);
                 }
@@ -300,11 +300,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
         /// Create PO Step design-time constructor
         /// </summary>
         public CreatePurchBasketRequisitionDetailsViewModel()
-            : base(designTime: EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), label: "Requisition Details")
+            : base(context: EvraTo.Framework.Common.Services.Default.NavigationContext.DesignContext(), title: "Requisition Details")
         {
             if (IsInDesignMode)
             {
-                VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, isSelectVesselInFirstTime: false, vesselLookupParams: new VesselLookupParameter { ShowPurchasingDateColumns = true, IsVesselsInPurchasingManagement = true }) { SelectedItem = new BaseScrollItem<VesselLookupWrapper>() { Entity = new VesselLookupWrapper(new ManagementVesselDetail { VesselId = "GLAS001", VesselName = "Lady Astrid" }) } };
+                VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, selectedItemChangedAction: null, enableFirstResultDefaultSelection: false, parameter: new VesselLookupParameter { ShowPurchasingDateColumns = true, IsVesselsInPurchasingManagement = true }) { SelectedItem = new BaseScrollItem<VesselLookupWrapper>() { Entity = new VesselLookupWrapper(new ManagementVesselDetail { VesselId = "GLAS001", VesselName = "Lady Astrid" }) } };
                 AccountLookupControl = new AccountCodeLookupControlViewModel(NavigationContext, null, "GLAS001", "") { SelectedItem = new BaseScrollItem<AccountLookupWrapper>() { Entity = new AccountLookupWrapper(new Lookup { Identifier = "5430200", Description = "DECK MACHINERY" }) } };
                 OrderPriorityList = new List<PurchaseOrderPriority>();
                 OrderPriorityList.Add(PurchaseOrderPriority.MODERATE);
@@ -992,7 +992,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
                 // changes, keeping only types mapped to the new order type. The label is refreshed
                 // first because the validation message for the spare-part type reads
                 // SparePartTypeLabel when it runs.
-                if (eventArgs.PropertyName == GetPropertyName(() => ((CreatePurchBasketRequisitionRequestWrapper)SharedData).SelectedOrderType))
+                if (eventArgs.PropertyName == GetPropertyName(() => ((CreatePurchBasketRequisitionRequestWrapper)(object)SharedData).SelectedOrderType))
                 {
                     RaisePropertyChanged(() => SparePartTypeLabel);
                     if (((CreatePurchBasketRequisitionRequestWrapper)SharedData).SelectedOrderType != null)

@@ -261,7 +261,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
                 Steps.Add(new SelectPurchBasketRequisitionOrderLinesViewModel(NavigationContext, (CreatePurchBasketRequisitionRequestWrapper)SharedData, RaiseCommandChanges));
                 Steps.Add(new CreatePurchBasketRequisitionSummaryViewModel(NavigationContext, (CreatePurchBasketRequisitionRequestWrapper)SharedData, RaiseCommandChanges));
             }
-            return Steps;
+            return Steps.Cast<WizardStepViewModel>();
         }
 
         /// <summary>

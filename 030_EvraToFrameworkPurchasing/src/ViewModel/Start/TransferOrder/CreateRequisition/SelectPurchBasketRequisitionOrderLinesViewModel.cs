@@ -28,6 +28,7 @@ using static EvraTo.Framework.Purchasing.Messages;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
+using EvraTo.Framework.Common.Model.Marine.PMSOrders;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequisition
 {
@@ -125,7 +126,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
                         ComponentDetailViewModelWrapper componentWrapper = new ComponentDetailViewModelWrapper(com, NavigationContext);
                     }
                 }
-                SharedData = new CreatePurchBasketRequisitionRequestWrapper(new CreateRequisitionRequest(), Common.Services.Default.NavigationContext.DesignContext());
+                SharedData = new CreatePurchBasketRequisitionRequestWrapper(new CreateRequisitionRequest(), Common.Services.Default.NavigationContext.DesignContext(), false, null);
                 ((CreatePurchBasketRequisitionRequestWrapper)SharedData).CatalogueIds = new List<AvailableCatalogResponseViewModel> { new AvailableCatalogResponseViewModel(new AvailableCatalogResponse { CatId = "GLAS00000001", CatalogName = "Sample Product List - 2019", FromDate = DateTime.Now.AddMonths(-6), ToDate = DateTime.Now.AddMonths(6), CatalogURL = "https://www.catalogue.example", IsContracted = true }, Common.Services.Default.NavigationContext.DesignContext()) };
                 // The backing field is set directly to skip the setter, which would call
                 // RefreshCatalogues, and the property change is raised by hand.

@@ -105,5 +105,15 @@ namespace EvraTo.Framework.Common.Model.Marine.PMSOrders
             MarketplaceMatchedProducts = null;
             OnMappedMarketPlaceItem = null;
         }
+
+        /// <summary>
+        /// The catalogues the order line screens search parts in.
+        /// </summary>
+        public List<AvailableCatalogResponse> CatalogueIds { get; set; }
+
+        /// <summary>
+        /// The part the screens are opened on (a vessel inventory wrapper).
+        /// </summary>
+        public ViewModel.BaseEntityWrapper<VesselInventoryResponse> SelectedPart { get; set; }
     }
 }

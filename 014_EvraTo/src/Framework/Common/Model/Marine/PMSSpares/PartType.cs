@@ -17,6 +17,8 @@ namespace EvraTo.Framework.Common.Model.Marine.PMSSpares
         [EnumValueData(Name = "Service", KeyValue = "SYST00000200")]
         Service,
         [EnumValueData(Name = "Lube Oil", KeyValue = "SYST00000424")]
-        LubeOil
+        LubeOil,
+        [EnumValueData(Name = "Component", KeyValue = "Component")]
+        Component
     }
 }

@@ -5,5 +5,9 @@ namespace EvraTo.Contracts.Custom.Crew
     /// </summary>
     public class VesselEngineSpecification
     {
+        public int? EnginePower { get; set; }
+        public string EnginePowerUnit { get; set; }
+        public string Maker { get; set; }
+        public string EngineType { get; set; }
     }
 }
