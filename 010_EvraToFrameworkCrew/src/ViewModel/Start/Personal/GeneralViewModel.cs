@@ -491,26 +491,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
             }
         }
 
-
         public List<CadetProgramTypeDetails> _cadetProgramTypeList;
         private List<Lookup> _cadetStudyStageList;
         private CadetProgramTypeDetails _selectedCadetProgramType;
         private DateTime? _educationStartDate;
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
 
         private string _optimiserIconShortCode;
         private string _optimiserIconDescription;

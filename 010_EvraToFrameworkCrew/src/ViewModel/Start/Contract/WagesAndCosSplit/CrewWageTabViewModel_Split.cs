@@ -44,7 +44,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
 
 		public bool IsCurrentSeniorityDateChanged;
 
-
 		private List<PayRollPayScaleItemDetail> _payElementsForEarningsAndDeduction;
 		private List<PayRollPayScaleItemDetail> _payElementsForContribution;
 		private ContractWageDetail _existingWageDetails;

@@ -960,12 +960,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
         /// </summary>
         private string _vesselStatusId;
 
-
         /// <summary>
-        /// Exposed read-only; it is assigned elsewhere in the class.
+        /// The lineup grid, exposed through <see cref="CrewLineupGridView"/>.
         /// </summary>
         private IControlInstanceProvider _crewLineupGridView;
-
 
         #endregion
 
