@@ -83,6 +83,86 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BelvitoProductSupplierQuote.CatalogItemId"/>
+        /// </summary>
+        public string CatalogItemId
+        {
+            get { return Entity?.CatalogItemId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CatalogItemId, value))
+                {
+                    Entity.CatalogItemId = value;
+                    RaisePropertyChanged(() => CatalogItemId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoProductSupplierQuote.BaseCurrencyUnitCost"/>
+        /// </summary>
+        public decimal? BaseCurrencyUnitCost
+        {
+            get { return Entity?.BaseCurrencyUnitCost; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.BaseCurrencyUnitCost, value))
+                {
+                    Entity.BaseCurrencyUnitCost = value;
+                    RaisePropertyChanged(() => BaseCurrencyUnitCost);
+                    RaisePropertyChanged(() => BaseSubTotal);
+                }
+            }
+        }
+
+        private int? _orderLineQuantity;
+        /// <summary>
+        /// The quantity of the order line the quote is for.
+        /// </summary>
+        public int? OrderLineQuantity
+        {
+            get { return _orderLineQuantity; }
+            set
+            {
+                Set(() => OrderLineQuantity, ref _orderLineQuantity, value);
+                RaisePropertyChanged(() => BaseSubTotal);
+                RaisePropertyChanged(() => SupplierLocalSubTotal);
+            }
+        }
+
+        private int _sequenceNumber;
+        /// <summary>
+        /// The order line number the quote is for.
+        /// </summary>
+        public int SequenceNumber
+        {
+            get { return _sequenceNumber; }
+            set { Set(() => SequenceNumber, ref _sequenceNumber, value); }
+        }
+
+        private bool _isLowestPrice;
+        public bool IsLowestPrice
+        {
+            get { return _isLowestPrice; }
+            set { Set(() => IsLowestPrice, ref _isLowestPrice, value); }
+        }
+
+        /// <summary>
+        /// Whether the supplier gave a price for the line.
+        /// </summary>
+        public bool HasQuoted => SupplierLocalCurrencyUnitCost.HasValue;
+
+        /// <summary>
+        /// The base-currency unit cost times the line quantity.
+        /// </summary>
+        public decimal BaseSubTotal => (BaseCurrencyUnitCost ?? 0) * (OrderLineQuantity ?? 0);
+
+        /// <summary>
+        /// The supplier's local-currency unit cost times the line quantity.
+        /// </summary>
+        public decimal SupplierLocalSubTotal => (SupplierLocalCurrencyUnitCost ?? 0) * (OrderLineQuantity ?? 0);
+
         #endregion
     }
 }

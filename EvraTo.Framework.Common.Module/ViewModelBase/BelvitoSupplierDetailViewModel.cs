@@ -2,7 +2,9 @@ using EvraTo.DataServices.Shared.Contracts.Belvito;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -29,9 +31,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="BelvitoSupplierDetail.PreferredSupplier"/>
         /// </summary>
-        public string PreferredSupplier
+        public bool PreferredSupplier
         {
-            get { return Entity?.PreferredSupplier; }
+            get { return Entity != null && Entity.PreferredSupplier; }
             set
             {
                 if (Entity != null && !Equals(Entity.PreferredSupplier, value))
@@ -39,6 +41,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.PreferredSupplier = value;
                     RaisePropertyChanged(() => PreferredSupplier);
                     AddConditionalIsDirty();
+                    // Only a supplier made preferred tells the owner, which clears the others.
+                    if (value)
+                    {
+                        PreferredSupplierChanged?.Invoke(this);
+                    }
                 }
             }
         }
@@ -211,6 +218,119 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.SupplierName"/>
+        /// </summary>
+        public string SupplierName
+        {
+            get { return Entity?.SupplierName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierName, value))
+                {
+                    Entity.SupplierName = value;
+                    RaisePropertyChanged(() => SupplierName);
+                }
+            }
+        }
+
+        private SpecialisedObservableCollection<BelvitoProductSupplierQuoteViewModel> _productQuotes;
+        /// <summary>
+        /// The supplier's quote for each order line.
+        /// </summary>
+        public SpecialisedObservableCollection<BelvitoProductSupplierQuoteViewModel> ProductQuotes
+        {
+            get { return _productQuotes; }
+            set { Set(() => ProductQuotes, ref _productQuotes, value); }
+        }
+
+        /// <summary>
+        /// Raised when the supplier is shown or hidden.
+        /// </summary>
+        public event EventHandler VisibilityChanged;
+
+        private bool _isVisible = true;
+        /// <summary>
+        /// Whether the supplier is shown among the offers.
+        /// </summary>
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set
+            {
+                if (Set(() => IsVisible, ref _isVisible, value))
+                {
+                    VisibilityChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Called when the supplier is made the preferred one.
+        /// </summary>
+        public Action<BelvitoSupplierDetailViewModel> PreferredSupplierChanged { get; set; }
+
+        private bool _isLowestPrice;
+        public bool IsLowestPrice
+        {
+            get { return _isLowestPrice; }
+            set { Set(() => IsLowestPrice, ref _isLowestPrice, value); }
+        }
+
+        private decimal _totalCost;
+        /// <summary>
+        /// The sum of the quotes in the supplier's currency.
+        /// </summary>
+        public decimal TotalCost
+        {
+            get { return _totalCost; }
+            set { Set(() => TotalCost, ref _totalCost, value); }
+        }
+
+        private decimal _baseTotalCost;
+        /// <summary>
+        /// The sum of the quotes in the base currency.
+        /// </summary>
+        public decimal BaseTotalCost
+        {
+            get { return _baseTotalCost; }
+            set { Set(() => BaseTotalCost, ref _baseTotalCost, value); }
+        }
+
+        private bool _isItemsNotQuoted;
+        public bool IsItemsNotQuoted
+        {
+            get { return _isItemsNotQuoted; }
+            set { Set(() => IsItemsNotQuoted, ref _isItemsNotQuoted, value); }
+        }
+
+        private int _notQuotedItemsCount;
+        public int NotQuotedItemsCount
+        {
+            get { return _notQuotedItemsCount; }
+            set { Set(() => NotQuotedItemsCount, ref _notQuotedItemsCount, value); }
+        }
+
+        public void CalculateTotalCost()
+        {
+            TotalCost = ProductQuotes != null ? ProductQuotes.Sum(x => x.SupplierLocalSubTotal) : 0;
+        }
+
+        public void CalculateBaseTotalCost()
+        {
+            BaseTotalCost = ProductQuotes != null ? ProductQuotes.Sum(x => x.BaseSubTotal) : 0;
+        }
+
+        public void SetIsItemsNotQuoted()
+        {
+            IsItemsNotQuoted = ProductQuotes != null && ProductQuotes.Any(x => !x.HasQuoted);
+        }
+
+        public void SetNotQuotedItemsCount()
+        {
+            NotQuotedItemsCount = ProductQuotes != null ? ProductQuotes.Count(x => !x.HasQuoted) : 0;
         }
 
         #endregion

@@ -456,6 +456,133 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public bool IsOverview { get; }
 
+        /// <summary>
+        /// A new cargo detail of a vessel's compartment, with the lookups its grid row edits.
+        /// </summary>
+        public CargoDetailViewModel(INavigationContext navigationContext, string vesselId, bool isStartMarkingDirty)
+            : this(navigationContext, isStartMarkingDirty)
+        {
+            VesId = vesselId;
+            TempValue = new CargoDetailTempValue();
+            CargoTypeLookupControl = new EvraTo.Framework.Common.Module.ViewModel.Lookups.CargoTypeLookupControlViewModel(navigationContext, vesselId, x =>
+            {
+                CargoTypeId = x?.Entity?.Identifier;
+                CargoTypeName = x?.Entity?.Description;
+            });
+            ChartererLookupControl = new EvraTo.Framework.Common.Module.ViewModel.Lookups.CompanyLookupControlViewModel(navigationContext, null, x =>
+            {
+                ChartererId = x?.Entity?.CompanyId;
+                ChartererName = x?.Entity?.CompanyName;
+            });
+            DestinationPort = new EvraTo.Framework.Common.Module.ViewModel.Lookups.PortLookupControlViewModel(navigationContext, null, vesselId, x =>
+            {
+                PortId = x?.Entity?.PortIdentifier;
+                PortName = x?.Entity?.PortName;
+                PortCountryCode = x?.Entity?.CountryCode;
+            });
+        }
+
+        /// <summary>
+        /// The cargo type picked for the row.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Lookups.CargoTypeLookupControlViewModel CargoTypeLookupControl { get; set; }
+
+        /// <summary>
+        /// The charterer picked for the row.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Lookups.CompanyLookupControlViewModel ChartererLookupControl { get; set; }
+
+        /// <summary>
+        /// The destination port picked for the row.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Lookups.PortLookupControlViewModel DestinationPort { get; set; }
+
+        /// <summary>
+        /// The text typed into the row before it is taken in.
+        /// </summary>
+        public CargoDetailTempValue TempValue { get; set; }
+
+        private bool _isCargoTypeAndUnitReadOnly;
+        /// <summary>
+        /// True when the cargo type and unit of the row cannot be changed.
+        /// </summary>
+        public bool IsCargoTypeAndUnitReadOnly
+        {
+            get { return _isCargoTypeAndUnitReadOnly; }
+            set { Set(() => IsCargoTypeAndUnitReadOnly, ref _isCargoTypeAndUnitReadOnly, value); }
+        }
+
+        private decimal? _remainingQty;
+        /// <summary>
+        /// The quantity still on board: the ship figure less the quantity handled.
+        /// </summary>
+        public decimal? RemainingQty
+        {
+            get { return _remainingQty; }
+            set { Set(() => RemainingQty, ref _remainingQty, value); }
+        }
+
+        /// <summary>
+        /// True for the arrival side of a cargo row.
+        /// </summary>
+        public bool IsOnArrival { get; set; }
+
+        /// <summary>
+        /// True when the vessel is a vehicle carrier.
+        /// </summary>
+        public bool IsVehicleCarrier { get; set; }
+
+        /// <summary>
+        /// <see cref="CargoDetail.Cargodeleted"/>
+        /// </summary>
+        public bool? Cargodeleted
+        {
+            get { return Entity?.Cargodeleted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Cargodeleted, value))
+                {
+                    Entity.Cargodeleted = value;
+                    RaisePropertyChanged(() => Cargodeleted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.OldListTank"/>
+        /// </summary>
+        public string OldListTank
+        {
+            get { return Entity?.OldListTank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OldListTank, value))
+                {
+                    Entity.OldListTank = value;
+                    RaisePropertyChanged(() => OldListTank);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CargoDetail.PortCountryCode"/>
+        /// </summary>
+        public string PortCountryCode
+        {
+            get { return Entity?.PortCountryCode; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PortCountryCode, value))
+                {
+                    Entity.PortCountryCode = value;
+                    RaisePropertyChanged(() => PortCountryCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

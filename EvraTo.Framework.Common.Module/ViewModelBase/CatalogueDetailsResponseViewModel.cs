@@ -295,5 +295,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// The estimated unit cost of the catalogue item, in base currency.
         /// </summary>
         public decimal? EstimatedCostValue => Entity?.BaseUnitCost;
+
+        /// <summary>
+        /// The catalogue section of the item and the section above it.
+        /// </summary>
+        public string SectionName => Entity?.SectionName;
+
+        public string ParentSectionId => Entity?.ParentSectionId;
+
+        public string ParentSectionName => Entity?.ParentSectionName;
     }
 }

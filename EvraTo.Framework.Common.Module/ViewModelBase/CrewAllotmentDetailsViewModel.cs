@@ -485,5 +485,87 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Added Members
+
+        private bool _isBankSelectionEnabled;
+        private int _newDeductionPriority;
+        private bool _isCrewBankAccountDescriptionOptional;
+        private string _crewNationality;
+        private bool _isApprovedAllotment;
+        private Action<bool> _canConfirmAmountChanged;
+
+        /// <summary>
+        /// The bank can be chosen (a bank country is selected, or the allotment is loaded).
+        /// </summary>
+        public bool IsBankSelectionEnabled
+        {
+            get { return _isBankSelectionEnabled; }
+            set { Set(() => IsBankSelectionEnabled, ref _isBankSelectionEnabled, value); }
+        }
+
+        /// <summary>
+        /// The deduction priority a new allotment of the crew takes (the count of priorities).
+        /// </summary>
+        public int NewDeductionPriority
+        {
+            get { return _newDeductionPriority; }
+            set { Set(() => NewDeductionPriority, ref _newDeductionPriority, value); }
+        }
+
+        /// <summary>
+        /// The bank account description may be left blank.
+        /// </summary>
+        public bool IsCrewBankAccountDescriptionOptional
+        {
+            get { return _isCrewBankAccountDescriptionOptional; }
+            set { Set(() => IsCrewBankAccountDescriptionOptional, ref _isCrewBankAccountDescriptionOptional, value); }
+        }
+
+        /// <summary>
+        /// The nationality of the crew member the allotment is for.
+        /// </summary>
+        public string CrewNationality
+        {
+            get { return _crewNationality; }
+            set { Set(() => CrewNationality, ref _crewNationality, value); }
+        }
+
+        /// <summary>
+        /// The allotment has been approved.
+        /// </summary>
+        public bool IsApprovedAllotment
+        {
+            get { return _isApprovedAllotment; }
+            set { Set(() => IsApprovedAllotment, ref _isApprovedAllotment, value); }
+        }
+
+        /// <summary>
+        /// Raised with whether the amount can be confirmed (an approver and an approval date are
+        /// set) when either of them changes.
+        /// </summary>
+        public event Action<bool> CanConfirmAmountChanged
+        {
+            add
+            {
+                if (_canConfirmAmountChanged == null)
+                {
+                    PropertyChanged += OnApprovalChanged;
+                }
+                _canConfirmAmountChanged += value;
+            }
+            remove { _canConfirmAmountChanged -= value; }
+        }
+
+        private void OnApprovalChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(AmountApprovedBy) || e.PropertyName == nameof(AmountApprovedOn))
+            {
+                _canConfirmAmountChanged?.Invoke(!string.IsNullOrWhiteSpace(AmountApprovedBy) && AmountApprovedOn.HasValue);
+            }
+        }
+
+        #endregion
+
     }
 }

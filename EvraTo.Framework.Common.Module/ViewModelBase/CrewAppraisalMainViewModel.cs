@@ -1,4 +1,7 @@
+using System.Collections.ObjectModel;
+using System.Linq;
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -566,6 +569,75 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        #region Edit state
+
+        private ObservableCollection<CrewAppraisalQuestionDetailsViewModel> _crewAppraisalQuestionsList;
+        private bool? _isLockedForEdit;
+        private System.DateTime? _displayLockDate;
+        private bool _enableVesselAndMasterDropDown;
+        private bool _enableDropDowns;
+
+        /// <summary>
+        /// The appraisal's questions and answers, made from its results the first time they are read.
+        /// </summary>
+        public ObservableCollection<CrewAppraisalQuestionDetailsViewModel> CrewAppraisalQuestionsList
+        {
+            get
+            {
+                return _crewAppraisalQuestionsList ?? (_crewAppraisalQuestionsList = new ObservableCollection<CrewAppraisalQuestionDetailsViewModel>(
+                    (Entity?.CrewAppraisalResults ?? new System.Collections.Generic.List<EvraTo.Contracts.DtoClasses.CrewAppraisalMainTypes.CrewAppraisalResult>()).Select(x => new CrewAppraisalQuestionDetailsViewModel(new CrewAppraisalQuestionDetails
+                    {
+                        AppraisalQuestionId = x.QuestionId,
+                        QuestionId = x.QuestionId,
+                        AppraisalQuestionDescription = x.QuestionDescription,
+                        AnswerId = x.AnswerId,
+                        AppraisalResultId = x.AppraisalResultId,
+                        AppraisalTemplateId = x.AppraisalTemplateId,
+                        IsCancelled = x.IsCancelled,
+                        IsTraining = x.IsTraining,
+                        QuestionComments = x.QuestionComments,
+                    }, NavigationContext, false))));
+            }
+        }
+
+        /// <summary>
+        /// Whether the appraisal is locked, as edited on screen; starts as <see cref="IsLocked"/>.
+        /// </summary>
+        public bool IsLockedForEdit
+        {
+            get { return _isLockedForEdit ?? IsLocked.GetValueOrDefault(); }
+            set { _isLockedForEdit = value; RaisePropertyChanged(() => IsLockedForEdit); }
+        }
+
+        /// <summary>
+        /// The lock date shown on screen; starts as <see cref="LockedDate"/>.
+        /// </summary>
+        public System.DateTime? DisplayLockDate
+        {
+            get { return _displayLockDate ?? LockedDate; }
+            set { _displayLockDate = value; RaisePropertyChanged(() => DisplayLockDate); }
+        }
+
+        /// <summary>
+        /// Whether the vessel and master drop-downs can be used.
+        /// </summary>
+        public bool EnableVesselAndMasterDropDown
+        {
+            get { return _enableVesselAndMasterDropDown; }
+            set { _enableVesselAndMasterDropDown = value; RaisePropertyChanged(() => EnableVesselAndMasterDropDown); }
+        }
+
+        /// <summary>
+        /// Whether the other drop-downs can be used.
+        /// </summary>
+        public bool EnableDropDowns
+        {
+            get { return _enableDropDowns; }
+            set { _enableDropDowns = value; RaisePropertyChanged(() => EnableDropDowns); }
         }
 
         #endregion

@@ -162,5 +162,27 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Added Properties
+
+        /// <summary>
+        /// <see cref="CrewCadetProgramDetails.CdtReadyForSea"/>
+        /// </summary>
+        public DateTime? CdtReadyForSea
+        {
+            get { return Entity != null ? Entity.CdtReadyForSea : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CdtReadyForSea, value))
+                {
+                    Entity.CdtReadyForSea = value;
+                    RaisePropertyChanged(() => CdtReadyForSea);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
     }
 }

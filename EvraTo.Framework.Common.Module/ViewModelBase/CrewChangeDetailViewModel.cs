@@ -2,6 +2,13 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Media;
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Model.GrossPayroll;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -891,6 +898,194 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        #endregion
+
+        #region Crew change
+
+        /// <summary>
+        /// A row of the promote or transfer screen; <paramref name="isTransfer"/> marks it.
+        /// </summary>
+        public CrewChangeDetailViewModel(CrewChangeDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty, bool showDeleteConfirmation, bool isTransfer)
+            : this(entity, navigationContext, isStartMarkingDirty, showDeleteConfirmation)
+        {
+            IsTransfer = isTransfer;
+        }
+
+        public bool IsTransfer { get; private set; }
+
+        private DateTime _transferDate;
+        public DateTime TransferDate
+        {
+            get { return _transferDate; }
+            set { Set(() => TransferDate, ref _transferDate, value); }
+        }
+
+        private bool _isEditOnSignerRecordAllowed = true;
+        /// <summary>
+        /// False when the on-signer's service comes from an external source.
+        /// </summary>
+        public bool IsEditOnSignerRecordAllowed
+        {
+            get { return _isEditOnSignerRecordAllowed; }
+            set { Set(() => IsEditOnSignerRecordAllowed, ref _isEditOnSignerRecordAllowed, value); }
+        }
+
+        private bool _isEditOffSignerRecordAllowed = true;
+        public bool IsEditOffSignerRecordAllowed
+        {
+            get { return _isEditOffSignerRecordAllowed; }
+            set { Set(() => IsEditOffSignerRecordAllowed, ref _isEditOffSignerRecordAllowed, value); }
+        }
+
+        private bool _isOnSignerLocked;
+        /// <summary>
+        /// Set from the vessel's configuration: the reliever may not sign on yet.
+        /// </summary>
+        public bool IsOnSignerLocked
+        {
+            get { return _isOnSignerLocked; }
+            set { Set(() => IsOnSignerLocked, ref _isOnSignerLocked, value); }
+        }
+
+        public bool IsOnsignerCrewEditable
+        {
+            get { return IsEditOnSignerRecordAllowed && !IsOnSignerLocked; }
+        }
+
+        public bool IsOffsignerCrewEditable
+        {
+            get { return IsEditOffSignerRecordAllowed; }
+        }
+
+        private string _onSignerLockIconToolTip;
+        public string OnSignerLockIconToolTip
+        {
+            get { return _onSignerLockIconToolTip; }
+            set { Set(() => OnSignerLockIconToolTip, ref _onSignerLockIconToolTip, value); }
+        }
+
+        private string _offSignerLockIconToolTip;
+        public string OffSignerLockIconToolTip
+        {
+            get { return _offSignerLockIconToolTip; }
+            set { Set(() => OffSignerLockIconToolTip, ref _offSignerLockIconToolTip, value); }
+        }
+
+        public bool IsInitialLoadDone { get; set; }
+
+        private bool _isSignOnRestricted;
+        /// <summary>
+        /// The on-signer is also an off-signer in the same change.
+        /// </summary>
+        public bool IsSignOnRestricted
+        {
+            get { return _isSignOnRestricted; }
+            set { Set(() => IsSignOnRestricted, ref _isSignOnRestricted, value); }
+        }
+
+        /// <summary>
+        /// The on-signer has an active NTBR record.
+        /// </summary>
+        public bool IsCrewNTBR
+        {
+            get { return Entity != null && !string.IsNullOrWhiteSpace(Entity.NTBRStatusId); }
+        }
+
+        /// <summary>
+        /// The on-signer has agreed to every policy.
+        /// </summary>
+        public bool IsAllPolicySigned
+        {
+            get { return Entity == null || Entity.AgreedPolicyCount >= Entity.TotalPolicyCount; }
+        }
+
+        public PayPeriodDetails OffsignerCrewPayPeriodDetails { get; set; }
+
+        private ImageSource _onSignerImage;
+        public ImageSource OnSignerImage
+        {
+            get { return _onSignerImage; }
+            set { Set(() => OnSignerImage, ref _onSignerImage, value); }
+        }
+
+        private ImageSource _offSignerImage;
+        public ImageSource OffSignerImage
+        {
+            get { return _offSignerImage; }
+            set { Set(() => OffSignerImage, ref _offSignerImage, value); }
+        }
+
+        /// <summary>
+        /// The reliever is locked when the vessel requires a signed or uploaded contract, or a CBA,
+        /// that the reliever lacks, or when the wage scale locks the reliever.
+        /// </summary>
+        public void SetCrewLockFromVesselConfigDetails(CrewListVesselConfigDetail vesselConfigDetail)
+        {
+            if (Entity == null || vesselConfigDetail == null || string.IsNullOrWhiteSpace(OnSignerCrewId))
+            {
+                return;
+            }
+
+            IsOnSignerLocked = (vesselConfigDetail.IsContractSignedMandatory && !Entity.IsOnSignerContractSigned)
+                || (vesselConfigDetail.IsContractAttachmentMandatory && !Entity.IsOnSignerContractUploaded)
+                || (vesselConfigDetail.IsCBAMandatory && Entity.IsRelieverLockedForCBAMissing)
+                || Entity.IsRelieverLockedForWageScale;
+            RaisePropertyChanged(() => IsOnsignerCrewEditable);
+        }
+
+        /// <summary>
+        /// A pending off-signer record without an id takes its external service id.
+        /// </summary>
+        public void UpdateOffsignerServiceIdIfNecessary()
+        {
+            if (Entity != null && string.IsNullOrWhiteSpace(OffSignerServiceId) && !string.IsNullOrWhiteSpace(Entity.OffSignerServiceIdExternal))
+            {
+                OffSignerServiceId = Entity.OffSignerServiceIdExternal;
+            }
+        }
+
+        /// <summary>
+        /// Loads the off-signer's pay period.
+        /// </summary>
+        public async Task GetPayPeriodDetails(CancellationToken token)
+        {
+            if (string.IsNullOrWhiteSpace(OffSignerServiceId))
+            {
+                return;
+            }
+
+            try
+            {
+                List<PayPeriodDetails> payPeriodDetails = await VMService.DataService.GrossPayrollServiceCoreAPI.GetPayPeriodDetails(new PayPeriodDetailRequest { ServiceIds = new List<string> { OffSignerServiceId } }, token);
+                OffsignerCrewPayPeriodDetails = payPeriodDetails?.FirstOrDefault(x => x.CrewServiceId == OffSignerServiceId);
+            }
+            catch (OperationCanceledException)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Loads the on-signer's and off-signer's photos.
+        /// </summary>
+        public async Task InitImagesAndOnboardDetailsAsync(CancellationToken token)
+        {
+            try
+            {
+                if (!string.IsNullOrWhiteSpace(OnSignerCrewId))
+                {
+                    OnSignerImage = await VMService.DataService.SolmeLixDocumentServiceAPI.GetCrewImage(OnSignerCrewId, token);
+                }
+
+                if (!string.IsNullOrWhiteSpace(OffSignerCrewId))
+                {
+                    OffSignerImage = await VMService.DataService.SolmeLixDocumentServiceAPI.GetCrewImage(OffSignerCrewId, token);
+                }
+            }
+            catch (OperationCanceledException)
+            {
+            }
+        }
+
         #endregion
     }
 }

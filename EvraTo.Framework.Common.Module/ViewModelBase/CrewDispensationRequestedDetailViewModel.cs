@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using EvraTo.Contracts.Custom.Crew;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -141,6 +144,68 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        #region Approval
+
+        /// <summary>
+        /// A row of the approval list: the statuses the user can pick from, the row's current
+        /// status and its approver (null when nobody has approved it yet).
+        /// </summary>
+        public CrewDispensationRequestedDetailViewModel(CrewDispensationRequestedDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty, List<TableAttribute> statusList, string loggedInUserId, TableAttribute selectedStatus, BaseScrollItem<UserSearchResponse> selectedApprover)
+            : this(entity, navigationContext, isStartMarkingDirty)
+        {
+            StatusList = statusList;
+            LoggedInUserId = loggedInUserId;
+            _selectedStatus = selectedStatus;
+            _selectedApprover = selectedApprover;
+        }
+
+        public List<TableAttribute> StatusList { get; private set; }
+
+        public string LoggedInUserId { get; private set; }
+
+        private TableAttribute _selectedStatus;
+        public TableAttribute SelectedStatus
+        {
+            get { return _selectedStatus; }
+            set { Set(() => SelectedStatus, ref _selectedStatus, value); }
+        }
+
+        private BaseScrollItem<UserSearchResponse> _selectedApprover;
+        public BaseScrollItem<UserSearchResponse> SelectedApprover
+        {
+            get { return _selectedApprover; }
+            set { Set(() => SelectedApprover, ref _selectedApprover, value); }
+        }
+
+        private bool _isHighlightRow;
+        /// <summary>
+        /// Marks a row of the user's own vessels in the list.
+        /// </summary>
+        public bool IsHighlightRow
+        {
+            get { return _isHighlightRow; }
+            set { Set(() => IsHighlightRow, ref _isHighlightRow, value); }
+        }
+
+        private bool _isStatusEditable;
+        public bool IsStatusEditable
+        {
+            get { return _isStatusEditable; }
+            private set { Set(() => IsStatusEditable, ref _isStatusEditable, value); }
+        }
+
+        /// <summary>
+        /// A closed or cancelled waiver, or one that has expired, can no longer change its status.
+        /// </summary>
+        public void SetWaiverRestrictions()
+        {
+            IsStatusEditable = Entity != null && Entity.IsExpired != true
+                && Entity.DispensationStatusId != ((int)DispensationStatus.Closed).ToString()
+                && Entity.DispensationStatusId != ((int)DispensationStatus.Cancelled).ToString();
         }
 
         #endregion

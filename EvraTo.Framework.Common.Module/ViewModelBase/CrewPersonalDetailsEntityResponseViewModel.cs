@@ -786,5 +786,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Added Members
+
+        /// <summary>
+        /// <see cref="CrewPersonalDetailsEntityResponse.Company2"/>: the owner pool's company.
+        /// </summary>
+        public CompanyDetailsEntity Company2
+        {
+            get { return Entity?.Company2; }
+        }
+
+        /// <summary>
+        /// Lets the screen that holds these details add a rule on one of their properties.
+        /// </summary>
+        public new void AddPropertyValidation<T>(System.Linq.Expressions.Expression<Func<T>> propertyExpression, Func<string> rule)
+        {
+            base.AddPropertyValidation(propertyExpression, rule);
+        }
+
+        #endregion
+
     }
 }

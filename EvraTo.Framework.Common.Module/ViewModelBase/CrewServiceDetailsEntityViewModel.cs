@@ -135,5 +135,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Added Properties
+
+        /// <summary>
+        /// Set when the service was saved with "save and add another", so the screen that gets
+        /// the saved entity opens a new one.
+        /// </summary>
+        public bool IsSaveAddAnother { get; set; }
+
+        #endregion
     }
 }

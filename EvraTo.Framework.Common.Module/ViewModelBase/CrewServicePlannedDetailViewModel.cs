@@ -1,5 +1,7 @@
 using System.Threading.Tasks;
 using System;
+using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Services;
@@ -772,5 +774,66 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 IsForResendNAN = entity.IsResend
             };
         }
+
+        #region Planning screen
+
+        /// <summary>
+        /// A row of the planning screens: <paramref name="setAllOverlapPlanningFlag"/> runs when its
+        /// dates change, <paramref name="onPlanningStatusChanged"/> when its planning status does.
+        /// </summary>
+        public CrewServicePlannedDetailViewModel(CrewServicePlannedDetail entity, INavigationContext navigationContext, Action setAllOverlapPlanningFlag, Action<CrewServicePlannedDetailViewModel> onPlanningStatusChanged, bool isSlotView, bool isRetrieveContractDetails = true, List<TableAttribute> attributeList = null)
+            : this(entity, navigationContext)
+        {
+            IsSlotView = isSlotView;
+            IsRetrieveContractDetails = isRetrieveContractDetails;
+            AttributeList = attributeList;
+            PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(PlanningStatusId))
+                {
+                    onPlanningStatusChanged?.Invoke(this);
+                }
+                else if (e.PropertyName == nameof(StartDate) || e.PropertyName == nameof(EndDate))
+                {
+                    setAllOverlapPlanningFlag?.Invoke();
+                }
+            };
+        }
+
+        public bool IsSlotView { get; private set; }
+
+        public bool IsRetrieveContractDetails { get; private set; }
+
+        public List<TableAttribute> AttributeList { get; private set; }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.RecruitmentCellId"/>
+        /// </summary>
+        public string RecruitmentCellId
+        {
+            get { return Entity != null ? Entity.RecruitmentCellId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RecruitmentCellId, value))
+                {
+                    Entity.RecruitmentCellId = value;
+                    RaisePropertyChanged(() => RecruitmentCellId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A new plan starts today.
+        /// </summary>
+        public void SetInitialDefaultValues()
+        {
+            if (StartDate == null)
+            {
+                StartDate = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Unspecified);
+            }
+        }
+
+        #endregion
     }
 }

@@ -1,4 +1,9 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -299,6 +304,130 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        #region Travel event maintainer
+
+        private bool _isSelected;
+        private CrewTravelServiceType _selectedServiceType;
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.CrewPCN"/>
+        /// </summary>
+        public string CrewPCN => Entity?.CrewPCN;
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.ZennozaNumber"/>
+        /// </summary>
+        public string ZennozaNumber => Entity?.ZennozaNumber;
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.CrewForename"/>
+        /// </summary>
+        public string CrewForename => Entity?.CrewForename;
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.CrewSurname"/>
+        /// </summary>
+        public string CrewSurname => Entity?.CrewSurname;
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.RankDescription"/>
+        /// </summary>
+        public string RankDescription => Entity?.RankDescription;
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.Pay"/>
+        /// </summary>
+        public string Pay => Entity?.Pay;
+
+        /// <summary>
+        /// <see cref="CrewTravelDetailResponse.EffectiveDate"/>
+        /// </summary>
+        public DateTime? EffectiveDate => Entity?.EffectiveDate;
+
+        /// <summary>
+        /// The open pay period the event is saved into; empty for none.
+        /// </summary>
+        public string PayId { get; set; }
+
+        /// <summary>
+        /// Whether the saved event is included in the pay header.
+        /// </summary>
+        public bool IncludeInHeader { get; set; }
+
+        /// <summary>
+        /// Raised when the user ticks or clears the row, not by <see cref="UpdateIsSelectedInternally"/>.
+        /// </summary>
+        public event EventHandler IsSelectedChanged;
+
+        /// <summary>
+        /// Whether the row is ticked in the list.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                if (Set(() => IsSelected, ref _isSelected, value))
+                {
+                    IsSelectedChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ticks or clears the row without raising <see cref="IsSelectedChanged"/>.
+        /// </summary>
+        public void UpdateIsSelectedInternally(bool isSelected)
+        {
+            Set(() => IsSelected, ref _isSelected, isSelected);
+        }
+
+        /// <summary>
+        /// Raised when <see cref="SelectedServiceType"/> changes.
+        /// </summary>
+        public event EventHandler ServiceTypeChanged;
+
+        /// <summary>
+        /// What the travel is linked to.
+        /// </summary>
+        public CrewTravelServiceType SelectedServiceType
+        {
+            get { return _selectedServiceType; }
+            set
+            {
+                if (Set(() => SelectedServiceType, ref _selectedServiceType, value))
+                {
+                    ServiceTypeChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves the event with its pay period; the service comes back as stored.
+        /// </summary>
+        protected override Task<UpdateResponse<CrewTravelDetailResponse>> ExecuteSave(CrewTravelDetailResponse entity, CancellationToken token)
+        {
+            return VMService.DataService.CrewingDataserviceAPI.SaveCrewTravelEvent(new CrewTravelEventDetail
+            {
+                TravelEventId = entity.CtkId,
+                CrewId = entity.CrewId,
+                ServiceId = entity.SetId,
+                CostCode = entity.CostCode,
+                LocatorCode = entity.LocatorCode,
+                FromDate = entity.FromDate,
+                ToDate = entity.ToDate,
+                FlightType = (CrewZENNOZAFlightType)Enum.Parse(typeof(CrewZENNOZAFlightType), EnumsHelper.GetEnumItemFromDescription(typeof(CrewZENNOZAFlightType), entity.FlightType)),
+                Notes = entity.Notes,
+                IsActive = entity.IsActive,
+                LinkToVesselId = entity.LinkToVesselId,
+                LinkToClientId = entity.LinkToClientId,
+                PayId = PayId,
+                IncludeInHeader = IncludeInHeader,
+            }, token);
         }
 
         #endregion

@@ -197,5 +197,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _systemAreaList; }
             set { Set(() => SystemAreaList, ref _systemAreaList, value); }
         }
+
+        private EvraTo.Contracts.Custom.Risk_Assessment.RiskAssessmentSystemAreaDetail _selectedSystemArea;
+        /// <summary>
+        /// The system area picked in the list.
+        /// </summary>
+        public EvraTo.Contracts.Custom.Risk_Assessment.RiskAssessmentSystemAreaDetail SelectedSystemArea
+        {
+            get { return _selectedSystemArea; }
+            set { Set(() => SelectedSystemArea, ref _selectedSystemArea, value); }
+        }
     }
 }

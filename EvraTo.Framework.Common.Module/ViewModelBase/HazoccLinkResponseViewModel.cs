@@ -79,9 +79,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// <see cref="HazoccLinkResponse.IncidentDate"/>
         /// </summary>
-        public DateTime IncidentDate
+        public DateTime? IncidentDate
         {
-            get { return Entity != null ? Entity.IncidentDate : default(DateTime); }
+            get { return Entity != null ? Entity.IncidentDate : default(DateTime?); }
             set
             {
                 if (Entity != null && !Equals(Entity.IncidentDate, value))

@@ -4,6 +4,7 @@ using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -31,25 +32,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
         }
 
+        /// <summary>
+        /// A section of a template's section tree, with its sub-sections built from
+        /// <see cref="InspectionTemplateSectionDetail.ChildSections"/>; <paramref name="isNew"/> for
+        /// a section the user has just added.
+        /// </summary>
+        public InspectionTemplateSectionDetailViewModel(INavigationContext navigationContext, InspectionTemplateSectionDetail entity, bool isInViewMode, bool isNew)
+            : base(entity, navigationContext, isNew, true, true)
+        {
+            IsInViewMode = isInViewMode;
+            _childSections = new SpecialisedObservableCollection<InspectionTemplateSectionDetailViewModel>(navigationContext,
+                (entity.ChildSections ?? new List<InspectionTemplateSectionDetail>()).Select(child => new InspectionTemplateSectionDetailViewModel(navigationContext, child, isInViewMode, isNew) { ParentSection = this }).ToList());
+        }
+
         #endregion
 
         #region Properties
 
+        private SpecialisedObservableCollection<InspectionTemplateSectionDetailViewModel> _childSections;
+
         /// <summary>
-        /// <see cref="InspectionTemplateSectionDetail.ChildSections"/>
+        /// The sub-sections of the section.
         /// </summary>
-        public List<InspectionTemplateSectionDetail> ChildSections
+        public SpecialisedObservableCollection<InspectionTemplateSectionDetailViewModel> ChildSections
         {
-            get { return Entity?.ChildSections; }
-            set
-            {
-                if (Entity != null && !Equals(Entity.ChildSections, value))
-                {
-                    Entity.ChildSections = value;
-                    RaisePropertyChanged(() => ChildSections);
-                    AddConditionalIsDirty();
-                }
-            }
+            get { return _childSections; }
+            set { Set(() => ChildSections, ref _childSections, value); }
         }
 
         /// <summary>
@@ -378,5 +386,95 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private ImageDetailListCollectionViewModel _imageDetailList;
+        private QuestionDetailListCollectionViewModel _questionDetailList;
+        private MappedSystemAreaListCollectionViewModel _mappedSystemAreaList;
+
+        /// <summary>
+        /// The section's images.
+        /// </summary>
+        public ImageDetailListCollectionViewModel ImageDetailList
+        {
+            get { return _imageDetailList; }
+            set { Set(() => ImageDetailList, ref _imageDetailList, value); }
+        }
+
+        /// <summary>
+        /// The sub-section's questions.
+        /// </summary>
+        public QuestionDetailListCollectionViewModel QuestionDetailList
+        {
+            get { return _questionDetailList; }
+            set { Set(() => QuestionDetailList, ref _questionDetailList, value); }
+        }
+
+        /// <summary>
+        /// The system areas mapped to the sub-section.
+        /// </summary>
+        public MappedSystemAreaListCollectionViewModel MappedSystemAreaList
+        {
+            get { return _mappedSystemAreaList; }
+            set { Set(() => MappedSystemAreaList, ref _mappedSystemAreaList, value); }
+        }
+
+        private bool _isTopSectionHeader;
+        private bool _isExpanded;
+        private bool _isConductInspectionEnabled;
+
+        /// <summary>
+        /// The section tree is shown only.
+        /// </summary>
+        public bool IsInViewMode { get; }
+
+        /// <summary>
+        /// The "INSPECTION AREA" root above the template's sections; it is not saved.
+        /// </summary>
+        public bool IsTopSectionHeader
+        {
+            get { return _isTopSectionHeader; }
+            set { Set(() => IsTopSectionHeader, ref _isTopSectionHeader, value); }
+        }
+
+        /// <summary>
+        /// A section of the template: it has no parent section.
+        /// </summary>
+        public bool IsSection => !IsTopSectionHeader && string.IsNullOrWhiteSpace(SecIdParent) && !IsUserDefinedSubSection;
+
+        /// <summary>
+        /// A sub-section the user wrote under a section.
+        /// </summary>
+        public bool IsSubSection => !IsTopSectionHeader && IsUserDefinedSubSection;
+
+        /// <summary>
+        /// A sub-section taken over from the system area hierarchy.
+        /// </summary>
+        public bool IsHierrachySubSection => !IsTopSectionHeader && !IsUserDefinedSubSection && !string.IsNullOrWhiteSpace(SecIdParent);
+
+        /// <summary>
+        /// The section's node is expanded in the tree.
+        /// </summary>
+        public bool IsExpanded
+        {
+            get { return _isExpanded; }
+            set { Set(() => IsExpanded, ref _isExpanded, value); }
+        }
+
+        /// <summary>
+        /// The conduct-inspection choice of the section can be changed.
+        /// </summary>
+        public bool IsConductInspectionEnabled
+        {
+            get { return _isConductInspectionEnabled; }
+            set { Set(() => IsConductInspectionEnabled, ref _isConductInspectionEnabled, value); }
+        }
+
+        /// <summary>
+        /// Follows the template's conduct-inspection enable state.
+        /// </summary>
+        public void SetConductInspectionEnabilityFlag(bool isEnabled)
+        {
+            IsConductInspectionEnabled = isEnabled;
+        }
     }
 }

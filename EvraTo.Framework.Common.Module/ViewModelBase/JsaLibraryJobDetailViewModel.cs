@@ -246,21 +246,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private SpecialisedObservableCollection<JSALibraryTaskBreakdownDetailViewModel> _taskBreakdownList;
+
         /// <summary>
-        /// <see cref="JsaLibraryJobDetail.TaskBreakdownList"/>
+        /// The job's tasks as the wizard's task step leaves them, renumbered in order.
         /// </summary>
-        public List<JSALibraryTaskBreakdownDetail> TaskBreakdownList
+        public SpecialisedObservableCollection<JSALibraryTaskBreakdownDetailViewModel> TaskBreakdownList
         {
-            get { return Entity != null ? Entity.TaskBreakdownList : default(List<JSALibraryTaskBreakdownDetail>); }
-            set
-            {
-                if (Entity != null && !Equals(Entity.TaskBreakdownList, value))
-                {
-                    Entity.TaskBreakdownList = value;
-                    RaisePropertyChanged(() => TaskBreakdownList);
-                    AddConditionalIsDirty();
-                }
-            }
+            get { return _taskBreakdownList; }
+            set { Set(() => TaskBreakdownList, ref _taskBreakdownList, value); }
         }
 
         /// <summary>
@@ -281,5 +275,49 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private bool _isInEditMode;
+
+        /// <summary>
+        /// The job is an existing one being edited.
+        /// </summary>
+        public bool IsInEditMode
+        {
+            get { return _isInEditMode; }
+            set { Set(() => IsInEditMode, ref _isInEditMode, value); }
+        }
+
+        private bool _isInViewMode;
+
+        /// <summary>
+        /// The job is shown only.
+        /// </summary>
+        public bool IsInViewMode
+        {
+            get { return _isInViewMode; }
+            set { Set(() => IsInViewMode, ref _isInViewMode, value); }
+        }
+
+        private SpecialisedObservableCollection<MaintainerHazardDetailViewModel> _workActivityList;
+
+        /// <summary>
+        /// The work activities of the job's risk assessment that have active hazards.
+        /// </summary>
+        public SpecialisedObservableCollection<MaintainerHazardDetailViewModel> WorkActivityList
+        {
+            get { return _workActivityList; }
+            set { Set(() => WorkActivityList, ref _workActivityList, value); }
+        }
+
+        private int _hazardCount;
+
+        /// <summary>
+        /// The number of active hazards over the work activities.
+        /// </summary>
+        public int HazardCount
+        {
+            get { return _hazardCount; }
+            set { Set(() => HazardCount, ref _hazardCount, value); }
+        }
     }
 }

@@ -42,6 +42,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="LeavingMgmtDashBoardDetails.CoyId"/>
+        /// </summary>
+        public string CoyId
+        {
+            get { return Entity?.CoyId; }
+        }
+
+        /// <summary>
+        /// <see cref="LeavingMgmtDashBoardDetails.EstManagementEndDate"/>
+        /// </summary>
+        public DateTime? EstManagementEndDate
+        {
+            get { return Entity?.EstManagementEndDate; }
+        }
+
+        /// <summary>
+        /// <see cref="LeavingMgmtDashBoardDetails.ManagementEndDate"/>
+        /// </summary>
+        public DateTime? ManagementEndDate
+        {
+            get { return Entity?.ManagementEndDate; }
+        }
+
         #endregion
     }
 }

@@ -475,6 +475,64 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             return VMService.DataService.VesselServiceCoreAPI.SaveNoonReportDetails(entity, true, token);
         }
+
+        /// <summary>
+        /// The daily orders of the report's charter; the charter speed in force at the report's date
+        /// is read from them.
+        /// </summary>
+        public List<VoyageDailyOrderDetailsResponse> DailyHistory { get; set; }
+
+        /// <summary>
+        /// The voyage orders of the report's voyage, read when it has no charter.
+        /// </summary>
+        public List<VoyageDailyOrderDetailsResponse> VoyageOrderHistory { get; set; }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.PlkIdEventVerificationStatus"/>
+        /// </summary>
+        public string PlkIdEventVerificationStatus
+        {
+            get { return Entity?.PlkIdEventVerificationStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlkIdEventVerificationStatus, value))
+                {
+                    Entity.PlkIdEventVerificationStatus = value;
+                    RaisePropertyChanged(() => PlkIdEventVerificationStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="NoonReportDetails.ValidationComment"/>
+        /// </summary>
+        public string ValidationComment
+        {
+            get { return Entity?.ValidationComment; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ValidationComment, value))
+                {
+                    Entity.ValidationComment = value;
+                    RaisePropertyChanged(() => ValidationComment);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the report's position text from its latitude and longitude parts, e.g. 59, 12.5,
+        /// "N" gives "59°, 12.50' N".
+        /// </summary>
+        public void UpdatedPosDesc(NoonReportDetails entity)
+        {
+            NoonReportNavigation navigation = entity?.NoonReportNvaigation;
+            if (navigation != null)
+            {
+                navigation.SpaDesc = $"{navigation.Lat1:N0}°, {navigation.Lat2:N2}' {navigation.Lat3} {navigation.Long1:N0}°, {navigation.Long2:N2}' {navigation.Long3}";
+            }
+        }
         #endregion
     }
 }

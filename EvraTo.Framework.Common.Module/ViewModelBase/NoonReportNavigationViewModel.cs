@@ -1009,6 +1009,121 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             TotalAvgSpeed = TotalTimeSailedD.GetValueOrDefault() > 0 ? (float)Math.Round(TotalDistanceOnPassage.GetValueOrDefault() / TotalTimeSailedD.Value, 2) : (float?)null;
         }
 
+        /// <summary>
+        /// True when the report's details and navigation met their rules when last checked; drives
+        /// the "Deck" bookmark.
+        /// </summary>
+        public bool IsValidOtherDetails { get; set; }
+
+        /// <summary>
+        /// True when the report's comment met its rules when last checked; drives the "Comments"
+        /// bookmark.
+        /// </summary>
+        public bool IsValidComment { get; set; }
+
+        /// <summary>Replaces the rules with those of the comments section: the comment is required.</summary>
+        public void CommentsResetAndAddValidations()
+        {
+            ResetValidation();
+            AddPropertyValidation(() => SpaComment, () => string.IsNullOrWhiteSpace(SpaComment) ? "Comment cannot be blank." : null);
+        }
+
+        /// <summary>Replaces the rules with those of a daily report's details: its date.</summary>
+        public void ResetAndAddValidationsForDailyReportDetails()
+        {
+            ResetValidation();
+            SetOtherEventsValidations(false);
+        }
+
+        /// <summary>Replaces the rules with those of a daily report's navigation saved as a draft.</summary>
+        public void ResetAndAddValidationsForDailyReportNavigationDraft()
+        {
+            ResetValidation();
+            AddNavigationRules(false);
+        }
+
+        /// <summary>Replaces the rules with those of a report saved as a draft: its date.</summary>
+        public void ResetAndAddValidationsForSaveAsDraft()
+        {
+            ResetValidation();
+            AddPropertyValidation(() => Date, () => !Date.HasValue ? "Please enter the date." : null);
+        }
+
+        /// <summary>Replaces the rules with those of the details section: its date.</summary>
+        public void DetailsResetAndAddValidations()
+        {
+            ResetValidation();
+            SetOtherEventsValidations(false);
+        }
+
+        /// <summary>
+        /// Replaces the rules with those of the submitted navigation section: the position and the
+        /// distance over ground.
+        /// </summary>
+        public void NavigationResetAndAddValidations()
+        {
+            ResetValidation();
+            AddNavigationRules(true);
+        }
+
+        /// <summary>Replaces the rules with those of the navigation section saved as a draft.</summary>
+        public void NavigationResetAndAddValidationsForSaveAsDraft()
+        {
+            ResetValidation();
+            AddNavigationRules(false);
+        }
+
+        /// <summary>
+        /// The position and the distance over ground are required when submitted; distances cannot
+        /// be negative.
+        /// </summary>
+        private void AddNavigationRules(bool isRequired)
+        {
+            if (isRequired)
+            {
+                AddPropertyValidation(() => Lat1, () => !Lat1.HasValue ? "Please enter the latitude." : null);
+                AddPropertyValidation(() => Long1, () => !Long1.HasValue ? "Please enter the longitude." : null);
+            }
+            AddPropertyValidation(() => DisToGr, () => !DisToGr.HasValue ? (isRequired ? "Please enter the distance." : null)
+                : DisToGr < 0 ? "The distance cannot be negative." : null);
+            AddPropertyValidation(() => DistLog, () => DistLog < 0 ? "The distance by log cannot be negative." : null);
+        }
+
+        #endregion
+
+        #region Import calculations
+
+        /// <summary>Distance travelled on the passage: the distance already covered plus this report's distance over ground.</summary>
+        public static float? CalculateTotalDistanceTravelled(float? disToGr, float? previousDistance)
+        {
+            return previousDistance.GetValueOrDefault() + disToGr.GetValueOrDefault();
+        }
+
+        /// <summary>Distance to go: the passage's distance less the distance travelled, never below 0.</summary>
+        public static float? CalculateDistGo(bool isBOSP, float? totalDistance, float? distanceTravelled)
+        {
+            return totalDistance.HasValue ? Math.Max(0, totalDistance.Value - distanceTravelled.GetValueOrDefault()) : (float?)null;
+        }
+
+        /// <summary>Average speed over the passage: the distance travelled over the total steaming hours.</summary>
+        public static float? CalculateTotalAvgSpeed(float? distanceTravelled, float totalSteamHours)
+        {
+            return totalSteamHours > 0 ? (float)Math.Round(distanceTravelled.GetValueOrDefault() / totalSteamHours, 2) : (float?)null;
+        }
+
+        /// <summary>Average speed of the report: its distance over ground over its steaming hours.</summary>
+        public static float? CalculateAvgSpeed(float? disToGr, float? steamD)
+        {
+            return steamD.GetValueOrDefault() > 0 ? (float)Math.Round(disToGr.GetValueOrDefault() / steamD.Value, 2) : (float?)null;
+        }
+
+        /// <summary>ETA: the report's date plus the distance to go sailed at the report's speed (else the passage's average speed); else the port event's end date.</summary>
+        public static DateTime? CalculateETA(bool isBOSP, float? speed, float? totalAvgSpeed, float? distGo, DateTime? date, DateTime? portEventToDate)
+        {
+            var useSpeed = speed.GetValueOrDefault() > 0 ? speed.Value : totalAvgSpeed.GetValueOrDefault();
+            return date.HasValue && distGo.HasValue && useSpeed > 0 ? date.Value.AddHours(distGo.Value / useSpeed) : portEventToDate;
+        }
+
         #endregion
     }
 }

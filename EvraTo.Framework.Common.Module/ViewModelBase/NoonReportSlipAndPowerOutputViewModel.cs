@@ -240,6 +240,132 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public float? VesPropellerPitch { get; set; }
 
+        private float? _timeOnPassage;
+        /// <summary>
+        /// The report's steaming time in hours, from its navigation part.
+        /// </summary>
+        public float? TimeOnPassage
+        {
+            get { return _timeOnPassage; }
+            set { Set(() => TimeOnPassage, ref _timeOnPassage, value); }
+        }
+
+        private float? _distanceOnPassage;
+        /// <summary>
+        /// The report's distance over ground, from its navigation part.
+        /// </summary>
+        public float? DistanceOnPassage
+        {
+            get { return _distanceOnPassage; }
+            set { Set(() => DistanceOnPassage, ref _distanceOnPassage, value); }
+        }
+
+        private float? _distanceByEngine;
+        /// <summary>
+        /// The report's distance by log (engine), from its navigation part.
+        /// </summary>
+        public float? DistanceByEngine
+        {
+            get { return _distanceByEngine; }
+            set { Set(() => DistanceByEngine, ref _distanceByEngine, value); }
+        }
+
+        private float _totalMEConsumption;
+        /// <summary>
+        /// The main engine's total consumption, from the report's fuel ROB part.
+        /// </summary>
+        public float TotalMEConsumption
+        {
+            get { return _totalMEConsumption; }
+            set { Set(() => TotalMEConsumption, ref _totalMEConsumption, value); }
+        }
+
+        /// <summary>Takes the steaming time from the navigation part.</summary>
+        public void SetTimeOnPassage(float? timeOnPassage)
+        {
+            TimeOnPassage = timeOnPassage;
+        }
+
+        /// <summary>Takes the distance over ground from the navigation part.</summary>
+        public void SetDistanceOnPassage(float? distanceOnPassage)
+        {
+            DistanceOnPassage = distanceOnPassage;
+        }
+
+        /// <summary>Takes the distance by log from the navigation part.</summary>
+        public void SetDistanceByEngine(float? distanceByEngine)
+        {
+            DistanceByEngine = distanceByEngine;
+        }
+
+        /// <summary>Takes the main engine's total consumption from the fuel ROB part.</summary>
+        public void SetTotalMEConsumption(float totalMEConsumption)
+        {
+            TotalMEConsumption = totalMEConsumption;
+        }
+
+        /// <summary>Replaces the rules with those of a submitted report: power output and slips.</summary>
+        public void ResetAndAddValidations()
+        {
+            ResetValidation();
+            AddPowerOutputRules(true);
+            AddSlipRules(true);
+        }
+
+        /// <summary>Replaces the rules with those of a draft: only what is entered is checked.</summary>
+        public void ResetAndAddValidationsForSaveAsDraft()
+        {
+            ResetValidation();
+            AddPowerOutputRules(false);
+            AddSlipRules(false);
+        }
+
+        /// <summary>Replaces the rules with those of the submitted power output section.</summary>
+        public void PowerOutputResetAndAddValidations()
+        {
+            ResetValidation();
+            AddPowerOutputRules(true);
+        }
+
+        /// <summary>Replaces the rules with those of the power output section saved as a draft.</summary>
+        public void PowerOutputResetAndAddValidationsForSaveAsDraft()
+        {
+            ResetValidation();
+            AddPowerOutputRules(false);
+        }
+
+        /// <summary>Replaces the rules with those of the submitted slips section.</summary>
+        public void SlipsResetAndAddValidations()
+        {
+            ResetValidation();
+            AddSlipRules(true);
+        }
+
+        /// <summary>Replaces the rules with those of the slips section saved as a draft.</summary>
+        public void SlipsResetAndAddValidationsForSaveAsDraft()
+        {
+            ResetValidation();
+            AddSlipRules(false);
+        }
+
+        /// <summary>
+        /// The main engine's power output is required when submitted, cannot be negative and cannot
+        /// exceed the main engine's MCR.
+        /// </summary>
+        private void AddPowerOutputRules(bool isRequired)
+        {
+            AddPropertyValidation(() => PowerOutputMe, () => !PowerOutputMe.HasValue ? (isRequired ? "Main engine power output cannot be blank." : null)
+                : PowerOutputMe < 0 ? "Main engine power output cannot be negative."
+                : MainEngineMCR.HasValue && PowerOutputMe > MainEngineMCR ? string.Format("Main engine power output cannot be greater than {0}.", MainEngineMCR) : null);
+        }
+
+        /// <summary>The RPM is required when submitted and cannot be negative.</summary>
+        private void AddSlipRules(bool isRequired)
+        {
+            AddPropertyValidation(() => Rpm, () => !Rpm.HasValue ? (isRequired ? "RPM cannot be blank." : null)
+                : Rpm < 0 ? "RPM cannot be negative." : null);
+        }
+
         #endregion
     }
 }

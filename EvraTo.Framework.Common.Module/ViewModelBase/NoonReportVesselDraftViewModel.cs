@@ -127,6 +127,31 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 : (decimal)((SpaDrftFwdD.GetValueOrDefault() + SpaDrftAftD.GetValueOrDefault()) / 2);
         }
 
+        /// <summary>
+        /// Replaces the rules with those of a submitted report: the forward and aft drafts are
+        /// required and cannot exceed the vessel's maximum draft.
+        /// </summary>
+        public void ResetAndAddValidations()
+        {
+            ResetValidation();
+            AddDraftRules(true);
+        }
+
+        /// <summary>Replaces the rules with those of a draft: only the drafts entered are checked.</summary>
+        public void ResetAndAddValidationsForSaveAsDraft()
+        {
+            ResetValidation();
+            AddDraftRules(false);
+        }
+
+        private void AddDraftRules(bool isRequired)
+        {
+            AddPropertyValidation(() => SpaDrftFwdD, () => !SpaDrftFwdD.HasValue ? (isRequired ? "Forward draft cannot be blank." : null)
+                : MaxVesselDraft.HasValue && SpaDrftFwdD > MaxVesselDraft ? string.Format("Forward draft cannot be greater than {0}.", MaxVesselDraft) : null);
+            AddPropertyValidation(() => SpaDrftAftD, () => !SpaDrftAftD.HasValue ? (isRequired ? "Aft draft cannot be blank." : null)
+                : MaxVesselDraft.HasValue && SpaDrftAftD > MaxVesselDraft ? string.Format("Aft draft cannot be greater than {0}.", MaxVesselDraft) : null);
+        }
+
         #endregion
     }
 }

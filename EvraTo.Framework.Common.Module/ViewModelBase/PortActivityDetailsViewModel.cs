@@ -245,5 +245,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="PortActivityDetails.ChtVoyage"/>
+        /// </summary>
+        public string ChtVoyage
+        {
+            get { return Entity?.ChtVoyage; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ChtVoyage, value))
+                {
+                    Entity.ChtVoyage = value;
+                    RaisePropertyChanged(() => ChtVoyage);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

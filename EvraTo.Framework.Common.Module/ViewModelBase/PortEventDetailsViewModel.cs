@@ -1622,5 +1622,71 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             AddEventDateValidation();
         }
+
+        /// <summary>
+        /// The off-hire incident linked to the event.
+        /// </summary>
+        public HazoccLinkResponseViewModel LinkedOffhireIncident
+        {
+            get { return _linkedOffhireIncident; }
+            set { Set(() => LinkedOffhireIncident, ref _linkedOffhireIncident, value); }
+        }
+        private HazoccLinkResponseViewModel _linkedOffhireIncident;
+
+        /// <summary>
+        /// The incident that was linked before it was deleted, kept so the save can unlink it.
+        /// </summary>
+        public HazoccLinkResponseViewModel AlreadyLinekedIncident { get; set; }
+
+        /// <summary>
+        /// The job or defect linked to the event.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Data.BreakInPassageLinksViewModel ActiveLink
+        {
+            get { return _activeLink; }
+            set { Set(() => ActiveLink, ref _activeLink, value); }
+        }
+        private EvraTo.Framework.Common.Module.ViewModel.Data.BreakInPassageLinksViewModel _activeLink;
+
+        /// <summary>
+        /// The links removed from the event, for which the save sends a delete.
+        /// </summary>
+        public List<EvraTo.Framework.Common.Module.ViewModel.Data.BreakInPassageLinksViewModel> PreviousLinks { get; set; }
+
+        public bool IsLinkOptionSelected { get; set; }
+
+        public Guid LinkedItemGuid { get; set; }
+
+        public string VesName { get; set; }
+
+        /// <summary>
+        /// The linked off-hire incident was deleted: it is kept aside for the save.
+        /// </summary>
+        public void OnHazoccDeleted()
+        {
+            AlreadyLinekedIncident = LinkedOffhireIncident;
+            LinkedOffhireIncident = null;
+        }
+
+        /// <summary>
+        /// Sets the vessel name and the dialog's own ID, to which the event's links are tied.
+        /// </summary>
+        public void SetInternalProperties(string vesName, string id)
+        {
+            VesName = vesName;
+            Guid guid;
+            if (Guid.TryParse(id, out guid))
+            {
+                LinkedItemGuid = guid;
+            }
+        }
+
+        /// <summary>
+        /// An off-hire delay names the equipment it concerns.
+        /// </summary>
+        public void AddEquipmentNameValidation()
+        {
+            AddPropertyValidation(() => EquipmentName, () => IsOffHire && string.IsNullOrWhiteSpace(EquipmentName) ? "Equipment name cannot be blank." : string.Empty);
+        }
     }
 }

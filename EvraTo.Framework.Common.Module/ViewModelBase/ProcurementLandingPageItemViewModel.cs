@@ -56,6 +56,21 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             RaisePropertyChanged(string.Empty);
         }
 
+        /// <summary>
+        /// <see cref="ProcurementLandingPageItem.AccountingCompanyId"/>
+        /// </summary>
+        public string AccountingCompanyId => Entity?.AccountingCompanyId;
+
+        private bool _isActionsOpen;
+        /// <summary>
+        /// Whether the row's actions menu is open.
+        /// </summary>
+        public bool IsActionsOpen
+        {
+            get { return _isActionsOpen; }
+            set { Set(() => IsActionsOpen, ref _isActionsOpen, value); }
+        }
+
         #endregion
     }
 }

@@ -22,5 +22,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Properties
+
+        public string CoyId => Entity?.CoyId;
+
+        public string OrderNumber => Entity?.OrderNumber;
+
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStage? OrderStage => Entity?.OrderStage;
+
+        public EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStatus? OrderStatus => Entity?.OrderStatus;
+
+        #endregion
     }
 }

@@ -642,6 +642,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="SeaPassageBreak.Do"/>
+        /// </summary>
+        public float? Do
+        {
+            get { return Entity != null ? Entity.Do : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Do, value))
+                {
+                    Entity.Do = value;
+                    RaisePropertyChanged(() => Do);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.Fo"/>
+        /// </summary>
+        public float? Fo
+        {
+            get { return Entity != null ? Entity.Fo : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Fo, value))
+                {
+                    Entity.Fo = value;
+                    RaisePropertyChanged(() => Fo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.Go"/>
+        /// </summary>
+        public float? Go
+        {
+            get { return Entity != null ? Entity.Go : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Go, value))
+                {
+                    Entity.Go = value;
+                    RaisePropertyChanged(() => Go);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.Lsfo"/>
+        /// </summary>
+        public float? Lsfo
+        {
+            get { return Entity != null ? Entity.Lsfo : default(float?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Lsfo, value))
+                {
+                    Entity.Lsfo = value;
+                    RaisePropertyChanged(() => Lsfo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.Lng"/>
+        /// </summary>
+        public decimal? Lng
+        {
+            get { return Entity != null ? Entity.Lng : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Lng, value))
+                {
+                    Entity.Lng = value;
+                    RaisePropertyChanged(() => Lng);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="SeaPassageBreak.SpbLngcargo"/>
+        /// </summary>
+        public decimal? SpbLngcargo
+        {
+            get { return Entity != null ? Entity.SpbLngcargo : default(decimal?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SpbLngcargo, value))
+                {
+                    Entity.SpbLngcargo = value;
+                    RaisePropertyChanged(() => SpbLngcargo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

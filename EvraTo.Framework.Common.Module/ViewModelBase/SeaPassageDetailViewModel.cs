@@ -119,5 +119,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        #region Position
+
+        /// <summary>
+        /// Writes the position text of an imported FAOP from its latitude and longitude parts,
+        /// e.g. 59, 12.5, "N" gives "59°, 12.50' N".
+        /// </summary>
+        public static void UpdatePosDesc(SeaPassageDetail detail)
+        {
+            var entity = detail?.PosSeaPassageEntity;
+            if (entity != null)
+            {
+                entity.Description = $"{entity.LatDegree:N0}°, {entity.LatMinute:N2}' {entity.LatDirection} {entity.LongDegree:N0}°, {entity.LongMinute:N2}' {entity.LongDirection}";
+            }
+        }
+
+        #endregion
     }
 }

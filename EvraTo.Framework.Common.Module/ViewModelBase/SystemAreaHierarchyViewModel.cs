@@ -2,6 +2,7 @@ using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -15,6 +16,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public SystemAreaHierarchyViewModel(SystemAreaHierarchy entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            _childSystemAreas = (entity?.ChildSystemAreas ?? new List<SystemAreaHierarchy>())
+                .Select(child => new SystemAreaHierarchyViewModel(child, navigationContext, isStartMarkingDirty, showDeleteConfirmation)).ToList();
         }
 
         /// <summary>
@@ -23,6 +26,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public SystemAreaHierarchyViewModel(INavigationContext navigationContext)
             : base(new SystemAreaHierarchy(), navigationContext, true, true, true)
         {
+            _childSystemAreas = new List<SystemAreaHierarchyViewModel>();
         }
 
         public SystemAreaHierarchyViewModel()
@@ -50,21 +54,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private List<SystemAreaHierarchyViewModel> _childSystemAreas;
+
         /// <summary>
-        /// <see cref="SystemAreaHierarchy.ChildSystemAreas"/>
+        /// The sub-areas, built from <see cref="SystemAreaHierarchy.ChildSystemAreas"/>.
         /// </summary>
-        public List<SystemAreaHierarchy> ChildSystemAreas
+        public List<SystemAreaHierarchyViewModel> ChildSystemAreas
         {
-            get { return Entity != null ? Entity.ChildSystemAreas : default(List<SystemAreaHierarchy>); }
-            set
-            {
-                if (Entity != null && !Equals(Entity.ChildSystemAreas, value))
-                {
-                    Entity.ChildSystemAreas = value;
-                    RaisePropertyChanged(() => ChildSystemAreas);
-                    AddConditionalIsDirty();
-                }
-            }
+            get { return _childSystemAreas; }
+            set { Set(() => ChildSystemAreas, ref _childSystemAreas, value); }
         }
 
         /// <summary>
@@ -119,5 +117,26 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        private bool _isChecked;
+        private bool _canSelect = true;
+
+        /// <summary>
+        /// The area is ticked in the hierarchy.
+        /// </summary>
+        public bool IsChecked
+        {
+            get { return _isChecked; }
+            set { Set(() => IsChecked, ref _isChecked, value); }
+        }
+
+        /// <summary>
+        /// The user may tick or untick the area; false for an area already mapped.
+        /// </summary>
+        public bool CanSelect
+        {
+            get { return _canSelect; }
+            set { Set(() => CanSelect, ref _canSelect, value); }
+        }
     }
 }

@@ -60,5 +60,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="TechnicalDocument.IsDocumentInCloud"/>
+        /// </summary>
+        public bool IsDocumentInCloud
+        {
+            get { return Entity != null && Entity.IsDocumentInCloud; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDocumentInCloud, value))
+                {
+                    Entity.IsDocumentInCloud = value;
+                    RaisePropertyChanged(() => IsDocumentInCloud);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -352,5 +352,30 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             var configuration = DatabaseConfiguration?.Find(c => c.ConfigurationName == source);
             return configuration != null ? configuration.ConfigurationValue : string.Empty;
         }
+
+        /// <summary>
+        /// Keeps the database server settings for <see cref="GetDBConfiguration"/>.
+        /// </summary>
+        public void SetDbConfiguration(System.Collections.Generic.List<EvraTo.Framework.Common.Model.PMSBuilder.VesselDatabaseConfigurationResponse> configuration)
+        {
+            DatabaseConfiguration = configuration;
+        }
+
+        /// <summary>
+        /// <see cref="VesDatabaseMaintainerDetailsResponse.DatabaseType"/>
+        /// </summary>
+        public string DatabaseType
+        {
+            get { return Entity?.DatabaseType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DatabaseType, value))
+                {
+                    Entity.DatabaseType = value;
+                    RaisePropertyChanged(() => DatabaseType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace EvraTo.Contracts.DtoClasses
         public DateTime? To { get; set; }
         public string PlkIdBreakInPassageType { get; set; }
         public decimal? Lng { get; set; }
-        public string SpbLngcargo { get; set; }
+        public decimal? SpbLngcargo { get; set; }
         public string PlkIdOffHireType { get; set; }
         public bool? IsDeleted { get; set; }
         public string PtrId { get; set; }

@@ -82,5 +82,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel
             }
             base.Cleanup();
         }
+
+        private EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel _attachments;
+
+        /// <summary>
+        /// The documents of the node's section.
+        /// </summary>
+        public EvraTo.Framework.Common.Module.ViewModel.Attachments.DocumentDetailCollectionViewModel Attachments
+        {
+            get { return _attachments; }
+            set { Set(() => Attachments, ref _attachments, value); }
+        }
     }
 }

@@ -39,5 +39,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         public string SourceId { get; set; }
 
         public BaseViewModel TemplateViewModel { get; set; }
+
+        /// <summary>
+        /// True when the attachments dialog offers its delete button.
+        /// </summary>
+        public bool HasDeleteButton { get; set; }
     }
 }

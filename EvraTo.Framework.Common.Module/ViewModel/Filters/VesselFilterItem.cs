@@ -174,6 +174,34 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Filters
             return null;
         }
 
+        /// <summary>
+        /// Loads the node's children and selects the one (at any depth already loaded) of this
+        /// accounting company.
+        /// </summary>
+        public async Task SetChildItemSelectedByCoyId(string coyId)
+        {
+            if (string.IsNullOrWhiteSpace(coyId))
+            {
+                return;
+            }
+
+            if (Items != null && !Items.Any())
+            {
+                await LoadChildren(GetCurrentCancellationToken());
+            }
+            else if (_loadChildren != null)
+            {
+                await _loadChildren;
+            }
+
+            var child = FindItem(x => x.Entity?.OtherIdentifiers != null && x.Entity.OtherIdentifiers.TryGetValue("CoyId", out object id) && Equals(id?.ToString(), coyId));
+            if (child != null && child != this)
+            {
+                child.IsSelected = true;
+                child.ExpandParents();
+            }
+        }
+
         #endregion
 
         public override void Cleanup()

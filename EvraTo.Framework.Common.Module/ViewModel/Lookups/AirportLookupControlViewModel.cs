@@ -88,5 +88,17 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
 
             return ScrollResult<List<AirportLookupWrapper>>.EmptyResult();
         }
+
+        /// <summary>
+        /// Set by screens that list the preferred countries' airports first.
+        /// </summary>
+        public bool ShowPreferredCountriesOnTop { get; set; }
+
+        /// <summary>
+        /// Set by screens that search the shared cache; this lookup always reads the airports once
+        /// into that cache.
+        /// </summary>
+        public bool UsePersistantCacheMode { get; set; }
+
     }
 }

@@ -24,10 +24,19 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         /// <summary>
         /// isFilterTpaVessels: third party vessels are left out.
         /// </summary>
-        public AllVesselLookupControlViewModel(INavigationContext context, Action<BaseScrollItem<VesselDetails>> selectedVesselChanged, bool isFilterTpaVessels)
+        public AllVesselLookupControlViewModel(INavigationContext context, Action<BaseScrollItem<VesselDetails>> selectedVesselChanged, bool isFilterTpaVessels = false)
             : base(context, selectedVesselChanged)
         {
             _isFilterTpaVessels = isFilterTpaVessels;
+        }
+
+        /// <summary>
+        /// Raised with the typed text each time the search text changes.
+        /// </summary>
+        public event Action<string> SearchTextChanged
+        {
+            add { OnCurrentSearchTextChanged += value; }
+            remove { OnCurrentSearchTextChanged -= value; }
         }
 
         /// <summary>

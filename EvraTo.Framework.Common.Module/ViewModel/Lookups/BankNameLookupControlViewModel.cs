@@ -87,5 +87,17 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         /// Whether the search also returns the payment card providers.
         /// </summary>
         public bool IsFetchProvider { get; set; }
+
+        private string _searchText;
+
+        /// <summary>
+        /// The text shown in the search box.
+        /// </summary>
+        public string SearchText
+        {
+            get { return _searchText; }
+            set { Set(() => SearchText, ref _searchText, value); }
+        }
+
     }
 }

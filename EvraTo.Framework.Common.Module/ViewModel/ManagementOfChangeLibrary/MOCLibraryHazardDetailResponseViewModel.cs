@@ -650,5 +650,21 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
             get { return _initialRiskColor; }
             set { Set(() => InitialRiskColor, ref _initialRiskColor, value); }
         }
+
+        /// <summary>
+        /// The id of the mapped risk assessment the work activity entry stands for; empty until it
+        /// is saved.
+        /// </summary>
+        public string MRkId { get; set; }
+
+        /// <summary>
+        /// Whether the entry's risk is shown.
+        /// </summary>
+        public bool IsRiskVisible { get; set; }
+
+        /// <summary>
+        /// The deactivated hazards of the work activity entry.
+        /// </summary>
+        public SpecialisedObservableCollection<MOCLibraryHazardDetailResponseViewModel> DeActiveHazards { get; set; }
     }
 }

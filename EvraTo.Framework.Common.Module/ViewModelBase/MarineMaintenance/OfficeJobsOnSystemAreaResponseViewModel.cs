@@ -22,5 +22,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.MarineMaintenance
         }
 
         #endregion
+
+        /// <summary>
+        /// <see cref="OfficeJobsOnSystemAreaResponse.JobId"/>
+        /// </summary>
+        public string JobId => Entity?.JobId;
+
+        /// <summary>
+        /// <see cref="OfficeJobsOnSystemAreaResponse.JobName"/>
+        /// </summary>
+        public string JobName => Entity?.JobName;
     }
 }

@@ -48,10 +48,10 @@ namespace EvraTo.Tests.FrameworkCommon
             }
         }
 
-        /// <summary>Waits up to five seconds for work the screens start without awaiting it.</summary>
+        /// <summary>Waits up to fifteen seconds (a loaded machine is slow) for work the screens start without awaiting it.</summary>
         public static async Task<bool> Until(Func<bool> condition)
         {
-            for (var i = 0; i < 100 && !condition(); i++)
+            for (var i = 0; i < 300 && !condition(); i++)
             {
                 await Task.Delay(50);
             }

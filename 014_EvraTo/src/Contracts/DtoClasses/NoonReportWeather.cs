@@ -28,6 +28,6 @@ namespace EvraTo.Contracts.DtoClasses
         public string WaveDir { get; set; }
         public string WindDir { get; set; }
         public string WindForce { get; set; }
-        public decimal? WindSpeed { get; set; }
+        public float? WindSpeed { get; set; }
     }
 }

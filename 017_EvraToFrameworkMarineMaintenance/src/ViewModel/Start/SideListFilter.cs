@@ -252,7 +252,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start
 
 
             // Status filter
-            foreach (var item in Enum.GetValues(typeof(CertificateImpact)).OfType<CertificateImpact>())
+            foreach (var item in new[] { CertificateImpact.valid, CertificateImpact.due, CertificateImpact.overdue, CertificateImpact.withdrawal })
             {
                 // A copy is taken per iteration so that each handler captures its own status
                 // value.

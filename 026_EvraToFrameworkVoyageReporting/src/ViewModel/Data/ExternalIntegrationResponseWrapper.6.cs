@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using EvraTo.Contracts.DtoClasses;
+using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data;
 using EvraTo.DataServices.Shared.Enumerations.VoyageReporting;

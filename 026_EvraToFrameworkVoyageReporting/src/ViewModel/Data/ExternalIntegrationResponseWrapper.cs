@@ -456,5 +456,21 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 return _showUpdatedDetailsCommand ?? (_showUpdatedDetailsCommand = new RelayCommand(ShowUpdatedDetails));
             }
         }
+
+        /// <summary>
+        /// The items this event needs fixed before it can be imported.
+        /// </summary>
+        public ImportXml.ImportXmlSeapassageFixItems ImportXmlSeapassages { get; } = new ImportXml.ImportXmlSeapassageFixItems();
+
+        public int? VesCountFit { get; set; }
+
+        /// <summary>
+        /// Prefills the counter fit and propeller pitch from the previous FAOP or noon report.
+        /// </summary>
+        public void SetAutoFillDetails(int? vesCountFit, float? vesPropPitch)
+        {
+            VesCountFit = vesCountFit;
+            VesPropPitch = vesPropPitch;
+        }
     }
 }

@@ -52,7 +52,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                 {
                     // TresEvents is replaced only when the service returns events; otherwise the
                     // existing collection is validated again.
-                    TresEvents = new SpecialisedObservableCollection<ExternalIntegrationResponseWrapper>(response.Select(edu => new ExternalIntegrationResponseWrapper(edu, NavigationContext, IsStormGeoIntegration: IsStormGeoIntegration)));
+                    TresEvents = new SpecialisedObservableCollection<ExternalIntegrationResponseWrapper>(response.Select(edu => new ExternalIntegrationResponseWrapper(edu, NavigationContext, false, IsStormGeoIntegration)));
                 }
                 // The service message is shown whether it reports success or an error, and
                 // processing continues either way.
@@ -72,21 +72,21 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                         // A null report date becomes DateTime.MinValue, which puts the first
                         // imported event far outside the noon window.
                         previousdetails = new ExternalIntegrationResponseWrapper(new ExternalIntegrationResponse() { EventDate = prevRecord.Date ?? new DateTime() },
-                            NavigationContext, IsStormGeoIntegration: IsStormGeoIntegration);
+                            NavigationContext, false, IsStormGeoIntegration);
                         if (EnumsHelper.GetEnumById<SeaPassageActivityType>(prevRecord.PositionListActivityType) == SeaPassageActivityType.FAOP)
                         {
                             await FetchPreviousFaopDetails(
-                                 detail: null,
-                                 exitRecord: previousdetails,
+                                 previousdetails: null,
+                                 tresPrevData: previousdetails,
                                  prevRecord.SeaPostionActivityId,
                                  token: token);
                         }
                         else
                         {
                             await FetchPreviousNoonEospDetails(
-                                 detail: null,
-                                 exitRecord: previousdetails,
-                                 positionId: prevRecord.SeaPostionActivityId,
+                                 previousdetails: null,
+                                 tresPrevData: previousdetails,
+                                 spaId: prevRecord.SeaPostionActivityId,
                                  token: token);
                         }
                     }
@@ -95,10 +95,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                 // details so pitch and count values can still be read below.
                 if (previousdetails == null)
                 {
-                    previousdetails = new ExternalIntegrationResponseWrapper(new ExternalIntegrationResponse(), NavigationContext, IsStormGeoIntegration: IsStormGeoIntegration);
+                    previousdetails = new ExternalIntegrationResponseWrapper(new ExternalIntegrationResponse(), NavigationContext, false, IsStormGeoIntegration);
                     await SetFaopPrevDetailAsync(
-                         detail: null,
-                         exitRecord: previousdetails,
+                         previousdetails: null,
+                         tresPrevData: previousdetails,
                          token: token);
                 }
                 bool _isFAOPExists = false;

@@ -49,7 +49,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                     // Events are ordered by date so that Index, ValidIndex and the noon-gap check
                     // all follow time order.
                     Events = new SpecialisedObservableCollection<ExternalSeapassageDataViewModel>(NavigationContext,
-                        eventList.Select(e => new ExternalSeapassageDataViewModel(this, eventDetail: e)).OrderBy(x => x.EventDate));
+                        eventList.Select(e => new ExternalSeapassageDataViewModel(e, NavigationContext, _externalMappingDetail)).OrderBy(x => x.EventDate));
                     var validEventDetails = new List<ExternalSeapassageDataViewModel>();
                     string importFailureReason = null;
                     int index = 1, validIndex = 0;

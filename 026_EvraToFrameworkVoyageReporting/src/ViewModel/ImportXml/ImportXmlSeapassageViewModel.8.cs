@@ -39,9 +39,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                     LngCapacity = _tankCapacity.LngCapacity,
                     FWDomesticCapacity = _tankCapacity.FreshWaterDomesticCapacity,
                     FWTechnicalCapacity = _tankCapacity.FreshWaterTechnicalCapacity,
-                    BilgeCapacity = _tankCapacity.Bilge,
-                    SludgeCapacity = _tankCapacity.Sludge,
-                    SlopCapacity = _tankCapacity.Slop,
+                    BilgeCapacity = _tankCapacity.Bilge ?? 0,
+                    SludgeCapacity = _tankCapacity.Sludge ?? 0,
+                    SlopCapacity = _tankCapacity.Slop ?? 0,
                     SewageCapacity = _tankCapacity.Sewage,
                     VesMinDrft = _setupDetailResponse?.VesMinDrft,
                     MCR = _setupDetailResponse?.Mcr == null ? (decimal?)null : Convert.ToDecimal(_setupDetailResponse?.Mcr),
@@ -61,7 +61,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                 return new PreviousSeaPassageDetails
                 {
                     VesMinDrft = _setupDetailResponse?.VesMinDrft,
-                    ElectricalLoad = _setupDetailResponse?.NewElectricalLoad,
+                    ElectricalLoad = (int?)_setupDetailResponse?.NewElectricalLoad,
                     MCR = _setupDetailResponse?.Mcr == null ? (decimal?)null : Convert.ToDecimal(_setupDetailResponse?.Mcr),
                     TotalDistance = VoyageActivity.TotalDistance,
                     TotalRev = prevData == null ? null : prevData.ReportType == SeaPassageActivityType.Faop ? prevData.FAOP.Entity.PosSeaPassageEntity.TotRev2 : prevData.NOON.Entity.NoonReportSlipAndPowerOutput.TotRev2,

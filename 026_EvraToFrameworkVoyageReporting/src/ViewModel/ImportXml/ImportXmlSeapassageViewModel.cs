@@ -490,5 +490,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
 
         #endregion
 
+        /// <summary>
+        /// The TRES event type names the prop pitch rule compares against.
+        /// </summary>
+        private readonly ExternalIntegrationEventTypes external = new ExternalIntegrationEventTypes();
+
+        /// <summary>
+        /// The engine serial numbers of the running hours mapping; an event is not imported while one is unmapped.
+        /// </summary>
+        public List<EngineOilDetail> EngineOilDetailsList { get; set; }
     }
 }

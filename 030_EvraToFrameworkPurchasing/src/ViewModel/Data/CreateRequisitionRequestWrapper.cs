@@ -1520,5 +1520,18 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             base.Cleanup();
         }
 
+        private bool _isMarketPlaceCatalogAvailable;
+        public bool IsMarketPlaceCatalogAvailable
+        {
+            get => _isMarketPlaceCatalogAvailable;
+            set => Set(() => IsMarketPlaceCatalogAvailable, ref _isMarketPlaceCatalogAvailable, value);
+        }
+
+        private int _numberOfMarketPlaceOfferAvailable;
+        public int NumberOfMarketPlaceOfferAvailable
+        {
+            get => _numberOfMarketPlaceOfferAvailable;
+            set => Set(() => NumberOfMarketPlaceOfferAvailable, ref _numberOfMarketPlaceOfferAvailable, value);
+        }
     }
 }

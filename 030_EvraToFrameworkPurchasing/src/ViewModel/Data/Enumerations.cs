@@ -156,5 +156,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             [EnumValueData(KeyValue = "5", Name = "No. Of Orders")]
             NoOfOrders
         }
+
+        /// <summary>
+        /// The category a technical document is filed under.
+        /// </summary>
+        public enum TechnicalDocumentCategory
+        {
+            [EnumValueData(KeyValue = "ReceiptOfOrder", Name = "Receipt Of Order")]
+            ReceiptOfOrder
+        }
     }
 }

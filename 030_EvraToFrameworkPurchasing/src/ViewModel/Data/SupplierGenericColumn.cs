@@ -73,5 +73,15 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             get { return _textAlignment; }
             set { Set(() => TextAlignment, ref _textAlignment, value); }
         }
+
+        private decimal? _supplierCost;
+        /// <summary>
+        /// The supplier's cost for the line in this column; blank when it gave no quote.
+        /// </summary>
+        public decimal? SupplierCost
+        {
+            get { return _supplierCost; }
+            set { Set(() => SupplierCost, ref _supplierCost, value); }
+        }
     }
 }

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Catalogue;
 using EvraTo.Contracts.Custom.Belvito;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
+using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Belvito;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
@@ -376,7 +377,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                 this.Steps.Add(new CreateRequisitionSummaryViewModel(this.NavigationContext, (CreateRequisitionRequestWrapper)this.SharedData, this.RaiseCommandChanges, 4));
             }
 
-            return this.Steps;
+            return this.Steps.Cast<WizardStepViewModel>();
         }
 
         /// <summary>

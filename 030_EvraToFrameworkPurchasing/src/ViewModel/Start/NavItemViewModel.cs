@@ -273,7 +273,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                     {
                         // Compares the exact type, so subclasses of the suppliers tab are not
                         // matched.
-                        VesselOrderSuppliersViewModel supplierTab = (VesselOrderSuppliersViewModel)((StartItemViewModel)Detail).Items.Where(x => x.GetType() == typeof(VesselOrderSuppliersViewModel)).FirstOrDefault();
+                        VesselOrderSuppliersViewModel supplierTab = (VesselOrderSuppliersViewModel)((StartItemViewModel)Detail).Items.Cast<object>().Where(x => x.GetType() == typeof(VesselOrderSuppliersViewModel)).FirstOrDefault();
 
                         if (supplierTab != null && supplierTab.SupplierOrders != null)
                         {

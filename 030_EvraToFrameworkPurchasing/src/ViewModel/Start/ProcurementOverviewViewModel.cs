@@ -27,6 +27,7 @@ using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
+using InvoiceSearchRequest = EvraTo.Framework.Common.Model.Finance.InvoiceSearchRequest;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start
 {
@@ -1098,7 +1099,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
 
         private void RemainingOnBoardPartSearch()
         {
-            VMService.ModuleNavigationService.Purchasing.PurchasingNavigationVesselOwnerPartSearch(this.NavigationContext);
+            VMService.ModuleNavigationService.Purchasing.PurchasingNavigationVesselOwnerPartSearch(this.NavigationContext, null);
         }
 
         private void OrderSearch()
@@ -1269,7 +1270,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                             VesselId = SelectedCount.VesselId,
                             ComparatorStatus = invoiceComparatorStatuses,
                             OfficeIdentifier = SelectedCount.OfficeIdentifier,
-                            UserMenuItemType = SelectedCount.UserMenuItemType
+                            UserMenuItemType = SelectedCount.UserMenuItemType.GetValueOrDefault()
                         };
 
                         InvoiceList.Refresh();

@@ -24,6 +24,7 @@ using System.Threading;
 using System.Windows.Controls;
 using EvraTo.DataServices.Shared.Contracts.Crew;
 using System.Text.RegularExpressions;
+using GlobalSettings = EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
 {
@@ -267,7 +268,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
             Boolean isApprovedAllotment, String allotmentId, string crewNationality, Boolean inInViewMode,
             Action<string> onAllotmentSaved,
             INavigationContext navigationContext, bool isCrewBankAccountDescriptionOptional)
-            : base("Bank Allotments", "Bank Allotments", navigationContext)
+            : base("Bank Allotments", "Bank Allotments", navigationContext, null)
         {
             _crewId = crewId;
             _isApprovedAllotment = isApprovedAllotment;

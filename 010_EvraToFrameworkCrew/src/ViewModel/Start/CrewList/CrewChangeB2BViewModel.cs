@@ -33,7 +33,9 @@ using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.Model;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using static EvraTo.Framework.Common.Module.ViewModel.Lookups.CustomLookupViewModel<EvraTo.Framework.Common.Module.ViewModel.Lookups.Data.PortLookupWrapper>;
+using CrewSourceTable = EvraTo.Framework.Crew.ViewModel.Data.CrewSourceTable;
+using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
+using TaskStatus = System.Threading.Tasks.TaskStatus;
 using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList

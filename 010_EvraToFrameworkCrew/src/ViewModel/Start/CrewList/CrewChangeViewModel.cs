@@ -33,6 +33,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Crew;
 using EvraTo.Framework.Common.ViewModel;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using CrewSourceTable = EvraTo.Framework.Crew.ViewModel.Data.CrewSourceTable;
 using EvraTo.Framework.Resource;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;

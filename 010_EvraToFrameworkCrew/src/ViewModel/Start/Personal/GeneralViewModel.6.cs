@@ -30,6 +30,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
     using EvraTo.Framework.Crew.ViewModel.Data;
     using EvraTo.Framework.Crew.ViewModel.Start;
     using EvraTo.DataServices.Shared.Contracts.Crew;
+    using EvraTo.DataServices.Shared.Contracts.Vessel;
     using EvraTo.Framework.Common.DataServices;
     using EvraTo.Framework.Common.DataServices.CoreApiServices;
     using EvraTo.Framework.Common.ViewModel;
@@ -53,343 +54,27 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
     /// CrewPersonalDetails, CrewEducationDetails and CadetProgramDetails, and fleet or vessel
     /// restrictions go into CrewRestrictedFleetMappings on the entity.
     /// </summary>
-    public class GeneralViewModel : TabItemViewModel<BaseScrollItem<CrewWorkingList>>
+    public partial class GeneralViewModel : TabItemViewModel<BaseScrollItem<CrewWorkingList>>
     {
         #region Private Members
-
-        /// <summary>
-        /// Set at the end of SavePersonalDetails when the entity has any restricted fleet or vessel
-        /// mappings. It is meant to be read after the save completes.
-        /// </summary>
-        private bool _fetchRestrictedMappingsAfterSave = false;
-
-        /// <summary>
-        /// When true, the next SavePersonalDetails call registers the validation rules once and
-        /// then clears this flag, so the rules are not added again on later saves.
-        /// </summary>
-        private bool _shouldAddValidationRule = false;
-
-        /// <summary>
-        /// Columns of the crew source table that are locked for the current crew source. It stays
-        /// null until GetCrewScreenFieldColumnAsync finishes, and while it is null IsReadonly
-        /// treats every field as editable.
-        /// </summary>
-        private List<CrewScreenFieldColumnDetail> _crewFieldColumnList;
 
         #endregion Private Members
 
         #region General Details Variables
 
-        /// <summary>
-        /// This must be set before SetControlsEnabilities runs, because the owner lookup is turned
-        /// off for crew who are on board.
-        /// </summary>
-        public bool IsCrewOnboard { get; set; }
-
-        private String _selectedCurrency;
-        /// <summary>
-        /// Several of these setters skip change notification. SavePersonalDetails raises
-        /// PropertyChanged by hand for the properties whose validation it needs to refresh.
-        /// </summary>
-        public String SelectedCurrency
-        {
-            get { return _selectedCurrency; }
-            set
-            {
-                if (_selectedCurrency != value)
-                {
-                    _selectedCurrency = value;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Day, month and year of birth are held as strings. SavePersonalDetails converts them with
-        /// Convert.ToInt32 to build CrwDob, and that only happens when Age has a value.
-        /// </summary>
-        private String _selectedDay;
-        public String SelectedDay
-        {
-            get { return _selectedDay; }
-            set
-            {
-                if (_selectedDay != value)
-                {
-                    _selectedDay = value;
-                }
-            }
-        }
-
-        private String _selectedMonth;
-        public String SelectedMonth
-        {
-            get { return _selectedMonth; }
-            set
-            {
-                if (_selectedMonth != value)
-                {
-                    _selectedMonth = value;
-                }
-            }
-        }
-
-        private String _selectedYear;
-        public String SelectedYear
-        {
-            get { return _selectedYear; }
-            set
-            {
-                if (_selectedYear != value)
-                {
-                    _selectedYear = value;
-                }
-            }
-        }
-
-        private int? _age;
-        /// <summary>
-        /// SavePersonalDetails treats a null Age as meaning there is no usable date of birth. In
-        /// that case it raises PropertyChanged for Age instead of building CrwDob.
-        /// </summary>
-        public int? Age
-        {
-            get { return _age; }
-            set
-            {
-                if (_age != value)
-                {
-                    _age = value;
-                }
-            }
-        }
-
-        private CrewPersonalDetailsEntityResponseViewModel _crewPersonalDetails;
-        public CrewPersonalDetailsEntityResponseViewModel CrewPersonalDetails
-        {
-            get { return _crewPersonalDetails; }
-            set
-            {
-                if (_crewPersonalDetails != value)
-                {
-                    _crewPersonalDetails = value;
-                }
-            }
-        }
-
-        private BaseScrollItem<SearchCrewRankResponse> _selectedRankItem;
-        public BaseScrollItem<SearchCrewRankResponse> SelectedRankItem
-        {
-            get { return _selectedRankItem; }
-            set
-            {
-                if (_selectedRankItem != value)
-                {
-                    _selectedRankItem = value;
-                }
-            }
-        }
-
         private DateTime? _selectedRankSeniorityDate;
-        public DateTime? SelectedRankSeniorityDate
-        {
-            get { return _selectedRankSeniorityDate; }
-            set
-            {
-                if (_selectedRankSeniorityDate != value)
-                {
-                    _selectedRankSeniorityDate = value;
-                }
-            }
-        }
-
-        private DateTime? _selectedJoinedCompanyDate;
-        public DateTime? SelectedJoinedCompanyDate
-        {
-            get { return _selectedJoinedCompanyDate; }
-            set
-            {
-                if (_selectedJoinedCompanyDate != value)
-                {
-                    _selectedJoinedCompanyDate = value;
-                }
-            }
-        }
-
-        private CrewPersonalEducationDetailsViewModel _crewEducationDetails;
-        public CrewPersonalEducationDetailsViewModel CrewEducationDetails
-        {
-            get { return _crewEducationDetails; }
-            set
-            {
-                if (_crewEducationDetails != value)
-                {
-                    _crewEducationDetails = value;
-                }
-            }
-        }
-
-        private CrewCadetProgramDetailsViewModel _cadetProgramDetails;
-        public CrewCadetProgramDetailsViewModel CadetProgramDetails
-        {
-            get { return _cadetProgramDetails; }
-            set
-            {
-                if (_cadetProgramDetails != value)
-                {
-                    _cadetProgramDetails = value;
-                }
-            }
-        }
-
         private SpecialisedObservableCollection<SearchableDropDownItem> _coreCertifcateCheckList;
-        public SpecialisedObservableCollection<SearchableDropDownItem> CoreCertificateCheckList
-        {
-            get { return _coreCertifcateCheckList; }
-            set
-            {
-                if (_coreCertifcateCheckList != value)
-                {
-                    _coreCertifcateCheckList = value;
-                    RaisePropertyChanged("CoreCertificateCheckList");
-                }
-            }
-        }
-
-        private SpecialisedObservableCollection<FleetDetailViewModel> _planningFleetList;
-        public SpecialisedObservableCollection<FleetDetailViewModel> PlanningFleetList
-        {
-            get { return _planningFleetList; }
-            set
-            {
-                if (_planningFleetList != value)
-                {
-                    _planningFleetList = value;
-                    RaisePropertyChanged("PlanningFleetList");
-                }
-            }
-        }
-
-        private SpecialisedObservableCollection<FleetDetailViewModel> _selectedFleet;
-        public SpecialisedObservableCollection<FleetDetailViewModel> SelectedFleet
-        {
-            get { return _selectedFleet; }
-            set
-            {
-                if (_selectedFleet != value)
-                {
-                    _selectedFleet = value;
-                    RaisePropertyChanged("SelectedFleet");
-                }
-            }
-        }
-
         /// <summary>
         /// The save logic treats fleet restriction and vessel restriction as alternatives.
         /// SetRestrictedFleetandVesselMappings always sets IsRestrictedVessel to the opposite of
         /// this value.
         /// </summary>
         private bool isRestrictedFleet = false;
-        public bool IsRestrictedFleet
-        {
-            get { return isRestrictedFleet; }
-            set
-            {
-                if (isRestrictedFleet != value)
-                {
-                    isRestrictedFleet = value;
-                    RaisePropertyChanged("IsRestrictedFleet");
-                }
-            }
-        }
-
         private bool isRestrictedVsl = false;
-        public bool IsRestrictedVessel
-        {
-            get { return isRestrictedVsl; }
-            set
-            {
-                if (isRestrictedVsl != value)
-                {
-                    isRestrictedVsl = value;
-                    RaisePropertyChanged("IsRestrictedVessel");
-                }
-            }
-        }
-
-        public bool IsRestrictionTypeEnabled { get; set; }
-        public bool IsRestrictedFieldEnabled { get; set; }
-
-        public bool IsExpectedWagesDropDownEnabled { get; set; }
-        public bool IsExpectedWagesEnabled { get; set; }
-
-        public bool IsNotesEnabled { get; set; }
-
-        private SpecialisedObservableCollection<VesselMasterDetailViewModel> _vesselList;
-        public SpecialisedObservableCollection<VesselMasterDetailViewModel> VesselList
-        {
-            get { return _vesselList; }
-            set
-            {
-                if (_vesselList != value)
-                {
-                    _vesselList = value;
-                    RaisePropertyChanged("VesselList");
-                }
-            }
-        }
-        private SpecialisedObservableCollection<VesselMasterDetailViewModel> _selectedVessels;
-        public SpecialisedObservableCollection<VesselMasterDetailViewModel> SelectedVessels
-        {
-            get { return _selectedVessels; }
-            set
-            {
-                if (_selectedVessels != value)
-                {
-                    _selectedVessels = value;
-                    RaisePropertyChanged("SelectedVessels");
-                }
-            }
-        }
-
-        private Lookup _selectedPlanRestrictedType;
-        public Lookup SelectedPlanRestrictedType
-        {
-            get { return _selectedPlanRestrictedType; }
-            set
-            {
-                if (_selectedPlanRestrictedType != value)
-                {
-                    _selectedPlanRestrictedType = value;
-                }
-            }
-        }
-
-        public bool IsTechnicalOfficeEnabled { get; set; }
-
-        public bool IsShowEducationAndCadetProgrammeGroupbox { get; set; }
-
-        public bool IsMobilisationCellEnabled { get; set; }
-
-        public bool ShowVLoyaltyEnabled { get; set; }
-
-        public bool IsOwnerLookupEnabled { get; set; }
         #endregion General Details Variables
 
         #region Crew Airport Details Variables
 
-        private CrewAirportDetailCollection _airportDetails;
-        public CrewAirportDetailCollection AirportDetails
-        {
-            get { return _airportDetails; }
-            set
-            {
-                if (_airportDetails != value)
-                {
-                    _airportDetails = value;
-                    RaisePropertyChanged(() => AirportDetails);
-                }
-            }
-        }
         #endregion Crew Airport Details Variables
 
         #region Screen Controls Readonly logic
@@ -432,18 +117,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
             return !IsRestrictedCrewSourceEnable &&
                     CrewPersonalDetails != null && !String.IsNullOrWhiteSpace(CrewPersonalDetails.CrwSourceId) &&
                     _crewFieldColumnList != null && _crewFieldColumnList.Any(x => x.ColumnName == field.GetCachedKey());
-        }
-
-        /// <summary>
-        /// This always returns true, so in IsReadonly the leading !IsRestrictedCrewSourceEnable
-        /// term is always false.
-        /// </summary>
-        public bool IsRestrictedCrewSourceEnable
-        {
-            get
-            {
-                return true;
-            }
         }
 
         #endregion Screen Controls Readonly logic

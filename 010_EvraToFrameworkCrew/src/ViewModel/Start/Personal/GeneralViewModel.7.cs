@@ -150,7 +150,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 
                 // Other screens listening for crew changes are told of the update;
                 // NavigationContext.ID goes along as the property value.
-                Messenger.Default.Send(new EntityChangedMessage<CrewPersonalDetailsEntityResponse>(model: CrewPersonalDetails.Entity, changeType: ChangeTypes.Updated, propertyValue: NavigationContext.ID));
+                Messenger.Default.Send(new EntityChangedMessage<CrewPersonalDetailsEntityResponse>(entity: CrewPersonalDetails.Entity, changeType: ChangeTypes.Updated, contextId: NavigationContext.ID));
 
                 // ClearDirty nulls the detail view models, so it must run after the message above,
                 // which reads CrewPersonalDetails.Entity, and before Refresh reloads them.

@@ -24,6 +24,8 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Contracts.Custom.Crew;
 using GalaSoft.MvvmLight.Command;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 {
@@ -1005,7 +1007,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                 && !String.Equals(crewRecCellId, berthRecCellId);
 
             if (updateCrewRecCell)
-                updateCrewRecCell = await EvraTo.Framework.Common.Module.Helper.NavigationHelper.GetConfirmationFromUserAsync("Do you want to update the recruitment cell of the crew ?");
+                updateCrewRecCell = await NavigationHelper.GetConfirmationFromUserAsync("Do you want to update the recruitment cell of the crew ?");
 
             if (updateCrewRecCell)
             {
@@ -1131,7 +1133,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
             // the save.
             if (response != null && !string.IsNullOrWhiteSpace(response.ErrorMessage))
             {
-                canProceed = await EvraTo.Framework.Common.Module.Helper.NavigationHelper.GetConfirmationFromUserAsync(response.ErrorMessage);
+                canProceed = await NavigationHelper.GetConfirmationFromUserAsync(response.ErrorMessage);
             }
 
             if (canProceed)

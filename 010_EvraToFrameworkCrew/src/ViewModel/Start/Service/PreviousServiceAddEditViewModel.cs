@@ -33,6 +33,7 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 {

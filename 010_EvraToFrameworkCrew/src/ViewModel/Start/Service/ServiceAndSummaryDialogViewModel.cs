@@ -27,7 +27,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 
         #region Constructor
 
-        public ServiceAndSummaryDialogViewModel(INavigationContext navigationContext, string crewId, string crewServiceId, bool isOnBoardOrOnLeave, bool isView, string serviceId)
+        public ServiceAndSummaryDialogViewModel(INavigationContext navigationContext, string crewId, string crewServiceId, bool isOnBoardOrOnLeave, bool isView = false, string serviceId = null)
             : base("Service Details", "Service Details", navigationContext, null)
         {
             InitialCompanyRecord(crewId, crewServiceId, isOnBoardOrOnLeave, isView, serviceId);

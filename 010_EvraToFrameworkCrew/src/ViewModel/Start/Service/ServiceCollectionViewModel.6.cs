@@ -154,7 +154,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                 {
                     // Each row takes the first detail whose ServiceId matches. A service with no
                     // match gets null.
-                    item.PayPeriodStatus = crewPayPeriodDetails.Where(y => y.ServiceId.Equals(item.Entity.CrewServiceId)).Select(z => z.PayPeriodStatus).FirstOrDefault();
+                    item.PayPeriodStatus = crewPayPeriodDetails.Where(y => y.CrewServiceId.Equals(item.Entity.CrewServiceId)).Select(z => z.PayPeriodStatus).FirstOrDefault();
                 }
             }
         }

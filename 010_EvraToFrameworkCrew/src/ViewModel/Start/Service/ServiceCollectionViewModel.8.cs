@@ -110,7 +110,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                 Messenger.Default.Send(new SelectionMessage<CrewServiceHistoryWrapper>(SelectedServiceItem,
                    NavigationContext != null ? NavigationContext.ID : string.Empty, null));
             }
-            Items.ClearItems();
+            ClearItems();
             AddRange(itemsToAdd);
             // Restores the previously chosen service when its id is set. If that id is no longer
             // in the list, the selection becomes null instead of falling back to the first row.

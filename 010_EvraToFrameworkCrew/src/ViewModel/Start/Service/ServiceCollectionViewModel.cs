@@ -38,6 +38,7 @@ using System.Globalization;
 using EvraTo.DataServices.Shared.Enumerations;
 using Telerik.Windows.Documents.Spreadsheet.Expressions.Functions;
 using EvraTo.Framework.Common.Model;
+using GlobalSettings = EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 {

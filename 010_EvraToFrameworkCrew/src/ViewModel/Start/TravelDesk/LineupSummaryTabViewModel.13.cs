@@ -115,13 +115,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
             // example, two travel records for one service and one flight booking give two summary
             // rows for that crew member.
             var finalResponse = (from main in lineupServiceDetails
-                                 from trvl in _crewTravelDetailsResponse.Where(x => x.ServiceId == main.ServiceId).DefaultIfEmpty()
+                                 from trvl in _crewTravelDetailsResponse.Where(x => x.CrewServiceId == main.ServiceId).DefaultIfEmpty()
                                  from airportFrom in _airportDetailResponse.Where(x=> x.AirportId == trvl.TravelFrom).DefaultIfEmpty()
                                  from airportTo in _airportDetailResponse.Where(x => x.AirportId == trvl.TravelTo).DefaultIfEmpty()
                                  from crwPd in _crewPersonalDetailsResponses.Where(x => x.CrewId == main.CrewId).DefaultIfEmpty()
                                  from crwCont in _crewContactDetails.Where(x => x.CrewId == main.CrewId).DefaultIfEmpty()
                                  from rnk in _crewRanksDetailsResponses.Where(x => x.RankId == crwPd.RankId).DefaultIfEmpty()
-                                 from nat in _nationalityDetailsResponses.Where(x => x.NatId == crwPd.NatId).DefaultIfEmpty()
+                                 from nat in _nationalityDetailsResponses.Where(x => x.NationalityId == crwPd.NatId).DefaultIfEmpty()
                                  from ves in _crewVesselDetailsResponses.Where(x => x.VesselId == main.VesselId).DefaultIfEmpty()
                                  from prt in _lineupPortDetailsResponses.Where(x => x.PortId == main.PortId).DefaultIfEmpty()
                                  from agent in _companyDetailsResponses.Where(x => x.CompanyId == main.AgentId).DefaultIfEmpty()
@@ -134,7 +134,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
                                  from chkdet in _crewMobilisationCheckListHeaderDetailsResponse.Where(x => x.ServiceId == main.ServiceId).DefaultIfEmpty()
                                  from chkStatusColor in _mobCheclistStatusColorCodes.Where(x => x.StatusName == (chkdet?.CheckListHeaderStatus)).DefaultIfEmpty()
                                  from air in _crewAirportDetailsResponses.Where(x=> x.CrewId == main.CrewId).DefaultIfEmpty()
-                                 from signoffTyp in _signOffReasonList.Where(x=> x.SignOffTypeId == main.Svl_Id).DefaultIfEmpty()
+                                 from signoffTyp in _signOffReasonList.Where(x=> x.Identifier == main.Svl_Id).DefaultIfEmpty()
                                  from crewAttachment in _cloudDocumentCrewAttachmentCount.Where(x => x.ServiceId == main.ServiceId ).DefaultIfEmpty()
                                  orderby rownNum[main.LineupId], main.TravelTypeDescription descending
                                  select new CrewTravelDeskDetails

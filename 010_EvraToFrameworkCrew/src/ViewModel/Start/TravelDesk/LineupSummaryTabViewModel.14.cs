@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.ObjectBuilder2;
 using EvraTo.Framework.Common.DataServiceContracts.Custom.Crew;
+using PortCallIdsRequest = EvraTo.Contracts.Custom.Crew.PortCallIdsRequest;
 using EvraTo.Framework.Common.Model.Airport;
 using EvraTo.Framework.Common.Model.Company;
 using EvraTo.Framework.Common.Model.Crew;

@@ -24,6 +24,7 @@ using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using Telerik.Windows.Data;
 using FileDialogParameters = EvraTo.Framework.Common.Model.FileDialogParameters;
 using Telerik.Windows.Controls.Docking;
+using CrewNavigation = EvraTo.Framework.Crew.ViewModel.Data.Enumerations.CrewNavigation;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
 {

@@ -917,11 +917,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
             // The airport lookup gets no selection callback; its choice is read from SelectedItem
             // at search time.
             AirportLookup = new AirportLookupControlViewModel(NavigationContext, default);
-            AllVesselLookup = new AllVesselLookupControlViewModel(NavigationContext, OnSelectedVesselChanged);
+            AllVesselLookup = new AllVesselLookupControlViewModel(NavigationContext, OnSelectedVesselChanged, false);
 
             CompanyLookupParameters lookupParameters = new CompanyLookupParameters();
             lookupParameters.CompanyTypes = new List<CompanyTypeEnum>() { CompanyTypeEnum.Buyer, CompanyTypeEnum.ManagementCompany };
-            lookupParameters.SelectedItem = ServiceCompany;
+            lookupParameters.SelectedItem = ServiceCompany != null ? new BaseScrollItem<EvraTo.DataServices.Shared.Contracts.Common.CompanySearchResponse>(ServiceCompany) : null;
             lookupParameters.IsFullTextSearch = true;
             CompanyLookup = new CompanyLookupControlViewModel(NavigationContext, lookupParameters, CompanyLookupSelectionChanged);
 

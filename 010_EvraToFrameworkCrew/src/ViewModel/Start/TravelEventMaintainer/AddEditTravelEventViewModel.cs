@@ -23,6 +23,7 @@ using System.Threading.Tasks;
 using EvraTo.Framework.Common.Events;
 using EvraTo.Contracts.Custom.GrossPayroll;
 using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.TravelEventMaintainer
 {

@@ -19,7 +19,7 @@ namespace EvraTo.Contracts.Custom.Common
         public string Class { get; set; }
         public string ClassId { get; set; }
         public string Identifier { get; set; }
-        public DateTime IncidentDate { get; set; }
+        public DateTime? IncidentDate { get; set; }
         public string ParentCategory { get; set; }
         public string ParentReportId { get; set; }
         public int ParentShipReferenceNumber { get; set; }

@@ -116,5 +116,6 @@ namespace EvraTo.Contracts.Custom.Crew
         public string SetExternalRecordId { get; set; }
         public string LOIStatus { get; set; }
         public bool IsResend { get; set; }
+        public string RecruitmentCellId { get; set; }
     }
 }

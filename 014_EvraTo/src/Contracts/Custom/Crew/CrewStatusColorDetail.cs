@@ -13,5 +13,9 @@ namespace EvraTo.Contracts.Custom.Crew
         public string ColorCodeCategory { get; set; }
         public string ColorCodeType { get; set; }
         public string ColorCodeMatchId { get; set; }
+        /// <summary>
+        /// The status name the colour is for, e.g. a mobilisation check list header status.
+        /// </summary>
+        public string StatusName { get; set; }
     }
 }

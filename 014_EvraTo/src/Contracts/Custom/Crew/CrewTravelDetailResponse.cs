@@ -76,5 +76,12 @@ namespace EvraTo.Contracts.Custom.Crew
         /// Says which of LinkToVesselId or LinkToClientId applies.
         /// </summary>
         public string LinkedToType { get; set; }
+
+        /// <summary>
+        /// The pay period the travel is paid in.
+        /// </summary>
+        public string Pay { get; set; }
+
+        public DateTime? EffectiveDate { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace EvraTo.Contracts.Custom.Crew
     /// </summary>
     public class PortCallIdsRequest
     {
-        public string FetchMissingFromTo { get; set; }
+        public bool FetchMissingFromTo { get; set; }
         public DateTime? FromDate { get; set; }
         public DateTime? ToDate { get; set; }
     }

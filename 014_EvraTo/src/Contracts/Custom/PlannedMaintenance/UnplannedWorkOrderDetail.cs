@@ -4,7 +4,7 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
 {
     public class UnplannedWorkOrderDetail
     {
-        public string WorkOrderStatus { get; set; }
+        public EvraTo.DataServices.Shared.Enumerations.Vessel.JobStatus WorkOrderStatus { get; set; }
         public string WorkOrderId { get; set; }
         public string WorkOrderName { get; set; }
         public DateTime? DueDate { get; set; }

@@ -40,5 +40,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public bool IsEventInIceCondition { get; set; }
         public string TemplateId { get; set; }
         public string ReasonForDataCorrection { get; set; }
+        public string PlkIdEventVerificationStatus { get; set; }
+        public string ValidationComment { get; set; }
     }
 }

@@ -60,5 +60,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public bool IsCrossedIDL { get; set; }
         public EvraTo.Contracts.DtoClasses.NoonReportNavigationTypes.PosAttributeLookup PosAttributeLookup { get; set; }
         public EvraTo.Contracts.DtoClasses.NoonReportNavigationTypes.Poslist Poslist { get; set; }
+        public decimal? IceDistance { get; set; }
     }
 }

@@ -37,5 +37,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public float? LngTotal { get; set; }
         public float? LngCargoTotal { get; set; }
         public string OfficeVoyage { get; set; }
+        public string ChtVoyage { get; set; }
     }
 }

@@ -17,5 +17,6 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public DateTime? EventDateForValidation { get; set; }
         public bool MakeNoonDateEditable { get; set; }
         public DateTime? LatestRobEventDate { get; set; }
+        public string Berth { get; set; }
     }
 }

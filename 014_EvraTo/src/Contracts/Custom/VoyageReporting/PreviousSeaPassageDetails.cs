@@ -11,7 +11,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public float? AftDraft { get; set; }
         public decimal? AuxLubOilRob { get; set; }
         public float? AuxLuboilCapacity { get; set; }
-        public float BilgeCapacity { get; set; }
+        public float? BilgeCapacity { get; set; }
         public decimal? BilgeRob { get; set; }
         public float? CLOLuboilCapacity { get; set; }
         public float? CharterSpeed { get; set; }
@@ -42,12 +42,12 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public float? MidDraft { get; set; }
         public List<PortEventAttributeDetail> NoonReportFuelROBList { get; set; }
         public decimal? RobSewageGreyWater { get; set; }
-        public decimal? SewageCapacity { get; set; }
+        public float? SewageCapacity { get; set; }
         public decimal? SewageCapacityGreyWater { get; set; }
         public decimal? SewageRob { get; set; }
-        public float SlopCapacity { get; set; }
+        public float? SlopCapacity { get; set; }
         public decimal? SlopRob { get; set; }
-        public float SludgeCapacity { get; set; }
+        public float? SludgeCapacity { get; set; }
         public decimal? SludgeRob { get; set; }
         public DateTime? SpaDate { get; set; }
         public float? TotalDistance { get; set; }

@@ -33,7 +33,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public float? LngRob { get; set; }
         public float? LsfoCapacity { get; set; }
         public float? LsfoRob { get; set; }
-        public string MCR { get; set; }
+        public decimal? MCR { get; set; }
         public float? SewageCapacity { get; set; }
         public float? SewageRob { get; set; }
         public float SlopCapacity { get; set; }
@@ -43,7 +43,7 @@ namespace EvraTo.Contracts.Custom.VoyageReporting
         public string SpaId { get; set; }
         public int VesCountFit { get; set; }
         public double? VesMinDrft { get; set; }
-        public string VesPropPitch { get; set; }
+        public float? VesPropPitch { get; set; }
         public List<EvraTo.Contracts.Custom.VoyageReporting.VoyageRunningHour> VoyageRunningHourList { get; set; }
         public bool IsFromPortFaop { get; set; }
         public float? FwdDraft { get; set; }

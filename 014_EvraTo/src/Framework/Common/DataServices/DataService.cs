@@ -904,5 +904,9 @@ namespace EvraTo.Framework.Common.DataServices
                 }
             }
         }
+
+        public IPurchasingServiceCoreAPI PurchaseServiceAPI => _purchashingDataserviceAPI;
+
+        public IPurchasingServiceCoreAPI ShoreSister => _purchashingDataserviceAPI;
     }
 }

@@ -218,5 +218,12 @@ namespace EvraTo.Framework.Common.DataServices
         /// Appraisal details, served by the onboard crew API.
         /// </summary>
         ISSMarineCrewOnboardAPI AppraisalService { get; }
+
+        /// <summary>
+        /// The purchasing service, as the buyers overview's manager widgets reach it.
+        /// </summary>
+        IPurchasingServiceCoreAPI PurchaseServiceAPI { get; }
+
+        IPurchasingServiceCoreAPI ShoreSister { get; }
     }
 }

@@ -689,5 +689,14 @@ namespace EvraTo.Framework.Common.ViewModel
         /// The number of loads still running on this collection.
         /// </summary>
         public int IsBusyCount => _isBusyCount;
+
+        /// <summary>
+        /// Puts the given items in place of the list's items.
+        /// </summary>
+        public void Replace(IEnumerable<T> items)
+        {
+            Reset();
+            AddRange(items);
+        }
     }
 }

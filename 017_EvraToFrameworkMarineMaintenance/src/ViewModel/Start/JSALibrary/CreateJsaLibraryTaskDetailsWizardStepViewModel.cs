@@ -29,7 +29,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
       // The collection is created before SetTaskListDetails runs because that method adds to it
       // without checking for null.
       TaskBreakdownItems = new JsaLibraryTaskBreakdownCollectionViewModel(NavigationContext,
-       parentBaseViewModel: null, raiseCommandChanges: raiseCommandChanges)
+       jobId: null, raiseExternalCommand: raiseCommandChanges)
       { IsInEditMode = SharedData != null ? SharedData.IsInEditMode : false };
       
       SetTaskListDetails();

@@ -43,6 +43,8 @@ using EvraTo.Framework.Common.Module.ViewModel;
 using Enums = EvraTo.DataServices.Shared.Enumerations;
 using ModuleAssociationTable = EvraTo.Framework.Common.ViewModel.Data.Enumerations.VesselModuleAssociationTable;
 using VesModuleAssociationDetail = EvraTo.Framework.Common.Model.Marine.VesModuleAssociationDetail;
+using LinkedDefectWorkOrderDetail = EvraTo.Framework.Common.Model.Marine.PMSWorkBasket.LinkedDefectWorkOrderDetail;
+using GlobalSettings = EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
 {
@@ -1291,7 +1293,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
                         linkType = Enums.Vessel.JobStatus.Outstanding.GetDescription<Enums.Vessel.JobStatus>();
                     }
                     this.PortEventDetails.ActiveLink = new BreakInPassageWorkOrderLinkViewModel(this.NavigationContext, workOrder.WorkOrderId, workOrder.JobName, workOrder.Status,
-                                    workOrder.DueDate, workOrder.ResponsibleRankDescription, _portEventDetails.EquipmentName)
+                                    workOrder.DueDate, workOrder.ResponsibleRankDescription, _portEventDetails.EquipmentName, null)
                     {
                         OnIsDeletedChanged = OnUnLink,
                         ScheduledTaskId = workOrder.ScheduleTaskId,
@@ -1324,7 +1326,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
                         linkType = Enums.Vessel.JobStatus.Outstanding.GetDescription<Enums.Vessel.JobStatus>();
                     }
                     this.PortEventDetails.ActiveLink = new BreakInPassageWorkOrderLinkViewModel(this.NavigationContext, workOrder.WorkOrderId, workOrder.WorkOrderName,
-                                    linkType, workOrder.DueDate, workOrder.ResponsibleRankDescription, _portEventDetails.EquipmentName)
+                                    linkType, workOrder.DueDate, workOrder.ResponsibleRankDescription, _portEventDetails.EquipmentName, null)
                     {
                         OnIsDeletedChanged = OnUnLink,
                         VesId = _vesselId,
@@ -1343,7 +1345,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
                 if (defect != null)
                 {
                     this.PortEventDetails.ActiveLink = new BreakInPassageDefectLinkViewModel(this.NavigationContext, defect.DwoId, defect.DefectName, defect.Status,
-                                    defect.EstimatedCompleteDate, defect.Responsibility, _portEventDetails.EquipmentName)
+                                    defect.EstimatedCompleteDate, defect.Responsibility, _portEventDetails.EquipmentName, null)
                     {
                         OnIsDeletedChanged = OnUnLink,
                         VesId = _vesselId,
@@ -1360,7 +1362,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
                 if (defect != null)
                 {
                     this.PortEventDetails.ActiveLink = new BreakInPassageDefectLinkViewModel(this.NavigationContext, defect.DwoId, defect.DefectName, Enums.Vessel.JobStatus.Open.GetDescription<Enums.Vessel.JobStatus>(),
-                                    defect.EstimatedCompletionDate, defect.RankDescription, _portEventDetails.EquipmentName)
+                                    defect.EstimatedCompletionDate, defect.RankDescription, _portEventDetails.EquipmentName, null)
                     {
                         OnIsDeletedChanged = OnUnLink,
                         VesId = _vesselId,

@@ -367,7 +367,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                         {
                             var externalIntegrationResponseWrapper =
                                 new ExternalIntegrationResponseWrapper(new ExternalIntegrationResponse(),
-                                    NavigationContext, isFling: false);
+                                    NavigationContext, isStarMarkDirty: false);
                             externalIntegrationResponseWrapper.UpdatedRecordDetail = resultValue;
                             externalIntegrationResponseWrapper.NOON = new ExternalNoonDetail(resultValue, NavigationContext);
                             externalIntegrationResponseWrapper.NOON.PreviousSeaPassageDetails = _previousSeaPassageDetails;

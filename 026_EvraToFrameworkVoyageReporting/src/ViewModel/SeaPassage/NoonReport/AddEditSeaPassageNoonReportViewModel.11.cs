@@ -38,7 +38,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 // 10% margin. For example, 24 h at 12 kn gives 24 × 12 × 1.1 = 316.8 nm. With no
                 // main-engine hours or no service speed it is 0, so any positive distance fails.
                 _expectedDistance = engineHour * Convert.ToDecimal(_serviceSpeed ?? 0) * 1.1M;
-                var actualDist = (this.NoonReport?.NoonReportNvaigation?.DisToGr ?? 0) + (Navigation?.NoonReportNavigation?.BreakDist == null ? 0
+                var actualDist = (decimal)(this.NoonReport?.NoonReportNvaigation?.DisToGr ?? 0) + (Navigation?.NoonReportNavigation?.BreakDist == null ? 0
                     : Convert.ToDecimal(Navigation.NoonReportNavigation.BreakDist));
                 // The check passes only when distance to go plus break distance is above zero and
                 // distance to go alone is within the expected distance. Break distance counts
@@ -70,7 +70,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 // The stored field is rounded to 2 decimals for display. The comparison below uses
                 // the unrounded value, so a distance just above the rounded figure can still pass.
                 _expectedDistance = Math.Round(expectedDistance.GetValueOrDefault(), 2);
-                var actualDist = (this.NoonReport?.NoonReportNvaigation?.DisToGr ?? 0) + (Navigation?.NoonReportNavigation?.BreakDist == null ? 0
+                var actualDist = (decimal)(this.NoonReport?.NoonReportNvaigation?.DisToGr ?? 0) + (Navigation?.NoonReportNavigation?.BreakDist == null ? 0
                     : Convert.ToDecimal(Navigation.NoonReportNavigation.BreakDist));
                 var DistTravelled = Math.Round(Convert.ToDecimal(this.NoonReport?.NoonReportNvaigation?.DisToGr), 2);
                 var expectedDistValidate = (actualDist > 0 && Convert.ToDecimal(this.NoonReport.NoonReportNvaigation.DisToGr) <= expectedDistance);

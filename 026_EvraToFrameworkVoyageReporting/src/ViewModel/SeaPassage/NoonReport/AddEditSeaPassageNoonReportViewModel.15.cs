@@ -2,6 +2,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 {
     using Contracts.DtoClasses;
 
+    using DataServices.Shared.Enumerations;
     using DataServices.Shared.Enumerations.VoyageReporting;
     using DataServices.ShipSure.DAL.TypedViewClasses;
 

@@ -59,6 +59,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs
         public string UtcOffset { get; set; }
         [XmlAttribute(AttributeName = "charter")]
         public string CharterType { get; set; }
+
+        public string PosId { get; set; }
+
+        public string PassageType { get; set; }
     }
 
     [XmlType(AnonymousType = true, TypeName = "hfo")]

@@ -256,5 +256,73 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _selectedOrderType; }
             set { Set(() => SelectedOrderType, ref _selectedOrderType, value); }
         }
+
+        /// <summary>
+        /// <see cref="OrderDetails.Auxiliaries"/>
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Accounts.AuxiliaryDetail Auxiliaries
+        {
+            get { return Entity?.Auxiliaries; }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Accounts.ApplicableAccountAuxiliaries _applicableAuxFlags;
+        /// <summary>
+        /// The sub-codes the order's account takes.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Accounts.ApplicableAccountAuxiliaries ApplicableAuxFlags
+        {
+            get { return _applicableAuxFlags; }
+            set { Set(() => ApplicableAuxFlags, ref _applicableAuxFlags, value); }
+        }
+
+        // The sub-codes chosen for the copy; kept apart from Auxiliaries, the source order's own.
+        private string _claimsIdentifier;
+        public string ClaimsIdentifier
+        {
+            get { return _claimsIdentifier; }
+            set { Set(() => ClaimsIdentifier, ref _claimsIdentifier, value); }
+        }
+
+        private string _crewRankIdentifier;
+        public string CrewRankIdentifier
+        {
+            get { return _crewRankIdentifier; }
+            set { Set(() => CrewRankIdentifier, ref _crewRankIdentifier, value); }
+        }
+
+        private string _general1Identifier;
+        public string General1Identifier
+        {
+            get { return _general1Identifier; }
+            set { Set(() => General1Identifier, ref _general1Identifier, value); }
+        }
+
+        private string _general3Identifier;
+        public string General3Identifier
+        {
+            get { return _general3Identifier; }
+            set { Set(() => General3Identifier, ref _general3Identifier, value); }
+        }
+
+        private string _nationalityIdentifier;
+        public string NationalityIdentifier
+        {
+            get { return _nationalityIdentifier; }
+            set { Set(() => NationalityIdentifier, ref _nationalityIdentifier, value); }
+        }
+
+        private string _seasonalIdentifier;
+        public string SeasonalIdentifier
+        {
+            get { return _seasonalIdentifier; }
+            set { Set(() => SeasonalIdentifier, ref _seasonalIdentifier, value); }
+        }
+
+        private string _vesselManagementIdentifier;
+        public string VesselManagementIdentifier
+        {
+            get { return _vesselManagementIdentifier; }
+            set { Set(() => VesselManagementIdentifier, ref _vesselManagementIdentifier, value); }
+        }
     }
 }

@@ -34,7 +34,7 @@ namespace EvraTo.Framework.Purchasing.View.Start.SubViews
                 var payload = DragDropPayloadManager.GeneratePayload(null);
                 // Only selected items implementing IDragData are carried; null selections are
                 // skipped.
-                var dragging = gridView.SelectedItems.Where(x => x != null).OfType<IDragData>().ToList();
+                var dragging = gridView.SelectedItems.Cast<object>().Where(x => x != null).OfType<IDragData>().ToList();
                 payload.SetData("DragData", dragging);
                 e.Data = payload;
                 e.DragVisual = new ContentControl {Content = DragAndDropItems.GetDragItems(dragging)};

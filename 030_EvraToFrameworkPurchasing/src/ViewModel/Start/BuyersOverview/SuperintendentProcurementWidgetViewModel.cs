@@ -164,7 +164,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
                     vesselOrderLists = await VMService.DataService.PurchasingDataserviceAPI.GetSuperintendentVesselOrderSummary(
                         new GetSuperintendentVesselSummaryRequest
                         {
-                            UserId = _user.UserID.ToString(),
+                            UserId = _user.UserId.ToString(),
                             PurchaseOrderStatus = statuses,
                             OrderType = _orderType,
                             VesselIds = VesselFilters,
@@ -352,5 +352,17 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
         }
 
         #endregion
+
+        /// <summary>
+        /// The vessels and superintendents the widget is narrowed to; null asks for all of them.
+        /// </summary>
+        public List<string> VesselFilters { get; set; }
+
+        public List<string> SuperintendentFilters { get; set; }
+
+        /// <summary>
+        /// Whether the vessels' current positions are loaded with the orders.
+        /// </summary>
+        public bool ShowVesselPosition { get; set; } = true;
     }
 }

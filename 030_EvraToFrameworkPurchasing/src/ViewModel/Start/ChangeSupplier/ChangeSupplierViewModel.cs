@@ -495,7 +495,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ChangeSupplier
 
             CancellationToken cancelToken = this.CreateCurrentCancelationToken();
 
-            UpdateResponse<bool> result = null;
+            DataServices.Shared.Contracts.UpdateResponse<bool> result = null;
 
             try
             {

@@ -214,7 +214,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CloseOrder
 
                 // Passing this step's ID lets the list's dialogs reply on the tokens registered in
                 // the constructor.
-                SharedData.AttachmentsList = new CloseOrdSupportingDocumentsListViewModel(NavigationContext, null, null, false, SubModule.PURCHASING, dctId, ID){ VesselId = _vesselId };
+                SharedData.AttachmentsList = new CloseOrdSupportingDocumentsListViewModel(NavigationContext, null, null, false, SubModule.PURCHASING, dctId, ID, null){ VesselId = _vesselId };
             }
 
             if (selectedDocument != null)

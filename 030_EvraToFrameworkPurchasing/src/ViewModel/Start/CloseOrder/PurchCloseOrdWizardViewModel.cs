@@ -271,7 +271,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CloseOrder
                 {
                     documentCategoryType = SharedData.OrderType == PurchaseOrderType.Job ? EnumsHelper.GetKeyValue(DocumentCategoryType.JobOrderDocument) : EnumsHelper.GetKeyValue(DocumentCategoryType.PurchaseOrderDocument);
                 }
-                SharedData.AttachmentsList = new CloseOrdSupportingDocumentsListViewModel(NavigationContext, null, null, false, SubModule.CloseOrder, documentCategoryType, ID)
+                SharedData.AttachmentsList = new CloseOrdSupportingDocumentsListViewModel(NavigationContext, null, null, false, SubModule.CloseOrder, documentCategoryType, ID, null)
                 {
                     VesselId = _createRequisitionParameter == null ? null : _createRequisitionParameter.VesselId
                 };
@@ -526,7 +526,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CloseOrder
                     OrderType = _createRequisitionParameter.OrderType,
                     OrderHeaderDetail = _orderHeaderDetails,
                 };
-                sharedData.AttachmentsList = new CloseOrdSupportingDocumentsListViewModel(NavigationContext, _createRequisitionParameter.AccountingCompanyId, _createRequisitionParameter.OrderNumber, false, SubModule.CloseOrder, dctId, ID)
+                sharedData.AttachmentsList = new CloseOrdSupportingDocumentsListViewModel(NavigationContext, _createRequisitionParameter.AccountingCompanyId, _createRequisitionParameter.OrderNumber, false, SubModule.CloseOrder, dctId, ID, null)
                 {
                     VesselId = _createRequisitionParameter == null ? null : _createRequisitionParameter.VesselId
                 };

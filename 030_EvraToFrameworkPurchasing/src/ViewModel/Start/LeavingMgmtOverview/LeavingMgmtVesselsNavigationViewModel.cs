@@ -1,4 +1,3 @@
-using CommonServiceReference;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.Unity;
@@ -24,6 +23,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using static EvraTo.Framework.Purchasing.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Purchasing.ViewModel.Start.LeavingMgmtOverview.LeftTree;
+using EvraTo.Framework.Common.Model.VesselDetails;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.LeavingMgmtOverview
 {

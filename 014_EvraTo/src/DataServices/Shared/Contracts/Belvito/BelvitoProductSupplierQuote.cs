@@ -8,5 +8,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Belvito
         public int BelvitoProductId { get; set; }
         public string VivId { get; set; }
         public decimal? SupplierLocalCurrencyUnitCost { get; set; }
+        public string CatalogItemId { get; set; }
+        public decimal? BaseCurrencyUnitCost { get; set; }
     }
 }

@@ -15,9 +15,10 @@ namespace EvraTo.DataServices.Shared.Contracts.Belvito
         public bool IsHazardous { get; set; }
         public string LeadTime { get; set; }
         public string PortId { get; set; }
-        public string PreferredSupplier { get; set; }
+        public bool PreferredSupplier { get; set; }
         public string PreferredSupplierReason { get; set; }
         public List<BelvitoProductSupplierQuote> SupplierProductQuote { get; set; }
         public PurchaseOrderStatus? SupplierStatus { get; set; }
+        public string SupplierName { get; set; }
     }
 }

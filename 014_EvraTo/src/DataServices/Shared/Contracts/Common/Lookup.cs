@@ -17,5 +17,10 @@ namespace EvraTo.DataServices.Shared.Contracts.Common
         {
             return Description;
         }
+
+        /// <summary>
+        /// The amount the entry carries, where a grid cell shows one (a pay scale item's value).
+        /// </summary>
+        public decimal? Value { get; set; }
     }
 }

@@ -32,7 +32,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string RankDescription { get; set; }
         public bool ExcludeFromPayroll { get; set; }
         public string PayId { get; set; }
-        public int DebriefingCount { get; set; }
+        public int? DebriefingCount { get; set; }
         public int? ContractCount { get; set; }
         public int BriefingCount { get; set; }
         public int? ServiceSeaDays { get; set; }

@@ -14,5 +14,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public EvraTo.DataServices.Shared.Contracts.Accounts.AuxiliaryDetail Auxiliaries { get; set; }
         public string OrdAuthReasonDesc { get; set; }
         public string PatIdAuthReason { get; set; }
+        public string OrderId { get; set; }
+        public string SupplierOrderId { get; set; }
     }
 }

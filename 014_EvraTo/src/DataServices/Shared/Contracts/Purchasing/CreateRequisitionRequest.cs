@@ -36,5 +36,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public List<BelvitoSupplierDetail> BelvitoSuppliers { get; set; }
         public bool? IsRequisitionAuthorised { get; set; }
         public string PosId { get; set; }
+        public PurchaseOrderStatus OrderStatus { get; set; }
     }
 }

@@ -21,5 +21,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Purchasing
         public string OrderName { get; set; }
         public string SparePartTypeId { get; set; }
         public System.DateTime? DeliveryDate { get; set; }
+        public EvraTo.DataServices.Shared.Contracts.Accounts.AuxiliaryDetail Auxiliaries { get; set; }
     }
 }

@@ -56,6 +56,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         CrewTravelStatus,
 
         [EnumValueData(Name = "Joining Briefing Type", KeyValue = "JoiningBriefingType")]
-        JoiningBriefingType
+        JoiningBriefingType,
+
+        [EnumValueData(Name = "Crew Cadet Program Type", KeyValue = "CrewCadetProgramType")]
+        CrewCadetProgramType
     }
 }

@@ -158,6 +158,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         Accounts,
 
         [EnumValueData(Name = "Fleet Group", KeyValue = "FleetGroup")]
-        FleetGroup
+        FleetGroup,
+
+        [EnumValueData(Name = "Visibility", KeyValue = "Visibility")]
+        Visibility
     }
 }

@@ -190,5 +190,10 @@ public enum VesselModuleAssociationTable
     [EnumValueData(Name = "Order Headers", KeyValue = "OrderHeaders")]
     OrderHeaders,
     [EnumValueData(Name = "Defect Link", KeyValue = "DefectLink")]
-    DefectLink
+    DefectLink,
+    // The port event delay screen's links; no file gives their keys, so the key is the name.
+    [EnumValueData(Name = "PortCallSchedule", KeyValue = "PortCallSchedule")]
+    PortCallSchedule,
+    [EnumValueData(Name = "HazardousOccurrence", KeyValue = "HazardousOccurrence")]
+    HazardousOccurrence
 }

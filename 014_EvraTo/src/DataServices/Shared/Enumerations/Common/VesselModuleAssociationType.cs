@@ -255,5 +255,12 @@ public enum VesselModuleAssociationType
     [EnumValueData(Name = "MA Case HDM", KeyValue = "MACaseHDM")]
     MACaseHDM,
     [EnumValueData(Name = "ORDERS", KeyValue = "ORDERS")]
-    ORDERS
+    ORDERS,
+    // The port event delay screen's links; no file gives their keys, so the key is the name.
+    [EnumValueData(Name = "LinkPerformed", KeyValue = "LinkPerformed")]
+    LinkPerformed,
+    [EnumValueData(Name = "LinkPerformedInverse", KeyValue = "LinkPerformedInverse")]
+    LinkPerformedInverse,
+    [EnumValueData(Name = "LinkPerformedForWorkOrder", KeyValue = "LinkPerformedForWorkOrder")]
+    LinkPerformedForWorkOrder
 }

@@ -206,6 +206,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Crew
         PlanningPool,
 
         [EnumValueData(Name = "Crew Reliever", KeyValue = "CrewReliever")]
-        CrewReliever
+        CrewReliever,
+
+        [EnumValueData(Name = "Group Pool", KeyValue = "GroupPool")]
+        GroupPool
     }
 }

@@ -94,6 +94,13 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "Not Applicable", KeyValue = "NotApplicable")]
         NotApplicable,
         [EnumValueData(Name = "Postponed", KeyValue = "Postponed")]
-        Postponed
+        Postponed,
+        // The port event delay screen's link statuses; no file gives their keys, so the key is the name.
+        [EnumValueData(Name = "Cancelled", KeyValue = "Cancelled")]
+        Cancelled,
+        [EnumValueData(Name = "Proposed", KeyValue = "Proposed")]
+        Proposed,
+        [EnumValueData(Name = "Outstanding", KeyValue = "Outstanding")]
+        Outstanding
     }
 }

@@ -92,7 +92,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         [EnumValueData(Name = "Stay Anchor", KeyValue = "StayAnchor")]
         StayAnchor,
         [EnumValueData(Name = "Fuel Bunkering", KeyValue = "FuelBunkering")]
-        FuelBunkering
+        FuelBunkering,
+        [EnumValueData(Name = "Sea Used Fuel", KeyValue = "SeaUsedFuel")]
+        SeaUsedFuel
 
     }
 }

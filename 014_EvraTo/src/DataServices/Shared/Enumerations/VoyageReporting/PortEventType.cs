@@ -340,6 +340,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         CargoOperations,
 
         [EnumValueData(Name = "Anchorage", KeyValue = "Anchorage")]
-        Anchorage
+        Anchorage,
+
+        [EnumValueData(Name = "UnBerthing", KeyValue = "UnBerthing")]
+        UnBerthing
     }
 }

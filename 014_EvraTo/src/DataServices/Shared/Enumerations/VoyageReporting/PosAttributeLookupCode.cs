@@ -374,7 +374,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.VoyageReporting
         [EnumValueData(Name = "UNITTYPES", KeyValue = "UNITTYPES")]
         UNITTYPES = 158,
         [EnumValueData(Name = "Officer Status", KeyValue = "OfficerStatus")]
-        OfficerStatus = 159
+        OfficerStatus = 159,
+        // The port call's project cargo types; no file gives the key or number, so the key is the name.
+        [EnumValueData(Name = "Project Cargo Type", KeyValue = "ProjectCargoType")]
+        ProjectCargoType = 160
     }
 
 

@@ -849,5 +849,20 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// </summary>
         Task<bool> CheckOrderCanChangeAccount(CheckOrderCanRollbackRequest request, CancellationToken token);
         Task<UpdateResponse<bool>> SaveVesAccountCodeChange(ChangeVesAccountCodeResponse request, CancellationToken token);
+
+        /// <summary>
+        /// The vessels of the superintendents asked for, with their orders by status.
+        /// </summary>
+        Task<List<BuyerVesselsOrderSummary>> GetSuperintendentVesselOrderSummary(GetSuperintendentVesselSummaryRequest request, CancellationToken token);
+
+        /// <summary>
+        /// The buyers with orders of the given types in progress.
+        /// </summary>
+        Task<List<BuyerOrdersSummary>> GetBuyersOrdersInProgress(List<EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType> orderTypes, CancellationToken token);
+
+        /// <summary>
+        /// The buyers with outstanding orders of the given types under an approval authority.
+        /// </summary>
+        Task<List<BuyerOrdersSummary>> GetBuyerOrdersSummaryAsync(string approvalAuthority, List<EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType> orderTypes);
     }
 }

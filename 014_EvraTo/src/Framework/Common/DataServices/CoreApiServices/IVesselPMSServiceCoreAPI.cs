@@ -2628,5 +2628,15 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         ///   <c>true</c> if [is opening stock added] [the specified vessel identifier]; otherwise, <c>false</c>.
         /// </returns>
         Task<bool> IsOpeningStockAdded(string vesselId, CancellationToken token);
+
+        /// <summary>
+        /// Deletes a form group table.
+        /// </summary>
+        Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>> DeleteFormGroupTable(Model.VesselPMS.DeleteFormGroupTableRequest request, CancellationToken token);
+
+        /// <summary>
+        /// Deletes a form parent table.
+        /// </summary>
+        Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool>> DeleteFormParentTable(Model.VesselPMS.DeleteFormParentTableRequest request, CancellationToken token);
     }
 }

@@ -209,6 +209,38 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             return await PostAsJSon<List<BuyerOrdersSummary>, GetBuyerOrdersForManagerRequest>("api/v1/PurchasingAPI/GetBuyerOrdersForManager", request, token);
         }
+
+        public async Task<List<BuyerVesselsOrderSummary>> GetSuperintendentVesselOrderSummary(GetSuperintendentVesselSummaryRequest request, CancellationToken token)
+        {
+            return await PostAsJSon<List<BuyerVesselsOrderSummary>, GetSuperintendentVesselSummaryRequest>("api/v1/PurchasingAPI/GetSuperintendentVesselOrderSummary", request, token);
+        }
+
+        public Task<List<BuyerOrdersSummary>> GetBuyersOrdersInProgress(List<EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType> orderTypes, CancellationToken token)
+        {
+            return GetBuyerOrdersForManager(new GetBuyerOrdersForManagerRequest { OrderTypes = orderTypes }, token);
+        }
+
+        /// <summary>
+        /// Asked type by type, as the homepage's outstanding-orders widget does: small stores are
+        /// asked as no type with IsSmallStoreOnly, and only when no other type gave buyers; a
+        /// later type's answer replaces an earlier one.
+        /// </summary>
+        public async Task<List<BuyerOrdersSummary>> GetBuyerOrdersSummaryAsync(string approvalAuthority, List<EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType> orderTypes)
+        {
+            List<BuyerOrdersSummary> orders = null;
+            foreach (var orderType in orderTypes ?? new List<EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType>())
+            {
+                if (orderType != EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType.SmallStores)
+                {
+                    orders = await GetOutstandingBuyersCountForPurchasingManager(new EvraTo.DataServices.Shared.API.Messages.Request.PurchasingRead.OutstandingBuyersRequest { ApprovalAuthority = approvalAuthority, OrderType = orderType }, CancellationToken.None);
+                }
+                else if (orders == null)
+                {
+                    orders = await GetOutstandingBuyersCountForPurchasingManager(new EvraTo.DataServices.Shared.API.Messages.Request.PurchasingRead.OutstandingBuyersRequest { ApprovalAuthority = approvalAuthority, OrderType = EvraTo.DataServices.Shared.Enumerations.Purchasing.PurchaseOrderType.Undefined, IsSmallStoreOnly = true }, CancellationToken.None);
+                }
+            }
+            return orders ?? new List<BuyerOrdersSummary>();
+        }
 		/// <summary>
 		/// Same rule as GetSupplierOrderNotes: the response must be a JSON string literal.
 		/// </summary>

@@ -324,6 +324,14 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             return await PostAsJSon<PagedResponse<List<FormTemplateOverview>>, PagedRequest>("api/v1/VesselPMSAPI/GetFormTemplatesPaged", pageRequest, token);
         }
+        public async Task<UpdateResponse<bool>> DeleteFormGroupTable(DeleteFormGroupTableRequest request, CancellationToken token)
+        {
+            return await PostAsJSon<UpdateResponse<bool>, DeleteFormGroupTableRequest>("api/v1/VesselPMSAPI/DeleteFormGroupTable", request, token);
+        }
+        public async Task<UpdateResponse<bool>> DeleteFormParentTable(DeleteFormParentTableRequest request, CancellationToken token)
+        {
+            return await PostAsJSon<UpdateResponse<bool>, DeleteFormParentTableRequest>("api/v1/VesselPMSAPI/DeleteFormParentTable", request, token);
+        }
         #endregion
     }
 }

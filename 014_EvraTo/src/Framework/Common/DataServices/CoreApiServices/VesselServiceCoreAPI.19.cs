@@ -22,7 +22,7 @@ using EvraTo.Framework.Common.Model.Marine.PMSComponent;
 using EvraTo.Framework.Common.Model.SalesOrder;
 using EvraTo.Framework.Common.Model.EngineLogBook;
 using SaveRiskAssessmentDetailRequest = EvraTo.Contracts.Custom.PlannedMaintenance.SaveRiskAssessmentDetailRequest;
-using VesselDetailsRequest = EvraTo.Framework.Common.Model.VesselDetails.VesselDetailsRequest;
+using VesselDetailsRequest = EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel.VesselDetailsRequest;
 using VesselDetailsResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel.VesselDetailsResponse;
 using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 

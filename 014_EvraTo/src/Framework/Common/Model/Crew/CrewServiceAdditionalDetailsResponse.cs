@@ -18,6 +18,10 @@ namespace EvraTo.Framework.Common.Model.Crew
         /// </summary>
         public decimal? SignOnTravelTargetCost { get; set; }
         public decimal? SignOffTravelTargetCost { get; set; }
+        /// <summary>
+        /// The id of this additional-details record, as a line-up row refers to it.
+        /// </summary>
+        public string SvlId { get; set; }
 
         #endregion
     }

@@ -41,5 +41,9 @@ namespace EvraTo.Framework.Common.Model.DocumentAPI
         public int? AttachmentCount { set; get; }
 
         public string DspId { set; get; }
+        /// <summary>
+        /// The id of the record the counted attachments belong to (e.g. a line-up).
+        /// </summary>
+        public string ParentId { set; get; }
     }
 }

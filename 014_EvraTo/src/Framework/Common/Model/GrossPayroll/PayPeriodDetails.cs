@@ -18,6 +18,10 @@ namespace EvraTo.Framework.Common.Model.GrossPayroll
         public DateTime? EmploymentStartDate { get; set; }
         public DateTime? EmploymentEndDate { get; set; }
         public DateTime? LastClosedPeriod { get; set; }
+        /// <summary>
+        /// The pay period status as the service history shows it.
+        /// </summary>
+        public string PayPeriodStatus { get; set; }
     }
 
 }

@@ -456,7 +456,10 @@ namespace EvraTo.Framework.Common.Model.Marine
             ExternalEventType = 4,
 
             [EnumValueData(Name = "SeaStateCode", KeyValue = "SeaStateCode")]
-            SeaStateCode = 5
+            SeaStateCode = 5,
+
+            [EnumValueData(Name = "RstAloaft", KeyValue = "RstAloaft")]
+            RstAloaft = 6
         }
         /// <summary>
         /// Other is the only member and is value 0, so an unset ScreeningReasons field reads as

@@ -247,7 +247,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
             NavigationService.NavigateDialog(ModuleName, "MexpHrsView", navigationContext, navParameter);
         }
 
-        public void NavigateOrderSearch(INavigationContext navigationContext, Action<object> parameter1 = null)
+        public void NavigateOrderSearch(INavigationContext navigationContext, object parameter1 = null)
         {
             NavigationService.NavigateDialog(ModuleName, "OrderSearchView", navigationContext, parameter1);
         }

@@ -59,7 +59,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Common
         void NavigateManagementCompanyDetailDialogView(INavigationContext navigationContext, object managementId);
         void NavigateMapQuestionsView(INavigationContext navigationContext, InspectionMaintainerNavigationParameter naviParam);
         void NavigateMexpHrsView(INavigationContext navigationContext, object navParameter);
-        void NavigateOrderSearch(INavigationContext navigationContext, Action<object> parameter1 = null);
+        void NavigateOrderSearch(INavigationContext navigationContext, object parameter1 = null);
         void NavigateOrderTrackerView(INavigationContext navigationContext, Dictionary<string, object> orderDetails);
         void NavigateOutstandingDeliveriesReportView(INavigationContext navigationContext);
         void NavigateOutstandingDeliveryInformationReport(INavigationContext navigationContext);

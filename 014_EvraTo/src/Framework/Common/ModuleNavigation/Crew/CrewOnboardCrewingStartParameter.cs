@@ -36,9 +36,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 
         public DateTime? SelectableEndDate { get; set; }
 
-        public DateTime? SignOnDate { get; set; }
+        public DateTime SignOnDate { get; set; }
 
-        public DateTime? SignedOffDate { get; set; }
+        public DateTime SignedOffDate { get; set; }
 
         public string CahId { get; set; }
 

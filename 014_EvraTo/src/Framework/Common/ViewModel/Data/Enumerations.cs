@@ -313,7 +313,10 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             Edit,
             Delete,
 
-        CrewService
+        CrewService,
+            NONE,
+            OVERLAP,
+            SERVICE
         }
         /// <summary>
         /// KeyValue matches the implicit ordinal, from 0 to 2.
@@ -535,7 +538,19 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "MarineMaintainerAssociation", KeyValue = "MarineMaintainerAssociation")]
             MarineMaintainerAssociation,
             [EnumValueData(Name = "InspectionTypeRolesMapping", KeyValue = "InspectionTypeRolesMapping")]
-            InspectionTypeRolesMapping
+            InspectionTypeRolesMapping,
+            [EnumValueData(Name = "OffhireIncidentActivityLog", KeyValue = "OffhireIncidentActivityLog")]
+            OffhireIncidentActivityLog,
+            [EnumValueData(Name = "VesselDefect", KeyValue = "VesselDefect")]
+            VesselDefect,
+            [EnumValueData(Name = "VoyageEvent", KeyValue = "VoyageEvent")]
+            VoyageEvent,
+            [EnumValueData(Name = "VesselWorkOrder", KeyValue = "VesselWorkOrder")]
+            VesselWorkOrder,
+            [EnumValueData(Name = "HazardousOccurrence", KeyValue = "HazardousOccurrence")]
+            HazardousOccurrence,
+            [EnumValueData(Name = "Defects", KeyValue = "Defects")]
+            Defects
         }
         /// <summary>
         /// KeyValue mixes two code prefixes and is not ordered. The member ordinals follow
@@ -642,7 +657,13 @@ namespace EvraTo.Framework.Common.ViewModel.Data
             [EnumValueData(Name = "WOSeapassageBreak", KeyValue = "WOSeapassageBreak")]
             WOSeapassageBreak,
             [EnumValueData(Name = "DefectSeapassageBreak", KeyValue = "DefectSeapassageBreak")]
-            DefectSeapassageBreak
+            DefectSeapassageBreak,
+            [EnumValueData(Name = "OffhireIncidentCreation", KeyValue = "OffhireIncidentCreation")]
+            OffhireIncidentCreation,
+            [EnumValueData(Name = "WorkOrderWithOffhireEvent", KeyValue = "WorkOrderWithOffhireEvent")]
+            WorkOrderWithOffhireEvent,
+            [EnumValueData(Name = "Off Hire With Defect", KeyValue = "OffHireWithDefect")]
+            OffHireWithDefect
         }
 
         /// <summary>

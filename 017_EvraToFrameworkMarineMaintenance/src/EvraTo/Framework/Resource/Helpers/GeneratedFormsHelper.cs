@@ -41,5 +41,11 @@ namespace EvraTo.Framework.Resource.Helpers
 
         public static Task<UpdateResponse<bool>> DeleteFormTemplate(string formTemplateId)
             => Service.DeleteFormTemplate(new DeleteFormTemplateRequest { FormTemplateId = formTemplateId }, CancellationToken.None);
+
+        public static Task<UpdateResponse<bool>> DeleteFormGroupTable(string groupTableId)
+            => Service.DeleteFormGroupTable(new DeleteFormGroupTableRequest { GroupTableId = groupTableId }, CancellationToken.None);
+
+        public static Task<UpdateResponse<bool>> DeleteFormParentTable(string formParentId)
+            => Service.DeleteFormParentTable(new DeleteFormParentTableRequest { FormParentId = formParentId }, CancellationToken.None);
     }
 }

@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Extensions;
 using EvraTo.Framework.Common.Module.ViewModel.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel;
+using Model = EvraTo.Framework.Common.Model;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GenericRiskAssessment.Hazards
 {

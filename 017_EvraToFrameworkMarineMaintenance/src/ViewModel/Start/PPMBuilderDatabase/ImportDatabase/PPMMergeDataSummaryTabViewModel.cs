@@ -15,6 +15,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
     using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
     using static EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.Enumerations;
     using EvraTo.DataServices.ShipSure.DAL.EntityClasses;
+    using EvraTo.DataServices.ShipSure.DAL;
+    using DataRowExtensions = EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.DataRowExtensions;
     using EvraTo.Framework.Common.Module.Patterns.Tabs;
     using System.Reflection;
 

@@ -89,7 +89,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.Carg
             // Runs even when the loads were skipped, so the collection is then built from whatever
             // compartments and cargo details are still held. The parameter is dereferenced here
             // for its trade type, so a null parameter throws at this point.
-            CargoList = new CargoDetailsCollection(NavigationContext, _compartmentList, _cargoDetails, null, null, parameters.TradeType, _vesselId);
+            CargoList = new CargoDetailsCollection(NavigationContext, _compartmentList, _cargoDetails, null, null, parameters.TradeType, _vesselId, false);
             // Grid edits re-evaluate CanSave; the handler is removed again in Cleanup.
             CargoList.GridItemChanged += RaiseCommandChanges;
         }
@@ -288,7 +288,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.Carg
         private void SetDummyData()
         {
             int remainingQuantity = 223;
-            CargoList = new CargoDetailsCollection(NavigationContext, null, null);
+            CargoList = new CargoDetailsCollection(NavigationContext, null, null, null, null, null, null, false);
             CargoList.Add(new CargoEventDetailViewModel(new CargoEventDetail(), NavigationContext) { CompartmentName = "Tank 1", Weight = 456.464f });
             CargoList.Add(new CargoEventDetailViewModel(new CargoEventDetail(), NavigationContext)
             {

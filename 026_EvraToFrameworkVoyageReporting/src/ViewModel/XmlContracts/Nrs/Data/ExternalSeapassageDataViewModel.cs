@@ -1281,5 +1281,20 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
             }
             base.Cleanup();
         }
+
+        /// <summary>
+        /// How many reasons keep this event from being imported.
+        /// </summary>
+        public int ImportFailReasonsCount { get; set; }
+
+        /// <summary>
+        /// The row colour: red when no FAOP check ran or the event comes after the last valid report, otherwise green.
+        /// </summary>
+        public string ColorCode { get; set; }
+
+        public void GetColorCode(int? invalidIndex)
+        {
+            ColorCode = invalidIndex == null || (invalidIndex > 0 && ValidIndex > invalidIndex) ? "Red" : "Green";
+        }
     }
 }

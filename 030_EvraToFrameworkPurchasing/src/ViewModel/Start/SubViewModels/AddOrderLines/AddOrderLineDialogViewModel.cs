@@ -30,6 +30,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using System.Diagnostics;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using System.ComponentModel;
+using MarketPlaceTextEnum = EvraTo.DataServices.Shared.Enumerations.Vessel.MarketPlaceTextEnum;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels.AddOrderLines
 {
@@ -1690,7 +1691,7 @@ speed (nom)     : 1573 rpm"
             {
                 // Each text is found by the key of its MarketPlaceTextEnum value. A text that is
                 // missing leaves its property unchanged.
-                var marketPlaceActivatedText = _marketPlaceTexts.FirstOrDefault(x => x.VlkId == (EnumsHelper.GetKeyValue<MarketPlaceTextEnum>(MarketPlaceTextEnum.MarketPlaceActivatedText)));
+                var marketPlaceActivatedText = _marketPlaceTexts.FirstOrDefault(x => x.VlkId == (EnumsHelper.GetKeyValue<MarketPlaceTextEnum>(MarketPlaceTextEnum.MarketPlaceActivateText)));
                 if (marketPlaceActivatedText != null)
                 {
                     MarketPlaceActivatedText = marketPlaceActivatedText.VlkDescription;

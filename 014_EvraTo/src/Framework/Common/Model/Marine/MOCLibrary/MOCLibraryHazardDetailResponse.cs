@@ -36,5 +36,7 @@ namespace EvraTo.Framework.Common.Model.Marine.MOCLibrary
         public string LikelihoodDefinition { get; set; }
         public string RiskFactorDefinition { get; set; }
         public string StatusId { get; set; }
+        /// <summary>The further control measures added to the hazard.</summary>
+        public List<MOCLibraryFurtherControlMeasureResponse> FurtherControlMeasure { get; set; }
     }
 }

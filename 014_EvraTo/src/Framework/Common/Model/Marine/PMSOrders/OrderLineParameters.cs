@@ -115,5 +115,10 @@ namespace EvraTo.Framework.Common.Model.Marine.PMSOrders
         /// The part the screens are opened on (a vessel inventory wrapper).
         /// </summary>
         public ViewModel.BaseEntityWrapper<VesselInventoryResponse> SelectedPart { get; set; }
+
+        /// <summary>
+        /// The company the order belongs to.
+        /// </summary>
+        public string CoyId { get; set; }
     }
 }

@@ -20,5 +20,9 @@ namespace EvraTo.Framework.Common.Model.Marine.VoyageReporting
         public string PsmShipsureId { get; set; }
 
         public string PsmViewName { get; set; }
+
+        public string PosId { get; set; }
+
+        public string PassageType { get; set; }
     }
 }

@@ -3,6 +3,8 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeLibrary;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
 {
@@ -16,11 +18,23 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
         public MOCLibraryTaskBreakDownDetailResponseViewModel(MOCLibraryTaskBreakDownDetailResponse entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            Initialise(isStartMarkingDirty);
         }
 
         public MOCLibraryTaskBreakDownDetailResponseViewModel(INavigationContext navigationContext, MOCLibraryTaskBreakDownDetailResponse entity)
             : this(entity, navigationContext)
         {
+        }
+
+        /// <summary>
+        /// A task of a pick list; <paramref name="selectionChanged"/> hears of each tick on it or on
+        /// one of its sub-tasks.
+        /// </summary>
+        public MOCLibraryTaskBreakDownDetailResponseViewModel(INavigationContext navigationContext, Action<MOCLibraryTaskBreakDownDetailResponseViewModel> selectionChanged, MOCLibraryTaskBreakDownDetailResponse entity, bool isStartMarkingDirty)
+            : base(entity ?? new MOCLibraryTaskBreakDownDetailResponse(), navigationContext, false, isStartMarkingDirty, true)
+        {
+            _selectionChanged = selectionChanged;
+            Initialise(isStartMarkingDirty);
         }
 
         public MOCLibraryTaskBreakDownDetailResponseViewModel()
@@ -32,20 +46,13 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
         #region Properties
 
         /// <summary>
-        /// <see cref="MOCLibraryTaskBreakDownDetailResponse.ChildDetail"/>
+        /// The sub-tasks, built from <see cref="MOCLibraryTaskBreakDownDetailResponse.ChildDetail"/>;
+        /// SetChildForSave writes them back.
         /// </summary>
-        public List<MOCLibraryTaskBreakDownDetailResponse> ChildDetail
+        public SpecialisedObservableCollection<MOCLibraryTaskBreakDownDetailResponseViewModel> ChildDetail
         {
-            get { return Entity != null ? Entity.ChildDetail : default(List<MOCLibraryTaskBreakDownDetailResponse>); }
-            set
-            {
-                if (Entity != null && !Equals(Entity.ChildDetail, value))
-                {
-                    Entity.ChildDetail = value;
-                    RaisePropertyChanged(() => ChildDetail);
-                    AddConditionalIsDirty();
-                }
-            }
+            get { return _childDetail; }
+            set { Set(() => ChildDetail, ref _childDetail, value); }
         }
 
         /// <summary>
@@ -270,20 +277,13 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
         }
 
         /// <summary>
-        /// <see cref="MOCLibraryTaskBreakDownDetailResponse.TaskPermits"/>
+        /// The permits, built from <see cref="MOCLibraryTaskBreakDownDetailResponse.TaskPermits"/>;
+        /// SetChildForSave writes them back.
         /// </summary>
-        public List<MOCLibraryTaskPermitResponse> TaskPermits
+        public SpecialisedObservableCollection<MOCLibraryTaskPermitResponseViewModel> TaskPermits
         {
-            get { return Entity != null ? Entity.TaskPermits : default(List<MOCLibraryTaskPermitResponse>); }
-            set
-            {
-                if (Entity != null && !Equals(Entity.TaskPermits, value))
-                {
-                    Entity.TaskPermits = value;
-                    RaisePropertyChanged(() => TaskPermits);
-                    AddConditionalIsDirty();
-                }
-            }
+            get { return _taskPermits; }
+            set { Set(() => TaskPermits, ref _taskPermits, value); }
         }
 
         /// <summary>
@@ -305,6 +305,129 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
 
         #endregion
 
+        #region Task tree
+
+        private readonly Action<MOCLibraryTaskBreakDownDetailResponseViewModel> _selectionChanged;
+        private SpecialisedObservableCollection<MOCLibraryTaskBreakDownDetailResponseViewModel> _childDetail;
+        private SpecialisedObservableCollection<MOCLibraryTaskPermitResponseViewModel> _taskPermits;
+        private MOCLCheckListEditableCollection _checkList;
+        private decimal? _previousTaskSequenceNumber;
+        private decimal? _nextTaskSequenceNumber;
+
+        /// <summary>
+        /// The task's document checklist, built from <see cref="MOCLibraryTaskBreakDownDetailResponse.TaskDocumentChecklist"/>.
+        /// </summary>
+        public MOCLCheckListEditableCollection CheckList
+        {
+            get { return _checkList; }
+            set { Set(() => CheckList, ref _checkList, value); }
+        }
+
+        /// <summary>
+        /// The task has permits or checklist entries.
+        /// </summary>
+        public bool HasTaskDetails { get; private set; }
+
+        /// <summary>
+        /// The order sequence of the task before this one among its siblings; null for the first.
+        /// </summary>
+        public decimal? PreviousTaskSequenceNumber
+        {
+            get { return _previousTaskSequenceNumber; }
+            set { Set(() => PreviousTaskSequenceNumber, ref _previousTaskSequenceNumber, value); }
+        }
+
+        /// <summary>
+        /// The order sequence of the task after this one among its siblings; null for the last.
+        /// </summary>
+        public decimal? NextTaskSequenceNumber
+        {
+            get { return _nextTaskSequenceNumber; }
+            set { Set(() => NextTaskSequenceNumber, ref _nextTaskSequenceNumber, value); }
+        }
+
+        /// <summary>
+        /// Raised when the task, its checklist or one of its permits changes.
+        /// </summary>
+        public Action ExternalChanges { get; set; }
+
+        /// <summary>
+        /// Raised when the task is selected or unselected.
+        /// </summary>
+        public Action OnSelectionChanged { get; set; }
+
+        private void Initialise(bool isStartMarkingDirty)
+        {
+            _childDetail = new SpecialisedObservableCollection<MOCLibraryTaskBreakDownDetailResponseViewModel>(NavigationContext,
+                (Entity.ChildDetail ?? new List<MOCLibraryTaskBreakDownDetailResponse>()).Select(child => new MOCLibraryTaskBreakDownDetailResponseViewModel(NavigationContext, _selectionChanged, child, isStartMarkingDirty)).ToList());
+            _taskPermits = new SpecialisedObservableCollection<MOCLibraryTaskPermitResponseViewModel>(NavigationContext,
+                (Entity.TaskPermits ?? new List<MOCLibraryTaskPermitResponse>()).Select(permit => new MOCLibraryTaskPermitResponseViewModel(permit, NavigationContext, isStartMarkingDirty)).ToList());
+            _checkList = new MOCLCheckListEditableCollection(NavigationContext);
+            _checkList.AddRange((Entity.TaskDocumentChecklist ?? new List<MOCLibraryTaskDocumentChecklistResponse>()).Select(item => new MOCLibraryTaskDocumentChecklistResponseViewModel(item, NavigationContext)).ToList());
+            UpdateLinkedVisibilities();
+        }
+
+        /// <summary>
+        /// Adds a sub-task under this task.
+        /// </summary>
+        public void AddChild(MOCLibraryTaskBreakDownDetailResponseViewModel child)
+        {
+            if (child != null)
+            {
+                ChildDetail = ChildDetail ?? new SpecialisedObservableCollection<MOCLibraryTaskBreakDownDetailResponseViewModel>(NavigationContext);
+                child.OnSelectionChanged = child.OnSelectionChanged ?? OnSelectionChanged;
+                ChildDetail.Add(child);
+                UpdateLinkedVisibilities();
+            }
+        }
+
+        /// <summary>
+        /// Writes the sub-tasks, permits and checklist shown back into the entity, down the whole
+        /// tree, so that the entity can be saved.
+        /// </summary>
+        public void SetChildForSave()
+        {
+            if (ChildDetail != null)
+            {
+                ChildDetail.ToList().ForEach(child => child.SetChildForSave());
+                Entity.ChildDetail = ChildDetail.Select(child => child.Entity).ToList();
+            }
+            if (TaskPermits != null)
+                Entity.TaskPermits = TaskPermits.Select(permit => permit.Entity).ToList();
+            if (CheckList != null)
+                Entity.TaskDocumentChecklist = CheckList.Select(item => item.Entity).ToList();
+        }
+
+        /// <summary>
+        /// Works out, down the whole tree, whether each task has permits or checklist entries.
+        /// </summary>
+        public void UpdateLinkedVisibilities()
+        {
+            HasTaskDetails = (TaskPermits != null && TaskPermits.Any(x => !x.IsDeleted))
+                || (CheckList != null && CheckList.Any(x => !x.IsDeleted));
+            RaisePropertyChanged(() => HasTaskDetails);
+            ChildDetail?.ToList().ForEach(child => child.UpdateLinkedVisibilities());
+        }
+
+        /// <summary>
+        /// Passes a change of the task, of its checklist or of one of its permits on to
+        /// ExternalChanges, down the whole tree.
+        /// </summary>
+        public void RegisterExteranalChanges()
+        {
+            PropertyChanged += (s, e) => ExternalChanges?.Invoke();
+            if (CheckList != null)
+                CheckList.OnChecklistAddedOrChanged += () => ExternalChanges?.Invoke();
+            TaskPermits?.ToList().ForEach(permit => permit.ExternalChanges += () => ExternalChanges?.Invoke());
+            ChildDetail?.ToList().ForEach(child =>
+            {
+                child.ExternalChanges += () => ExternalChanges?.Invoke();
+                child.RegisterExteranalChanges();
+            });
+        }
+
+        #endregion
+
         /// <summary>
         /// Adds the given tasks as sub-tasks.
         /// </summary>
@@ -312,8 +435,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
         {
             if (children != null)
             {
-                ChildDetail = ChildDetail ?? new List<MOCLibraryTaskBreakDownDetailResponse>();
-                ChildDetail.AddRange(children);
+                children.ForEach(child => AddChild(new MOCLibraryTaskBreakDownDetailResponseViewModel(NavigationContext, _selectionChanged, child, true)));
             }
         }
     }

@@ -1,0 +1,12 @@
+namespace EvraTo.Framework.Purchasing.View.Start.CreateRequisition
+{
+    using System.Windows.Controls;
+
+    public partial class ConfirmMapCatalogueItemToInventoryView : UserControl
+    {
+        public ConfirmMapCatalogueItemToInventoryView()
+        {
+            this.InitializeComponent();
+        }
+    }
+}
