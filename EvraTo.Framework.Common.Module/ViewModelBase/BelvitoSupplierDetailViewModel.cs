@@ -236,6 +236,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="BelvitoSupplierDetail.SupplierStatus"/>
+        /// </summary>
+        public PurchaseOrderStatus? SupplierStatus
+        {
+            get { return Entity?.SupplierStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SupplierStatus, value))
+                {
+                    Entity.SupplierStatus = value;
+                    RaisePropertyChanged(() => SupplierStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         private SpecialisedObservableCollection<BelvitoProductSupplierQuoteViewModel> _productQuotes;
         /// <summary>
         /// The supplier's quote for each order line.

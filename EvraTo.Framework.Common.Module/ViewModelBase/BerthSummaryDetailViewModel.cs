@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -231,6 +232,269 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.CanAccessDisputeStatus"/>
+        /// </summary>
+        public bool CanAccessDisputeStatus
+        {
+            get { return Entity != null ? Entity.CanAccessDisputeStatus : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CanAccessDisputeStatus, value))
+                {
+                    Entity.CanAccessDisputeStatus = value;
+                    RaisePropertyChanged(() => CanAccessDisputeStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.CmpCellsIds"/>
+        /// </summary>
+        public string CmpCellsIds
+        {
+            get { return Entity?.CmpCellsIds; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CmpCellsIds, value))
+                {
+                    Entity.CmpCellsIds = value;
+                    RaisePropertyChanged(() => CmpCellsIds);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.CompanyExperience"/>
+        /// </summary>
+        public int? CompanyExperience
+        {
+            get { return Entity?.CompanyExperience; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyExperience, value))
+                {
+                    Entity.CompanyExperience = value;
+                    RaisePropertyChanged(() => CompanyExperience);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.CrewRequirementId"/>
+        /// </summary>
+        public string CrewRequirementId
+        {
+            get { return Entity?.CrewRequirementId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewRequirementId, value))
+                {
+                    Entity.CrewRequirementId = value;
+                    RaisePropertyChanged(() => CrewRequirementId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.DepartmentName"/>
+        /// </summary>
+        public string DepartmentName
+        {
+            get { return Entity?.DepartmentName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DepartmentName, value))
+                {
+                    Entity.DepartmentName = value;
+                    RaisePropertyChanged(() => DepartmentName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.FleetIds"/>
+        /// </summary>
+        public string FleetIds
+        {
+            get { return Entity?.FleetIds; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FleetIds, value))
+                {
+                    Entity.FleetIds = value;
+                    RaisePropertyChanged(() => FleetIds);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.IsAllowSameDayPlanningForReliever"/>
+        /// </summary>
+        public bool IsAllowSameDayPlanningForReliever
+        {
+            get { return Entity != null ? Entity.IsAllowSameDayPlanningForReliever : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsAllowSameDayPlanningForReliever, value))
+                {
+                    Entity.IsAllowSameDayPlanningForReliever = value;
+                    RaisePropertyChanged(() => IsAllowSameDayPlanningForReliever);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.IsUserIsCellManager"/>
+        /// </summary>
+        public bool IsUserIsCellManager
+        {
+            get { return Entity != null ? Entity.IsUserIsCellManager : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsUserIsCellManager, value))
+                {
+                    Entity.IsUserIsCellManager = value;
+                    RaisePropertyChanged(() => IsUserIsCellManager);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.NationalitySubTypeBudgeted"/>
+        /// </summary>
+        public string NationalitySubTypeBudgeted
+        {
+            get { return Entity?.NationalitySubTypeBudgeted; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NationalitySubTypeBudgeted, value))
+                {
+                    Entity.NationalitySubTypeBudgeted = value;
+                    RaisePropertyChanged(() => NationalitySubTypeBudgeted);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.PlanningCellsIds"/>
+        /// </summary>
+        public string PlanningCellsIds
+        {
+            get { return Entity?.PlanningCellsIds; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlanningCellsIds, value))
+                {
+                    Entity.PlanningCellsIds = value;
+                    RaisePropertyChanged(() => PlanningCellsIds);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.Rank"/>
+        /// </summary>
+        public string Rank
+        {
+            get { return Entity?.Rank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rank, value))
+                {
+                    Entity.Rank = value;
+                    RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.RankExperience"/>
+        /// </summary>
+        public int? RankExperience
+        {
+            get { return Entity?.RankExperience; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankExperience, value))
+                {
+                    Entity.RankExperience = value;
+                    RaisePropertyChanged(() => RankExperience);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.VesselExperience"/>
+        /// </summary>
+        public int? VesselExperience
+        {
+            get { return Entity?.VesselExperience; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselExperience, value))
+                {
+                    Entity.VesselExperience = value;
+                    RaisePropertyChanged(() => VesselExperience);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.VesselType"/>
+        /// </summary>
+        public string VesselType
+        {
+            get { return Entity?.VesselType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselType, value))
+                {
+                    Entity.VesselType = value;
+                    RaisePropertyChanged(() => VesselType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="BerthSummaryDetail.VesselTypeDesc"/>
+        /// </summary>
+        public string VesselTypeDesc
+        {
+            get { return Entity?.VesselTypeDesc; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselTypeDesc, value))
+                {
+                    Entity.VesselTypeDesc = value;
+                    RaisePropertyChanged(() => VesselTypeDesc);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The crew member's name as the lists show it: last name, first name.
+        /// </summary>
+        public string CrewFullName
+        {
+            get { return Entity == null ? null : string.Join(", ", new[] { Entity.CrewLastName, Entity.CrewFirstName }.Where(n => !string.IsNullOrWhiteSpace(n))); }
         }
         #endregion
     }

@@ -110,6 +110,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     Entity.SigningCompanyId = value;
                     RaisePropertyChanged(() => SigningCompanyId);
                     AddConditionalIsDirty();
+                    SigningCompanyIdChanged?.Invoke(this, this);
                 }
             }
         }
@@ -1082,6 +1083,304 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="CrewContractDetails.RevisedContract"/>
+        /// </summary>
+        public string RevisedContract
+        {
+            get { return Entity?.RevisedContract; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RevisedContract, value))
+                {
+                    Entity.RevisedContract = value;
+                    RaisePropertyChanged(() => RevisedContract);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.CrewId"/>
+        /// </summary>
+        public string CrewId
+        {
+            get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity?.RankId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ServiceId"/>
+        /// </summary>
+        public string ServiceId
+        {
+            get { return Entity?.ServiceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceId, value))
+                {
+                    Entity.ServiceId = value;
+                    RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.IsActive"/>
+        /// </summary>
+        public bool? IsActive
+        {
+            get { return Entity?.IsActive; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsActive, value))
+                {
+                    Entity.IsActive = value;
+                    RaisePropertyChanged(() => IsActive);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.IsVesselExistInPayroll"/>
+        /// </summary>
+        public bool IsVesselExistInPayroll
+        {
+            get { return Entity != null ? Entity.IsVesselExistInPayroll : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsVesselExistInPayroll, value))
+                {
+                    Entity.IsVesselExistInPayroll = value;
+                    RaisePropertyChanged(() => IsVesselExistInPayroll);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.CrewOwnerSupplierType"/>
+        /// </summary>
+        public string CrewOwnerSupplierType
+        {
+            get { return Entity?.CrewOwnerSupplierType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewOwnerSupplierType, value))
+                {
+                    Entity.CrewOwnerSupplierType = value;
+                    RaisePropertyChanged(() => CrewOwnerSupplierType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ExcludeSignOnOffDays"/>
+        /// </summary>
+        public bool? ExcludeSignOnOffDays
+        {
+            get { return Entity?.ExcludeSignOnOffDays; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ExcludeSignOnOffDays, value))
+                {
+                    Entity.ExcludeSignOnOffDays = value ?? false;
+                    RaisePropertyChanged(() => ExcludeSignOnOffDays);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.SigningManagerEmail"/>
+        /// </summary>
+        public string SigningManagerEmail
+        {
+            get { return Entity?.SigningManagerEmail; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SigningManagerEmail, value))
+                {
+                    Entity.SigningManagerEmail = value;
+                    RaisePropertyChanged(() => SigningManagerEmail);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.IsConfirmedBySeafarer"/>
+        /// </summary>
+        public bool IsConfirmedBySeafarer
+        {
+            get { return Entity != null ? Entity.IsConfirmedBySeafarer : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsConfirmedBySeafarer, value))
+                {
+                    Entity.IsConfirmedBySeafarer = value;
+                    RaisePropertyChanged(() => IsConfirmedBySeafarer);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ServiceActiveStatusId"/>
+        /// </summary>
+        public int ServiceActiveStatusId
+        {
+            get { return Entity != null ? Entity.ServiceActiveStatusId : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceActiveStatusId, value))
+                {
+                    Entity.ServiceActiveStatusId = value;
+                    RaisePropertyChanged(() => ServiceActiveStatusId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractUnSignedSignatureCount"/>
+        /// </summary>
+        public int ContractUnSignedSignatureCount
+        {
+            get { return Entity != null ? Entity.ContractUnSignedSignatureCount : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractUnSignedSignatureCount, value))
+                {
+                    Entity.ContractUnSignedSignatureCount = value;
+                    RaisePropertyChanged(() => ContractUnSignedSignatureCount);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ContractExpirationDate"/>
+        /// </summary>
+        public DateTime ContractExpirationDate
+        {
+            get { return Entity != null ? Entity.ContractExpirationDate : default(DateTime); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractExpirationDate, value))
+                {
+                    Entity.ContractExpirationDate = value;
+                    RaisePropertyChanged(() => ContractExpirationDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.NextSeniorityAllowance"/>
+        /// </summary>
+        public decimal? NextSeniorityAllowance
+        {
+            get { return Entity?.NextSeniorityAllowance; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.NextSeniorityAllowance, value))
+                {
+                    Entity.NextSeniorityAllowance = value;
+                    RaisePropertyChanged(() => NextSeniorityAllowance);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.VesselId"/>
+        /// </summary>
+        public string VesselId
+        {
+            get { return Entity?.VesselId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselId, value))
+                {
+                    Entity.VesselId = value;
+                    RaisePropertyChanged(() => VesselId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewContractDetails.ConfirmedOnDate"/>
+        /// </summary>
+        public DateTime? ContractConfirmedOn
+        {
+            get { return Entity?.ConfirmedOnDate; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ConfirmedOnDate, value))
+                {
+                    Entity.ConfirmedOnDate = value;
+                    RaisePropertyChanged(() => ContractConfirmedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private string _contractStatusToDisplay;
+
+        /// <summary>
+        /// The contract status key shown to the user, which may run ahead of the saved status.
+        /// </summary>
+        public string ContractStatusToDisplay
+        {
+            get { return _contractStatusToDisplay; }
+            set { Set(() => ContractStatusToDisplay, ref _contractStatusToDisplay, value); }
+        }
+
+        private string _owningCompanyAddress;
+
+        /// <summary>
+        /// The owning company's address, put together from its company details.
+        /// </summary>
+        public string OwningCompanyAddress
+        {
+            get { return _owningCompanyAddress; }
+            set { Set(() => OwningCompanyAddress, ref _owningCompanyAddress, value); }
+        }
+
+        /// <summary>
+        /// Raised when <see cref="SigningCompanyId"/> changes.
+        /// </summary>
+        public event EventHandler<CrewContractDetailsViewModel> SigningCompanyIdChanged;
         #endregion
     }
 }

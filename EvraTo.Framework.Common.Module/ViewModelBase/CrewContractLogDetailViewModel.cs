@@ -80,6 +80,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewContractLogDetail.IsCancelled"/>
+        /// </summary>
+        public bool IsCancelled
+        {
+            get { return Entity != null ? Entity.IsCancelled : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCancelled, value))
+                {
+                    Entity.IsCancelled = value;
+                    RaisePropertyChanged(() => IsCancelled);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

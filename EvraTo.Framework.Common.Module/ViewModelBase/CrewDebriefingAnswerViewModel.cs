@@ -1,4 +1,8 @@
+using System;
+using System.Globalization;
 using EvraTo.Contracts.Custom.Crew;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
+using EvraTo.Framework.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -132,6 +136,150 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        #region Question And Typed Answer
+
+        private CrewDebriefingQuestion _question;
+        private bool _isYesNo;
+        private DateTime? _answerDate;
+        private decimal? _answerValue;
+
+        /// <summary>
+        /// The question this answer belongs to.
+        /// </summary>
+        public CrewDebriefingQuestion Question
+        {
+            get { return this._question; }
+        }
+
+        /// <summary>
+        /// Binds the answer to its question: a new answer takes the question's DbqId, and the
+        /// stored Answer string is read into the typed field of the question's answer type.
+        /// </summary>
+        public void SetQuestionEnity(CrewDebriefingQuestion question)
+        {
+            this._question = question;
+            if (question == null)
+            {
+                return;
+            }
+
+            if (this.Entity != null && string.IsNullOrWhiteSpace(this.Entity.DbqId))
+            {
+                this.Entity.DbqId = question.DbqId;
+            }
+
+            bool isYesNo;
+            this._isYesNo = bool.TryParse(this.Answer, out isYesNo) && isYesNo;
+            DateTime answerDate;
+            this._answerDate = DateTime.TryParseExact(this.Answer, Constant.ApplicationDateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out answerDate) ? answerDate : (DateTime?)null;
+            decimal answerValue;
+            this._answerValue = decimal.TryParse(this.Answer, out answerValue) ? answerValue : (decimal?)null;
+            RaisePropertyChanged(() => Question);
+        }
+
+        /// <summary>
+        /// <see cref="CrewDebriefingQuestion.AnswerDataType"/> of the question.
+        /// </summary>
+        public CrewDebriefingAnswerType? AnswerDataType
+        {
+            get { return this._question != null ? this._question.AnswerDataType : null; }
+        }
+
+        /// <summary>
+        /// The answer of a YesNo question; Save writes it into Answer.
+        /// </summary>
+        public bool IsYesNo
+        {
+            get { return this._isYesNo; }
+            set
+            {
+                if (this._isYesNo != value)
+                {
+                    this._isYesNo = value;
+                    RaisePropertyChanged(() => IsYesNo);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The answer of a Date question; Save writes it into Answer.
+        /// </summary>
+        public DateTime? AnswerDate
+        {
+            get { return this._answerDate; }
+            set
+            {
+                if (!Equals(this._answerDate, value))
+                {
+                    this._answerDate = value;
+                    RaisePropertyChanged(() => AnswerDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The answer of a Value question; Save writes it into Answer.
+        /// </summary>
+        public decimal? AnswerValue
+        {
+            get { return this._answerValue; }
+            set
+            {
+                if (!Equals(this._answerValue, value))
+                {
+                    this._answerValue = value;
+                    RaisePropertyChanged(() => AnswerValue);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// False when the question asks for an answer or remarks that are missing; status 1
+        /// (debriefing not required) asks for nothing.
+        /// </summary>
+        public bool ValidateAnswer(int? statusId)
+        {
+            if (this._question == null || this.IsCancelled || statusId == 1)
+            {
+                return true;
+            }
+
+            if (this._question.IsAnswerMandatory)
+            {
+                switch (this.AnswerDataType)
+                {
+                    case CrewDebriefingAnswerType.Date:
+                        if (!this.AnswerDate.HasValue)
+                        {
+                            return false;
+                        }
+
+                        break;
+                    case CrewDebriefingAnswerType.Value:
+                        if (!this.AnswerValue.HasValue)
+                        {
+                            return false;
+                        }
+
+                        break;
+                    case CrewDebriefingAnswerType.String:
+                        if (string.IsNullOrWhiteSpace(this.Answer))
+                        {
+                            return false;
+                        }
+
+                        break;
+                }
+            }
+
+            return !(this._question.IsRemarksMandatory && string.IsNullOrWhiteSpace(this.Remarks));
         }
 
         #endregion

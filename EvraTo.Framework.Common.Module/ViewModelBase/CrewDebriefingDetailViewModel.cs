@@ -4,6 +4,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.DtoClasses;
 using System;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Contracts.Common;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -316,6 +317,66 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.UserId = value;
                     RaisePropertyChanged(() => UserId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Contacted By And Status
+
+        /// <summary>
+        /// A debriefing opened from the dialog; <paramref name="onStatusIdChanged"/> is called once
+        /// at load (isValueChanged false) and again on every StatusId change (true).
+        /// </summary>
+        public CrewDebriefingDetailViewModel(CrewDebriefingDetail entity, INavigationContext navigationContext, Action<int?, bool> onStatusIdChanged)
+            : this(entity, navigationContext)
+        {
+            this.HookStatusIdChanged(onStatusIdChanged);
+        }
+
+        /// <summary>
+        /// A new, empty debriefing, with the status callback as above.
+        /// </summary>
+        public CrewDebriefingDetailViewModel(INavigationContext navigationContext, Action<int?, bool> onStatusIdChanged)
+            : base(new CrewDebriefingDetail(), navigationContext, true, true, true)
+        {
+            this.HookStatusIdChanged(onStatusIdChanged);
+        }
+
+        private void HookStatusIdChanged(Action<int?, bool> onStatusIdChanged)
+        {
+            if (onStatusIdChanged == null)
+            {
+                return;
+            }
+
+            onStatusIdChanged(this.StatusId, false);
+            this.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == nameof(this.StatusId))
+                {
+                    onStatusIdChanged(this.StatusId, true);
+                }
+            };
+        }
+
+        private BaseScrollItem<UserSearchResponse> _selectedContactedBy;
+
+        /// <summary>
+        /// The user picked as the one who contacted the crew; Save copies its UserId into UserId
+        /// and ContactedById.
+        /// </summary>
+        public BaseScrollItem<UserSearchResponse> SelectedContactedBy
+        {
+            get { return this._selectedContactedBy; }
+            set
+            {
+                if (!Equals(this._selectedContactedBy, value))
+                {
+                    this._selectedContactedBy = value;
+                    RaisePropertyChanged(() => SelectedContactedBy);
                     AddConditionalIsDirty();
                 }
             }

@@ -302,5 +302,122 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             Entity = entity;
             RaisePropertyChanged(string.Empty);
         }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.Lookup _selectedCountry;
+        /// <summary>
+        /// The document's country; choosing one sets CrdCountry.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.Lookup SelectedCountry
+        {
+            get { return _selectedCountry; }
+            set
+            {
+                if (Set(() => SelectedCountry, ref _selectedCountry, value))
+                {
+                    CrdCountry = value?.Identifier;
+                }
+            }
+        }
+
+        private CrewDocumentStatus _selectedDocStatus;
+        /// <summary>
+        /// The document's status; choosing one sets DstId.
+        /// </summary>
+        public CrewDocumentStatus SelectedDocStatus
+        {
+            get { return _selectedDocStatus; }
+            set
+            {
+                if (Set(() => SelectedDocStatus, ref _selectedDocStatus, value))
+                {
+                    DstId = value?.Identifier;
+                }
+            }
+        }
+
+        private EvraTo.DataServices.Shared.Contracts.Common.TableAttribute _selectedDocCRAStatus;
+        /// <summary>
+        /// The document's CRA status; choosing one sets the entity's CrdCraStatus (its bit value).
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.Common.TableAttribute SelectedDocCRAStatus
+        {
+            get { return _selectedDocCRAStatus; }
+            set
+            {
+                if (Set(() => SelectedDocCRAStatus, ref _selectedDocCRAStatus, value) && Entity != null)
+                {
+                    Entity.CrdCraStatus = (int?)value?.BitValue;
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>Whether the status must be chosen.</summary>
+        public bool IsStatusMandatory { get; set; }
+
+        /// <summary>Whether a change of document type or issue date recalculates the expiry date.</summary>
+        public bool AllowAutoCalculateExpiryDate { get; set; }
+
+        private bool _isPrimaryVisible;
+        /// <summary>Whether the primary-document box is shown (types that may be primary).</summary>
+        public bool IsPrimaryVisible
+        {
+            get { return _isPrimaryVisible; }
+            set { Set(() => IsPrimaryVisible, ref _isPrimaryVisible, value); }
+        }
+
+        private bool _isNumberEntryChecked;
+        /// <summary>Whether the document number is entered (always for a passport).</summary>
+        public bool IsNumberEntryChecked
+        {
+            get { return _isNumberEntryChecked; }
+            set { Set(() => IsNumberEntryChecked, ref _isNumberEntryChecked, value); }
+        }
+
+        /// <summary>Runs after a successful save (e.g. to upload the attachments under the new id).</summary>
+        public Func<CrewDocumentEntityResponseViewModel, System.Threading.Tasks.Task> AfterSaveAction { get; set; }
+
+        private CrewDocumentTypeLookup _selectedDocument;
+
+        /// <summary>Keeps the chosen document type, whose expiry length UpdateDocumentExpiryDate uses.</summary>
+        public void SetSelectedDocument(BaseScrollItem<CrewDocumentTypeLookup> selectedDocument)
+        {
+            _selectedDocument = selectedDocument?.Entity;
+        }
+
+        /// <summary>
+        /// Sets the expiry to the issue date plus the type's expiry length, in its unit (days,
+        /// weeks, years, else months), when auto calculation is allowed.
+        /// </summary>
+        public void UpdateDocumentExpiryDate()
+        {
+            if (!AllowAutoCalculateExpiryDate || _selectedDocument == null || _selectedDocument.DocExpiryLength <= 0 || !CrdIssued.HasValue)
+            {
+                return;
+            }
+            var length = _selectedDocument.DocExpiryLength;
+            var unit = (_selectedDocument.DocExpiryLengthUnit ?? string.Empty).Trim().ToUpperInvariant();
+            var issued = CrdIssued.Value;
+            CrdExpiry = unit.StartsWith("D") ? issued.AddDays(length) : unit.StartsWith("W") ? issued.AddDays(7 * length) : unit.StartsWith("Y") ? issued.AddYears(length) : issued.AddMonths(length);
+        }
+
+        /// <summary>
+        /// Saves the document through the crewing service (archiveDocument: whether expired
+        /// documents of the type are archived); returns the saved document's id, or null.
+        /// </summary>
+        public async System.Threading.Tasks.Task<string> SaveDocumentDetail(CrewDocumentEntityResponse entity, bool? archiveDocument)
+        {
+            var result = await VMService.DataService.CrewingDataserviceAPI.SaveCrewDocument(entity, archiveDocument, false, GetCurrentCancellationToken());
+            if (result == null || !result.IsSuccessful)
+            {
+                return null;
+            }
+            entity.CrdId = result.CrewDocumentId;
+            if (AfterSaveAction != null)
+            {
+                await AfterSaveAction(this);
+            }
+            return result.CrewDocumentId;
+        }
     }
 }

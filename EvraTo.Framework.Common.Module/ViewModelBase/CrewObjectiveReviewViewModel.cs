@@ -318,5 +318,42 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isObjCreatedFromOffice; }
             set { Set(() => IsObjCreatedFromOffice, ref _isObjCreatedFromOffice, value); }
         }
+
+        /// <summary>
+        /// An objective reviewed in an appraisal, over the crew member's service on the vessel;
+        /// canMarkCompletedCancelled lets the review mark it completed or cancelled.
+        /// </summary>
+        public CrewObjectiveReviewViewModel(CrewObjectiveReview entity, INavigationContext navigationContext, bool IsNewItem, string vesselId, bool canMarkCompletedCancelled, DateTime? serviceStartDate, DateTime? serviceEndDate)
+            : this(entity, navigationContext, IsNewItem, vesselId)
+        {
+            CanMarkCompletedCancelled = canMarkCompletedCancelled;
+            _serviceStartDate = serviceStartDate;
+            _serviceEndDate = serviceEndDate;
+        }
+
+        /// <summary>
+        /// Whether the review may mark the objective completed or cancelled.
+        /// </summary>
+        public bool CanMarkCompletedCancelled { get; }
+
+        private DateTime? _serviceStartDate;
+        /// <summary>
+        /// Start of the service the objective is reviewed over (the sign-on).
+        /// </summary>
+        public DateTime? ServiceStartDate
+        {
+            get { return _serviceStartDate; }
+            set { Set(() => ServiceStartDate, ref _serviceStartDate, value); }
+        }
+
+        private DateTime? _serviceEndDate;
+        /// <summary>
+        /// End of the service the objective is reviewed over (the sign-off).
+        /// </summary>
+        public DateTime? ServiceEndDate
+        {
+            get { return _serviceEndDate; }
+            set { Set(() => ServiceEndDate, ref _serviceEndDate, value); }
+        }
     }
 }

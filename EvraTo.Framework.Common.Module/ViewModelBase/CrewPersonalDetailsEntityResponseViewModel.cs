@@ -807,5 +807,34 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #endregion
 
+        #region Save
+
+        /// <summary>
+        /// The answer of the last save: the new crew's id and recruitment tracking id.
+        /// </summary>
+        public EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewDetailResponse> SaveForCrewDetailResponse { get; private set; }
+
+        /// <summary>
+        /// Saves the details through the crewing API's crew detail save.
+        /// </summary>
+        protected override async System.Threading.Tasks.Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewPersonalDetailsEntityResponse>> ExecuteSave(CrewPersonalDetailsEntityResponse entity, System.Threading.CancellationToken token)
+        {
+            SaveForCrewDetailResponse = await VMService.DataService.CrewingDataserviceAPI.SaveForCrewDetail(entity, null, true, token);
+            return SaveForCrewDetailResponse != null && SaveForCrewDetailResponse.OperationSuccess ? new EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewPersonalDetailsEntityResponse> { OperationSuccess = true, Result = entity } : null;
+        }
+
+        #endregion
+
+        #region Setters
+
+        public void SetCrwCrewManagementOff(string officeId) => CrwCrewManagementOff = officeId;
+
+        public void SetSupplyType(string supplyTypeId) => CrwEmploymentType = supplyTypeId;
+
+        public void SetCrewEmploymentEntity(string siteId) => CrwEmploymentEntity = siteId;
+
+        public void SetCrwOwnerPool(string ownerPoolId) => CrwOwnerPool = ownerPoolId;
+
+        #endregion
     }
 }

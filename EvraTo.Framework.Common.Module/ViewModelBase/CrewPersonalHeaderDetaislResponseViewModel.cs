@@ -79,5 +79,108 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// The crew member's fore, middle and surnames, as one line.
         /// </summary>
         public string CrewFullName => Entity == null ? null : string.Join(" ", new[] { Entity.CrewForeName, Entity.CrewMiddleNames, Entity.CrewSurname }.Where(x => !string.IsNullOrWhiteSpace(x)));
+    
+
+        /// <summary>
+        /// <see cref="CrewPersonalHeaderDetaislResponse.IsCrewMobileUser"/>
+        /// </summary>
+        public bool IsCrewMobileUser
+        {
+            get { return Entity != null && Entity.IsCrewMobileUser; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewMobileUser, value))
+                {
+                    Entity.IsCrewMobileUser = value;
+                    RaisePropertyChanged(() => IsCrewMobileUser);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalHeaderDetaislResponse.CrewRecruitmentTrackingId"/>
+        /// </summary>
+        public string CrewRecruitmentTrackingId
+        {
+            get { return Entity?.CrewRecruitmentTrackingId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewRecruitmentTrackingId, value))
+                {
+                    Entity.CrewRecruitmentTrackingId = value;
+                    RaisePropertyChanged(() => CrewRecruitmentTrackingId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalHeaderDetaislResponse.IsCrewPrimaryAddressPresent"/>
+        /// </summary>
+        public bool IsCrewPrimaryAddressPresent
+        {
+            get { return Entity != null && Entity.IsCrewPrimaryAddressPresent; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewPrimaryAddressPresent, value))
+                {
+                    Entity.IsCrewPrimaryAddressPresent = value;
+                    RaisePropertyChanged(() => IsCrewPrimaryAddressPresent);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalHeaderDetaislResponse.PrimaryEmailId"/>
+        /// </summary>
+        public string PrimaryEmailId
+        {
+            get { return Entity?.PrimaryEmailId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PrimaryEmailId, value))
+                {
+                    Entity.PrimaryEmailId = value;
+                    RaisePropertyChanged(() => PrimaryEmailId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalHeaderDetaislResponse.CrewDob"/>
+        /// </summary>
+        public DateTime? CrewDob
+        {
+            get { return Entity?.CrewDob; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewDob, value))
+                {
+                    Entity.CrewDob = value;
+                    RaisePropertyChanged(() => CrewDob);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPersonalHeaderDetaislResponse.IsDeregistered"/>
+        /// </summary>
+        public bool IsDeregistered
+        {
+            get { return Entity != null && Entity.IsDeregistered; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDeregistered, value))
+                {
+                    Entity.IsDeregistered = value;
+                    RaisePropertyChanged(() => IsDeregistered);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -20,6 +20,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="CrewPoolSummary.CrewPoolId"/>
+        /// </summary>
+        public string CrewPoolId
+        {
+            get { return Entity?.CrewPoolId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewPoolId, value))
+                {
+                    Entity.CrewPoolId = value;
+                    RaisePropertyChanged(() => CrewPoolId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
     }
 }

@@ -509,6 +509,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        private bool _isApproval;
+        /// <summary>
+        /// Whether the promotion goes to an approver.
+        /// </summary>
+        public bool IsApproval
+        {
+            get { return _isApproval; }
+            set { Set(() => IsApproval, ref _isApproval, value); }
+        }
+
         #endregion
     }
 }

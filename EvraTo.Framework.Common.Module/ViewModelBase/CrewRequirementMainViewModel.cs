@@ -497,6 +497,48 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+
+        private string _previousBerthId;
+        /// <summary>
+        /// The berth the request held before it was edited.
+        /// </summary>
+        public string PreviousBerthId
+        {
+            get { return _previousBerthId; }
+            set { Set(() => PreviousBerthId, ref _previousBerthId, value); }
+        }
+
+        /// <summary>
+        /// Days from the date received to the earliest allowed start date.
+        /// </summary>
+        public int RecruitmentRequestStartDateLeadDays { get; set; }
+
+        /// <summary>
+        /// The earliest allowed start date.
+        /// </summary>
+        public DateTime StartDateAllowedPastDays { get; set; }
+
+        /// <summary>
+        /// Sent with the save: whether the reliever's requirement is updated to not required.
+        /// </summary>
+        public bool UpdateReleivernotRequired { get; set; }
+
+        /// <summary>
+        /// Lets the screen drop a rule of this request (e.g. the vessel rule once a client is chosen).
+        /// </summary>
+        public new void RemovePropertyValidation<TProperty>(System.Linq.Expressions.Expression<Func<TProperty>> propertyExpression)
+        {
+            base.RemovePropertyValidation(propertyExpression);
+        }
+
+        /// <summary>
+        /// Saves the request through the crewing service.
+        /// </summary>
+        protected override async System.Threading.Tasks.Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewRequirementMain>> ExecuteSave(CrewRequirementMain entity, System.Threading.CancellationToken token)
+        {
+            var saved = await VMService.DataService.CrewingDataserviceAPI.SaveCrewRequirement(entity, UpdateReleivernotRequired, token);
+            return saved ? new EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewRequirementMain> { OperationSuccess = true } : null;
+        }
         #endregion
     }
 }

@@ -241,5 +241,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _isContractRefreshRequired; }
             set { Set(() => IsContractRefreshRequired, ref _isContractRefreshRequired, value); }
         }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.ContractId"/>
+        /// </summary>
+        public string ContractId
+        {
+            get { return Entity?.ContractId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ContractId, value))
+                {
+                    Entity.ContractId = value;
+                    RaisePropertyChanged(() => ContractId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -6,6 +6,10 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.Framework.Common.Extensions;
+using EvraTo.Framework.Common.Model.Crew;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -787,6 +791,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             IsSlotView = isSlotView;
             IsRetrieveContractDetails = isRetrieveContractDetails;
             AttributeList = attributeList;
+            InitialPlanningStatusId = entity?.PlanningStatusId;
             PropertyChanged += (sender, e) =>
             {
                 if (e.PropertyName == nameof(PlanningStatusId))
@@ -832,6 +837,433 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             {
                 StartDate = DateTime.SpecifyKind(DateTime.Today, DateTimeKind.Unspecified);
             }
+        }
+
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.CrewPoolStatus"/>
+        /// </summary>
+        public int? CrewPoolStatus
+        {
+            get { return Entity?.CrewPoolStatus; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewPoolStatus, value))
+                {
+                    Entity.CrewPoolStatus = value;
+                    RaisePropertyChanged(() => CrewPoolStatus);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.IsCrewWagesApplicable"/>
+        /// </summary>
+        public bool IsCrewWagesApplicable
+        {
+            get { return Entity != null ? Entity.IsCrewWagesApplicable : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewWagesApplicable, value))
+                {
+                    Entity.IsCrewWagesApplicable = value;
+                    RaisePropertyChanged(() => IsCrewWagesApplicable);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.IsPermanentContract"/>
+        /// </summary>
+        public bool IsPermanentContract
+        {
+            get { return Entity != null ? Entity.IsPermanentContract : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPermanentContract, value))
+                {
+                    Entity.IsPermanentContract = value;
+                    RaisePropertyChanged(() => IsPermanentContract);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Takes the saved wage scale's header, rank and seniority year, without marking the plan dirty.
+        /// </summary>
+        public void UpdatePayscaleWagesDetailsInternally(string payScaleHeaderName, string payScaleRankDescription, int? payScaleSeniorityYear)
+        {
+            if (Entity == null)
+                return;
+            Entity.PayWageScaleHeaderName = payScaleHeaderName;
+            Entity.PayWageScaleRankDesc = payScaleRankDescription;
+            Entity.PayWageScaleSeniorityYear = payScaleSeniorityYear;
+        }
+
+        /// <summary>
+        /// Takes the saved contract's id, without marking the plan dirty.
+        /// </summary>
+        public void UpdateCrewContractIdInternally(string crewContractId)
+        {
+            if (Entity == null)
+                return;
+            Entity.CrewContractId = crewContractId;
+            RaisePropertyChanged(() => CrewContractId);
+        }
+
+        /// <summary>
+        /// Takes the saved wages contract's id, without marking the plan dirty.
+        /// </summary>
+        public void UpdateCrewWagesContractIdInternally(string crewWagesContractId)
+        {
+            if (Entity == null)
+                return;
+            Entity.CrewWagesContractId = crewWagesContractId;
+            RaisePropertyChanged(() => CrewWagesContractId);
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.IsPlanningApplicable"/>
+        /// </summary>
+        public bool? IsPlanningApplicable
+        {
+            get { return Entity?.IsPlanningApplicable; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsPlanningApplicable, value))
+                {
+                    Entity.IsPlanningApplicable = value;
+                    RaisePropertyChanged(() => IsPlanningApplicable);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.IsUserTPA"/>
+        /// </summary>
+        public bool? IsUserTPA
+        {
+            get { return Entity?.IsUserTPA; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsUserTPA, value))
+                {
+                    Entity.IsUserTPA = value;
+                    RaisePropertyChanged(() => IsUserTPA);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.LineupIdJoiner"/>
+        /// </summary>
+        public string LineupIdJoiner
+        {
+            get { return Entity?.LineupIdJoiner; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupIdJoiner, value))
+                {
+                    Entity.LineupIdJoiner = value;
+                    RaisePropertyChanged(() => LineupIdJoiner);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.MobilisationCellManager"/>
+        /// </summary>
+        public string MobilisationCellManager
+        {
+            get { return Entity?.MobilisationCellManager; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.MobilisationCellManager, value))
+                {
+                    Entity.MobilisationCellManager = value;
+                    RaisePropertyChanged(() => MobilisationCellManager);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.PlannedSearchType"/>
+        /// </summary>
+        public int? PlannedSearchType
+        {
+            get { return Entity?.PlannedSearchType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlannedSearchType, value))
+                {
+                    Entity.PlannedSearchType = value;
+                    RaisePropertyChanged(() => PlannedSearchType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.PlanningCellDescription"/>
+        /// </summary>
+        public string PlanningCellDescription
+        {
+            get { return Entity?.PlanningCellDescription; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PlanningCellDescription, value))
+                {
+                    Entity.PlanningCellDescription = value;
+                    RaisePropertyChanged(() => PlanningCellDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewServicePlannedDetail.TBASlotName"/>
+        /// </summary>
+        public string TBASlotName
+        {
+            get { return Entity?.TBASlotName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TBASlotName, value))
+                {
+                    Entity.TBASlotName = value;
+                    RaisePropertyChanged(() => TBASlotName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+        #endregion
+
+        #region Propose screen
+
+        /// <summary>
+        /// Runs after a change that the screen's commands depend on, so they re-evaluate.
+        /// </summary>
+        public Action ExternalChanges { get; set; }
+
+        /// <summary>
+        /// The sign-on travel target cost of the crew member's service.
+        /// </summary>
+        public decimal? CrewTravelTargetCost { get; set; }
+
+        /// <summary>
+        /// The message shown when the berth's auto approval fails.
+        /// </summary>
+        public string AutoApproveErrorMessage { get; set; }
+
+        /// <summary>
+        /// The user may see and set the disputed status.
+        /// </summary>
+        public bool CanAccessDisputeStatus { get; set; }
+
+        /// <summary>
+        /// The user is the cell manager of the berth.
+        /// </summary>
+        public bool IsUserIsCellManager { get; set; }
+
+        /// <summary>
+        /// The crew member's record is locked, so it cannot be worked on.
+        /// </summary>
+        public bool IsLockVisible { get; set; }
+
+        /// <summary>
+        /// The TBA slot of the record is locked.
+        /// </summary>
+        public bool IsTBALocked { get; set; }
+
+        /// <summary>
+        /// A slot record holds no crew member.
+        /// </summary>
+        public bool IsSlotRecord
+        {
+            get { return Entity != null && string.IsNullOrWhiteSpace(Entity.CrewId); }
+        }
+
+        /// <summary>
+        /// The planning status the record was read with; a cancelled change goes back to it.
+        /// </summary>
+        public string InitialPlanningStatusId { get; set; }
+
+        /// <summary>
+        /// Sets the planning status without marking the record as changed by the user.
+        /// </summary>
+        public void UpdatePlanningStatusIdInternally(string planningStatusId)
+        {
+            if (Entity != null && !Equals(Entity.PlanningStatusId, planningStatusId))
+            {
+                Entity.PlanningStatusId = planningStatusId;
+                RaisePropertyChanged(() => PlanningStatusId);
+                ExternalChanges?.Invoke();
+            }
+        }
+
+        /// <summary>
+        /// A planned record read as disputed keeps that status only for a user who may see it;
+        /// for others it shows as proposed.
+        /// </summary>
+        public void GetPlanningStatus()
+        {
+            if (!CanAccessDisputeStatus && !IsUserIsCellManager && PlanningStatusId == CrewPlanningStatus.Disputed.GetCachedKey())
+            {
+                UpdatePlanningStatusIdInternally(CrewPlanningStatus.Proposed.GetCachedKey());
+            }
+        }
+
+        /// <summary>
+        /// A plan on an expired berth can only be cancelled.
+        /// </summary>
+        public void SetPlanningStatusForExpiredBerth()
+        {
+            UpdatePlanningStatusIdInternally(CrewPlanningStatus.Cancelled.GetCachedKey());
+        }
+
+        private System.Windows.Media.ImageSource _crewImage;
+
+        /// <summary>
+        /// The crew member's photo.
+        /// </summary>
+        public System.Windows.Media.ImageSource CrewImage
+        {
+            get { return _crewImage; }
+            set { Set(() => CrewImage, ref _crewImage, value); }
+        }
+
+        /// <summary>
+        /// Loads the crew member's photo.
+        /// </summary>
+        public async void SetCrewImage()
+        {
+            try
+            {
+                CrewImage = await VMService.DataService.SolmeLixDocumentServiceAPI.GetCrewImage(CrewId, System.Threading.CancellationToken.None);
+            }
+            catch (OperationCanceledException)
+            {
+            }
+        }
+
+        private string _rejectionReason;
+
+        /// <summary>
+        /// Why the plan was rejected or released.
+        /// </summary>
+        public string RejectionReason
+        {
+            get { return _rejectionReason; }
+            set { Set(() => RejectionReason, ref _rejectionReason, value); }
+        }
+
+        private Lookup _selectedReleasedSubStatus;
+
+        /// <summary>
+        /// The sub-status the plan was released with.
+        /// </summary>
+        public Lookup SelectedReleasedSubStatus
+        {
+            get { return _selectedReleasedSubStatus; }
+            set { Set(() => SelectedReleasedSubStatus, ref _selectedReleasedSubStatus, value); }
+        }
+
+        /// <summary>
+        /// The overlapping plans of other crew members are cancelled when this one is saved.
+        /// </summary>
+        public bool IsCancelOverlappingPlanningRecords { get; set; }
+
+        /// <summary>
+        /// The user asked to unlink the documents attached to the plan.
+        /// </summary>
+        public bool? IsUnlinkAttachmentRequested { get; set; }
+
+        /// <summary>
+        /// A changed plan of a crew member is checked for incompatible crew before it is saved.
+        /// </summary>
+        public bool IsCheckForIncompatibility
+        {
+            get { return IsDirty && !IsSlotRecord; }
+        }
+
+        /// <summary>
+        /// The date the crew member joins the vessel.
+        /// </summary>
+        public DateTime? JoiningDate { get; set; }
+
+        /// <summary>
+        /// The training bookings that fall in the planned dates.
+        /// </summary>
+        public List<CrewTraingBookingDetails> TrainingBookingList { get; set; }
+
+        /// <summary>
+        /// The crew member's training calendar events.
+        /// </summary>
+        public List<SeafarerCalenderEventDetailsResponse> TrainingBookingDetails { get; set; }
+
+        /// <summary>
+        /// The crew member's service records.
+        /// </summary>
+        public List<CrewServiceDetailResponse> CrewServiceRecords { get; set; }
+
+        /// <summary>
+        /// The crew movement types the plan may take.
+        /// </summary>
+        public List<CrewMovementTypesResponse> CrewMovementTypesResponses { get; set; }
+
+        /// <summary>
+        /// The other plans on the berth whose dates overlap this one.
+        /// </summary>
+        public SpecialisedObservableCollection<CrewPlanningPreviewViewModel> CrewOverlapPlanningList { get; } = new SpecialisedObservableCollection<CrewPlanningPreviewViewModel>();
+
+        /// <summary>
+        /// The services the crew member may relieve, and the one chosen.
+        /// </summary>
+        public SpecialisedObservableCollection<CrewRelievingDetail> CrewRelievingDetails { get; } = new SpecialisedObservableCollection<CrewRelievingDetail>();
+
+        private bool _isEditRecordDetailAllowed = true;
+
+        /// <summary>
+        /// Editing is allowed until <see cref="CanEditRecordDetailAllowed"/> says otherwise.
+        /// </summary>
+        public bool IsEditRecordDetailAllowed
+        {
+            get { return _isEditRecordDetailAllowed; }
+            set { Set(() => IsEditRecordDetailAllowed, ref _isEditRecordDetailAllowed, value); }
+        }
+
+        /// <summary>
+        /// A plan that came from another application may not be edited when its source is among
+        /// the crew screen's restricted sources.
+        /// </summary>
+        public void CanEditRecordDetailAllowed(List<CrewScreenFieldColumnDetail> crewSource)
+        {
+            IsEditRecordDetailAllowed = Entity == null || string.IsNullOrWhiteSpace(Entity.SetExternalRecordId) || crewSource == null
+                                        || !System.Linq.Enumerable.Any(crewSource, x => x.SourceId == Entity.SetExternalRecordId);
+        }
+
+        /// <summary>
+        /// The plan as the save call takes it.
+        /// </summary>
+        public CrewServicePlanned GetCrewServicePlannedInstance()
+        {
+            var planned = Entity.GetMappedEntity<CrewServicePlannedDetail, CrewServicePlanned>();
+            planned.SignOnDate = StartDate;
+            planned.SignOffDate = EndDate;
+            planned.CrewServiceId = ServiceId;
+            planned.RejectionReason = RejectionReason;
+            planned.IsCrewRankUpdateRequired = IsCrewRankUpdateRequired;
+            planned.IsCancelOverlappingPlanningRecords = IsCancelOverlappingPlanningRecords;
+            planned.IsBerthAutoApprove = IsBerthAutoApprove;
+            planned.IsUnlinkAttachmentRequested = IsUnlinkAttachmentRequested;
+            return planned;
         }
 
         #endregion

@@ -1,4 +1,10 @@
 using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
+using EvraTo.Framework.Common.Model.Finance;
+using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -405,6 +411,112 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+        private string _flightDetails;
+
+        /// <summary>
+        /// The flights segment's text; it starts from the saved segment.
+        /// </summary>
+        public string FlightDetails
+        {
+            get { return _flightDetails ?? GetSegmentDetails(TravelSegment.FlightsFromHome); }
+            set { Set(() => FlightDetails, ref _flightDetails, value); }
+        }
+
+        private string _hotelInstructions;
+
+        /// <summary>
+        /// The accommodation segment's text; it starts from the saved segment.
+        /// </summary>
+        public string HotelInstructions
+        {
+            get { return _hotelInstructions ?? GetSegmentDetails(TravelSegment.Accomodation); }
+            set { Set(() => HotelInstructions, ref _hotelInstructions, value); }
+        }
+
+        private string _transferDetails;
+
+        /// <summary>
+        /// The transfer segment's text; it starts from the saved segment.
+        /// </summary>
+        public string TransferDetails
+        {
+            get { return _transferDetails ?? GetSegmentDetails(TravelSegment.Transfer); }
+            set { Set(() => TransferDetails, ref _transferDetails, value); }
+        }
+
+        /// <summary>
+        /// The travel is booked through VTravel.
+        /// </summary>
+        public bool IsVTRavelProvider
+        {
+            get { return IsProvider(TravelProvider.VTravel); }
+            set { SetProvider(TravelProvider.VTravel, value); }
+        }
+
+        /// <summary>
+        /// The travel is booked through another (external) provider.
+        /// </summary>
+        public bool IsExternalProvider
+        {
+            get { return IsProvider(TravelProvider.Other); }
+            set { SetProvider(TravelProvider.Other, value); }
+        }
+
+        /// <summary>
+        /// The travel is booked through Fly2c.
+        /// </summary>
+        public bool IsFly2cProvider
+        {
+            get { return IsProvider(TravelProvider.Fly2c); }
+            set { SetProvider(TravelProvider.Fly2c, value); }
+        }
+
+        /// <summary>
+        /// Departure and arrival dates are required, and the arrival cannot be before the departure.
+        /// </summary>
+        public void CreateValidations()
+        {
+            AddPropertyValidation(() => DepartureDate, () => !DepartureDate.HasValue ? "Departure date cannot be blank." : null);
+            AddPropertyValidation(() => ArrivalDate, () => !ArrivalDate.HasValue ? "Arrival date cannot be blank." :
+                DepartureDate.HasValue && ArrivalDate.Value < DepartureDate.Value ? "Arrival date cannot be before the departure date." : null);
+        }
+
+        /// <summary>
+        /// Converts the travel cost (TriCost in CurId) into USD as ActualCostInUSD.
+        /// </summary>
+        public async Task GetConvertedCost()
+        {
+            if (!TriCost.HasValue || string.IsNullOrWhiteSpace(CurId))
+            {
+                return;
+            }
+            var rate = string.Equals(CurId, "USD", StringComparison.OrdinalIgnoreCase) ? 1m :
+                await VMService.DataService.AccountsServiceCoreAPI.GetBudgetCurrencyExchangeRate(new GetBudgetCurrencyExchangeRateRequest { FromCurrency = CurId, ToCurrency = "USD" }, CancellationToken.None);
+            ActualCostInUSD = TriCost.Value * rate;
+        }
+
+        private string GetSegmentDetails(TravelSegment segment)
+        {
+            return Entity?.CrewTravelSegments?.Where(x => x.TravelSegmentType == segment.GetCachedKeyInt()).Select(x => x.TravelSegmentDetails).FirstOrDefault();
+        }
+
+        private bool IsProvider(TravelProvider provider)
+        {
+            return Entity != null && Entity.TravelProvider == provider.GetCachedKeyInt();
+        }
+
+        private void SetProvider(TravelProvider provider, bool value)
+        {
+            if (Entity == null || value == IsProvider(provider))
+            {
+                return;
+            }
+            Entity.TravelProvider = value ? provider.GetCachedKeyInt() : (int?)null;
+            RaisePropertyChanged(() => IsVTRavelProvider);
+            RaisePropertyChanged(() => IsExternalProvider);
+            RaisePropertyChanged(() => IsFly2cProvider);
+            AddConditionalIsDirty();
         }
         #endregion
     }

@@ -346,5 +346,61 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             get { return _crewDispensationDetailViewModel; }
             set { Set(() => CrewDispensationDetailViewModel, ref _crewDispensationDetailViewModel, value); }
         }
+
+        /// <summary>
+        /// A crew member with no navigation context yet, for a parameter that only carries a tab.
+        /// </summary>
+        public CrewWorkingListViewModel()
+            : this(null, null)
+        {
+        }
+
+        private string _documentId;
+        private string _documentDesc;
+        private bool _isValidPrimary;
+
+        /// <summary>
+        /// The crew document the documents tab opens on.
+        /// </summary>
+        public string DocumentId
+        {
+            get { return _documentId; }
+            set { Set(() => DocumentId, ref _documentId, value); }
+        }
+
+        /// <summary>
+        /// The description of <see cref="DocumentId"/>.
+        /// </summary>
+        public string DocumentDesc
+        {
+            get { return _documentDesc; }
+            set { Set(() => DocumentDesc, ref _documentDesc, value); }
+        }
+
+        /// <summary>
+        /// Whether <see cref="DocumentId"/> is a valid primary document.
+        /// </summary>
+        public bool IsValidPrimary
+        {
+            get { return _isValidPrimary; }
+            set { Set(() => IsValidPrimary, ref _isValidPrimary, value); }
+        }
+
+        /// <summary>
+        /// <see cref="CrewWorkingList.IsNavigateToServiceHistoryTab"/>
+        /// </summary>
+        public bool IsNavigateToServiceHistoryTab
+        {
+            get { return Entity != null && Entity.IsNavigateToServiceHistoryTab; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsNavigateToServiceHistoryTab, value))
+                {
+                    Entity.IsNavigateToServiceHistoryTab = value;
+                    RaisePropertyChanged(() => IsNavigateToServiceHistoryTab);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
     }
 }

@@ -1,3 +1,6 @@
+using EvraTo.DataServices.Shared.Contracts;
+using System.Threading.Tasks;
+using System.Threading;
 using EvraTo.Contracts.Custom.Maintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -240,5 +243,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// Raised with the new value when the risk rating is switched on or off.
         /// </summary>
         public event System.Action<bool> OnRiskRatingApplicableChanged;
+
+        /// <summary>
+        /// Saves the template through the maintainer service.
+        /// </summary>
+        protected override Task<UpdateResponse<InspectionTemplateDetail>> ExecuteSave(InspectionTemplateDetail entity, CancellationToken token)
+        {
+            return VMService.DataService.MaintainerService.SaveInspectionTemplateDetail(entity, true, token);
+        }
     }
 }

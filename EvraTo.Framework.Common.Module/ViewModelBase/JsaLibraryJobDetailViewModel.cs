@@ -1,4 +1,5 @@
 using EvraTo.Contracts.Custom.JSALibrary;
+using EvraTo.Framework.Common.Module.ViewModel.EPermitMaintainer;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System.Collections.Generic;
@@ -318,6 +319,107 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _hazardCount; }
             set { Set(() => HazardCount, ref _hazardCount, value); }
+        }
+
+        private System.Collections.IEnumerable _vesselTypes;
+
+        /// <summary>
+        /// The vessel type tree of the job details step, as the user left its selection.
+        /// </summary>
+        public System.Collections.IEnumerable VesselTypes
+        {
+            get { return _vesselTypes; }
+            set { Set(() => VesselTypes, ref _vesselTypes, value); }
+        }
+
+        private SpecialisedObservableCollection<LinkedEPermitMaintainerDetailResponseViewModel> _ePermitsList;
+
+        /// <summary>
+        /// The e-permits linked to the job, saved after the job itself.
+        /// </summary>
+        public SpecialisedObservableCollection<LinkedEPermitMaintainerDetailResponseViewModel> EPermitsList
+        {
+            get { return _ePermitsList; }
+            set { Set(() => EPermitsList, ref _ePermitsList, value); }
+        }
+
+        private int _permitCount;
+
+        /// <summary>
+        /// The number of linked e-permits not deleted.
+        /// </summary>
+        public int PermitCount
+        {
+            get { return _permitCount; }
+            set { Set(() => PermitCount, ref _permitCount, value); }
+        }
+
+        private SpecialisedObservableCollection<JSALibraryAttributeDetail> _safetyPrecautionList;
+
+        /// <summary>
+        /// The job's live safety precaution attributes.
+        /// </summary>
+        public SpecialisedObservableCollection<JSALibraryAttributeDetail> SafetyPrecautionList
+        {
+            get { return _safetyPrecautionList; }
+            set { Set(() => SafetyPrecautionList, ref _safetyPrecautionList, value); }
+        }
+
+        private JSALibraryAttributeDetail _otherSafetyPrecaution;
+
+        /// <summary>
+        /// The free-text "Other" safety precaution (the attribute with no JslId).
+        /// </summary>
+        public JSALibraryAttributeDetail OtherSafetyPrecaution
+        {
+            get { return _otherSafetyPrecaution; }
+            set { Set(() => OtherSafetyPrecaution, ref _otherSafetyPrecaution, value); }
+        }
+
+        private bool _otherSafetyAvailable;
+
+        /// <summary>
+        /// The "Other" safety precaution holds text.
+        /// </summary>
+        public bool OtherSafetyAvailable
+        {
+            get { return _otherSafetyAvailable; }
+            set { Set(() => OtherSafetyAvailable, ref _otherSafetyAvailable, value); }
+        }
+
+        private string _communicationProtocolId;
+
+        /// <summary>
+        /// The JslId of the chosen communication protocol.
+        /// </summary>
+        public string CommunicationProtocolId
+        {
+            get { return _communicationProtocolId; }
+            set { Set(() => CommunicationProtocolId, ref _communicationProtocolId, value); }
+        }
+
+        private string _communicationProtocol;
+
+        /// <summary>
+        /// The description given to the chosen communication protocol.
+        /// </summary>
+        public string CommunicationProtocol
+        {
+            get { return _communicationProtocol; }
+            set { Set(() => CommunicationProtocol, ref _communicationProtocol, value); }
+        }
+
+        /// <summary>
+        /// The job needs a name, a reason and details.
+        /// </summary>
+        public void CreateValidations()
+        {
+            if (!ValidationRules.ContainsKey(nameof(JobName)))
+            {
+                AddPropertyValidation(() => JobName, () => string.IsNullOrWhiteSpace(JobName) ? "Job name cannot be blank." : string.Empty);
+                AddPropertyValidation(() => JobReason, () => string.IsNullOrWhiteSpace(JobReason) ? "Reason cannot be blank." : string.Empty);
+                AddPropertyValidation(() => JobDetail, () => string.IsNullOrWhiteSpace(JobDetail) ? "Details cannot be blank." : string.Empty);
+            }
         }
     }
 }

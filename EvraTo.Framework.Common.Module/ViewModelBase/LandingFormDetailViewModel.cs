@@ -1,3 +1,6 @@
+using EvraTo.DataServices.Shared.Contracts;
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using EvraTo.Contracts.Custom.LandingForm;
 using EvraTo.Contracts.DtoClasses;
@@ -194,6 +197,65 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => Attachments, ref _attachments, value); }
         }
 
+        /// <summary>
+        /// The ID of the tab that holds this form.
+        /// </summary>
+        public string ParentId { get; set; }
+
+        private bool _notInCompanyList;
+        /// <summary>
+        /// True when the forwarding company is entered by hand rather than picked from the list.
+        /// </summary>
+        public bool NotInCompanyList
+        {
+            get { return _notInCompanyList; }
+            set { Set(() => NotInCompanyList, ref _notInCompanyList, value); }
+        }
+
+        private LandingFormCompanyViewModel _forwardingCompany;
+        /// <summary>
+        /// <see cref="LandingFormDetail.ForwardingCompanyDetail"/>
+        /// </summary>
+        public LandingFormCompanyViewModel ForwardingCompany
+        {
+            get
+            {
+                if (_forwardingCompany == null && Entity?.ForwardingCompanyDetail != null)
+                {
+                    _forwardingCompany = new LandingFormCompanyViewModel(Entity.ForwardingCompanyDetail, NavigationContext);
+                }
+                return _forwardingCompany;
+            }
+            set
+            {
+                if (Entity != null && !Equals(_forwardingCompany, value))
+                {
+                    Entity.ForwardingCompanyDetail = value?.Entity;
+                    _forwardingCompany = value;
+                    RaisePropertyChanged(() => ForwardingCompany);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        private LandingFormCompanyViewModel _supplierCompany;
+        /// <summary>
+        /// The supplier company entered on the form.
+        /// </summary>
+        public LandingFormCompanyViewModel SupplierCompany
+        {
+            get { return _supplierCompany; }
+            set { Set(() => SupplierCompany, ref _supplierCompany, value); }
+        }
+
         #endregion
+
+        /// <summary>
+        /// Saves the landing form through the vessel PMS service.
+        /// </summary>
+        protected override Task<UpdateResponse<LandingFormDetail>> ExecuteSave(LandingFormDetail entity, CancellationToken token)
+        {
+            return VMService.DataService.VesselPMSService.AddEditLandingFormDetail(entity, token);
+        }
     }
 }

@@ -1,3 +1,5 @@
+using EvraTo.DataServices.Shared.Contracts;
+using System.Threading;
 using EvraTo.Contracts.Custom.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -1687,6 +1689,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public void AddEquipmentNameValidation()
         {
             AddPropertyValidation(() => EquipmentName, () => IsOffHire && string.IsNullOrWhiteSpace(EquipmentName) ? "Equipment name cannot be blank." : string.Empty);
+        }
+
+        /// <summary>
+        /// Saves the port event with its ROBs through the vessel service.
+        /// </summary>
+        protected override Task<UpdateResponse<PortEventDetails>> ExecuteSave(PortEventDetails entity, CancellationToken token)
+        {
+            return VMService.DataService.VesselServiceCoreAPI.SavePortEventAndRobDetails(entity, true, token);
         }
     }
 }

@@ -71,6 +71,22 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="VesselContractTemplateDetails.TemplateName"/>
+        /// </summary>
+        public string TemplateName
+        {
+            get { return Entity?.TemplateName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.TemplateName, value))
+                {
+                    Entity.TemplateName = value;
+                    RaisePropertyChanged(() => TemplateName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         public override void Cleanup()

@@ -61,6 +61,11 @@ namespace Telerik.Windows.Controls.ScheduleView
         {
             OnPropertyChanged((propertyExpression.Body as System.Linq.Expressions.MemberExpression)?.Member.Name);
         }
+
+        private string _body;
+
+        /// <summary>The appointment's text below its subject.</summary>
+        public string Body { get { return _body; } set { _body = value; OnPropertyChanged("Body"); } }
     }
 
     /// <summary>A time slot of the view, on some resources.</summary>

@@ -52,5 +52,13 @@ namespace EvraTo.Framework.Common.Module.Helper.Crew
                 setUrl(parameter);
             }
         }
+
+        /// <summary>
+        /// <see cref="ExecuteSetUrl(string, object)"/>, as callers name the parameter's type.
+        /// </summary>
+        public void ExecuteSetUrl<T>(string contextId, T parameter)
+        {
+            ExecuteSetUrl(contextId, (object)parameter);
+        }
     }
 }

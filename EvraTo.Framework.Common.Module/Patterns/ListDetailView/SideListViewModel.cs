@@ -252,5 +252,13 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
             get { return _previousSelectedItem; }
             set { _previousSelectedItem = value; }
         }
+
+        /// <summary>
+        /// The messenger the list sends its messages through, as a view model's own.
+        /// </summary>
+        protected IMessenger MessengerInstance
+        {
+            get { return Messenger.Default; }
+        }
     }
 }

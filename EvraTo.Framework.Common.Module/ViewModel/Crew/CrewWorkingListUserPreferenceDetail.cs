@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Framework.Common.Model.Crew;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Crew
@@ -33,5 +34,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Crew
         /// The colour code the user gave the crew member in the operational working list.
         /// </summary>
         public UserMappedOWLColorCodeDetailsResponse MappedColorCodeDetails { get; set; }
+
+        /// <summary>
+        /// When the crew member was last put in the list; orders the recent list.
+        /// </summary>
+        public DateTime? TimeStamp { get; set; }
     }
 }

@@ -166,5 +166,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
         /// The company the owner names by id (CmpId), for the lookup to reselect.
         /// </summary>
         public EvraTo.Framework.Common.Model.Marine.Common.CompanyDetails CompanyDetail { get; } = new EvraTo.Framework.Common.Model.Marine.Common.CompanyDetails();
+
+        /// <summary>
+        /// Search criteria its owner narrows the lookup by (a lineup sets the port's country).
+        /// </summary>
+        public CompanySearchRequest CompanySearchParameters { get; } = new CompanySearchRequest();
     }
 }

@@ -1,3 +1,6 @@
+using EvraTo.DataServices.Shared.Contracts;
+using System.Threading.Tasks;
+using System.Threading;
 using EvraTo.Framework.Common.Model.Marine.MOCLibrary;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -191,6 +194,14 @@ namespace EvraTo.Framework.Common.Module.ViewModel.ManagementOfChangeLibrary
         {
             get { return _estEnd; }
             set { Set(() => EstEnd, ref _estEnd, value); }
+        }
+
+        /// <summary>
+        /// Saves the library entry through the marine API.
+        /// </summary>
+        protected override Task<UpdateResponse<MOCLibraryDetail>> ExecuteSave(MOCLibraryDetail entity, CancellationToken token)
+        {
+            return VMService.DataService.SSMarineAPI.SaveMOCLibraryDetail(entity, token);
         }
     }
 }

@@ -336,5 +336,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
         }
 
         #endregion
+
+        private string _crewOwnerPoolId;
+        /// <summary>
+        /// The owner pool of the crew the details belong to (not part of the entity).
+        /// </summary>
+        public string CrewOwnerPoolId
+        {
+            get { return _crewOwnerPoolId; }
+            set { Set(() => CrewOwnerPoolId, ref _crewOwnerPoolId, value); }
+        }
+
+        /// <summary>
+        /// Adds the rules of the details: a leave start date unless the leave type is inactive (1).
+        /// </summary>
+        public void CreateValidations()
+        {
+            AddPropertyValidation(() => LeaveStartDate, () => LeaveType != 1 && LeaveStartDate == null ? "Leave start date is missing." : string.Empty);
+        }
     }
 }

@@ -22,5 +22,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
         #region Properties
 
         #endregion
+
+        /// <summary>
+        /// Raised with the crew document id when the user asks to open the document.
+        /// </summary>
+        public event EventHandler<string> OpenDocumentRequested;
+
+        public string DocMasterId => Entity?.DocMasterId;
+
+        public string DocumentName => Entity?.DocumentName;
+
+        public bool IsValidPrimary => Entity != null && Entity.IsValidPrimary;
     }
 }

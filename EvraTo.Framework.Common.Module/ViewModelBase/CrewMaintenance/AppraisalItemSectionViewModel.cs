@@ -1,3 +1,4 @@
+using System;
 using EvraTo.Contracts.Custom.AppraisalManagement;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
@@ -38,6 +39,41 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance
             }
         }
 
+
+        private List<AppraisalItemQuestionViewModel> _appraisalItemQuestions;
+        /// <summary>
+        /// The section's questions.
+        /// </summary>
+        public List<AppraisalItemQuestionViewModel> AppraisalItemQuestions
+        {
+            get { return _appraisalItemQuestions; }
+            set { Set(() => AppraisalItemQuestions, ref _appraisalItemQuestions, value); }
+        }
+
+        private bool _isCompleted;
+        /// <summary>
+        /// Whether every question of the section is answered.
+        /// </summary>
+        public bool IsCompleted
+        {
+            get { return _isCompleted; }
+            set { Set(() => IsCompleted, ref _isCompleted, value); }
+        }
+
+        private bool _canShowSelectedScaleType;
+        /// <summary>
+        /// Whether the section shows its one question's ticked scale type.
+        /// </summary>
+        public bool CanShowSelectedScaleType
+        {
+            get { return _canShowSelectedScaleType; }
+            set { Set(() => CanShowSelectedScaleType, ref _canShowSelectedScaleType, value); }
+        }
+
+        /// <summary>
+        /// Opens the section's knowledge and skills description.
+        /// </summary>
+        public Action<AppraisalItemSection> NavigateToKnowledgeSkills { get; set; }
         #endregion
     }
 }

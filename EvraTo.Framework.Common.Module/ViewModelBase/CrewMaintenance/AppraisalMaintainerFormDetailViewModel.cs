@@ -23,6 +23,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AppraisalMaintainerFormDetail.AfmId"/>
+        /// </summary>
+        public string AfmId => Entity?.AfmId;
+
         #endregion
     }
 }

@@ -85,7 +85,7 @@ namespace EvraTo.Tests.RiskManager
 
                 reviews.Refresh();
 
-                Assert.True(await RiskManagerTestHost.Until(() => reviews.Count == 2));
+                Assert.True(await RiskManagerTestHost.Until(() => reviews.Count == 2 && reviews.SelectedItem != null));
                 Assert.Equal(new[] { 1, 2 }, reviews.Select(x => x.SerialNumber));
                 Assert.Equal("RAA1", reviews.SelectedItem.RaaId);
                 Assert.Contains("RAV1", api.Requests.Single().Query);

@@ -66,7 +66,7 @@ namespace EvraTo.Tests.AccountsReceivable
 
                 dialog.PostCommand.Execute(null);
 
-                await Task.Delay(300);
+                await PartTestHost.Until(() => dialog.EntitySalesInvoice["CustCmpId"] == "Customer is missing");
                 Assert.Equal("Customer is missing", dialog.EntitySalesInvoice["CustCmpId"]);
                 Assert.DoesNotContain(api.Requests, r => r.Path == SavePath);
                 await PartTestHost.Settle(api);

@@ -88,6 +88,9 @@ namespace EvraTo.Tests.Shell
             new object[] { "OnboardCrewing", "EvraTo.Framework.OnboardCrewing", "OnboardCrewingStartView" },
             new object[] { "Budget", "EvraTo.Framework.Budget", "BudgetStartView" },
             new object[] { "AccountMaintenance", "EvraTo.Framework.AccountMaintenance", "AccountMaintenanceStartView" },
+            new object[] { "VoyageReporting", "EvraTo.Framework.VoyageReporting", "VoyageReportingStartView" },
+            new object[] { "MarineMaintenance", "EvraTo.Framework.MarineMaintenance", "MarineMaintenanceStartView" },
+            new object[] { "Purchasing", "EvraTo.Framework.Purchasing", "PurchasingStartView" },
         };
 
         /// <summary>

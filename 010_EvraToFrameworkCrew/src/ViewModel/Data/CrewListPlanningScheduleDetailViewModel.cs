@@ -617,7 +617,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
             return trainingRecords;
         }
 
-        public Task<bool> UpdateCrewServiceRecordAsync(bool isStatusChanged, Action stateChangeRequested) => UpdateCrewServiceRecordAsync(isStatusChanged, true, stateChangeRequested);
+        public Task<bool> UpdateCrewServiceRecordAsync(bool isStatusChanged, Action stateChangeRequested = null) => UpdateCrewServiceRecordAsync(isStatusChanged, true, stateChangeRequested);
 
         /// <summary>
         /// Returns true when the caller should treat the edit as not applied, and false after an

@@ -156,7 +156,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start
 		}
 		private void OpenCrewSearchPage()
 		{
-			VMService.ModuleNavigationService.Crew.CrewNavigateCrewSearch();
+			VMService.ModuleNavigationService.Crew.CrewNavigateCrewSearch(null, null, false);
 		}
 		public override void Cleanup()
 		{

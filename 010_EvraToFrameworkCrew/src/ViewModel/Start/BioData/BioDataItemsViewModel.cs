@@ -478,13 +478,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             IsOperationalWorkingListSelected = activeWorkingListType == null && crewNavParam != null &&
                                                !string.IsNullOrWhiteSpace(crewNavParam.OperationalWorkingListFileName);
             var userSelectedWLTypeDesc = IsRecentWorkingListSelected
-                                             ? ((CrewingWorkingListType)CrewingWorkingListType.Recent).GetDescription()
+                                             ? ((CrewingWorkingListType)CrewingWorkingListType.RecentWorkingList).GetDescription()
                                              : IsStandardWorkingListSelected
                                                  ? ((CrewingWorkingListType)
-                                                   CrewingWorkingListType.StandardList).GetDescription()
+                                                   CrewingWorkingListType.StandardWorkingList).GetDescription()
                                                  : IsMobilisationWorkingListSelected
                                                        ? ((CrewingWorkingListType)
-                                                         CrewingWorkingListType.MobilisationList).GetDescription()
+                                                         CrewingWorkingListType.MobilisationWorkingList).GetDescription()
                                                        : IsOperationalWorkingListSelected
                                                              ? crewNavParam.OperationalWorkingListFileName
                                                              : null;
@@ -552,13 +552,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             if (UserSelectedWorkingListType != null)
             {
                 IsRecentWorkingListSelected = UserSelectedWorkingListType.LongDescription
-                                              == ((CrewingWorkingListType)CrewingWorkingListType.Recent).GetDescription();
+                                              == ((CrewingWorkingListType)CrewingWorkingListType.RecentWorkingList).GetDescription();
                 IsStandardWorkingListSelected = UserSelectedWorkingListType.LongDescription
-                                                == ((CrewingWorkingListType)CrewingWorkingListType.StandardList)
+                                                == ((CrewingWorkingListType)CrewingWorkingListType.StandardWorkingList)
                                                     .GetDescription();
                 IsMobilisationWorkingListSelected = UserSelectedWorkingListType.LongDescription
                                                     ==
-                                                    ((CrewingWorkingListType)CrewingWorkingListType.MobilisationList)
+                                                    ((CrewingWorkingListType)CrewingWorkingListType.MobilisationWorkingList)
                                                         .GetDescription();
                 // Operational entries are built with no LongDescription. They can never match a
                 // built-in description, so anything that is not Recent, Standard or Mobilisation

@@ -119,7 +119,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
                 // back to the same seafarer.
                 PageSourceParameters req = new PageSourceParameters()
                 {
-                    PageTags = ContextDataHelper.GenerateSourceTags(crewWorkingList, retrictedTags:null, navigateSelectedTab: null, FetchAllParams:true),
+                    PageTags = ContextDataHelper.GenerateSourceTags(crewWorkingList, null, null, true),
                     NavigationDetails = new PageSourceNavigationDetails()
                     {
                         ModuleName = "Crew",

@@ -12,6 +12,7 @@ using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
+using EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ViewModel.Menu;
@@ -222,7 +223,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 
         private void AddContact()
         {
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddContactedDetail(NavigationContext, _crewDetails.Entity.CrewId);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddContactedDetail(NavigationContext, _crewDetails.Entity.CrewId, null);
         }
 
         public bool CanAddContact()
@@ -237,7 +238,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 
         private void ScheduleContact()
         {
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, _crewDetails.Entity.CrewId);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, _crewDetails.Entity.CrewId, null, false, null);
         }
 
         public bool CanScheduleContact()

@@ -16,6 +16,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
     using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel.Menu;
+    using PermissionResponse = EvraTo.Framework.Common.Model.SharedAPI.ControlPermission;
     using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 
     public partial class CrewBioDataItemViewModel : DetailViewModel

@@ -19,6 +19,7 @@ using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using System.Linq.Expressions;
 using EvraTo.Framework.Crew;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 {
@@ -519,7 +520,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             // An empty or cancelled result copies nothing and shows no message.
             if (crewDetailList != null && crewDetailList.Any())
             {
-                ClipboardHelper.ClipboardHelper.CopyToClipboard(crewDetailList);
+                ClipboardHelper.CopyToClipboard(crewDetailList);
                 // display sucess message 
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Crew personal details has been copied to the clipboard.");
             }
@@ -535,7 +536,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
         {
             if (CrewPersonalHeaderDetails != null && CrewPersonalHeaderDetails.Entity != null)
             {
-                ClipboardHelper.ClipboardHelper.CopyToClipboard(new List<CrewPersonalHeaderDetaislResponse> { CrewPersonalHeaderDetails.Entity });
+                ClipboardHelper.CopyToClipboard(new List<CrewPersonalHeaderDetaislResponse> { CrewPersonalHeaderDetails.Entity });
                 // display sucess message 
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Crew contact information has been copied to the clipboard.");
             }

@@ -242,7 +242,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
         /// </summary>
         private void AddCrewTask()
         {
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(NavigationContext, _crewDetails.Entity.CrewId);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(NavigationContext, _crewDetails.Entity.CrewId, null);
         }
         #endregion
 
@@ -390,7 +390,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
                 }
                 else
                 {
-                    OutlookMailHelper.OpenMail(_userEmailAddress, CrewPersonalHeaderDetails.Entity.PrimaryEmailId, string.Empty, body);
+                    OutlookMailHelper.OpenMail(_userEmailAddress, CrewPersonalHeaderDetails.Entity.PrimaryEmailId, string.Empty, body, false, null);
                 }
             }
         }

@@ -24,6 +24,7 @@ using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels;
 using CrewModel = EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary;
 using Shared = EvraTo.DataServices.Shared.Contracts;
+using CrewStatus = EvraTo.Framework.Crew.ViewModel.Start.BioData.CrewPlanningStatusKeys;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 {

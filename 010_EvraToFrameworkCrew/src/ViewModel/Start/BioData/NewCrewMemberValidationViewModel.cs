@@ -37,6 +37,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
     using EvraTo.DataServices.Shared.Enumerations.Crew;
     using EvraTo.DataServices.Shared.Enumerations.Document;
     using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+    using EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking;
+    using CrewContactDetailResponse = EvraTo.Framework.Common.Model.Crew.CrewContactDetailResponse;
 
     /// <summary>
     /// Handles the business logic of New Crew Creation Pop up dialog.

@@ -29,6 +29,8 @@ using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Contracts.Custom.GrossPayroll;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Model.VesselDetails;
+using GalaSoft.MvvmLight.Messaging;
+using GlobalSettings = EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 {

@@ -40,7 +40,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 		/// anonymous object with Date and IsConfirmed, so callers have to read it by reflection or
 		/// dynamic.
 		/// </summary>
-		private async Task<object> GetComfirmedOnDateFromUserAsync()
+		private async Task<dynamic> GetComfirmedOnDateFromUserAsync()
         {
 			bool? isConfirmed = null;
 			DateTime? confirmedOn = null;
@@ -69,7 +69,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
             }
             // isConfirmed is never null at this point because the loop has exited, so IsConfirmed
             // is always the negation of the dialog's value.
-            return  new { Date = confirmedOn, IsConfirmed = isConfirmed != null ? !isConfirmed : null };
+            return  new { ConfirmedOn = confirmedOn, IsCancelled = isConfirmed != null ? !isConfirmed : null };
         }
         private bool CanUploadContract()
         {
@@ -321,7 +321,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         {
             // CrewDetail is dereferenced without a null check here, so this relies on
             // CanAddContact having enabled the command.
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddContactedDetail(NavigationContext, CrewDetail.CrewId);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddContactedDetail(NavigationContext, CrewDetail.CrewId, null);
         }
         /// <summary>
         /// This Function Check whether the Add Contact command is executable or not.
@@ -333,7 +333,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         }
         private void ScheduleContact()
         {
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, CrewDetail.CrewId);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, CrewDetail.CrewId, null, false, null);
         }
         /// <summary>
         /// This Function Check whether the Schedule Contact command is executable or not.
@@ -350,7 +350,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         {
             // The seafarer's name is passed in "Last, First" order.
             string firstandLastName = CrewDetail.LastName + ", " + CrewDetail.FirstName;
-            VMService.ModuleNavigationService.Crew.CrewingNavigateSeafarerNotificationDialog(NavigationContext, CrewDetail.CrewId, seafarerName: firstandLastName);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateSeafarerNotificationDialog(NavigationContext, CrewDetail.CrewId, null, false, firstandLastName);
             
         }
         /// <summary>

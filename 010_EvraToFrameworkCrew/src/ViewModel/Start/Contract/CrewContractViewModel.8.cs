@@ -271,7 +271,7 @@ public partial class CrewContractViewModel : BaseNavigationViewModel
               ((CrewWageTabViewModel) tabItemViewModel).HasActiveWageScales = this._vesselDetail.HasActiveWageScales;
               ((CrewWageTabViewModel) tabItemViewModel).CanUserAccessWageScalePersonalisation = this._vesselDetail.CanUserAccessWageScalePersonalisation;
             }
-            ((CrewWageTabViewModel) tabItemViewModel).SetDefaultCurrency((object) this.ContractDetails?.Currency);
+            ((CrewWageTabViewModel) tabItemViewModel).SetDefaultCurrency(this.ContractDetails?.Currency);
           }
           if (tabItemViewModel is POEAPrintTabViewModel)
           {
@@ -280,7 +280,7 @@ public partial class CrewContractViewModel : BaseNavigationViewModel
               ((POEAPrintTabViewModel) tabItemViewModel).HasActiveWageScales = this._vesselDetail.HasActiveWageScales;
               ((POEAPrintTabViewModel) tabItemViewModel).CanUserAccessWageScalePersonalisation = this._vesselDetail.CanUserAccessWageScalePersonalisation;
             }
-            ((POEAPrintTabViewModel) tabItemViewModel).SetDefaultCurrency((object) this.ContractDetails?.Currency);
+            ((POEAPrintTabViewModel) tabItemViewModel).SetDefaultCurrency(this.ContractDetails?.Currency);
           }
           // Selecting and then deselecting each tab runs its selection handling against the new
           // Parameter without leaving it selected. The tab the user had open is restored after the
@@ -297,7 +297,7 @@ public partial class CrewContractViewModel : BaseNavigationViewModel
         this.Items.First<TabItemViewModel>().IsSelected = true;
     }
     if (this._contractPreviewTab != null)
-      this._contractPreviewTab.DocumentSource = (Spire.Doc.Document) null;
+      this._contractPreviewTab.DocumentSource = null;
     this.GetContractProgressStatus();
     this.RaiseCommandChanges();
     this.RemoveIsBusy();
@@ -329,11 +329,11 @@ public partial class CrewContractViewModel : BaseNavigationViewModel
       // Rank seniority rates are fetched before GetContractToSave, so the saved details use the
       // currently selected rank.
       await this._wageTab.GetRankSeniorityRates(this._wageTab.SelectedWagePayScaleRank);
-      this._crewContractWageDetails = this._wageTab.GetContractToSave();
+      this._crewContractWageDetails = this._wageTab.GetContractToSave(true, false);
     }
     // If both wage tabs exist, the split tab's details replace those from the plain wage tab.
     if (this._wageTabSplit != null)
-      this._crewContractWageDetails = this._wageTabSplit.GetContractToSave();
+      this._crewContractWageDetails = this._wageTabSplit.GetContractToSave(true, false);
     if (this._crewContractWageDetails != null && this._crewContractWageDetails.Any<ContractWageDetail>())
     {
       // Only pay items flagged IsRequiredForLetter are kept. A detail with none of them gets null
@@ -473,7 +473,7 @@ public partial class CrewContractViewModel : BaseNavigationViewModel
     {
       if (this._contractPreviewTab == null)
         return;
-      this._contractPreviewTab.DocumentSource = (Spire.Doc.Document) null;
+      this._contractPreviewTab.DocumentSource = null;
     }
   }
 

@@ -679,7 +679,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
             }
             else if (_contractTab.IsPayCenterEmpty() && !ContractProgressStatusList[6].IsCompleted)
             {
-                var isConfirmed = await EvraTo.Framework.Common.Module.Helper.NavigationHelper.GetConfirmationFromUserAsync(new DialogParameters
+                var isConfirmed = await EvraTo.Framework.Common.ViewModel.NavigationHelper.GetConfirmationFromUserAsync(new DialogParameters
                 {
                     Content = "Pay centre is missing. Do you wish to continue?",
                     OkButtonContent = "Yes",
@@ -702,7 +702,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
             if ((_wageTab != null && !_wageTab.CurrentSeniorityDate.HasValue)
                 || (_wageTabSplit != null && !_wageTabSplit.CurrentSeniorityDate.HasValue))
             {
-                var isConfirmed = await EvraTo.Framework.Common.Module.Helper.NavigationHelper.GetConfirmationFromUserAsync(new DialogParameters
+                var isConfirmed = await EvraTo.Framework.Common.ViewModel.NavigationHelper.GetConfirmationFromUserAsync(new DialogParameters
                     {
                         Content = "Rank seniority start date is missing. Do you wish to continue?",
                         CancelButtonContent = "No",

@@ -684,7 +684,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                     contractDetailsToSave = new Framework.Common.DataServiceContracts.Custom.Crew.ContractDetails();
                 }
 
-                contractDetailsToSave.ContractWageDetail = CrewContractWages.Validate() ? CrewContractWages.GetContractToSave() : null;
+                contractDetailsToSave.ContractWageDetail = CrewContractWages.Validate() ? CrewContractWages.GetContractToSave(false, false) : null;
                 if (contractDetailsToSave.ContractWageDetail == null)
                 {
                     return null;

@@ -26,6 +26,7 @@ using Newtonsoft.Json;
 using System.IO;
 using EvraTo.Contracts.Custom.Crew;
 using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

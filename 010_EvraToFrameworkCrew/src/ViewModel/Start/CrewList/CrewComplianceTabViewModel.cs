@@ -941,7 +941,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             this.AddIsBusy();
             try
             {
-                departmentListTemp = await this.VMService.DataService.SSSharedAPI.GetDepartmentList(filter, isByPhaseFilter: true, token).ConfigureAwait(false);
+                departmentListTemp = await this.VMService.DataService.SSSharedAPI.GetDepartmentList(filter, true, token).ConfigureAwait(false);
             }
             catch (OperationCanceledException)
             {

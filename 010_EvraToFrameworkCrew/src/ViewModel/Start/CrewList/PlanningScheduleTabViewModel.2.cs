@@ -29,6 +29,8 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.View.Start.CrewList;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList {
     public partial class PlanningScheduleTabViewModel : TabItemViewModel<UserVesselHierarchyItem>

@@ -28,6 +28,8 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using Newtonsoft.Json;
 using System.Windows.Threading;
 using EvraTo.Contracts.Custom.Crew;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using DialogParameters = EvraTo.Framework.Common.Model.DialogParameters;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

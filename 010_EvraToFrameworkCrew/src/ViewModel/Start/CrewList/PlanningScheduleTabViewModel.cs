@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList;
 
@@ -795,8 +796,6 @@ public partial class PlanningScheduleTabViewModel : TabItemViewModel<UserVesselH
   /// <summary>
   /// Bound to the busy indicator shown while work is in progress.
   /// </summary>
-  private bool _canShowBusyIndicator;
-
   public bool CanShowBusyIndicator
   {
     get

@@ -19,6 +19,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
     using System.Runtime.CompilerServices;
     using System.Threading;
     using System.Threading.Tasks;
+    using Framework.Common.Module.Patterns.Tabs;
+    using Framework.Common.ViewModel;
+    using Framework.Common.Extensions;
 
     public partial class MobilisationCheckListTabViewModel : TabItemViewModel<BaseScrollItem<CrewWorkingList>>
     {

@@ -24,7 +24,6 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using static EvraTo.Framework.Common.Module.Extensions.ObservableCollectionExtensions;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 {

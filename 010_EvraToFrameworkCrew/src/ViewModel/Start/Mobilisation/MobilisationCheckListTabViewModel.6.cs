@@ -21,7 +21,6 @@ using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Resource;
-using static EvraTo.DataServices.Shared.Constants.SystemConstants;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 {

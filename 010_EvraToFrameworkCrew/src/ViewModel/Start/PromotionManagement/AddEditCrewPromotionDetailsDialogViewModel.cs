@@ -36,6 +36,9 @@ using System.Diagnostics;
 using EvraTo.Framework.Crew.ViewModel.Start.Training;
 using EvraTo.Framework.Resource.Controls;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
+using EvraTo.DataServices.Shared.Contracts;
+using CrewSearchResult = EvraTo.DataServices.Shared.Contracts.Crew.CrewSearchResult;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.PromotionManagement
 {

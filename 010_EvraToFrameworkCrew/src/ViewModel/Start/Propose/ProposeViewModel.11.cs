@@ -19,6 +19,7 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
 using EvraTo.Framework.Common.Model.Crew;
 using System.Threading;
+using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
 #endregion
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose

@@ -8,6 +8,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
     using EvraTo.Contracts.Custom.Crew;
     using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
     using EvraTo.Framework.Common.Module.ViewModel.Crew;
+    using EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
     using EvraTo.Framework.Common.Module.ViewModelBase;
     using EvraTo.Framework.Common.ViewModel;
     using static EvraTo.Framework.Common.ViewModel.Data.Enumerations;
@@ -437,13 +438,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                     // which falls to default and changes no column.
                     switch (item.AdditionalColumn as CrewAdditionalColumnEnum?)
                     {
-                        case CrewAdditionalColumnEnum.VesselTypeExperience:
+                        case CrewAdditionalColumnEnum.VesselTypeExp:
                             this.IsVesselTypeExpColumnVisible = item.IsSelected;
                             break;
-                        case CrewAdditionalColumnEnum.CompanyExperience:
+                        case CrewAdditionalColumnEnum.CompExp:
                             this.IsCompExpColumnVisible = item.IsSelected;
                             break;
-                        case CrewAdditionalColumnEnum.RankExperience:
+                        case CrewAdditionalColumnEnum.RankExp:
                             this.IsRankExpColumnVisible = item.IsSelected;
                             break;
                         case CrewAdditionalColumnEnum.MobilisationOffice:
@@ -455,7 +456,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                         case CrewAdditionalColumnEnum.VesselType:
                             this.IsVesselTypeColumnVisible = item.IsSelected;
                             break;
-                        case CrewAdditionalColumnEnum.CMPBrands:
+                        case CrewAdditionalColumnEnum.CMPCell:
                             this.IsCMPCellColumnVisible = item.IsSelected;
                             break;
                         default:
@@ -489,13 +490,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 
                 switch (selectedItem.AdditionalColumn as CrewAdditionalColumnEnum?)
                 {
-                    case CrewAdditionalColumnEnum.VesselTypeExperience:
+                    case CrewAdditionalColumnEnum.VesselTypeExp:
                         this.IsVesselTypeExpColumnVisible = selectedItem.IsSelected;
                         break;
-                    case CrewAdditionalColumnEnum.CompanyExperience:
+                    case CrewAdditionalColumnEnum.CompExp:
                         this.IsCompExpColumnVisible = selectedItem.IsSelected;
                         break;
-                    case CrewAdditionalColumnEnum.RankExperience:
+                    case CrewAdditionalColumnEnum.RankExp:
                         this.IsRankExpColumnVisible = selectedItem.IsSelected;
                         break;
                     case CrewAdditionalColumnEnum.MobilisationOffice:
@@ -507,7 +508,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                     case CrewAdditionalColumnEnum.VesselType:
                         this.IsVesselTypeColumnVisible = selectedItem.IsSelected;
                         break;
-                    case CrewAdditionalColumnEnum.CMPBrands:
+                    case CrewAdditionalColumnEnum.CMPCell:
                         this.IsCMPCellColumnVisible = selectedItem.IsSelected;
                         break;
                     default:

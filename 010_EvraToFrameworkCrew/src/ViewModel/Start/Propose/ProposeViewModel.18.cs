@@ -19,6 +19,7 @@ using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using EvraTo.Framework.Crew.ViewModel.Start.CrewSearch;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache;
+using CrewListDetailViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewListDetailViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 {

@@ -193,7 +193,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                             CrewSignOn = SelectedPlannedCrew.StartDate,
                             CrewDueRelief = SelectedPlannedCrew.EndDate
                         };
-                        var crewListPlanningScheduleDetail = new CrewListPlanningScheduleDetailViewModel(SelectedPlannedCrew.CrewId, crewGanttViewDetails, NavigationContext, false)
+                        var crewListPlanningScheduleDetail = new CrewListPlanningScheduleDetailViewModel(SelectedPlannedCrew.CrewId, crewGanttViewDetails, NavigationContext, false, null)
                         {
                             SelectedPlanningStatusId = SelectedPlannedCrew.PlanningStatusId
                         };

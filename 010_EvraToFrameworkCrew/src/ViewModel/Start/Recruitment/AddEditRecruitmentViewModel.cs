@@ -1600,7 +1600,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
             {
                 List<CrewPoolDetails> result = new List<CrewPoolDetails>();
                 List<CrewPoolType> requestedPoolTypes = new List<CrewPoolType> { CrewPoolType.Cyclic, CrewPoolType.NCNO, CrewPoolType.AtSea, CrewPoolType.CommandArea };
-                result = await this.VMService.DataService.CrewingDataserviceAPI.GetCellMaintainerDetailsByType(requestedPoolTypes: requestedPoolTypes, cancellationTokenSource: token);
+                result = await this.VMService.DataService.CrewingDataserviceAPI.GetCellMaintainerDetailsByType(requestedPoolTypes: requestedPoolTypes, inActiveCrewPoolId: null, token: token);
                 if (result != null && result.Any())
                 {
                     // One fetch serves two dropdowns. Command-area cells become recruitment cells,
@@ -1819,7 +1819,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
             // The label is built from the name, then " - sector", " (company)" and " (country)",
             // each only when present. For example: "Name - Deck (Acme) (India)".
             return new MultiselectLookupViewModel(
-                srm: new Lookup
+                entity: new Lookup
                 {
                     Identifier = userDetails.UserId,
                     Description = userDetails.UserName + (!string.IsNullOrWhiteSpace(userDetails.Sector) ? $" - {userDetails.Sector}" : string.Empty) + (!string.IsNullOrWhiteSpace(userDetails.CompanyName) ? $" ({userDetails.CompanyName})" : string.Empty) + (!string.IsNullOrWhiteSpace(userDetails.Country) ? $" ({userDetails.Country})" : string.Empty)

@@ -36,6 +36,8 @@ using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.Start.Documents;
 using EvraTo.Framework.Crew.ViewModel.Start.Training;
 using EvraTo.Framework.Resource.Helpers;
+using UserTaskStatus = EvraTo.DataServices.Shared.Enumerations.Crew.UserTaskStatus;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 {

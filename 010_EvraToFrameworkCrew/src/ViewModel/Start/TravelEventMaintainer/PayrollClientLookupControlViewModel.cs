@@ -32,7 +32,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
             try
             {
                 AddIsBusy();
-                var clients = await VMService.DataService.GrossPayrollServiceCoreAPI.GetPayrollClientByUser(new PayrollClientLookupSearchRequest { SearchText = searchText, IsSingleVesselClientSearch = _isSingleVesselClientSearch, IsQuickSearch = _isQuickSearch }, token);
+                var clients = await VMService.DataService.GrossPayrollServiceCoreAPI.GetPayrollClientByUser(new PayrollClientLookupSearchRequest { SearchText = searchText, IsSingleVesselClientSearch = _isSingleVesselClientSearch, IsQuickSearch = _isQuickSearch, ClientId = SearchFilter.ClientId, CrewOwnerPoolId = SearchFilter.CrewOwnerPoolId, IncludeAllCrew = SearchFilter.IncludeAllCrew }, token);
                 if (clients != null && clients.Any())
                 {
                     var result = clients.Select(x => new BaseScrollItem<ClientSetUpResponseViewModel>(new ClientSetUpResponseViewModel(new ClientSetUpResponse
@@ -57,5 +57,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
 
             return ScrollResult<List<BaseScrollItem<ClientSetUpResponseViewModel>>>.EmptyResult();
         }
+
+        /// <summary>
+        /// Filters the screen sets for the searches (client, owner pool, all crew).
+        /// </summary>
+        public PayrollClientLookupSearchRequest SearchFilter { get; } = new PayrollClientLookupSearchRequest();
     }
 }

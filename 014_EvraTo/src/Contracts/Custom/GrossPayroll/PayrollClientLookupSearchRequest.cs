@@ -11,5 +11,12 @@ namespace EvraTo.Contracts.Custom.GrossPayroll
 
         public bool IsSingleVesselClientSearch { get; set; }
         public bool IsQuickSearch { get; set; }
+
+        /// <summary>
+        /// The crew's current client, its owner pool, and whether clients of all crew are searched.
+        /// </summary>
+        public string ClientId { get; set; }
+        public string CrewOwnerPoolId { get; set; }
+        public bool IncludeAllCrew { get; set; }
     }
 }

@@ -6,5 +6,8 @@ namespace EvraTo.Contracts.Custom.JSALibrary
         public string Other { get; set; }
         public string JslId { get; set; }
         public string AttributeType { get; set; }
+        public bool IsDeleted { get; set; }
+        public string JadId { get; set; }
+        public string JobId { get; set; }
     }
 }

@@ -54,6 +54,13 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             get { return _workActivityList; }
             set { Set(() => WorkActivityList, ref _workActivityList, value); }
         }
+
+        /// <summary>
+        /// The highest risk factor description of the live work activities (its first character is
+        /// the risk level), or null when there is none.
+        /// </summary>
+        public string RiskDesription => WorkActivityList?.Where(x => x.RiskAssessment != null && !x.RiskAssessment.IsDeleted)
+            .OrderByDescending(x => x.RiskAssessment.MaxRiskCount).Select(x => x.RiskAssessment.MaxRiskFactorDescription).FirstOrDefault();
         #endregion
 
         #region Methods

@@ -24,6 +24,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
     using EvraTo.Framework.Common.ViewModel;
     using EvraTo.Framework.Common.Services;
     using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
+    using VesselTypesViewModel = EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data.VesselTypeViewModel;
+    using VesselType = EvraTo.DataServices.Shared.Enumerations.Vessel.VesselType;
     using EvraTo.Contracts.Custom.JSALibrary;
     using EvraTo.DataServices.Shared.Enumerations;
 
@@ -168,7 +170,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
         #region Constructors
         public CreateJsaLibraryJobDetailsWizardStepViewModel(INavigationContext navigationContext,
                                                Action raiseCommandChanges, JsaLibraryJobDetailViewModel sharedData)
-                                               : base(navigationContext, "Job Details", raiseCommandChanges, sharedData, stepNumber: 1)
+                                               : base(navigationContext, "Job Details", raiseCommandChanges, sharedData, index: 1)
         {
             if (sharedData != null)
             {

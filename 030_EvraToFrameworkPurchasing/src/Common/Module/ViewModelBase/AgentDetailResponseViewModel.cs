@@ -24,6 +24,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         #region Properties
 
+        /// <summary>
+        /// <see cref="AgentDetailResponse.CompanyId"/>
+        /// </summary>
+        public string CompanyId
+        {
+            get { return Entity?.CompanyId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompanyId, value))
+                {
+                    Entity.CompanyId = value;
+                    RaisePropertyChanged(() => CompanyId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="AgentDetailResponse.Name"/>
+        /// </summary>
+        public string Name
+        {
+            get { return Entity?.Name; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Name, value))
+                {
+                    Entity.Name = value;
+                    RaisePropertyChanged(() => Name);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using EvraTo.Contracts.Custom.EntityPurchasing;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -269,6 +271,9 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             {
                 if (Set(() => SelectedReason, ref _selectedReason, value))
                 {
+                    // The reason's attribute bits say what the movement needs.
+                    IsVesReq = HasAttribute(value, InventoryReasonAttribute.RequireVessel);
+                    IsOffReq = HasAttribute(value, InventoryReasonAttribute.TransferringCode);
                     SelectedReasonChanged?.Invoke(value);
                 }
             }
@@ -305,5 +310,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// True when the reason's attribute sum holds the attribute's bit.
+        /// </summary>
+        private static bool HasAttribute(InventoryHistoryReason reason, InventoryReasonAttribute attribute)
+        {
+            return reason != null && (reason.Attribute & Convert.ToInt32(attribute.GetKeyValue())) != 0;
+        }
     }
 }

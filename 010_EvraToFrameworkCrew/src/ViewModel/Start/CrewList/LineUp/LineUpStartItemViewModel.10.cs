@@ -463,7 +463,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             LineupCrewDetailViewModel linupCrews = GetSelectedLineupCrew();
             if (linupCrews != null)
             {
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, linupCrews.CrewId);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, linupCrews.CrewId, null, false, null);
             }
         }
         /// <summary>
@@ -514,7 +514,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                 VMService.DialogService.AlertOnUI(MessageType.Information, "Please select a crew.");
                 return;
             }
-            VMService.ModuleNavigationService.Crew.CrewingNavigateContractStartView(crewId, this._vesselId, crewServiceId, crewContractDetailId);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateContractStartView(crewId, this._vesselId, crewServiceId, crewContractDetailId, NavigationContext);
         }
 
         /// <summary>

@@ -23,6 +23,7 @@ using EvraTo.Framework.Common.Module.View;
 using EvraTo.Framework.Common.ModuleNavigation.CrewRiskAssessment;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Crew.ViewModel.Data;
 
@@ -67,7 +68,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             // several selected, the dialog opens as a new travel for all of them.
             var travelId = selectedItem?.TravelId;
             var serviceId = selectedItem?.CrewServiceId;
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditTravelDialogView(NavigationContext, GetTravelParameter(null), travelId, modifyInLoop: false, canModifyCrewName: false, serviceIdToEdit: serviceId);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditTravelDialogView(NavigationContext, GetTravelParameter(null), travelId, isOpenedFromTravelTab: false, isInViewMode: false, serviceId: serviceId);
         }
 
         /// <summary>
@@ -92,7 +93,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                 // The service id is passed only when exactly one row is selected. Otherwise it is
                 // null even when a row was handed in.
                 var serviceId = IsSingleCrewSelected() ? selectedItem?.CrewServiceId : null;
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditTravelDialogView(NavigationContext, parameter, selectedItem.TravelId, modifyInLoop: false, canModifyCrewName: false, serviceIdToEdit: serviceId);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditTravelDialogView(NavigationContext, parameter, selectedItem.TravelId, isOpenedFromTravelTab: false, isInViewMode: false, serviceId: serviceId);
             }
         }
 
@@ -340,7 +341,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             // silently.
             if (travel == null) return;
             var serviceId = travel?.CrewServiceId;
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditTravelDialogView(NavigationContext, GetTravelParameter(travel), travel?.TravelId, modifyInLoop: false, canModifyCrewName: false, serviceIdToEdit: serviceId); ;
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditTravelDialogView(NavigationContext, GetTravelParameter(travel), travel?.TravelId, isOpenedFromTravelTab: false, isInViewMode: false, serviceId: serviceId); ;
         }
 
         /// <summary>
@@ -405,7 +406,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                 IsAddEmergencyContactPopupOpen = false;
                 // SelectedAgent is used without a null check, so an agent has to be chosen before
                 // this runs.
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddAgentEmergencyContact(NavigationContext, SelectedAgent.Entity.CompanyId);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddAgentEmergencyContact(NavigationContext, SelectedAgent.Entity.CompanyId, null);
             }
         }
 
@@ -498,7 +499,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                     // A cancelled dialog or an empty file choice does nothing.
                     if (b == true && result.FileNames != null && result.FileNames.Any())
                     {
-                        VMService.ModuleNavigationService.Crew.CrewingNavigateAddAttachmentEditableDialogView(NavigationContext, result.FileNames, selectedItem.CrewId, parameter: GetAttachmentParameter(selectedItem));
+                        VMService.ModuleNavigationService.Crew.CrewingNavigateAddAttachmentEditableDialogView(NavigationContext, result.FileNames, selectedItem.CrewId, null, attachmentParameter: GetAttachmentParameter(selectedItem));
                     }
                 });
             }

@@ -32,6 +32,8 @@ using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.Data.Helper;
 using EvraTo.Framework.Resource.Common;
 using EvraTo.Framework.Resource.Helpers;
+using Constants = EvraTo.Framework.Resource.Helpers.Constants;
+using ReportParameter = EvraTo.Contracts.DtoClasses.ReportLightTypes.ReportParameter;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 {

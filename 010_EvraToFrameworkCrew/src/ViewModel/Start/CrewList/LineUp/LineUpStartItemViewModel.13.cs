@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.Model;
 using System.Diagnostics;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Crew.ViewModel.Data;
+using EvraTo.Framework.Crew.View.Start.CrewList.LineUp;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.DataServices.Shared.Contracts.Common;
@@ -91,7 +92,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
         {
             if (TORVALIXSummaryView == null)
             {
-                TORVALIXSummaryView = new TORVALIXSummaryViewModel(this.NavigationContext);
+                TORVALIXSummaryView = new TORVALIXSummaryViewModel(this.NavigationContext, null);
             }
 
             if (IsTORVALIXSummaryVisible)
@@ -102,7 +103,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                             CrewLineupDetails.OnsignerList.Where(x => !string.IsNullOrWhiteSpace(x.JsaJobDetailId)).Select(x => x.JsaJobDetailId).Distinct().ToList() :
                             null;
                 TORVALIXSummaryView.VesselName = this.VesselName;
-                TORVALIXSummaryView.RefreshAsync(jsaJobIdList: jsaList, isLineUp: true);
+                TORVALIXSummaryView.RefreshAsync(jobDetailsIds: jsaList, isRefreshAfterSubmitForApproval: false);
             }
             else
             {

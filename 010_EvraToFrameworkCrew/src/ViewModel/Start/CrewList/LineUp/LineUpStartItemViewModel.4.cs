@@ -15,6 +15,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
 using EvraTo.Framework.Common.Module.ViewModel.Crew;
+using UserPreference = EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase;
@@ -36,7 +37,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             var excludeColumns = new List<CrewLineUpAdditionalColumns>();
             if (!CrewRoleRightsBasedAction.ContractAddEdit)
             {
-                excludeColumns.Add(CrewLineUpAdditionalColumns.Wage);
+                excludeColumns.Add(CrewLineUpAdditionalColumns.WageScale);
             }
             // Wage is offered only to users with contract add/edit rights, so without that right
             // it can never be ticked and its column stays hidden.
@@ -86,7 +87,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                     {
                         ColumnsVisibility.IsSchengenVisaColumnVisible = item.IsSelected;
                     }
-                    if (tmp1 == CrewLineUpAdditionalColumns.PMOS)
+                    if (tmp1 == CrewLineUpAdditionalColumns.PMOSDate)
                     {
                         ColumnsVisibility.IsPMOSDateColumnVisible = item.IsSelected;
                     }
@@ -98,7 +99,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                     {
                         ColumnsVisibility.IsHotelColumnVisible = item.IsSelected;
                     }
-                    if (tmp1 == CrewLineUpAdditionalColumns.Transfer)
+                    if (tmp1 == CrewLineUpAdditionalColumns.Transfers)
                     {
                         ColumnsVisibility.IsTransferColumnVisible = item.IsSelected;
                     }
@@ -106,11 +107,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                     {
                         ColumnsVisibility.IsFlightColumnVisible = item.IsSelected;
                     }
-                    if (tmp1 == CrewLineUpAdditionalColumns.Airports)
+                    if (tmp1 == CrewLineUpAdditionalColumns.HomeAirport)
                     {
                         ColumnsVisibility.IsAirportColumnVisible = item.IsSelected;
                     }
-                    if (tmp1 == CrewLineUpAdditionalColumns.BookingReference)
+                    if (tmp1 == CrewLineUpAdditionalColumns.BookingReferencePNR)
                     {
                         ColumnsVisibility.IsBookingReferencePNRColumnVisible = item.IsSelected;
                     }
@@ -118,11 +119,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                     {
                         ColumnsVisibility.IsFromToColumnVisible = item.IsSelected;
                     }
-                    if (tmp1 == CrewLineUpAdditionalColumns.Departure)
+                    if (tmp1 == CrewLineUpAdditionalColumns.DepartureDate)
                     {
                         ColumnsVisibility.IsDepartureColumnVisible = item.IsSelected;
                     }
-                    if (tmp1 == CrewLineUpAdditionalColumns.Time)
+                    if (tmp1 == CrewLineUpAdditionalColumns.TravelTime)
                     {
                         ColumnsVisibility.IsTimeColumnVisible = item.IsSelected;
                     }
@@ -130,11 +131,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                     {
                         ColumnsVisibility.IsCostColumnVisible = item.IsSelected;
                     }
-                    if (tmp1 == CrewLineUpAdditionalColumns.SignOnTargetCost)
+                    if (tmp1 == CrewLineUpAdditionalColumns.OnSignerTargetCost)
                     {
                         ColumnsVisibility.IsOnSignerTargetCostVisible = item.IsSelected;
                     }
-                    if (tmp1 == CrewLineUpAdditionalColumns.SignOffTargetCost)
+                    if (tmp1 == CrewLineUpAdditionalColumns.OffSignerTargetCost)
                     {
                         ColumnsVisibility.IsOffSignerTargetCostVisible = item.IsSelected;
                     }
@@ -146,11 +147,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                     {
                         ColumnsVisibility.IsNotesColumnVisible = item.IsSelected;
                     }
-                    if (tmp1 == CrewLineUpAdditionalColumns.Wage)
+                    if (tmp1 == CrewLineUpAdditionalColumns.WageScale)
                     {
                         ColumnsVisibility.IsWageColumnVisible = item.IsSelected;
                     }
-                    if (tmp1 == CrewLineUpAdditionalColumns.Attachment)
+                    if (tmp1 == CrewLineUpAdditionalColumns.LineupCrewAttachment)
                     {
                         ColumnsVisibility.IsAttachmentColumnVisible = item.IsSelected;
                     }

@@ -315,7 +315,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.VesselApproval
             CoverageLookUp = new List<Lookup>();
             foreach (EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.PoolConfigurationTabCoverageType vesselType in GetValues<EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.PoolConfigurationTabCoverageType>())
             {
-                tempCoverageLookup.Add(new Lookup { Identifier = GetKeyValue(vesselType), Description = GetDescription(vesselType) });
+                tempCoverageLookup.Add(new Lookup { Identifier = GetKeyValue(vesselType), Description = vesselType.GetDescription() });
             }
             CoverageLookUp = tempCoverageLookup;
 
@@ -327,7 +327,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.VesselApproval
             RuleTypeLookUp = new List<Lookup>();
             foreach (EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.PoolConfigurationTabRuleType ruleType in GetValues<EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations.PoolConfigurationTabRuleType>())
             {
-                tempRuleTypeLookup.Add(new Lookup { Identifier = GetKeyValue(ruleType), Description = GetDescription(ruleType) });
+                tempRuleTypeLookup.Add(new Lookup { Identifier = GetKeyValue(ruleType), Description = ruleType.GetDescription() });
             }
             RuleTypeLookUp = tempRuleTypeLookup;
             #endregion

@@ -241,6 +241,22 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
         }
 
         /// <summary>
+        /// Loads the appraisal's attachments (category AppraisalAttachments) for the cah id and
+        /// vessel; a new appraisal (no cah id) starts with none.
+        /// </summary>
+        private async Task InitialiseItemsAsync(string cahId, string vesselId, System.Threading.CancellationToken token)
+        {
+            Attachments?.Cleanup();
+            Attachments = new DocumentDetailCollectionViewModel(NavigationContext, new Common.ModuleNavigation.Common.AttachmentParameters
+            {
+                Category = DocumentCategory.AppraisalAttachments,
+                SourceId = cahId,
+                VesselId = vesselId
+            });
+            await Attachments.RefreshAsync();
+        }
+
+        /// <summary>
         /// Uploads only when both ids are present. SourceId is set first so the stored files are
         /// linked to this appraisal.
         /// </summary>
@@ -253,7 +269,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
                 if (!string.IsNullOrWhiteSpace(cahId) && !string.IsNullOrWhiteSpace(vesselId) && Attachments != null)
                 {
                     Attachments.Parameters.SourceId = cahId;
-                    await Attachments.UploadAttachments(id: vesselId, secondaryId: cahId, category: DocumentCategory.AppraisalAttachments);
+                    await Attachments.UploadAttachments(vesselId: vesselId, sourceId: cahId, category: DocumentCategory.AppraisalAttachments);
                 }
             }
             catch (OperationCanceledException) { }
@@ -285,7 +301,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
         /// Loading counts as not being an edit: _isInitialLoad stays false until loading is done,
         /// so filling fields does not mark the screen dirty.
         /// </summary>
-        private async Task RefreshDetails(bool fromRefresh)
+        private async Task RefreshDetails(bool fromRefresh = false)
         {
             _isInitialLoad = false;
 

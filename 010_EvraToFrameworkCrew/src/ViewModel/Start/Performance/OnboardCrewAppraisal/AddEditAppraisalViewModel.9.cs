@@ -18,6 +18,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModelBase.CrewMaintenance;
 using EvraTo.Framework.Common.ViewModel;
+using VesselSpecificAttribute = EvraTo.Contracts.Custom.Common.VesselSpecificAttribute;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
 {

@@ -497,7 +497,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
             };
             TimeLine = new TimeLineViewModel(NavigationContext, crewId);
             // Only expired and expiring documents are shown on the summary.
-            ActiveDocumentList = new CrewSummaryDocCollectionViewModel(NavigationContext, crewDetails) {IsExpiredSelected = true, IsExpiringSelected = true};
+            ActiveDocumentList = new CrewSummaryDocCollectionViewModel(NavigationContext, crewDetails, null) {IsExpiredSelected = true, IsExpiringSelected = true};
             ActiveDocumentList.RefreshCollection();
 
             ContactAndUpdates = new ContactAndUpdatesViewModel(NavigationContext, crewId);

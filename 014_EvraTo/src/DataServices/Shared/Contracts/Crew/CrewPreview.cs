@@ -23,7 +23,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string Rank { get; set; }
         public string Nationality { get; set; }
         public string CrewOffice { get; set; }
-        public string CurrentSeniority { get; set; }
+        public DateTime? CurrentSeniority { get; set; }
         public string CrewCoordinatingOffice { get; set; }
         public string RankId { get; set; }
         public DateTime? CompanySeniorityDate { get; set; }
@@ -37,5 +37,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string PlaceOfBirth { get; set; }
         public string CrewPromotionHeaderId { get; set; }
         public DateTime? PreferredOnboard { get; set; }
+        public DateTime? CrewDueRelief { get; set; }
+        public string DepartmentId { get; set; }
     }
 }

@@ -40,5 +40,6 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string CrewPrimaryEmailId { get; set; }
         public string CrewOwnerPoolId { get; set; }
         public string NavigateSelectedTab { get; set; }
+        public bool IsNavigateToServiceHistoryTab { get; set; }
     }
 }

@@ -14,6 +14,9 @@ namespace EvraTo.DataServices.Shared.Enumerations.Crew
         Date,
 
         [EnumValueData(Name = "String", KeyValue = "String")]
-        String
+        String,
+
+        [EnumValueData(Name = "Value", KeyValue = "Value")]
+        Value
     }
 }

@@ -16,6 +16,8 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         [EnumValueData(Name = "Regular", KeyValue = "Regular")]
         Regular,
         [EnumValueData(Name = "Offshore", KeyValue = "Offshore")]
-        Offshore
+        Offshore,
+        [EnumValueData(Name = "Initial Appraisal", KeyValue = "InitialAppraisal")]
+        InitialAppraisal
     }
 }

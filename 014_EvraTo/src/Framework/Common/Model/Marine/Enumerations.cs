@@ -486,7 +486,10 @@ namespace EvraTo.Framework.Common.Model.Marine
             EVRATO_OFFICE_ROLES = 3,
 
             [EnumValueData(Name = "VesselRolePermission", KeyValue = "VesselRolePermission")]
-            VesselRolePermission = 4
+            VesselRolePermission = 4,
+
+            [EnumValueData(Name = "JSALibraryJobDetail", KeyValue = "JSALibraryJobDetail")]
+            JsaLibrary = 5
         }
         /// <summary>
         /// Key codes are not consecutive (339, 348, 349, 506, 507, 581) while the integers run 0 to
@@ -516,7 +519,9 @@ namespace EvraTo.Framework.Common.Model.Marine
             [EnumValueDataAttribute(KeyValue = "GLAS00000506", Name = "Inspection Type And Rank Mapping")]
             InspectionType = 8,
             [EnumValueDataAttribute(KeyValue = "GLAS00000507", Name = "Inspection Type And Role Mapping")]
-            MapOfficeRoleWithInspectionType = 9
+            MapOfficeRoleWithInspectionType = 9,
+            [EnumValueDataAttribute(KeyValue = "GLAS00000581", Name = "JSA Library And EPermit Mapping")]
+            JSALibraryAndeRegister = 10
         }
         /// <summary>
         /// Keys run SYST00000395 to SYST00000404 for values 0 to 9, then jump to SYST00000456 for

@@ -110,5 +110,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         /// sub-status.
         /// </summary>
         public Action<bool, object, string> SaveExecutedFromPMD { get; set; }
+
+        /// <summary>
+        /// The bio-data tab the opened crew member's screen selects first.
+        /// </summary>
+        public string NavigateSelectedTab { get; set; }
     }
 }

@@ -199,7 +199,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
             NavigationService.NavigateDialog("Crew", "AddEditPlanningDetailsDialogView", navigationContext, parameters);
         }
 
-        public void CrewingNavigateAddEditScheduledContact(INavigationContext navigationContext, string crewId, string selectedScheduledContract, bool isEditScheduledContract, object mobilisationScheduledContractOverDueStatusId)
+        public void CrewingNavigateAddEditScheduledContact(INavigationContext navigationContext, string crewId, string selectedScheduledContract = null, bool isEditScheduledContract = false, object mobilisationScheduledContractOverDueStatusId = null)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -275,7 +275,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
             NavigationService.NavigateDialog("Crew", "ReliefHistoryView", navigationContext, parameters);
         }
 
-        public void CrewingNavigateAddContactedDetail(INavigationContext navigationContext, string crewId, Action updateSummaryPanelMethod, bool isContactAdddedFromMO = false, string scheduledContactId = null)
+        public void CrewingNavigateAddContactedDetail(INavigationContext navigationContext, string crewId, Action updateSummaryPanelMethod = null, bool isContactAdddedFromMO = false, string scheduledContactId = null)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -579,7 +579,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
             NavigationService.NavigateDialog("Crew", "SelectSeafarerDialogView", navigationContext, parameters);
         }
 
-        public void CrewingNavigateAddEditCrewTaskDialogView(INavigationContext navigationContext, string crewId, object entity)
+        public void CrewingNavigateAddEditCrewTaskDialogView(INavigationContext navigationContext, string crewId, object entity = null)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -719,7 +719,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
             NavigationService.NavigateDialog("Crew", "UpdateOnsignersPlanToJoinDialogView", navigationContext, parameters);
         }
 
-        public void CrewingNavigateExperienceMatrixDialogView(INavigationContext navigationContext, string vesselId, string vesselName, CrewListDetail SelectedVacancy, bool isOpenFromPlan, CreateTBASlotDetail SelectedTBASlot)
+        public void CrewingNavigateExperienceMatrixDialogView(INavigationContext navigationContext, string vesselId, string vesselName, CrewListDetail SelectedVacancy, bool isOpenFromPlan, CreateTBASlotDetail SelectedTBASlot = null)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -851,7 +851,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
             NavigationService.NavigateDialog("Crew", "AddAttachmentEditableDialogView", navigationContext, parameters);
         }
 
-        public void CrewingNavigateAddCrewDocumentGroupFilterDialogView(INavigationContext navigationContext, SpecialisedObservableCollection<string> selectedDocuments, string lengthOfContract, Action<Dictionary<string, object>> updateCrewDocumentSearchDetails, Action<List<Lookup>> updateComplainceFilter)
+        public void CrewingNavigateAddCrewDocumentGroupFilterDialogView(INavigationContext navigationContext, SpecialisedObservableCollection<string> selectedDocuments, string lengthOfContract, Action<Dictionary<string, object>> updateCrewDocumentSearchDetails, Action<List<Lookup>> updateComplainceFilter = null)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -1170,7 +1170,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
             NavigationService.NavigateDialog("Crew", "CrewPreviousVersionsOfDocumentView", context, parameter);
         }
 
-        public void NavigateToUpdateRequirementStatus(INavigationContext navigationContext, string requirementId, bool allCandidatesAreRejected, Action<bool> recruitmentStatusUpdated, bool isBerthAutoApprove)
+        public void NavigateToUpdateRequirementStatus(INavigationContext navigationContext, string requirementId, bool allCandidatesAreRejected, Action<bool> recruitmentStatusUpdated, bool isBerthAutoApprove = false)
         {
             var parameters = new Dictionary<string, object>
             {
@@ -1739,6 +1739,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         public void NavigateDocumentTemplateDialog(INavigationContext navigationContext)
         {
             NavigationService.NavigateDialog("Crew", "DocumentTemplateView", navigationContext);
+        }
+
+        public void CrewingNavigateContractStartView(string crewId, string vesselId, string serviceId, string contractId, bool isPermanentContract, object additionalData = null)
+        {
+            CrewingNavigateContractStartView(crewId, vesselId, serviceId, contractId, null, isPermanentContract, additionalData);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
 
         public bool IsInEditMode { get; set; }
 
-        public bool IsLastAppraisal { get; set; }
+        public bool? IsLastAppraisal { get; set; }
 
         public bool IsFromPerformance { get; set; }
 

@@ -80,7 +80,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         /// arguments and no default, so it must always be passed.
         /// </summary>
         void CrewingNavigateAddEditPlanningDetails(INavigationContext navigationContext, object crewRecord, object vacancyDetails, object crewBioDataRecord, Action updateCrewHeaderDetails);
-        void CrewingNavigateAddEditScheduledContact(INavigationContext navigationContext, string crewId, string selectedScheduledContract, bool isEditScheduledContract, object mobilisationScheduledContractOverDueStatusId);
+        void CrewingNavigateAddEditScheduledContact(INavigationContext navigationContext, string crewId, string selectedScheduledContract = null, bool isEditScheduledContract = false, object mobilisationScheduledContractOverDueStatusId = null);
         void CrewingNavigateAddEditLineUp(INavigationContext navigationContext, string vesselId, string vesselName, string lineupId, Action refreshAfterSave = null);
         void CrewingNavigateCrewListUpdateOnboardRecord(INavigationContext navigationContext, object entity);
         /// <summary>
@@ -100,7 +100,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         /// The flag defaults to false and the scheduled-contact id to null. A caller that passes
         /// neither gets the plain add-contact path.
         /// </summary>
-        void CrewingNavigateAddContactedDetail(INavigationContext navigationContext, string crewId, Action updateSummaryPanelMethod, bool isContactAdddedFromMO = false, string scheduledContactId = null);
+        void CrewingNavigateAddContactedDetail(INavigationContext navigationContext, string crewId, Action updateSummaryPanelMethod = null, bool isContactAdddedFromMO = false, string scheduledContactId = null);
         void CrewingNavigateMyGroup(INavigationContext navigationContext);
         /// <summary>
         /// This member has the longest parameter list here, with three optional trailing
@@ -161,7 +161,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         /// </summary>
         void CrewingNavigateTravelTragetCostDialogView(INavigationContext navigationContext, string serviceId, decimal? travelTargetCost, Action<decimal> travelTargetCostUpdated);
         void CrewingNavigateSelectSeafarerDialogView(INavigationContext navigationContext, string crewId, object entity);
-        void CrewingNavigateAddEditCrewTaskDialogView(INavigationContext navigationContext, string crewId, object entity);
+        void CrewingNavigateAddEditCrewTaskDialogView(INavigationContext navigationContext, string crewId, object entity = null);
         void CrewingNavigateReassignTaskDialogView(INavigationContext naviagtionContext, Object userTaskDetailsViewModel, bool isChangeOwner, string crewId);
         void CrewingNavigateUpdateTaskStatusDialogView(INavigationContext naviagtionContext, Object userTaskDetailsViewModel);
         void CrewingNavigateUserNotesDialogView(INavigationContext navigationContext, string recipientId, Action<bool, string> onUserTaskAdditionalDataDialogSaveExecuted);
@@ -185,7 +185,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         /// reported as well as a set one.
         /// </summary>
         void CrewingNavigateUpdateOnsignersPlanToJoinDialogView(INavigationContext navigationContext, DateTime? arrivalDate, DateTime? departureDate, Action<DateTime?, Boolean> updatePlanToJoinDate);
-        void CrewingNavigateExperienceMatrixDialogView(INavigationContext navigationContext, string vesselId, string vesselName, CrewListDetail SelectedVacancy, bool isOpenFromPlan, CreateTBASlotDetail SelectedTBASlot);
+        void CrewingNavigateExperienceMatrixDialogView(INavigationContext navigationContext, string vesselId, string vesselName, CrewListDetail SelectedVacancy, bool isOpenFromPlan, CreateTBASlotDetail SelectedTBASlot = null);
         void CrewingNavigateCheckCrewComplianceDialogView(INavigationContext navigationContext, Dictionary<string, object> parameters);
         void CrewingNavigateVerifyCrewTaskDocumentsView(string poolId);
         void CrewRejectDocumentDialogView(INavigationContext navigationContext, Action<Dictionary<string, object>> updateDocumentRejectedReason);
@@ -217,7 +217,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         /// one the compliance filter as lookups. Either may be invoked, depending on the
         /// implementation.
         /// </summary>
-        void CrewingNavigateAddCrewDocumentGroupFilterDialogView(INavigationContext navigationContext, SpecialisedObservableCollection<string> selectedDocuments, string lengthOfContract, Action<Dictionary<string, object>> updateCrewDocumentSearchDetails, Action<List<Lookup>> updateComplainceFilter);
+        void CrewingNavigateAddCrewDocumentGroupFilterDialogView(INavigationContext navigationContext, SpecialisedObservableCollection<string> selectedDocuments, string lengthOfContract, Action<Dictionary<string, object>> updateCrewDocumentSearchDetails, Action<List<Lookup>> updateComplainceFilter = null);
         void CrewingNavigateAddDocumentForCrewListReportView(INavigationContext navigationContext, List<CrewDocumentTypeLookup> documentsList, List<DocumentTemplateDetails> documentTemplateList, List<SelectedDocumentDetails> selectedDocumentDetails, string selectedTemplateId, Action<List<SelectedDocumentDetails>> updateCrewDocumentSearchDetails, Action<string> updatedDocumentTemplateId);
         /// <summary>
         /// The selected ranks go in as an observable collection, and the callback hands back the
@@ -284,7 +284,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         /// The callback reports the updated recruitment status as a bool. The auto-approve flag is
         /// required and placed last.
         /// </summary>
-        void NavigateToUpdateRequirementStatus(INavigationContext navigationContext, string requirementId, bool allCandidatesAreRejected, Action<bool> recruitmentStatusUpdated, bool isBerthAutoApprove);
+        void NavigateToUpdateRequirementStatus(INavigationContext navigationContext, string requirementId, bool allCandidatesAreRejected, Action<bool> recruitmentStatusUpdated, bool isBerthAutoApprove = false);
         /// <summary>
         /// The cancellation callback returns the notes together with a nullable int, so the int may
         /// be absent.
@@ -400,5 +400,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         void NavigateManageCrewMobileAccountView(INavigationContext navigationContext, CrewNavParam param);
         void NavigateViewGenericRiskAssessmentDialog(INavigationContext navigationContext, string riskAssessmentGenericId);
         void NavigateDocumentTemplateDialog(INavigationContext navigationContext);
+
+        /// <summary>
+        /// Opens the contract start screen of a planned service, as the planning screens call it.
+        /// </summary>
+        void CrewingNavigateContractStartView(string crewId, string vesselId, string serviceId, string contractId, bool isPermanentContract, object additionalData = null);
     }
 }

@@ -344,6 +344,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.StockMove
       if (detail != null)
       {
         Details = new InventoryMovementDetailsViewModel(detail, NavigationContext);
+        Details.IsWareHouseEnabled = IsWarehouseEnabled = VMService.ModuleService.GlobalSettings != null && VMService.ModuleService.GlobalSettings.PurchEnableWarehouseMgmt;
         Details.PropertyChanged += this.Details_PropertyChanged;
         Details.SelectedReasonChanged += this.SelectedReasonChanged;
         if (detail.ProductLocations != null && detail.ProductLocations.Any() && Locations != null)
@@ -956,7 +957,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.StockMove
     }
 
     /// <summary>
-    /// Office lookups cover office and vessel companies. The lookup is stored in CompanyLookup and
+    /// Office lookups cover office and vessel companies. The lookup is stored in CompanyLookupOff and
     /// reports changes through the office handler.
     /// </summary>
     private void InitialiseOfficeCompanyLookup()
@@ -972,7 +973,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.StockMove
         ShowCurrency = true,
         ShowCredit = false
       };
-      CompanyLookup = new CompanyLookupControlViewModel(NavigationContext, lookupParameter, this.CompanyLookupOff_SelectedItemChanged, false);
+      CompanyLookupOff = new CompanyLookupControlViewModel(NavigationContext, lookupParameter, this.CompanyLookupOff_SelectedItemChanged, false);
     }
 
     private void CompanyLookupOff_SelectedItemChanged(BaseScrollItem<CompanySearchResponse> selectedItem)

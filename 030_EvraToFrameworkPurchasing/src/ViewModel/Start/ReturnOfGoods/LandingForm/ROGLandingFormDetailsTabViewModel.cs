@@ -17,6 +17,8 @@ using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Framework.Common.Model.Marine.Common;
+using MaintenanceAttributeLookup = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceAttributeLookup;
+using MaintenanceAttributeLookupCode = EvraTo.Framework.Common.Model.Marine.Common.MaintenanceAttributeLookupCode;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
@@ -456,7 +458,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
                 {
                     CompanyTypes = companyTypes,
                     ShowCurrency = false,
-                    SelectedItem = selectedCompany,
+                    SelectedItem = selectedCompany != null ? new BaseScrollItem<CompanySearchResponse>(selectedCompany) : null,
                 }, OnSelectedCompanyChanged);
             }
         }
@@ -544,7 +546,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
                 {
                     CompanyTypes = companyTypes,
                     ShowCurrency = false,
-                    SelectedItem = selectedCompany,
+                    SelectedItem = selectedCompany != null ? new BaseScrollItem<CompanySearchResponse>(selectedCompany) : null,
                 }, OnSelectedSupplierCompanyChanged);
             }
         }
@@ -664,7 +666,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
                 {
                     CompanyTypes = companyTypes,
                     ShowCurrency = false,
-                    SelectedItem = selectedCompany,
+                    SelectedItem = selectedCompany != null ? new BaseScrollItem<CompanySearchResponse>(selectedCompany) : null,
                 }, OnSelectedForwardingCompanyChanged);
             }
         }

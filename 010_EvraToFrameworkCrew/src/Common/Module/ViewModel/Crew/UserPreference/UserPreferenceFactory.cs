@@ -18,6 +18,15 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Crew.UserPreference
 
         /// <summary>The crew in the user's recent working list, one entry a crew member.</summary>
         public static UserPreferenceStore<CrewWorkingListUserPreferenceDetail> CrewWorkingList { get; } = new UserPreferenceStore<CrewWorkingListUserPreferenceDetail>("CrewWorkingList", x => x.CrewID);
+
+        /// <summary>The lineup grid's chosen additional columns (one entry).</summary>
+        public static UserPreferenceStore<CrewLineupUserPreference> CrewLineup { get; } = new UserPreferenceStore<CrewLineupUserPreference>("CrewLineup", x => string.Empty);
+
+        /// <summary>The lineup grid's column order (one entry).</summary>
+        public static UserPreferenceStore<LineupGridViewColumnOrderUserPreference> LineupGridViewColumnOrder { get; } = new UserPreferenceStore<LineupGridViewColumnOrderUserPreference>("LineupGridViewColumnOrder", x => string.Empty);
+
+        /// <summary>The plan reliever crew search's chosen additional columns (one entry).</summary>
+        public static UserPreferenceStore<PlanRelieverCrewSearchUserPreference> PlanRelieverCrewSerach { get; } = new UserPreferenceStore<PlanRelieverCrewSearchUserPreference>("PlanRelieverCrewSearch", x => string.Empty);
     }
 
     /// <summary>

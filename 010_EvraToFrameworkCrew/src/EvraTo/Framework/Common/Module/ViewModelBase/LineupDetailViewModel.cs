@@ -3,6 +3,7 @@ using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
 using System.Collections.Generic;
+using EvraTo.DataServices.Shared.Enumerations.Crew;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
 {
@@ -321,6 +322,171 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        #endregion
+
+        #region Lineup members
+
+        private List<LineupCrewDetailViewModel> _onsignerList;
+        private List<LineupCrewDetailViewModel> _offsignerList;
+        private DateTime? _arrivalTime;
+        private DateTime? _departureTime;
+        private bool _isCrewDateChanges;
+        private int[] _onsignerTravelCounts = new int[4];
+        private int[] _offsignerTravelCounts = new int[4];
+
+        /// <summary>
+        /// The crew joining the vessel in this lineup.
+        /// </summary>
+        public List<LineupCrewDetailViewModel> OnsignerList
+        {
+            get { return _onsignerList; }
+            set { Set(() => OnsignerList, ref _onsignerList, value); }
+        }
+
+        /// <summary>
+        /// The crew leaving the vessel in this lineup.
+        /// </summary>
+        public List<LineupCrewDetailViewModel> OffsignerList
+        {
+            get { return _offsignerList; }
+            set { Set(() => OffsignerList, ref _offsignerList, value); }
+        }
+
+        /// <summary>
+        /// <see cref="LineupDetail.AirportId"/>
+        /// </summary>
+        public string AirportId
+        {
+            get { return Entity?.AirportId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.AirportId, value))
+                {
+                    Entity.AirportId = value;
+                    RaisePropertyChanged(() => AirportId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LineupDetail.VoyageNumber"/>
+        /// </summary>
+        public string VoyageNumber
+        {
+            get { return Entity?.VoyageNumber; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VoyageNumber, value))
+                {
+                    Entity.VoyageNumber = value;
+                    RaisePropertyChanged(() => VoyageNumber);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="LineupDetail.VesselGenType"/>
+        /// </summary>
+        public string VesselGenType => Entity?.VesselGenType;
+
+        /// <summary>
+        /// <see cref="LineupDetail.LineupCancelled"/>
+        /// </summary>
+        public bool LineupCancelled
+        {
+            get { return Entity != null && Entity.LineupCancelled; }
+            set
+            {
+                if (Entity != null && Entity.LineupCancelled != value)
+                {
+                    Entity.LineupCancelled = value;
+                    RaisePropertyChanged(() => LineupCancelled);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The time of day of the arrival, edited beside <see cref="ArrivalDate"/>.
+        /// </summary>
+        public DateTime? ArrivalTime
+        {
+            get { return _arrivalTime; }
+            set
+            {
+                if (Set(() => ArrivalTime, ref _arrivalTime, value))
+                {
+                    IsCrewDateChanges = true;
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The time of day of the departure, edited beside <see cref="DepartureDate"/>.
+        /// </summary>
+        public DateTime? DepartureTime
+        {
+            get { return _departureTime; }
+            set
+            {
+                if (Set(() => DepartureTime, ref _departureTime, value))
+                {
+                    IsCrewDateChanges = true;
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// True once the lineup's arrival or departure time changed, so the crew's digital
+        /// documents are told on save.
+        /// </summary>
+        public bool IsCrewDateChanges
+        {
+            get { return _isCrewDateChanges; }
+            set { Set(() => IsCrewDateChanges, ref _isCrewDateChanges, value); }
+        }
+
+        public int OnsignerTravelCompletedCount => _onsignerTravelCounts[0];
+        public int OnsignerTravelAcceptedCount => _onsignerTravelCounts[1];
+        public int OnsignerTravelAwaitingCount => _onsignerTravelCounts[2];
+        public int OnsignerTravelMissingCount => _onsignerTravelCounts[3];
+        public int OffsignerTravelCompletedCount => _offsignerTravelCounts[0];
+        public int OffsignerTravelAcceptedCount => _offsignerTravelCounts[1];
+        public int OffsignerTravelAwaitingCount => _offsignerTravelCounts[2];
+        public int OffsignerTravelMissingCount => _offsignerTravelCounts[3];
+
+        /// <summary>
+        /// Counts the travel of the onsigners (their reliever travel) and offsigners (their
+        /// onboard travel): confirmed, accepted, awaiting acceptance, and missing (no travel).
+        /// </summary>
+        public void CalculateTravelSummaryCounts()
+        {
+            _onsignerTravelCounts = CountTravel(OnsignerList, x => x.RelieverTravelId, x => x.RelieverTravelStatusId);
+            _offsignerTravelCounts = CountTravel(OffsignerList, x => x.OnboardTravelId, x => x.OnboardTravelStatusId);
+            RaisePropertyChanged(string.Empty);
+        }
+
+        private static int[] CountTravel(List<LineupCrewDetailViewModel> crews, Func<LineupCrewDetailViewModel, string> travelId, Func<LineupCrewDetailViewModel, int?> travelStatusId)
+        {
+            var counts = new int[4];
+            foreach (var crew in crews ?? new List<LineupCrewDetailViewModel>())
+            {
+                if (string.IsNullOrWhiteSpace(travelId(crew)))
+                    counts[3]++;
+                else if (travelStatusId(crew) == (int)TravelStatus.Confirmed)
+                    counts[0]++;
+                else if (crew.Entity?.TravelAcceptedOn != null)
+                    counts[1]++;
+                else
+                    counts[2]++;
+            }
+            return counts;
         }
 
         #endregion
