@@ -79,7 +79,6 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// The crew member's fore, middle and surnames, as one line.
         /// </summary>
         public string CrewFullName => Entity == null ? null : string.Join(" ", new[] { Entity.CrewForeName, Entity.CrewMiddleNames, Entity.CrewSurname }.Where(x => !string.IsNullOrWhiteSpace(x)));
-    
 
         /// <summary>
         /// <see cref="CrewPersonalHeaderDetaislResponse.IsCrewMobileUser"/>
