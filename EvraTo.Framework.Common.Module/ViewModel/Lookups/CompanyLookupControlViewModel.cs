@@ -76,6 +76,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Lookups
                     {
                         CompanyTypeIds = GetCompanyTypeIds(),
                         CompanyName = searchText,
+                        CountryId = CompanySearchParameters.CountryId,
                         FetchDefaultCurrency = Parameters.ShowCurrency,
                         FetchDefaultCredit = Parameters.ShowCredit,
                         ClientBasedSupplierFlag = Parameters.ClientBasedSupplier

@@ -25,6 +25,14 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Marine
         }
 
         /// <summary>
+        /// A lookup of the vessel's projects whose owner reads the selection itself.
+        /// </summary>
+        public MarineProjectLookupControlViewModel(INavigationContext context, string vesselId)
+            : this(context, null, vesselId)
+        {
+        }
+
+        /// <summary>
         /// The vessel whose projects are searched; all when none.
         /// </summary>
         public string VesselId

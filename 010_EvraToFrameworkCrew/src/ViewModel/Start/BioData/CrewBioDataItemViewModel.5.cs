@@ -223,7 +223,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 
         private void AddContact()
         {
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddContactedDetail(NavigationContext, _crewDetails.Entity.CrewId, null);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddContactedDetail(NavigationContext, _crewDetails.Entity.CrewId);
         }
 
         public bool CanAddContact()
@@ -238,7 +238,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 
         private void ScheduleContact()
         {
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, _crewDetails.Entity.CrewId, null, false, null);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, _crewDetails.Entity.CrewId);
         }
 
         public bool CanScheduleContact()

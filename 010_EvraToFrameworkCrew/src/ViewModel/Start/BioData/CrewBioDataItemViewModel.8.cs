@@ -242,7 +242,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
         /// </summary>
         private void AddCrewTask()
         {
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(NavigationContext, _crewDetails.Entity.CrewId, null);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(NavigationContext, _crewDetails.Entity.CrewId);
         }
         #endregion
 

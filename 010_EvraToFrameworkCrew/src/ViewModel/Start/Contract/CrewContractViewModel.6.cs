@@ -321,7 +321,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         {
             // CrewDetail is dereferenced without a null check here, so this relies on
             // CanAddContact having enabled the command.
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddContactedDetail(NavigationContext, CrewDetail.CrewId, null);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddContactedDetail(NavigationContext, CrewDetail.CrewId);
         }
         /// <summary>
         /// This Function Check whether the Add Contact command is executable or not.
@@ -333,7 +333,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         }
         private void ScheduleContact()
         {
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, CrewDetail.CrewId, null, false, null);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, CrewDetail.CrewId);
         }
         /// <summary>
         /// This Function Check whether the Schedule Contact command is executable or not.

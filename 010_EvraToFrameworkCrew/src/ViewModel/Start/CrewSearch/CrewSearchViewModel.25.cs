@@ -181,7 +181,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
         {
             if (CrewSearchList != null && CrewSearchList.Any() && CrewSearchList.SelectedItems != null && CrewSearchList.SelectedItemCount == 1 && CrewSearchList.SelectedItems.FirstOrDefault().Entity != null)
             {
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(this.NavigationContext, CrewSearchList.SelectedItems.FirstOrDefault().Entity.CrewId, null);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(this.NavigationContext, CrewSearchList.SelectedItems.FirstOrDefault().Entity.CrewId);
             }
         }
 

@@ -358,7 +358,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
         {
             if (Parameter != null && Parameter.Entity != null)
             {
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, Parameter.Entity.CrewId, null, false, null);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, Parameter.Entity.CrewId);
             }
         }
         private bool CanEditScheduledContact()
@@ -372,7 +372,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
         {
             if (Parameter != null && Parameter.Entity != null)
             {
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, Parameter.Entity.CrewId, SelectedScheduledContact.CckId, true, null);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, Parameter.Entity.CrewId, SelectedScheduledContact.CckId, true);
             }
         }
 

@@ -281,7 +281,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
         {
             if (Parameter != null && Parameter.Entity != null)
             {
-                this.VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(this.NavigationContext, Parameter.Entity.CrewId, null);
+                this.VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewTaskDialogView(this.NavigationContext, Parameter.Entity.CrewId);
             }
         }
 

@@ -577,7 +577,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
         {
             if (CanScheduleContact())
             {
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, RecruitmentTrackingList.SelectedItem.Entity.CrewId, null, false, null);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, RecruitmentTrackingList.SelectedItem.Entity.CrewId, null);
             }
         }
         public bool CanAddNotification()

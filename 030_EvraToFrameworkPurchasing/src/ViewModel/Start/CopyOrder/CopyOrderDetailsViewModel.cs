@@ -776,7 +776,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CopyOrder
                 }
                 // The project lookup is scoped to the order's vessel. The source project is
                 // preselected from the id and name on the order.
-                ProjectLookupControl = new MarineProjectLookupControlViewModel(NavigationContext, null, PurchaseOrderDetails.VesselId);
+                ProjectLookupControl = new MarineProjectLookupControlViewModel(NavigationContext, PurchaseOrderDetails.VesselId);
                 ProjectLookupControl.SelectedItem = new ProjectLookupSearchResponseViewModel(new ProjectLookupSearchResponse() { ProjectId = PurchaseOrderDetails.ProjectId, Description = PurchaseOrderDetails.ProjectName }, NavigationContext);
                 // Runs last so the account code is checked against the vessel that is now set.
                 SetAccountCodeBySelectedVessel();
@@ -795,7 +795,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CopyOrder
         {
             if (selectedVessel != null && selectedVessel.Entity != null && !string.IsNullOrWhiteSpace(selectedVessel.Entity.VesselId))
             {
-                ProjectLookupControl = new MarineProjectLookupControlViewModel(NavigationContext, null, selectedVessel.Entity.VesselId);
+                ProjectLookupControl = new MarineProjectLookupControlViewModel(NavigationContext, selectedVessel.Entity.VesselId);
                 IsProjectEditable = true;
             }
             else

@@ -463,7 +463,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             LineupCrewDetailViewModel linupCrews = GetSelectedLineupCrew();
             if (linupCrews != null)
             {
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, linupCrews.CrewId, null, false, null);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditScheduledContact(NavigationContext, linupCrews.CrewId);
             }
         }
         /// <summary>
