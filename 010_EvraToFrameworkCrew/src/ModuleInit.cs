@@ -68,6 +68,7 @@ using EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking;
 using EvraTo.Framework.Crew.ViewModel.Start.CRATracking;
 using EvraTo.Framework.Crew.ViewModel.Start.TrainingNeedsTracking;
 using EvraTo.Framework.Crew.ViewModel.Start.TravelDesk;
+using EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement;
 
 namespace EvraTo.Framework.Crew
 {

@@ -13,11 +13,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
     /// </summary>
     public class CrewDispensationDetailViewModel : BaseEntityWrapper<CrewDispensationDetail>
     {
+        private readonly bool _forSeafarer;
+
         #region Constructors
 
-        public CrewDispensationDetailViewModel(CrewDispensationDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
+        public CrewDispensationDetailViewModel(CrewDispensationDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true, bool forSeafarer = false)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            _forSeafarer = forSeafarer;
         }
 
         /// <summary>

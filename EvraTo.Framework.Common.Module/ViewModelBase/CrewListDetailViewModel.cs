@@ -45,6 +45,14 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// A new, empty row that the screen fills itself, marked dirty on change or not.
+        /// </summary>
+        public CrewListDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty)
+            : base(new CrewListDetail(), navigationContext, true, isStartMarkingDirty, true)
+        {
+        }
+
+        /// <summary>
         /// A row of a list that follows its crew selection (IsCrewSelected).
         /// </summary>
         public CrewListDetailViewModel(CrewListDetail entity, INavigationContext navigationContext, Action onIsCrewSelectedChanged)
@@ -63,6 +71,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public string CrewId
         {
             get { return Entity?.CrewId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CrewId, value))
+                {
+                    Entity.CrewId = value;
+                    RaisePropertyChanged(() => CrewId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewListDetail.DocumentId"/>
+        /// </summary>
+        public string DocumentId
+        {
+            get { return Entity?.DocumentId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DocumentId, value))
+                {
+                    Entity.DocumentId = value;
+                    RaisePropertyChanged(() => DocumentId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -521,6 +555,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.IsBerthExpired = value;
                     RaisePropertyChanged(() => IsBerthExpired);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewListDetail.IsBerthDeleted"/>
+        /// </summary>
+        public bool IsBerthDeleted
+        {
+            get { return Entity != null ? Entity.IsBerthDeleted : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsBerthDeleted, value))
+                {
+                    Entity.IsBerthDeleted = value;
+                    RaisePropertyChanged(() => IsBerthDeleted);
                     AddConditionalIsDirty();
                 }
             }
@@ -1221,6 +1272,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _crewFullName; }
             set { Set(() => CrewFullName, ref _crewFullName, value); }
+        }
+
+        private string _relieverFullName;
+        public string RelieverFullName
+        {
+            get { return _relieverFullName; }
+            set { Set(() => RelieverFullName, ref _relieverFullName, value); }
         }
 
         private string _contractDuration;

@@ -39,6 +39,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// <see cref="CrewListVesselSummary.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewListVesselSummary.CanExportToKronos"/>
+        /// </summary>
+        public bool? CanExportToKronos
+        {
+            get { return Entity?.CanExportToKronos; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CanExportToKronos, value))
+                {
+                    Entity.CanExportToKronos = value;
+                    RaisePropertyChanged(() => CanExportToKronos);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
         /// <see cref="CrewListVesselSummary.VesselLSACrewCount"/>
         /// </summary>
         public int? VesselLSACrewCount
@@ -223,6 +257,32 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                     AddConditionalIsDirty();
                 }
             }
+        }
+
+        /// <summary>
+        /// <see cref="CrewListVesselSummary.IsCrewChangeForOffice"/>
+        /// </summary>
+        public bool? IsCrewChangeForOffice
+        {
+            get { return Entity?.IsCrewChangeForOffice; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsCrewChangeForOffice, value))
+                {
+                    Entity.IsCrewChangeForOffice = value;
+                    RaisePropertyChanged(() => IsCrewChangeForOffice);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// True when the vessel has a payment card provider
+        /// (<see cref="CrewListVesselSummary.PaymentCardProviderType"/>), so its card costs show.
+        /// </summary>
+        public bool IsPaymentCardVisible
+        {
+            get { return !string.IsNullOrWhiteSpace(Entity?.PaymentCardProviderType); }
         }
 
         /// <summary>

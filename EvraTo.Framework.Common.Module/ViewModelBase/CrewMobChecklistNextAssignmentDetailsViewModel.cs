@@ -292,6 +292,192 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.RankId"/>
+        /// </summary>
+        public string RankId
+        {
+            get { return Entity != null ? Entity.RankId : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankId, value))
+                {
+                    Entity.RankId = value;
+                    RaisePropertyChanged(() => RankId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.RankShortCode"/>
+        /// </summary>
+        public string RankShortCode
+        {
+            get { return Entity != null ? Entity.RankShortCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankShortCode, value))
+                {
+                    Entity.RankShortCode = value;
+                    RaisePropertyChanged(() => RankShortCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.RankDescription"/>
+        /// </summary>
+        public string RankDescription
+        {
+            get { return Entity != null ? Entity.RankDescription : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankDescription, value))
+                {
+                    Entity.RankDescription = value;
+                    RaisePropertyChanged(() => RankDescription);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.DueRelief"/>
+        /// </summary>
+        public DateTime? DueRelief
+        {
+            get { return Entity != null ? Entity.DueRelief : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.DueRelief, value))
+                {
+                    Entity.DueRelief = value;
+                    RaisePropertyChanged(() => DueRelief);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.SasId"/>
+        /// </summary>
+        public int? SasId
+        {
+            get { return Entity != null ? Entity.SasId : default(int?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SasId, value))
+                {
+                    Entity.SasId = value;
+                    RaisePropertyChanged(() => SasId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.SignedOn"/>
+        /// </summary>
+        public DateTime? SignedOn
+        {
+            get { return Entity != null ? Entity.SignedOn : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SignedOn, value))
+                {
+                    Entity.SignedOn = value;
+                    RaisePropertyChanged(() => SignedOn);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.CompletedById"/>
+        /// </summary>
+        public string CompletedById
+        {
+            get { return Entity != null ? Entity.CompletedById : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CompletedById, value))
+                {
+                    Entity.CompletedById = value;
+                    RaisePropertyChanged(() => CompletedById);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.RejectReason"/>
+        /// </summary>
+        public string RejectReason
+        {
+            get { return Entity != null ? Entity.RejectReason : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RejectReason, value))
+                {
+                    Entity.RejectReason = value;
+                    RaisePropertyChanged(() => RejectReason);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.LineupPortName"/>
+        /// </summary>
+        public string LineupPortName
+        {
+            get { return Entity != null ? Entity.LineupPortName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupPortName, value))
+                {
+                    Entity.LineupPortName = value;
+                    RaisePropertyChanged(() => LineupPortName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.LineupArrivalDate"/>
+        /// </summary>
+        public DateTime? LineupArrivalDate
+        {
+            get { return Entity != null ? Entity.LineupArrivalDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupArrivalDate, value))
+                {
+                    Entity.LineupArrivalDate = value;
+                    RaisePropertyChanged(() => LineupArrivalDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewMobChecklistNextAssignmentDetails.LineupDepartureDate"/>
+        /// </summary>
+        public DateTime? LineupDepartureDate
+        {
+            get { return Entity != null ? Entity.LineupDepartureDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LineupDepartureDate, value))
+                {
+                    Entity.LineupDepartureDate = value;
+                    RaisePropertyChanged(() => LineupDepartureDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         private string _mobilisationServiceNotes;
         private string _planningServiceNotes;
         private string _onboardServiceNotes;

@@ -49,6 +49,18 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             set { Set(() => IsManualCheckSelected, ref _isManualCheckSelected, value); }
         }
 
+
+        private SpecialisedObservableCollection<CrewMobilisationChecklistQuestionViewModel> _questions;
+
+        /// <summary>
+        /// The template's questions, as the checklist fills them in.
+        /// </summary>
+        public SpecialisedObservableCollection<CrewMobilisationChecklistQuestionViewModel> Questions
+        {
+            get { return _questions; }
+            set { Set(() => Questions, ref _questions, value); }
+        }
+
         #endregion
     }
 }

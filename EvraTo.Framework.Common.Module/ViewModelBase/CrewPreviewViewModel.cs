@@ -59,6 +59,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewPreview.VesselName"/>
+        /// </summary>
+        public string VesselName
+        {
+            get { return Entity?.VesselName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselName, value))
+                {
+                    Entity.VesselName = value;
+                    RaisePropertyChanged(() => VesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewPreview.SetExternalRecordId"/>
+        /// </summary>
+        public string SetExternalRecordId
+        {
+            get { return Entity?.SetExternalRecordId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.SetExternalRecordId, value))
+                {
+                    Entity.SetExternalRecordId = value;
+                    RaisePropertyChanged(() => SetExternalRecordId);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         #endregion
     }
 }

@@ -168,6 +168,142 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 }
             }
         }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.FirstName"/>
+        /// </summary>
+        public string FirstName
+        {
+            get { return Entity != null ? Entity.FirstName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.FirstName, value))
+                {
+                    Entity.FirstName = value;
+                    RaisePropertyChanged(() => FirstName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.LastName"/>
+        /// </summary>
+        public string LastName
+        {
+            get { return Entity != null ? Entity.LastName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.LastName, value))
+                {
+                    Entity.LastName = value;
+                    RaisePropertyChanged(() => LastName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.RankShortCode"/>
+        /// </summary>
+        public string RankShortCode
+        {
+            get { return Entity != null ? Entity.RankShortCode : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.RankShortCode, value))
+                {
+                    Entity.RankShortCode = value;
+                    RaisePropertyChanged(() => RankShortCode);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.CurrentVesselName"/>
+        /// </summary>
+        public string CurrentVesselName
+        {
+            get { return Entity != null ? Entity.CurrentVesselName : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.CurrentVesselName, value))
+                {
+                    Entity.CurrentVesselName = value;
+                    RaisePropertyChanged(() => CurrentVesselName);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.VesselType"/>
+        /// </summary>
+        public string VesselType
+        {
+            get { return Entity != null ? Entity.VesselType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselType, value))
+                {
+                    Entity.VesselType = value;
+                    RaisePropertyChanged(() => VesselType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.VesselManagementOfficeType"/>
+        /// </summary>
+        public string VesselManagementOfficeType
+        {
+            get { return Entity != null ? Entity.VesselManagementOfficeType : default(string); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.VesselManagementOfficeType, value))
+                {
+                    Entity.VesselManagementOfficeType = value;
+                    RaisePropertyChanged(() => VesselManagementOfficeType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.GasExperience"/>
+        /// </summary>
+        public int GasExperience
+        {
+            get { return Entity != null ? Entity.GasExperience : default(int); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.GasExperience, value))
+                {
+                    Entity.GasExperience = value;
+                    RaisePropertyChanged(() => GasExperience);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// <see cref="CrewSearchResult.ServiceStartDate"/>
+        /// </summary>
+        public DateTime? ServiceStartDate
+        {
+            get { return Entity != null ? Entity.ServiceStartDate : default(DateTime?); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceStartDate, value))
+                {
+                    Entity.ServiceStartDate = value;
+                    RaisePropertyChanged(() => ServiceStartDate);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
         #endregion
 
         #region Vessel
@@ -191,6 +327,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public string OnBoardOrPlannedServiceId
         {
             get { return Entity?.OnBoardOrPlannedServiceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.OnBoardOrPlannedServiceId, value))
+                {
+                    Entity.OnBoardOrPlannedServiceId = value;
+                    RaisePropertyChanged(() => OnBoardOrPlannedServiceId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         private string _crewEndDateToCurrentDateDays;
@@ -221,6 +366,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public string ServiceId
         {
             get { return Entity?.ServiceId; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.ServiceId, value))
+                {
+                    Entity.ServiceId = value;
+                    RaisePropertyChanged(() => ServiceId);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         /// <summary>
@@ -229,6 +383,15 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public string Rank
         {
             get { return Entity?.Rank; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.Rank, value))
+                {
+                    Entity.Rank = value;
+                    RaisePropertyChanged(() => Rank);
+                    AddConditionalIsDirty();
+                }
+            }
         }
 
         private bool _isContractRefreshRequired;

@@ -97,6 +97,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
                 {
                     Entity.ForwardingAgentCmpId = value;
                     RaisePropertyChanged(() => ForwardingAgentCmpId);
+                    RaisePropertyChanged(() => NotInCompanyList);
                     AddConditionalIsDirty();
                 }
             }
@@ -202,15 +203,11 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public string ParentId { get; set; }
 
-        private bool _notInCompanyList;
         /// <summary>
-        /// True when the forwarding company is entered by hand rather than picked from the list.
+        /// True when the forwarding company is entered by hand rather than picked from the list:
+        /// no company of the forwarding lookup is selected.
         /// </summary>
-        public bool NotInCompanyList
-        {
-            get { return _notInCompanyList; }
-            set { Set(() => NotInCompanyList, ref _notInCompanyList, value); }
-        }
+        public bool NotInCompanyList => string.IsNullOrWhiteSpace(ForwardingAgentCmpId);
 
         private LandingFormCompanyViewModel _forwardingCompany;
         /// <summary>

@@ -169,7 +169,7 @@ namespace EvraTo.Framework.Resource.Controls
             }
 
             string typed = _text.Text;
-            _grid.Items.Filter = item => Matches(RowText(item, LookupStringifier), typed, IsFilteringCaseSensitive);
+            ((ItemsControl)_grid).Items.Filter = item => Matches(RowText(item, LookupStringifier), typed, IsFilteringCaseSensitive);
             _popup.IsOpen = true;
         }
 

@@ -46,7 +46,7 @@ namespace EvraTo.Framework.Resource.Controls
         /// </summary>
         public ICollectionView GetGridViewInternalView()
         {
-            return Items;
+            return ((System.Windows.Controls.ItemsControl)this).Items;
         }
 
         private ICommand _exportCommand;

@@ -33,6 +33,7 @@ namespace Telerik.Windows.Controls
         private readonly Telerik.Windows.Data.SortDescriptorCollection _sortDescriptors = new Telerik.Windows.Data.SortDescriptorCollection();
         private readonly GroupDescriptorCollection _groupDescriptors = new GroupDescriptorCollection();
         private bool _viewQueued;
+        private DataItemCollection _dataItems;
 
         public GridViewDataControl()
         {
@@ -55,6 +56,8 @@ namespace Telerik.Windows.Controls
         }
 
         public GridViewColumnCollection Columns { get; private set; }
+        /// <summary>The shown items, with the grid's filter descriptors.</summary>
+        public new DataItemCollection Items { get { return _dataItems ?? (_dataItems = new DataItemCollection(this)); } }
         public ObservableCollection<GridViewColumnGroup> ColumnGroups { get; private set; }
         public Telerik.Windows.Data.FilterDescriptorCollection FilterDescriptors { get { return _filterDescriptors; } }
         public Telerik.Windows.Data.SortDescriptorCollection SortDescriptors { get { return _sortDescriptors; } }
@@ -128,13 +131,13 @@ namespace Telerik.Windows.Controls
         {
             get
             {
-                var shown = Items.Cast<object>().ToList();
+                var shown = base.Items.Cast<object>().ToList();
                 return Columns.SelectMany(c => c.AggregateFunctions).Select(f => new AggregateResult(f.Compute(shown), f)).ToList();
             }
         }
 
         /// <summary>The item of the current row.</summary>
-        public object CurrentItem { get { return Items.CurrentItem; } set { Items.MoveCurrentTo(value); } }
+        public object CurrentItem { get { return base.Items.CurrentItem; } set { base.Items.MoveCurrentTo(value); } }
 
         /// <summary>The current cell: the current item in the first shown column.</summary>
         public GridViewCellInfo CurrentCellInfo
@@ -179,7 +182,7 @@ namespace Telerik.Windows.Controls
         /// <summary>Adds a new item to an editable items source and makes it current.</summary>
         public void BeginInsert()
         {
-            if (IsReadOnly || !(Items.SourceCollection is IList list) || list.IsFixedSize || list.IsReadOnly)
+            if (IsReadOnly || !(base.Items.SourceCollection is IList list) || list.IsFixedSize || list.IsReadOnly)
                 return;
             var itemType = list.GetType().GetInterfaces().Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
             if (itemType == null || itemType.IsAbstract || itemType.GetConstructor(Type.EmptyTypes) == null)
@@ -242,7 +245,7 @@ namespace Telerik.Windows.Controls
         /// <summary>Hands the filter, sort and group descriptors on to the items view.</summary>
         internal void ApplyDescriptors()
         {
-            var items = Items;
+            var items = base.Items;
             if (_filterDescriptors.Count == 0)
                 items.Filter = null;
             else

@@ -211,6 +211,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
         }
 
         /// <summary>
+        /// <see cref="CrewRecruitmentComplianceDocumentDetail.IsDocumentAllowWaiver"/>
+        /// </summary>
+        public bool IsDocumentAllowWaiver
+        {
+            get { return Entity != null ? Entity.IsDocumentAllowWaiver : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsDocumentAllowWaiver, value))
+                {
+                    Entity.IsDocumentAllowWaiver = value;
+                    RaisePropertyChanged(() => IsDocumentAllowWaiver);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
         /// <see cref="CrewRecruitmentComplianceDocumentDetail.CountryDescription"/>
         /// </summary>
         public string CountryDescription

@@ -29,6 +29,17 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
 
         #region Properties
 
+        private string _vesselName;
+        /// <summary>
+        /// The name of the vessel the configuration belongs to, as the configuring tab shows it;
+        /// the configuration itself holds only the vessel id.
+        /// </summary>
+        public string VesselName
+        {
+            get { return _vesselName; }
+            set { Set(() => VesselName, ref _vesselName, value); }
+        }
+
         /// <summary>
         /// <see cref="VesselPlanningConfiguration.CMPCellMappingDetails"/>
         /// </summary>

@@ -91,6 +91,12 @@ namespace EvraTo.Tests.Shell
             new object[] { "VoyageReporting", "EvraTo.Framework.VoyageReporting", "VoyageReportingStartView" },
             new object[] { "MarineMaintenance", "EvraTo.Framework.MarineMaintenance", "MarineMaintenanceStartView" },
             new object[] { "Purchasing", "EvraTo.Framework.Purchasing", "PurchasingStartView" },
+            new object[] { "Crew", "EvraTo.Framework.Crew", "CrewStartView" },
+            new object[] { "Homepage", "EvraTo.Framework.Homepage", "HomeView" },
+            new object[] { "SuperintendentDashboard", "EvraTo.Framework.Dashboard.Superintendent", "SuperintendentDashboardStartView" },
+            new object[] { "AccountsPayable", "EvraTo.Framework.AccountsPayable", "AccountsPayableStartView" },
+            new object[] { "DocumentManager", "EvraTo.Framework.DocumentManager", "DocumentManagerStartView" },
+            new object[] { "ProcurementMaintenance", "EvraTo.Framework.ProcurementMaintenance", "ProcurementMaintenanceStartView" },
         };
 
         /// <summary>

@@ -929,6 +929,37 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         }
 
         /// <summary>
+        /// The active state of a crew service record, as the crew list rows carry it in
+        /// ServiceActiveStatusId; 1 is the service still running (onboard).
+        /// </summary>
+        public enum ServiceActiveStatus
+        {
+            [EnumValueData(Name = "Active", KeyValue = "1")]
+            Active = 1
+        }
+
+        /// <summary>
+        /// The travel status of a crew member's booking, as the crew list rows carry it in
+        /// OnboardTravelStatusId and RelieverTravelStatusId; 10 is a confirmed booking, the one
+        /// that may be cancelled.
+        /// </summary>
+        public enum ECrewTravelStatus
+        {
+            [EnumValueData(Name = "Confirmed", KeyValue = "10")]
+            Confirmed = 10
+        }
+
+        /// <summary>
+        /// The provider that booked a crew member's travel, as the crew list rows carry it in
+        /// OnboardTravelProvider and RelieverTravelProvider; 30 is Fly2C.
+        /// </summary>
+        public enum ETravelProvider
+        {
+            [EnumValueData(Name = "Fly2C", KeyValue = "30")]
+            Fly2C = 30
+        }
+
+        /// <summary>
         /// The three members name the time zone identifier scheme in use. The Name and key are the
         /// same.
         /// </summary>

@@ -230,6 +230,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         public string CountryName;
         public string CountryId;
         public string CoyId;
+        public string FleetId;
+        public string FleetGroupId;
         private CrewListVesselSummaryViewModel _vesselSummaryDetails;
         public CrewListVesselSummaryViewModel VesselSummaryDetails
         {

@@ -539,6 +539,23 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             }
         }
 
+        /// <summary>
+        /// The start of the row's service period, as the crew list's consolidated reports read
+        /// it: the crew member's sign-on date.
+        /// </summary>
+        public DateTime? FromDate
+        {
+            get { return CrewSignOn; }
+        }
+
+        /// <summary>
+        /// The end of the row's service period: the crew member's due relief date.
+        /// </summary>
+        public DateTime? ToDate
+        {
+            get { return CrewDueRelief; }
+        }
+
         public string DepartmentName
         {
             get { return Entity == null ? null : Entity.DepartmentName; }

@@ -168,10 +168,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             Messenger.Default.Unregister<string>(this, "CE9439E6-0DF2-49B6-BEB7-D8EF91D558A0", RefreshCrewHeaderDetails);
 
 
-            // The token is built from the enum's cached description, so it matches registration
-            // only while both sides use the same description lookup.
-            Messenger.Default.Unregister<string>(this, EnumMetadataCache.EnumMetadataExtensions.GetCachedDescription(CrewWorkingListType.Permanent), this.OnMobilisationWorkingListSelected);
-            Messenger.Default.Unregister<string>(this, EnumMetadataCache.EnumMetadataExtensions.GetCachedDescription(CrewWorkingListType.StandardWorkingList), this.OnStandardWorkingListSelected);
+            // The token is built from the enum's cached description of the same members the
+            // constructor registered with, so it matches that registration.
+            Messenger.Default.Unregister<string>(this, EnumMetadataCache.EnumMetadataExtensions.GetCachedDescription(CrewWorkingListType.Mobilisation), this.OnMobilisationWorkingListSelected);
+            Messenger.Default.Unregister<string>(this, EnumMetadataCache.EnumMetadataExtensions.GetCachedDescription(CrewWorkingListType.Standard), this.OnStandardWorkingListSelected);
             Messenger.Default.Unregister<string>(this, "BankingTabSelected", this.OnBankingTabSelected);
             Messenger.Default.Unregister<string>(this, "NokSubTabSelected", this.OnNokSubTabSelected);
             Messenger.Default.Unregister<string>(this, "PolicyAssignmentSubTabSelected", this.OnPolicyAssignmentTabSelected);

@@ -24,7 +24,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     using EvraTo.Framework.Crew.ViewModel.Data;
     using EvraTo.Framework.Common.Model.Crew;
     using EvraTo.Framework.Common.Enumerations;
-    using TabIndex = Common.Module.Helper.TabIndex;
     using EvraTo.Contracts;
     using EvraTo.DataServices.Shared.Enumerations;
     using EvraTo.Framework.Common.Model.CrewNotifications;

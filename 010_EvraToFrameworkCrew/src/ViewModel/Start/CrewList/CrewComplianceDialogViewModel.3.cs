@@ -80,7 +80,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                                 // The pre-increment moves to the next free row before writing, so
                                 // startRowIndex always points at the last row written when the
                                 // method returns or moves on.
-                                worksheet.Rows[++startRowIndex].SetHeight(new RowHeight(this.PointToPixelConverter(20), true));
+                                worksheet.Rows[++startRowIndex].SetHeight(new RowHeight(PointToPixelConverter(20), true));
                                 worksheet.Cells[startRowIndex, 0].SetValue(firstObject.MatrixHeaderTemplateName);
                                 if (!workbook.Styles.Any(x => x.Name == groupedHeaderRowStyleLeft))
                                 {
@@ -150,7 +150,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                                 // Add rows for each grouped item
                                 for (int i = 0; i < groupedItem.Count(); i++)
                                 {
-                                    worksheet.Rows[++startRowIndex].SetHeight(new RowHeight(this.PointToPixelConverter(20), true));
+                                    worksheet.Rows[++startRowIndex].SetHeight(new RowHeight(PointToPixelConverter(20), true));
                                     rowIndex = startRowIndex;
 
                                     // Iterate per columns
@@ -184,7 +184,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         // The height is set on the row about to be written, then startRowIndex is
                         // moved onto it, which gives the same row-advancing rule as the grouped
                         // branch.
-                        worksheet.Rows[startRowIndex + 1].SetHeight(new RowHeight(this.PointToPixelConverter(20), true));
+                        worksheet.Rows[startRowIndex + 1].SetHeight(new RowHeight(PointToPixelConverter(20), true));
                         rowIndex = ++startRowIndex;
 
                         // Iterate per columns

@@ -15,7 +15,6 @@ using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Model.CrewCompliance;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using System.Threading;
-using static EvraTo.Framework.Common.Module.ViewModelBase.CrewHomeViewModel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
@@ -29,7 +28,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
     public partial class CrewComplianceDialogViewModel : BaseNavigationViewModel
     {   
-        public async override Task RefreshInternalAsync(object parameter, CancellationToken token)
+        public async Task RefreshInternalAsync(object parameter, CancellationToken token)
         {
             this.AddIsBusy();
             try

@@ -735,6 +735,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         #endregion Public Methods
 
         /// <summary>
+        /// The tabs, as the tab collection InitialiseItems builds.
+        /// </summary>
+        private new TabCollectionViewModel Items => base.Items as TabCollectionViewModel;
+
+        /// <summary>
         /// Builds the tab collection, adding only the tabs the user's crew security keys allow, in
         /// the order they are shown. Existing tab view models are reused, so SelectedChanged is
         /// attached only once, when a tab is first created.
@@ -967,9 +972,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     if (!string.IsNullOrWhiteSpace(_selectedSubTabViewModel))
                     {
                         // Deselect all the sub tabs first 
-                        this.PayscaleAndAllowances.Items.ForEach(item => item.IsSelected = false);
+                        ((TabCollectionViewModel)this.PayscaleAndAllowances.Items).ForEach(item => item.IsSelected = false);
                         // select the required sub tab 
-                        this.PayscaleAndAllowances.Items.FirstOrDefault(item => item.GetType().Name == _selectedSubTabViewModel).IsSelected = true;
+                        ((TabCollectionViewModel)this.PayscaleAndAllowances.Items).FirstOrDefault(item => item.GetType().Name == _selectedSubTabViewModel).IsSelected = true;
                     }
                 }
             }

@@ -25,6 +25,7 @@ using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using System.Windows;
 using EvraTo.Framework.Common.Model;
 using GalaSoft.MvvmLight.Command;
+using UserRole = EvraTo.Framework.Crew.ViewModel.Data.Enumerations.UserRole;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

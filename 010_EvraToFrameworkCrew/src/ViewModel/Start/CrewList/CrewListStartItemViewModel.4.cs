@@ -19,31 +19,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
     /// </summary>
     public partial class CrewListStartItemViewModel : DetailViewModel
     {
-        #region Fields
-        private string _userRole;
-        private string _userId;
-        #endregion
-
         #region ActionItems
-        public RelayCommand CreateCvCommand { get; }
-        public RelayCommand AddToStandardWorkingListCommand { get; }
-        public RelayCommand AddContactCommand { get; }
-        public RelayCommand ScheduleContactCommand { get; }
-        public RelayCommand AddNotificationCommand { get; }
-        public RelayCommand PrintF11ReportCommand { get; }
-        public RelayCommand PrintCrewReportCommand { get; }
-        public RelayCommand PrintRelieverReportCommand { get; }
-        public RelayCommand CrewListWithDocumentsReportCommand { get; }
-        public RelayCommand CrewListPrimaryNOKReportCommand { get; }
-        public RelayCommand PrintVesselDetailsReportCommand { get; }
-        public RelayCommand CheckComplianceCommand { get; }
-        public RelayCommand GenerateIMOCrewListCommand { get; }
-        public RelayCommand PrintCrewListReportCommand { get; }
-        public RelayCommand CopyDetailToClipboardCommand { get; }
-        public RelayCommand AddCentralsiedRequestCommand { get; }
-        public RelayCommand AddRelieverCentralisedRequestCommand { get; }
-        public RelayCommand AddRelieverToWorkingListCommand { get; }
-
         /// <summary>
         /// Returns a container whose Items hold only the entries the user may use; with no
         /// permissions it returns an empty MenuItem rather than null.

@@ -27,8 +27,7 @@ using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using CrewListVesselSummary = EvraTo.DataServices.Shared.Contracts.Crew.CrewListVesselSummary;
-using CrewListStartDetailView = EvraTo.DataServices.Shared.Contracts.Crew.CrewListStartDetailView;
+using CrewListVesselSummary = EvraTo.Contracts.Custom.Crew.CrewListVesselSummary;
 using CrewListDetailViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewListDetailViewModel;
 using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
@@ -152,7 +151,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 var startItem = GetCrewListViewSummary();
                 if (startItem != null && startItem.CrewListDetailViewModelSelected != null)
                 {
-                    var crewListData = new List<CrewListDetailViewModel>() { startItem.CrewListDetailViewModelSelected };
+                    var crewListData = new List<CrewListDetailViewModel>() { new CrewListDetailViewModel(startItem.CrewListDetailViewModelSelected.Entity.MapToContract(), NavigationContext) };
                     // Back-to-back is read from the per-vessel config of the selected row's
                     // vessel, not from _vesselConfig. A vessel with no matching config entry is
                     // treated as not enabled.

@@ -22,6 +22,10 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ViewModel.Menu;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using static EvraTo.Framework.Crew.ViewModel.Data.Enumerations;
+using LineupTabViewModel = EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp.LineUpTabViewModel;
+using LineupViewModel = EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp.LineUpStartItemViewModel;
+using AppointmentGroupViewModel = EvraTo.Framework.Crew.ViewModel.Data.CrewListPlanningScheduleDetailViewModel;
+using CrewFuturePlanningViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewListDetailViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
@@ -143,7 +147,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             && !string.IsNullOrWhiteSpace(wrapperCrewListStartItemSummaryCrewForVesselViewModel.CrewListDetailViewModelSelected.CrewId)
             && !wrapperCrewListStartItemSummaryCrewForVesselViewModel.CrewListDetailViewModelSelected.IsCrewOnboardLockVisible)
             {
-                crewWList.Add(wrapperCrewListStartItemSummaryCrewForVesselViewModel.CrewListDetailViewModelSelected);
+                crewWList.Add(new CrewListDetailViewModel(wrapperCrewListStartItemSummaryCrewForVesselViewModel.CrewListDetailViewModelSelected.Entity.MapToContract(), NavigationContext));
             }
 
             return crewWList;
@@ -167,7 +171,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
              && !string.IsNullOrWhiteSpace(wrapperCrewListStartItemSummaryCrewForVesselViewModel.CrewListDetailViewModelSelected.RelieverId)
              && !wrapperCrewListStartItemSummaryCrewForVesselViewModel.CrewListDetailViewModelSelected.IsCrewRelieverLockVisible)
             {
-                crewWList.Add(wrapperCrewListStartItemSummaryCrewForVesselViewModel.CrewListDetailViewModelSelected);
+                crewWList.Add(new CrewListDetailViewModel(wrapperCrewListStartItemSummaryCrewForVesselViewModel.CrewListDetailViewModelSelected.Entity.MapToContract(), NavigationContext));
             }
             return crewWList;
         }

@@ -23,13 +23,11 @@ using EvraTo.DataServices.Shared.Enumerations.Crew;
 using EvraTo.Framework.Resource;
 using System.Web;
 using EvraTo.Framework.Common.Module.ViewModelBase.Vessel;
-using CefSharp.Structs;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.Crew;
 using Telerik.Windows.Controls;
 using System.Windows.Controls;
 using EvraTo.Framework.Common.Module.Helper;
-using static EvraTo.Framework.Crew.ViewModel.Start.CrewList.Compliance.CrewComplianceResultItem;
 using window = System.Windows;
 using System.Windows.Forms;
 

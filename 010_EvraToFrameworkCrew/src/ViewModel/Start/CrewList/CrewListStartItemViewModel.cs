@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using static EvraTo.Framework.Common.Services.Default.NavigationContext;
-using static EvraTo.Framework.Common.Services.Default.RtfOrHtmlSerializer;
 using EvraTo.Contracts.Custom;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.DataServices.Shared;

@@ -43,6 +43,7 @@ using Newtonsoft.Json;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.Helper;
 using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
+using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
 
 #endregion Referenced Namespaces
 
@@ -85,7 +86,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     GetModulesListAsync(token));
                 if (DetailsView == null)
                 {
-                    DetailsView = new CrewMemberSearchDetailsViewModel(NavigationContext, isNew: false);
+                    DetailsView = new CrewMemberSearchDetailsViewModel(NavigationContext, isVisible: false);
                 }
                 var vesselinfo = parameter.Entity;
                 // Only a vessel without children loads crew data. A parent node in the hierarchy

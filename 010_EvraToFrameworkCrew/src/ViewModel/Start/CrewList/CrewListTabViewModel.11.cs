@@ -15,23 +15,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
     public partial class CrewListTabViewModel : TabItemViewModel<UserVesselHierarchyItem>
     {
-        #region Column Visibilities        
-
-        public bool IsCostCentreColumnVisible { get; set; }
-        public bool IsJobCodeColumnVisible { get; set; }
-        public bool IsCrewListSubStatusColumnVisible { get; set; }
-        public bool? IsRankDutyColumnVisible { get; set; }
-        public bool? IsOnboradCrewGenderColumnVisisble { get; set; }
-        public bool? IsRelieverCrewGenderColumnVisisble { get; set; }
-        public bool? IsRelieverCrewNewHireToClientColumnVisisble { get; set; }
-        public bool IsOnboardCrewDocumentsColumnVisible { get; set; }
-        public bool IsRelieverDocumentsColumnVisible { get; set; }
-        public bool? IsOnboradCrewNewHireColumnVisisble { get; set; }
-        public bool IsOnboardCrewPortOnColumnVisible { get; set; }
-        public bool IsOnboardCrewPortOffColumnVisible { get; set; }
-        public bool IsOnboardCrewSignOffReasonColumnVisible { get; set; }
-        #endregion
-
         #region Excel Export
 
 

@@ -302,19 +302,5 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             // The base cleanup runs last, after all of this tab's own state has been released.
             base.Cleanup();
         }
-        /// <summary>
-        /// Handles queued report responses. It reacts only to responses whose entity name is
-        /// "CrewListRequest" and whose identifier matches this tab's request. Responses for other
-        /// tabs or entities are ignored.
-        /// </summary>
-        protected async void ReportCreated(object sender, CustomQueueResponse e)
-        {
-            // The null checks come first, so the later member access never runs on a null response
-            // or null content. CrewListRequest itself must still be set when this runs.
-            if (e != null && e.Content != null && e.RelatedEntityName == "CrewListRequest" && e.RelatedEntityIdentifier == CrewListRequest.Identifier && !string.IsNullOrWhiteSpace(e.RelatedEntityName) && e.RelatedEntityName == "CrewListRequest")
-            {
-                var request = ServiceLocator.Current.GetInstance<INotificationService>().GetCustomQueueData<JsReportRequest>(e.Id);
-            }
-        }
     }
 }

@@ -32,7 +32,7 @@ using System.Linq;
 using Telerik.Windows.Controls.RichTextBoxUI.Commands;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
-using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
+using CrewListDetail = EvraTo.Framework.Common.Model.Crew.CrewListDetail;
 using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
@@ -57,7 +57,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         {
             CrewListRequest = new CrewListRequestViewModel(navigationContext);
             CrewListRequest.PropertyChanged += CrewListRequest_PropertyChanged;
-            DetailsView = new CrewMemberSearchDetailsViewModel(navigationContext);
+            DetailsView = new CrewMemberSearchDetailsViewModel(navigationContext, false);
             // Starts the request date at today with no time part, and the header text is built
             // from that date.
             CrewListRequest.FromDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day);

@@ -15,6 +15,7 @@ using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
 using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
+using CrewSearchResultViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewSearchResultViewModel;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {
@@ -107,7 +108,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             };
 
             // The profile opens on the Contracting tab and its Contracts sub-tab.
-            VMService.ModuleNavigationService.Crew.CrewingNavigateContractStartView(crewId, _vesselId, servicerecordId, crewContractDetailId, isPermanentContract: isOnboardPermanentContract, param: crewBasicInfo);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateContractStartView(crewId, _vesselId, servicerecordId, crewContractDetailId, isPermanentContract: isOnboardPermanentContract, additionalData: crewBasicInfo);
         }
 
         private void NavigateToRelieverContract(CrewPlanningPreviewViewModel currentRow)
@@ -130,7 +131,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 SubTabToBeSelected = CrewBioDataSubTab.Contracts
             };
 
-            VMService.ModuleNavigationService.Crew.CrewingNavigateContractStartView(crewId, _vesselId, servicerecordId, crewContractDetailId, isPermanentContract: isOnboardPermanentContract, param: crewBasicInfo);
+            VMService.ModuleNavigationService.Crew.CrewingNavigateContractStartView(crewId, _vesselId, servicerecordId, crewContractDetailId, isPermanentContract: isOnboardPermanentContract, additionalData: crewBasicInfo);
         }
 
         private void RefreshCrewList()

@@ -25,6 +25,8 @@ using System.Diagnostics;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.DataServices.Shared.Contracts;
 using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
+using CrewSearchResultViewModel = EvraTo.Framework.Common.Module.ViewModelBase.CrewSearchResultViewModel;
+using EnumMetadataExtensions = EvraTo.Framework.Common.Module.Helper.Crew.EnumMetadataCache.EnumMetadataExtensions;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

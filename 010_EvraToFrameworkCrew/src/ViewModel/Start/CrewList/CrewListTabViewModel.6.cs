@@ -25,10 +25,9 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.ViewModel;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Crew.ViewModel.EntityWrapper;
-using CommandKeys = EvraTo.Framework.Crew.ViewModel.Permission.CommandKeys;
-using Common = EvraTo.Framework.Crew.ViewModel.Start.BulkPlanning.Common;
-using EvraTo.DataServices.Shared.PagedResponse;
 using GalaSoft.MvvmLight.Messaging;
+using CrewListDetailViewModel = EvraTo.Framework.Crew.ViewModel.EntityWrapper.CrewListDetailViewModel;
+using SharedFunctions = EvraTo.Framework.Common.Module.Model.SharedFunctions;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 {

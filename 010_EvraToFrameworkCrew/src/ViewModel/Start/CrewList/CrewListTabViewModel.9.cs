@@ -4,6 +4,7 @@ using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations.Crew;
+using EvraTo.DataServices.Shared.Enumerations.QueueMessages;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.Helper.Crew;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
@@ -286,7 +287,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
         private async void ExportCrewListToKronos()
         {
-            var crewListExportTo = new CrewListExportToKronosViewModel(NavigationContext)
+            var crewListExportTo = new OnboardCrewListExportKronosViewModel(NavigationContext)
             {
                 ToDate = CrewListRequest?.ToDate,
                 FromDate = CrewListRequest?.FromDate,

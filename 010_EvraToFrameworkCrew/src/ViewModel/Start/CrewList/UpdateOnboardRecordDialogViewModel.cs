@@ -896,7 +896,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         /// <returns>The continuous task</returns>
         private async Task InitialiseGlobalSettings(System.Threading.CancellationToken token)
         {
-            EvraTo.DataServices.Shared.Contracts.Common.GlobalSettings globalSetting = null;
+            EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings globalSetting = null;
 
             AddIsBusy();
 
@@ -1479,7 +1479,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     IsContractExtensionAuthorization = true
                 };
 
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddAttachmentEditableDialogView(NavigationContext, files, param.CrewId, param: param);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddAttachmentEditableDialogView(NavigationContext, files, param.CrewId, null, param);
             }
         }
 

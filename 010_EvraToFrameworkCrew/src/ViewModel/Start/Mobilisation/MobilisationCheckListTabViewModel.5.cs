@@ -226,7 +226,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
         /// </summary>
         private void GetApproveMessageFromGlobalSettings()
         {
-            EvraTo.DataServices.Shared.Contracts.Common.GlobalSettings globalSettings = VMService.ModuleService.GlobalSettings;
+            EvraTo.Framework.Common.Model.SharedAPI.GlobalSettings globalSettings = VMService.ModuleService.GlobalSettings;
             string userDisplayName = null;
 
             if (globalSettings != null)
@@ -439,6 +439,16 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 
         #endregion
 
-
+        /// <summary>
+        /// Registers a view model the tab holds as its child: a change in the child re-evaluates
+        /// the tab's commands, as the checklist items' changes do.
+        /// </summary>
+        private void IsChild(System.ComponentModel.INotifyPropertyChanged child)
+        {
+            if (child != null)
+            {
+                child.PropertyChanged += OnPropertyChanged;
+            }
+        }
     }
 }

@@ -18,6 +18,7 @@ using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Crew.Model;
 using EvraTo.Framework.Crew.ViewModel.Data;
 using EvraTo.Framework.Resource;
+using CrewListDetail = EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail;
 
 namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 {
@@ -62,7 +63,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                     ? NextAssignment.SelectedAssignment.SetId 
                     : null;
 
-                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditTravelDialogView(NavigationContext, GetTravelParameter(), triId, navMode: false, navArrange: false, setId: setId);
+                VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditTravelDialogView(NavigationContext, GetTravelParameter(), triId, isOpenedFromTravelTab: false, isInViewMode: false, serviceId: setId);
             }
         }
 
@@ -382,7 +383,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
             // still comes from the checklist parameters.
             if (NextAssignment != null && NextAssignment.SelectedAssignment != null && !string.IsNullOrWhiteSpace(NextAssignment.SelectedAssignment.VesId) && !string.IsNullOrWhiteSpace(NextAssignment.SelectedAssignment.VesselName))
             {
-                VMService.ModuleNavigationService.Crew.NavigateToCrewlistLineupTab(NextAssignment.SelectedAssignment.VesId, NextAssignment.SelectedAssignment.VesselName, _activeCheckListNavParameters.LineupId, travelType: TravelType.Passenger);
+                VMService.ModuleNavigationService.Crew.NavigateToCrewlistLineupTab(NextAssignment.SelectedAssignment.VesId, NextAssignment.SelectedAssignment.VesselName, _activeCheckListNavParameters.LineupId, crewTravelType: TravelType.Passenger);
             }
         }
 

@@ -29,6 +29,11 @@ namespace EvraTo.Framework.Common.Services
         IDataService DataService { get; }
 
         /// <summary>
+        /// Queued server actions (lister reports and exports) and their results.
+        /// </summary>
+        IMessageQueueHandler MessageQueueHandler { get; }
+
+        /// <summary>
         /// Module navigation, as distinct from the navigation contexts.
         /// </summary>
         IModuleNavigationService ModuleNavigationService { get; }

@@ -39,5 +39,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public DateTime? PreferredOnboard { get; set; }
         public DateTime? CrewDueRelief { get; set; }
         public string DepartmentId { get; set; }
+        public string VesselName { get; set; }
+        public string SetExternalRecordId { get; set; }
     }
 }

@@ -2,6 +2,10 @@ using EvraTo.DataServices.Shared.DataAttributes;
 
 namespace EvraTo.DataServices.Shared.Enumerations.Crew
 {
+    /// <summary>
+    /// The crew working lists. The code names the standard and the mobilisation list under several
+    /// members; each such member gives its list's one name and key.
+    /// </summary>
     public enum CrewWorkingListType
     {
         [EnumValueData(Name = "Mobilisation List", KeyValue = "MobilisationList")]
@@ -13,28 +17,28 @@ namespace EvraTo.DataServices.Shared.Enumerations.Crew
         [EnumValueData(Name = "Permanent", KeyValue = "Permanent")]
         Permanent,
 
-        [EnumValueData(Name = "Standard Working List", KeyValue = "StandardWorkingList")]
+        [EnumValueData(Name = "Standard List", KeyValue = "StandardList")]
         StandardWorkingList,
 
-        [EnumValueData(Name = "Mobilisation", KeyValue = "Mobilisation")]
+        [EnumValueData(Name = "Mobilisation List", KeyValue = "MobilisationList")]
         Mobilisation,
 
-        [EnumValueData(Name = "Standard", KeyValue = "Standard")]
+        [EnumValueData(Name = "Standard List", KeyValue = "StandardList")]
         Standard,
 
-        [EnumValueData(Name = "Standard Crew Working List", KeyValue = "StandardCrewWorkingList")]
+        [EnumValueData(Name = "Standard List", KeyValue = "StandardList")]
         StandardCrewWorkingList,
 
-        [EnumValueData(Name = "Mobilisation Working List", KeyValue = "MobilisationWorkingList")]
+        [EnumValueData(Name = "Mobilisation List", KeyValue = "MobilisationList")]
         MobilisationWorkingList,
 
         [EnumValueData(Name = "Default", KeyValue = "Default")]
         Default,
 
-        [EnumValueData(Name = "Standard WL", KeyValue = "StandardWL")]
+        [EnumValueData(Name = "Standard List", KeyValue = "StandardList")]
         StandardWL,
 
-        [EnumValueData(Name = "Mobilization", KeyValue = "Mobilization")]
+        [EnumValueData(Name = "Mobilisation List", KeyValue = "MobilisationList")]
         Mobilization,
 
         [EnumValueData(Name = "Available", KeyValue = "Available")]

@@ -168,6 +168,11 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         Task<string> InitiateReportRequest(ReportLight request, CancellationToken token);
         Task<string> InitiateShipsureMIReportRequest(ReportLight request, CancellationToken token);
         Task<string> InitiateShipsureAggregateReportRequest(ReportLight request, CancellationToken token);
+        /// <summary>
+        /// Queues a lister action on the server; returns the request id its answer will carry, or
+        /// null when the call failed.
+        /// </summary>
+        Task<string> QueueListerCommonAction(ListerCommonActionRequest request, CancellationToken token);
         Task<string> GetDynamicReportsData(DynamicReportParameter parameter, CancellationToken token);
     }
 }

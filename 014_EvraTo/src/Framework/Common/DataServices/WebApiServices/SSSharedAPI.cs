@@ -1356,6 +1356,18 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                 return null;
             }
         }
+
+        public async Task<string> QueueListerCommonAction(ListerCommonActionRequest request, CancellationToken token)
+        {
+            try
+            {
+                return await PostAsJSon<string, ListerCommonActionRequest>("/api/V1/SharedAPI/QueueListerCommonAction", request, token);
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+        }
         /// <summary>
         /// Report data comes back as a raw string, which the caller parses. Null means failure.
         /// </summary>

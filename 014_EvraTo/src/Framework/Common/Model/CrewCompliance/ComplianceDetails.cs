@@ -6,7 +6,8 @@ namespace EvraTo.Framework.Common.Model.CrewCompliance
     public class ComplianceDetails
     {
         public bool Success { get; set; }
+        public string Message { get; set; }
         public int TotalOutcomesFound { get; set; }
-        public List<ComplianceDetailForCrew> Outcomes { get; set; }
+        public List<ComplianceOutcome> Outcomes { get; set; }
     }
 }

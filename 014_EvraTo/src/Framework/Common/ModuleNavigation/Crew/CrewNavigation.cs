@@ -51,7 +51,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         public void CrewNavigateCrewSummary(object crewNavigationParameter, string crewId, INavigationContext navigationContext = null, bool isCrewLocked = false)
         {
             // One summary per crew member: an open summary for this crew id is brought forward.
-            NavigationService.NavigateExisting("Crew", "CrewStartView", crewNavigationParameter, crewId);
+            NavigationService.NavigateExisting("Crew", "BioDataNavItem", crewNavigationParameter, crewId);
         }
 
         public void CrewNavigateWorkingLists(CrewNavParam paramter)

@@ -61,7 +61,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         /// </summary>
         void CrewingNavigateCrewListAddEditBerth(INavigationContext navigationContext, string vesselId, object entity, bool IsOptimiserEnabled, string vesselOwnerId, string vesselOwnerName, string onboardCrewServiceId);
         void CrewingNavigateImportBudgetedCrewList(INavigationContext navigationContext, string vesselId, bool isBudgetedBerthExists);
-        void CrewingNavigateLineUpStartView(object lineupParameters);
+        void CrewingNavigateLineUpStartView(object lineupParameters = null);
         void CrewingNavigatePropose(CrewListDetail crewListDetail, bool isConsiderForwardPlanning);
         void CrewingNavigatePositionListDialogView(INavigationContext navigationContext, string vesselId, Action<object> setPortAgentDetails);
         /// <summary>
@@ -320,7 +320,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         void NavigateAddEditDocumentVaccineDialogView(INavigationContext context, Dictionary<string, object> parameter);
         void NavigateObjectiveHistoryView(INavigationContext context, string objectiveId, string objectiveName, string vesselId);
         void NavigateToAddEditCrewInterviewDetailView(INavigationContext context, CrewInterviewNavParam parameters);
-        void CrewingNavigateSeafarerNotificationDialog(INavigationContext navigationContext, string crewId, string notificationId, bool isCrewUsingMobileApp, string crewFullName);
+        void CrewingNavigateSeafarerNotificationDialog(INavigationContext navigationContext, string crewId, string notificationId = null, bool isCrewUsingMobileApp = false, string crewFullName = null);
         void CrewingNavigateLineupCrewNotificationDialog(INavigationContext navigationContext, List<CrewLineupNotificationDetails> crewLineupNotificationDetails, bool isOnsigner);
         void NavigateCrewSearchExperianceDialogView(INavigationContext context, object filters);
         void NavigateToExcludeAutoAssignedTemplateView(INavigationContext context, object parameters);

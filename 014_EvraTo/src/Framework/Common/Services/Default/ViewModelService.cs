@@ -43,6 +43,9 @@ namespace EvraTo.Framework.Common.Services.Default
 
         public IDataService DataService => _dataService ?? (_dataService = Get<IDataService>());
 
+        private IMessageQueueHandler _messageQueueHandler;
+        public IMessageQueueHandler MessageQueueHandler => _messageQueueHandler ?? (_messageQueueHandler = new MessageQueueHandler(DataService));
+
         public IModuleNavigationService ModuleNavigationService => _moduleNavigationService ?? (_moduleNavigationService = Get<IModuleNavigationService>());
 
         public IMailService MailService => _mailService ?? (_mailService = Get<IMailService>());

@@ -282,7 +282,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
             {
                 if (_approvalDetailsList == null)
                 {
-                    _approvalDetailsList = new ApprovalDetailCollection(NavigationContext, Entity?.ApprovalDetails?.Select(x => new BaseEntityWrapper<VesselPanningApprovalDetails>(x, NavigationContext, false, false, true)));
+                    _approvalDetailsList = new ApprovalDetailCollection(NavigationContext, Entity?.ApprovalDetails?.Select(x => new ApprovalDetailViewModel(x, NavigationContext)));
                     _approvalDetailsList.ItemsPropertyChanged += (s, e) => ItemsPropertyChanged?.Invoke(this, EventArgs.Empty);
                 }
                 return _approvalDetailsList;
@@ -301,12 +301,39 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase.Crew
         }
 
         /// <summary>
+        /// One approval of a rule: the approval type and the team that approves.
+        /// </summary>
+        public class ApprovalDetailViewModel : BaseEntityWrapper<VesselPanningApprovalDetails>
+        {
+            public ApprovalDetailViewModel(VesselPanningApprovalDetails entity, INavigationContext navigationContext)
+                : base(entity, navigationContext, false, false, true)
+            {
+            }
+
+            /// <summary>
+            /// <see cref="VesselPanningApprovalDetails.ApprovalTypeId"/>
+            /// </summary>
+            public string ApprovalTypeId
+            {
+                get { return Entity?.ApprovalTypeId; }
+            }
+
+            /// <summary>
+            /// <see cref="VesselPanningApprovalDetails.ApprovalTeamId"/>
+            /// </summary>
+            public string ApprovalTeamId
+            {
+                get { return Entity?.ApprovalTeamId; }
+            }
+        }
+
+        /// <summary>
         /// The approvals of a rule; ItemsPropertyChanged is raised when one of them changes.
         /// </summary>
-        public class ApprovalDetailCollection : SpecialisedObservableCollection<BaseEntityWrapper<VesselPanningApprovalDetails>>
+        public class ApprovalDetailCollection : SpecialisedObservableCollection<ApprovalDetailViewModel>
         {
-            public ApprovalDetailCollection(INavigationContext navigationContext, IEnumerable<BaseEntityWrapper<VesselPanningApprovalDetails>> items)
-                : base(navigationContext, items ?? Enumerable.Empty<BaseEntityWrapper<VesselPanningApprovalDetails>>())
+            public ApprovalDetailCollection(INavigationContext navigationContext, IEnumerable<ApprovalDetailViewModel> items)
+                : base(navigationContext, items ?? Enumerable.Empty<ApprovalDetailViewModel>())
             {
                 this.ToList().ForEach(x => x.PropertyChanged += (s, e) => ItemsPropertyChanged?.Invoke(this, EventArgs.Empty));
             }

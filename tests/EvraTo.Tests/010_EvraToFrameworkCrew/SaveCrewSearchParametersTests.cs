@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Model.Crew;
+using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Crew.ViewModel.Start.CrewSearch;
+using EvraTo.Tests.FrameworkCommon;
+using Xunit;
+
+namespace EvraTo.Tests.Crew
+{
+    /// <summary>
+    /// Saving the crew search's parameters: a new file's name must be a valid file name that no
+    /// saved search has; saving writes the search as it was when the dialog opened (a later edit
+    /// on the search screen is not saved) and hands the caller the file's name.
+    /// </summary>
+    [Collection(FrameworkCommonCollection.Name)]
+    public class SaveCrewSearchParametersTests
+    {
+        [Fact]
+        public void ANewSearchFile_NeedsAFreeValidName_AndHoldsTheSearchAsOpened()
+        {
+            PartTestHost.Program();
+            var search = new CrewSearchRequest { LastName = "Olsen" };
+            string saved = null;
+            var dialog = new SaveSearchParametersDialogViewModel();
+            dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object>
+            {
+                { "SavedCrewSearchFilesNavigationParameters", new List<Lookup> { new Lookup { Identifier = "Weekly.json", Description = "Weekly" } } },
+                { "CrewSearchRequestParameter", search },
+                { "Action", new Action<string>(name => saved = name) },
+            });
+            search.LastName = "Changed";
+            var name = "Test" + Guid.NewGuid().ToString("N");
+
+            foreach (var refused in new[] { "Weekly", "a/b" })
+            {
+                dialog.FileName = refused;
+                Assert.False(dialog.Validate());
+            }
+            dialog.FileName = name;
+            dialog.SaveCommand.Execute(null);
+
+            Assert.Equal(name, saved);
+            var file = Path.Combine(SharedFunctions.GetSavedCrewSearchParameterPath(), name + ".json");
+            Assert.Contains("\"LastName\":\"Olsen\"", File.ReadAllText(file));
+            File.Delete(file);
+        }
+    }
+}

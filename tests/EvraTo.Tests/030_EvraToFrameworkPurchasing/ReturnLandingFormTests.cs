@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using EvraTo.Contracts.DtoClasses;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm;
+using EvraTo.Tests.FrameworkCommon;
+using Xunit;
+
+namespace EvraTo.Tests.Purchasing
+{
+    /// <summary>
+    /// Returning goods on a landing form: a forwarding company entered by hand (not in the
+    /// lookup's company list) needs its name, and its fax number when fax is preferred, before the
+    /// form saves; once a company is picked from the lookup the form saves as a return-of-goods
+    /// landing form for the vessel, forwarded to that company.
+    /// </summary>
+    [Collection(FrameworkCommonCollection.Name)]
+    public class ReturnLandingFormTests
+    {
+        [Fact]
+        public async Task AHandEnteredForwardingCompany_IsChecked_UntilOneIsPickedFromTheList()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/AddEditLandingFormDetail") ? Tuple.Create(200, "{\"RecordsAffected\":1,\"Result\":{\"LfdId\":\"LF1\"}}")
+                : Tuple.Create(200, r.Path.EndsWith("/GetVesselHeaderDetail/V1") ? "null" : "[]")))
+            {
+                PartTestHost.Program();
+                var dialog = new ROGAddLandingFormDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext()), new Dictionary<string, object> { { "VesselId", "V1" } });
+                var details = dialog.Items.OfType<ROGLandingFormDetailsTabViewModel>().Single();
+                Assert.True(await PartTestHost.Until(() => details.ForwardingCompanyLookup != null && dialog.VesselHeaderDetail != null));
+
+                var company = new LandingFormCompanyViewModel(new CompanyMain(), NavigationContext.DesignContext());
+                dialog.LandingFormDetails.ForwardingCompany = company;
+                details.SelectedPreferredCommunication = PreferredCommEnum.Fax;
+                company.CmpName = "Harbour Forwarding";
+                Assert.False(dialog.Validate());
+                company.CmpFax = "+44 20 7946 0000";
+                Assert.True(dialog.Validate());
+                company.CmpName = " ";
+                Assert.False(dialog.Validate());
+
+                details.ForwardingCompanyLookup.SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse { CompanyId = "CMP7", CompanyName = "Port Agency" });
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/AddEditLandingFormDetail"))));
+                var sent = api.Requests.Single(r => r.Path.EndsWith("/AddEditLandingFormDetail")).Body;
+                Assert.Contains("\"ForwardingAgentCmpId\":\"CMP7\"", sent);
+                Assert.Contains("\"VesId\":\"V1\"", sent);
+                await PartTestHost.Settle(api);
+            }
+        }
+    }
+}
