@@ -148,5 +148,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         #endregion
+
+        /// <summary>
+        /// Saves the test details through the crewing service.
+        /// </summary>
+        protected override async System.Threading.Tasks.Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewDocumentMarlinsMain>> ExecuteSave(CrewDocumentMarlinsMain entity, System.Threading.CancellationToken token)
+        {
+            var saved = await VMService.DataService.CrewingDataserviceAPI.SaveCrewMarlinsTestDetails(entity, token);
+            return saved ? new EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewDocumentMarlinsMain> { OperationSuccess = true } : null;
+        }
+
+        /// <summary>
+        /// Deletes the test details by their id through the crewing service.
+        /// </summary>
+        protected override async System.Threading.Tasks.Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewDocumentMarlinsMain>> ExecuteDelete(CrewDocumentMarlinsMain entity, System.Threading.CancellationToken token)
+        {
+            var deleted = await VMService.DataService.CrewingDataserviceAPI.DeleteCrewMarlinsTestDetail(entity.MarlinsId, token);
+            return deleted ? new EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewDocumentMarlinsMain> { OperationSuccess = true } : null;
+        }
     }
 }

@@ -37,6 +37,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
             }
         }
 
+        /// <summary>
+        /// <see cref="CrewMobilisationChecklistTemplate.IsSelected"/>: the template is one the checklist uses.
+        /// </summary>
+        public new bool IsSelected
+        {
+            get { return Entity != null ? Entity.IsSelected : default(bool); }
+            set
+            {
+                if (Entity != null && !Equals(Entity.IsSelected, value))
+                {
+                    Entity.IsSelected = value;
+                    RaisePropertyChanged(() => IsSelected);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
         private bool _isManualCheckSelected;
 
         /// <summary>

@@ -200,6 +200,23 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
+        /// <see cref="CrewServiceEventDetail.EventType"/>: the chosen event type's id.
+        /// </summary>
+        public string EventType
+        {
+            get { return Entity?.EventType; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.EventType, value))
+                {
+                    Entity.EventType = value;
+                    RaisePropertyChanged(() => EventType);
+                    AddConditionalIsDirty();
+                }
+            }
+        }
+
+        /// <summary>
         /// <see cref="CrewServiceEventDetail.EventDate"/>
         /// </summary>
         public DateTime EventDate
@@ -251,6 +268,40 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         {
             get { return _eventStartDate; }
             set { Set(() => EventStartDate, ref _eventStartDate, value); }
+        }
+
+        /// <summary>
+        /// Saves the event through the crewing service.
+        /// </summary>
+        protected override async System.Threading.Tasks.Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewServiceEventDetail>> ExecuteSave(CrewServiceEventDetail entity, System.Threading.CancellationToken token)
+        {
+            var saved = await VMService.DataService.CrewingDataserviceAPI.SaveCrewServiceEvent(GetServiceEvent(entity, entity.IsCancelled), token);
+            return saved ? new EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewServiceEventDetail> { OperationSuccess = true } : null;
+        }
+
+        /// <summary>
+        /// The service has no delete of its own: the event is saved again as cancelled.
+        /// </summary>
+        protected override async System.Threading.Tasks.Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewServiceEventDetail>> ExecuteDelete(CrewServiceEventDetail entity, System.Threading.CancellationToken token)
+        {
+            var saved = await VMService.DataService.CrewingDataserviceAPI.SaveCrewServiceEvent(GetServiceEvent(entity, true), token);
+            return saved ? new EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewServiceEventDetail> { OperationSuccess = true } : null;
+        }
+
+        private static EvraTo.Contracts.DtoClasses.CrewServiceEventMain GetServiceEvent(CrewServiceEventDetail entity, bool isCancelled)
+        {
+            return new EvraTo.Contracts.DtoClasses.CrewServiceEventMain
+            {
+                EventId = entity.EventId,
+                EventTypeId = entity.EventType,
+                EventDate = entity.EventDate,
+                CrewId = entity.CrewId,
+                ServiceId = entity.ServiceId,
+                RankId = entity.RankId,
+                StatusId = entity.StsId,
+                Notes = entity.Notes,
+                IsCancelled = isCancelled
+            };
         }
     }
 }

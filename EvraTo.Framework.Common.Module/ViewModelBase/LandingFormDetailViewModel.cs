@@ -6,6 +6,9 @@ using EvraTo.Contracts.Custom.LandingForm;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
+using EvraTo.Framework.Common.ModuleNavigation.Common;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using System.Collections.Generic;
 
 namespace EvraTo.Framework.Common.Module.ViewModelBase
@@ -28,6 +31,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public LandingFormDetailViewModel(INavigationContext navigationContext, bool isStartMarkingDirty = true)
             : base(new LandingFormDetail(), navigationContext, true, isStartMarkingDirty, true)
         {
+            // The form's attachments, uploaded once the form is saved; filed as the landing form views read them.
+            Attachments = new DocumentDetailCollectionViewModel(navigationContext, new AttachmentParameters { DocumentSubModule = SubModule.ShoreToShip, EtxId = "GLAS00000154" });
         }
 
         #endregion
@@ -241,7 +246,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// </summary>
         public LandingFormCompanyViewModel SupplierCompany
         {
-            get { return _supplierCompany; }
+            get { return _supplierCompany ?? (_supplierCompany = new LandingFormCompanyViewModel(new CompanyMain(), NavigationContext)); }
             set { Set(() => SupplierCompany, ref _supplierCompany, value); }
         }
 

@@ -45,7 +45,7 @@ namespace EvraTo.Tests.Crew
             }
         }
 
-        [Fact(Skip = "Fault: ActiveTrainingNeedsNavigationViewModel.GetTrainingDetailByCrewId (Common.Module OnboardCrewing/ViewModel/PerformanceManagement, line 184) appends to TrainingCollection and never clears it, so a refresh for another crew member keeps the earlier member's needs.")]
+        [Fact]
         public async Task APageRefreshedForAnotherCrewMember_ShowsOnlyThatMembersNeeds()
         {
             using (var api = Api())

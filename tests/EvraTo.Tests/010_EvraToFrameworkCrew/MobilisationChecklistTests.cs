@@ -53,7 +53,7 @@ namespace EvraTo.Tests.Crew
             }
         }
 
-        [Fact(Skip = "Fault: CrewMobilisationChecklistTemplateViewModel (Common.Module ViewModelBase) has no IsSelected over its entity, so MobilisationCheckListTabViewModel.4.cs line 307 reads the row's selection state (false) and shows no template the service selected.")]
+        [Fact]
         public async Task TheTemplatesTheServiceSelected_ShowTheirQuestionsNumbered()
         {
             using (var api = Api())

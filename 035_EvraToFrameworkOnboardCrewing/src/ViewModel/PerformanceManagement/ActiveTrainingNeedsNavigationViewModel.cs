@@ -140,8 +140,6 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 
                 CrewDetails = new AppraisalCrewDetailResponseViewModel(crewEntityDetails, this.NavigationContext);
 
-                // Loaded needs are appended to TrainingCollection, which is never cleared here.
-                // Refreshing for another crew member therefore keeps the earlier rows.
                 await GetTrainingDetailByCrewId(crewEntityDetails.CrewId);
                 // CrewStatus and Age are computed from CrewDetails and have no setters, so they
                 // must be raised by hand once the new details are in place.
@@ -156,6 +154,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
             // for an earlier crew member is cancelled.
             ReleaseCurrentCancelationToken();
             CancellationToken token = GetCurrentCancellationToken();
+            // The collection is refilled per crew member, so the earlier member's rows go first.
+            TrainingCollection.Clear();
 
             List<AppraisalTrainingNeeds> result = null;
 
@@ -178,7 +178,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 RemoveIsBusy();
             }
 
-            // A null or empty result adds nothing and leaves the collection as it was.
+            // A null or empty result adds nothing and leaves the collection empty.
             if ((result is not null) && result.Any())
             {
                 TrainingCollection.AddRange(result.Select(x => new AppraisalTrainingNeedsViewModel(x, this.NavigationContext)));
