@@ -1,49 +1,53 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Helpers;
-using EvraTo.Framework.Common.Model.CrewCompliance;
+using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Crew.ViewModel.Start.CrewList;
 using EvraTo.Tests.FrameworkCommon;
+using Microsoft.Practices.Unity;
+using Moq;
 using Xunit;
 
 namespace EvraTo.Tests.Crew
 {
     /// <summary>
     /// The crew compliance dialog (CrewComplianceDialogView, opened with the crew list row of a
-    /// crew member on a vessel): it runs the compliance check of the crew member's service on the
-    /// vessel and rank, and shows each document's outcome. The dialog itself needs WPF here (its
-    /// Initialise builds Telerik group descriptors, whose TextAlignment property is a WPF type), so
-    /// these tests take the run the dialog asks for through the compliance API router, with the
-    /// global setting on that routes it to the compliance API, and the rules of the service period
-    /// the dialog checks.
+    /// crew member on a vessel): with the global setting on that routes it to the compliance API,
+    /// it runs the compliance check of the crew member's service on the vessel and rank, and shows
+    /// each document's outcome, failures first and mandatory ones before the rest, and the crew
+    /// member's overall status, which a failed mandatory document makes non compliant; a failed
+    /// document that is not mandatory shows as a warning.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class CrewComplianceDialogTests
     {
-        private const string Outcomes = "{\"Success\":true,\"TotalOutcomesFound\":2,\"Outcomes\":["
+        private const string Outcomes = "{\"Success\":true,\"TotalOutcomesFound\":3,\"Outcomes\":["
             + "{\"AppliedMatrix\":{\"MatrixComplianceId\":\"M1\"},\"DocumentType\":{\"Id\":\"D1\",\"IsMandatory\":true},\"CrewDocumentRecord\":{\"Description\":\"Passport\"},\"OutcomeStatus\":{\"SignOnStatus\":\"Compliant\",\"SignOffStatus\":\"Compliant\"}},"
-            + "{\"AppliedMatrix\":{\"MatrixComplianceId\":\"M2\"},\"DocumentType\":{\"Id\":\"D2\"},\"CrewDocumentRecord\":{\"Description\":\"ECDIS\"},\"OutcomeStatus\":{\"SignOnStatus\":\"Compliant\",\"SignOffStatus\":\"NonCompliant\"}}]}";
+            + "{\"AppliedMatrix\":{\"MatrixComplianceId\":\"M2\"},\"DocumentType\":{\"Id\":\"D2\",\"IsMandatory\":true},\"CrewDocumentRecord\":{\"Description\":\"ECDIS\"},\"OutcomeStatus\":{\"SignOnStatus\":\"Compliant\",\"SignOffStatus\":\"NonCompliant\"}},"
+            + "{\"AppliedMatrix\":{\"MatrixComplianceId\":\"M3\"},\"DocumentType\":{\"Id\":\"D3\"},\"CrewDocumentRecord\":{\"Description\":\"Yellow fever\"},\"OutcomeStatus\":{\"SignOnStatus\":\"NonCompliant\",\"SignOffStatus\":\"NonCompliant\"}}]}";
 
         [Fact]
-        public async Task TheCheck_RunsTheCrewMembersServiceOnTheVesselAndRank_OnTheComplianceApi_AndGivesEachDocumentsOutcome()
+        public async Task TheDialog_ChecksTheCrewMembersServiceOnTheVesselAndRank_AndShowsEachDocumentsOutcome_AndTheOverallStatus()
         {
             using (var api = new LocalApi(r => r.Path == "/api/v1/CrewingAPI/GetGlobalSettingsInKeyValuePair" ? Tuple.Create(200, "{\"GBL_Crew_LoadNewCompliance\":\"True\"}")
                 : r.Path == "/api/v1/crew-compliance/runs/crew" ? Tuple.Create(200, Outcomes) : Tuple.Create(404, "")))
             {
-                PartTestHost.Program();
+                PartTestHost.Program().Container.RegisterInstance(new Mock<IUserSession>().Object);
                 // The router keeps the route it read for the rest of the process, as the program
                 // does for a run; this test is a fresh start.
                 typeof(ComplianceApiRouter).GetField("_useNewApi", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-                var request = new CompliancePlanningRequest { CrewId = "C1", VesselId = "V1", RankId = "R1", ServiceStartDate = DateTime.Today, ServiceEndDate = DateTime.Today.AddDays(120) };
+                var context = NavigationContext.DesignContext();
+                var dialog = new CrewComplianceDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(context, true), new CrewListDetailViewModel(new CrewListDetail { CrewId = "C1", VesselId = "V1", RankId = "R1", CrewSignOn = DateTime.Today, CrewDueRelief = DateTime.Today.AddDays(120) }, context));
 
-                var details = await ComplianceApiRouter.GetComplianceDetailsAsync(request, CancellationToken.None);
-
-                Assert.Equal(new[] { "Passport", "ECDIS" }, details.Outcomes.Select(x => x.CrewDocumentRecord.Description));
-                Assert.Equal(new[] { "Compliant", "NonCompliant" }, details.Outcomes.Select(x => x.OutcomeStatus.SignOffStatus));
-                Assert.True(details.Outcomes[0].DocumentType.IsMandatory);
+                Assert.True(await PartTestHost.Until(() => dialog.CrewComplianceDetails != null && dialog.CrewComplianceDetails.Count == 3));
+                Assert.Equal(new[] { "ECDIS:Non Compliant", "Yellow fever:Warning", "Passport:Compliant" }, dialog.CrewComplianceDetails.Select(x => x.DocumentDescription + ":" + x.DocCompliantStatus));
+                Assert.Equal("NON COMPLIANT", dialog.CrewCompliantStatus);
                 var sent = api.Requests.Single(r => r.Path == "/api/v1/crew-compliance/runs/crew").Body;
                 Assert.Contains("\"CrewId\":\"C1\"", sent);
                 Assert.Contains("\"VesselId\":\"V1\"", sent);
