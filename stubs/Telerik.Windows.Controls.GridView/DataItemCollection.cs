@@ -24,7 +24,6 @@ namespace Telerik.Windows.Data
         public FilterDescriptorCollection FilterDescriptors { get { return _owner.FilterDescriptors; } }
         public ReadOnlyObservableCollection<object> Groups { get { return Shown.Groups; } }
         public IEnumerable SourceCollection { get { return Shown.SourceCollection; } }
-        public object CurrentItem { get { return Shown.CurrentItem; } }
         public int Count { get { return Shown.Count; } }
         public object this[int index] { get { return Shown[index]; } set { List[index] = value; } }
         public bool IsFixedSize { get { return List.IsFixedSize; } }
@@ -32,8 +31,6 @@ namespace Telerik.Windows.Data
         public bool IsSynchronized { get { return List.IsSynchronized; } }
         public object SyncRoot { get { return List.SyncRoot; } }
 
-        public bool MoveCurrentTo(object item) { return Shown.MoveCurrentTo(item); }
-        public IDisposable DeferRefresh() { return Shown.DeferRefresh(); }
         public void Refresh() { Shown.Refresh(); }
         public int Add(object value) { return List.Add(value); }
         public void Clear() { List.Clear(); }

@@ -9,8 +9,7 @@ namespace EvraTo.Framework.Purchasing.View.Start.BuyersOverview
     {
         public BuyerOrderInProgressWidgetView()
         {
-            // Creates the header text and order type combo; the tile has no body of its own until
-            // content is assigned.
+            // Creates the header text and order type combo, and the tile's grid of vessel orders.
             this.InitializeComponent();
         }
     }

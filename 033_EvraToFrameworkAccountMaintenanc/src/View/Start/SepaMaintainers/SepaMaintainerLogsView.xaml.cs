@@ -15,8 +15,8 @@ namespace EvraTo.Framework.AccountMaintenance.View.Start.SepaMaintainers
 
         public SepaMaintainerLogsView()
         {
-            // InitializeComponent loads the markup, which holds only an empty Grid. This view
-            // therefore shows nothing of its own until content is added to it.
+            // InitializeComponent loads the markup, which shows the tab's header: the logs tab
+            // holds no data of its own.
             this.InitializeComponent();
         }
 

@@ -9,8 +9,7 @@ namespace EvraTo.Framework.AccountMaintenance.View.Start.FundRequest.FundRequest
     {
         public FundReqMemoTabView()
         {
-            // Loads the markup, which is only an empty Grid, so this view shows nothing of its
-            // own.
+            // Loads the markup, which shows the tab's header: the memo tab holds no data of its own.
             InitializeComponent();
         }
     }
