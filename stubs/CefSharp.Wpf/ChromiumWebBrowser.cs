@@ -24,8 +24,6 @@ namespace CefSharp.Wpf
             TextWrapping = TextWrapping.Wrap
         };
 
-        private string address;
-
         public ChromiumWebBrowser()
         {
             Content = addressText;
@@ -37,14 +35,14 @@ namespace CefSharp.Wpf
             set { SetValue(WebBrowserProperty, value); }
         }
 
+        public static readonly DependencyProperty AddressProperty =
+            DependencyProperty.Register("Address", typeof(string), typeof(ChromiumWebBrowser),
+                new PropertyMetadata(null, (d, e) => ((ChromiumWebBrowser)d).addressText.Text = (string)e.NewValue));
+
         public string Address
         {
-            get { return address; }
-            set
-            {
-                address = value;
-                addressText.Text = value;
-            }
+            get { return (string)GetValue(AddressProperty); }
+            set { SetValue(AddressProperty, value); }
         }
 
         public bool IsBrowserInitialized => false;

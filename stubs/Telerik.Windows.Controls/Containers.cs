@@ -92,6 +92,18 @@ namespace Telerik.Windows.Controls
     {
         public static readonly DependencyProperty SelectionModeProperty = DependencyProperty.Register("SelectionMode", typeof(SelectionMode), typeof(RadTreeView), new FrameworkPropertyMetadata(default(SelectionMode)));
         public SelectionMode SelectionMode { get { return (SelectionMode)GetValue(SelectionModeProperty); } set { SetValue(SelectionModeProperty, value); } }
+        /// <summary>The selected item, bindable both ways: setting it selects the item's container where it is shown.</summary>
+        public static readonly new DependencyProperty SelectedItemProperty = DependencyProperty.Register("SelectedItem", typeof(object), typeof(RadTreeView),
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) =>
+            {
+                if (e.NewValue != null && ((RadTreeView)d).ContainerFromItemRecursive(e.NewValue) is RadTreeViewItem container) container.IsSelected = true;
+            }));
+        public new object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
+        protected override void OnSelectedItemChanged(RoutedPropertyChangedEventArgs<object> e)
+        {
+            base.OnSelectedItemChanged(e);
+            SetCurrentValue(SelectedItemProperty, e.NewValue);
+        }
         /// <summary>The selected item (this stand-in selects one item at a time).</summary>
         public IList SelectedItems { get { return SelectedItem == null ? new List<object>() : new List<object> { SelectedItem }; } }
         /// <summary>The container of an item at any depth; null where the item is not shown.</summary>

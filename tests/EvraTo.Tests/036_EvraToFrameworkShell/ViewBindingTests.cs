@@ -1,0 +1,347 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Xml;
+using System.Xml.Linq;
+using Mono.Cecil;
+using Xunit;
+
+namespace EvraTo.Tests.Shell
+{
+    /// <summary>
+    /// The views' bindings: each binding path of a part's views, outside its item templates, names a
+    /// public property of the view model the program gives the view: the one its ModuleInit registers
+    /// with it, the DataTemplate that names both, the ViewModelLocator property or the parent view's
+    /// binding that hands it its DataContext, else the XView/XViewModel pair. A path inside an element
+    /// that takes another DataContext is read against that binding's type. The assemblies are read as
+    /// metadata (Mono.Cecil), so view models whose members name WPF types need no WPF here.
+    /// </summary>
+    public class ViewBindingTests
+    {
+        private static readonly XNamespace Xaml = "http://schemas.microsoft.com/winfx/2006/xaml";
+        private static readonly Regex RegisterView = new Regex(@"RegisterView<\s*([\w.]+)\s*,\s*([\w.]+)\s*>");
+        private static readonly Regex TypeMarkup = new Regex(@"^\{x:Type\s+(?:TypeName=)?([\w:.]+)\s*\}$");
+        private static readonly Regex LocatorMarkup = new Regex(@"^\{Binding\s+Source=\{x:Static\s+([\w:.]+)\.(\w+)\}\s*\}$");
+
+        private static readonly Lazy<ViewMap> Map = new Lazy<ViewMap>(() => new ViewMap());
+
+        [Theory]
+        [InlineData("003_EvraToFrameworkDundasBI")]
+        [InlineData("004_EvraToFrameworkDashboardReplicat")]
+        [InlineData("006_EvraToFrameworkDrillsAndCampaign")]
+        [InlineData("007_EvraToFrameworkCompanyMaintainer")]
+        [InlineData("009_EvraToFrameworkHomepage")]
+        [InlineData("011_EvraToFrameworkDrydock")]
+        [InlineData("012_EvraToFrameworkBudget")]
+        [InlineData("013_EvraToFrameworkDashboardSuperint")]
+        [InlineData("016_EvraToFrameworkAccountsReceivabl")]
+        [InlineData("018_EvraToFrameworkSentinelDashboard")]
+        [InlineData("020_EvraToFrameworkOfficeHazOcc")]
+        [InlineData("021_EvraToFrameworkDocumentManager")]
+        [InlineData("024_EvraToFrameworkDemo")]
+        [InlineData("027_EvraToFrameworkDashboardSSTechni")]
+        [InlineData("028_EvraToFrameworkDashboardPlanning")]
+        [InlineData("032_EvraToFrameworkDashboardFinance")]
+        [InlineData("034_EvraToFrameworkDashboardEntityR2")]
+        [InlineData("036_EvraToFrameworkShell")]
+        public void EachBindingOfAView_NamesAPropertyOfItsViewModel(string part)
+        {
+            var map = Map.Value;
+            var faults = map.Broken.Where(b => b.StartsWith(Path.Combine(map.Root, part) + Path.DirectorySeparatorChar)).ToList();
+            foreach (var view in map.Views.Where(v => v.File.StartsWith(Path.Combine(map.Root, part) + Path.DirectorySeparatorChar)))
+            {
+                if (map.ViewModels.TryGetValue(view.Class, out var viewModels))
+                {
+                    map.Check(view.Document.Root, viewModels, view.File.Substring(map.Root.Length + 1), faults);
+                }
+            }
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
+
+        private class View
+        {
+            public string File;
+            public string Class;
+            public XDocument Document;
+        }
+
+        /// <summary>The program's views and view models, and what joins them.</summary>
+        private class ViewMap
+        {
+            public readonly string Root;
+            public readonly List<View> Views = new List<View>();
+            public readonly List<string> Broken = new List<string>();
+            public readonly Dictionary<string, List<TypeDefinition>> ViewModels = new Dictionary<string, List<TypeDefinition>>();
+            private readonly Dictionary<string, TypeDefinition> _types = new Dictionary<string, TypeDefinition>();
+            private readonly Dictionary<string, List<TypeDefinition>> _bySimpleName = new Dictionary<string, List<TypeDefinition>>();
+            private Dictionary<TypeDefinition, List<TypeDefinition>> _derived;
+
+            public ViewMap()
+            {
+                Root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(Root, "EvraTo.sln"))) Root = Path.GetDirectoryName(Root.TrimEnd(Path.DirectorySeparatorChar));
+                Root = Root.TrimEnd(Path.DirectorySeparatorChar);
+
+                var bin = AppDomain.CurrentDomain.BaseDirectory;
+                foreach (var dll in Directory.GetFiles(bin, "*.dll").Concat(Directory.GetFiles(bin, "*.exe")).Concat(Directory.GetFiles(Path.Combine(bin, "Modules"), "*.dll")))
+                {
+                    ModuleDefinition module;
+                    try { module = ModuleDefinition.ReadModule(dll); } catch (BadImageFormatException) { continue; }
+                    foreach (var type in module.GetTypes().Where(t => !_types.ContainsKey(t.FullName)))
+                    {
+                        _types[type.FullName] = type;
+                        if (!_bySimpleName.TryGetValue(type.Name, out var named)) _bySimpleName[type.Name] = named = new List<TypeDefinition>();
+                        named.Add(type);
+                    }
+                }
+
+                var xamlFiles = Directory.GetFiles(Root, "*.xaml", SearchOption.AllDirectories)
+                    .Where(f => !f.Contains(Path.DirectorySeparatorChar + "obj" + Path.DirectorySeparatorChar) && !f.Contains(Path.DirectorySeparatorChar + "bin" + Path.DirectorySeparatorChar));
+                var documents = new List<XDocument>();
+                foreach (var file in xamlFiles)
+                {
+                    XDocument document;
+                    try { document = XDocument.Load(file, LoadOptions.SetLineInfo); }
+                    catch (XmlException e) { Broken.Add(file + ": " + e.Message); continue; }
+                    documents.Add(document);
+                    var viewClass = (string)document.Root.Attribute(Xaml + "Class");
+                    if (viewClass != null && document.Root.Name.LocalName != "ResourceDictionary")
+                    {
+                        Views.Add(new View { File = file, Class = viewClass, Document = document });
+                    }
+                }
+                var views = new HashSet<string>(Views.Select(v => v.Class));
+
+                // ModuleInit: RegisterView<View, ViewModel>, the names as its namespace sees them.
+                foreach (var file in Directory.GetFiles(Root, "ModuleInit.cs", SearchOption.AllDirectories))
+                {
+                    var code = File.ReadAllText(file);
+                    var ns = Regex.Match(code, @"namespace\s+([\w.]+)").Groups[1].Value;
+                    foreach (Match m in RegisterView.Matches(code))
+                    {
+                        foreach (var view in Resolve(m.Groups[1].Value, ns).Where(t => views.Contains(t.FullName)))
+                        {
+                            foreach (var viewModel in Resolve(m.Groups[2].Value, ns)) Add(view.FullName, viewModel);
+                        }
+                    }
+                }
+
+                // DataTemplates that name a view model type and show a view; root DataContexts from a ViewModelLocator.
+                foreach (var document in documents)
+                {
+                    foreach (var template in document.Descendants().Where(e => e.Name.LocalName == "DataTemplate"))
+                    {
+                        var dataType = TypeOf(template, (string)template.Attribute("DataType"));
+                        if (dataType == null) continue;
+                        foreach (var element in template.Descendants())
+                        {
+                            var name = ClrName(element.Name);
+                            if (name != null && views.Contains(name)) Add(name, dataType);
+                        }
+                    }
+                    var root = document.Root;
+                    var locator = LocatorMarkup.Match((string)root.Attribute("DataContext") ?? "");
+                    if (locator.Success && (string)root.Attribute(Xaml + "Class") is string rootClass)
+                    {
+                        var property = Property(TypeOf(root, "{x:Type " + locator.Groups[1].Value + "}"), locator.Groups[2].Value);
+                        if (Lookup(property?.PropertyType) is TypeDefinition type) Add(rootClass, type);
+                    }
+                }
+
+                // A parent view that hands a sub-view its DataContext (ahead of the name pair), else the
+                // XView / XViewModel pair in the view's own assembly where it has one, until nothing new is found.
+                var byPair = new HashSet<string>();
+                for (var found = true; found;)
+                {
+                    found = false;
+                    foreach (var view in Views.Where(v => ViewModels.ContainsKey(v.Class)).ToList())
+                    {
+                        foreach (var element in view.Document.Root.Descendants())
+                        {
+                            var name = ClrName(element.Name);
+                            var path = PathOf((string)element.Attribute("DataContext"));
+                            if (name == null || !views.Contains(name) || (ViewModels.ContainsKey(name) && !byPair.Contains(name)) || string.IsNullOrEmpty(path)) continue;
+                            var types = ViewModels[view.Class].SelectMany(t => TypesOf(t, path)).Distinct().ToList();
+                            if (types.Count > 0)
+                            {
+                                ViewModels[name] = types;
+                                byPair.Remove(name);
+                                found = true;
+                            }
+                        }
+                    }
+                    foreach (var view in found ? new List<View>() : Views.Where(v => !ViewModels.ContainsKey(v.Class)).ToList())
+                    {
+                        if (!_types.TryGetValue(view.Class, out var viewType)) continue;
+                        if (!_bySimpleName.TryGetValue(viewType.Name + "Model", out var pairs) && !_bySimpleName.TryGetValue(viewType.Name + "ViewModel", out pairs)) continue;
+                        var own = pairs.Where(t => t.Module == viewType.Module).ToList();
+                        (own.Count > 0 ? own : pairs).ForEach(t => Add(view.Class, t));
+                        byPair.Add(view.Class);
+                        found = true;
+                    }
+                }
+            }
+
+            /// <summary>Each binding path below the element, against the view models of its DataContext (null: unknown).</summary>
+            public void Check(XElement element, List<TypeDefinition> context, string file, List<string> faults, bool root = true)
+            {
+                var name = element.Name.LocalName;
+                if (name.EndsWith("Template") || name.EndsWith("Style") || name.EndsWith(".Columns") || name.EndsWith(".Resources") ||
+                    name.EndsWith("TemplateSelector") || name.EndsWith(".Triggers") || name.EndsWith(".ChildTableDefinitions") || name.EndsWith("Column"))
+                {
+                    return;
+                }
+                // A DataContext binding is read against the parent's; the element's other bindings and its
+                // children's against the DataContext it takes (the view's own root takes its view model's).
+                var dataContext = root ? "" : PathOf((string)element.Attribute("DataContext"));
+                if (!string.IsNullOrEmpty(dataContext) && dataContext != "." && !dataContext.StartsWith("(")) Fault(context, dataContext, element, file, faults);
+                if (!root && element.Attribute("DataContext") != null && dataContext != "" && dataContext != ".")
+                {
+                    var types = dataContext == null ? null : context?.SelectMany(t => TypesOf(t, dataContext)).ToList();
+                    context = types != null && types.Count > 0 ? types : null;
+                }
+                var paths = element.Attributes().Where(a => a.Name.LocalName != "DataContext").Select(a => PathOf(a.Value)).ToList();
+                if (name == "Binding" && element.Attribute("ElementName") == null && element.Attribute("RelativeSource") == null && element.Attribute("Source") == null)
+                {
+                    paths.Add((string)element.Attribute("Path") ?? "");
+                }
+                foreach (var path in paths.Where(p => !string.IsNullOrEmpty(p) && p != "." && !p.StartsWith("(")))
+                {
+                    Fault(context, path, element, file, faults);
+                }
+                foreach (var child in element.Elements()) Check(child, context, file, faults, false);
+            }
+
+            private void Fault(List<TypeDefinition> context, string path, XElement element, string file, List<string> faults)
+            {
+                if (context != null && !context.Any(t => Has(t, path)))
+                {
+                    faults.Add($"{file}:{((IXmlLineInfo)element).LineNumber}: {{Binding {path}}} names no property of {string.Join(" or ", context.Select(t => t.FullName))}");
+                }
+            }
+
+            /// <summary>The path of a binding markup that reads the DataContext, else null.</summary>
+            private static string PathOf(string value)
+            {
+                if (value == null || !value.StartsWith("{Binding")) return null;
+                if (Regex.IsMatch(value, @"\b(ElementName|RelativeSource|Source)\s*=")) return null;
+                var body = value.Substring("{Binding".Length).TrimEnd('}').Trim();
+                var first = Regex.Match(body, @"^([^,=]+?)\s*(,|$)");
+                if (first.Success) return first.Groups[1].Value.Trim();
+                var path = Regex.Match(body, @"\bPath\s*=\s*([^,}]+)");
+                return path.Success ? path.Groups[1].Value.Trim() : "";
+            }
+
+            /// <summary>Whether each step of a dotted path is a property, where the step's type is known.</summary>
+            private bool Has(TypeDefinition type, string path)
+            {
+                foreach (var step in path.Split('.'))
+                {
+                    var member = step.Split('[')[0];
+                    if (type == null || member.Length == 0 || member.StartsWith("(")) return true;
+                    var candidates = new[] { type }.Concat(Derived(type)).ToList();
+                    var property = candidates.Select(t => Property(t, member)).FirstOrDefault(p => p != null);
+                    if (property == null) return candidates.Any(HasUnknownBase);
+                    if (step.Contains("[")) return true;
+                    type = Lookup(property.PropertyType);
+                    if (type != null && (type.IsInterface || type.FullName == "System.Object")) type = null;
+                }
+                return true;
+            }
+
+            private IEnumerable<TypeDefinition> TypesOf(TypeDefinition type, string path)
+            {
+                foreach (var step in path.Split('.'))
+                {
+                    type = Lookup(Property(type, step)?.PropertyType);
+                    if (type == null || type.IsInterface || type.FullName == "System.Object") yield break;
+                }
+                yield return type;
+            }
+
+            private PropertyDefinition Property(TypeDefinition type, string name)
+            {
+                for (var t = type; t != null; t = Lookup(t.BaseType))
+                {
+                    var property = t.Properties.FirstOrDefault(p => p.Name == name && (p.GetMethod?.IsPublic ?? false));
+                    if (property != null) return property;
+                    if (t.IsInterface)
+                    {
+                        return t.Interfaces.Select(i => Property(Lookup(i.InterfaceType), name)).FirstOrDefault(p => p != null);
+                    }
+                }
+                return null;
+            }
+
+            private bool HasUnknownBase(TypeDefinition type)
+            {
+                for (var t = type; t != null; t = Lookup(t.BaseType))
+                {
+                    if (t.BaseType != null && Lookup(t.BaseType) == null && t.BaseType.FullName != "System.Object") return true;
+                }
+                return false;
+            }
+
+            /// <summary>The classes that derive from a type: a property may hold one of them.</summary>
+            private IEnumerable<TypeDefinition> Derived(TypeDefinition type)
+            {
+                if (_derived == null)
+                {
+                    _derived = new Dictionary<TypeDefinition, List<TypeDefinition>>();
+                    foreach (var t in _types.Values)
+                    {
+                        for (var b = Lookup(t.BaseType); b != null; b = Lookup(b.BaseType))
+                        {
+                            if (!_derived.TryGetValue(b, out var list)) _derived[b] = list = new List<TypeDefinition>();
+                            list.Add(t);
+                        }
+                    }
+                }
+                return _derived.TryGetValue(type, out var derived) ? derived : Enumerable.Empty<TypeDefinition>();
+            }
+
+            private TypeDefinition Lookup(TypeReference reference)
+            {
+                if (reference == null || reference.IsGenericParameter) return null;
+                return _types.TryGetValue(reference.GetElementType().FullName, out var type) ? type : null;
+            }
+
+            /// <summary>A type named in code: its full name, or a name below the namespace of the code or one of its parents.</summary>
+            private IEnumerable<TypeDefinition> Resolve(string name, string ns)
+            {
+                for (var scope = ns; ; scope = scope.Contains(".") ? scope.Substring(0, scope.LastIndexOf('.')) : "")
+                {
+                    if (_types.TryGetValue(scope.Length > 0 ? scope + "." + name : name, out var type)) return new[] { type };
+                    if (scope.Length == 0) break;
+                }
+                var simple = name.Substring(name.LastIndexOf('.') + 1);
+                return _bySimpleName.TryGetValue(simple, out var named) ? named.Where(t => t.FullName.EndsWith("." + name)) : Enumerable.Empty<TypeDefinition>();
+            }
+
+            private TypeDefinition TypeOf(XElement scope, string markup)
+            {
+                var m = TypeMarkup.Match(markup ?? "");
+                if (!m.Success) return null;
+                var parts = m.Groups[1].Value.Split(':');
+                var ns = parts.Length == 2 ? scope.GetNamespaceOfPrefix(parts[0]) : null;
+                var name = ns == null ? null : ClrName(ns + parts[1]);
+                return name != null && _types.TryGetValue(name, out var type) ? type : null;
+            }
+
+            private static string ClrName(XName name)
+            {
+                var ns = name.NamespaceName;
+                if (!ns.StartsWith("clr-namespace:")) return null;
+                return ns.Substring("clr-namespace:".Length).Split(';')[0] + "." + name.LocalName;
+            }
+
+            private void Add(string view, TypeDefinition viewModel)
+            {
+                if (!ViewModels.TryGetValue(view, out var list)) ViewModels[view] = list = new List<TypeDefinition>();
+                if (!list.Contains(viewModel)) list.Add(viewModel);
+            }
+        }
+    }
+}
