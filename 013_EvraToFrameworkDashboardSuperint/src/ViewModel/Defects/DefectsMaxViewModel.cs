@@ -230,7 +230,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
             };
         /// <summary>
         /// One filter per defect category. Critical and CoC Awaiting load through the ...Default
-        /// calls (no defect type); the others pass _defectType to the shared defect calls.
+        /// calls (no defect type); the others pass _defectType to the shared defect calls. New
+        /// Defects rows are RescheduledDefectsSummary rows, from the rescheduled defects' call.
         /// </summary>
         private List<FilterItemViewModel> CreateFilterItems()
         {
@@ -239,7 +240,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
             {
                 FilterItemType = category, Text = text, IsEnabled = true,
                 RefreshOverdue = service.GetOverDueDefectActivities, RefreshForDue = service.GetDueDefectActivities,
-                RefreshForApproval = service.GetPendingApprovalDefectActivities, RefreshRescheduled = service.GetRescheduledDefectActivities
+                RefreshForApproval = service.GetPendingApprovalDefectActivities, RefreshRescheduled = service.GetRescheduledDefectActivities,
+                RefreshNewCreated = service.GetRescheduledDefectActivities
             };
             var defects = Typed(DefectCategory.Defects, "Defects");
             defects.IsSelected = true;
@@ -248,7 +250,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
                 defects,
                 new FilterItemViewModel { FilterItemType = DefectCategory.CriticalDefects, Text = "Critical", IsEnabled = true,
                     RefreshOverdueDefault = service.GetOverDueCriticalDefectActivities, RefreshDueDefault = service.GetDueCriticalDefectActivities,
-                    RefreshApprovalDefault = service.GetPendingApprovalCriticalDefectActivities, RefreshRescheduledDefault = service.GetRescheduledCriticalDefectActivities },
+                    RefreshApprovalDefault = service.GetPendingApprovalCriticalDefectActivities, RefreshRescheduledDefault = service.GetRescheduledCriticalDefectActivities,
+                    RefreshNewCreated = service.GetRescheduledDefectActivities },
                 new FilterItemViewModel { FilterItemType = DefectCategory.CocAwaitingDefects, Text = "CoC Awaiting", IsEnabled = true,
                     RefreshOverdueDefault = service.GetCocAwaitingDefects },
                 Typed(DefectCategory.Below4VOIDefects, "Below 4 VOI"),

@@ -921,8 +921,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateOverdueDefects ?? (_navigateOverdueDefects = new RelayCommand<object>((o) =>
                 {
-                    // Defect category numbers: 0 overdue, 1 due, 2 rescheduled, 3 new and 4
-                    // pending closure.
+                    // Defect tab numbers: 0 overdue, 1 due, 2 pending closure, 3 rescheduled
+                    // and 4 new.
                     NavigateDefectsExecute(o, 0);
                 }));
             }
@@ -947,7 +947,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigatePendingClosureDefects ?? (_navigatePendingClosureDefects = new RelayCommand<object>((o) =>
                 {
-                    NavigateDefectsExecute(o, 4);
+                    NavigateDefectsExecute(o, 2);
                 }));
             }
         }
@@ -959,7 +959,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateRescheduleDefects ?? (_navigateRescheduleDefects = new RelayCommand<object>((o) =>
                 {
-                    NavigateDefectsExecute(o, 2);
+                    NavigateDefectsExecute(o, 3);
                 }));
             }
         }
@@ -971,7 +971,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateNewDefects ?? (_navigateNewDefects = new RelayCommand<object>((o) =>
                 {
-                    NavigateDefectsExecute(o, 3);
+                    NavigateDefectsExecute(o, 4);
                 }));
             }
         }
