@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Purchasing.ViewModel.Start.EditInvoice;
 using EvraTo.Tests.FrameworkCommon;
@@ -52,6 +53,17 @@ namespace EvraTo.Tests.Purchasing
                 Assert.Contains("\"VoucherNumber\":\"VO1\"", body);
                 await PartTestHost.Settle(api);
             }
+        }
+
+        [Fact]
+        public void AnInvoiceWithoutItsSupplierInvoiceDate_IsNotValid()
+        {
+            PartTestHost.Program();
+            var dialog = new EditInvoiceDialogViewModel { InvoiceDetails = new EditInvoiceDetailViewModel(new EditInvoiceDetail { TotalAmount = 0 }, NavigationContext.DesignContext()) };
+
+            Assert.False(dialog.Validate());
+            dialog.InvoiceDetails.SupplierInvoiceDate = new DateTime(2026, 5, 1);
+            Assert.True(dialog.Validate());
         }
     }
 }

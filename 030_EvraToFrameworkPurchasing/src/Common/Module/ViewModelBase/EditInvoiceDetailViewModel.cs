@@ -20,6 +20,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public EditInvoiceDetailViewModel(EditInvoiceDetail entity, INavigationContext navigationContext, bool isStartMarkingDirty = true, bool showDeleteConfirmation = true)
             : base(entity, navigationContext, false, isStartMarkingDirty, showDeleteConfirmation)
         {
+            AddPropertyValidation(() => SupplierInvoiceDate, () => !SupplierInvoiceDate.HasValue ? "Supplier invoice date cannot be blank." : string.Empty);
         }
 
         #endregion

@@ -560,8 +560,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EditInvoice
                 request.Tax3Amount = InvoiceDetails.Tax3Amount;
                 request.Tax4Amount = InvoiceDetails.Tax4Amount;
                 request.TaxDescriptor = InvoiceDetails.TaxDescriptor;
-                // SupplierInvoiceDate must have a value at this point. This is presumably ensured
-                // by InvoiceDetails.Validate before the save runs.
+                // SupplierInvoiceDate has a value at this point: InvoiceDetails.Validate requires
+                // it before the save runs.
                 request.InvoiceDate = InvoiceDetails.SupplierInvoiceDate.Value;
                 request.ReferenceNumber = InvoiceDetails.ReferenceNumber;
                 request.VoucherNumber = InvoiceDetails.VoucherNumber;
