@@ -150,11 +150,16 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #endregion
 
         /// <summary>
-        /// Saves the test details through the crewing service.
+        /// Saves the test details through the crewing service; a save tells the crew's tests grid
+        /// that the changes are saved.
         /// </summary>
         protected override async System.Threading.Tasks.Task<EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewDocumentMarlinsMain>> ExecuteSave(CrewDocumentMarlinsMain entity, System.Threading.CancellationToken token)
         {
             var saved = await VMService.DataService.CrewingDataserviceAPI.SaveCrewMarlinsTestDetails(entity, token);
+            if (saved)
+            {
+                RaiseEntityChangeMessage(EvraTo.Framework.Common.Messaging.ChangeTypes.ChangesSaved, entity);
+            }
             return saved ? new EvraTo.DataServices.Shared.Contracts.UpdateResponse<CrewDocumentMarlinsMain> { OperationSuccess = true } : null;
         }
 

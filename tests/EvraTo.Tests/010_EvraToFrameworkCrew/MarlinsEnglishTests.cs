@@ -11,30 +11,36 @@ namespace EvraTo.Tests.Crew
 {
     /// <summary>
     /// A crew member's Marlins English tests: a new test entered in the dialog is saved for the
-    /// crew member with the rank the crew member holds and the comments trimmed, and the dialog
-    /// closes; deleting the selected row deletes that test by its id and the grid reloads.
+    /// crew member with the rank the crew member holds and the comments trimmed, the dialog closes
+    /// and the profile's unsaved changes are cleared; deleting the selected row deletes that test by
+    /// its id and the grid reloads.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class MarlinsEnglishTests
     {
         [Fact]
-        public async Task ANewTest_IsSavedForTheCrewMember_WithTheirRank_AndTheDialogCloses()
+        public async Task ANewTest_IsSavedForTheCrewMember_WithTheirRank_AndTheDialogCloses_AndTheProfileIsClean()
         {
             using (var api = new LocalApi(r => r.Path == "/api/v1/CrewingAPI/GetCrewHeaderDetailById/C1" ? Tuple.Create(200, "{\"RankId\":\"R1\",\"Rank\":\"Master\"}")
                 : r.Path == "/api/v1/CrewingAPI/SaveCrewMarlinsTestDetails" ? Tuple.Create(200, "true") : Tuple.Create(404, "")))
             {
                 PartTestHost.Program();
-                var dialog = new AddEditMarlinsEnglishDialogViewModel("C1", null, NavigationContext.DesignContext(), false) { IsExpanded = true };
+                var context = NavigationContext.DesignContext();
+                var grid = new MarlinsEnglishCollectionViewModel(context, "C1");
+                grid.AddCommand.Execute(null);
+                var dialog = grid.AddEditMarlinsEnglishDialog;
                 await PartTestHost.Settle(api);
 
+                context.AddIsDirty("profile");
                 dialog.MarlinsTestDetails.Comments = " Fluent ";
                 dialog.SaveCommand.Execute(null);
 
-                Assert.True(await PartTestHost.Until(() => !dialog.IsExpanded));
+                Assert.True(await PartTestHost.Until(() => !dialog.IsExpanded && !context.IsDirty));
                 var body = api.Requests.Single(r => r.Path.EndsWith("/SaveCrewMarlinsTestDetails")).Body;
                 Assert.Contains("\"CrewId\":\"C1\"", body);
                 Assert.Contains("\"RankId\":\"R1\"", body);
                 Assert.Contains("\"Comments\":\"Fluent\"", body);
+                grid.Cleanup();
                 await PartTestHost.Settle(api);
             }
         }
