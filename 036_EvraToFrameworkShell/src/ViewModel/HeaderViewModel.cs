@@ -625,7 +625,7 @@ namespace EvraTo.Framework.Shell.ViewModel
             Messenger.Default.Register<bool>(this, "AutoScanPCMessageToken", ScanPC);
             Messenger.Default.Register<bool>(this, "CheckCommonControlsRoleRights", GetUnreadMessages);
             Messenger.Default.Register<bool>(this, "VChat_Menu_item", VChatMessengerReceived);
-			Messenger.Default.Register<VChatNavigationParameter>(this, "OpenChatBox", OpenChatBox);
+			Messenger.Default.Register<VChatNavigationParameter>(this, "OpenChatBox", true, OpenChatBox);
             Messenger.Default.Register<bool>(this, "CloseChatList", CloseChatList);
             IsLoggedIn = VMService.SecurityService.IsLoggedIn;
             VMService.SecurityService.LoginChanged += SecurityDataServiceOnLoginChanged;
