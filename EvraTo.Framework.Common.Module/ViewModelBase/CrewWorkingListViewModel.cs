@@ -15,8 +15,8 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         #region Fields
 
         private readonly bool _forSeafarer;
-        private CrewBioDataTab? _tabToBeSelected;
-        private CrewBioDataSubTab? _subTabToBeSelected;
+        private BioDataTabName<CrewBioDataTab>? _tabToBeSelected;
+        private BioDataTabName<CrewBioDataSubTab>? _subTabToBeSelected;
         private string _selectedRecordId;
         private SpecialisedObservableCollection<CrewTraingBookingDetails> _trainingBookingList;
         private DateTime? _joiningDate;
@@ -165,7 +165,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// The bio-data tab to open; none opens the default tab.
         /// </summary>
-        public CrewBioDataTab? TabToBeSelected
+        public BioDataTabName<CrewBioDataTab>? TabToBeSelected
         {
             get { return _tabToBeSelected; }
             set { Set(() => TabToBeSelected, ref _tabToBeSelected, value); }
@@ -174,7 +174,7 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         /// <summary>
         /// The sub-tab of TabToBeSelected to open.
         /// </summary>
-        public CrewBioDataSubTab? SubTabToBeSelected
+        public BioDataTabName<CrewBioDataSubTab>? SubTabToBeSelected
         {
             get { return _subTabToBeSelected; }
             set { Set(() => SubTabToBeSelected, ref _subTabToBeSelected, value); }
