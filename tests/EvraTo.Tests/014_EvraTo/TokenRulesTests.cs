@@ -14,7 +14,7 @@ namespace EvraTo.Tests.FrameworkCommon
     /// <summary>
     /// The token rules: when a web API token counts as expired, which token the web API clients
     /// attach (the security service's JWT, a reissued one, one issued by the authentication
-    /// server, or the OMNI token), and when the security data service asks for permissions at all.
+    /// server), and when the security data service asks for permissions at all.
     /// The real SecurityService cannot be built under Mono (its constructor reads the machine
     /// through WMI), so the clients here run against the security service's interface.
     /// </summary>
@@ -84,33 +84,20 @@ namespace EvraTo.Tests.FrameworkCommon
         }
 
         [Fact]
-        public async Task AnMstsApi_GetsTheJwt_AndAnyOtherTokenTypeTheOmniToken()
+        public async Task TheTokenTypedApis_GetTheProgramsJwt_WithoutAnOmniToken()
         {
-            // App.config gives the port planning API the token type MSTS and the finance dashboard OMNI.
-            using (var api = new LocalApi(r => Tuple.Create(200, "[]")))
-            {
-                var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
-                program.Security.Setup(s => s.GetOMNIAccessTokenAsync()).ReturnsAsync("omni-1");
-
-                await program.DataService.PortPlanningService.GetPortOrders(new PortOrderRequest(), CancellationToken.None);
-                await program.DataService.FinanceDashboardService.GetInvoiceOverviewCount(new InvoiceRequestParameters(), CancellationToken.None);
-
-                Assert.Equal(new[] { "Bearer jwt-1", "Bearer omni-1" }, api.Requests.Select(r => r.Authorization));
-            }
-        }
-
-        [Fact]
-        public async Task WithoutAnOmniToken_AnOmniApiIsNotCalled()
-        {
+            // App.config gives these APIs the token type MSTS, as the program's settings do; any
+            // other type would ask for an OMNI token, which the program's own login never obtains.
             using (var api = new LocalApi(r => Tuple.Create(200, "[]")))
             {
                 var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
                 program.Security.Setup(s => s.GetOMNIAccessTokenAsync()).ReturnsAsync((string)null);
 
+                await program.DataService.PortPlanningService.GetPortOrders(new PortOrderRequest(), CancellationToken.None);
                 var counts = await program.DataService.FinanceDashboardService.GetInvoiceOverviewCount(new InvoiceRequestParameters(), CancellationToken.None);
 
-                Assert.Null(counts);
-                Assert.Empty(api.Requests);
+                Assert.NotNull(counts);
+                Assert.Equal(new[] { "Bearer jwt-1", "Bearer jwt-1" }, api.Requests.Select(r => r.Authorization));
             }
         }
 

@@ -52,7 +52,7 @@ namespace EvraTo.Tests.DashboardSSTechnicalManager
                 Assert.True(list[0].IsOpex);
                 Assert.True(list[0].IsVesselSelected);
                 Assert.False(list[1].IsVesselSelected);
-                Assert.Equal("Bearer omni-1", Assert.Single(api.Requests).Authorization);
+                Assert.Equal("Bearer jwt-1", Assert.Single(api.Requests).Authorization);
             }
         }
 

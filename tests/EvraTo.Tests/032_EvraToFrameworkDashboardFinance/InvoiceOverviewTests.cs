@@ -72,7 +72,7 @@ namespace EvraTo.Tests.DashboardFinance
                 Assert.Equal(KPI.Critical, row.OverDueStatus);
                 var request = Assert.Single(api.Requests);
                 Assert.Equal("POST", request.Method);
-                Assert.Equal("Bearer omni-1", request.Authorization);
+                Assert.Equal("Bearer jwt-1", request.Authorization);
                 Assert.Contains("\"CoyId\":\"C1\"", request.Body);
             }
         }
