@@ -15,7 +15,7 @@ namespace EvraTo.Framework.Resource.Helpers
         /// </summary>
         public static bool ProcessHyperlink(Hyperlink hyperlink)
         {
-            string target = GetTarget(hyperlink);
+            string target = GetTarget(hyperlink == null ? null : hyperlink.NavigateUri);
             if (target == null)
             {
                 return false;
@@ -26,12 +26,12 @@ namespace EvraTo.Framework.Resource.Helpers
         }
 
         /// <summary>
-        /// The address to open for the hyperlink: its NavigateUri, made absolute (http) when it
-        /// has no scheme; null when there is none.
+        /// The address to open for the hyperlink's NavigateUri, made absolute when it has no scheme:
+        /// a bare mail address (an '@' and no '/') as mailto, any other as http; null when there is
+        /// none.
         /// </summary>
-        internal static string GetTarget(Hyperlink hyperlink)
+        internal static string GetTarget(Uri uri)
         {
-            Uri uri = hyperlink == null ? null : hyperlink.NavigateUri;
             if (uri == null)
             {
                 return null;
@@ -46,6 +46,11 @@ namespace EvraTo.Framework.Resource.Helpers
             if (uri.IsAbsoluteUri)
             {
                 return uri.IsFile ? uri.LocalPath : uri.AbsoluteUri;
+            }
+
+            if (address.Contains("@") && !address.Contains("/"))
+            {
+                return "mailto:" + address;
             }
 
             return "http://" + address.TrimStart('/');
