@@ -33,8 +33,6 @@ namespace EvraTo.Tests.Crew
             using (var api = new LocalApi(r => r.Path == "/api/v1/CrewingAPI/GetCrewListOfPolicies" ? Tuple.Create(200, r.Body.Contains("\"C1\"") ? policies : "[]")
                 : r.Path.Contains("GetTableAttributesByName") ? Tuple.Create(200, "[{\"BitValue\":4,\"AttributeName\":\"Managed\"}]")
                 : r.Path == SavePath ? Tuple.Create(200, "true") : r.Path.EndsWith("GetCrewPolicyTemplates") || r.Path.EndsWith("GetCrewNextVesselDetails") ? Tuple.Create(200, "[]")
-                // A header without a birth date fails the load (CrewSummaryHeaderWrapper reads DateOfBirth.Value).
-                : r.Path.EndsWith("GetCrewHeaderDetailById/C1") ? Tuple.Create(200, "{\"DateOfBirth\":\"1990-01-01\"}")
                 : r.Path.StartsWith("/api/v1/CrewingAPI/GetCrew") ? Tuple.Create(200, "null") : Tuple.Create(404, "")))
             {
                 var program = PartTestHost.Program();

@@ -195,7 +195,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                 // then truncated. Example: 12,000 days gives 32.85, shown as 32. This is computed
                 // against the local clock.
                 Age = Convert.ToInt32(Math.Truncate(
-                   (DateTime.Now.Subtract(this.Entity.DateOfBirth.Value.Date).TotalDays) *
+                   (DateTime.Now.Subtract(this.Entity.DateOfBirth.Date).TotalDays) *
                    0.00273790926332693549098274041721));
                 // GetIcons also sets IconToolTip, EmploymentIconColor and NotToBeReEmployedValue
                 // as side effects, so it must run before anything reads those.

@@ -123,7 +123,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                 // example, 10,957 days gives 30. A birthday near today can therefore be off by one
                 // year. This line reads Entity rather than the entity parameter, so it relies on
                 // the base constructor having set Entity.
-                Age = (DateTime.Now - Entity.DateOfBirth)?.Days / 365 ?? 0;
+                Age = (DateTime.Now - Entity.DateOfBirth).Days / 365;
                 // GetIcons also sets IconToolTip, EmploymentIconColor and NotToBeReEmployedValue
                 // as side effects, so it has to run in the constructor.
                 Icons = GetIcons(entity);

@@ -1114,7 +1114,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
             DateTime now = DateTime.Now;
             // Age is whole tropical years since the birth date. Example: 10,000 days / 365.242199
             // ≈ 27.38, truncated to 27.
-            Age = Convert.ToInt32(Math.Truncate(now.Subtract(_crewPreview.DateOfBirth.Value.Date).TotalDays / 365.242199)).ToString() + " years (" + _crewPreview.DateOfBirth.Value.Date.ToString("dd MMM yyyy") + ")";
+            Age = Convert.ToInt32(Math.Truncate(now.Subtract(_crewPreview.DateOfBirth.Date).TotalDays / 365.242199)).ToString() + " years (" + _crewPreview.DateOfBirth.Date.ToString("dd MMM yyyy") + ")";
 
             Nationality = _crewPreview.NationalityId;
             PCN = _crewPreview.PCN;

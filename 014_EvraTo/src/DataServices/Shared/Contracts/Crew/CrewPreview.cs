@@ -27,7 +27,7 @@ namespace EvraTo.DataServices.Shared.Contracts.Crew
         public string CrewCoordinatingOffice { get; set; }
         public string RankId { get; set; }
         public DateTime? CompanySeniorityDate { get; set; }
-        public DateTime? DateOfBirth { get; set; }
+        public DateTime DateOfBirth { get; set; }
         public string CrewStatus { get; set; }
         public DateTime? AvailableFrom { get; set; }
         public DateTime? ActiveServiceStartDate { get; set; }
