@@ -539,11 +539,13 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         public bool HasLinkedLedger { get; set; }
 
         /// <summary>
-        /// Keeps the impairment held now as the earlier impairment.
+        /// Keeps the impairment held now as the earlier impairment, which a new impairment entered
+        /// on the line replaces; an impaired line's own impairment stays in ImpairmentValue (read
+        /// only), which the net book value check adds already.
         /// </summary>
         public void SetOldImpairmentAmount()
         {
-            OldImpairmentAmount = ImpairmentValue;
+            OldImpairmentAmount = IsImpairment ? null : ImpairmentValue;
         }
 
         /// <summary>

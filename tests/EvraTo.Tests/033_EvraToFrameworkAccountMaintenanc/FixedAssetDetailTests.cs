@@ -11,17 +11,18 @@ namespace EvraTo.Tests.AccountMaintenance
 {
     /// <summary>
     /// A fixed asset line edited in fixed assets maintenance: a disposal status asks for its
-    /// documents, amounts above the purchase amount are refused, and the disposed line is saved
-    /// through the accounts API with its disposal date and the dialog closes.
+    /// documents, amounts above the purchase amount (its impairment counted once) are refused, and
+    /// the disposed line is saved through the accounts API with its disposal date and the dialog
+    /// closes.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class FixedAssetDetailTests
     {
         [Fact]
-        public async Task ADismantledLine_IsSavedWithItsDisposalDate_AmountsAboveThePurchaseAreRefused()
+        public async Task AnImpairedDismantledLine_IsSavedWithItsDisposalDate_AmountsAboveThePurchaseAreRefused()
         {
             using (var api = new LocalApi(r => r.Path == "/api/v1/AccountsAPI/GetFixedAssetsItemDetail/F1"
-                ? Tuple.Create(200, "{\"FixedAssetDetailId\":\"F1\",\"FahId\":\"H1\",\"Status\":\"Active\",\"PurchaseAmount\":10000,\"DepreciationAmount\":6000}")
+                ? Tuple.Create(200, "{\"FixedAssetDetailId\":\"F1\",\"FahId\":\"H1\",\"Status\":\"Active\",\"PurchaseAmount\":10000,\"DepreciationAmount\":6000,\"IsImpairment\":true,\"ImpairmentValue\":1500}")
                 : r.Path == "/api/v1/AccountsAPI/SaveFixedAssetDetail" ? Tuple.Create(200, "{}") : Tuple.Create(404, "")))
             {
                 var program = PartTestHost.Program();
