@@ -1,6 +1,7 @@
 using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Model.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.Purchasing;
 using EvraTo.Framework.Common.Services;
@@ -126,6 +127,73 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
         {
             get { return _warehouseOrders; }
             set { Set(() => WarehouseOrders, ref _warehouseOrders, value); }
+        }
+
+        private bool _isOpen;
+
+        /// <summary>
+        /// Whether the warehouse's panel is open: its orders for the vessel are loaded each time it
+        /// opens and dropped when it closes.
+        /// </summary>
+        public bool IsOpen
+        {
+            get { return _isOpen; }
+            set
+            {
+                if (Set(() => IsOpen, ref _isOpen, value))
+                {
+                    if (IsOpen)
+                    {
+                        InitialiseOrders();
+                    }
+                    else
+                    {
+                        CleanupOrders();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads the warehouse's orders for the vessel in the two statuses SWCount and DWCount
+        /// count; a newer load cancels an earlier one.
+        /// </summary>
+        private async void InitialiseOrders()
+        {
+            CleanupOrders();
+            AddIsBusy();
+            try
+            {
+                ReleaseCurrentCancelationToken();
+                var cancelToken = CreateCurrentCancelationToken();
+                var orders = await VMService.DataService.PurchasingDataserviceAPI.GetOrdersByVesselWarehouse(new GetOrdersByVesselWarehouseRequest
+                {
+                    VesselId = _vesselId,
+                    AccountingCompanyId = "",
+                    WarehouseId = Entity.WarehouseId,
+                    OrderStatuses = new[] { PurchaseOrderStatus.Shipped, PurchaseOrderStatus.Ordered }
+                }, cancelToken);
+
+                if (orders != null)
+                {
+                    WarehouseOrders = new SpecialisedObservableCollection<WarehouseOrderDetailsViewModel>(orders.Select(x => new WarehouseOrderDetailsViewModel(x, NavigationContext)));
+                }
+            }
+            catch (System.OperationCanceledException)
+            {
+            }
+
+            RemoveIsBusy();
+        }
+
+        private void CleanupOrders()
+        {
+            if (WarehouseOrders != null)
+            {
+                WarehouseOrders.CleanupItems();
+                WarehouseOrders.Cleanup();
+                WarehouseOrders = null;
+            }
         }
 
         /// <summary>
