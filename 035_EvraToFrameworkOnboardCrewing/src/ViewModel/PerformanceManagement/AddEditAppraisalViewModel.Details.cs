@@ -1,9 +1,12 @@
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.AppraisalManagement;
 using EvraTo.DataServices.Shared.Enumerations.Document;
 using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
@@ -50,6 +53,35 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
         #endregion
 
         #region Methods
+
+        /// <summary>
+        /// Takes the keys that OnboardCrewingNavigation.NavigateToAddEditAppraisalView hands the
+        /// screen, then loads as the other ways in do: the crew member's current appraisal (its
+        /// CurrentAppraisalCahId) for editing, else a new one on the vessel's default form. A null
+        /// "ParamterDetails" counts as no team structure.
+        /// </summary>
+        protected override async void Refresh(object parameter)
+        {
+            var keys = parameter as Dictionary<string, object>;
+            if (keys == null)
+            {
+                return;
+            }
+
+            _refreshParameter = keys;
+            _vesselId = keys["VesselId"] as string;
+            IsFromPerformance = (bool)keys["IsFromPerformance"];
+            IsSelfAppraisal = (bool)keys["IsSelfAppraisal"];
+            IsLastAppraisal = (bool)keys["IsLastAppraisal"];
+            _startParam = keys["ParamterDetails"] as OnboardCrewingStartParameter ?? new OnboardCrewingStartParameter();
+            IsCrewTeamStructureApplicable = _startParam.IsCrewStructureApplicable;
+            CrewDetails = new AppraisalCrewDetailResponseViewModel((AppraisalCrewDetailResponse)keys["CrewDetails"], NavigationContext, false);
+            _isInitialLoad = false;
+
+            await InitialiseItemsAsync(CrewDetails.CurrentAppraisalCahId, _vesselId);
+            _isEditMode = !string.IsNullOrWhiteSpace(_cahId);
+            await GetAppraisalFormType(GetCurrentCancellationToken());
+        }
 
         private void CrewInfoChanged(BaseScrollItem<OnboardCrewSearchResponseViewModel> selectedCrew)
         {
