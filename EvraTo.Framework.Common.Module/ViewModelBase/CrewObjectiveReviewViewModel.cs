@@ -23,10 +23,10 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
 
         /// <summary>
         /// An objective of the crew member on the given vessel; IsNewItem marks one added on the
-        /// review screen.
+        /// review screen. Edits count only once the loader calls SetStartMarkDirty.
         /// </summary>
         public CrewObjectiveReviewViewModel(CrewObjectiveReview entity, INavigationContext navigationContext, bool IsNewItem, string vesselId)
-            : base(entity, navigationContext, IsNewItem, true, true)
+            : base(entity, navigationContext, IsNewItem, false, true)
         {
             VesselId = vesselId;
         }

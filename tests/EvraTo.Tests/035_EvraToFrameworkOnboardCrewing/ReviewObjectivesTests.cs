@@ -15,8 +15,8 @@ namespace EvraTo.Tests.OnboardCrewing
 {
     /// <summary>
     /// Reviewing a crew member's objectives: the open objectives from the vessel onboard crew API
-    /// are shown, a reviewed one is sent for the crew and its set, a failed save is reported and
-    /// keeps the screen open, a saved one closes it.
+    /// are shown, a reviewed one is sent for the crew and its set (and none left as loaded), a
+    /// failed save is reported and keeps the screen open, a saved one closes it.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class ReviewObjectivesTests
@@ -53,6 +53,7 @@ namespace EvraTo.Tests.OnboardCrewing
                 Assert.Contains("\"CrewSetId\":\"S1\"", sent);
                 Assert.Contains("On track", sent);
                 Assert.Contains("\"CojId\":\"O1\"", sent);
+                Assert.DoesNotContain("\"CojId\":\"O2\"", sent);
             }
         }
     }
