@@ -42,7 +42,7 @@ namespace EvraTo.Tests.Budget
                 var closed = false;
                 var option = new CreateBudgetOptionRequest
                 {
-                    Action = "Update", BudgetOptionId = "OPT1", ChartOfAccountId = "CH1", CurrencyId = "Management",
+                    Action = "Update", BudgetOptionId = "OPT1", ChartOfAccountId = "CH1",
                     CrewComplementDetails = new List<CrewComplementDetail> { new CrewComplementDetail { RankId = "R1", NationalityId = "N1", PayScaleYearId = "P1", ContractLength = 6, BudgetCrewComplementId = "CC1" } }
                 };
                 var screen = new CreateBudgetOptionViewModel();
@@ -50,7 +50,7 @@ namespace EvraTo.Tests.Budget
                 screen.NavigateTo(new NavigationInfo(CompanyMaintainerTestHost.DialogContext(), true), new Dictionary<object, object>
                 {
                     { "BidRequestId", "BR1" }, { "ChangeBidRequestScope", (Action)(() => scopeChanged++) }, { "BudgetDetails", option },
-                    { "BidDetailsToValidate", new BidRequestDetailToValidateBudget { BidBudgetYear = 2027 } },
+                    { "BidDetailsToValidate", new BidRequestDetailToValidateBudget { BidBudgetYear = 2027, ManagementTypeId = "Management" } },
                 });
                 Assert.True(await PartTestHost.Until(() => screen.CrewComplementDataList != null && screen.CrewComplementDataList.Count == 1 && !screen.IsBusy));
                 var row = screen.CrewComplementDataList.Single();

@@ -1290,9 +1290,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.CreateBudgetOption
                         {
                             IsVisibleOnEditBudget = false;
                             Title = "Edit Budget";
-                            // In edit mode, the management type is taken from the request's
-                            // CurrencyId.
-                            SelectedManagementType = BudgetDetailsToSave.CurrencyId;
+                            SelectedManagementType = !string.IsNullOrWhiteSpace(bidDetailsToValidate.ManagementTypeId) ? bidDetailsToValidate.ManagementTypeId : null;
                             CrewComplementDataList = new CrewComplementEditableCollectionViewModel(BudgetOption, NavigationContext, ChangeCrewComplementChangedFlagOnDelete);
                             CrewComplementDataList.CollectionChanged += CrewComplementDataList_CollectionChanged;
 
