@@ -136,7 +136,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
                     {
                         ModId = _modId,
                         Remark = ApproverComment,
-                        Status = MOCStatus.FinalDocumentApproved,
+                        Status = MOCStatus.Reject,
                     };
 
                     var result = await VMService.DataService.VesselMOCServiceCoreAPI.ChangeMocStatus(mocStatusRequest, token);
