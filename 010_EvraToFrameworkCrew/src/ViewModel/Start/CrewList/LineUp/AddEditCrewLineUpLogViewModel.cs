@@ -439,7 +439,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             };
             if (LineupCrewRecords != null && LineupCrewRecords.SelectedItems != null)
             {
-                clone.LineupCrewRecords = LineupCrewRecords.SelectedItems.Select(x => x.Entity).ToList();
+                clone.LineupCrewRecords = LineupCrewRecords.SelectedItems.Select(x => new EvraTo.DataServices.Shared.Contracts.Crew.CrewListDetail { CrewId = x.CrewId, CrewServiceId = x.CrewServiceId, CrewFirstName = x.CrewFirstName, CrewLastName = x.CrewLastName, Rank = x.Rank }).ToList();
             }
             return clone;
         }
