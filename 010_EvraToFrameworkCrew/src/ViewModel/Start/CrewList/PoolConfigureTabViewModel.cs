@@ -1002,7 +1002,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     _isRefreshAfterSave = true;
                     Refresh(Parameter);
                     _isRefreshAfterSave = false;
-                    GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(new EntityChangedMessage<VesselPlanningConfiguration>(PlanningHorizonAndNANDetails.Entity, ChangeTypes.Refreshed, NavigationContext.ID));
+                    GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(new EntityChangedMessage<VesselPlanningConfiguration>(PlanningHorizonAndNANDetails.Entity, ChangeTypes.Updated, NavigationContext.ID));
                 }
                 else
                 {
