@@ -57,8 +57,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
         /// <summary>
         /// Takes the keys that OnboardCrewingNavigation.NavigateToAddEditAppraisalView hands the
         /// screen, then loads as the other ways in do: the crew member's current appraisal (its
-        /// CurrentAppraisalCahId) for editing, else a new one on the vessel's default form. A null
-        /// "ParamterDetails" counts as no team structure.
+        /// CurrentAppraisalCahId; the last one when only that is asked for) for editing, else a new
+        /// one on the vessel's default form. A null "ParamterDetails" counts as no team structure.
         /// </summary>
         protected override async void Refresh(object parameter)
         {
@@ -78,7 +78,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
             CrewDetails = new AppraisalCrewDetailResponseViewModel((AppraisalCrewDetailResponse)keys["CrewDetails"], NavigationContext, false);
             _isInitialLoad = false;
 
-            await InitialiseItemsAsync(CrewDetails.CurrentAppraisalCahId, _vesselId);
+            var cahId = !string.IsNullOrWhiteSpace(CrewDetails.CurrentAppraisalCahId) || !IsLastAppraisal ? CrewDetails.CurrentAppraisalCahId : CrewDetails.LastAppraisalCahId;
+            await InitialiseItemsAsync(cahId, _vesselId);
             _isEditMode = !string.IsNullOrWhiteSpace(_cahId);
             await GetAppraisalFormType(GetCurrentCancellationToken());
         }
