@@ -111,5 +111,9 @@ namespace Telerik.Windows.Controls
     public class RadImageEditorUI : Control
     {
         public RadImageEditor ImageEditor { get; } = new RadImageEditor();
+        /// <summary>The image shown, handed on to the editor.</summary>
+        public static readonly DependencyProperty ImageProperty = DependencyProperty.Register("Image", typeof(RadBitmap), typeof(RadImageEditorUI),
+            new FrameworkPropertyMetadata(default(RadBitmap), (d, e) => ((RadImageEditorUI)d).ImageEditor.Image = (RadBitmap)e.NewValue));
+        public RadBitmap Image { get { return (RadBitmap)GetValue(ImageProperty); } set { SetValue(ImageProperty, value); } }
     }
 }

@@ -160,7 +160,28 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Escalate
                 {
                     SetHazardCount();
                     SetHazardsVisibility();
+                    RaisePropertyChanged(() => SetActivatedHazardsListVisibility);
+                    RaisePropertyChanged(() => SetDeActivatedHazardsListVisibility);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The activated hazards list shows while IsActivated is set, the deactivated one otherwise.
+        /// </summary>
+        public System.Windows.Visibility SetActivatedHazardsListVisibility
+        {
+            get
+            {
+                return IsActivated ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            }
+        }
+
+        public System.Windows.Visibility SetDeActivatedHazardsListVisibility
+        {
+            get
+            {
+                return IsActivated ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
             }
         }
 

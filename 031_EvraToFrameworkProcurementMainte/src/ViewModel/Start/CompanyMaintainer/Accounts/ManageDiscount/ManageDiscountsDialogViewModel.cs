@@ -36,6 +36,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             get { return _saveCommand ?? (_saveCommand = new RelayCommand(Save, CanSave)); }
         }
 
+        /// <summary>
+        /// This dialog edits the discounts (ViewManageDiscountsDialogViewModel shows them read-only), so it is never in view mode.
+        /// </summary>
+        public bool IsViewMode => false;
+
         #endregion Properties
 
         #region Private Members

@@ -47,6 +47,19 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             set
             {
                 Set(() => DiscountDetail, ref _discountDetail, value);
+                RaisePropertyChanged(() => AllOfficesVisiblility);
+            }
+        }
+
+        /// <summary>
+        /// True when the discount applies to chosen offices only, so the view shows the Selected
+        /// Offices box; false when it applies to all offices or no discount is loaded.
+        /// </summary>
+        public bool AllOfficesVisiblility
+        {
+            get
+            {
+                return DiscountDetail != null && !DiscountDetail.IsForAllOffice;
             }
         }
 
