@@ -35,6 +35,7 @@ namespace EvraTo.Tests.Shell
         [InlineData("007_EvraToFrameworkCompanyMaintainer")]
         [InlineData("008_EvraToFrameworkRiskManager")]
         [InlineData("009_EvraToFrameworkHomepage")]
+        [InlineData("010_EvraToFrameworkCrew")]
         [InlineData("011_EvraToFrameworkDrydock")]
         [InlineData("012_EvraToFrameworkBudget")]
         [InlineData("013_EvraToFrameworkDashboardSuperint")]
@@ -45,6 +46,7 @@ namespace EvraTo.Tests.Shell
         [InlineData("021_EvraToFrameworkDocumentManager")]
         [InlineData("022_EvraToFrameworkManagementOfChang")]
         [InlineData("024_EvraToFrameworkDemo")]
+        [InlineData("026_EvraToFrameworkVoyageReporting")]
         [InlineData("027_EvraToFrameworkDashboardSSTechni")]
         [InlineData("028_EvraToFrameworkDashboardPlanning")]
         [InlineData("029_EvraToFrameworkOfficeManagementO")]
@@ -145,7 +147,10 @@ namespace EvraTo.Tests.Shell
                         foreach (var element in template.Descendants())
                         {
                             var name = ClrName(element.Name);
-                            if (name != null && views.Contains(name)) Add(name, dataType);
+                            var path = PathOf((string)element.Attribute("DataContext"));
+                            if (name == null || !views.Contains(name)) continue;
+                            if (element.Attribute("DataContext") == null) Add(name, dataType);
+                            else if (!string.IsNullOrEmpty(path)) foreach (var type in TypesOf(dataType, path)) Add(name, type);
                         }
                     }
                     var root = document.Root;
@@ -160,6 +165,7 @@ namespace EvraTo.Tests.Shell
                 // A parent view that hands a sub-view its DataContext (ahead of the name pair), else the
                 // XView / XViewModel pair in the view's own assembly where it has one, until nothing new is found.
                 var byPair = new HashSet<string>();
+                var placed = new HashSet<string>();
                 for (var found = true; found;)
                 {
                     found = false;
@@ -177,9 +183,15 @@ namespace EvraTo.Tests.Shell
                                 byPair.Remove(name);
                                 found = true;
                             }
+                            else if (placed.Add(name) && byPair.Remove(name))
+                            {
+                                // Placed with a DataContext whose type is not known here (an interface): not the name pair's.
+                                ViewModels.Remove(name);
+                                found = true;
+                            }
                         }
                     }
-                    foreach (var view in found ? new List<View>() : Views.Where(v => !ViewModels.ContainsKey(v.Class)).ToList())
+                    foreach (var view in found ? new List<View>() : Views.Where(v => !ViewModels.ContainsKey(v.Class) && !placed.Contains(v.Class)).ToList())
                     {
                         if (!_types.TryGetValue(view.Class, out var viewType)) continue;
                         if (!_bySimpleName.TryGetValue(viewType.Name + "Model", out var pairs) && !_bySimpleName.TryGetValue(viewType.Name + "ViewModel", out pairs)) continue;
@@ -258,14 +270,26 @@ namespace EvraTo.Tests.Shell
                 return true;
             }
 
+            /// <summary>The type a path reads; for an interface or abstract type, the classes of the owner's assembly that are one.</summary>
             private IEnumerable<TypeDefinition> TypesOf(TypeDefinition type, string path)
             {
+                var owner = type.Module;
                 foreach (var step in path.Split('.'))
                 {
                     type = Lookup(Property(type, step)?.PropertyType);
-                    if (type == null || type.IsInterface || type.FullName == "System.Object") yield break;
+                    if (type == null || type.FullName == "System.Object") return Enumerable.Empty<TypeDefinition>();
                 }
-                yield return type;
+                if (!type.IsInterface && !type.IsAbstract) return new[] { type };
+                return owner.GetTypes().Where(t => !t.IsInterface && !t.IsAbstract && IsA(t, type)).ToList();
+            }
+
+            private bool IsA(TypeDefinition type, TypeDefinition baseType)
+            {
+                for (var t = type; t != null; t = Lookup(t.BaseType))
+                {
+                    if (t == baseType || t.Interfaces.Any(i => Lookup(i.InterfaceType) is TypeDefinition d && (d == baseType || IsA(d, baseType)))) return true;
+                }
+                return false;
             }
 
             private PropertyDefinition Property(TypeDefinition type, string name)

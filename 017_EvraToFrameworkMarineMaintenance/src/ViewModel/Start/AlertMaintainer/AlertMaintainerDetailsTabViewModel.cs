@@ -10,6 +10,7 @@ using EvraTo.Framework.Common.Model.AlertMaintainer;
 using EvraTo.Framework.Common.Model.Marine.VoyageReporting;
 using System.Threading;
 using System.ComponentModel;
+using System.Windows;
 using static EvraTo.Framework.Common.Model.Marine.Enumerations;
 using EvraTo.DataServices.Shared.Enumerations;
 using Microsoft.Practices.ObjectBuilder2;
@@ -80,6 +81,16 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer
         /// Date only. The time of day is always zero, so the shown review date is today's date.
         /// </summary>
         public DateTime? Date { get { return DateTime.Now.Date; } }
+
+        /// <summary>
+        /// The review's mandatory mark shows only when the alert is opened for its review (the
+        /// dialog then saves only once the alert is marked reviewed). Like LabelReviewDate, it
+        /// follows IsInReviewMode as set before the tab is built.
+        /// </summary>
+        public Visibility ReviewContentVisibility
+        {
+            get { return this.CountryPortDetail != null && this.CountryPortDetail.IsInReviewMode ? Visibility.Visible : Visibility.Collapsed; }
+        }
         #endregion
 
         #region INIT

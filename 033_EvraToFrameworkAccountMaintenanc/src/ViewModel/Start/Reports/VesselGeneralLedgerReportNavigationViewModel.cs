@@ -516,6 +516,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         }
 
         /// <summary>
+        /// The account search box takes more accounts only while fewer than 100 are selected.
+        /// </summary>
+        public bool RadAutoAccountListIsEnabled => CanGetChartAccountList();
+
+        /// <summary>
         /// Setting the text clears the old suggestions and starts a new search without waiting for
         /// it. The search is refused once 100 accounts are already selected.
         /// </summary>
@@ -788,6 +793,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             IsVessel = true;
             FinancialYearList = new SpecialisedObservableCollection<AccountingFinancialYearDetail>();
             SelectedAccountCodeList = new SpecialisedObservableCollection<ChartAccountDetailResponseViewModel>();
+            SelectedAccountCodeList.CollectionChanged += (sender, e) => RaisePropertyChanged(() => RadAutoAccountListIsEnabled);
 
             CreateValidationRules();
             // This subscribes to queue responses so finished fleet vessel-wise reports can be
