@@ -23,7 +23,7 @@ namespace EvraTo.Tests.Crew
 
         private static Dictionary<string, object> Crew(string crewId, int sasId) => new Dictionary<string, object>
         {
-            { "CrewDetails", new AppraisalCrewDetailResponse { CrewId = crewId, SasId = sasId, DateOfBirth = DateTime.Today.AddYears(-30) } },
+            { "CrewDetails", new AppraisalCrewDetailResponse { CrewId = crewId, SasId = sasId, DateOfBirth = DateTime.Today.AddYears(-30).AddDays(-100) } },
             { "VesselName", "PHOENIX" },
         };
 
