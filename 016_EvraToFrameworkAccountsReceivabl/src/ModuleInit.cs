@@ -49,9 +49,9 @@ namespace EvraTo.Framework.AccountsReceivable
         {
             // Views registered with one type argument get no view model from this call, so their
             // DataContext has to be supplied some other way.
-            moduleService.RegisterView<AccountsReceivableStartView>("AccountsReceivable", "AccountsReceivableStartView");
-            moduleService.RegisterView<View.Start.AccountsReceivable.AccountsReceivableNavigationView>("AccountsReceivable", "AccountsReceivableNavigationView");
-            moduleService.RegisterView<View.Start.AccountsReceivable.AccountsReceivableEntityNavigationView>("AccountsReceivable", "AccountsReceivableEntityNavigationView");
+            moduleService.RegisterView<AccountsReceivableStartView, ViewModel.AccountsReceivableStartViewModel>("AccountsReceivable", "AccountsReceivableStartView");
+            moduleService.RegisterView<View.Start.AccountsReceivable.AccountsReceivableNavigationView, ViewModel.Start.AccountsReceivable.AccountsReceivableNavigationViewModel>("AccountsReceivable", "AccountsReceivableNavigationView");
+            moduleService.RegisterView<View.Start.AccountsReceivable.AccountsReceivableEntityNavigationView, ViewModel.Start.AccountsReceivable.AccountsReceivableEntityNavigationViewModel>("AccountsReceivable", "AccountsReceivableEntityNavigationView");
             // The namespace is written out in full because both a View and a ViewModel SubViews
             // namespace are imported, and a short name could be ambiguous.
             moduleService.RegisterView<View.Start.AccountsReceivable.SubViews.FinaliseReceivablePaymentDialogView, ViewModel.Start.AccountsReceivable.SubViewModels.FinaliseReceivablePaymentDialogViewModel>("AccountsReceivable", "FinaliseReceivablePaymentDialogView");
@@ -59,7 +59,7 @@ namespace EvraTo.Framework.AccountsReceivable
              
             // Each registration key is the view's own class name, except for the two below that
             // use Constants.
-            moduleService.RegisterView<AccountsReceivableOverviewStartView>("AccountsReceivable", "AccountsReceivableOverviewStartView");
+            moduleService.RegisterView<AccountsReceivableOverviewStartView, ViewModel.Start.Overview.AccountsReceivableOverviewStartViewModel>("AccountsReceivable", "AccountsReceivableOverviewStartView");
 
             //matching
             moduleService.RegisterView<EntityMatchARPaymentDialogView, EntityMatchARPaymentDialogViewModel>("AccountsReceivable", "EntityMatchARPaymentDialogView");
@@ -84,7 +84,7 @@ namespace EvraTo.Framework.AccountsReceivable
             moduleService.RegisterView<AccountsReceivableConsolidatedStartView, AccountsReceivableConsolidatedStartViewModel>("AccountsReceivable", "AccountsReceivableConsolidatedStartView");
                        
             //Payment receipt
-            moduleService.RegisterView<EntityPaymentsReceiptsStartView>("AccountsReceivable", "EntityPaymentsReceiptsStartView");
+            moduleService.RegisterView<EntityPaymentsReceiptsStartView, ViewModel.Start.AccountsReceivable.PaymentsReceipts.EntityPaymentsReceiptsStartViewModel>("AccountsReceivable", "EntityPaymentsReceiptsStartView");
             
         }
     }

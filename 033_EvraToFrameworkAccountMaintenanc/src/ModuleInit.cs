@@ -92,8 +92,8 @@ namespace EvraTo.Framework.AccountMaintenance
             moduleService.RegisterView<EvraTo.Framework.Common.Module.View.CompanyMaintainer.Accounts.AddEditAssignedCustomersDialogView, EvraTo.Framework.Common.Module.ViewModel.CompanyMaintainer.Accounts.AddEditAssignedCustomersDialogViewModel>("AccountMaintenance", "AddEditAssignedCustomersDialogView");
             
             // Finance Chart Of Accounts Vessel Start Route
-            moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.ChartOfAccountsVesselStartView>("AccountMaintenance", "ChartOfAccountsVesselStartView");
-            moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts.OperationalChartStartItemView>("AccountMaintenance", "OperationalChartStartItemView");
+            moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.ChartOfAccountsVesselStartView, EvraTo.Framework.AccountMaintenance.ViewModel.Start.ChartOfAccountsVesselStartViewModel>("AccountMaintenance", "ChartOfAccountsVesselStartView");
+            moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts.OperationalChartStartItemView, EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts.OperationalChartStartItemViewModel>("AccountMaintenance", "OperationalChartStartItemView");
             moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts.ChartHeaderItemsView>("AccountMaintenance", "ChartHeaderItemsView");
             moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts.ChartHeaderItemView>("AccountMaintenance", "ChartHeaderItemView");
             moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts.ChartHeaderTabView>("AccountMaintenance", "ChartHeaderTabView");
@@ -109,7 +109,7 @@ namespace EvraTo.Framework.AccountMaintenance
             moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.EntityInvoiceAccrual.EntityInvoiceAccrualStartView>("AccountMaintenance", "EntityInvoiceAccrualStartView");
             // The key is shorter than the type name: it omits the "ChartOfAccounts" prefix.
             // Searching callers by class name will not find the places that open this screen.
-            moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts.ChartOfAccountsVesselOperationalEditPostingNodeView>("AccountMaintenance", "VesselOperationalEditPostingNodeView");
+            moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts.ChartOfAccountsVesselOperationalEditPostingNodeView, EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts.VesselOperationalEditPostingNodeViewModel>("AccountMaintenance", "VesselOperationalEditPostingNodeView");
             moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts.VesselOperationalAddSummaryNodeView, EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts.VesselOperationalAddSummaryNodeViewModel>("AccountMaintenance", "VesselOperationalAddSummaryNodeView");
             moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.OperatingChartOfAccounts.VesselOperationalAddPostingNodeView, EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAccounts.VesselOperationalAddPostingNodeViewModel>("AccountMaintenance", "VesselOperationalAddPostingNodeView");
             // This key, "VesselOperationEditPostingNodeView", differs by one word from the
@@ -181,7 +181,7 @@ namespace EvraTo.Framework.AccountMaintenance
             moduleService.RegisterView<EvraTo.Framework.AccountMaintenance.View.Start.ClientChartOfAccounts.ClientChartAddPostingAccountDialogView, EvraTo.Framework.AccountMaintenance.ViewModel.Start.ClientChartOfAccount.ClientChartAddPostingAccountDialogViewModel>("AccountMaintenance", "ClientChartAddPostingAccountDialogView");
 
             // Entity Chart Of Accounts
-            moduleService.RegisterView<View.Start.EntityChartOfAccounts.EntityChartOfAccountsStartView>("AccountMaintenance", "EntityChartOfAccountsStartView");// Finance Entity Chart Of Accounts Start Route
+            moduleService.RegisterView<View.Start.EntityChartOfAccounts.EntityChartOfAccountsStartView, ViewModel.Start.EntityChartOfAccounts.EntityChartOfAccountsStartViewModel>("AccountMaintenance", "EntityChartOfAccountsStartView");// Finance Entity Chart Of Accounts Start Route
             moduleService.RegisterView<View.Start.EntityChartOfAccounts.EntityChartOfAccountsAddPostingDialogView, ViewModel.Start.EntityChartOfAccounts.EntityChartOfAccountsAddPostingDialogViewModel> ("AccountMaintenance", "EntityChartOfAccountsAddPostingDialogView");
             // The key here ends in "ViewModel", unlike its neighbours. Callers must pass exactly
             // this string to open the edit posting dialog.

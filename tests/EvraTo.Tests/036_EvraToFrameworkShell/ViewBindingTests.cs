@@ -42,6 +42,7 @@ namespace EvraTo.Tests.Shell
         [InlineData("015_EvraToFrameworkCertificates")]
         [InlineData("016_EvraToFrameworkAccountsReceivabl")]
         [InlineData("018_EvraToFrameworkSentinelDashboard")]
+        [InlineData("019_EvraToFrameworkAccountsPayable")]
         [InlineData("020_EvraToFrameworkOfficeHazOcc")]
         [InlineData("021_EvraToFrameworkDocumentManager")]
         [InlineData("022_EvraToFrameworkManagementOfChang")]
@@ -196,7 +197,8 @@ namespace EvraTo.Tests.Shell
                         if (!_types.TryGetValue(view.Class, out var viewType)) continue;
                         if (!_bySimpleName.TryGetValue(viewType.Name + "Model", out var pairs) && !_bySimpleName.TryGetValue(viewType.Name + "ViewModel", out pairs)) continue;
                         var own = pairs.Where(t => t.Module == viewType.Module).ToList();
-                        (own.Count > 0 ? own : pairs).ForEach(t => Add(view.Class, t));
+                        if (own.Count == 0) continue;
+                        own.ForEach(t => Add(view.Class, t));
                         byPair.Add(view.Class);
                         found = true;
                     }

@@ -91,6 +91,63 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer
         {
             get { return this.CountryPortDetail != null && this.CountryPortDetail.IsInReviewMode ? Visibility.Visible : Visibility.Collapsed; }
         }
+
+        /// <summary>
+        /// The date pickers offer their clear button only while the alert can be edited.
+        /// </summary>
+        public bool IsDatePickerClearButtonEnabled
+        {
+            get { return !this.IsViewMode; }
+        }
+
+        /// <summary>
+        /// The mandatory marks of the country/port list and of the rank list, which the dialog's
+        /// Validate requires at least one entry of; shown only while the alert can be edited.
+        /// </summary>
+        public Visibility CompanyNameAstriskTextBlockVisibility
+        {
+            get { return this.IsViewMode ? Visibility.Collapsed : Visibility.Visible; }
+        }
+
+        public Visibility CertificateMandatoryVisbility
+        {
+            get { return this.IsViewMode ? Visibility.Collapsed : Visibility.Visible; }
+        }
+
+        /// <summary>
+        /// The dialog's warning for a rank list with no entry (the text its Validate shows), or
+        /// empty once a rank is added; raised again whenever the rank list changes.
+        /// </summary>
+        public string NoCertificateSelectedErrorMessage
+        {
+            get { return this._applicableRanksList != null && this._applicableRanksList.Any(x => !x.IsDeleted) ? string.Empty : "At least one applicable rank is mandatory."; }
+        }
+
+        private int _maxAlertUserCommentLength;
+        /// <summary>
+        /// No contract gives the comment a length limit, so 0 (the TextBox's own "no limit").
+        /// </summary>
+        public int MaxAlertUserCommentLength
+        {
+            get { return _maxAlertUserCommentLength; }
+            set { Set(() => MaxAlertUserCommentLength, ref _maxAlertUserCommentLength, value); }
+        }
+
+        /// <summary>
+        /// The view's per-row top margins; the rows keep the plain layout (no extra margin).
+        /// </summary>
+        private static readonly Thickness NoTopMargin = new Thickness(0);
+        public Thickness StartDateLabelTopMargin { get { return NoTopMargin; } }
+        public Thickness StartDatePickerTopMargin { get { return NoTopMargin; } }
+        public Thickness EndDateLabelTopMargin { get { return NoTopMargin; } }
+        public Thickness EndDatePickerTopMargin { get { return NoTopMargin; } }
+        public Thickness ReviewDateLabelTopMargin { get { return NoTopMargin; } }
+        public Thickness ReviewDatePickerTopMargin { get { return NoTopMargin; } }
+        public Thickness PriorityLabelTopMargin { get { return NoTopMargin; } }
+        public Thickness PriorityComboBoxTopMargin { get { return NoTopMargin; } }
+        public Thickness ActivateAlertLabelTopMargin { get { return NoTopMargin; } }
+        public Thickness ActivateAlertCheckBoxTopMargin { get { return NoTopMargin; } }
+        public Thickness AlertDescriptionLabelTopMargin { get { return NoTopMargin; } }
         #endregion
 
         #region INIT
@@ -189,6 +246,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer
         {
             this.RaiseExternalChanges();
         }
+
+        private void ApplicableRanksList_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs eventArgs)
+        {
+            RaisePropertyChanged(() => NoCertificateSelectedErrorMessage);
+        }
         #endregion
 
         /// <summary>
@@ -224,6 +286,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer
             if (this._applicableRanksList == null)
             {
                 this.ApplicableRanksList = new ApplicableRanksCollectionViewModel(NavigationContext) { OnItemAdded = this.ExternalChanges };
+                this.ApplicableRanksList.CollectionChanged += ApplicableRanksList_CollectionChanged;
 
                 // IsVesAckRequired is nullable. When it is null, neither Yes nor No is
                 // preselected.
@@ -355,6 +418,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer
 
             if (this._applicableRanksList != null)
             {
+                this._applicableRanksList.CollectionChanged -= ApplicableRanksList_CollectionChanged;
                 this._applicableRanksList.ForEach(x => x.Cleanup());
                 this._applicableRanksList.Cleanup();
                 this._applicableRanksList = null;

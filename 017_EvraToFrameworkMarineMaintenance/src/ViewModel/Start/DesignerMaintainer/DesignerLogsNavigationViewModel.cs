@@ -1,5 +1,10 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.Maintainer;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.ViewModel;
@@ -22,6 +27,18 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DesignerMaintainer
             set { Set(() => DesignerDetail, ref _designerDetail, value); }
         }
 
+        private SpecialisedObservableCollection<MaintainerAuditLogDetail> _auditLogs;
+
+        /// <summary>
+        /// The designer's change history, as the maintainer audit-log service returns it for the
+        /// Designer maintainer type; the view's columns bind the log records' own members.
+        /// </summary>
+        public SpecialisedObservableCollection<MaintainerAuditLogDetail> AuditLogs
+        {
+            get { return _auditLogs; }
+            set { Set(() => AuditLogs, ref _auditLogs, value); }
+        }
+
         public DesignerLogsNavigationViewModel() : base("View Logs", "View Logs")
         {
         }
@@ -40,6 +57,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DesignerMaintainer
                 ReleaseCurrentCancelationToken();
                 CancellationToken token = CreateCurrentCancelationToken();
                 await GetDesignerDetailAsync(token);
+                await GetAuditLogsAsync(token);
             }
         }
 
@@ -61,6 +79,38 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DesignerMaintainer
             {
                 RemoveIsBusy();
             }
+        }
+
+        /// <summary>
+        /// Loads the audit logs of _edtId the way the other maintainers' log views do; AuditLogs is
+        /// always replaced, with an empty collection when the call is cancelled or returns nothing.
+        /// </summary>
+        private async Task GetAuditLogsAsync(CancellationToken token)
+        {
+            List<MaintainerAuditLogDetail> result = null;
+            AddIsBusy();
+            try
+            {
+                result = await VMService.DataService.MaintainerService.GetMaitainerAuditLogs(_edtId, MarineMaintainerType.Designer.GetKeyValue(), token);
+            }
+            catch (System.OperationCanceledException)
+            {
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+            AuditLogs = new SpecialisedObservableCollection<MaintainerAuditLogDetail>(NavigationContext, result ?? Enumerable.Empty<MaintainerAuditLogDetail>());
+        }
+
+        public override void Cleanup()
+        {
+            if (_auditLogs != null)
+            {
+                _auditLogs.Cleanup();
+                _auditLogs = null;
+            }
+            base.Cleanup();
         }
     }
 }

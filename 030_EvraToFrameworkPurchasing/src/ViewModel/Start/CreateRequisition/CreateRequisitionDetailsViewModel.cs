@@ -245,6 +245,17 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                 return (((CreateRequisitionRequestWrapper)SharedData).SelectedOrderType == PurchaseOrderType.Consumable ? "Consumable Quality" : "Spare Part Type");
             }
         }
+        /// <summary>
+        /// The note under the requested delivery date while the wrapper's rule finds that date after
+        /// the selected port's ETA (IsDeliveryGreaterThanETA); null otherwise.
+        /// </summary>
+        public string IsDeliveryGreaterThanEtaMessage
+        {
+            get
+            {
+                return SharedData != null && ((CreateRequisitionRequestWrapper)SharedData).IsDeliveryGreaterThanETA ? "The requested delivery date is later than the vessel's ETA at the selected port." : null;
+            }
+        }
         public bool IsProjectEditable
         {
             get
@@ -1205,6 +1216,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
         /// </summary>
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs eventArgs)
         {
+            if (eventArgs != null && eventArgs.PropertyName == ObservableObject.GetPropertyName(() => ((CreateRequisitionRequestWrapper)(object)SharedData).IsDeliveryGreaterThanETA))
+            {
+                this.RaisePropertyChanged(() => IsDeliveryGreaterThanEtaMessage);
+            }
             if ((eventArgs != null))
                 if (eventArgs.PropertyName == ObservableObject.GetPropertyName(() => ((CreateRequisitionRequestWrapper)(object)SharedData).SelectedOrderType))
                 {

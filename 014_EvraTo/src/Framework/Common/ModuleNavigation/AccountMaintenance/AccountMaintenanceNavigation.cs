@@ -1178,8 +1178,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         {
             var parameters = new Dictionary<string, object>
             {
-                { "AccCode", accCode },
-                { "Node", node },
+                { "AccountCode", accCode },
+                { "ParentObject", node },
                 { "VesselChartType", vesselChartType },
                 { "ActivateAccount", activateAccount },
             };

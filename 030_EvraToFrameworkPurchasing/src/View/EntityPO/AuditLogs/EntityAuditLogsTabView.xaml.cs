@@ -1,0 +1,13 @@
+namespace EvraTo.Framework.Purchasing.View.EntityPO.AuditLogs
+{
+    /// <summary>
+    /// Interaction logic for EntityAuditLogsTabView.xaml
+    /// </summary>
+    public partial class EntityAuditLogsTabView : System.Windows.Controls.UserControl
+    {
+        public EntityAuditLogsTabView()
+        {
+            InitializeComponent();
+        }
+    }
+}
