@@ -9,6 +9,7 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Win32;
+using EvraTo.Framework.Common.ViewModel;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
@@ -27,6 +28,14 @@ namespace EvraTo.Framework.Resource.Controls
         public static readonly DependencyProperty ColumnMemberPathProperty = DependencyProperty.Register("ColumnMemberPath", typeof(string), typeof(VGridView), new PropertyMetadata(null));
         public static readonly DependencyProperty PageSizeProperty = DependencyProperty.Register("PageSize", typeof(int), typeof(VGridView), new PropertyMetadata(0));
         public static readonly DependencyProperty SearchButtonWidthProperty = DependencyProperty.Register("SearchButtonWidth", typeof(double), typeof(VGridView), new PropertyMetadata(double.NaN));
+
+        public VGridView()
+        {
+            // The rows the user selects are handed to the collection the grid shows, so its
+            // commands on the selected rows can run.
+            SelectionChanged += (sender, e) =>
+                (ItemsSource as IConvertibleCollection)?.TypeCastSelectedItems(SelectedItems);
+        }
 
         /// <summary>The select column whose header check box selects every row.</summary>
         public GridViewColumn GridViewSelectAllColumn { get { return (GridViewColumn)GetValue(GridViewSelectAllColumnProperty); } set { SetValue(GridViewSelectAllColumnProperty, value); } }

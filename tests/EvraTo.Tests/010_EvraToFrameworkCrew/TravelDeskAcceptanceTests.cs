@@ -36,7 +36,8 @@ namespace EvraTo.Tests.Crew
                 Assert.Contains("\"ManagmentOfficeId\":\"OFF1\"", api.Requests.Single(r => r.Path.EndsWith("/GetAwaitingOrAcceptedTravelDetails")).Body);
                 Assert.False(tab.ApproveTravelCommand.CanExecute(null));
 
-                rows.SelectedItemsChanged(new ObservableCollection<AwaitingOrAcceptedTravelDeatilsResponseViewModel>(rows.Skip(1).Take(2)));
+                // As the grid hands on the rows the user selects (untyped).
+                rows.TypeCastSelectedItems(new System.Collections.ArrayList(rows.Skip(1).Take(2).ToList()));
                 tab.ApproveTravelCommand.Execute(null);
 
                 Assert.True(await PartTestHost.Until(() => told != null));

@@ -47,7 +47,8 @@ namespace EvraTo.Tests.Purchasing
                 Assert.Contains(program.Dialogs.Invocations, i => i.Arguments.Contains("Select at least one requisition."));
                 Assert.Same(select, wizard.CurrentStep);
 
-                select.RequisitionList.SelectedItemsChanged(new ObservableCollection<MergeRequisitionDetailViewModel> { select.RequisitionList[1] });
+                // As the grid hands on the row the user selects (untyped).
+                select.RequisitionList.TypeCastSelectedItems(new System.Collections.ArrayList { select.RequisitionList[1] });
                 wizard.NextCommand.Execute(null);
                 var merged = Assert.IsType<MergeOrderLineViewModel>(wizard.CurrentStep);
                 Assert.True(await PartTestHost.Until(() => merged.OrderLines?.Count == 2));

@@ -17,7 +17,7 @@ namespace EvraTo.Framework.Common.ViewModel
     /// ranges with one notification, keeps the selected item and items, and shares busy and dirty
     /// state, the services and the current cancellation token the way BaseViewModel does.
     /// </summary>
-    public class SpecialisedObservableCollection<T> : ObservableCollection<T>, INotifyCollectionRangeChanged<T>, ICleanup, Model.IResetGroup
+    public class SpecialisedObservableCollection<T> : ObservableCollection<T>, INotifyCollectionRangeChanged<T>, ICleanup, Model.IResetGroup, IMultiSelect<T>
     {
         /// <summary>
         /// The collection takes part in its view model's group dirty resets.
@@ -467,6 +467,15 @@ namespace EvraTo.Framework.Common.ViewModel
             SelectedItemCount = selectedItems != null ? selectedItems.Count : 0;
             RaisePropertyChanged(() => SelectedItems);
             OnSelectedItemsChanged?.Invoke();
+        }
+
+        /// <summary>
+        /// The selection a control hands in untyped (a grid's selected rows): the items of this
+        /// collection's type become the selected items.
+        /// </summary>
+        public void TypeCastSelectedItems(System.Collections.IEnumerable selectedItems)
+        {
+            SelectedItemsChanged(new ObservableCollection<T>(selectedItems.OfType<T>()));
         }
 
         /// <summary>
