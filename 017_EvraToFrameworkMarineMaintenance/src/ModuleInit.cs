@@ -227,6 +227,7 @@ namespace EvraTo.Framework.MarineMaintenance
             moduleService.RegisterView<MergeDataJobsMergeSubDialogView, MergeDataJobsMergeSubDialogViewModel>("MarineMaintenance", "MergeDataJobsMergeSubDialogView");
             moduleService.RegisterView<MergeSparesDialogView, MergeSparesDialogViewModel>("MarineMaintenance", "MergeSparesDialogView");
             moduleService.RegisterView<PPMImportDatabaseDialogView, PPMImportDatabaseDialogViewModel>("MarineMaintenance", "PPMImportDatabaseDialogView");
+            moduleService.RegisterView<PPMMergeDataNavigationView, PPMMergeDataNavigationViewModel>("MarineMaintenance", "PPMMergeDataNavigationView");
             moduleService.RegisterView<MergePMSRecordsDialogView, MergePMSRecordsDialogViewModel>("MarineMaintenance", "MergePMSRecordsDialogView");
             moduleService.RegisterView<MergePMSRecordsMergeJobsDialogView, MergePMSRecordsMergeJobsDialogViewModel>("MarineMaintenance", "MergePMSRecordsMergeJobsDialogView");
             moduleService.RegisterView<EPermitMaintainerStartView, EPermitMaintainerStartViewModel>("MarineMaintenance", "EPermitMaintainerStartView");

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Common;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.Module.Patterns.ListDetailView;
@@ -68,12 +69,17 @@ namespace EvraTo.Framework.Common.Module.ViewModel.VesselAccountingCompanyList
         #region Items
 
         /// <summary>
-        /// parameter: an EntityAccountingCompanyStartParameter; the list is read with its search
-        /// text.
+        /// parameter: an EntityAccountingCompanyStartParameter, or the payables navigation's values
+        /// (its "VesselDetails": the vessel's details or its accounting company id); the list is
+        /// read with its search text.
         /// </summary>
         public override void Refresh(object parameter)
         {
             var startParameter = parameter as EntityAccountingCompanyStartParameter ?? new EntityAccountingCompanyStartParameter();
+            if (parameter is Dictionary<string, object> values && values.TryGetValue("VesselDetails", out var vessel))
+            {
+                startParameter.Filter.SearchString = (vessel as ManagementVesselDetail)?.AccountingCompanyId ?? vessel as string;
+            }
 
             if (SideListFilter == null)
             {

@@ -41,7 +41,12 @@ namespace EvraTo.Tests.DashboardSuperintendent
                 var type = typeof(VesselListViewModel).Assembly.GetType("EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview.OverviewViewModel");
                 var overview = Activator.CreateInstance(type, new EventAggregator());
                 var side = (SideListFilterViewModel)type.GetProperty("SideListFilter").GetValue(overview);
-                Assert.True(await PartTestHost.Until(() => side.Vessels?.Count == 1));
+                Assert.True(await PartTestHost.Until(() => side.Vessels != null && side.Vessels.IsInitialised && side.Vessels.Count == 1));
+                // The tree's initialisation starts a load of its own (GetAdditionalNodes, then
+                // RefreshData) whose later steps release the tile's shared cancellation token; a
+                // fleet picked while it runs can have its sentinel request cancelled by it. The
+                // fleet is picked once that load has ended (the API has gone quiet).
+                await PartTestHost.Settle(api);
 
                 side.Vessels[0].IsSelected = true;
 

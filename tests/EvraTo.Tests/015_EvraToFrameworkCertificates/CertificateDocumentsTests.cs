@@ -4,8 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Certificates.ViewModel.Start.CertificateDocuments;
+using EvraTo.Framework.Common.ModuleNavigation.Certificates;
+using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Tests.FrameworkCommon;
+using Moq;
 using Xunit;
 
 namespace EvraTo.Tests.Certificates
@@ -58,6 +61,24 @@ namespace EvraTo.Tests.Certificates
                 Assert.NotNull(none.SelectedCertificateDetail);
                 Assert.False(none.IsExpiryDateVisible);
             }
+        }
+
+        [Fact]
+        public void AddingFilesToAnIssue_OpensTheAttachmentsDialog_ForTheIssuesLog()
+        {
+            CertificatesTestHost.Program();
+            object sent = null;
+            var navigation = new Mock<INavigationService>();
+            navigation.Setup(n => n.NavigateDialog("Certificates", "CertificateAddAttachments", It.IsAny<INavigationContext>(), It.IsAny<object>()))
+                .Callback<string, string, INavigationContext, object>((module, view, context, parameter) => sent = parameter);
+            // The files as the list's file dialog hands them on (a query over its result); none
+            // here, since checking a file for upload needs the desktop's file services.
+            new CertificatesNavigation(navigation.Object).CertificateNavigateAddAttachments(NavigationContext.DesignContext(), "VES1", "SLG1", new string[0].Select(f => f), "LIST1");
+
+            var dialog = new CertificateDocumentNavigationViewModel();
+            dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), isDialog: true), sent);
+
+            Assert.NotNull(dialog.Attachment);
         }
     }
 }

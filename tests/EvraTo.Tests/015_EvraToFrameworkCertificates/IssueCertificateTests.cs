@@ -3,8 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Certificates.ViewModel.Start.IssueCertificate;
+using EvraTo.Framework.Common.ModuleNavigation.Certificates;
+using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Tests.FrameworkCommon;
+using Moq;
 using Xunit;
 
 namespace EvraTo.Tests.Certificates
@@ -35,13 +38,18 @@ namespace EvraTo.Tests.Certificates
                 : Tuple.Create(404, ""));
         }
 
+        /// <summary>The dialog with the values the certificate list's renew/replace sends it through the certificates navigation.</summary>
         private static async Task<IssueCertificateDialogViewModel> Open()
         {
+            object sent = null;
+            var navigation = new Mock<INavigationService>();
+            navigation.Setup(n => n.NavigateDialog("Certificates", "IssueCertificateDialogView", It.IsAny<INavigationContext>(), It.IsAny<object>()))
+                .Callback<string, string, INavigationContext, object>((module, view, context, parameter) => sent = parameter);
+            new CertificatesNavigation(navigation.Object).NavigateIssueVesselCertificate(NavigationContext.DesignContext(), "VES1", "SCR1", "SEA STAR", "LIST1", (DateTime?)new DateTime(2026, 1, 9));
+
             var dialog = new IssueCertificateDialogViewModel();
-            dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), isDialog: true), new Dictionary<string, object>
-            {
-                { "VesselId", "VES1" }, { "CertificateId", "SCR1" }, { "VesselName", "SEA STAR" }, { "ParentId", "LIST1" }
-            });
+            dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), isDialog: true), sent);
+            Assert.Equal("SEA STAR", dialog.VesselName);
             Assert.True(await CertificatesTestHost.Until(() => dialog.VesselCertificateDetails != null && !dialog.IsBusy));
             return dialog;
         }

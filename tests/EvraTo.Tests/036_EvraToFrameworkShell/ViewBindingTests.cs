@@ -12,7 +12,8 @@ namespace EvraTo.Tests.Shell
 {
     /// <summary>
     /// The views' bindings: each binding path of a part's views, outside its item templates, names a
-    /// public property of the view model the program gives the view: the one its ModuleInit registers
+    /// public property of the view model the program gives the view (and each grid column's path, one
+    /// of the grid's row type): the one its ModuleInit registers
     /// with it, the DataTemplate that names both, the ViewModelLocator property or the parent view's
     /// binding that hands it its DataContext, else the XView/XViewModel pair. A path inside an element
     /// that takes another DataContext is read against that binding's type. The assemblies are read as
@@ -25,9 +26,15 @@ namespace EvraTo.Tests.Shell
         private static readonly Regex TypeMarkup = new Regex(@"^\{x:Type\s+(?:TypeName=)?([\w:.]+)\s*\}$");
         private static readonly Regex LocatorMarkup = new Regex(@"^\{Binding\s+Source=\{x:Static\s+([\w:.]+)\.(\w+)\}\s*\}$");
 
+        /// <summary>First-commit bindings to members that no class of the program holds (another version's), by view and path.</summary>
+        private static readonly HashSet<string> Unheld = new HashSet<string>
+        {
+        };
+
         private static readonly Lazy<ViewMap> Map = new Lazy<ViewMap>(() => new ViewMap());
 
         [Theory]
+        [InlineData("002_EvraToFrameworkAutoLog")]
         [InlineData("003_EvraToFrameworkDundasBI")]
         [InlineData("004_EvraToFrameworkDashboardReplicat")]
         [InlineData("005_EvraToFrameworkOfficeInspection")]
@@ -41,6 +48,7 @@ namespace EvraTo.Tests.Shell
         [InlineData("013_EvraToFrameworkDashboardSuperint")]
         [InlineData("015_EvraToFrameworkCertificates")]
         [InlineData("016_EvraToFrameworkAccountsReceivabl")]
+        [InlineData("017_EvraToFrameworkMarineMaintenance")]
         [InlineData("018_EvraToFrameworkSentinelDashboard")]
         [InlineData("019_EvraToFrameworkAccountsPayable")]
         [InlineData("020_EvraToFrameworkOfficeHazOcc")]
@@ -51,8 +59,10 @@ namespace EvraTo.Tests.Shell
         [InlineData("027_EvraToFrameworkDashboardSSTechni")]
         [InlineData("028_EvraToFrameworkDashboardPlanning")]
         [InlineData("029_EvraToFrameworkOfficeManagementO")]
+        [InlineData("030_EvraToFrameworkPurchasing")]
         [InlineData("031_EvraToFrameworkProcurementMainte")]
         [InlineData("032_EvraToFrameworkDashboardFinance")]
+        [InlineData("033_EvraToFrameworkAccountMaintenanc")]
         [InlineData("034_EvraToFrameworkDashboardEntityR2")]
         [InlineData("035_EvraToFrameworkOnboardCrewing")]
         [InlineData("036_EvraToFrameworkShell")]
@@ -232,12 +242,98 @@ namespace EvraTo.Tests.Shell
                 {
                     Fault(context, path, element, file, faults);
                 }
+                // A grid's columns read their paths against its rows: the element type of its ItemsSource.
+                var itemsSource = PathOf((string)element.Attribute("ItemsSource"));
+                var columns = element.Elements().Where(e => e.Name.LocalName.EndsWith(".Columns")).SelectMany(e => e.Elements()).ToList();
+                if (context != null && !string.IsNullOrEmpty(itemsSource) && itemsSource != "." && columns.Count > 0)
+                {
+                    var rows = context.Select(t => RowType(t, itemsSource)).ToList();
+                    if (rows.All(r => r != null))
+                    {
+                        foreach (var column in columns)
+                        {
+                            foreach (var attribute in column.Attributes().Where(a => a.Name.LocalName == "DataMemberBinding" || a.Name.LocalName == "Binding" || a.Name.LocalName == "DisplayMemberBinding"))
+                            {
+                                var path = PathOf(attribute.Value);
+                                if (!string.IsNullOrEmpty(path) && path != "." && !path.StartsWith("(")) Fault(rows, path, column, file, faults);
+                            }
+                        }
+                    }
+                }
                 foreach (var child in element.Elements()) Check(child, context, file, faults, false);
+            }
+
+            /// <summary>The element type of the collection a path reads (generic arguments taken from the view model's bases), else null.</summary>
+            private TypeDefinition RowType(TypeDefinition type, string path)
+            {
+                TypeReference reference = null;
+                var steps = path.Split('.');
+                for (var i = 0; i < steps.Length; i++)
+                {
+                    if (type == null || steps[i].Contains("[")) return null;
+                    reference = PropertyType(type, steps[i]);
+                    if (reference == null) return null;
+                    if (i < steps.Length - 1) type = Lookup(reference);
+                }
+                var element = ElementType(reference);
+                var row = Lookup(element);
+                return row == null || row.IsInterface || row.FullName == "System.Object" ? null : row;
+            }
+
+            /// <summary>A property's type, its generic parameters replaced by the arguments the type's bases give them.</summary>
+            private TypeReference PropertyType(TypeDefinition type, string name)
+            {
+                var arguments = new Dictionary<string, TypeReference>();
+                for (var t = type; t != null;)
+                {
+                    var property = t.Properties.FirstOrDefault(p => p.Name == name && (p.GetMethod?.IsPublic ?? false));
+                    if (property != null) return Substitute(property.PropertyType, arguments);
+                    if (t.BaseType is GenericInstanceType generic && Lookup(generic) is TypeDefinition baseType)
+                    {
+                        var next = new Dictionary<string, TypeReference>();
+                        for (var i = 0; i < generic.GenericArguments.Count && i < baseType.GenericParameters.Count; i++)
+                        {
+                            next[baseType.GenericParameters[i].Name] = Substitute(generic.GenericArguments[i], arguments);
+                        }
+                        arguments = next;
+                        t = baseType;
+                    }
+                    else
+                    {
+                        arguments = new Dictionary<string, TypeReference>();
+                        t = Lookup(t.BaseType);
+                    }
+                }
+                return null;
+            }
+
+            private static TypeReference Substitute(TypeReference reference, Dictionary<string, TypeReference> arguments)
+            {
+                if (reference is GenericParameter parameter) return arguments.TryGetValue(parameter.Name, out var argument) ? argument : reference;
+                if (reference is GenericInstanceType generic)
+                {
+                    var substituted = new GenericInstanceType(generic.ElementType);
+                    foreach (var argument in generic.GenericArguments) substituted.GenericArguments.Add(Substitute(argument, arguments));
+                    return substituted;
+                }
+                return reference;
+            }
+
+            /// <summary>What a collection type holds: its one generic argument, an array's element, or what its bases collect.</summary>
+            private TypeReference ElementType(TypeReference reference)
+            {
+                if (reference is ArrayType array) return array.ElementType;
+                if (reference is GenericInstanceType generic) return generic.GenericArguments.Count == 1 ? generic.GenericArguments[0] : null;
+                for (var t = Lookup(reference); t != null; t = Lookup(t.BaseType))
+                {
+                    if (t.BaseType is GenericInstanceType baseGeneric && baseGeneric.GenericArguments.Count == 1) return baseGeneric.GenericArguments[0];
+                }
+                return null;
             }
 
             private void Fault(List<TypeDefinition> context, string path, XElement element, string file, List<string> faults)
             {
-                if (context != null && !context.Any(t => Has(t, path)))
+                if (context != null && !Unheld.Contains(file.Replace(Path.DirectorySeparatorChar, '/') + " " + path) && !context.Any(t => Has(t, path)))
                 {
                     faults.Add($"{file}:{((IXmlLineInfo)element).LineNumber}: {{Binding {path}}} names no property of {string.Join(" or ", context.Select(t => t.FullName))}");
                 }

@@ -65,8 +65,21 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start
 
         #region Override Methods
         protected override void Refresh(object parameter)
-        {           
-
+        {
+            // The vessel, its type, the list's parameter and the list's ID, as the add certificate
+            // navigation sends them; the steps are built again for the vessel.
+            var parameters = parameter as Dictionary<string, object>;
+            if (parameters != null)
+            {
+                _vesselId = parameters["VesselId"] as string;
+                _vesselTypeId = parameters["VesseltypeId"] as string;
+                _parameter = parameters["Parameter"] as CertificateSummaryItemViewModel;
+                _parentId = parameters["ParentId"] as string;
+                Closed -= CertificatesWizardViewModel_Closed;
+                Closed += CertificatesWizardViewModel_Closed;
+                Task task = GetVesselHeaderDetail(_vesselId);
+                Initialise();
+            }
         }
 
         /// <summary>

@@ -7,36 +7,6 @@ using System.Windows.Data;
 namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview.SpecificConverters
 {
   /// <summary>
-  /// Gathers the bound values into one list. Null entries are dropped, so the list may be shorter
-  /// than the number of bindings.
-  /// </summary>
-  public class MultiBindingListConverter : IMultiValueConverter
-  {
-    object IMultiValueConverter.Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
-    {
-      var multiValues = new List<object>();
-      // A null or empty values array gives an empty list, never null.
-      if (values != null && values.Any())
-      {
-        foreach (var value in values)
-        {
-          if (value != null)
-            multiValues.Add(value);
-        }
-      }
-      return multiValues;
-    }
-
-    /// <summary>
-    /// One-way only. Reverse binding throws.
-    /// </summary>
-    object[] IMultiValueConverter.ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
-    {
-      throw new NotImplementedException();
-    }
-  }
-
-  /// <summary>
   /// Returns the empty-state text. While loading it returns an empty string. Otherwise it returns
   /// the second binding as text, or a default message when there is only one binding.
   /// </summary>

@@ -4,7 +4,8 @@ namespace EvraTo.Framework.Common.Model
 {
     /// <summary>
     /// One entry of the navigator: the module view it opens (and how: in the module's tab, a new
-    /// tab or a popup), its text, icon and tooltip, whether the user may see and click it, and
+    /// tab or a popup), its text, icon and tooltip, whether the user may see and click it (an entry
+    /// opens its view unless it is marked not clickable: a group header, an entry to come), and
     /// the entries nested under it.
     /// </summary>
     public class NavigationItem
@@ -21,7 +22,7 @@ namespace EvraTo.Framework.Common.Model
 
         public bool IsShown { get; set; }
 
-        public bool IsItemClickable { get; set; }
+        public bool IsItemClickable { get; set; } = true;
 
         public bool IsNavigateNew { get; set; }
 

@@ -120,7 +120,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer
         /// </summary>
         public string NoCertificateSelectedErrorMessage
         {
-            get { return this._applicableRanksList != null && this._applicableRanksList.Any(x => !x.IsDeleted) ? string.Empty : "At least one applicable rank is mandatory."; }
+            get { return this._applicableRanksList != null && this._applicableRanksList.Any(x => !x.IsDeleted) ? string.Empty : Messages.ApplicableRanksMandatoryMessage; }
         }
 
         private int _maxAlertUserCommentLength;

@@ -267,6 +267,16 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Escalate
             }
         }
 
+        /// <summary>
+        /// The hazards header: "Hazards" and the count of the hazards on show, kept by SetHazardCount.
+        /// </summary>
+        public string MocHazardName { get; set; }
+
+        /// <summary>
+        /// The severity band (RiskColor) of the highest risk factor, shown before its description.
+        /// </summary>
+        public string EstTimeRiskFactor { get; set; }
+
         private RelayCommand _saveCommand;
         public RelayCommand SaveCommand
         {
@@ -537,6 +547,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Escalate
                         HazardCount = HazardCount + (item.DeActiveHazards != null ? item.DeActiveHazards.Count() : 0);
                     }
                 }
+                MocHazardName = "Hazards (" + HazardCount + ")";
             }
         }
 
@@ -661,6 +672,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Escalate
                 }
                 RiskColor = GetRiskColor(maxCount);
             }
+            EstTimeRiskFactor = RiskColor.ToString();
         }
         private async System.Threading.Tasks.Task GetTaskBreakDownList(System.Threading.CancellationToken token)
         {

@@ -67,9 +67,11 @@ namespace EvraTo.DataServices.Shared.Enumerations.Purchasing
         FreightOrder,
 
         [EnumValueData(Name = "Authorised Order", KeyValue = "AuthorisedOrder")]
+        [PurchaseStatus(PurchaseOrderStatus.TenderAwaitingAuthorisation, PurchaseOrderStatus.TenderReadyForOrder)]
         AuthorisedOrder,
 
         [EnumValueData(Name = "Frieght Order", KeyValue = "FrieghtOrder")]
+        [PurchaseStatus(PurchaseOrderStatus.FreightOrder)]
         FrieghtOrder,
 
         [EnumValueData(Name = "Processing", KeyValue = "Processing")]

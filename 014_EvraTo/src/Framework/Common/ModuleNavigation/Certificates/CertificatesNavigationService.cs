@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using EvraTo.DataServices.Shared;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
@@ -22,9 +23,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
         {
             var parameters = new Dictionary<string, object>
             {
-                { "FilesToUpload", vesselId },
+                { "VesselId", vesselId },
                 { "VesselCertificateLogId", vesselCertificateLogId },
-                { "Files", files },
+                { "FilesToUpload", files?.ToList() },
                 { "ParentId", parentId },
             };
             NavigationService.NavigateDialog(ModuleName, "CertificateAddAttachments", navigationContext, parameters);
@@ -96,10 +97,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Certificates
             var parameters = new Dictionary<string, object>
             {
                 { "VesselId", vesselId },
-                { "VesselCertificateId", vesselCertificateId },
-                { "Vessel", vessel },
+                { "CertificateId", vesselCertificateId },
+                { "VesselName", vessel },
                 { "ParentId", parentId },
-                { "DateTo", dateTo },
+                { "LastExpiryDateKey", dateTo },
             };
             NavigationService.NavigateDialog(ModuleName, "IssueCertificateDialogView", navigationContext, parameters);
         }
