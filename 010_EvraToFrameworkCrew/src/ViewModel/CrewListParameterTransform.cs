@@ -74,7 +74,7 @@ namespace EvraTo.Framework.Crew.ViewModel
 						LineupId = internalParameter.ContainsKey("LineupId") ? (internalParameter["LineupId"] as string) : null,
 						CrewTravelType = internalParameter.ContainsKey("TravelType") ? internalParameter["TravelType"] as TravelType? : null,
 						SetLineupTypeToHistorical = internalParameter.ContainsKey("SetLineupTypeToHistorical") ? Convert.ToBoolean(internalParameter["SetLineupTypeToHistorical"]) as bool? : null,
-						IsFowardPlanningApplicable = internalParameter.ContainsKey("IsPlanningViewTabSelected") ? Convert.ToBoolean(internalParameter["IsPlanningViewTabSelected"]) : false,
+						IsPlanningViewTabSelected = internalParameter.ContainsKey("IsPlanningViewTabSelected") ? Convert.ToBoolean(internalParameter["IsPlanningViewTabSelected"]) : false,
 						SelectedTabViewModel= internalParameter.ContainsKey("SelectedTabViewModel") ? internalParameter["SelectedTabViewModel"] as string : null,
 						SelectedSubTabViewModel= internalParameter.ContainsKey("SelectedSubTabViewModel") ? internalParameter["SelectedSubTabViewModel"] as string : null
 					};
