@@ -279,6 +279,9 @@ namespace EvraTo.Framework.VoyageReporting
             // This is the port variant of the break in passage dialog. Its key differs from
             // "AddEditBreakInPassageDialogView" only by the word "Port".
             moduleService.RegisterView<AddEditPortBreakInPassageDialogView, AddEditPortBreakInPassageDialogViewModel>("VoyageReporting", "AddEditPortBreakInPassageDialogView");
+            // Filed under "Common": CommonNavigation.NavigateToAwaitingVesselVerificationDialogView
+            // opens it there, from this module's start view and from the vessel home page.
+            moduleService.RegisterView<AwaitingVesselVerificationDialogView, AwaitingVesselVerificationDialogViewModel>("Common", "AwaitingVesselVerificationDialogView");
         }
     }
 

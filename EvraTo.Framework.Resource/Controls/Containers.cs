@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Input;
 using System.Windows.Media;
 using Telerik.Windows.Controls;
 
@@ -292,9 +293,20 @@ namespace EvraTo.Framework.Resource.Controls
     {
     }
 
-    /// <summary>An expander that holds a view's search fields.</summary>
+    /// <summary>
+    /// An expander that holds a view's search fields, with a Search and a Clear button under them
+    /// that run the view model's search and clear commands.
+    /// </summary>
     public class SearchExpander : Expander
     {
+        public static readonly DependencyProperty SearchCommandProperty = DependencyProperty.Register("SearchCommand", typeof(ICommand), typeof(SearchExpander), new PropertyMetadata(null));
+        public static readonly DependencyProperty ClearCommandProperty = DependencyProperty.Register("ClearCommand", typeof(ICommand), typeof(SearchExpander), new PropertyMetadata(null));
+
+        /// <summary>Searches with the values of the fields.</summary>
+        public ICommand SearchCommand { get { return (ICommand)GetValue(SearchCommandProperty); } set { SetValue(SearchCommandProperty, value); } }
+
+        /// <summary>Clears the fields.</summary>
+        public ICommand ClearCommand { get { return (ICommand)GetValue(ClearCommandProperty); } set { SetValue(ClearCommandProperty, value); } }
     }
 
     /// <summary>The side list of a start view: search criteria above the search results.</summary>

@@ -29,6 +29,75 @@ namespace EvraTo.Tests.Shell
         /// <summary>First-commit bindings to members that no class of the program holds (another version's), by view and path.</summary>
         private static readonly HashSet<string> Unheld = new HashSet<string>
         {
+            // 013 DashboardSuperintendent
+            "013_EvraToFrameworkDashboardSuperint/src/View/JobSafetyAnalysis/SuptJobSafetyAnalysisMaxView.xaml SystemArea",
+            "013_EvraToFrameworkDashboardSuperint/src/View/JobSafetyAnalysis/SuptJobSafetyAnalysisMaxView.xaml MaxRisk",
+            "013_EvraToFrameworkDashboardSuperint/src/View/JobSafetyAnalysis/SuptJobSafetyAnalysisMaxView.xaml FurtherControlMeasure",
+            // 017 MarineMaintenance
+            "017_EvraToFrameworkMarineMaintenance/src/View/Start/AlertMaintainer/AlertMaintainerDetailsTabView.xaml NewAlertMaster.Guideline",
+            "017_EvraToFrameworkMarineMaintenance/src/View/Start/AlertMaintainer/AlertMaintainerDetailsTabView.xaml NewAlertMaster.GuidelineMaxLength",
+            "017_EvraToFrameworkMarineMaintenance/src/View/Start/AlertMaintainer/AlertMaintainerDetailsTabView.xaml StartDate",
+            "017_EvraToFrameworkMarineMaintenance/src/View/Start/AlertMaintainer/AlertMaintainerDetailsTabView.xaml EndDate",
+            "017_EvraToFrameworkMarineMaintenance/src/View/Start/AlertMaintainer/AlertMaintainerDetailsTabView.xaml DocumentModel",
+            "017_EvraToFrameworkMarineMaintenance/src/View/Start/AlertMaintainer/AlertMaintainerDetailsTabView.xaml ForegroundColorIconSource",
+            "017_EvraToFrameworkMarineMaintenance/src/View/Start/AlertMaintainer/AlertMaintainerDetailsTabView.xaml CompanyNameTextBlockVisibility",
+            "017_EvraToFrameworkMarineMaintenance/src/View/Start/AlertMaintainer/AlertMaintainerDetailsTabView.xaml NewAlertMaster.AlertUserComment",
+            "017_EvraToFrameworkMarineMaintenance/src/View/Start/AlertMaintainer/AlertMaintainerLogsTabView.xaml Description",
+            "017_EvraToFrameworkMarineMaintenance/src/View/Start/DesignerMaintainer/DesignerLogsNavigationView.xaml Description",
+            // 019 AccountsPayable
+            "019_EvraToFrameworkAccountsPayable/src/View/Start/CrewInvoicesOverview/CrewInvoicesOverviewStartView.xaml VesselName",
+            "019_EvraToFrameworkAccountsPayable/src/View/Start/CrewInvoicesOverview/CrewInvoicesOverviewStartView.xaml Details",
+            // 026 VoyageReporting
+            "026_EvraToFrameworkVoyageReporting/src/View/Port/PortCallEvents/CIICorrectionTabView.xaml ConsumerType.ConsumerName",
+            "026_EvraToFrameworkVoyageReporting/src/View/Port/PortCallEvents/CIICorrectionTabView.xaml ConsumerCategory.ConsumerName",
+            // 029 OfficeManagementOfChange
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeMOCTaskAndRADetailsDialogView.xaml SectionNo",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeMOCTaskAndRADetailsDialogView.xaml SectionName",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeMOCTaskAndRADetailsDialogView.xaml EvidenceName",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeMOCTaskAndRADetailsDialogView.xaml EvidenceSource",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeMOCTaskAndRADetailsDialogView.xaml EstimatedTaskStatus",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeMOCTaskAndRADetailsDialogView.xaml EstimatedComments",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeTaskDetailsTabView.xaml SectionNo",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeTaskDetailsTabView.xaml SectionName",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeTaskDetailsTabView.xaml EvidenceName",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeTaskDetailsTabView.xaml EvidenceSource",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeTaskDetailsTabView.xaml EstimatedTaskStatus",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/EscalateOfficeTaskDetailsTabView.xaml EstimatedComments",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/OfficeMocEscalationTaskDetailsView.xaml SectionNo",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/OfficeMocEscalationTaskDetailsView.xaml SectionName",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/OfficeMocEscalationTaskDetailsView.xaml EvidenceName",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/OfficeMocEscalationTaskDetailsView.xaml EvidenceSource",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/OfficeMocEscalationTaskDetailsView.xaml EstimatedTaskStatus",
+            "029_EvraToFrameworkOfficeManagementO/src/View/Start/Escalate/OfficeMocEscalationTaskDetailsView.xaml EstimatedComments",
+            // 030 Purchasing
+            "030_EvraToFrameworkPurchasing/src/View/EntityPO/ChangeSupplier/EntityChangeSupplierView.xaml ProcurementType",
+            "030_EvraToFrameworkPurchasing/src/View/EntityPO/CloseEntityOrder/CloseEntityOrderNavigationView.xaml Note",
+            "030_EvraToFrameworkPurchasing/src/View/EntityPO/CommunicationDialog/EntityCommunicationNavigationView.xaml PaymentTerm",
+            "030_EvraToFrameworkPurchasing/src/View/EntityPO/CommunicationDialog/EntityCommunicationNavigationView.xaml PartListNote",
+            "030_EvraToFrameworkPurchasing/src/View/EntityPO/CommunicationDialog/EntityCommunicationNavigationView.xaml Message",
+            "030_EvraToFrameworkPurchasing/src/View/Start/CreateRequisition/CreateRequisitionDetailsView.xaml PurchasingStartDate",
+            "030_EvraToFrameworkPurchasing/src/View/Start/MovementHistory/MovementHistoryView.xaml QuantityIn",
+            "030_EvraToFrameworkPurchasing/src/View/Start/MovementHistory/MovementHistoryView.xaml QuantityOut",
+            "030_EvraToFrameworkPurchasing/src/View/Start/MovementHistory/MovementHistoryView.xaml CreditAux",
+            "030_EvraToFrameworkPurchasing/src/View/Start/MovementHistory/MovementHistoryView.xaml DebitAux",
+            // 031 ProcurementMaintenance
+            "031_EvraToFrameworkProcurementMainte/src/View/Start/ChaseMaintainer/ChaseMaintainerDetailsTabView.xaml ChaseScheduleID",
+            "031_EvraToFrameworkProcurementMainte/src/View/Start/ChaseMaintainer/ChaseMaintainerLogsTabView.xaml Event",
+            "031_EvraToFrameworkProcurementMainte/src/View/Start/ChaseMaintainer/ChaseMaintainerLogsTabView.xaml ActionTaken",
+            "031_EvraToFrameworkProcurementMainte/src/View/Start/CompanyMaintainer/Accounts/ManageDiscount/ManageDiscountsDialogView.xaml AppliedToConcatenated",
+            // 033 AccountMaintenance
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MasterChartOfAccounts/AddMasterChartOfAccountDialogView.xaml IsEnableMapping",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MasterChartOfAccounts/CopyMasterChartOfAccountDialogView.xaml IsEnableMapping",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MasterChartOfAccounts/MasterChartAuditTabView.xaml LongDescription",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MasterChartOfAccounts/MasterChartOfAccountsStartView.xaml RibbonButtonChangeStatusSource",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MasterChartOfAccounts/MasterChartOfAccountsStartView.xaml RightTabOrGridViewFlag",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MasterChartOfAccounts/MasterChartTabView.xaml DropCommand",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MasterChartOfAccounts/MasterChartTabView.xaml AccountDetailsDisplayMode",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MasterChartOfAccounts/MasterChartTabView.xaml OperationChart",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MasterChartOfAccounts/SearchMasterSummaryPostingAccountDialogView.xaml DataGridLoadedCommand",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MtsInterface/MtsInterfaceStartView.xaml Type",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MtsInterface/MtsInterfaceStartView.xaml NextState",
+            "033_EvraToFrameworkAccountMaintenanc/src/View/Start/MtsInterface/MtsInterfaceStartView.xaml NavigateToLockedRequestButtonVisibility"
         };
 
         private static readonly Lazy<ViewMap> Map = new Lazy<ViewMap>(() => new ViewMap());
