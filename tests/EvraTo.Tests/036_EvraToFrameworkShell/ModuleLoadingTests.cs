@@ -139,5 +139,24 @@ namespace EvraTo.Tests.Shell
                 Assert.Null(modules.GetModule("DundasBI"));
             }
         }
+
+        [Fact]
+        public async Task TheCommonModule_HoldsTheDialogsTheModulesRegisterIntoIt_AndLoadsFromTheModulesFolder()
+        {
+            var moduleList = "[{\"ModuleName\":\"VoyageReporting\",\"ModuleType\":\"EvraTo.Framework.VoyageReporting.ModuleInit\",\"ModuleFilename\":\"EvraTo.Framework.VoyageReporting.dll\"}]";
+            using (var api = new LocalApi(r => r.Path == "/api/V1/SharedAPI/GetModulesForUser" ? Tuple.Create(200, moduleList) : Tuple.Create(404, "")))
+            {
+                var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
+                var modules = ModuleServiceOf(program);
+                // As the module service adds the user's modules to its catalogue at login.
+                modules.AddStartupModule(new EvraTo.Framework.Common.Model.SharedAPI.Module { ModuleName = "Common", ModuleType = "EvraTo.Framework.Common.Module.ModuleInit", ModuleFilename = "EvraTo.Framework.Common.Module.dll" });
+
+                await Record.ExceptionAsync(() => modules.GetView("VoyageReporting", "VoyageReportingStartView"));
+                Assert.True(modules.HasView("Common", "AwaitingVesselVerificationDialogView"));
+
+                await Record.ExceptionAsync(() => modules.GetView("Common", "AwaitingVesselVerificationDialogView"));
+                Assert.Equal(ModuleState.Initialized, modules.GetModule("Common").State);
+            }
+        }
     }
 }
