@@ -199,9 +199,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             var parameters = new Dictionary<string, object>
             {
                 { "ParentObject", chartOfAccountsInput },
-                { "ParentNavigationIdKey", isViewEditable },
-                { "SelectOnSave", chartCoyType },
-                { "ClientChartHeaderId", parentId },
+                { "IsInViewMode", isViewEditable },
+                { "ChhCoyType", chartCoyType },
+                { "ParentNavigationIdKey", parentId },
             };
             NavigationService.NavigateDialog(ModuleName, "AddReportClientDialogView", navigationContext, parameters);
         }
@@ -305,8 +305,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         {
             var parameters = new Dictionary<string, object>
             {
-                { "ChartType", selectedItem },
-                { "ChhCoyType", chhCoyType },
+                { "Selected Chart", selectedItem },
+                { "ChartType", chhCoyType },
             };
             NavigationService.NavigateDialog(ModuleName, "CopyChartOfAccountDialogView", navigationContext, parameters);
         }
@@ -520,8 +520,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         {
             var parameters = new Dictionary<string, object>
             {
-                { "ListOfAccId", chhId },
-                { "ListOfBanks", listOfBanks },
+                { "Chart Header Id", chhId },
+                { "ListOfAccId", listOfBanks },
             };
             NavigationService.NavigateDialog(ModuleName, "MapBankAccountsView", navigationContext, parameters);
         }
@@ -653,8 +653,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
             var parameters = new Dictionary<string, object>
             {
                 { "ChartType", chartType },
-                { "SelectedChartMatserChange", currentTextSearch },
-                { "SearchText", selectedItemChanged },
+                { "SelectedChartMatserChange", selectedItemChanged },
+                { "SearchText", currentTextSearch },
                 { "ChartHeaderId", chartHeaderId },
             };
             NavigationService.NavigateDialog(ModuleName, "ChartMasterLookupView", navigationContext, parameters);
@@ -934,7 +934,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         {
             var parameters = new Dictionary<string, object>
             {
-                { "ShipyardFormURL", node },
+                { "ParentObject", node },
                 { "VesselChartType", vesselChartType },
             };
             NavigationService.NavigateDialog(ModuleName, "AppBuilderAddPostingDialogView", navigationContext, parameters);
@@ -1013,9 +1013,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
 
         public void OpenUnassignedVesselDialogView(INavigationContext navigationContext, object currentTextSearch, string vesselManagementOfficeTypeId)
         {
-            var parameters = new Dictionary<string, object>
+            var parameters = new Dictionary<string, string>
             {
-                { "SearchedText", currentTextSearch },
+                { "SearchedText", currentTextSearch?.ToString() },
                 { "VesselManagementOfficeTypeId", vesselManagementOfficeTypeId },
             };
             NavigationService.NavigateDialog(ModuleName, "UnassignedVesselLookupView", navigationContext, parameters);
@@ -1070,8 +1070,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountMaintenance
         {
             var parameters = new Dictionary<string, object>
             {
-                { "VesselTypeAttribute", chartHeaderId },
-                { "ChartType", chartType },
+                { "Chart Header Id", chartHeaderId },
+                { "VesselTypeAttribute", chartType },
             };
             NavigationService.NavigateDialog(ModuleName, "SearchMasterSummaryPostingAccountDialogView", navigationContext, parameters);
         }

@@ -24,8 +24,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         {
             var parameters = new Dictionary<string, object>
             {
-                { "DestinationPath", sourcePaths },
-                { "SourcePath", folderPath },
+                { "DestinationPath", folderPath },
+                { "SourcePath", sourcePaths },
             };
             NavigationService.NavigateDialog(ModuleName, "Transfer Files Progress Bar View", navigationContext, parameters);
         }
@@ -46,25 +46,25 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             {
                 { "ListOfSelectedInvoice", invoices },
                 { "APPayeeAndBankWrapper", supplierInvoiceList },
-                { "PaymentType", coyType },
-                { "AccountingCompanyType", electronic },
+                { "PaymentType", electronic },
+                { "AccountingCompanyType", coyType },
                 { "BankList", bankDetailList },
                 { "SepaList", originalSepaCountryList },
             };
             NavigationService.NavigateDialog(ModuleName, "ConfirmPaymentDialogView", navigationContext, parameters);
         }
 
-        public void CreateConfirmPaymentNSDailog(INavigationContext navigationContext, object invoices, object supplierInvoiceList, object accountingCompanyId, object electronic, object parentCoyName, object bankList, object accountingCompanyTitle)
+        public void CreateConfirmPaymentNSDailog(INavigationContext navigationContext, object invoices, object supplierInvoiceList, object accountingCompanyId, object electronic, object bankList, object sepaList, object accountingCompanyTitle)
         {
             var parameters = new Dictionary<string, object>
             {
                 { "ListOfSelectedInvoice", invoices },
                 { "APPayeeAndBankWrapper", supplierInvoiceList },
-                { "PaymentType", accountingCompanyId },
-                { "ParentCoyId", electronic },
-                { "ParentCoyName", parentCoyName },
+                { "PaymentType", electronic },
+                { "ParentCoyId", accountingCompanyId },
+                { "ParentCoyName", accountingCompanyTitle },
                 { "BankList", bankList },
-                { "SepaList", accountingCompanyTitle },
+                { "SepaList", sepaList },
             };
             NavigationService.NavigateDialog(ModuleName, "ConfirmPaymentNSDialogView", navigationContext, parameters);
         }
@@ -75,8 +75,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             {
                 { "ListOfSelectedInvoice", invoices },
                 { "APPayeeAndBankWrapper", bnfInvoiceList },
-                { "PaymentType", crew },
-                { "AccountingCompanyType", accountingCompanyType },
+                { "PaymentType", accountingCompanyType },
+                { "AccountingCompanyType", crew },
                 { "BankList", bankDetailList },
                 { "SepaList", originalSepaCountryList },
             };
@@ -87,8 +87,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Voucher", accountingCompanyId },
-                { "CoyId", voucherNumber },
+                { "Voucher", voucherNumber },
+                { "CoyId", accountingCompanyId },
             };
             NavigationService.NavigateNew(ModuleName, "CrewFuturePostedNavigationView", parameters);
         }
@@ -97,7 +97,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         {
             var parameters = new Dictionary<string, object>
             {
-                { "EmployeeVessels", employeeVessels },
+                { "VesselDetails", employeeVessels },
                 { "VoucherNumber", voucherNumber },
                 { "Amount", amount },
             };
@@ -108,8 +108,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Voucher", accountingCompanyId },
-                { "CoyId", voucherNumber },
+                { "Voucher", voucherNumber },
+                { "CoyId", accountingCompanyId },
                 { "IsCalledFromEntity", isCallFromEntity },
                 { "IsMultiSelect", isMultiSelect },
             };
@@ -179,7 +179,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             var parameters = new Dictionary<string, object>
             {
                 { "Parameter0", parameter0 },
-                { "Param", param },
+                { "VesselDetails", param },
             };
             NavigationService.NavigateNew(ModuleName, "InvoicesAndCreditNotesManagementNavigationView", parameters);
         }
@@ -194,6 +194,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
                 { "IsCalledFromEntity", isCalledFromEntity },
             };
             NavigationService.NavigateDialog(ModuleName, "LinkUnlinkInvoiceAndCreditNotesDialogView", navigationContext, parameters);
+        }
+
+        public void CreateLinkInvoiceAndCreditNoteDialog(INavigationContext navigationContext, ManagementVesselDetail vesselDetails, object accountingCompanyTitle, bool isCalledFromEntity)
+        {
+            CreateLinkInvoiceAndCreditNoteDialog(navigationContext, vesselDetails, accountingCompanyTitle, null, isCalledFromEntity);
         }
 
         public void CreatePFConfirmPaymentDailog(INavigationContext navigationContext, object invoices, object supplierInvoiceList, object manual)
@@ -227,8 +232,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Voucher", accountingCompanyId },
-                { "CoyId", voucherNumber },
+                { "Voucher", voucherNumber },
+                { "CoyId", accountingCompanyId },
                 { "IsCallFromEntity", isCallFromEntity },
             };
             NavigationService.NavigateNew(ModuleName, "PrePaymentInvoicesNavigationView", parameters);
@@ -254,8 +259,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Voucher", accountingCompanyId },
-                { "CoyId", voucherNumber },
+                { "Voucher", voucherNumber },
+                { "CoyId", accountingCompanyId },
             };
             NavigationService.NavigateNew(ModuleName, "CrewPaymentOnHoldNavigationView", parameters);
         }
@@ -321,7 +326,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
 
         public void NavigateAPOverviewSummaryDialog(INavigationContext navigationContext, object accountingCompanyId)
         {
-            NavigationService.NavigateDialog(ModuleName, "APOverviewSummaryDialogView", navigationContext, accountingCompanyId);
+            NavigationService.NavigateDialog(ModuleName, "APBankPaymentSummaryNavigationView", navigationContext, accountingCompanyId);
         }
 
         public void NavigateAccountsPayableCosnolidated(object accountingCompanyId = null, string selectedVessel = null, string selectedVoucher = null)
@@ -340,12 +345,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "BeneficiaryBankDetailDialogView", navigationContext, parameters);
         }
 
-        public void NavigateCrewFuturePostedNavigationView(object accountingCompanyId, object coyId)
+        public void NavigateCrewFuturePostedNavigationView(object accountingCompanyId, object voucherNumber)
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Voucher", accountingCompanyId },
-                { "CoyId", coyId },
+                { "Voucher", voucherNumber },
+                { "CoyId", accountingCompanyId },
             };
             NavigationService.NavigateNew(ModuleName, "CrewFuturePostedNavigationView", parameters);
         }
@@ -362,12 +367,12 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             NavigationService.NavigateDialog(ModuleName, "CrewInvoiceDetailDialogView", navigationContext, parameters);
         }
 
-        public void NavigateCrewPaymentOnHoldNavigationView(object accountingCompanyId, object coyId)
+        public void NavigateCrewPaymentOnHoldNavigationView(object accountingCompanyId, object voucherNumber)
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Voucher", accountingCompanyId },
-                { "CoyId", coyId },
+                { "Voucher", voucherNumber },
+                { "CoyId", accountingCompanyId },
             };
             NavigationService.NavigateNew(ModuleName, "CrewPaymentOnHoldNavigationView", parameters);
         }
@@ -562,10 +567,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
             var parameters = new Dictionary<string, object>
             {
                 { "Parameter", parameter },
-                { "SelectedInvoiceList", voucherNumber },
-                { "PostAction", selectedItems },
-                { "SelectNonProcessedInvoicesAction", postInvoiceDateVMSave },
-                { "DisplayInvoiceNumber", selectInvalidInvoices },
+                { "SelectedInvoiceList", selectedItems },
+                { "PostAction", postInvoiceDateVMSave },
+                { "SelectNonProcessedInvoicesAction", selectInvalidInvoices },
+                { "DisplayInvoiceNumber", voucherNumber },
             };
             NavigationService.NavigateDialog(ModuleName, "PostInvoiceNSDialogView", navigationContext, parameters);
         }
@@ -577,10 +582,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
 
         public void SchedulePaymentDateDialog(INavigationContext navigationContext, Dictionary<string, object> param, Action search)
         {
-            var parameters = new Dictionary<string, object>
+            var parameters = new Dictionary<string, object>(param)
             {
-                { "RefreshAction", param },
-                { "CoyId", search },
+                { "RefreshAction", search },
             };
             NavigationService.NavigateDialog(ModuleName, "SchedulePaymentDateDialogView", navigationContext, parameters);
         }

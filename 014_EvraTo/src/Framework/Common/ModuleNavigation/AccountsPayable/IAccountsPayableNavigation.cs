@@ -16,7 +16,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         void AccountsPayableNavigateProgress(INavigationContext navigationContext, object sourcePaths, string folderPath);
         void AddNewAgentAdvanceDialog(INavigationContext navigationContext, object firstOrDefault, Action refreshOnChange);
         void CreateConfirmPaymentDailog(INavigationContext navigationContext, object invoices, object supplierInvoiceList, VesselEntityType coyType, object electronic, List<AccountingCompanyBankDetail> bankDetailList, List<SepaCountryResponse> originalSepaCountryList);
-        void CreateConfirmPaymentNSDailog(INavigationContext navigationContext, object invoices, object supplierInvoiceList, object accountingCompanyId, object electronic, object parentCoyName, object bankList, object accountingCompanyTitle);
+        void CreateConfirmPaymentNSDailog(INavigationContext navigationContext, object invoices, object supplierInvoiceList, object accountingCompanyId, object electronic, object bankList, object sepaList, object accountingCompanyTitle);
         void CreateCrewConfirmPaymentDailog(INavigationContext navigationContext, object invoices, object bnfInvoiceList, object crew, object accountingCompanyType, List<AccountingCompanyBankDetail> bankDetailList, List<SepaCountryResponse> originalSepaCountryList);
         void CreateCrewFuturePostedNavigation(object accountingCompanyId, object voucherNumber);
         void CreateCrewPayableAccounts(object employeeVessels, object voucherNumber = null, object amount = null);
@@ -29,6 +29,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         void CreateInvoiceMemoDialog(INavigationContext navigationContext, object invoiceHeader);
         void CreateInvoicesAndCreditNotesManagement(object parameter0, ManagementVesselDetail param);
         void CreateLinkInvoiceAndCreditNoteDialog(INavigationContext navigationContext, ManagementVesselDetail vesselDetails, object accountingCompanyTitle, object accountInvoice, bool isCalledFromEntity = false);
+        void CreateLinkInvoiceAndCreditNoteDialog(INavigationContext navigationContext, ManagementVesselDetail vesselDetails, object accountingCompanyTitle, bool isCalledFromEntity);
         void CreatePFConfirmPaymentDailog(INavigationContext navigationContext, object invoices, object supplierInvoiceList, object manual);
         void CreatePayableAccounts(object vesselDetails = null, object voucherNumber = null, object amount = null);
         void CreatePaymentEnquiries(UserMenuItem item = null);
@@ -47,9 +48,9 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
         void NavigateAPOverviewSummaryDialog(INavigationContext navigationContext, object accountingCompanyId);
         void NavigateAccountsPayableCosnolidated(object accountingCompanyId = null, string selectedVessel = null, string selectedVoucher = null);
         void NavigateBeneficiaryBankDetailView(INavigationContext navigationContext, Dictionary<string, object> parameters);
-        void NavigateCrewFuturePostedNavigationView(object accountingCompanyId, object coyId);
+        void NavigateCrewFuturePostedNavigationView(object accountingCompanyId, object voucherNumber);
         void NavigateCrewInvoiceDetailDialogView(INavigationContext navigationContext, object accountingCompanyId, object voucherNumber, object invoiceHeaderId, object permission);
-        void NavigateCrewPaymentOnHoldNavigationView(object accountingCompanyId, object coyId);
+        void NavigateCrewPaymentOnHoldNavigationView(object accountingCompanyId, object voucherNumber);
         void NavigateCrewSelectForPaymentDialogView(INavigationContext navigationContext, object accountingCompanyId, object selectedItems, Action<string, string, string, bool, bool> confirmPaymentPrint, object functionalCurrency, object totalFunctionalAmount);
         void NavigateDiscountedInvoicesConfirmPayment(INavigationContext navigationContext, object aPPayeeAndBankWrapper, VesselEntityType coyType, InvoicePaymentTypeEnum paymentType);
         void NavigateDiscountedInvoicesTabs(INavigationContext navigationContext, object viewModel);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using EvraTo.Contracts.Custom.Budget;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.Common.Services;
@@ -86,8 +87,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Title", nationalityId },
-                { "ExistingDataList", getNewlyAddedData },
+                { "ExistingDataList", nationalityId },
+                { "Action", getNewlyAddedData },
             };
             NavigationService.NavigateDialog(ModuleName, "AddTradingNationalitiesView", navigationContext, parameters);
         }
@@ -104,11 +105,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
 
         public void NavigateAddSupportingDocument(INavigationContext navigationContext, string budgetOptionId, object documentId, IEnumerable<string> files)
         {
-            var parameters = new Dictionary<string, object>
+            var parameters = new Dictionary<object, object>
             {
-                { "FilesToUpload", budgetOptionId },
+                { "BudgetOptionId", budgetOptionId },
                 { "DocumentId", documentId },
-                { "Files", files },
+                { "FilesToUpload", files?.ToList() },
             };
             NavigationService.NavigateDialog(ModuleName, "BudgetSupportingDocNavigationViewModel", navigationContext, parameters);
         }
@@ -117,8 +118,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Action", selectedTradingArea },
-                { "ExistingDataList", getNewlyAddedData },
+                { "Action", getNewlyAddedData },
+                { "ExistingDataList", selectedTradingArea },
             };
             NavigationService.NavigateDialog(ModuleName, "AddTradingAreaView", navigationContext, parameters);
         }
@@ -202,8 +203,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
             {
                 { "BidDetailsToValidate", bidDetailsToValidate },
                 { "BidRequestId", bidRequestId },
-                { "ChangeBidRequestScope", tempRequest },
-                { "BudgetDetails", changeScopeOfeditBidRequest },
+                { "ChangeBidRequestScope", changeScopeOfeditBidRequest },
+                { "BudgetDetails", tempRequest },
             };
             NavigationService.NavigateDialog(ModuleName, "CreateBudgetOptionView", navigationContext, parameters);
         }
@@ -243,8 +244,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Action", id },
-                { "MaintainerHeaderId", add },
+                { "Action", add },
+                { "MaintainerHeaderId", id },
             };
             NavigationService.NavigateDialog(ModuleName, "FixedInvoicesAddEditCloneYearView", navigationContext, parameters);
         }
@@ -268,8 +269,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Action", headerId },
-                { "MaintainerHeaderId", add },
+                { "Action", add },
+                { "MaintainerHeaderId", headerId },
             };
             NavigationService.NavigateDialog(ModuleName, "OtherCrewCostAddEditCloneYearView", navigationContext, parameters);
         }
@@ -278,8 +279,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Action", headerId },
-                { "MaintainerHeaderId", add },
+                { "Action", add },
+                { "MaintainerHeaderId", headerId },
             };
             NavigationService.NavigateDialog(ModuleName, "PortAgencyAddEditCloneYearView", navigationContext, parameters);
         }
@@ -328,8 +329,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Budget
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Action", headerId },
-                { "TemplateId", add },
+                { "Action", add },
+                { "TemplateId", headerId },
             };
             NavigationService.NavigateDialog(ModuleName, "VictualingAddEditTemplateView", navigationContext, parameters);
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.Contracts.Custom.Crew;
@@ -97,11 +98,11 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         {
             var parameters = new Dictionary<string, object>
             {
-                { "FileNames", fileNames },
-                { "AttachmentParam", attachmentParam },
+                { "Files", fileNames?.ToList() },
+                { "AttachmentParameter", attachmentParam },
                 { "IsShowCategoryType", isShowCategoryType },
             };
-            NavigationService.NavigateDialog("Crew", "EditAttachmentDialogView", navigationContext, parameters);
+            NavigationService.NavigateDialog("Crew", "AttachmentAddView", navigationContext, parameters);
         }
 
         public void CrewingNavigateEditAttachment(INavigationContext navigationContext, object entity, AttachmentParameter attachmentParam, bool isShowCategoryType)
@@ -109,10 +110,10 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
             var parameters = new Dictionary<string, object>
             {
                 { "Entity", entity },
-                { "AttachmentParam", attachmentParam },
+                { "AttachmentParameter", attachmentParam },
                 { "IsShowCategoryType", isShowCategoryType },
             };
-            NavigationService.NavigateDialog("Crew", "EditAttachmentDialogView", navigationContext, parameters);
+            NavigationService.NavigateDialog("Crew", "AttachmentEditView", navigationContext, parameters);
         }
 
         public void CrewingNavigateCrewListAddEditBerth(INavigationContext navigationContext, string vesselId, object entity, bool IsOptimiserEnabled, string vesselOwnerId, string vesselOwnerName, string onboardCrewServiceId)
@@ -550,7 +551,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
                 { "ParentId", parentId },
                 { "SvlId", berthId },
                 { "MarkNANAsApproved", markNANAsApproved },
-                { "ResendNaN", resendNaN },
+                { "Resend NAN", resendNaN },
                 { "ExistingAssignmentNotificationId", existingNanId },
                 { "IsShowResendNan", isShowResendNan },
                 { "Action", onResendRequested },
@@ -752,8 +753,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
             var parameters = new Dictionary<string, object>
             {
                 { "CrewId", crewId },
-                { "CrewName", crewName },
-                { "SetSelectedAppraisal", setSelectedAppraisal },
+                { "onBoardCrewName", crewName },
+                { "Action", setSelectedAppraisal },
             };
             NavigationService.NavigateDialog("Crew", "CrewAppraisalRecordsDialogView", navigationContext, parameters);
         }
@@ -1031,7 +1032,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
                 { "IsNavigatedFromGanttView", isNavigatedFromGanttView },
                 { "StartDate", planningStartDate },
             };
-            NavigationService.NavigateDialog("Crew", "TrainingBookingServiceDetailsView", navigationContext, parameters);
+            NavigationService.NavigateDialog("Crew", "TraingBookingRecordsDetailsView", navigationContext, parameters);
         }
 
         public void CrewingNavigateTrainingBookingServiceDetailsView(INavigationContext navigationContext, List<CrewTraingBookingDetails> trainingRecods, bool isNavigatedFromGanttView, DateTime planningStartDate)
@@ -1461,7 +1462,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Crew
         {
             var parameters = new Dictionary<string, object>
             {
-                { "Parameter", parameter },
+                { "SelectedCrewList", parameter },
                 { "Action", isTechnicalFleetUpdated },
             };
             NavigationService.NavigateDialog("Crew", "ReAssignTechnicalFleetDialogView", context, parameters);
