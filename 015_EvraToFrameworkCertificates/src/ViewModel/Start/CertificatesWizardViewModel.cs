@@ -75,7 +75,6 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start
                 _vesselTypeId = parameters["VesseltypeId"] as string;
                 _parameter = parameters["Parameter"] as CertificateSummaryItemViewModel;
                 _parentId = parameters["ParentId"] as string;
-                Closed -= CertificatesWizardViewModel_Closed;
                 Closed += CertificatesWizardViewModel_Closed;
                 Task task = GetVesselHeaderDetail(_vesselId);
                 Initialise();
