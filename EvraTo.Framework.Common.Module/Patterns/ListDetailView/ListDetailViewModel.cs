@@ -1,3 +1,5 @@
+using GalaSoft.MvvmLight.Messaging;
+using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model.Icons;
 using EvraTo.Framework.Common.ViewModel;
 
@@ -5,7 +7,9 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
 {
     /// <summary>
     /// A page made of a side list and a detail pane: it loads the list with the page's parameter
-    /// and shows the detail of the item selected in it.
+    /// and shows the detail of the item selected in it. The side list reports its selection by
+    /// SelectionChanged, or (as a tree or lookup of the side list does) by a SelectionMessage of T
+    /// sent with the page's navigation context id.
     /// </summary>
     public abstract class ListDetailViewModel<T> : BaseNavigationViewModel
     {
@@ -13,6 +17,9 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
 
         private INavigationChildCollection _sideList;
         private INavigationChild _detail;
+        private object _shownItem;
+        private bool _isItemShown;
+        private bool _isShownFromSideList;
 
         #endregion
 
@@ -58,8 +65,8 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
         #region Navigation
 
         /// <summary>
-        /// Creates the side list and the detail pane once; a selection in the list refreshes the
-        /// detail with the selected item.
+        /// Creates the side list and the detail pane once; a selection in the list, or a selection
+        /// message of the page's context, refreshes the detail with the selected item.
         /// </summary>
         protected override void Initialise()
         {
@@ -76,6 +83,8 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
                 sideList.SelectionChanged += SideListOnSelectionChanged;
             }
 
+            Messenger.Default.Register<SelectionMessage<T>>(this, OnSelectionMessage);
+
             _sideList?.Initialise();
             _detail?.Initialise();
         }
@@ -91,6 +100,33 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
 
         private void SideListOnSelectionChanged(object selectedItem)
         {
+            ShowDetail(selectedItem, true);
+        }
+
+        private void OnSelectionMessage(SelectionMessage<T> message)
+        {
+            if (message == null || NavigationContext == null || message.ContextId != NavigationContext.ID)
+            {
+                return;
+            }
+
+            ShowDetail(message.SelectedItem, false);
+        }
+
+        /// <summary>
+        /// The item that one way has just shown, reported again by the other way (a side list
+        /// whose selection both raises SelectionChanged and sends the message), is shown once.
+        /// </summary>
+        private void ShowDetail(object selectedItem, bool fromSideList)
+        {
+            if (_isItemShown && _isShownFromSideList != fromSideList && ReferenceEquals(_shownItem, selectedItem))
+            {
+                return;
+            }
+
+            _shownItem = selectedItem;
+            _isShownFromSideList = fromSideList;
+            _isItemShown = true;
             _detail?.Refresh(selectedItem);
         }
 
@@ -98,6 +134,10 @@ namespace EvraTo.Framework.Common.Module.Patterns.ListDetailView
 
         private void CleanupParts()
         {
+            Messenger.Default.Unregister<SelectionMessage<T>>(this, OnSelectionMessage);
+            _shownItem = null;
+            _isItemShown = false;
+
             var sideList = _sideList as ISideList;
             if (sideList != null)
             {

@@ -135,6 +135,7 @@ namespace EvraTo.Tests.Shell
         [InlineData("034_EvraToFrameworkDashboardEntityR2")]
         [InlineData("035_EvraToFrameworkOnboardCrewing")]
         [InlineData("036_EvraToFrameworkShell")]
+        [InlineData("EvraTo.Framework.Common.Module")]
         public void EachBindingOfAView_NamesAPropertyOfItsViewModel(string part)
         {
             var map = Map.Value;
