@@ -251,18 +251,94 @@ namespace EvraTo.Framework.Resource.Controls
         public object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
     }
 
-    /// <summary>A search by tags whose results show in a grid with the given Columns.</summary>
+    /// <summary>
+    /// A search by tags: a text box (SearchText), the tags found for it (ItemsSource) in a grid with
+    /// the given Columns, and the tags picked (SelectedTags) in a list below. Picking a found row
+    /// runs AddTagCommand with it; Remove runs RemoveTagCommand with the picked tag selected in the
+    /// list.
+    /// </summary>
     [ContentProperty("Columns")]
     public class TagSearchControl : ContentControl
     {
-        private readonly VGridView _grid = new VGridView { IsReadOnly = true, AutoGenerateColumns = false };
+        public static readonly DependencyProperty SearchTextProperty = DependencyProperty.Register("SearchText", typeof(string), typeof(TagSearchControl), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnSearchTextChanged));
+        public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(IEnumerable), typeof(TagSearchControl), new PropertyMetadata(null, (d, e) => ((TagSearchControl)d)._grid.ItemsSource = (IEnumerable)e.NewValue));
+        public static readonly DependencyProperty SelectedTagsProperty = DependencyProperty.Register("SelectedTags", typeof(IEnumerable), typeof(TagSearchControl), new PropertyMetadata(null, (d, e) => ((TagSearchControl)d)._tags.ItemsSource = (IEnumerable)e.NewValue));
+        public static readonly DependencyProperty SelectedTagsDisplayMemberPathProperty = DependencyProperty.Register("SelectedTagsDisplayMemberPath", typeof(string), typeof(TagSearchControl), new PropertyMetadata(null, (d, e) => ((TagSearchControl)d)._tags.DisplayMemberPath = (string)e.NewValue));
+        public static readonly DependencyProperty AddTagCommandProperty = DependencyProperty.Register("AddTagCommand", typeof(ICommand), typeof(TagSearchControl), new PropertyMetadata(null));
+        public static readonly DependencyProperty RemoveTagCommandProperty = DependencyProperty.Register("RemoveTagCommand", typeof(ICommand), typeof(TagSearchControl), new PropertyMetadata(null));
+
+        private readonly TextBox _text = new TextBox();
+        private readonly VGridView _grid = new VGridView { IsReadOnly = true, AutoGenerateColumns = false, MaxHeight = 200, SelectionMode = SelectionMode.Single };
+        private readonly ListBox _tags = new ListBox { MaxHeight = 100 };
+        private readonly Button _remove = new Button { Content = "Remove", HorizontalAlignment = HorizontalAlignment.Left };
 
         public TagSearchControl()
         {
-            Content = _grid;
+            _text.TextChanged += (s, e) =>
+            {
+                if ((SearchText ?? string.Empty) != _text.Text)
+                {
+                    SearchText = _text.Text;
+                }
+            };
+            _grid.SelectionChanged += (s, e) =>
+            {
+                object row = _grid.SelectedItem;
+                if (row == null)
+                {
+                    return;
+                }
+
+                Run(AddTagCommand, row);
+                _grid.SelectedItem = null;
+            };
+            _remove.Click += (s, e) => Run(RemoveTagCommand, _tags.SelectedItem);
+
+            StackPanel root = new StackPanel();
+            root.Children.Add(_text);
+            root.Children.Add(_grid);
+            root.Children.Add(_tags);
+            root.Children.Add(_remove);
+            Content = root;
         }
 
         /// <summary>The columns of the results.</summary>
         public GridViewColumnCollection Columns { get { return _grid.Columns; } }
+
+        /// <summary>The text the tags are searched by.</summary>
+        public string SearchText { get { return (string)GetValue(SearchTextProperty); } set { SetValue(SearchTextProperty, value); } }
+
+        /// <summary>The tags found for the text.</summary>
+        public IEnumerable ItemsSource { get { return (IEnumerable)GetValue(ItemsSourceProperty); } set { SetValue(ItemsSourceProperty, value); } }
+
+        /// <summary>The tags picked.</summary>
+        public IEnumerable SelectedTags { get { return (IEnumerable)GetValue(SelectedTagsProperty); } set { SetValue(SelectedTagsProperty, value); } }
+
+        /// <summary>The member of a picked tag that the list shows.</summary>
+        public string SelectedTagsDisplayMemberPath { get { return (string)GetValue(SelectedTagsDisplayMemberPathProperty); } set { SetValue(SelectedTagsDisplayMemberPathProperty, value); } }
+
+        /// <summary>Run with the found tag the user picks.</summary>
+        public ICommand AddTagCommand { get { return (ICommand)GetValue(AddTagCommandProperty); } set { SetValue(AddTagCommandProperty, value); } }
+
+        /// <summary>Run with the picked tag the user removes.</summary>
+        public ICommand RemoveTagCommand { get { return (ICommand)GetValue(RemoveTagCommandProperty); } set { SetValue(RemoveTagCommandProperty, value); } }
+
+        private static void Run(ICommand command, object parameter)
+        {
+            if (command != null && parameter != null && command.CanExecute(parameter))
+            {
+                command.Execute(parameter);
+            }
+        }
+
+        private static void OnSearchTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            TagSearchControl control = (TagSearchControl)d;
+            string text = (string)e.NewValue ?? string.Empty;
+            if (control._text.Text != text)
+            {
+                control._text.Text = text;
+            }
+        }
     }
 }

@@ -1,0 +1,38 @@
+using System.Linq;
+using EvraTo.Framework.Common.Model.Marine.NodeJs.DocumentManager;
+using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.DocumentManager.ViewModel.Start.Search;
+using EvraTo.Tests.FrameworkCommon;
+using Xunit;
+
+namespace EvraTo.Tests.DocumentManager
+{
+    /// <summary>
+    /// The document search's label box, as its tag search control drives it: a found label picked
+    /// (twice) is added once, the search sends the picked labels as (parent label, label) pairs,
+    /// removing one drops it, and each change tells the search.
+    /// </summary>
+    [Collection(FrameworkCommonCollection.Name)]
+    public class DocumentSearchTests
+    {
+        [Fact]
+        public void PickedLabels_GoToTheSearchAsParentAndLabelPairs_UntilRemoved()
+        {
+            new ProgramServices(ProgramServices.Jwt("jwt-1"));
+            var changes = 0;
+            var box = new DocumentManagerTagSearchViewModel(NavigationContext.DesignContext()) { OnSelectedTagsChanged = () => changes++ };
+            var pump = new SearchLabelResponseDto { LabelId = 7, LabelName = "Pump", ParentLabelName = "Equipment" };
+
+            box.AddTagCommand.Execute(pump);
+            box.AddTagCommand.Execute(new SearchLabelResponseDto { LabelId = 7, LabelName = "Pump", ParentLabelName = "Equipment" });
+
+            var tag = box.GetSelectedTags().Single();
+            Assert.Equal("Equipment", tag.key);
+            Assert.Equal("Pump", tag.value);
+
+            box.RemoveTagCommand.Execute(pump);
+            Assert.Empty(box.GetSelectedTags());
+            Assert.Equal(2, changes);
+        }
+    }
+}
