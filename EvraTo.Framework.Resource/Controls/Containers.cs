@@ -314,12 +314,31 @@ namespace EvraTo.Framework.Resource.Controls
     {
         public static readonly DependencyProperty SearchCriteriasProperty = DependencyProperty.Register("SearchCriterias", typeof(object), typeof(SideListControl), new PropertyMetadata(null));
         public static readonly DependencyProperty SearchResultsProperty = DependencyProperty.Register("SearchResults", typeof(object), typeof(SideListControl), new PropertyMetadata(null));
+        private static readonly DependencyPropertyKey ShownResultsPropertyKey = DependencyProperty.RegisterReadOnly("ShownResults", typeof(object), typeof(SideListControl), new PropertyMetadata(null));
+        public static readonly DependencyProperty ShownResultsProperty = ShownResultsPropertyKey.DependencyProperty;
 
         /// <summary>The search criteria.</summary>
         public object SearchCriterias { get { return GetValue(SearchCriteriasProperty); } set { SetValue(SearchCriteriasProperty, value); } }
 
         /// <summary>The search results.</summary>
         public object SearchResults { get { return GetValue(SearchResultsProperty); } set { SetValue(SearchResultsProperty, value); } }
+
+        /// <summary>
+        /// What the side list shows under its criteria: its content (the list its view writes inside
+        /// it), else its SearchResults; but never SearchResults that are the side list's own view
+        /// model: that list is drawn by the view around the side list, which showing it again would
+        /// nest in itself.
+        /// </summary>
+        public object ShownResults { get { return GetValue(ShownResultsProperty); } }
+
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            if (e.Property == ContentProperty || e.Property == SearchResultsProperty || e.Property == DataContextProperty)
+            {
+                SetValue(ShownResultsPropertyKey, Content ?? (ReferenceEquals(SearchResults, DataContext) ? null : SearchResults));
+            }
+        }
     }
 
     /// <summary>A panel that slides in beside the content.</summary>
