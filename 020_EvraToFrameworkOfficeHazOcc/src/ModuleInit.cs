@@ -28,6 +28,8 @@ namespace EvraTo.Framework.OfficeHazOcc
             // The start view is opened under two keys ("OfficeHazOcsStartView" by NavigateToOfficeStartExisting).
             moduleService.RegisterView<View.OfficeHazOccStartView, ViewModel.OfficeHazOccStartViewModel>("OfficeHazOcc", "OfficeHazOccStartView");
             moduleService.RegisterView<View.OfficeHazOccStartView, ViewModel.OfficeHazOccStartViewModel>("OfficeHazOcc", "OfficeHazOcsStartView");
+            // The dashboard, under the key its navigation constant names (OfficeHazoccDashboardView).
+            moduleService.RegisterView<View.OfficeHazoccDashboardView, ViewModel.OfficeHazoccDashboardViewModel>("OfficeHazOcc", "OfficeHazoccDashboardView");
 
             //add reports
             moduleService.RegisterView<View.AddHazOcc.AddOfficeHazOccView, ViewModel.AddHazOcc.AddOfficeHazOccViewModel>("OfficeHazOcc", "AddOfficeHazOccView");

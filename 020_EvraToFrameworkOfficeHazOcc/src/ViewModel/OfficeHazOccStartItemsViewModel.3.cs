@@ -234,8 +234,12 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                 _endDate = SideFilters.ToDate.Value;
                 if (SideFilters.SelectedVesselFilter != null && SideFilters.SelectedVesselFilter.UserMenuItemType == UserMenuItemType.Vessel)
                 {
-                    // Assumes _filter.UserMenuItem already exists; it is only created in
-                    // ExtractParameters when the navigation parameter carried a vessel id.
+                    // A list opened without a vessel has no vessel menu item yet: the picked
+                    // vessel creates it.
+                    if (_filter.UserMenuItem == null)
+                    {
+                        _filter.UserMenuItem = new UserMenuItem();
+                    }
                     _filter.UserMenuItem.UserMenuItemType = UserMenuItemType.Vessel;
                     _filter.UserMenuItem.DisplayText = SideFilters.SelectedVesselFilter.DisplayText;
                     _filter.UserMenuItem.Identifier = SideFilters.SelectedVesselFilter.Identifier;
@@ -244,7 +248,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                 // parameter and rebuilds it for the new vessel, because those selections belong to
                 // the previous vessel; the same vessel only re-runs the list with the current
                 // filters.
-                if (_vesselId != _filter.UserMenuItem.Identifier)
+                if (_filter.UserMenuItem != null && _vesselId != _filter.UserMenuItem.Identifier)
                 {
                     if (_startParameter.IncidentFilter != null)
                     {

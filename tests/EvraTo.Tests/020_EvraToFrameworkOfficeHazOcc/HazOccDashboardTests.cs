@@ -1,8 +1,15 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
+using EvraTo.Framework.Common.Services;
+using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.OfficeHazOcc.ViewModel;
 using EvraTo.Tests.FrameworkCommon;
+using Microsoft.Practices.Prism.Modularity;
+using Microsoft.Practices.Prism.Regions;
+using Microsoft.Practices.Unity;
 using Xunit;
 
 namespace EvraTo.Tests.OfficeHazOcc
@@ -37,6 +44,27 @@ namespace EvraTo.Tests.OfficeHazOcc
                 var body = api.Requests.Single(r => r.Path == DashboardPath).Body;
                 Assert.Contains("\"StartDate\":\"" + DateTime.Today.AddMonths(-12).AddDays(1).ToString("yyyy-MM-dd") + "T00:00:00\"", body);
                 Assert.Contains("\"EndDate\":\"" + DateTime.Today.ToString("yyyy-MM-dd") + "T23:59:59\"", body);
+            }
+        }
+
+        [Fact]
+        public async Task TheModule_OpensTheDashboard_UnderTheKeyItsNavigationNames()
+        {
+            var moduleList = "[{\"ModuleName\":\"OfficeHazOcc\",\"ModuleType\":\"EvraTo.Framework.OfficeHazOcc.ModuleInit\",\"ModuleFilename\":\"EvraTo.Framework.OfficeHazOcc.dll\"}]";
+            using (var api = new LocalApi(r => r.Path == "/api/V1/SharedAPI/GetModulesForUser" ? Tuple.Create(200, moduleList) : Tuple.Create(404, "")))
+            {
+                var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
+                var catalog = new ModuleCatologExtended();
+                program.Container.RegisterInstance<IModuleCatologExtended>(catalog);
+                program.Container.RegisterInstance<IModuleManager>(new ModuleManager(catalog));
+                program.Container.RegisterInstance<IRegionManager>(new RegionManager());
+                program.Container.RegisterType<IModuleService, ModuleService>(new ContainerControlledLifetimeManager());
+                var modules = program.Container.Resolve<IModuleService>();
+
+                // Building the view needs WPF: the module is taken up to its registered views.
+                await Record.ExceptionAsync(() => modules.GetView(Constants.ModuleName, Constants.OfficeHazoccDashboardView));
+
+                Assert.True(modules.HasView(Constants.ModuleName, Constants.OfficeHazoccDashboardView));
             }
         }
     }

@@ -4,9 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.HazardousOccurrences;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OfficeHazOcc.ViewModel;
 using EvraTo.Tests.FrameworkCommon;
 using Microsoft.Practices.Unity;
@@ -49,6 +51,34 @@ namespace EvraTo.Tests.OfficeHazOcc
                 var body = api.Requests.First(r => r.Path == ListPath).Body;
                 Assert.Contains("\"VesselId\":\"V1\"", body);
                 Assert.Contains("\"EndDate\":\"2026-03-31T23:59:00\"", body);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task AListOpenedWithoutAVessel_ShowsTheVesselPickedInItsSideFilter()
+        {
+            using (var api = new LocalApi(r => r.Path == ListPath
+                ? Tuple.Create(200, "{\"Result\":[{\"Identifier\":\"R7\",\"VesselId\":\"V2\",\"ShipReferenceNumber\":\"HZ-007\"}],\"TotalRecords\":1,\"TotalPages\":1,\"PageSize\":500,\"PageNumber\":1}")
+                : r.Path.Contains("Lookups") || r.Path.EndsWith("FilterList") ? Tuple.Create(200, "[{\"Identifier\":\"L1\",\"Description\":\"Open\"}]")
+                : r.Path.EndsWith("TopLevel") || r.Path.Contains("GetMappedRolesForUser") ? Tuple.Create(200, "[]") : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                var session = new Mock<IUserSession>();
+                session.Setup(s => s.GetCurrentUser()).ReturnsAsync(new User { UserId = "U1" });
+                program.Container.RegisterInstance(session.Object);
+                var list = new OfficeHazOccStartItemsViewModel(NavigationContext.DesignContext());
+                list.Refresh(new OfficeHazOccNavigationParameter
+                {
+                    IncidentFilter = new IncidentFilter { StartDateTime = new DateTime(2026, 1, 1), EndDateTime = new DateTime(2026, 3, 31) }
+                });
+                Assert.True(await PartTestHost.Until(() => list.SideFilters?.FiltersGroup != null));
+
+                list.SideFilters.VesselLookup.SelectedItem = new BaseScrollItem<VesselLookupWrapper>(new VesselLookupWrapper(new ManagementVesselDetail { VesselId = "V2", VesselName = "Evra Moon" }));
+
+                Assert.True(await PartTestHost.Until(() => list.Count == 1));
+                Assert.Equal("HZ-007", list[0].ShipReferenceNumber);
+                Assert.Contains("\"VesselId\":\"V2\"", api.Requests.Last(r => r.Path == ListPath).Body);
                 await PartTestHost.Settle(api);
             }
         }
