@@ -67,5 +67,15 @@ namespace EvraTo.Tests.OfficeHazOcc
                 Assert.True(modules.HasView(Constants.ModuleName, Constants.OfficeHazoccDashboardView));
             }
         }
+
+        [Fact]
+        public async Task AListOpenedWithASeverity_FiltersItsIncidentsByThatSeverity()
+        {
+            PartTestHost.Program();
+
+            var parameter = await new ParameterTransform().Transform("{\"IncidentSeverity\":\"High,Low\"}");
+
+            Assert.Equal(new[] { "High", "Low" }, parameter.IncidentFilter.IncidentSeverity);
+        }
     }
 }

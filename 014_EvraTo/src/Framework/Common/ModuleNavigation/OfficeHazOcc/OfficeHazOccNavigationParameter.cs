@@ -32,7 +32,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.OfficeHazOcc
         public bool IsTypeFilterAll { get; set; }
         public bool IsStatusFilterAll { get; set; }
         public bool IsSeverityFilterAll { get; set; }
-        public EvraTo.Contracts.Custom.HazardousOccurrences.IncidentFilter IncidentFilter { get; set; }
+        /// <summary>A new parameter holds an empty filter, which its senders fill.</summary>
+        public EvraTo.Contracts.Custom.HazardousOccurrences.IncidentFilter IncidentFilter { get; set; } = new EvraTo.Contracts.Custom.HazardousOccurrences.IncidentFilter();
         public List<EvraTo.Contracts.Custom.HazardousOccurrences.HazOccTypeDetailResponse> TypeClassificationIds { get; set; }
     }
 }
