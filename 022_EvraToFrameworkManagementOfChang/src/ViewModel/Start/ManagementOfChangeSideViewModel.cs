@@ -124,11 +124,13 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
         }
 
         /// <summary>
-        /// The landing page's side panel: the vessel is kept, the tree loads when first opened.
+        /// The landing page's side panel: the vessel is kept and the tree and lookup are built, so
+        /// the dashboard has a tree to read before any node is picked.
         /// </summary>
         public ManagementOfChangeSideViewModel(INavigationContext context, string vesselId) : base(context)
         {
             _vesselId = vesselId;
+            Initialise();
         }
 
         /// <summary>
