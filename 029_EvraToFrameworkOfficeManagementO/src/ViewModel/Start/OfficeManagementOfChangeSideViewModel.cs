@@ -118,9 +118,14 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
             _isFromMOCLandingPage = isFromMOCLandingPage;
         }
 
+        /// <summary>
+        /// The landing page's side panel: the tree and lookup are built, so a vessel can be picked
+        /// for the dashboard.
+        /// </summary>
         public OfficeManagementOfChangeSideViewModel(INavigationContext context) : base(context)
         {
-
+            _isFromMOCLandingPage = true;
+            Initialise();
         }
 
         /// <summary>

@@ -31,7 +31,8 @@ namespace EvraTo.Framework.Common.Module.ViewModel.OfficeManagementOfChange
 
         /// <summary>
         /// A count cell of this vessel; a click hands the cell, with the vessel's id and name, to
-        /// ActionCommandMethod.
+        /// ActionCommandMethod. Its parameters also open the vessel's change list (the vessel
+        /// clicked).
         /// </summary>
         private LandingPageDetails Cell(MOCLandingType type, int? count)
         {
@@ -40,7 +41,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.OfficeManagementOfChange
                 Type = type,
                 ValueData = count ?? 0,
                 CommandData = details => ActionCommandMethod?.Invoke(details),
-                ParametersData = new Dictionary<string, object> { { "VesselId", VesselId }, { "VesselName", VesselName } }
+                ParametersData = new Dictionary<string, object> { { "VesselId", VesselId }, { "VesselName", VesselName }, { "IsVesselClickedKey", true } }
             };
         }
 
