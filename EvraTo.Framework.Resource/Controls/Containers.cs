@@ -265,7 +265,7 @@ namespace EvraTo.Framework.Resource.Controls
         }
     }
 
-    /// <summary>The side area with the additional details of the selected record (Data).</summary>
+    /// <summary>An area that shows the additional details of the selected record (Data) beside its content.</summary>
     public class AdditionalDetailsControl : ContentControl
     {
         public static readonly DependencyProperty DataProperty = DependencyProperty.Register("Data", typeof(object), typeof(AdditionalDetailsControl), new PropertyMetadata(null));
