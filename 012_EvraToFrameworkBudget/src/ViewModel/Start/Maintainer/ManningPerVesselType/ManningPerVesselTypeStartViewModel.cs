@@ -27,6 +27,14 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ManningPerVesselTyp
             return new ManningPerVesselTypeItemViewModel(NavigationContext);
         }
 
+        /// <summary>
+        /// The list of manning years beside the detail, with its rank filters and year actions.
+        /// </summary>
+        protected override INavigationChildCollection CreateSideList()
+        {
+            return new ManningPerVesselTypeItemsViewModel(NavigationContext, null);
+        }
+
         public override void Cleanup()
         {
             base.Cleanup();

@@ -36,5 +36,13 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
             return new OtherCrewCostAssumptionItemViewModel(NavigationContext);
         }
 
+        /// <summary>
+        /// The wage agreement list beside the detail, with the year headers and the year actions.
+        /// </summary>
+        protected override Common.Module.Patterns.INavigationChildCollection CreateSideList()
+        {
+            return new OtherCrewCostAssumptionItemsViewModel(NavigationContext, null);
+        }
+
     }
 }
