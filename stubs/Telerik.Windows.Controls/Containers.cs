@@ -130,6 +130,25 @@ namespace Telerik.Windows.Controls
     public class RadTreeViewItem : TreeViewItem
     {
         protected override DependencyObject GetContainerForItemOverride() { return new RadTreeViewItem(); }
+        /// <summary>
+        /// In a tree that loads on demand, a node without children shows no expander here: picking
+        /// it expands it and asks for its children (LoadOnDemand, from the node).
+        /// </summary>
+        protected override void OnSelected(RoutedEventArgs e)
+        {
+            base.OnSelected(e);
+            var tree = FindTree(ItemsControlFromItemContainer(this));
+            if (ReferenceEquals(e.OriginalSource, this) && !HasItems && tree != null && tree.IsLoadOnDemandEnabled)
+            {
+                IsExpanded = true;
+                RaiseEvent(new Telerik.Windows.RadRoutedEventArgs(RadTreeView.LoadOnDemandEvent, this));
+            }
+        }
+        private static RadTreeView FindTree(DependencyObject element)
+        {
+            while (element != null && !(element is RadTreeView)) element = ItemsControlFromItemContainer(element);
+            return element as RadTreeView;
+        }
     }
     public class RadTreeViewItemPreparedEventArgs : Telerik.Windows.RadRoutedEventArgs
     {
