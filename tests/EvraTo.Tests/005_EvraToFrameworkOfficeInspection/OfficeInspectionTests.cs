@@ -5,8 +5,11 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.OfficeInspection;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.OfficeInspection;
+using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.OfficeInspection.ViewModel.Data;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start.AdvancedSearch;
@@ -14,6 +17,7 @@ using EvraTo.Framework.OfficeInspection.ViewModel.Start.Findings;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start.Reports;
 using EvraTo.Framework.OfficeInspection.ViewModel.Start.Screenings;
 using EvraTo.Tests.FrameworkCommon;
+using Microsoft.Practices.Unity;
 using Moq;
 using Xunit;
 
@@ -300,6 +304,31 @@ namespace EvraTo.Tests.OfficeInspection
 
                 Assert.True(page.Result == null || page.Result.Count == 0);
                 Assert.DoesNotContain(api.Requests, r => r.Path.Contains("GetInspectionsOverviewForVesselsPaged"));
+            }
+        }
+
+        [Fact]
+        public async Task Dashboard_AVesselsActionCount_ListsItsActions_WhoseRowOpensTheInspectionOnItsFindingsTab()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/OfficeInspectionAPI/GetFindingActionsByVesselIds"
+                ? Tuple.Create(200, "[{\"ActionId\":\"ACT1\",\"InspectionId\":\"INS1\",\"VesselId\":\"VES1\"}]")
+                : Tuple.Create(200, "null")))
+            {
+                var program = OfficeInspectionTestHost.Program();
+                var navigation = new Mock<INavigationService>();
+                program.Container.RegisterInstance<IModuleNavigationService>(new ModuleNavigationService(navigation.Object));
+                var dashboard = new DashboardViewModel();
+                var vessel = new OfficeInspectionSummariesViewModel(new OfficeInspectionSummaries { VesselId = "VES1", VesselName = "Alpha", TotalActions = 1 }, NavigationContext.DesignContext());
+
+                dashboard.SelectTotalActionsCommand.Execute(vessel);
+
+                Assert.True(await OfficeInspectionTestHost.Until(() => dashboard.ActionsDetail != null && dashboard.ActionsDetail.Count == 1));
+                Assert.Equal(System.Windows.Visibility.Visible, dashboard.IsActionsVisible);
+                dashboard.SelectedActionsDetail = dashboard.ActionsDetail.Single();
+                dashboard.NavigateInspectionActionsCommand.Execute(null);
+
+                navigation.Verify(n => n.NavigateExisting("OfficeInspection", "OfficeInspectionStartView", It.Is<OfficeInspectionsStartParameters>(p =>
+                    p.VesselId == "VES1" && p.InspectionId == "INS1" && p.SelectedTab == "FindingsTabViewModel" && p.SelectedId == "")));
             }
         }
 

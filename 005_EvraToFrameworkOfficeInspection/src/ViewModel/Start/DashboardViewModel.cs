@@ -1506,10 +1506,12 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
             var vesselId = SelectedActionsDetail.VesselId;
             var inspectionId = SelectedActionsDetail.InspectionId;
 
+            // An action row carries no finding id, so the findings tab opens with no finding
+            // preselected.
             setSelectedVesselMenuItem(UserMenuItemType.Vessels, SelectedVessel.VesselName, vesselId);
             VMService.ModuleNavigationService.OfficeInspection.InspectionNavigateStartExisting(new OfficeInspectionsStartParameters(_fromDate, _toDate, vesselId, inspectionId,
                 _inspectionsFilter, _selectedVesselMenuItem,
-                typeof(FindingsTabViewModel).Name, SelectedFindingsDetail.FindingId));
+                typeof(FindingsTabViewModel).Name, ""));
         }
 
         /// <summary>
