@@ -7,6 +7,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Markup;
+using EvraTo.Framework.Common.ViewModel;
 using Telerik.Windows.Controls;
 using GridViewColumnCollection = Telerik.Windows.Controls.GridViewColumnCollection;
 
@@ -19,8 +20,9 @@ namespace EvraTo.Framework.Resource.Controls
     }
 
     /// <summary>
-    /// A lookup field: a text box that opens a grid of ItemsSource (with the given Columns), filters
-    /// the rows by the typed text and sets SelectedItem to the row picked.
+    /// A lookup field: a text box that opens a grid of ItemsSource (with the given Columns), searches
+    /// a lookup view model by the typed text (else filters the rows by it) and sets SelectedItem to
+    /// the row picked.
     /// </summary>
     [ContentProperty("Columns")]
     public class LookupControl : ContentControl
@@ -169,7 +171,21 @@ namespace EvraTo.Framework.Resource.Controls
             }
 
             string typed = _text.Text;
-            ((ItemsControl)_grid).Items.Filter = item => Matches(RowText(item, LookupStringifier), typed, IsFilteringCaseSensitive);
+            // A lookup view model searches by the typed text itself (its rows are loaded by its
+            // search); other rows are filtered here.
+            ILookup lookup = (ItemsSource ?? DataContext) as ILookup;
+            if (lookup != null)
+            {
+                if (lookup.SearchCommand.CanExecute(typed))
+                {
+                    lookup.SearchCommand.Execute(typed);
+                }
+            }
+            else
+            {
+                ((ItemsControl)_grid).Items.Filter = item => Matches(RowText(item, LookupStringifier), typed, IsFilteringCaseSensitive);
+            }
+
             _popup.IsOpen = true;
         }
 
