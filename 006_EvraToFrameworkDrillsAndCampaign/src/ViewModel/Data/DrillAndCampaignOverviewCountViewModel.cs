@@ -5,6 +5,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
+using GalaSoft.MvvmLight.Command;
 
 namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
 {
@@ -61,6 +62,20 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
         /// The landing page cell of this count.
         /// </summary>
         public LandingPageDetails SelectedCountDetail { get; private set; }
+
+        #endregion
+
+        #region Commands
+
+        private RelayCommand _selectCommand;
+
+        /// <summary>
+        /// A click on the count: hands the cell to the page, which opens the count's drills.
+        /// </summary>
+        public RelayCommand SelectCommand
+        {
+            get { return _selectCommand ?? (_selectCommand = new RelayCommand(() => SelectedCountDetail.CommandData?.Invoke(SelectedCountDetail))); }
+        }
 
         #endregion
     }
