@@ -36,6 +36,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start
         private string _vesselId;
         private string _vesselTypeId;
         private string _parentId;
+        private string _parentVesselCertificateId;
         private SpecialisedObservableCollection<CertificateViewModel> _sharedObject;
         private VescertificateDetails _parentEntity;
         private VesselHeaderDetailViewModel _vesselHeaderDetail;
@@ -67,13 +68,26 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start
         protected override void Refresh(object parameter)
         {
             // The vessel, its type, the list's parameter and the list's ID, as the add certificate
-            // navigation sends them; the steps are built again for the vessel.
+            // navigation sends them; the steps are built again for the vessel. Add child
+            // certificate sends the selected parent in place of the vessel: the vessel is the
+            // parent's (else the list's), its type the list's, and the selection step takes that
+            // parent as the parent for save.
             var parameters = parameter as Dictionary<string, object>;
             if (parameters != null)
             {
-                _vesselId = parameters["VesselId"] as string;
-                _vesselTypeId = parameters["VesseltypeId"] as string;
                 _parameter = parameters["Parameter"] as CertificateSummaryItemViewModel;
+                if (parameters.ContainsKey("CurrentParent"))
+                {
+                    var currentParent = parameters["CurrentParent"] as CertificatePreviewViewModel;
+                    _vesselId = currentParent != null ? currentParent.VesselId : _parameter.VesselId;
+                    _vesselTypeId = _parameter.VesseltypeId;
+                    _parentVesselCertificateId = currentParent != null ? currentParent.VesselCertificateId : null;
+                }
+                else
+                {
+                    _vesselId = parameters["VesselId"] as string;
+                    _vesselTypeId = parameters["VesseltypeId"] as string;
+                }
                 _parentId = parameters["ParentId"] as string;
                 Closed += CertificatesWizardViewModel_Closed;
                 Task task = GetVesselHeaderDetail(_vesselId);
@@ -119,7 +133,8 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start
                 {
                     // The selection step reports the chosen existing parent back here. Finish uses
                     // it to decide whether to fetch that parent.
-                    ParentChanged= SetParentForChild
+                    ParentChanged= SetParentForChild,
+                    ParentVesselCertificateId = _parentVesselCertificateId
                 },
                 new AddCertificateDetailViewModel(NavigationContext, RaiseCommandChanges,_sharedObject,VesselHeaderDetail),                               
                 new AddCertificatesSummaryViewModel(NavigationContext, RaiseCommandChanges,_sharedObject,VesselHeaderDetail)

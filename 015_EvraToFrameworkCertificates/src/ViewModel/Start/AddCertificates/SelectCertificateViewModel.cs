@@ -65,6 +65,12 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.AddCertificates
         }
 
         public Action<VesselCertificateDetailViewModel> ParentChanged;
+
+        /// <summary>
+        /// The vessel certificate whose children are added (add child certificate); once the
+        /// certificates are loaded, it is the parent for save.
+        /// </summary>
+        public string ParentVesselCertificateId { get; set; }
         
         public VesselHeaderDetailViewModel VesselHeaderDetail
         {
@@ -154,6 +160,11 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.AddCertificates
                     // Numbering starts at 1 and follows the collection's current order. The result
                     // is always a non-empty string, so the null fallback never applies.
                     Certificates.ToList().ForEach(x => x.SortNumber = (count = count + 1).ToString() ?? "");
+                    if (!string.IsNullOrWhiteSpace(ParentVesselCertificateId))
+                    {
+                        Certificates.Where(x => x.VesselCertificateId == ParentVesselCertificateId).ToList().ForEach(x => x.IsParentForSave = true);
+                        RaiseCommandChanges();
+                    }
                 }
             }
         }
