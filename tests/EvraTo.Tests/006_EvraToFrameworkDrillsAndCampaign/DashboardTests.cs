@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Marine.DrillCampaignMaintainer;
 using EvraTo.Framework.Common.Model.Marine.VesselDashboard;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
@@ -37,6 +41,23 @@ namespace EvraTo.Tests.DrillsAndCampaigns
             Assert.Equal(2, cell.ValueData);
             Assert.Equal("V1", cell.ParametersData["VesselId"]);
             Assert.Equal("NORDIC STAR", cell.ParametersData["VesselName"]);
+        }
+
+        [Fact]
+        public async Task TheDashboardRequest_SendsTheVesselFilterPicked_AndReadsItsRows()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/V2/DrillCampaignMaintainerAPI/GetDrillAndCampaignOverViewDetail"
+                ? Tuple.Create(200, "[{\"VesselId\":\"V1\",\"VesselName\":\"NORDIC STAR\"}]")
+                : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+
+                var rows = await program.DataService.SSDrillCampaignMaintainerAPI.GetDrillAndCampaignOverViewDetail(
+                    new EvraTo.Contracts.Custom.DrillCampaign.DrillCampaignStatisticsRequest { Item = new UserMenuItem { Identifier = "F1", DisplayText = "Fleet One" } }, CancellationToken.None);
+
+                Assert.Equal("NORDIC STAR", Assert.Single(rows).VesselName);
+                Assert.Contains("\"Identifier\":\"F1\"", api.Requests.Single().Body);
+            }
         }
     }
 }

@@ -42,7 +42,6 @@ namespace EvraTo.Contracts.Custom.DrillCampaign
         /// <summary>
         /// Default value need to send DrillAndCampaign to get only drillAndCampaign vessel count
         /// </summary>
-        [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
         public DataServices.Shared.Contracts.Common.UserMenuItem Item { get; set; } = DataServices.Shared.Contracts.Common.UserMenuItem.DrillAndCampaign;
         public string? VesselId { get; set; }
         public string MenuType { get; set; }
