@@ -44,7 +44,10 @@ namespace Telerik.Windows.Controls
             IsOpen = !IsOpen;
             if (DropDownContent is UIElement element)
             {
-                var popup = new Popup { Child = element, PlacementTarget = this, Placement = PlacementMode.Bottom, StaysOpen = false, IsOpen = IsOpen };
+                // The drop-down's content takes the button's data, as content in its tree would.
+                var popup = new Popup { Child = element, PlacementTarget = this, Placement = PlacementMode.Bottom, StaysOpen = false };
+                popup.SetBinding(DataContextProperty, new System.Windows.Data.Binding("DataContext") { Source = this });
+                popup.IsOpen = IsOpen;
                 popup.Closed += (s, e) => { popup.Child = null; IsOpen = false; };
             }
         }
