@@ -12,7 +12,7 @@ namespace EvraTo.Framework.SentinelDashboard.View.DataTemplates
     /// <summary>
     /// Class StartDataTemplates.
     /// </summary>
-    public class StartDataTemplates
+    public partial class StartDataTemplates : System.Windows.ResourceDictionary
     {
         private void Hyperlink_OnRequestNavigate(object sender, RequestNavigateEventArgs e)
         {
