@@ -9,6 +9,7 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using GalaSoft.MvvmLight.Command;
 using Microsoft.Win32;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.ViewModel;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
@@ -29,12 +30,60 @@ namespace EvraTo.Framework.Resource.Controls
         public static readonly DependencyProperty PageSizeProperty = DependencyProperty.Register("PageSize", typeof(int), typeof(VGridView), new PropertyMetadata(0));
         public static readonly DependencyProperty SearchButtonWidthProperty = DependencyProperty.Register("SearchButtonWidth", typeof(double), typeof(VGridView), new PropertyMetadata(double.NaN));
 
+        private IEditableCollection _editedCollection;
+        private object _editedItem;
+
         public VGridView()
         {
             // The rows the user selects are handed to the collection the grid shows, so its
             // commands on the selected rows can run.
             SelectionChanged += (sender, e) =>
                 (ItemsSource as IConvertibleCollection)?.TypeCastSelectedItems(SelectedItems);
+
+            // A row the user edits (the focus enters an editor of its cells) goes through the edit
+            // cycle of the editable collection the grid shows, once the focus and the editors'
+            // values have settled.
+            AddHandler(Keyboard.GotKeyboardFocusEvent, new KeyboardFocusChangedEventHandler((sender, e) => Dispatcher.BeginInvoke(new Action(FollowRowEdit))), true);
+            AddHandler(Keyboard.LostKeyboardFocusEvent, new KeyboardFocusChangedEventHandler((sender, e) => Dispatcher.BeginInvoke(new Action(FollowRowEdit))), true);
+        }
+
+        /// <summary>
+        /// The row edit of an IEditableCollection items source: BeginEdit when the focus enters an
+        /// editor of a row; when it leaves that row, Validate, Update (the commit) if the row is
+        /// valid, and EndEdit.
+        /// </summary>
+        private void FollowRowEdit()
+        {
+            var focused = Keyboard.FocusedElement as DependencyObject;
+            var row = !IsReadOnly && focused != null && ItemsSource is IEditableCollection ? ContainerFromElement(focused) as Telerik.Windows.Controls.GridView.GridViewRow : null;
+            var item = row != null && row != focused ? ItemContainerGenerator.ItemFromContainer(row) : null;
+            if (item == DependencyProperty.UnsetValue)
+                item = null;
+            if (ReferenceEquals(item, _editedItem))
+                return;
+
+            if (_editedItem != null)
+            {
+                var collection = _editedCollection;
+                var edited = _editedItem;
+                _editedCollection = null;
+                _editedItem = null;
+                if (collection.Validate(edited, new Dictionary<string, object>()))
+                    collection.Update(edited);
+                collection.EndEdit(edited);
+            }
+
+            if (item != null)
+            {
+                var collection = (IEditableCollection)ItemsSource;
+                var cancel = false;
+                collection.BeginEdit(item, ref cancel);
+                if (!cancel)
+                {
+                    _editedCollection = collection;
+                    _editedItem = item;
+                }
+            }
         }
 
         /// <summary>The select column whose header check box selects every row.</summary>
@@ -150,6 +199,13 @@ namespace EvraTo.Framework.Resource.Controls
     [ContentProperty("Columns")]
     public class VTreeListView : RadTreeListView
     {
+        public VTreeListView()
+        {
+            // As VGridView does: the rows the user selects are handed to the collection the tree
+            // shows, so its commands on the selected rows can run.
+            SelectionChanged += (sender, e) =>
+                (ItemsSource as IConvertibleCollection)?.TypeCastSelectedItems(SelectedItems);
+        }
     }
 
     /// <summary>A check box column; the named properties set the header's and rows' boxes.</summary>

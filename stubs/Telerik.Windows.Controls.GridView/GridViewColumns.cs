@@ -232,8 +232,61 @@ namespace Telerik.Windows.Controls
         /// <summary>Shows the DisplayMemberPath value of the item whose SelectedValueMemberPath value the cell holds.</summary>
         protected override BindingBase DisplayBinding { get { return base.DisplayBinding; } }
     }
+    /// <summary>
+    /// A column of check boxes: each row's box shows the member that DataMemberBinding names and
+    /// sets it (two-way) where the member can be set and neither the column nor its grid is
+    /// read-only.
+    /// </summary>
     public class GridViewCheckBoxColumn : GridViewBoundColumnBase
     {
+        internal override System.Windows.Controls.GridViewColumn CreateDisplayColumn()
+        {
+            var display = base.CreateDisplayColumn();
+            var binding = _dataMemberBinding as Binding ?? (string.IsNullOrEmpty(DataMemberPath) ? null : new Binding(DataMemberPath));
+            if (display.CellTemplate == null && binding != null)
+            {
+                var check = new FrameworkElementFactory(typeof(CheckBox));
+                check.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler((sender, e) => BindCheckBox((CheckBox)sender, binding)));
+                display.CellTemplate = new DataTemplate { VisualTree = check };
+                display.DisplayMemberBinding = null;
+            }
+            return display;
+        }
+
+        /// <summary>Binds a row's box to its member once the box holds its row.</summary>
+        private void BindCheckBox(CheckBox check, Binding binding)
+        {
+            var canSet = !IsReadOnly && Owner?.IsReadOnly != true && binding.Mode != BindingMode.OneWay && binding.Mode != BindingMode.OneTime
+                && CanSetMember(check.DataContext, binding.Path?.Path);
+            check.IsEnabled = canSet;
+            BindingOperations.SetBinding(check, ToggleButton.IsCheckedProperty, new Binding
+            {
+                Path = binding.Path,
+                Converter = binding.Converter,
+                ConverterParameter = binding.ConverterParameter,
+                Mode = canSet ? BindingMode.TwoWay : BindingMode.OneWay,
+                UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged
+            });
+        }
+
+        /// <summary>True when the item's member at the path has a setter.</summary>
+        private static bool CanSetMember(object item, string path)
+        {
+            if (item == null || string.IsNullOrEmpty(path))
+                return false;
+            var parts = path.Split('.');
+            object current = item;
+            for (var i = 0; i < parts.Length; i++)
+            {
+                var property = current == null ? null : TypeDescriptor.GetProperties(current)[parts[i]];
+                if (property == null)
+                    return false;
+                if (i == parts.Length - 1)
+                    return !property.IsReadOnly;
+                current = property.GetValue(current);
+            }
+            return false;
+        }
     }
     public class GridViewSelectColumn : GridViewColumn
     {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.ViewModel;
 
 namespace EvraTo.Framework.Common.Module.ViewModel.Data
@@ -28,6 +29,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
         private string _vesselId;
         private string _vesselName;
         private DateTime? _vesselBuiltDate;
+        private RelayCommand _clickCommand;
 
         #endregion
 
@@ -68,6 +70,12 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
             get { return _commandData; }
             set { Set(() => CommandData, ref _commandData, value); }
         }
+
+        /// <summary>
+        /// What a view's element (the count's button or hyperlink) runs when the cell is clicked:
+        /// CommandData with the cell.
+        /// </summary>
+        public RelayCommand ClickCommand => _clickCommand ?? (_clickCommand = new RelayCommand(() => CommandData?.Invoke(this)));
 
         /// <summary>
         /// The values the click hands on.
