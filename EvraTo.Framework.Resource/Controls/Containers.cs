@@ -393,7 +393,7 @@ namespace EvraTo.Framework.Resource.Controls
     {
     }
 
-    /// <summary>A wizard: its steps as tabs, one shown at a time.</summary>
+    /// <summary>A wizard: its steps as tabs, one shown at a time, with its Back, Next, Finish and Cancel buttons.</summary>
     public class VWizardControl : RadTabControl
     {
     }
