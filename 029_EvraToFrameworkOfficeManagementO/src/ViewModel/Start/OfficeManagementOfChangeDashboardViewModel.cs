@@ -1225,7 +1225,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                 {
                     { "IsVesselClickedKey", false},
                     { "VesselId", _vesselId  },
-                    { "VesselName", _selectedVessel != null ? _selectedVessel.DisplayText : null },
+                    { "VesselName", _selectedVesselName },
                     { "ModId", selectedItem.ModId },
                     {"MocStatusIds",_parameter.MocStatusIds }
                 };
@@ -1246,7 +1246,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                 {
                     { "IsVesselClickedKey", false},
                     { "VesselId", _vesselId  },
-                     { "VesselName", _vesselName  },
+                     { "VesselName", _selectedVesselName  },
                     { "ModId", selectedItem.ModId },
                     {"MocStatusIds",statusIds },
                     {"IsSelectedTaskTab",true },
