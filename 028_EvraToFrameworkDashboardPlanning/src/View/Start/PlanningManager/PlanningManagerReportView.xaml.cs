@@ -1,4 +1,7 @@
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
+using EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningManager;
 using Telerik.Windows.Controls;
 
 namespace EvraTo.Framework.Dashboard.PlanningManager.View.Start.PlanningManager
@@ -26,6 +29,40 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.View.Start.PlanningManager
             {
                 e.Value = (e.Value as TextBlock).Text;
             }
+        }
+
+        /// <summary>
+        /// The reliever list fills its menu as it opens: opened on a row's Plan Status cell it
+        /// offers that row's status steps, anywhere else the crew actions.
+        /// </summary>
+        private void GridViewPlanningManagerRelieverReport_OnContextMenuOpening(object sender, ContextMenuEventArgs e)
+        {
+            var target = GridViewPlanningManagerRelieverReport.ItemsSource as IContextMenuTargetCollection;
+            if (target == null)
+            {
+                return;
+            }
+
+            CrewContextMenuType? columnType = null;
+            // The cell is the row presenter's child at the index of its column.
+            for (var element = e.OriginalSource as DependencyObject; element is Visual; element = VisualTreeHelper.GetParent(element))
+            {
+                if (VisualTreeHelper.GetParent(element) is GridViewRowPresenter row)
+                {
+                    for (int index = 0; index < VisualTreeHelper.GetChildrenCount(row) && index < row.Columns.Count; index++)
+                    {
+                        if (VisualTreeHelper.GetChild(row, index) == element && ReferenceEquals(row.Columns[index].Header, GridViewDataColumnReliverPlanningStatus.Header))
+                        {
+                            columnType = CrewContextMenuType.PlanningStatus;
+                        }
+                    }
+
+                    break;
+                }
+            }
+
+            target.CurrentSate = columnType;
+            target.OnContextMenuOpen(columnType);
         }
 
 

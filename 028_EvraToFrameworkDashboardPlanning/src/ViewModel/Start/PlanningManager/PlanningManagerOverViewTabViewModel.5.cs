@@ -255,9 +255,8 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
         /// </summary>
         private async void FilterNANAwaitingResponseDetails(MobilisationOverview type)
         {
-            // The whole refresh is skipped unless the critical and rejected berth list has items.
-            // In that case the header and list keep their previous contents.
-            if (CrticalAndRejectedBerthFilteredList != null && CrticalAndRejectedBerthFilteredList.Any())
+            // The whole refresh is skipped when the NAN list does not exist (after cleanup).
+            if (NANAwaitingResponseList != null)
             {
                 NanSummaryCallOutHeader = null;
 
