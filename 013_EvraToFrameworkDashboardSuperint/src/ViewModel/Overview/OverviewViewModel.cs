@@ -623,8 +623,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateOpenHazOcsCommand ?? (_navigateOpenHazOcsCommand = new RelayCommand<object>((o) =>
                 {
-                    // Null opens open incidents with no category; the other incident commands pass
-                    // 0, 3 for closed and 5 for mobile observations.
+                    // Opens the open incidents; the other incident commands pass the maximised
+                    // view's other tabs: 0 new, 2 closed and 3 mobile observations.
                     NavigateHazOcsExecute(o);
                 }));
             }
@@ -638,7 +638,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateMobileObservationsHazOcsCommand ?? (_navigateMobileObservationsHazOcsCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateHazOcsExecute(o, 5);
+                    NavigateHazOcsExecute(o, 3);
                 }));
             }
         }
@@ -669,7 +669,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             {
                 return _navigateClosedHazOcsCommand ?? (_navigateClosedHazOcsCommand = new RelayCommand<object>((o) =>
                 {
-                    NavigateHazOcsExecute(o, 3);
+                    NavigateHazOcsExecute(o, 2);
                 }));
             }
         }
@@ -1064,6 +1064,14 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         }
 
         private RelayCommand<object> _navigateSentinelDashboardExecute;
+
+        /// <summary>
+        /// Opens the sentinel dashboard on the health colour of the clicked header summary.
+        /// </summary>
+        public RelayCommand<object> NavigateSentinelDashboardExecute
+        {
+            get { return _navigateSentinelDashboardExecute ?? (_navigateSentinelDashboardExecute = new RelayCommand<object>(o => { NavigateSentinelDashboard(o); })); }
+        }
 
         #endregion
 
@@ -1481,16 +1489,15 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
 
         public RelayCommand<object> NavigateToNotOrderedSparesCommand
         {
-            // All four critical spares commands call the same method with the bound parameter, so
-            // the not ordered, all, below minimum and ordered views differ only by the
-            // CommandParameter set in the view.
-            get { return _navigateToNotOrderedSparesCommand ?? (_navigateToNotOrderedSparesCommand = new RelayCommand<object>(o => NavigateToCriticalSpares(o))); }
+            // All four critical spares commands call the same method with the bound row; each
+            // passes the maximised view's tab: 0 below minimum, 1 ordered, 2 all and 3 not ordered.
+            get { return _navigateToNotOrderedSparesCommand ?? (_navigateToNotOrderedSparesCommand = new RelayCommand<object>(o => NavigateToCriticalSpares(o, 3))); }
         }
         private RelayCommand<object> _navigateToAllCriticalSparesCommand;
 
         public RelayCommand<object> NavigateToAllCriticalSparesCommand
         {
-            get { return _navigateToAllCriticalSparesCommand ?? (_navigateToAllCriticalSparesCommand = new RelayCommand<object>(o => NavigateToCriticalSpares(o))); }
+            get { return _navigateToAllCriticalSparesCommand ?? (_navigateToAllCriticalSparesCommand = new RelayCommand<object>(o => NavigateToCriticalSpares(o, 2))); }
         }
         private RelayCommand<object> _navigateToBelowMinCriticalSparesCommand;
 
@@ -1502,7 +1509,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
 
         public RelayCommand<object> NavigateToOrderedSparesCommand
         {
-            get { return _navigateToOrderedSparesCommand ?? (_navigateToOrderedSparesCommand = new RelayCommand<object>(o => NavigateToCriticalSpares(o))); }
+            get { return _navigateToOrderedSparesCommand ?? (_navigateToOrderedSparesCommand = new RelayCommand<object>(o => NavigateToCriticalSpares(o, 1))); }
         }
         #endregion
         #region NavigateToCardCommand
