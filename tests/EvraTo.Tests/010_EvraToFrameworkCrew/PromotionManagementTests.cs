@@ -28,6 +28,8 @@ namespace EvraTo.Tests.Crew
                 var screen = new PromotionManagementStartViewModel();
                 screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), false), null);
                 Assert.True(await PartTestHost.Until(() => screen.RankCategoryList?.Count == 3));
+                // The loader counts the ticked categories once it has added them: tick after it.
+                await PartTestHost.Settle(api);
                 Assert.False(screen.SearchCommand.CanExecute(null));
                 screen.RankCategoryList[2].IsSelected = true;
                 Assert.Equal(1, screen.RankCategoryList.SelectedItemCount);
