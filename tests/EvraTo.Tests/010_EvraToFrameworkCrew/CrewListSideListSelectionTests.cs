@@ -47,5 +47,30 @@ namespace EvraTo.Tests.Crew
                 page.NavigateFrom();
             }
         }
+
+        [Fact]
+        public async Task AVesselPickedInTheSideListsLookup_ShowsItsTabsForThatVessel()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(200, "null")))
+            {
+                PartTestHost.Program().Container.RegisterInstance(new Mock<IUserSession>().Object);
+                var page = new CrewListStartViewModel();
+                page.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), false), null);
+                var detail = (CrewListStartItemViewModel)page.Detail;
+                var sideList = (CrewListStartItemsViewModel)page.SideList;
+                Assert.True(await PartTestHost.Until(() => detail.Parameter != null && sideList.UserVesselLookup != null));
+
+                // The lookup types its pick as a plain vessel; the page opens that vessel's tabs, and a
+                // second pick moves the open tabs to the next vessel.
+                sideList.UpdateVesselSelection("V7", "NORDIC STAR", null, null);
+                Assert.True(await PartTestHost.Until(() => detail.Detail != null && detail.CrewListStartItemTabs?.VesselId == "V7"));
+                Assert.Same(detail.CrewListStartItemTabs, detail.Detail);
+                sideList.UpdateVesselSelection("V9", "CAPE ALBA", null, null);
+                Assert.True(await PartTestHost.Until(() => detail.CrewListStartItemTabs.VesselId == "V9"));
+                Assert.Same(detail.CrewListStartItemTabs, detail.Detail);
+                await PartTestHost.Settle(api);
+                page.NavigateFrom();
+            }
+        }
     }
 }

@@ -116,6 +116,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                             }
                             Detail = _vesselSummaryViewModel;
                             break;
+                        case UserMenuItemType.Vessel:
                         case UserMenuItemType.VesselSelected:
                             if (CrewListStartItemTabs == null)
                             {
