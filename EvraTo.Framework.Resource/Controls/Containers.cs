@@ -1,5 +1,8 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -48,21 +51,49 @@ namespace EvraTo.Framework.Resource.Controls
     {
         public static readonly DependencyProperty GroupContentProperty = DependencyProperty.Register("GroupContent", typeof(object), typeof(VRibbonGroup), new PropertyMetadata(null, OnGroupContentChanged));
 
-        /// <summary>Content shown as the group's single item.</summary>
+        private readonly List<object> _contentItems = new List<object>();
+
+        /// <summary>
+        /// Content shown after the group's own children: a single entry or panel as one item, a list
+        /// (e.g. a view model's menu entries) as its entries, following the list as it changes.
+        /// </summary>
         public object GroupContent { get { return GetValue(GroupContentProperty); } set { SetValue(GroupContentProperty, value); } }
 
         private static void OnGroupContentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             VRibbonGroup group = (VRibbonGroup)d;
-            if (e.OldValue != null)
+            if (e.OldValue is INotifyCollectionChanged oldList)
             {
-                group.Items.Remove(e.OldValue);
+                oldList.CollectionChanged -= group.OnContentListChanged;
             }
 
-            if (e.NewValue != null)
+            if (e.NewValue is INotifyCollectionChanged newList)
             {
-                group.Items.Add(e.NewValue);
+                newList.CollectionChanged += group.OnContentListChanged;
             }
+
+            group.ShowContent();
+        }
+
+        private void OnContentListChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            ShowContent();
+        }
+
+        private void ShowContent()
+        {
+            _contentItems.ForEach(item => Items.Remove(item));
+            _contentItems.Clear();
+            if (GroupContent is IEnumerable list && !(GroupContent is string))
+            {
+                _contentItems.AddRange(list.Cast<object>());
+            }
+            else if (GroupContent != null)
+            {
+                _contentItems.Add(GroupContent);
+            }
+
+            _contentItems.ForEach(item => Items.Add(item));
         }
     }
 
