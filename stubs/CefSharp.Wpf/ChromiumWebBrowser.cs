@@ -1,6 +1,7 @@
 // Stand-in for the CefSharp WPF browser control (ChromiumWebBrowser, IWpfWebBrowser). No browser
 // engine is behind it: it keeps the address it is given and shows that address as text; it loads
-// no page, never becomes initialized and raises no load, frame or script events.
+// no page, never becomes initialized and raises no load, frame or script events. It is its own
+// WebBrowser, which a OneWayToSource binding hands to the view model.
 using System;
 using System.Threading.Tasks;
 using System.Windows;
@@ -15,7 +16,8 @@ namespace CefSharp.Wpf
     public class ChromiumWebBrowser : ContentControl, IWpfWebBrowser
     {
         public static readonly DependencyProperty WebBrowserProperty =
-            DependencyProperty.Register("WebBrowser", typeof(IWpfWebBrowser), typeof(ChromiumWebBrowser), new PropertyMetadata(null));
+            DependencyProperty.Register("WebBrowser", typeof(IWpfWebBrowser), typeof(ChromiumWebBrowser),
+                new PropertyMetadata(null, null, (d, value) => value ?? d));
 
         private readonly TextBlock addressText = new TextBlock
         {
@@ -27,6 +29,9 @@ namespace CefSharp.Wpf
         public ChromiumWebBrowser()
         {
             Content = addressText;
+            // The control is its own WebBrowser (unset, the value coerces to the control), so a
+            // OneWayToSource binding on WebBrowser hands the view model this browser.
+            CoerceValue(WebBrowserProperty);
         }
 
         public IWpfWebBrowser WebBrowser
