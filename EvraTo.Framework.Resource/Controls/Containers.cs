@@ -114,6 +114,24 @@ namespace EvraTo.Framework.Resource.Controls
         public bool EvraToContressionlessNavigation { get { return (bool)GetValue(EvraToContressionlessNavigationProperty); } set { SetValue(EvraToContressionlessNavigationProperty, value); } }
     }
 
+    /// <summary>
+    /// Chooses the header template of a tab made from a view model (a tab control's item with no
+    /// item template of its own): an item with a Header property shows that header, where the item's
+    /// own view would otherwise be drawn as the header; text and elements keep the default.
+    /// </summary>
+    public class TabHeaderTemplateSelector : DataTemplateSelector
+    {
+        /// <summary>The template that shows the item's Header.</summary>
+        public DataTemplate HeaderTemplate { get; set; }
+
+        public override DataTemplate SelectTemplate(object item, DependencyObject container)
+        {
+            return item != null && !(item is string) && !(item is Visual) && item.GetType().GetProperty("Header") != null
+                ? HeaderTemplate
+                : base.SelectTemplate(item, container);
+        }
+    }
+
     /// <summary>A tab item whose header reads as a hyperlink.</summary>
     public class HyperLinkTabItem : RadTabItem
     {
