@@ -18,6 +18,7 @@ using EvraTo.Framework.Common.Module.ViewModel.Data.Enumerations;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data;
+using GalaSoft.MvvmLight.Messaging;
 
 namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs
 {
@@ -305,6 +306,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs
         private void OnInitialised()
         {
             CreateValidations();
+            // The copy description dialog and the category and job type pickers answer on these
+            // tokens; Cleanup unregisters them.
+            Messenger.Default.Register<string>(this, ID, SetCategoryId);
+            Messenger.Default.Register<GenericJobDescriptionResponseViewModel>(this, ID, SetCopiedStandardDescription);
+            Messenger.Default.Register<string>(this, Constant.CopyDecriptionToken, SetJobType);
+            Messenger.Default.Register<bool>(this, "CheckIntervalTypes", CheckIntervalTypes);
             _ = GetData();
         }
         #endregion
