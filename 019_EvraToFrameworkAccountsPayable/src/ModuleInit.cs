@@ -92,6 +92,7 @@ namespace EvraTo.Framework.AccountsPayable
             // names and view model names cannot be assumed to match.
             moduleService.RegisterView<PostInvoiceView, PostInvoiceDialogViewModel>(nameof(AccountsPayable), "PostInvoiceView");
             moduleService.RegisterView<InvoiceCommentDialogView>(nameof(AccountsPayable), "InvoiceCommentDialogView");
+            moduleService.RegisterView<InvoiceCommentDialogView, CreateInvoiceMemoDialogViewModel>(nameof(AccountsPayable), "CreateInvoiceMemoDialogView");
             moduleService.RegisterView<PostInvoiceSummaryDialogView>(nameof(AccountsPayable), "PostInvoiceSummaryDialogView");
             moduleService.RegisterView<DeferredInvoicesNavigationView>(nameof(AccountsPayable), "DeferredInvoicesNavigationView");
             moduleService.RegisterView<DeferredInvoicesNavigationEntityView>(nameof(AccountsPayable), "DeferredInvoicesNavigationEntityView");

@@ -171,7 +171,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.AccountsPayable
 
         public void CreateInvoiceMemoDialog(INavigationContext navigationContext, object invoiceHeader)
         {
-            NavigationService.NavigateDialog(ModuleName, "InvoiceCommentDialogView", navigationContext, invoiceHeader);
+            NavigationService.NavigateDialog(ModuleName, "CreateInvoiceMemoDialogView", navigationContext, invoiceHeader);
         }
 
         public void CreateInvoicesAndCreditNotesManagement(object parameter0, ManagementVesselDetail param)
