@@ -194,7 +194,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselProcurem
                     notify: false));
 
                 // Selecting the accounting company node by default gives the tree an initial
-                // choice; this also raises ValueChanged, which clears the vessel lookup.
+                // choice; this also raises ValueChanged, which clears the vessel lookup and shows
+                // the node's detail.
                 var vesselControllingGroup = _vessels.FirstOrDefault(x => x.Entity != null && x.Entity.UserMenuItemType == UserMenuItemType.VesselAccountingCompany);
                 if (vesselControllingGroup != null && vesselControllingGroup.Entity != null)
                 {
@@ -204,7 +205,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselProcurem
         }
         /// <summary>
         /// Choosing something in the tree clears the lookup, so only one of the two selections is
-        /// active at a time.
+        /// active at a time, and sends the picked node as a lookup pick sends its vessel.
         /// </summary>
         private void Vessels_ValueChanged(object sender, EventArgs<IFilterItem> e)
         {
@@ -212,6 +213,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselProcurem
             {
                 VesselLookup.Clear();
             }
+
+            Messenger.Default.Send(new SelectionMessage<VesselFilterItem>(e.Data as VesselFilterItem, NavigationContext != null ? NavigationContext.ID : string.Empty, null));
         }
 
         /// <summary>
