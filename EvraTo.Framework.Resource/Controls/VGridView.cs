@@ -62,6 +62,15 @@ namespace EvraTo.Framework.Resource.Controls
             if (ReferenceEquals(item, _editedItem))
                 return;
 
+            EditRow(item);
+        }
+
+        /// <summary>
+        /// Ends the edit of the row being edited (Validate, Update if valid, EndEdit) and begins the
+        /// edit of the item, if any.
+        /// </summary>
+        private void EditRow(object item)
+        {
             if (_editedItem != null)
             {
                 var collection = _editedCollection;
@@ -84,6 +93,32 @@ namespace EvraTo.Framework.Resource.Controls
                     _editedItem = item;
                 }
             }
+        }
+
+        /// <summary>
+        /// An IEditableCollection items source that has no add of its own gets the grid's: Add makes
+        /// a new row by the collection's Create, adds it, selects it and begins its edit.
+        /// </summary>
+        protected override void OnItemsSourceChanged(System.Collections.IEnumerable oldValue, System.Collections.IEnumerable newValue)
+        {
+            base.OnItemsSourceChanged(oldValue, newValue);
+            if (oldValue is IEditableCollection old && old.AddMethodAction == (Action)AddRow)
+                old.AddMethodAction = null;
+            if (newValue is IEditableCollection collection && collection.AddMethodAction == null)
+                collection.AddMethodAction = AddRow;
+        }
+
+        private void AddRow()
+        {
+            var collection = ItemsSource as IEditableCollection;
+            if (IsReadOnly || collection == null)
+                return;
+
+            var item = collection.Create();
+            ((System.Collections.IList)collection).Add(item);
+            SelectedItem = item;
+            ScrollIntoView(item);
+            EditRow(item);
         }
 
         /// <summary>The select column whose header check box selects every row.</summary>

@@ -1,5 +1,6 @@
 // Stand-in for Telerik UI for WPF grid columns: each column keeps the header, binding, template
-// and flags that this program sets, and makes the display column its grid shows.
+// and flags that this program sets, and makes the display column its grid shows (a column's edit
+// template shows in the selected row of a grid that is not read-only).
 
 using System;
 using System.Collections;
@@ -141,10 +142,35 @@ namespace Telerik.Windows.Controls
         /// <summary>The binding that shows an item's value where no cell template is set.</summary>
         protected virtual BindingBase DisplayBinding { get { return _dataMemberBinding; } }
         internal bool IsShown { get { return IsVisible && Visibility == Visibility.Visible; } }
+        /// <summary>
+        /// A cell that shows its value (the cell template, else the bound text) and, while its row is
+        /// selected (the row in edit), the column's edit template.
+        /// </summary>
+        private DataTemplate CreateEditableCellTemplate(DataTemplate cellTemplate)
+        {
+            if (cellTemplate == null)
+            {
+                var text = new FrameworkElementFactory(typeof(TextBlock));
+                if (DisplayBinding != null)
+                    text.SetBinding(TextBlock.TextProperty, DisplayBinding);
+                cellTemplate = new DataTemplate { VisualTree = text };
+            }
+            var style = new Style(typeof(ContentPresenter));
+            style.Setters.Add(new Setter(ContentPresenter.ContentTemplateProperty, cellTemplate));
+            var editing = new DataTrigger { Binding = new System.Windows.Data.Binding("IsSelected") { RelativeSource = new System.Windows.Data.RelativeSource(System.Windows.Data.RelativeSourceMode.FindAncestor, typeof(ListViewItem), 1) }, Value = true };
+            editing.Setters.Add(new Setter(ContentPresenter.ContentTemplateProperty, CellEditTemplate));
+            style.Triggers.Add(editing);
+            var cell = new FrameworkElementFactory(typeof(ContentPresenter));
+            cell.SetBinding(ContentPresenter.ContentProperty, new System.Windows.Data.Binding());
+            cell.SetValue(FrameworkElement.StyleProperty, style);
+            return new DataTemplate { VisualTree = cell };
+        }
         /// <summary>The display column that the grid's list view shows for this column.</summary>
         internal virtual System.Windows.Controls.GridViewColumn CreateDisplayColumn()
         {
             var display = new System.Windows.Controls.GridViewColumn { Header = Header, CellTemplate = CellTemplate ?? CellContentTemplate };
+            if (CellEditTemplate != null && !IsReadOnly && Owner?.IsReadOnly != true)
+                display.CellTemplate = CreateEditableCellTemplate(display.CellTemplate);
             if (display.CellTemplate == null)
                 display.DisplayMemberBinding = DisplayBinding;
             if (Width.IsAbsolute)

@@ -44,10 +44,10 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         /// <summary>
-        /// Starts as an empty action so Add can run before a caller assigns one; Cleanup sets it to
-        /// null, which Add checks for.
+        /// Null until a caller, or the grid that shows the collection, assigns one; Cleanup sets it
+        /// back to null, which Add checks for.
         /// </summary>
-        private Action _addMethodAction = () => { };
+        private Action _addMethodAction;
 
         public Action AddMethodAction
         {
