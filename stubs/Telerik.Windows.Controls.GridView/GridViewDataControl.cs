@@ -1,7 +1,8 @@
 // Stand-in for Telerik UI for WPF's data grid (GridViewDataControl, RadGridView, RadTreeListView):
 // a WPF ListView that holds its items, shows them through its Columns (one display column per
 // visible column, bound through DataMemberBinding or the column's CellTemplate), and filters,
-// sorts and groups its items view from its descriptors.
+// sorts and groups its items view from its descriptors. A tree list shows each row followed by
+// its child rows, all expanded.
 
 using System;
 using System.Collections;
@@ -12,9 +13,12 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Data;
+using System.Windows.Documents;
 using System.Windows.Media;
 using Telerik.Windows.Controls.GridView;
+using Telerik.Windows.Controls.TreeListView;
 using Telerik.Windows.Data;
 
 namespace Telerik.Windows.Controls
@@ -281,13 +285,50 @@ namespace Telerik.Windows.Controls
 
     public class RadTreeListView : GridViewDataControl
     {
+        private ControlTemplate _rowTemplate;
+
         public event EventHandler<RowEventArgs> RowIsExpandedChanged;
 
-        protected override DependencyObject GetContainerForItemOverride() { return new Telerik.Windows.Controls.TreeListView.TreeListViewRow(); }
+        protected override DependencyObject GetContainerForItemOverride() { return new TreeListViewRow(); }
+
+        /// <summary>
+        /// A row whose item has children (the member that the child table's ItemsSource binding
+        /// names, else HierarchyChildPropertyName) shows them under its cells.
+        /// </summary>
+        protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
+        {
+            base.PrepareContainerForItemOverride(element, item);
+            var childPath = (ChildTableDefinitions.FirstOrDefault()?.ItemsSource as Binding)?.Path?.Path ?? HierarchyChildPropertyName;
+            if (!string.IsNullOrEmpty(childPath))
+                ((TreeListViewRow)element).Template = _rowTemplate ?? (_rowTemplate = CreateRowTemplate(childPath));
+        }
+
+        /// <summary>The row's cells (highlighted while selected), then its child rows.</summary>
+        private static ControlTemplate CreateRowTemplate(string childPath)
+        {
+            var cells = new FrameworkElementFactory(typeof(GridViewRowPresenter));
+            cells.SetValue(GridViewRowPresenterBase.ColumnsProperty, new TemplateBindingExtension(System.Windows.Controls.GridView.ColumnCollectionProperty));
+            cells.SetValue(GridViewRowPresenter.ContentProperty, new TemplateBindingExtension(ContentControl.ContentProperty));
+            var row = new FrameworkElementFactory(typeof(Border), "Row");
+            row.SetValue(Border.BackgroundProperty, new TemplateBindingExtension(BackgroundProperty));
+            row.SetValue(Border.PaddingProperty, new TemplateBindingExtension(PaddingProperty));
+            row.AppendChild(cells);
+            var children = new FrameworkElementFactory(typeof(TreeListViewChildRows));
+            children.SetValue(TreeListViewChildRows.ChildPathProperty, childPath);
+            var panel = new FrameworkElementFactory(typeof(StackPanel));
+            panel.AppendChild(row);
+            panel.AppendChild(children);
+            var template = new ControlTemplate(typeof(TreeListViewRow)) { VisualTree = panel };
+            var selected = new Trigger { Property = ListBoxItem.IsSelectedProperty, Value = true };
+            selected.Setters.Add(new Setter(Border.BackgroundProperty, SystemColors.HighlightBrush, "Row"));
+            selected.Setters.Add(new Setter(TextElement.ForegroundProperty, SystemColors.HighlightTextBrush, "Row"));
+            template.Triggers.Add(selected);
+            return template;
+        }
 
         internal void RaiseRowIsExpandedChanged(GridViewRowItem row) { RowIsExpandedChanged?.Invoke(this, new RowEventArgs(row)); }
 
-        public ObservableCollection<TreeListViewTableDefinition> ChildTableDefinitions { get; } = new ObservableCollection<TreeListViewTableDefinition>();
+        public ObservableCollection<TableDefinition> ChildTableDefinitions { get; } = new ObservableCollection<TableDefinition>();
 
         /// <summary>Column group descriptors group the items together with GroupDescriptors.</summary>
         public GroupDescriptorCollection ColumnGroupDescriptors { get { return GroupDescriptors; } }
@@ -302,5 +343,30 @@ namespace Telerik.Windows.Controls
 
     public class TreeListViewTableDefinition : TableDefinition
     {
+    }
+
+    /// <summary>
+    /// The stand-in's own list of the rows under a tree row: each child item as a row of the tree's
+    /// columns, followed by its own children, read through the same member.
+    /// </summary>
+    public class TreeListViewChildRows : ItemsControl
+    {
+        public static readonly DependencyProperty ChildPathProperty = DependencyProperty.Register("ChildPath", typeof(string), typeof(TreeListViewChildRows), new FrameworkPropertyMetadata(null, (d, e) => ((TreeListViewChildRows)d).SetBinding(ItemsSourceProperty, new Binding((string)e.NewValue))));
+        public string ChildPath { get { return (string)GetValue(ChildPathProperty); } set { SetValue(ChildPathProperty, value); } }
+
+        protected override DependencyObject GetContainerForItemOverride() { return new StackPanel(); }
+
+        protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
+        {
+            var row = (StackPanel)element;
+            row.DataContext = item;
+            if (row.Children.Count > 0)
+                return;
+            var cells = new GridViewRowPresenter();
+            cells.SetBinding(GridViewRowPresenter.ContentProperty, new Binding());
+            cells.SetBinding(GridViewRowPresenterBase.ColumnsProperty, new Binding { Path = new PropertyPath(System.Windows.Controls.GridView.ColumnCollectionProperty), RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor, typeof(TreeListViewRow), 1) });
+            row.Children.Add(cells);
+            row.Children.Add(new TreeListViewChildRows { ChildPath = ChildPath });
+        }
     }
 }
