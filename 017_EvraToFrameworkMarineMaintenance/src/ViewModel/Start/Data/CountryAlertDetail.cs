@@ -16,6 +16,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         public bool IsDeleted { get; set; }
         public Guid RowIdentifier { get; set; }
         public string PatId { get; set; }
+        public string PrtName { get; set; }
         public string CountryId { get; set; }
     }
 }

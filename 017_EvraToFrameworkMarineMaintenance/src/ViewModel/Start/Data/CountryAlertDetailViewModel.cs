@@ -274,14 +274,21 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         {
         }
 
-        private string _prtName;
         /// <summary>
-        /// The name of the port the alert is for.
+        /// <see cref="CountryAlertDetail.PrtName"/>
         /// </summary>
         public string PrtName
         {
-            get { return _prtName; }
-            set { Set(() => PrtName, ref _prtName, value); }
+            get { return Entity?.PrtName; }
+            set
+            {
+                if (Entity != null && !Equals(Entity.PrtName, value))
+                {
+                    Entity.PrtName = value;
+                    RaisePropertyChanged(() => PrtName);
+                    AddConditionalIsDirty();
+                }
+            }
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalaSoft.MvvmLight;
+using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.Contracts.Custom.PMSLibrary;
 using EvraTo.DataServices.Shared.Contracts.Common;
@@ -117,6 +118,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         #region COnstructors
         public JobCopyToVesselViewModel(INavigationContext context) : base(context)
         {
+            // The map-component dialog sends the picked components on this ID (the mapping step
+            // passes it as ParentId).
+            Messenger.Default.Register<List<GenericComponentSearchResponseViewModel>>(this, ID, AddComponents);
         }
         /// <summary>
         /// Parameterless constructor uses the design-time navigation context so views can create it
@@ -132,6 +136,26 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         #region Methods
         private void OnSelectedVesselChanged()
         {
+        }
+
+        /// <summary>
+        /// The picked components are mapped to the vessel selected; with none selected they are
+        /// dropped.
+        /// </summary>
+        private void AddComponents(List<GenericComponentSearchResponseViewModel> components)
+        {
+            if (_selectedVessel != null && components != null)
+            {
+                _selectedVessel.MapComponents(components.Select(x => new SearchJobMapComponentResponseViewModel(new SearchJobMapComponentResponse
+                {
+                    ComponentId = x.Entity.PtrId,
+                    ComponentName = x.Entity.ComponentName,
+                    Maker = x.Entity.MakerName,
+                    Designer = x.Entity.Designer,
+                    ComponentType = x.Entity.ModelType,
+                    IsActive = x.Entity.IsActive,
+                }, NavigationContext)).ToList());
+            }
         }
 
         /// <summary>
@@ -191,6 +215,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         /// </summary>
         public override void Cleanup()
         {
+            Messenger.Default.Unregister<List<GenericComponentSearchResponseViewModel>>(this, ID, AddComponents);
+
             if (_selectedVessel != null)
             {
                 _selectedVessel.Cleanup();

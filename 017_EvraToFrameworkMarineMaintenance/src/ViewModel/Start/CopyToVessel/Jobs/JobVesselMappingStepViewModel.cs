@@ -127,6 +127,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs
         }
         private void UnmapComponents()
         {
+            if (SharedData != null && SharedData.SelectedVessel != null)
+            {
+                VMService.ModuleNavigationService.MarineMaintenance.NavigateUnmapComponentFromVesselDialog(NavigationContext, SharedData.SelectedVessel, true);
+            }
         }
 
        
@@ -138,8 +142,16 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs
         }
         private void MapComponents()
         {
-            // The dialog opens with no parameter; the target job and vessel are not passed here.
-            VMService.ModuleNavigationService.MarineMaintenance.NavigateMapComponentToJobDialog(NavigationContext, null);
+            // The shared data's ID is the token the dialog sends the picked components back on;
+            // they are mapped to the vessel selected.
+            if (SharedData != null && SharedData.SelectedVessel != null)
+            {
+                VMService.ModuleNavigationService.MarineMaintenance.NavigateMapComponentToJobDialog(NavigationContext, new PMSLibraryNavigationParameter
+                {
+                    ParentId = SharedData.ID,
+                    VesselId = SharedData.SelectedVessel.VesselId
+                });
+            }
         }
         #endregion
         public override void Cleanup()

@@ -14,6 +14,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Contracts.Custom.ComponentMaintainer;
 using EvraTo.Contracts.Custom.PMSLibrary;
+using EvraTo.Framework.Common.ModuleNavigation.MarineMaintenance;
 using System;
 using System.ComponentModel;
 
@@ -159,6 +160,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs
         protected override void Refresh(object parameter)
         {
             this.AddIsBusy();
+            // The picked components are sent on the opener's id.
+            if (parameter is PMSLibraryNavigationParameter navigationParameter)
+            {
+                _parentId = navigationParameter.ParentId;
+            }
             ComponentCategoryTreeResponseViewModel all = new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse()
             {
                 Name = "All"
@@ -181,6 +187,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs
             // dialog.
             ComponentDetailList = new JobsMaintainerMapComponentScrollCollectionViewModel(this.NavigationContext, null, _parentId, null, true, true, true, true, true);
             ComponentDetailList.OnComponentsAdded += Close;
+            // A tick re-evaluates Select, which needs a ticked component.
+            ComponentDetailList.SelectionChanged += component => ComponentDetailList.SelectCommand.RaiseCanExecuteChanged();
             // The root load is started but not awaited, so busy state ends before the tree is
             // filled.
             Task t = all.RefreshSystemAreaForComponentMaintainer(token, false, false);
