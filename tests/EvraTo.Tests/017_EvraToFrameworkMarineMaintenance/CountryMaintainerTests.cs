@@ -17,9 +17,9 @@ namespace EvraTo.Tests.MarineMaintenance
     public class CountryMaintainerTests
     {
         [Fact]
-        public async Task APortAlertRow_ShowsItsPortName()
+        public async Task APortAlertRow_ShowsItsPortNameTitleDescriptionAndActiveFlag()
         {
-            using (var api = new LocalApi(r => r.Path.EndsWith("/GetCountryDetailById/IN") ? Tuple.Create(200, "{\"CountryId\":\"IN\",\"MappedPortAlertDetail\":[{\"PatId\":\"A1\",\"PrtName\":\"Chennai\"}]}") : Tuple.Create(200, "[]")))
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetCountryDetailById/IN") ? Tuple.Create(200, "{\"CountryId\":\"IN\",\"MappedPortAlertDetail\":[{\"PatId\":\"A1\",\"PrtName\":\"Chennai\",\"Title\":\"Draft\",\"Description\":\"Low tide\",\"IsActive\":true}]}") : Tuple.Create(200, "[]")))
             {
                 PartTestHost.Program();
                 var screen = new AddEditCountryViewModel();
@@ -28,7 +28,12 @@ namespace EvraTo.Tests.MarineMaintenance
 
                 var portAlerts = screen.Items.OfType<CountryMaintainerPortAlertTabViewModel>().Single();
                 portAlerts.IsSelected = true;
-                Assert.Equal("Chennai", portAlerts.PortAlertList.Single().PrtName);
+                Assert.True(await PartTestHost.Until(() => portAlerts.PortAlertList != null && portAlerts.PortAlertList.Any()));
+                var alert = portAlerts.PortAlertList.Single();
+                Assert.Equal("Chennai", alert.PrtName);
+                Assert.Equal("Draft", alert.Title);
+                Assert.Equal("Low tide", alert.Description);
+                Assert.True(alert.IsActive);
                 await PartTestHost.Settle(api);
                 screen.Cleanup();
             }

@@ -105,6 +105,13 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         public CountryAlertDetailViewModel(CountryAlertDetail alertDetail, INavigationContext navigationContext)
             : base(alertDetail, navigationContext, false, true)
         {
+            _catId = alertDetail.CatId;
+            _crtId = alertDetail.CrtId;
+            _rowIdentifier = alertDetail.RowIdentifier;
+            _title = alertDetail.Title;
+            _description = alertDetail.Description;
+            _isActive = alertDetail.IsActive;
+            _isDeleted = alertDetail.IsDeleted;
             CreateValidations();
             InitialseAttachments();
         }
