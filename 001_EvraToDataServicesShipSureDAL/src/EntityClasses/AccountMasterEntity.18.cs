@@ -84,10 +84,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathCurrency
 		{
 			// Currency uses a non-generic EntityCollection built from the factory, because a
-			// single-entity navigator needs no typed collection. The relation type is OneToOne,
-			// not ManyToOne as for the chart headers, so the merge treats it as a one-to-one link
-			// and does not group many accounts per currency.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CurrencyEntityFactory))), (IEntityRelation)GetRelationsForField("Currency")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AccountMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CurrencyEntity, 0, null, null, null, null, "Currency", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			// single-entity navigator needs no typed collection. The relation type is ManyToOne,
+			// as for the chart headers, so the merge treats it as a many-to-one link
+			// and groups many accounts per currency.
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CurrencyEntityFactory))), (IEntityRelation)GetRelationsForField("Currency")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AccountMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CurrencyEntity, 0, null, null, null, null, "Currency", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		public static IPrefetchPathElement2 PrefetchPathChartHeader0
 		{
