@@ -89,8 +89,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			
 		{
 			// This constructor does not go through InitClassEmpty, so the rules dictionary is
-			// given a fresh instance here.
+			// given a fresh instance and its rules are created here.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// With Fast optimization the related members are not written by GetObjectData, so they
 			// must not be read back here either. Both sides must test the same condition.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
