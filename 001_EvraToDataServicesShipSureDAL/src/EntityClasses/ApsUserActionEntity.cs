@@ -608,9 +608,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					}
 				}
 
-				if (fieldName.EndsWith("UpdatedOn"))
+				if (fieldName.EndsWith("UpdatedOnUtc"))
 				{
-					Fields[fieldName].CurrentValue = DateTime.Now;
+					Fields[fieldName].CurrentValue = DateTime.UtcNow;
 				}
 
 			}
