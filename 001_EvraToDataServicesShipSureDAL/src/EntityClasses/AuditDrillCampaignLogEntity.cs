@@ -904,7 +904,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					{
 						// The user id is copied only when it is not null, so a missing id leaves
 						// any value already in the field unchanged.
-						if (contextUserService.GetCurrentUser().UserId != null)
+						if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 						{
 							this.Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 						}
@@ -920,7 +920,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				if (fieldName.EndsWith("UpdatedBy"))
 				{
-					if (contextUserService.GetCurrentUser().UserId != null)
+					if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 					{
 						this.Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 					}
