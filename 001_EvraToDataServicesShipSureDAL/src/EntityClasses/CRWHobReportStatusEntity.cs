@@ -226,6 +226,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// write different layouts.
 			if(SerializationHelper.Optimization == global::SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast)
 			{
+				base.GetObjectData(info, context);
 				return;
 			}
 			// Empty collections, and those of an entity marked for deletion, are written as null
