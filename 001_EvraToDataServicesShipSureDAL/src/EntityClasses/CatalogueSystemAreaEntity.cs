@@ -81,8 +81,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			_validationRules = new global::System.Collections.Generic.Dictionary<string, global::System.Func<string>>();
 			// Related entities are read back only when the serializer wrote them; with
-			// SerializationOptimization.None they were never written, and reading them would fail.
-			if(SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization != global::SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.None)
+			// SerializationOptimization.Fast they were never written, and reading them would fail.
+			if(SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization != global::SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast)
 			{
 				_catalogHeader = (CatalogHeaderEntity)info.GetValue("_catalogHeader", typeof(CatalogHeaderEntity));
 				if(_catalogHeader!=null)
@@ -270,7 +270,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 		protected override void GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
 		{
-			if(SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization != global::SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.None)
+			if(SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization != global::SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast)
 			{
 				// An entity marked for deletion is serialized without its related catalogue header
 				// and vessel component, so those relations arrive empty on the other side.
