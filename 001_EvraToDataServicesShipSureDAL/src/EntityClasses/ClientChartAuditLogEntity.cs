@@ -732,7 +732,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// Fields are matched by name suffix, so any field ending in CreatedBy, CreatedOn,
 		/// UpdatedBy or UpdatedOn is stamped. On this entity that means CcaUpdatedBy and
 		/// CcaUpdatedOn on every save; no Created field exists here. Unlike SetLogProperties, this
-		/// path dereferences the service and the current user without a null check.
+		/// path dereferences the service without a null check.
 		/// </summary>
 		private void SetAuditFields()
 		{
@@ -746,7 +746,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					{
 						// The user id is written only when it is not null, so a save with no known
 						// user leaves any earlier value in place instead of clearing it.
-						if(contextUserService.GetCurrentUser().UserId != null)
+						if(contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 							Fields[name].CurrentValue = contextUserService.GetCurrentUser().UserId;
 					}
 					if (name.EndsWith("CreatedOn"))
@@ -760,7 +760,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (name.EndsWith("UpdatedBy"))
 				{
-					if (contextUserService.GetCurrentUser().UserId != null)
+					if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 						Fields[name].CurrentValue = contextUserService.GetCurrentUser().UserId;
 
 				}
