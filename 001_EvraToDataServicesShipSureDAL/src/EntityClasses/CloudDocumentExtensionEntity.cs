@@ -574,7 +574,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					}
 				}
 				
-				if (fieldName.EndsWith("UpdatedBy"))
+				if (fieldName.EndsWith("UpdatedBy") || fieldName.EndsWith("UpdateBy"))
 				{
 					if (contextUserService.GetCurrentUser().UserId != null)
 					{
@@ -582,7 +582,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					}
 				}
 				
-				if (fieldName.EndsWith("UpdatedOn"))
+				if (fieldName.EndsWith("UpdatedOn") || fieldName.EndsWith("UpdateOn"))
 				{
 					this.Fields[fieldName].CurrentValue = DateTime.Now;
 				}
