@@ -1084,8 +1084,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 if (!string.IsNullOrEmpty(errorMsg))
                 {
                     // The error is recorded without clearing earlier errors, and a passing rule
-                    // does not remove an error left from an earlier pass.
+                    // removes an error left from an earlier pass.
                     this.SetEntityFieldError(rule.Key, errorMsg, false);
+                    this.OnPropertyChanged(rule.Key);
+                }
+                else
+                {
+                    this.SetEntityFieldError(rule.Key, string.Empty, false);
                     this.OnPropertyChanged(rule.Key);
                 }
             }
