@@ -18,6 +18,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 			// New crew contacts start as the primary contact.
 			this.CcnPrimary = true;
+			this.CcnActive = true;
 
 			// Mobile is the default type, so a new crew contact is checked as a phone number and
 			// needs a country and a valid number unless the type is changed.
@@ -1049,8 +1050,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <returns>True if entity has no errors; false otherwise.</returns>
 		public bool ValidateThis()
 		{
-			// Only failing rules write an error; a rule that now passes does not clear an error it
-			// set before, so stale errors stay until they are removed elsewhere.
+			// Failing rules write an error; a rule that now passes clears the error on its field.
 			foreach (var rule in _validationRules)
 			{
 				var errorText = rule.Value();
@@ -1059,6 +1059,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// The rule key is the field index name, such as "CcnValue", so the error
 					// attaches to that field for data-binding consumers.
 					SetEntityFieldError(rule.Key, errorText, false);
+					OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}
