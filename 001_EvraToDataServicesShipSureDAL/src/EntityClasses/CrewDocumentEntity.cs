@@ -163,9 +163,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
             // The field initializer is not reliable on this path, so the rule dictionary is
             // recreated here. OnInitialized, which fills the rules, may not run during
-            // deserialization, in which case the dictionary stays empty and ValidateThis checks
-            // nothing.
+            // deserialization, so the rules are filled here as well.
             _validationRules = new Dictionary<string, Func<string>>();
+            CreateValidationRules();
 			// Under fast serialization the related members are not read here; they are restored
 			// through the collections queue methods.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
