@@ -112,8 +112,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected CrewDocumentMarlinsEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			// The deserialization path does not go through InitClassEmpty, so the rules dictionary
-			// is set up here on its own.
+			// and its rules are set up here on their own.
 			_validationRules = new Dictionary<string, Func<string>>(); 
+			CreateValidationRules();
 			// Must test the same flag as GetObjectData. In Fast mode the related entities are
 			// never written, and reading their names here would fail.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
@@ -1851,6 +1852,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// The error is stored against the rule key, the field index name. The property
 					// change notification then lets bound views refresh.
 					SetEntityFieldError(rule.Key, result, false);
+					this.OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
 					this.OnPropertyChanged(rule.Key);
 				}
 			}
