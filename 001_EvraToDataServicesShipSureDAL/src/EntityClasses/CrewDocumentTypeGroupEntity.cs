@@ -600,7 +600,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         }
         public bool ValidateThis()
         {
-            // Rules only add errors. They never clear errors already recorded for a field.
+            // A failing rule records its error. A passing rule clears any error recorded for its field.
             foreach (var validationField in _validationRules)
             {
                 var result = validationField.Value();
@@ -609,6 +609,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     // The false flag is passed through to SetEntityFieldError. OnPropertyChanged
                     // then lets bound views refresh the field's error display.
                     SetEntityFieldError(validationField.Key, result, false);
+                    OnPropertyChanged(validationField.Key);
+                }
+                else
+                {
+                    SetEntityFieldError(validationField.Key, string.Empty, false);
                     OnPropertyChanged(validationField.Key);
                 }
             }
