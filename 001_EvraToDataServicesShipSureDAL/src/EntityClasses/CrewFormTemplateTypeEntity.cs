@@ -515,7 +515,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get
 			{
 				// Same single-relation dependency as above, for "ScannedDocumentGroup".
-				return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ScannedDocumentGroupEntityFactory))), (IEntityRelation)GetRelationsForField("ScannedDocumentGroup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewFormTemplateTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ScannedDocumentGroupEntity, 0, null, null, null, null, "ScannedDocumentGroup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne);
+				return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ScannedDocumentGroupEntityFactory))), (IEntityRelation)GetRelationsForField("ScannedDocumentGroup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewFormTemplateTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ScannedDocumentGroupEntity, 0, null, null, null, null, "ScannedDocumentGroup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
