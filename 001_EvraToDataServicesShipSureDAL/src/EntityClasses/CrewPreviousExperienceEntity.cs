@@ -1282,6 +1282,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					SetEntityFieldError(rule.Key, result, false);
 					OnPropertyChanged(rule.Key);
 				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
+					OnPropertyChanged(rule.Key);
+				}
 			}
 			// The result is taken from the per-field error store, not from the rules just run, so
 			// errors recorded elsewhere, for example through SetRelatedEntityFieldError, also make
