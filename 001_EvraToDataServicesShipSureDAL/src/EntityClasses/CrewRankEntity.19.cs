@@ -162,10 +162,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathIncManDetIncReportWitness
 		{
-			// Unlike the paths above, this one is declared ManyToOne, so each rank fetches at most
+			// Like the single-entity paths above, this one is declared OneToOne, so each rank fetches at most
 			// one related IncManDetIncReportWitness entity. The relation type passed here must
 			// agree with the relation that "IncManDetIncReportWitness" resolves to.
-			get { return new PrefetchPathElement2(new EntityCollection((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.IncManDetIncReportWitnessEntityFactory))), (IEntityRelation)GetRelationsForField("IncManDetIncReportWitness")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManDetIncReportWitnessEntity, 0, null, null, null, null, "IncManDetIncReportWitness", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.IncManDetIncReportWitnessEntityFactory))), (IEntityRelation)GetRelationsForField("IncManDetIncReportWitness")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManDetIncReportWitnessEntity, 0, null, null, null, null, "IncManDetIncReportWitness", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
 		}
 		#endregion
 
