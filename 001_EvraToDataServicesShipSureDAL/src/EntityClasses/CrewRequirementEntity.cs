@@ -85,9 +85,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected CrewRequirementEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			// Field initializers do not run on this path, so the rule dictionary is created here.
-			// It stays empty, and a deserialized instance validates with no rules unless
-			// OnInitialized runs.
+			// It is then filled with the same rules that OnInitialized builds.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// With Fast optimization the navigators and collections are not read back, and
 			// deserialization fixup is not run here.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
@@ -1995,8 +1995,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>
 		/// The rules are built after base initialization, so every constructor path that goes
-		/// through InitClassEmpty gets them. The deserialization constructor only creates an empty
-		/// rule dictionary and never fills it.
+		/// through InitClassEmpty gets them. The deserialization constructor builds them itself.
 		/// </summary>
 		protected override void OnInitialized()
 		{
