@@ -77,7 +77,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						SetStartDate = SetStartDate.Value.Date;
 						// A future start is rejected only for an Active record whose active status
 						// is not On; an On record may start after today.
-						if (SetStartDate > DateTime.Now.Date && StsId.Equals((Shared.Enumerations.EnumsHelper.GetKeyValue(CrewStatus.Active))) && SasId != Convert.ToInt32(Shared.Enumerations.EnumsHelper.GetKeyValue(CrewServiceActiveStatus.On)))
+						if (SetStartDate > DateTime.Now.Date && StsId == Shared.Enumerations.EnumsHelper.GetKeyValue(CrewStatus.Active) && SasId != Convert.ToInt32(Shared.Enumerations.EnumsHelper.GetKeyValue(CrewServiceActiveStatus.On)))
 						{
 							return "Start date should be less than or equal to today.";
 						}
@@ -88,7 +88,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						// is the last second of today: a start of today 18:00 passes, tomorrow
 						// 00:00 fails.
 						var _now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 23, 59, 59);
-						if (SetStartDate > _now && StsId.Equals((Shared.Enumerations.EnumsHelper.GetKeyValue(CrewStatus.Active))) && SasId != Convert.ToInt32(Shared.Enumerations.EnumsHelper.GetKeyValue(CrewServiceActiveStatus.On)))
+						if (SetStartDate > _now && StsId == Shared.Enumerations.EnumsHelper.GetKeyValue(CrewStatus.Active) && SasId != Convert.ToInt32(Shared.Enumerations.EnumsHelper.GetKeyValue(CrewServiceActiveStatus.On)))
 						{
 							return "Start date should be less than or equal to today.";
 						}
@@ -168,7 +168,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			_validationRules[CrewServiceDetailFieldIndex.VesId.ToString()] = () =>
 			{
 				var result = string.Empty;
-				if (!SetCancelled && !String.IsNullOrEmpty(VesId) && StsId.Equals((Shared.Enumerations.EnumsHelper.GetKeyValue(CrewStatus.Active))))
+				if (!SetCancelled && !String.IsNullOrEmpty(StsId) && StsId.Equals((Shared.Enumerations.EnumsHelper.GetKeyValue(CrewStatus.Active))))
 				{
 					// vessel
 					if (string.IsNullOrEmpty(VesId))
