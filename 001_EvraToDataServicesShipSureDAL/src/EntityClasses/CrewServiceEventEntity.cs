@@ -69,9 +69,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 		protected CrewServiceEventEntity(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context):base(info, context)
 		{
-			// This gives a fresh, empty rule dictionary. OnInitialized is not called on this path,
-			// so no rules are created here.
+			// This gives a fresh rule dictionary. OnInitialized is not called on this path,
+			// so the rules are created here.
 			_validationRules = new global::System.Collections.Generic.Dictionary<string, global::System.Func<string>>();
+			CreateValidationRules();
 
 			// The related entities are read only when they were written. This must stay symmetric
 			// with the same check in GetObjectData, or the deserializer would look for missing
@@ -1169,7 +1170,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The same rule applies here: cancelled events bypass this check.
 				if(EvtCancelled == false)
 				{
-					if (EvtDate == null)
+					if (EvtDate == default(global::System.DateTime))
 					{
 					    result = "Date cannot be blank";
                     }
