@@ -61,7 +61,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     }
 
 
-                    if (name.EndsWith("CreatedOn"))
+                    if (name.EndsWith("CreatedDate"))
                     {
                         // Local server time from DateTime.Now is stored, not UTC.
                         Fields[name].CurrentValue = DateTime.Now;
@@ -80,7 +80,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 }
 
 
-                if (name.EndsWith("UpdatedOn"))
+                if (name.EndsWith("UpdatedDate"))
                 {
                     Fields[name].CurrentValue = DateTime.Now;
                 }
