@@ -664,7 +664,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 							Fields[fieldName].CurrentValue = userIdentifier.GetCurrentUser().UserId;
 						}
 					}
-					if (fieldName.EndsWith("CreatedOn"))
+					if (fieldName.EndsWith("CreatedOn") || fieldName.EndsWith("CreatedDate"))
 					{
 						Fields[fieldName].CurrentValue = DateTime.Now;
 					}
@@ -676,7 +676,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						Fields[fieldName].CurrentValue = userIdentifier.GetCurrentUser().UserId;
 					}
 				}
-				if (fieldName.EndsWith("UpdatedOn"))
+				if (fieldName.EndsWith("UpdatedOn") || fieldName.EndsWith("UpdatedDate"))
 				{
 					Fields[fieldName].CurrentValue = DateTime.Now;
 				}
