@@ -764,7 +764,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     }
 
                     //CreatedOn
-                    if (field.EndsWith("CreatedOn"))
+                    if (field.EndsWith("CreatedOn") || field.EndsWith("CreatedDate"))
                         Fields[field].CurrentValue = DateTime.Now;
                 }
 
@@ -778,7 +778,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 }
 
                 //UpdatedOn
-                if (field.EndsWith("UpdatedOn"))
+                if (field.EndsWith("UpdatedOn") || field.EndsWith("UpdatedDate"))
                     Fields[field].CurrentValue = DateTime.Now;
             }
 
