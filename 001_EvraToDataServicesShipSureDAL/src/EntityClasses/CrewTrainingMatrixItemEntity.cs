@@ -929,7 +929,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						}
 					}
 
-					if (f.EndsWith("CreatedOn"))
+					if (f.EndsWith("CreatedOn") || f.EndsWith("CreatedDate"))
 					{
 						this.Fields[f].CurrentValue = DateTime.Now;
 					}
@@ -942,7 +942,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						this.Fields[f].CurrentValue = cus.GetCurrentUser().UserId;
 					}
 				}
-				if (f.EndsWith("UpdatedOn"))
+				if (f.EndsWith("UpdatedOn") || f.EndsWith("UpdatedDate"))
 				{
 					this.Fields[f].CurrentValue = DateTime.Now;
 				}
