@@ -1010,8 +1010,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                         }
                     }
 
-                    // if field name ends with "CreatedOn"
-                    if (fName.EndsWith("CreatedOn"))
+                    // if field name ends with "CreatedOn" or "CreatedDate"
+                    if (fName.EndsWith("CreatedOn") || fName.EndsWith("CreatedDate"))
                     {
                         Fields[fName].CurrentValue = DateTime.Now;
                     }
@@ -1026,8 +1026,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     }
                 }
 
-                // if field name ends with "UpdatedOn"
-                if (fName.EndsWith("UpdatedOn"))
+                // if field name ends with "UpdatedOn" or "UpdatedDate"
+                if (fName.EndsWith("UpdatedOn") || fName.EndsWith("UpdatedDate"))
                 {
                     Fields[fName].CurrentValue = DateTime.Now;
                 }
