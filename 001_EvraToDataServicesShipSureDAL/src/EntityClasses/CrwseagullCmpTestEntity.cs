@@ -97,9 +97,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected CrwseagullCmpTestEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			// The rule table is recreated here after deserialization. No rules are added to it on
-			// this path, so ValidateThis checks only the errors that were already recorded.
+			// The rule table is recreated here after deserialization and filled with the same
+			// rules that a new instance gets.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
 				// Related entities are restored only when the full serialization mode was used. In
