@@ -94,8 +94,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected CurrencyHistoryEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			// This constructor does not go through InitClassEmpty, so OnInitialized does not run
-			// here and the rule dictionary starts out empty.
+			// here; the rule dictionary is created empty and its rules are added below.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// Under fast serialisation the related entities are not read back here. The keys and
 			// types read must match those written in GetObjectData.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
@@ -1290,14 +1291,18 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Rules run in the dictionary's enumeration order, and each one is keyed by its field
 			// name. A failing rule records its text against that field and raises a property
-			// change so bound views refresh. A passing rule leaves that field's current error
-			// state untouched.
+			// change so bound views refresh. A passing rule clears that field's error.
 			foreach (KeyValuePair<string, Func<string>> rule in _validationRules)
 			{
 				string result = rule.Value();
 				if (!string.IsNullOrEmpty(result))
 				{
 					this.SetEntityFieldError(rule.Key, result, false);
+					this.OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					this.SetEntityFieldError(rule.Key, string.Empty, false);
 					this.OnPropertyChanged(rule.Key);
 				}
 			}
