@@ -910,7 +910,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	                {
 	                    if (field.EndsWith("CreatedBy"))
 	                    {
-	                        if (contextUserService.GetCurrentUser().UserId != null)
+	                        if (contextUserService != null && contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 	                            Fields[field].CurrentValue = contextUserService.GetCurrentUser().UserId;
 	                    }
 	                    if (field.EndsWith("CreatedOn"))
@@ -921,7 +921,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 	                //always set the updated by and updated on
 	                if (field.EndsWith("UpdatedBy"))
 	                {
-	                    if (contextUserService.GetCurrentUser().UserId != null)
+	                    if (contextUserService != null && contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 	                        Fields[field].CurrentValue = contextUserService.GetCurrentUser().UserId;
 	                }
 	                if (field.EndsWith("UpdatedOn"))
