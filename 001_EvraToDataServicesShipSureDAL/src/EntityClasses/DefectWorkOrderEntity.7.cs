@@ -58,10 +58,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathVessel { get { return new PrefetchPathElement2( new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)(GetRelationsForField("Vessel")[0]), (int) EvraTo.DataServices.ShipSure.DAL.EntityType.DefectWorkOrderEntity, (int) EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); } }
 		public static IPrefetchPathElement2 PrefetchPathVesselComponent { get { return new PrefetchPathElement2( new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselComponentEntityFactory))), (IEntityRelation)(GetRelationsForField("VesselComponent")[0]), (int) EvraTo.DataServices.ShipSure.DAL.EntityType.DefectWorkOrderEntity, (int) EvraTo.DataServices.ShipSure.DAL.EntityType.VesselComponentEntity, 0, null, null, null, null, "VesselComponent", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); } }		
 		/// <summary>
-		/// This path and the WorkOrder path below are declared ManyToOne, unlike the OneToOne paths
-		/// above. The related side then holds the key this record points to.
+		/// This path is declared OneToOne like the paths above, and the WorkOrder path below ManyToOne.
+		/// For WorkOrder the related side then holds the key this record points to.
 		/// </summary>
-		public static IPrefetchPathElement2 PrefetchPathDefectReportWorkOrders { get { return new PrefetchPathElement2( new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DefectReportWorkOrderEntityFactory))), (IEntityRelation)(GetRelationsForField("DefectReportWorkOrders")[0]), (int) EvraTo.DataServices.ShipSure.DAL.EntityType.DefectWorkOrderEntity, (int) EvraTo.DataServices.ShipSure.DAL.EntityType.DefectReportWorkOrderEntity, 0, null, null, null, null, "DefectReportWorkOrders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathDefectReportWorkOrders { get { return new PrefetchPathElement2( new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DefectReportWorkOrderEntityFactory))), (IEntityRelation)(GetRelationsForField("DefectReportWorkOrders")[0]), (int) EvraTo.DataServices.ShipSure.DAL.EntityType.DefectWorkOrderEntity, (int) EvraTo.DataServices.ShipSure.DAL.EntityType.DefectReportWorkOrderEntity, 0, null, null, null, null, "DefectReportWorkOrders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); } }
 		/// <summary>
 		/// Both entity type ints must agree with the factory passed in the first argument, or the
 		/// fetched rows will not be merged into this entity.
