@@ -112,10 +112,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             this.EpoProjectNo = createRequisitionRequest.ProjectId;
             this.DepId = createRequisitionRequest.DepId;
 
-            // Numbering starts at 1 on each call and is given only to lines without a line number.
-            // On an existing order, new lines can therefore get numbers that clash with lines
-            // already on it.
-            int lineNo = 1;
+            // Numbering continues after the highest line number already on the order and is given
+            // only to lines without a line number.
+            int lineNo = (ENTOrderLines.Max(x => (int?)x.EolLineNo) ?? 0) + 1;
             SetAuxDetails(createRequisitionRequest.AuxiliaryDetail);
             //Lines
             if (createRequisitionRequest.OrderLines != null && createRequisitionRequest.OrderLines.Any())
