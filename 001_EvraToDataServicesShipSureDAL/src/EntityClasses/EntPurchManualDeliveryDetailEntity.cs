@@ -538,7 +538,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary> Returns a prefetch path element which can be used for eager loading of the related ENTPurchOrder entity. Use this prefetch path if no filter has to be specified.</summary>
 		public static IPrefetchPathElement2 PrefetchPathENTPurchOrder
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ENTPurchOrderEntityFactory))), Relations.ENTPurchOrderEntityUsingCoyIdEpoOrderNo, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntPurchManualDeliveryDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPurchOrderEntity, 0, null, null, null, null, "ENTPurchOrder", RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ENTPurchOrderEntityFactory))), Relations.ENTPurchOrderEntityUsingCoyIdEpoOrderNo, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntPurchManualDeliveryDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPurchOrderEntity, 0, null, null, null, null, "ENTPurchOrder", RelationType.ManyToOne); }
 		}
 
 
