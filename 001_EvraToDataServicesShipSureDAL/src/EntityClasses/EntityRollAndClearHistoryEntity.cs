@@ -483,7 +483,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				// Updated fields are stamped on every save, new or not, and match by name suffix
 				// just as the created fields do.
-				if (fldname.EndsWith("UpdatedBy"))
+				if (fldname.EndsWith("UpdatedBy") || fldname.EndsWith("UpdtedBy"))
 				{
 					if (contextService.GetCurrentUser().UserId != null) {
 					Fields[fldname].CurrentValue = contextService.GetCurrentUser().UserId;
