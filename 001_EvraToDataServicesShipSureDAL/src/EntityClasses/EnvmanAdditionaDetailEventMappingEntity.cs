@@ -436,7 +436,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanAdditionalDetailLibraryEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanAdditionalDetailLibrary")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAdditionaDetailEventMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAdditionalDetailLibraryEntity, 0, null, null, null, null, "EnvmanAdditionalDetailLibrary", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanAdditionalDetailLibraryEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanAdditionalDetailLibrary")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAdditionaDetailEventMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAdditionalDetailLibraryEntity, 0, null, null, null, null, "EnvmanAdditionalDetailLibrary", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
