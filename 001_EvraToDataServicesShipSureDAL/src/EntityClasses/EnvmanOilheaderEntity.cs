@@ -1206,7 +1206,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Signaling uses the name EnvmanOilheaderParent, which is the member on the other
 			// header that points back to this one.
-			base.PerformDesetupSyncRelatedEntity( _envmanOilheader, new PropertyChangedEventHandler( OnEnvmanOilheaderPropertyChanged ), "EnvmanOilheader", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticEnvmanOilheaderRelations.EnvmanOilheaderEntityUsingEnhParentIdStatic, true, signalRelatedEntity, "EnvmanOilheaderParent", resetFKFields, new int[] { (int)EvraTo.DataServices.ShipSure.DAL.EnvmanOilheaderFieldIndex.EnhParentId } );		
+			base.PerformDesetupSyncRelatedEntity( _envmanOilheader, new PropertyChangedEventHandler( OnEnvmanOilheaderPropertyChanged ), "EnvmanOilheader", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticEnvmanOilheaderRelations.EnvmanOilheaderEntityUsingEnhIdStatic, true, signalRelatedEntity, "EnvmanOilheaderParent", resetFKFields, new int[] { (int)EvraTo.DataServices.ShipSure.DAL.EnvmanOilheaderFieldIndex.EnhParentId } );		
 			_envmanOilheader = null;
 		}
 		
@@ -1218,7 +1218,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{		
 				DesetupSyncEnvmanOilheader(true, true);
 				_envmanOilheader = (EnvmanOilheaderEntity)relatedEntity;
-				base.PerformSetupSyncRelatedEntity( _envmanOilheader, new PropertyChangedEventHandler( OnEnvmanOilheaderPropertyChanged ), "EnvmanOilheader", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticEnvmanOilheaderRelations.EnvmanOilheaderEntityUsingEnhParentIdStatic, true, new string[] {  } );
+				base.PerformSetupSyncRelatedEntity( _envmanOilheader, new PropertyChangedEventHandler( OnEnvmanOilheaderPropertyChanged ), "EnvmanOilheader", EvraTo.DataServices.ShipSure.DAL.RelationClasses.StaticEnvmanOilheaderRelations.EnvmanOilheaderEntityUsingEnhIdStatic, true, new string[] {  } );
 			}
 		}
 		
