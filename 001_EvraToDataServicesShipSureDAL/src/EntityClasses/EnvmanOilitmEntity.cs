@@ -577,9 +577,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// <summary> The prefetch path to use for this entity when fetching this entity or related entities. </summary>
         public static IPrefetchPathElement2 PrefetchPathEnvmanAttributeLookup
         {
-            // This prefetch path uses a non-generic collection and RelationType.OneToOne, unlike
+            // This prefetch path uses a non-generic collection and RelationType.ManyToOne, unlike
             // the typed one-to-many paths above.
-            get { return new PrefetchPathElement2( new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanOilitmEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAttributeLookupEntity, 0, null, null, null, null, "EnvmanAttributeLookup", RelationType.OneToOne); }
+            get { return new PrefetchPathElement2( new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanOilitmEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAttributeLookupEntity, 0, null, null, null, null, "EnvmanAttributeLookup", RelationType.ManyToOne); }
         }
 
         [System.ComponentModel.Browsable(false), XmlIgnore]
