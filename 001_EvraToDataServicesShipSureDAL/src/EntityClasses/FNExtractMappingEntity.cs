@@ -415,7 +415,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Creates a new PrefetchPathElement2 instance which represents 1:1 (or m:1 depending on the direction you read it) related entities of type 'FNExtractMaster' for the FNExtractMapping entity. Eager loading with this path means that the action of fetching will also fetch entities of type 'FNExtractMaster' which are related to the current entity through a 1:1 (or m:1 depending on the direction you read it) relation.</summary>
 		public static IPrefetchPathElement2 PrefetchPathFNExtractMaster
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.FNExtractMasterEntityFactory))), (IEntityRelation)GetRelationsForField("FNExtractMaster")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNExtractMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNExtractMasterEntity, 0, null, null, null, null, "FNExtractMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.FNExtractMasterEntityFactory))), (IEntityRelation)GetRelationsForField("FNExtractMaster")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNExtractMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNExtractMasterEntity, 0, null, null, null, null, "FNExtractMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>The custom properties for this entity type.</summary>
