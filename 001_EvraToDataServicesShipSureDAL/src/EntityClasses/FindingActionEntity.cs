@@ -703,7 +703,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathDefectWorkOrder
 		{
 			get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(
-				EntityFactoryCache2.GetEntityFactory(typeof(DefectWorkOrderEntityFactory)))), (IEntityRelation)GetRelationsForField("DefectWorkOrder")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FindingActionEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DefectWorkOrderEntity, 0, null, null, null, null, "DefectWorkOrder", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne));}
+				EntityFactoryCache2.GetEntityFactory(typeof(DefectWorkOrderEntityFactory)))), (IEntityRelation)GetRelationsForField("DefectWorkOrder")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FindingActionEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DefectWorkOrderEntity, 0, null, null, null, null, "DefectWorkOrder", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne));}
 		}
 		
 		/// <summary> Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'UserDetailEntity' for this entity.</summary>
