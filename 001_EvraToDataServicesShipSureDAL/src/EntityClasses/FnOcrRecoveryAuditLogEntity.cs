@@ -628,9 +628,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		private void SetAuditFields()
 		{
-			// Unlike SetLogProperties, this method does not check the service or the current user
-			// for null. If there is no context user while the entity has a field ending in
-			// UpdatedBy or CreatedBy, the save throws a NullReferenceException.
+			// Unlike SetLogProperties, the CreatedBy branch does not check the service or the current
+			// user for null. If there is no context user while the entity has a field ending in
+			// CreatedBy, the save throws a NullReferenceException.
 			var contextUserService = ServiceLocator.Current.GetInstance<IContextUserService>();
 
 			// Fields are matched by name suffix, not by fixed index. On this entity the suffixes
@@ -657,7 +657,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (fieldname.EndsWith("UpdatedBy"))
 				{
-					if (contextUserService.GetCurrentUser().UserId != null) this.Fields[fieldname].CurrentValue = contextUserService.GetCurrentUser().UserId;
+					if (contextUserService != null && contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null) this.Fields[fieldname].CurrentValue = contextUserService.GetCurrentUser().UserId;
 				}
 				if (fieldname.EndsWith("UpdatedOn"))
 				{
