@@ -419,8 +419,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary> The custom properties for this entity type.</summary>
 		public static Dictionary<string, string> CustomProperties { get { return _customProperties;} }
 
-		/// <summary> Returns a prefetch path element which can be used by a caller to add a 1:1 related element to the prefetch path</summary>
-		public static IPrefetchPathElement2 PrefetchPathFnfundReqFltVesMapping { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FnfundReqFltVesMappingEntityFactory))), (IEntityRelation)GetRelationsForField("FnfundReqFltVesMapping")[0], (int)EntityType.FnfrdetVesExtraordinaryItemEntity, (int)EntityType.FnfundReqFltVesMappingEntity, 0, null, null, null, null, "FnfundReqFltVesMapping", RelationType.OneToOne); } }
+		/// <summary> Returns a prefetch path element which can be used by a caller to add a m:1 related element to the prefetch path</summary>
+		public static IPrefetchPathElement2 PrefetchPathFnfundReqFltVesMapping { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FnfundReqFltVesMappingEntityFactory))), (IEntityRelation)GetRelationsForField("FnfundReqFltVesMapping")[0], (int)EntityType.FnfrdetVesExtraordinaryItemEntity, (int)EntityType.FnfundReqFltVesMappingEntity, 0, null, null, null, null, "FnfundReqFltVesMapping", RelationType.ManyToOne); } }
 
 		#endregion
 
