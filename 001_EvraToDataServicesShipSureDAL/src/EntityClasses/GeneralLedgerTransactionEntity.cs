@@ -302,6 +302,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             // The rule dictionary is recreated here because deserialization does not run the field
             // initialiser.
             _validationRules = new Dictionary<string, Func<string>>();
+            CreateValidationRules();
 			// With fast serialization the related entities travel another way, so this block is
 			// skipped, and it is also skipped in GetObjectData. Both places must stay in step.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
