@@ -33,10 +33,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// </summary>
         public void SetLogProperties(string reportId, string EventId, string eventMessage,string roleId)
         {
-            // Every constructor runs this with an empty report id, the "RecordCreated" message and
-            // an empty role. So a new entity starts with these values until a caller sets the log
-            // properties.
+            // Every constructor without supplied fields runs this with an empty report id, no
+            // event id, the "RecordCreated" message and an empty role. So a new entity starts with
+            // these values until a caller sets the log properties.
             ImrId = reportId;
+            IetId = EventId;
             IalUpdatedOn = DateTime.UtcNow;
             // IalLog keeps at most the first 100 characters, matching the 100-length column. For
             // example, a 250-character message is stored as its first 100 characters, and a
@@ -675,9 +676,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// defaults go through a fully initialised entity.
 			InitClassMembers();
 
-            // This runs for every constructor path, including the fetch constructors, before the
-            // key is assigned.
-            SetLogProperties(string.Empty, string.Empty, "RecordCreated",string.Empty);      
+            // This runs for every constructor path that creates its own fields, including the
+            // fetch constructors, before the key is assigned.
+            if (fields == null)
+            {
+                SetLogProperties(string.Empty, null, "RecordCreated",string.Empty);
+            }
 			OnInitialized();
 		}
 
