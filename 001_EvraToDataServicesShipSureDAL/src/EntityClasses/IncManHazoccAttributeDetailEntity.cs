@@ -535,13 +535,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The indexer [0] assumes GetRelationsForField returns the single relation for this
 			// name.
-			get { return new PrefetchPathElement2((IEntityCollection2) new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(IncManReportEntityFactory))), (IEntityRelation)GetRelationsForField("IncManReport")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManHazoccAttributeDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportEntity, 0, null, null, null, null, "IncManReport", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); } }
+			get { return new PrefetchPathElement2((IEntityCollection2) new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(IncManReportEntityFactory))), (IEntityRelation)GetRelationsForField("IncManReport")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManHazoccAttributeDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportEntity, 0, null, null, null, null, "IncManReport", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'IncManStatAnal' for this entity.</summary>
 		/// <returns>Prefetch path element (IPrefetchPathElement2) object which contains all the information to prefetch the related entities of type 'IncManStatAnal' for this entity.</returns>
 		public static IPrefetchPathElement2 PrefetchPathIncManStatAnal
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2) new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(IncManStatAnalEntityFactory))), (IEntityRelation)GetRelationsForField("IncManStatAnal")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManHazoccAttributeDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManStatAnalEntity, 0, null, null, null, null, "IncManStatAnal", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); } }
+			get { return new PrefetchPathElement2((IEntityCollection2) new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(IncManStatAnalEntityFactory))), (IEntityRelation)GetRelationsForField("IncManStatAnal")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManHazoccAttributeDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManStatAnalEntity, 0, null, null, null, null, "IncManStatAnal", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 		/// <summary>[CustomProperty attributes were found on this element, use the CustomPropertiesOfType property to access them]</summary>
 		[Browsable(false), XmlIgnore]
