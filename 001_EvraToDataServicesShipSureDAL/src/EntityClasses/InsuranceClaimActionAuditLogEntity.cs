@@ -836,7 +836,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 {
                     // A null UserId leaves the existing UpdatedBy value unchanged rather than
                     // clearing it.
-                    if (user.GetCurrentUser().UserId != null)
+                    if ((user.GetCurrentUser() != null) && (user.GetCurrentUser().UserId != null))
                     {
                         this.Fields[field].CurrentValue = user.GetCurrentUser().UserId;
                     }
