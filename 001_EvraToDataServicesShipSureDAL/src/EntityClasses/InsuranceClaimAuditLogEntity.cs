@@ -830,7 +830,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     {
                         // When the current user has a null UserId, the field keeps its existing
                         // value.
-                        if (contextUserService.GetCurrentUser().UserId != null)
+                        if (contextUserService?.GetCurrentUser()?.UserId != null)
                             this.Fields[field].CurrentValue = contextUserService.GetCurrentUser().UserId;
                     }
 
@@ -841,7 +841,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
                 if (field.EndsWith("UpdatedBy"))
                 {
-                    if (contextUserService.GetCurrentUser().UserId != null)
+                    if (contextUserService?.GetCurrentUser()?.UserId != null)
                         this.Fields[field].CurrentValue = contextUserService.GetCurrentUser().UserId;
                 }
 
