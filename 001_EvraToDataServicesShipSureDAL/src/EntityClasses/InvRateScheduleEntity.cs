@@ -756,9 +756,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             
     if (IsNew)
     {
-        // GenerateCustomPrimaryKey assigns IsrId on every save of a new entity, so an id passed to
-        // a constructor is replaced at this point. The string-key check below then only assigns a
-        // key when the field is still null afterwards.
+        // GenerateCustomPrimaryKey assigns IsrId only when it has no value yet, so an id passed
+        // to a constructor is kept. The string-key check below then only assigns a key when the
+        // field is still null.
         GenerateCustomPrimaryKey();
         // if there's only 1 primary key, and it's of type string, generate it when it has no value yet
         if ( this.PrimaryKeyFields.Count == 1 && 
@@ -783,11 +783,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				
 		}
 
-		/// <summary>Assigns a newly generated primary key to IsrId.</summary>
+		/// <summary>Assigns a newly generated primary key to IsrId when it has no value yet.</summary>
 		private void GenerateCustomPrimaryKey()
 		{
 			IPrimaryKeyGenerator pkGenerator = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IPrimaryKeyGenerator>();
-			this.IsrId = pkGenerator.GeneratePrimaryKey(this);
+			if (this.Fields[(int)InvRateScheduleFieldIndex.IsrId].CurrentValue == null)
+			{
+				this.IsrId = pkGenerator.GeneratePrimaryKey(this);
+			}
 		}
 
 		/// <summary>Sets a field error on this entity and signals the change of the field.</summary>
