@@ -331,15 +331,15 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// This indexes [0] on the relations for "Department". That only works because
 			// GetRelationsForField returns exactly one relation for that name.
 			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.DepartmentEntityFactory))),
-					(IEntityRelation)GetRelationsForField("Department")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceAccCompanyAPInhOriginEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DepartmentEntity, 0, null, null, null, null, "Department", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+					(IEntityRelation)GetRelationsForField("Department")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceAccCompanyAPInhOriginEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DepartmentEntity, 0, null, null, null, null, "Department", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entity of type 'Acccompany' for this entity.</summary>
 		/// <returns>IPrefetchPathElement object which represents the passed in relation as a prefetch path element.</returns>
 		public static IPrefetchPathElement2 PrefetchPathAcccompany
 		{
-			// The relation for Acccompany is declared ManyToOne, while the Department prefetch
-			// path above is declared OneToOne.
+			// The relation for Acccompany is declared ManyToOne, as is the Department prefetch
+			// path above.
 			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.AcccompanyEntityFactory))),
 					(IEntityRelation)GetRelationsForField("Acccompany")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceAccCompanyAPInhOriginEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, 0, null, null, null, null, "Acccompany", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
