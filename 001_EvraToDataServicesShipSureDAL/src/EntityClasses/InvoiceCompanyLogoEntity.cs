@@ -531,7 +531,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 is safe because GetRelationsForField always returns exactly one relation for
 			// "InvoiceLogo".
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceLogoEntityFactory))),  InvoiceCompanyLogoEntity.GetRelationsForField("InvoiceLogo")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceCompanyLogoEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceLogoEntity, 0, null, null, null, null, "InvoiceLogo", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne);}
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceLogoEntityFactory))),  InvoiceCompanyLogoEntity.GetRelationsForField("InvoiceLogo")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceCompanyLogoEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceLogoEntity, 0, null, null, null, null, "InvoiceLogo", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 			
 
@@ -542,7 +542,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 is safe because GetRelationsForField always returns exactly one relation for
 			// "Company".
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))),  InvoiceCompanyLogoEntity.GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceCompanyLogoEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne);}
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))),  InvoiceCompanyLogoEntity.GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceCompanyLogoEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 			
 
