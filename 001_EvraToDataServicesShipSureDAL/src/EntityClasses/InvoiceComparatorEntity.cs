@@ -141,7 +141,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				{
 					// The highest priority among the authoriser entries whose role identifier is
 					// one of the current user's role ids.
-					int maxPriorityOfCurrentUser = authorisersList.Where(x => userRoles.Contains(x.RoleIdentifier)).Max(y => y.Priority);
+					int maxPriorityOfCurrentUser = authorisersList.Where(x => userRoles.Contains(x.RoleIdentifier)).Select(y => y.Priority).DefaultIfEmpty(0).Max();
 					short maxPriority = 0;
 					// Goes through text so that a priority outside the Int16 range fails to parse
 					// and leaves maxPriority at 0; for example 40000 leaves the level unchanged,
