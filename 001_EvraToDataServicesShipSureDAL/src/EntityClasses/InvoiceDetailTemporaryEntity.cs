@@ -1156,7 +1156,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					{
 						// The recovery company type comes from the header company's service row
 						// whose CmpId equals the header's client company id.
-						string recoveryCmpyType = this.InvoiceHeaderTemporary.Company.Compservs.Where(x => x.CmpId == this.InvoiceHeaderTemporary.CliCmpId).FirstOrDefault().CmtId;
+						string recoveryCmpyType = this.InvoiceHeaderTemporary.Company.Compservs.Where(x => x.CmpId == this.InvoiceHeaderTemporary.CliCmpId).FirstOrDefault()?.CmtId;
 
 						// All three amounts stay 0 and the unit of measure stays empty when none
 						// of the three rate attributes is present. The recharge line is still
