@@ -133,14 +133,15 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             invoiceHeader.InhJournalType = !isCreditInvoice && !(invoiceHeader.InhTotalBase < 0) ? EnumsHelper.GetKeyValue(JournalType.CI) : EnumsHelper.GetKeyValue(JournalType.CR);
             invoiceHeader.InhIndid = IndId;
 
-            // Only currency, base, USD and euro totals are reversed; InhTotalLocal keeps the sign
-            // of the summed lines. With ack at -1, a base total of 150 becomes -150.
+            // Currency, base, USD, euro and local totals are reversed. With ack at -1, a base
+            // total of 150 becomes -150.
             if (isCreditInvoice)
             {
                 invoiceHeader.InhTotalCurr *= ack;
                 invoiceHeader.InhTotalBase *= ack;
                 invoiceHeader.InhTotalUsd *= ack;
                 invoiceHeader.InhTotalEuro *= ack;
+                invoiceHeader.InhTotalLocal *= ack;
             }
 
             // 1/ Create first level invoice (under a simple charge)
