@@ -518,10 +518,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		/// InvoiceSupportingDocument.IndId - InvoiceDocument.IndId</summary>
 		public static IPrefetchPathElement2 PrefetchPathInvoiceDocument
 		{
-			// This prefetch element is declared as OneToMany, while the InvoiceHeaderTemporary
-			// element is declared as ManyToOne, even though the relation comments describe both as
-			// m:1.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceDocumentEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceDocument")[0], (int) EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceSupportingDocumentEntity, (int) EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceDocumentEntity, 0, null, null, null, null, "InvoiceDocument", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			// This prefetch element is declared as OneToOne, unlike the ManyToOne InvoiceHeaderTemporary
+			// element, because the document holds a single InvoiceSupportingDocuments reference back.
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceDocumentEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceDocument")[0], (int) EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceSupportingDocumentEntity, (int) EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceDocumentEntity, 0, null, null, null, null, "InvoiceDocument", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
 		}
 
 				/// <summary>Gets the custom properties for this entity type</summary>
