@@ -552,7 +552,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2( new EntityCollection( EntityFactoryCache2.GetEntityFactory(typeof(InvoiceCreditNoteReasonEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceCreditNoteReason")[0], (int)DAL.EntityType.InvoiceTemporaryCreditNoteReasonMappingEntity, (int)DAL.EntityType.InvoiceCreditNoteReasonEntity, 0, null, null, null, null, "InvoiceCreditNoteReason", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne);
+				return new PrefetchPathElement2( new EntityCollection( EntityFactoryCache2.GetEntityFactory(typeof(InvoiceCreditNoteReasonEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceCreditNoteReason")[0], (int)DAL.EntityType.InvoiceTemporaryCreditNoteReasonMappingEntity, (int)DAL.EntityType.InvoiceCreditNoteReasonEntity, 0, null, null, null, null, "InvoiceCreditNoteReason", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
