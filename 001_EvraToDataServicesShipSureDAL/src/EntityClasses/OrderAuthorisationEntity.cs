@@ -1001,7 +1001,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (fieldname.EndsWith("UpdatedBy"))
 				{
-					if (context.GetCurrentUser().UserId != null)
+					if (context.GetCurrentUser() != null && context.GetCurrentUser().UserId != null)
 					{
 						this.Fields[fieldname].CurrentValue = context.GetCurrentUser().UserId;
 					}
