@@ -639,7 +639,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             {
                 var validationMessage = string.Empty;
 
-                if (OfdDateDep == null)
+                if (OfdDateDep == default(DateTime))
                 {
                     validationMessage = "Departure date should not be blank";
                 }
@@ -663,7 +663,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		    {
 		        var validationMessage = string.Empty;
 
-		        if (OfdDateDep == null)
+		        if (OfdDateArv == default(DateTime))
 		        {
 		            validationMessage = "Arrival date should not be blank";
 		        }
