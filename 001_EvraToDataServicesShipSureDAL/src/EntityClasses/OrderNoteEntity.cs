@@ -1200,7 +1200,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					//CreatedBy
 				  if (prop.EndsWith("CreatedBy"))
 					{
-					  if (IContextUserService.GetCurrentUser().UserId != null)
+					  if (IContextUserService != null && IContextUserService.GetCurrentUser() != null && IContextUserService.GetCurrentUser().UserId != null)
 						 {
 							this.Fields[prop].CurrentValue = IContextUserService.GetCurrentUser().UserId;
 						 }
@@ -1216,7 +1216,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				//ModifiedBy
 				if (prop.EndsWith("UpdatedBy"))
 				  {
-					if (IContextUserService.GetCurrentUser().UserId != null)
+					if (IContextUserService != null && IContextUserService.GetCurrentUser() != null && IContextUserService.GetCurrentUser().UserId != null)
 					  {
 						 this.Fields[prop].CurrentValue = IContextUserService.GetCurrentUser().UserId;
 					  }
