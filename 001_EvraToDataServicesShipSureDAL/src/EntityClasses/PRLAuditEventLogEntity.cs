@@ -852,7 +852,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			        // Set entity created by
 					if (fieldname.EndsWith("CreatedBy"))
 					{
-						if (contextService.GetCurrentUser().UserId != null)
+						if (contextService.GetCurrentUser()?.UserId != null)
 							Fields[fieldname].CurrentValue = contextService.GetCurrentUser().UserId;
 					}
 
@@ -864,7 +864,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Set entity updated by
 				if (fieldname.EndsWith("UpdatedBy"))
 				{
-					if (contextService.GetCurrentUser().UserId != null)
+					if (contextService.GetCurrentUser()?.UserId != null)
 						Fields[fieldname].CurrentValue = contextService.GetCurrentUser().UserId;
 				}
 
