@@ -106,6 +106,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         // restored data.
         this.FixupDeserialization(FieldInfoProviderSingleton.GetInstance());
       }
+      CreateValidationRules();
     }
     
     /// <summary>Sets the related entity property to the entity specified. If the property is a collection, it will add the entity specified to that collection.</summary>
@@ -606,7 +607,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         _validationRules[PayrollContractFieldIndex.PcmStartDate.ToString()] = () =>
                                                                               {
                                                                                   var result = string.Empty;
-                                                                                  if (this.PcmStartDate == null)
+                                                                                  if (this.PcmStartDate == default(System.DateTime))
                                                                                       result = "Start date cannot be empty.";
 
                                                                                   return result;
