@@ -1353,7 +1353,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-                return new PrefetchPathElement2((IEntityCollection2)new EntityCollection((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(EUMRVVoyageDetailEntityFactory))), (IEntityRelation)GetRelationsForField("EUMRVVoyageDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PoslistEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVVoyageDetailEntity, 0, null, null, null, null, "EUMRVVoyageDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+                return new PrefetchPathElement2((IEntityCollection2)new EntityCollection((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(EUMRVVoyageDetailEntityFactory))), (IEntityRelation)GetRelationsForField("EUMRVVoyageDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PoslistEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EUMRVVoyageDetailEntity, 0, null, null, null, null, "EUMRVVoyageDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne);
 			}
 		}
 		
