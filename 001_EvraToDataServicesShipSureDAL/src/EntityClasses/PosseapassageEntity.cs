@@ -536,13 +536,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// Treats a missing previous SpaRpm as zero, so the first report's own SpaRpm figure is
 			// divided by the elapsed minutes as it stands.
 			var olderLastTotalRevsFrmPreviousVessel = previousEntry.SpaRpm ?? 0;
-			// Measures against the local clock at the time of the call, not this entry's own
-			// SpaDate, so the result depends on when the method runs.
-			var currentDateTime = DateTime.Now;
-			// Minutes is only the minutes component of the TimeSpan (0 to 59), not TotalMinutes. A
-			// gap of 24 h 10 min gives 10, and a gap of exactly 24 h gives 0. Throws if
-			// previousEntry.SpaDate is null, because .Value is read on a null TimeSpan?.
-			var previousTimeDifference = (currentDateTime - previousEntry.SpaDate).Value.Minutes;
+			// Measures against this entry's own SpaDate, so the result does not depend on when
+			// the method runs.
+			var currentDateTime = this.SpaDate;
+			// TotalMinutes covers the whole gap, truncated to whole minutes. A gap of 24 h 10 min
+			// gives 1450. Throws if either SpaDate is null, because .Value is read on a null
+			// TimeSpan?.
+			var previousTimeDifference = (int)(currentDateTime - previousEntry.SpaDate).Value.TotalMinutes;
 			// The rate is the change in SpaRpm divided by the minutes value. For example, a SpaRpm
 			// of 1,200,000 after a previous value of 1,199,400 with 10 minutes gives 60. The
 			// previous SpaRpm is subtracted, so this must run once only: a second call would
