@@ -570,9 +570,9 @@ using Microsoft.Practices.ServiceLocation;
 		{
 			get
 			{
-				// Declared OneToMany here although the navigator holds a single company, unlike
-				// the ManyToOne used for the category path.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EntityType.PurchSupplierCategoryMappingEntity, (int)EntityType.CompanyEntity, 0, null, null, null, null, "Company", RelationType.OneToMany);
+				// Declared ManyToOne because the navigator holds a single company, like
+				// the category path.
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EntityType.PurchSupplierCategoryMappingEntity, (int)EntityType.CompanyEntity, 0, null, null, null, null, "Company", RelationType.ManyToOne);
 			}
 		}
 
