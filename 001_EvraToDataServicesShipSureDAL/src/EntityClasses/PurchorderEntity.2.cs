@@ -597,10 +597,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             OrdBalanceCurr = 0;
             OrdAmountBalance = 0;
             OrdFreightBalance = 0;
+            OrdPackagingBalance = 0;
             // Proposed amounts are set to 0 even when they were null, unlike the final-values path
             // of the accrual change.
             OrdAmountBalanceProposed = 0;
             OrdFreightBalanceProposed = 0;
+            OrdPackagingBalanceProposed = 0;
         }
     }
 }
