@@ -430,11 +430,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			SupOrders[0].RspAuthorised = 1;
 			SupOrders[0].RspAuthorisedBy = userId;
 			SupOrders[0].RspStatus = PurchaseOrderStatus.OrderConfirmed;			
-			// A proforma request on the supplier order resets the order flag to false. Without
+			// A proforma request on the supplier order sets the order flag to true. Without
 			// one, the flag is cleared to null.
 			if(SupOrders[0].RspIsProformaRequested == true)
 			{
-				OrdIsProformaRequested = false;
+				OrdIsProformaRequested = true;
 			}
 			else
 			{
