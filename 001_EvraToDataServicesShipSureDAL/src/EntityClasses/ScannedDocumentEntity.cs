@@ -662,7 +662,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					}
 				}
 
-				if (fieldName.EndsWith("UpdatedBy"))
+				if (fieldName.EndsWith("UpdatedBy") || fieldName.EndsWith("UpdateBy"))
 				{
 					if (contextUserService.GetCurrentUser().UserId != null)
 					{
@@ -670,7 +670,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					}
 				}
 
-				if (fieldName.EndsWith("UpdatedOn"))
+				if (fieldName.EndsWith("UpdatedOn") || fieldName.EndsWith("UpdateOn"))
 				{
 					Fields[fieldName].CurrentValue = DateTime.Now;
 				}
