@@ -693,14 +693,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                         this.Fields[fieldName].CurrentValue = DateTime.Now;
                     }
                 }
-                if (fieldName.EndsWith("UpdatedBy"))
+                if (fieldName.EndsWith("UpdatedBy") || fieldName.EndsWith("UpdateBy"))
                 {
                     if (contextService.GetCurrentUser().UserId != null)
                     {
                         this.Fields[fieldName].CurrentValue = contextService.GetCurrentUser().UserId;
                     }
                 }
-                if (fieldName.EndsWith("UpdatedOn"))
+                if (fieldName.EndsWith("UpdatedOn") || fieldName.EndsWith("UpdateOn"))
                 {
                     this.Fields[fieldName].CurrentValue = DateTime.Now;
                 }
