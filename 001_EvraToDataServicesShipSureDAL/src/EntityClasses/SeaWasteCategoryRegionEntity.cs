@@ -515,10 +515,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		{
 			get { return new PrefetchPathElement2(new EntityCollection<SeaRuleRegionWasteDischargeDistanceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(SeaRuleRegionWasteDischargeDistanceEntityFactory))), (IEntityRelation)GetRelationsForField("SeaRuleRegionWasteDischargeDistances")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaWasteCategoryRegionEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaRuleRegionWasteDischargeDistanceEntity, 0, null, null, null, null, "SeaRuleRegionWasteDischargeDistances", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
 
-		/// <summary> Returns a new PrefetchPathElement2 object, which contains all the information to prefetch the related entities of type 'EnvmanAttributeLookupEntity' which are related to this entity via a relation of type '1:1'.</summary>
+		/// <summary> Returns a new PrefetchPathElement2 object, which contains all the information to prefetch the related entities of type 'EnvmanAttributeLookupEntity' which are related to this entity via a relation of type 'm:1'.</summary>
 		public static IPrefetchPathElement2 PrefetchPathEnvmanAttributeLookup
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaWasteCategoryRegionEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAttributeLookupEntity, 0, null, null, null, null, "EnvmanAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); } }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaWasteCategoryRegionEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAttributeLookupEntity, 0, null, null, null, null, "EnvmanAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 		#region Custom Property Hashtables Setup
 		/// <summary> The custom properties for the type of this entity instance.</summary>
 		[Browsable(false), XmlIgnore]
