@@ -640,7 +640,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					}
 				}
 
-				if (fieldName.EndsWith("UpdatedBy"))
+				if (fieldName.EndsWith("UpdatedBy") || fieldName.EndsWith("ModifiedBy"))
 				{
 					if (us.GetCurrentUser().UserId != null)
 					{
@@ -648,7 +648,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					}
 				}
 
-				if (fieldName.EndsWith("UpdatedOn"))
+				if (fieldName.EndsWith("UpdatedOn") || fieldName.EndsWith("ModifiedOn"))
 				{
 					this.Fields[fieldName].CurrentValue = DateTime.Now;
 				}
