@@ -731,14 +731,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						this.Fields[fieldName].CurrentValue = DateTime.Now;
 					}
 				}
-				if (fieldName.EndsWith("UpdatedBy"))
+				if (fieldName.EndsWith("UpdatedBy", StringComparison.OrdinalIgnoreCase))
 				{
 					if (ctxSrv.GetCurrentUser().UserId != null)
 					{
 						this.Fields[fieldName].CurrentValue = ctxSrv.GetCurrentUser().UserId;
 					}
 				}
-				if (fieldName.EndsWith("UpdatedOn"))
+				if (fieldName.EndsWith("UpdatedOn", StringComparison.OrdinalIgnoreCase))
 				{
 
 					this.Fields[fieldName].CurrentValue = DateTime.Now;
