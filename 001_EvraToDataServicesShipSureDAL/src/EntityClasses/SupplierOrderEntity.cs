@@ -2511,7 +2511,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					{
 						// When the current user has no UserId, the existing value of the by-field
 						// is kept instead of being cleared.
-						if(contextUserService.GetCurrentUser().UserId != null)
+						if(contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 						{
 							Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 						}
@@ -2523,7 +2523,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				if(fieldName.EndsWith("UpdatedBy"))
 				{
-					if(contextUserService.GetCurrentUser().UserId != null)
+					if(contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 					{
 						Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 					}
