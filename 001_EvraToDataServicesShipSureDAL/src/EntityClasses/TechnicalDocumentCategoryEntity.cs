@@ -410,7 +410,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <remarks>Mapped on  table field: "TechnicalDocumentCategory"."TdcCreatedOn".<br/>Table field type characteristics (type, precision, scale, length): DateTime, 3, 0, 0.<br/>Table field behavior characteristics (is nullable, is PK, is identity): true, false, false<br/>Special Properties: DB Type ExtendedType: DB_TYPE_UNSPECIFIED</remarks>
 		public virtual System.String TdcCreatedOn
 		{
-			get { return (System.String)GetValue((int)TechnicalDocumentCategoryFieldIndex.TdcCreatedOn, true); }
+			get { return GetValue((int)TechnicalDocumentCategoryFieldIndex.TdcCreatedOn, true)?.ToString(); }
 			set	{ SetValue((int)TechnicalDocumentCategoryFieldIndex.TdcCreatedOn, value); }
 		}
 		/// <summary>The TdcId property of the Entity TechnicalDocumentCategory<br/><br/></summary>
@@ -431,7 +431,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <remarks>Mapped on  table field: "TechnicalDocumentCategory"."TdcUpdatedOn".<br/>Table field type characteristics (type, precision, scale, length): DateTime, 3, 0, 0.<br/>Table field behavior characteristics (is nullable, is PK, is identity): true, false, false<br/>Special Properties: DB Type ExtendedType: DB_TYPE_UNSPECIFIED</remarks>
 		public virtual System.String TdcUpdatedOn
 		{
-			get { return (System.String)GetValue((int)TechnicalDocumentCategoryFieldIndex.TdcUpdatedOn, true); }
+			get { return GetValue((int)TechnicalDocumentCategoryFieldIndex.TdcUpdatedOn, true)?.ToString(); }
 			set	{ SetValue((int)TechnicalDocumentCategoryFieldIndex.TdcUpdatedOn, value); }
 		}
 		/// <summary>Gets / sets related entity of type 'TechnicalDocumentEntity' which has a 1:n relation with this entity. When set, the 'Fk' fields of the related entity contain the Ids of this entity. </summary>
