@@ -442,7 +442,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Taking element [0] relies on GetRelationsForField returning exactly one relation for
 			// "UserTaskRecipient".
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserTaskRecipientEntityFactory))), (IEntityRelation)GetRelationsForField("UserTaskRecipient")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserTaskNoteEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserTaskRecipientEntity, 0, null, null, null, null, "UserTaskRecipient", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne);}
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserTaskRecipientEntityFactory))), (IEntityRelation)GetRelationsForField("UserTaskRecipient")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserTaskNoteEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserTaskRecipientEntity, 0, null, null, null, null, "UserTaskRecipient", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>CustomProperties of this entity type</summary>
