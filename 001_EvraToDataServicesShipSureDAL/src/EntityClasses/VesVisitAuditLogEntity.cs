@@ -937,9 +937,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 // ValUpdatedUtc does not end in "UpdatedOn" and is left unchanged.
                 if (fieldName.EndsWith("UpdatedBy"))
                 {
-                    if (service.GetCurrentUser().UserId != null)
+                    var currentUser = service.GetCurrentUser();
+                    if (currentUser != null && currentUser.UserId != null)
                     {
-						this.Fields[fieldName].CurrentValue = service.GetCurrentUser().UserId;
+						this.Fields[fieldName].CurrentValue = currentUser.UserId;
                     }
                 }
                 // This is local time, taken separately for each field, so values stamped in one
