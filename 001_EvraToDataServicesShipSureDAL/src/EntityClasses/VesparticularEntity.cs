@@ -46,10 +46,8 @@ public partial class VesparticularEntity : CommonEntityBase
 	/// <param name="dateOfInstallation">Date the equipment was installed on</param>
 	public void SetEquipmentDateOfInstallation(Nullable<DateTime> dateOfInstallation)
 	{
-		// Reading Value throws InvalidOperationException when the argument has no value, so
-		// callers must pass a date; a null argument never clears PtrDate. The new Nullable wraps
-		// the same DateTime value.
-		PtrDate = new Nullable<DateTime>(dateOfInstallation.Value);
+		// The argument is assigned as is, so a null argument clears PtrDate and a date sets it.
+		PtrDate = dateOfInstallation;
 	}
 	/// <summary>
 	/// Copy primary VesparticularEntity component properties.
