@@ -119,6 +119,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected VesselBunkerEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
