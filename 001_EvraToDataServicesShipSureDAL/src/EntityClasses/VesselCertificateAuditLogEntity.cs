@@ -975,8 +975,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                         // GetCurrentUser is called again for the assignment. The written value is
                         // whatever the second call returns. A null UserId leaves the field's
                         // existing value in place rather than clearing it.
-                        if (contextUserService.GetCurrentUser().UserId != null)
-                            Fields[fieldname].CurrentValue = contextUserService.GetCurrentUser().UserId;
+                        if (contextUserService.GetCurrentUser()?.UserId != null)
+                            Fields[fieldname].CurrentValue = contextUserService.GetCurrentUser()?.UserId;
 
                     }
 
@@ -988,8 +988,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
                 if (fieldname.EndsWith("UpdatedBy"))
                 {
-                    if (contextUserService.GetCurrentUser().UserId != null)
-                        Fields[fieldname].CurrentValue = contextUserService.GetCurrentUser().UserId;
+                    if (contextUserService.GetCurrentUser()?.UserId != null)
+                        Fields[fieldname].CurrentValue = contextUserService.GetCurrentUser()?.UserId;
                 }
 
                 if (fieldname.EndsWith("UpdatedOn"))
