@@ -991,12 +991,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             foreach (var rule in _validationRules)
             {
                 var result = rule.Value();
-                // A rule that passes clears nothing, so an error set by an earlier ValidateThis
-                // call stays in DataErrorInfoErrorsPerField. In that case IsValidEntity stays
-                // false.
+                // A rule that passes clears the error recorded for its field, so an error set by
+                // an earlier ValidateThis call does not remain once the field is valid.
                 if (!string.IsNullOrEmpty(result))
                 {
                     SetEntityFieldError(rule.Key, result, false);
+                    OnPropertyChanged(rule.Key);
+                }
+                else if (DataErrorInfoErrorsPerField != null && DataErrorInfoErrorsPerField.ContainsKey(rule.Key))
+                {
+                    SetEntityFieldError(rule.Key, string.Empty, false);
                     OnPropertyChanged(rule.Key);
                 }
             }
