@@ -204,6 +204,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// __LLBLGENPRO_USER_CODE_REGION_START DeserializationConstructor
 
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			
 			// __LLBLGENPRO_USER_CODE_REGION_END
 			if (SerializationHelper.Optimization != SerializationOptimization.Fast)
@@ -1094,7 +1095,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			foreach (var validationRule in _validationRules)
 			{
 				var result = validationRule.Value();
-				if (string.IsNullOrEmpty(result)) continue;
+				if (string.IsNullOrEmpty(result))
+				{
+					SetEntityFieldError(validationRule.Key, string.Empty, false);
+					OnPropertyChanged(validationRule.Key);
+					continue;
+				}
 				SetEntityFieldError(validationRule.Key, result, false);
 				OnPropertyChanged(validationRule.Key);
 			}
