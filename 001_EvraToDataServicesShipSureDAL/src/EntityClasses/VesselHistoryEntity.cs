@@ -99,6 +99,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected VesselHistoryEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 		    _validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
 				_vessel = (VesselEntity)info.GetValue("_vessel", typeof(VesselEntity));
