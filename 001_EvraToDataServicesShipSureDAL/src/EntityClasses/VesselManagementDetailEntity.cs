@@ -2121,7 +2121,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				return string.Empty;
 			};
 
+			var manageStartBlankRule = _validationRules[VesselManagementDetailFieldIndex.WelnerenManageStart.ToString()];
 			_validationRules[VesselManagementDetailFieldIndex.WelnerenManageStart.ToString()] = () => {
+				var blankResult = manageStartBlankRule();
+				if (!string.IsNullOrEmpty(blankResult))
+					return blankResult;
 				// Lifted comparison on nullable dates is false when either date is null. An
 				// open-ended management period therefore passes, and equal start and end dates
 				// fail. For example, start 1 March with end 1 March is rejected.
