@@ -127,6 +127,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected VesselOfficeServiceEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			_validationRules = new System.Collections.Generic.Dictionary<string, System.Func<string>>();
+			CreateValidationRules();
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
 				this._company = (CompanyEntity)info.GetValue("_company", typeof(CompanyEntity));
