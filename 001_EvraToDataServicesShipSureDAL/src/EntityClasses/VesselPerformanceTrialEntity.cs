@@ -89,6 +89,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// deserialization path does not run the field initializer chain the same way as the
 			// normal constructors.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// In fast serialization mode the related members are neither written nor read here.
 			// GetObjectData must use the same condition so both sides agree on what is in the
 			// stream.
