@@ -835,6 +835,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					this.SetEntityFieldError(validationRule.Key, result, false);
 					OnPropertyChanged(validationRule.Key);
 				}
+				else if (this.DataErrorInfoErrorsPerField != null && this.DataErrorInfoErrorsPerField.Remove(validationRule.Key))
+				{
+					OnPropertyChanged(validationRule.Key);
+				}
 			}
 
 			// Assigning through IsValidEntity raises ValidationChanged only when the value
@@ -912,9 +916,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				SetAuditFields();
 			}
 
-			// ValidateThis only adds errors and never clears earlier ones. An error recorded by
-			// SetRelatedEntityFieldError, or by an earlier failed ValidateThis, still blocks this
-			// save even after the field has been corrected.
+			// ValidateThis clears the error of a rule that now passes. An error recorded by
+			// SetRelatedEntityFieldError under another field name still blocks this save until
+			// it is removed.
 			if (!ValidateThis())
 			{
 				var errorMessages = new StringBuilder();
