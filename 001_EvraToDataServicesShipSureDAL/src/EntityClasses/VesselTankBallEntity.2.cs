@@ -77,6 +77,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// __LLBLGENPRO_USER_CODE_REGION_START DeserializationConstructor
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 
 			// __LLBLGENPRO_USER_CODE_REGION_END			
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
