@@ -825,6 +825,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			var contextUserService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<EvraTo.DataServices.Shared.Interfaces.IContextUserService>();
 
 			var fieldnames = this.Fields.GetFieldNames();
+			var currentUser = contextUserService.GetCurrentUser();
 
 			foreach (var fieldname in fieldnames)
 			{
@@ -834,9 +835,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					{
 						// When the current user has no UserId, the field keeps whatever value it
 						// already had.
-						if (contextUserService.GetCurrentUser().UserId != null)
+						if (currentUser != null && currentUser.UserId != null)
 						{
-							this.Fields[fieldname].CurrentValue = contextUserService.GetCurrentUser().UserId;
+							this.Fields[fieldname].CurrentValue = currentUser.UserId;
 						}
 					}
 					if (fieldname.EndsWith("CreatedOn"))
@@ -849,9 +850,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (fieldname.EndsWith("UpdatedBy"))
 				{
-					if (contextUserService.GetCurrentUser().UserId != null)
+					if (currentUser != null && currentUser.UserId != null)
 					{
-						this.Fields[fieldname].CurrentValue = contextUserService.GetCurrentUser().UserId;
+						this.Fields[fieldname].CurrentValue = currentUser.UserId;
 					}
 				}
 				if (fieldname.EndsWith("UpdatedOn"))
