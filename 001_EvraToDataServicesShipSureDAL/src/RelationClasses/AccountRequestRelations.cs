@@ -28,7 +28,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 
 		#region Class Property Declarations
-		/// <summary>Returns a new IEntityRelation object, between AccountRequestEntity and AccountRequestStatusEntity over the 1:1 relation they have, using the relation between the fields: AccountRequest.ArsId - AccountRequestStatus.ArsId</summary>
+		/// <summary>Returns a new IEntityRelation object, between AccountRequestEntity and AccountRequestStatusEntity over the m:1 relation they have, using the relation between the fields: AccountRequest.ArsId - AccountRequestStatus.ArsId</summary>
 		public virtual IEntityRelation AccountRequestStatusEntityUsingArsId
 		{
 			get
@@ -36,7 +36,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				// The name "AccountRequestStatu" is the navigator name used to reach the status
 				// from a request. It has to match the member name on the entity exactly, so it is
 				// kept as written.
-				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "AccountRequestStatu", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "AccountRequestStatu", false);
 				// The primary key side is given first and the foreign key side second:
 				// AccountRequestStatus.ArsId is the PK and AccountRequest.ArsId is the FK.
 				// Swapping them reverses the direction of the join.
