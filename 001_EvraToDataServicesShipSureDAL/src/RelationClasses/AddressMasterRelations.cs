@@ -18,7 +18,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		public virtual List<IEntityRelation> GetAllRelations()
 		{
 			List<IEntityRelation> relations = new List<IEntityRelation>();
-			// The two collection relations (1:n) come first and the two single relations (1:1)
+			// The two collection relations (1:n) come first and the two single relations (m:1)
 			// follow. The order is kept as written for any caller that reads the list by position.
 			relations.Add(this.CrewAddressEntityUsingAddId);
 			relations.Add(this.CrewNextOfKinEntityUsingAddId);
@@ -58,14 +58,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between AddressMasterEntity and CountryEntity over the 1:1 relation they have, using the relation between the fields: AddressMaster.CntId - Country.CntId</summary>
+		/// <summary>Returns a new IEntityRelation object, between AddressMasterEntity and CountryEntity over the m:1 relation they have, using the relation between the fields: AddressMaster.CntId - Country.CntId</summary>
 		public virtual IEntityRelation CountryEntityUsingCntId
 		{
 			get
 			{
-				// In this 1:1 relation the address holds the FK CntId, which points to Country.
+				// In this m:1 relation the address holds the FK CntId, which points to Country.
 				// The country is the PK side, so CountryFields comes first in the field pair.
-				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "Country", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Country", false);
 				// The PK is listed first. AddressMaster.CntId is the FK, even though AddressMaster
 				// is the entity that owns this relation.
 				relation.AddEntityFieldPair(CountryFields.CntId, AddressMasterFields.CntId);
@@ -75,14 +75,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between AddressMasterEntity and CountrySubDivisionISOCodeEntity over the 1:1 relation they have, using the relation between the fields: AddressMaster.SdcId - CountrySubDivisionISOCode.SdcId</summary>
+		/// <summary>Returns a new IEntityRelation object, between AddressMasterEntity and CountrySubDivisionISOCodeEntity over the m:1 relation they have, using the relation between the fields: AddressMaster.SdcId - CountrySubDivisionISOCode.SdcId</summary>
 		public virtual IEntityRelation CountrySubDivisionISOCodeEntityUsingSdcId
 		{
 			get
 			{
 				// This follows the same pattern as Country: the address holds SdcId, which points
 				// to CountrySubDivisionISOCode.SdcId, and the address side is flagged true.
-				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "CountrySubDivisionISOCode", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "CountrySubDivisionISOCode", false);
 				relation.AddEntityFieldPair(CountrySubDivisionISOCodeFields.SdcId, AddressMasterFields.SdcId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CountrySubDivisionISOCodeEntity", false);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("AddressMasterEntity", true);
