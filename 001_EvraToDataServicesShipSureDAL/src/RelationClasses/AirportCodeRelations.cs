@@ -105,14 +105,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between AirportCodeEntity and CountryEntity over the 1:1 relation they have, using the relation between the fields: AirportCode.CntId - Country.CntId</summary>
+		/// <summary>Returns a new IEntityRelation object, between AirportCodeEntity and CountryEntity over the m:1 relation they have, using the relation between the fields: AirportCode.CntId - Country.CntId</summary>
 		public virtual IEntityRelation CountryEntityUsingCntId
 		{
 			get
 			{
 				// The airport holds CntId, which points to Country.CntId. The pattern is the same
 				// as in AddressMaster, with the airport as the FK side.
-				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "Country", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Country", false);
 				relation.AddEntityFieldPair(CountryFields.CntId, AirportCodeFields.CntId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CountryEntity", false);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("AirportCodeEntity", true);
