@@ -687,7 +687,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 
-		/// <summary>Returns a new IEntityRelation object, between CountryEntity and CountryEntity over the 1:1 relation they have, using the relation between the fields: Country.CntId - Country.CntOwningCountry</summary>
+		/// <summary>Returns a new IEntityRelation object, between CountryEntity and CountryEntity over the m:1 relation they have, using the relation between the fields: Country.CntId - Country.CntOwningCountry</summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation CountryEntityUsingCntIdCntOwningCountry
 		{
 			get
@@ -696,7 +696,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				// owned country: a single "Country" reference to its owner. The false flag means
 				// the start entity is the foreign-key side, which is the opposite of the 1:n
 				// relation above.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, @"Country", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, @"Country", false);
 				// The field pair matches the 1:n owner relation. Only the side flags distinguish
 				// this single-owner view from the owned-countries collection.
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.CountryFields.CntId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.CountryFields.CntOwningCountry);
