@@ -31,7 +31,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			};
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between CrewDocumentArchivedEntity and CrewPersonalDetailEntity over the 1:n relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between CrewDocumentArchivedEntity and CrewPersonalDetailEntity over the m:1 relation they have, using the relation between the fields:
 		/// CrewDocumentArchived.CrwId - CrewPersonalDetail.CrwId
 		/// </summary>
 		public virtual IEntityRelation CrewPersonalDetailEntityUsingCrwId
@@ -40,9 +40,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			// reference.
 			get
 			{
-				// Declared one-to-many although the summary calls the field pair the 1:n link from
-				// the document side; the primary key side is still the personal detail entity.
-				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "CrewPersonalDetail", false);
+				// Declared many-to-one from the document side, which holds the foreign key; the
+				// primary key side is the personal detail entity.
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "CrewPersonalDetail", false);
 				// Primary key field goes first and the foreign key field second; swapping them
 				// reverses the join direction.
 				relation.AddEntityFieldPair<EntityField2>(EvraTo.DataServices.ShipSure.DAL.HelperClasses.CrewPersonalDetailFields.CrwId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.CrewDocumentArchivedFields.CrwId);
