@@ -44,16 +44,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 
-		/// <summary>Returns a new IEntityRelation object, between CrewTrainingMatrixFlagDocumentChildEntity and CrewTrainingMatrixFlagDocumentParentEntity over the 1:1 relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between CrewTrainingMatrixFlagDocumentChildEntity and CrewTrainingMatrixFlagDocumentParentEntity over the m:1 relation they have, using the relation between the fields:
 		/// CrewTrainingMatrixFlagDocumentParent.Id - CrewTrainingMatrixFlagDocumentChild.PdfId
 		/// </summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation CrewTrainingMatrixFlagDocumentParentEntityUsingPdfId
 		{
 			get
 			{
-				// Seen from the child, this link is declared one-to-one, while the parent's own
-				// relation class declares the same field pair one-to-many.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "CrewTrainingMatrixFlagDocumentParent", false);
+				// Seen from the child, this link is declared many-to-one, matching the parent's own
+				// relation class, which declares the same field pair one-to-many.
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "CrewTrainingMatrixFlagDocumentParent", false);
 				// Id on the parent is matched to PdfId on the child.
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.CrewTrainingMatrixFlagDocumentParentFields.Id, EvraTo.DataServices.ShipSure.DAL.HelperClasses.CrewTrainingMatrixFlagDocumentChildFields.PdfId);
 
