@@ -22,12 +22,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			return toReturn;
 		}
 
-		/// <summary>Returns a new IEntityRelation object, between EUMRVMeasuringEquipmentEntryEntity and EUMRVMeasuringEquipmentEntity over the 1:1 relation they have, using the relation between the fields: EUMRVMeasuringEquipmentEntry.EmeId - EUMRVMeasuringEquipment.EmeId</summary>
+		/// <summary>Returns a new IEntityRelation object, between EUMRVMeasuringEquipmentEntryEntity and EUMRVMeasuringEquipmentEntity over the 1:n relation they have, using the relation between the fields: EUMRVMeasuringEquipmentEntry.EmeId - EUMRVMeasuringEquipment.EmeId</summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation EUMRVMeasuringEquipmentEntityUsingEmeId
 		{
 			get
 			{
-				var relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "EUMRVMeasuringEquipments", true);
+				var relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "EUMRVMeasuringEquipments", true);
 
 				relation.AddEntityFieldPair(EUMRVMeasuringEquipmentEntryFields.EmeId, EUMRVMeasuringEquipmentFields.EmeId);
 
