@@ -62,7 +62,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between ElbParameterGroupEntity and ElbParameterGroupEntity over the 1:1 self recursive relation they have, using the relation between the fields: ElbParameterGroup.ElgId - ElbParameterGroup.PelgId</summary>
+		/// <summary>Returns a new IEntityRelation object, between ElbParameterGroupEntity and ElbParameterGroupEntity over the m:1 self recursive relation they have, using the relation between the fields: ElbParameterGroup.ElgId - ElbParameterGroup.PelgId</summary>
 		public virtual IEntityRelation ElbParameterGroupEntityUsingElgIdPelgId
 		{
 			get
@@ -70,7 +70,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				// The false flag and the singular name mark the foreign key side, so this relation
 				// starts from a child group and resolves the one parent whose ElgId equals the
 				// child's PelgId.
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "ElbParameterGroup", false);
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "ElbParameterGroup", false);
 				relation.AddEntityFieldPair(ElbParameterGroupFields.ElgId, ElbParameterGroupFields.PelgId);
 				// The flags are the reverse of the 1:n self relation above, because here the
 				// entity being navigated from holds the foreign key.
