@@ -48,16 +48,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between IncManAuditLogEntity and IncManAuditLogEventTypeEntity over the 1:1 relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between IncManAuditLogEntity and IncManAuditLogEventTypeEntity over the m:1 relation they have, using the relation between the fields:
 		/// IncManAuditLog.IetId - IncManAuditLogEventType.IetId
 		/// </summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation IncManAuditLogEventTypeEntityUsingIetId
 		{
 			get
 			{
-				// Although declared one-to-one, the audit log still holds the foreign key IetId,
+				// The audit log holds the foreign key IetId,
 				// so the event type is the primary key side.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "IncManAuditLogEventType", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "IncManAuditLogEventType", false);
 				// IetId has the same name on both entities, but the event type field must stay
 				// first as the primary key side.
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.IncManAuditLogEventTypeFields.IetId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.IncManAuditLogFields.IetId);
