@@ -10,8 +10,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		public virtual System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> GetAllRelations()
 		{
 			System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> toReturn = new System.Collections.Generic.List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
-			// Both relations join on ImcId, but in opposite roles: classification is the primary
-			// key side to medical reports and the foreign key side to incident reports.
+			// Both relations join on ImcId, with the classification as the primary key side: a
+			// collection of medical reports and a single incident report.
 			toReturn.Add(this.MedManReportEntityUsingImcId);
 			toReturn.Add(this.IncManReportEntityUsingImcId);
 
@@ -41,16 +41,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between IncManClassificationEntity and IncManReportEntity over the m:1 relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between IncManClassificationEntity and IncManReportEntity over the 1:1 relation they have, using the relation between the fields:
 		/// IncManClassification.ImcId - IncManReport.ImcId
 		/// </summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation IncManReportEntityUsingImcId
 		{
 			get
 			{
-				// Declared many-to-one, yet the classification field is still passed first and
-				// gets the primary key side inheritance info, matching the 1:n relation above.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "IncManReport", true);
+				// Declared one-to-one from the primary key side: the classification field is passed
+				// first and gets the primary key side inheritance info, as in the 1:n relation above.
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "IncManReport", true);
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.IncManClassificationFields.ImcId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.IncManReportFields.ImcId);
 
 				// The inheritance flags mirror the field order: the classification is treated as
