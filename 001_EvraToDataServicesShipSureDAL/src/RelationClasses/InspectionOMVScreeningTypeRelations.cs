@@ -34,10 +34,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
         {
             get
             {
-                // This relation is labelled ManyToOne, with true marking the type (the PK side) as
-                // the start entity. That differs from the finding-type relation, which uses
+                // This relation is labelled OneToMany, with true marking the type (the PK side) as
+                // the start entity. That matches the finding-type relation, which uses
                 // OneToMany for the same shape.
-                IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "InspectionOMVScreening", true);
+                IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "InspectionOMVScreening", true);
 
                 // The field pair is identical to the one in InspectionOMVScreeningRelations, so
                 // both directions join the same OmaId columns.
