@@ -40,14 +40,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between InvoicePreCodeGroupMemberEntity and InvoicePreCodeGroupEntity over the 1:1 relation they have, using the relation between the fields: InvoicePreCodeGroupMember.IpcId - InvoicePreCodeGroup.IpcId</summary>
+		/// <summary>Returns a new IEntityRelation object, between InvoicePreCodeGroupMemberEntity and InvoicePreCodeGroupEntity over the m:1 relation they have, using the relation between the fields: InvoicePreCodeGroupMember.IpcId - InvoicePreCodeGroup.IpcId</summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation InvoicePreCodeGroupEntityUsingIpcId
 		{
 			get
 			{
 				// The member holds IpcId as a foreign key, so this entity is the non-PK side of
-				// the pair even though the relation is typed 1:1.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "InvoicePreCodeGroup", false);
+				// the pair and the relation is typed m:1.
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "InvoicePreCodeGroup", false);
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoicePreCodeGroupFields.IpcId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoicePreCodeGroupMemberFields.IpcId);
 
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("InvoicePreCodeGroupEntity", false);
