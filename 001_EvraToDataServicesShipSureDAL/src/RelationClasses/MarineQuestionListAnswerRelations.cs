@@ -37,7 +37,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 
 		}
 		/// <summary>Returns the IEntityRelation object to the related entity named 'MarineQuestionAnswerDetail' using the relation the related entity has with this entity. <br /><br />
-		/// 1:1 relation.<br/></summary>
+		/// m:1 relation.<br/></summary>
 		public virtual IEntityRelation MarineQuestionAnswerDetailEntityUsingMqaId
 		{
 			get
@@ -45,7 +45,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				// This is the many-side view of the one-to-many relation declared on
 				// MarineQuestionAnswerDetail; both use the same MqaId pair, so changing one means
 				// changing the other.
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "MarineQuestionAnswerDetail", false);
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "MarineQuestionAnswerDetail", false);
 				relation.AddEntityFieldPair(MarineQuestionAnswerDetailFields.MqaId, MarineQuestionListAnswerFields.MqaId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("MarineQuestionAnswerDetailEntity", false);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("MarineQuestionListAnswerEntity", true);
