@@ -23,16 +23,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 
 
-		/// <summary>Returns a new IEntityRelation object, between NoonCommentCategoryReasonsEntity and NoonCommentEntity over the 1:1 relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between NoonCommentCategoryReasonsEntity and NoonCommentEntity over the 1:n relation they have, using the relation between the fields:
 		/// NoonCommentCategoryReasons.NcrId - NoonComment.NcrId
 		/// </summary>
 		public virtual IEntityRelation NoonCommentEntityUsingNcrId
 		{
 			get
 			{
-				// The navigator name is plural while the type is OneToOne, so each category reason
-				// maps to at most one NoonComment in this model.
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "NoonComments", true);
+				// The navigator name is plural and the type is OneToMany, so each category reason
+				// maps to any number of NoonComments in this model.
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "NoonComments", true);
 				relation.AddEntityFieldPair(NoonCommentCategoryReasonsFields.NcrId, NoonCommentFields.NcrId);
 
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("NoonCommentCategoryReasonsEntity", true);
