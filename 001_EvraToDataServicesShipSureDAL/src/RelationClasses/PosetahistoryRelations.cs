@@ -19,16 +19,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
         }
 
         #region Class Property Declarations
-        /// <summary>Returns a new IEntityRelation object, between PosetahistoryEntity and UserDetailEntity over the 1:n relation they have, using the relation between the fields:
+        /// <summary>Returns a new IEntityRelation object, between PosetahistoryEntity and UserDetailEntity over the m:1 relation they have, using the relation between the fields:
         /// POSEtaHistory.PehUpdatedBy - UserDetail.UsrId</summary>
         public virtual IEntityRelation UserDetailEntityUsingPehUpdatedBy
         {
             get
             {
-                // This is declared OneToMany, unlike the ManyToOne relations in the other files.
-                // The field pair below still puts UserDetail.UsrId on the primary key side and
+                // This is declared ManyToOne, like the ManyToOne relations in the other files.
+                // The field pair below puts UserDetail.UsrId on the primary key side and
                 // PehUpdatedBy on the foreign key side.
-                IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "UserDetail", false);
+                IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "UserDetail", false);
                 relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.UserDetailFields.UsrId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.PosetahistoryFields.PehUpdatedBy);
                 relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("UserDetailEntity", false);
                 // The history entity is looked up on the foreign key side with true, as in the
