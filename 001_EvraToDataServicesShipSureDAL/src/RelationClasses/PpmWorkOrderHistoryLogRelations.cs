@@ -13,17 +13,17 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 	public class PpmWorkOrderHistoryLogRelations
 	{
 
-		/// <summary>Returns a new IEntityRelation object, between PpmWorkOrderHistoryLogEntity and WorkOrderHistoryEntity over the 1:n relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between PpmWorkOrderHistoryLogEntity and WorkOrderHistoryEntity over the m:1 relation they have, using the relation between the fields:
 		/// PpmWorkOrderHistoryLog.PwhId - WorkOrderHistory.PwhId</summary>
 		public virtual IEntityRelation WorkOrderHistoryEntityUsingPwhId
 		{
 			// A new instance is returned on every read.
 			get
 			{
-				// Unlike the other history child relations, this one is declared OneToMany even
-				// though the log holds the foreign key, PwhId; this type controls how the mapper
+				// Like the other history child relations, this one is declared ManyToOne because
+				// the log holds the foreign key, PwhId; this type controls how the mapper
 				// treats the join.
-				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "WorkOrderHistory" , false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "WorkOrderHistory" , false);
 				// WorkOrderHistory.PwhId is on the primary-key side and the log's PwhId is on the
 				// foreign-key side.
 				relation.AddEntityFieldPair<EntityField2>(EvraTo.DataServices.ShipSure.DAL.HelperClasses.WorkOrderHistoryFields.PwhId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.PpmWorkOrderHistoryLogFields.PwhId);
