@@ -29,14 +29,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			return toReturn;
 		}
 		/// <summary>Gets the related entity relation for subtype Purchorder</summary>
-		/// <returns>1:n relation with Purchorder</returns>
+		/// <returns>m:1 relation with Purchorder</returns>
 		public virtual IEntityRelation PurchorderEntityUsingCoyIdOrdOrderno
 		{
 			get
 			{
 				// The final false argument marks this relation as not hidden from the related
 				// side. The "Purchorder" name is the navigator this relation is bound to.
-				IEntityRelation toReturn = new EntityRelation(RelationType.OneToMany, "Purchorder", false);
+				IEntityRelation toReturn = new EntityRelation(RelationType.ManyToOne, "Purchorder", false);
 				// The key is composite, so both pairs are needed and their order matches. Leaving
 				// out OrdOrderNo would match tracking rows to every order of the same company.
 				toReturn.AddEntityFieldPair(PurchorderFields.CoyId, PurchOrderTrackingFields.CoyId);
