@@ -30,15 +30,15 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			return toReturn;
 		}
 		/// <summary>Gets the related entity relation for subtype Company</summary>
-		/// <returns>1:n relation with Company</returns>
+		/// <returns>N:1 relation with Company</returns>
 		public virtual IEntityRelation CompanyEntityUsingCmpId
 		{
 			get
 			{
-				// This is declared one-to-many with Company on the one side, unlike the
-				// many-to-one category relation below, even though both use the mapping's own key
+				// This is declared many-to-one with Company on the one side, like the
+				// many-to-one category relation below, as both use the mapping's own key
 				// column.
-				IEntityRelation toReturn = new EntityRelation(RelationType.OneToMany, "Company", false);
+				IEntityRelation toReturn = new EntityRelation(RelationType.ManyToOne, "Company", false);
 				toReturn.AddEntityFieldPair(CompanyFields.CmpId, PurchSupplierCategoryMappingFields.CmpId);
 
 				toReturn.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CompanyEntity");
