@@ -31,15 +31,15 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 
 		/// <summary>Gets the related entity relation for subtype PurchSupplierCategoryMapping</summary>
-		/// <returns>1:1 relation with PurchSupplierCategoryMapping</returns>
+		/// <returns>1:n relation with PurchSupplierCategoryMapping</returns>
 		public virtual IEntityRelation PurchSupplierCategoryMappingEntityUsingPucId
 		{
 			get
 			{
-				// This is one-to-one and the third argument is true, unlike the other relations.
+				// This is one-to-many and the third argument is true, unlike the other relations.
 				// The plural navigator name "PurchSupplierCategoryMappings" is the name this side
 				// is bound to.
-				IEntityRelation toReturn = new EntityRelation(RelationType.OneToOne, "PurchSupplierCategoryMappings", true);
+				IEntityRelation toReturn = new EntityRelation(RelationType.OneToMany, "PurchSupplierCategoryMappings", true);
 				// The category's PucId is the PK side and the mapping's PucId is the FK side, the
 				// same column pair as in the mapping's own relation.
 				toReturn.AddEntityFieldPair(PurchSupplierCategoryFields.PucId, PurchSupplierCategoryMappingFields.PucId);
