@@ -92,15 +92,15 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between QuestionAnswerListLibraryEntity and QuestionAnswerListLibraryEntity over the 1:1 relation they have, using the relation between the fields on the referenced table: QuestionAnswerListLibrary(QuestionAnswerListLibraryEntity).QalId - QuestionAnswerListLibrary(QuestionAnswerListLibraryEntity).QalIdParent</summary>
+		/// <summary>Returns a new IEntityRelation object, between QuestionAnswerListLibraryEntity and QuestionAnswerListLibraryEntity over the m:1 relation they have, using the relation between the fields: QuestionAnswerListLibrary.QalId - QuestionAnswerListLibrary.QalIdParent</summary>
 		public virtual IEntityRelation QuestionAnswerListLibraryEntityUsingQalIdQalIdParent 
 		{
 			get
 			{
 				// Passing false makes this entity the FK side: a list row points up to at most one
-				// parent through QalIdParent, which is why the type is one-to-one rather than
+				// parent through QalIdParent, while many rows may share that parent, so the type is
 				// many-to-one.
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "QuestionAnswerListLibrary", false);
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "QuestionAnswerListLibrary", false);
 				relation.AddEntityFieldPair(QuestionAnswerListLibraryFields.QalId, QuestionAnswerListLibraryFields.QalIdParent);
 				// The boolean flags are the inverse of the 1:N version above, matching the swapped
 				// PK/FK roles for the same column pair.
