@@ -156,16 +156,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 
-		/// <summary>Returns a new IEntityRelation object, between RiskAssessmentHazardsEntity and RiskAssessmentVesselEntity over the 1:1 relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between RiskAssessmentHazardsEntity and RiskAssessmentVesselEntity over the m:1 relation they have, using the relation between the fields:
 		/// RiskAssessmentHazards.RavId - RiskAssessmentVessel.RavId
 		/// </summary>
 		public virtual IEntityRelation RiskAssessmentVesselEntityUsingRavId
 		{
 			get
 			{
-				// Many hazards may share one vessel, yet this is declared 1:1 from the hazard
+				// Many hazards may share one vessel, so this is declared m:1 from the hazard
 				// side; the false flag makes the hazard the foreign key side.
-				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "RiskAssessmentVessel", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "RiskAssessmentVessel", false);
 				// The vessel's RavId is the primary key and must stay first in the pair.
 				relation.AddEntityFieldPair(RiskAssessmentVesselFields.RavId, RiskAssessmentHazardsFields.RavId);
 				/* InheritanceInfoPkSideEntity is a special filter for TypeDefault fields and inheritance. We have to make a filter on TypeDefault
