@@ -42,17 +42,17 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 
-		/// <summary>Returns a new IEntityRelation object, between SupplierCommodityEntity and SupplierCommodityTypeEntity over the 1:1 relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between SupplierCommodityEntity and SupplierCommodityTypeEntity over the m:1 relation they have, using the relation between the fields:
 		/// SupplierCommodity.SctId - SupplierCommodityType.SctId
 		/// </summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation SupplierCommodityTypeEntityUsingSctId
 		{
 			get
 			{
-				// Declared one to one from this side, while the commodity type declares one to
+				// Declared many to one from this side, matching the commodity type's one to
 				// many over the same SctId fields; the commodity stays on the foreign key side in
 				// both.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "SupplierCommodityType", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "SupplierCommodityType", false);
 				// The commodity type's SctId is the primary key field and comes first.
 				relation.AddEntityFieldPair(HelperClasses.SupplierCommodityTypeFields.SctId, HelperClasses.SupplierCommodityFields.SctId);
 
