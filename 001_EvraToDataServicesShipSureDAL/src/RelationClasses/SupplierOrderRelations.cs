@@ -80,12 +80,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between SupplierOrderEntity and AcccompanyEntity over the 1:n relation they have, using the relation between the fields: Acccompany.CoyId - SupplierOrder.CoyId</summary>
+		/// <summary>Returns a new IEntityRelation object, between SupplierOrderEntity and AcccompanyEntity over the m:1 relation they have, using the relation between the fields: Acccompany.CoyId - SupplierOrder.CoyId</summary>
 		public virtual IEntityRelation AcccompanyEntityUsingCoyId
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "Acccompany", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Acccompany", false);
 				relation.AddEntityFieldPair(AcccompanyFields.CoyId, SupplierOrderFields.CoyId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("AcccompanyEntity", false);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SupplierOrderEntity", true);
@@ -93,12 +93,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between SupplierOrderEntity and CurrencyEntity over the 1:n relation they have, using the relation between the fields: Currency.CurId - SupplierOrder.CurId</summary>
+		/// <summary>Returns a new IEntityRelation object, between SupplierOrderEntity and CurrencyEntity over the m:1 relation they have, using the relation between the fields: Currency.CurId - SupplierOrder.CurId</summary>
 		public virtual IEntityRelation CurrencyEntityUsingCurId
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "Currency", false);
+				IEntityRelation relation = new EntityRelation(RelationType.ManyToOne, "Currency", false);
 				relation.AddEntityFieldPair(CurrencyFields.CurId, SupplierOrderFields.CurId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CurrencyEntity", false);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SupplierOrderEntity", true);
