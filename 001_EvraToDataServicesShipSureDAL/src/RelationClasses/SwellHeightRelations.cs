@@ -33,12 +33,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 
 		#region Class Property Declarations
 
-		/// <summary>Returns a new IEntityRelation object, between SwellHeightEntity and PosporteventEntity over the 1:1 relation they have, using the relation between the fields: SwellHeight.SwhId - Posportevent.SwhIdSwellHeig</summary>
+		/// <summary>Returns a new IEntityRelation object, between SwellHeightEntity and PosporteventEntity over the 1:n relation they have, using the relation between the fields: SwellHeight.SwhId - Posportevent.SwhIdSwellHeig</summary>
 		public virtual IEntityRelation PosporteventEntityUsingSwhIdSwellHeig
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "Posportevents", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "Posportevents", true);
 				relation.AddEntityFieldPair(SwellHeightFields.SwhId, PosporteventFields.SwhIdSwellHeig);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SwellHeightEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("PosporteventEntity", false);
@@ -46,12 +46,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between SwellHeightEntity and PosporteventEntity over the 1:1 relation they have, using the relation between the fields: SwellHeight.SwhId - Posportevent.PsfSeaHeig</summary>
+		/// <summary>Returns a new IEntityRelation object, between SwellHeightEntity and PosporteventEntity over the 1:n relation they have, using the relation between the fields: SwellHeight.SwhId - Posportevent.PsfSeaHeig</summary>
 		public virtual IEntityRelation PosporteventEntityUsingPsfSeaHeig
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "Posportevents_", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "Posportevents_", true);
 				relation.AddEntityFieldPair(SwellHeightFields.SwhId, PosporteventFields.PsfSeaHeig);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SwellHeightEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("PosporteventEntity", false);
@@ -59,12 +59,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between SwellHeightEntity and PosseapassageEntity over the 1:1 relation they have, using the relation between the fields: SwellHeight.SwhId - Posseapassage.SpaSwellHeig</summary>
+		/// <summary>Returns a new IEntityRelation object, between SwellHeightEntity and PosseapassageEntity over the 1:n relation they have, using the relation between the fields: SwellHeight.SwhId - Posseapassage.SpaSwellHeig</summary>
 		public virtual IEntityRelation PosseapassageEntityUsingSpaSwellHeig
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "Posseapassages", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "Posseapassages", true);
 				relation.AddEntityFieldPair(SwellHeightFields.SwhId, PosseapassageFields.SpaSwellHeig);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SwellHeightEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("PosseapassageEntity", false);
@@ -72,12 +72,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between SwellHeightEntity and PosseapassageEntity over the 1:1 relation they have, using the relation between the fields: SwellHeight.SwhId - Posseapassage.SpaSeaHeig</summary>
+		/// <summary>Returns a new IEntityRelation object, between SwellHeightEntity and PosseapassageEntity over the 1:n relation they have, using the relation between the fields: SwellHeight.SwhId - Posseapassage.SpaSeaHeig</summary>
 		public virtual IEntityRelation PosseapassageEntityUsingSpaSeaHeig
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "Posseapassages_", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "Posseapassages_", true);
 				relation.AddEntityFieldPair(SwellHeightFields.SwhId, PosseapassageFields.SpaSeaHeig);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SwellHeightEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("PosseapassageEntity", false);
@@ -85,12 +85,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between SwellHeightEntity and VesPerformanceEntity over the 1:1 relation they have, using the relation between the fields: SwellHeight.SwhId - VesPerformance.SwhId</summary>
+		/// <summary>Returns a new IEntityRelation object, between SwellHeightEntity and VesPerformanceEntity over the 1:n relation they have, using the relation between the fields: SwellHeight.SwhId - VesPerformance.SwhId</summary>
 		public virtual IEntityRelation VesPerformanceEntityUsingSwhId
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(RelationType.OneToOne, "VesPerformances", true);
+				IEntityRelation relation = new EntityRelation(RelationType.OneToMany, "VesPerformances", true);
 				relation.AddEntityFieldPair(SwellHeightFields.SwhId, VesPerformanceFields.SwhId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SwellHeightEntity", true);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesPerformanceEntity", false);
