@@ -311,17 +311,17 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses {
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between VesInventoryEntity and VesInventoryExtraInfoEntity over the m:1 relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between VesInventoryEntity and VesInventoryExtraInfoEntity over the 1:1 relation they have, using the relation between the fields:
 		/// VesInventory.VivId - VesInventoryExtraInfo.VivId
 		/// </summary>
 		public virtual IEntityRelation VesInventoryExtraInfoEntityUsingVivId
 		{
 			get
 			{
-				// This relation is typed ManyToOne but is built the same way as the 1:n relations
+				// This relation is typed OneToOne but is built the same way as the 1:n relations
 				// above: the flag is true, VesInventory's field comes first, and VesInventory gets
 				// the true inheritance flag. Both sides join on VivId.
-				IEntityRelation toReturn = new EntityRelation(RelationType.ManyToOne, "VesInventoryExtraInfo", true);
+				IEntityRelation toReturn = new EntityRelation(RelationType.OneToOne, "VesInventoryExtraInfo", true);
 				toReturn.AddEntityFieldPair(VesInventoryFields.VivId, VesInventoryExtraInfoFields.VivId);
 				toReturn.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesInventoryEntity", true);
 				toReturn.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesInventoryExtraInfoEntity", false);
