@@ -48,16 +48,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between VesVisitAuditLogEntity and VesVisitAuditEventTypeEntity over the 1:1 relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between VesVisitAuditLogEntity and VesVisitAuditEventTypeEntity over the m:1 relation they have, using the relation between the fields:
 		/// VesVisitAuditLog.VaeId - VesVisitAuditEventType.VaeId</summary>
 		public virtual IEntityRelation VesVisitAuditEventTypeEntityUsingVaeId
 		{
 			get
 			{
-				// This is declared OneToOne, while the event type side declares the same field
-				// pair as OneToMany. Both use the same VaeId columns, so a change to the key must
+				// This is declared ManyToOne, the reverse of the OneToMany the event type side
+				// declares for the same field pair. Both use the same VaeId columns, so a change to the key must
 				// be made in both classes.
-				var relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "VesVisitAuditEventType", false);
+				var relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "VesVisitAuditEventType", false);
 				// Same pair as in VesVisitAuditEventTypeRelations: the event type's VaeId is the
 				// primary key and the log's VaeId is the foreign key.
 				relation.AddEntityFieldPair(VesVisitAuditEventTypeFields.VaeId, VesVisitAuditLogFields.VaeId);
