@@ -49,14 +49,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 		
-		/// <summary>Returns a new IEntityRelation object, between VessaccompEntity and CompanyEntity over the 1:n relation they have, using the relation between the fields: Company.CmpId - Vessaccomp.VccCmpid</summary>
+		/// <summary>Returns a new IEntityRelation object, between VessaccompEntity and CompanyEntity over the m:1 relation they have, using the relation between the fields: Company.CmpId - Vessaccomp.VccCmpid</summary>
 		public virtual IEntityRelation CompanyEntityUsingVccCmpid
 		{
 			get
 			{
-				// Declared one-to-many with Company as the primary-key side, while the field pair
-				// still puts the foreign key VccCmpid on Vessaccomp.
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "Company", false);
+				// Declared many-to-one with Company as the primary-key side, and the field pair
+				// puts the foreign key VccCmpid on Vessaccomp.
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Company", false);
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.CompanyFields.CmpId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.VessaccompFields.VccCmpid);
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("CompanyEntity", false);
 				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VessaccompEntity", true);
