@@ -26,16 +26,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 		
 
-		/// <summary>Returns a new IEntityRelation object, between VettingAttributeLookupEntity and VettingCategoryEntity over the 1:1 relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between VettingAttributeLookupEntity and VettingCategoryEntity over the m:1 relation they have, using the relation between the fields:
 		/// VettingAttributeLookup.DefaultCategoryId - VettingCategory.VcId</summary>
 		public virtual IEntityRelation VettingCategoryEntityUsingDefaultCategoryId
 		{
 			get
 			{
-				// This is declared OneToOne, but VettingCategoryRelations declares the same field
-				// pair as OneToMany. One category can therefore have many lookups that point at
+				// This is declared ManyToOne, matching VettingCategoryRelations, which declares the
+				// same field pair as OneToMany. One category can therefore have many lookups that point at
 				// it.
-				var relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "VettingCategory", false);
+				var relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "VettingCategory", false);
 				// The foreign key is DefaultCategoryId, not a field named VcId. A rename in either
 				// class must keep the field pair in step.
 				relation.AddEntityFieldPair(VettingCategoryFields.VcId, VettingAttributeLookupFields.DefaultCategoryId);
