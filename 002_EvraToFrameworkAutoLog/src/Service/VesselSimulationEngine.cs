@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading;
 using EvraTo.Framework.AutoLog.ViewModels.VesselSimulation;
 
@@ -29,7 +30,7 @@ namespace EvraTo.Framework.AutoLog.Service
                 var movementMs = (extremes[index + 1].ReceivedDateTime - extremes[index].ReceivedDateTime).TotalMilliseconds;
 
                 // Duration is built as a seconds-only time string, e.g. 2500 ms becomes "0:0:2.5".
-                _vesselSimulationViewModel.VesselMovementDuration = "0:0:" + (movementMs / 1000).ToString();
+                _vesselSimulationViewModel.VesselMovementDuration = "0:0:" + (movementMs / 1000).ToString(CultureInfo.InvariantCulture);
 
                 _vesselSimulationViewModel.RollRotationAngle = extremes[index + 1].Roll;
                 _vesselSimulationViewModel.PitchRotationAngle = extremes[index + 1].Pitch;
