@@ -95,11 +95,7 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
 
             SeaPassageViewModel = parameter;
 
-            AddIsBusy();
-
             UpdateSeaRoutesFuel();
-
-            RemoveIsBusy();
 
             base.Refresh(parameter);
         }
@@ -107,11 +103,14 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
 
         #region Private Methods
         /// <summary>
-        /// This is async void, so Refresh does not wait for it. The busy flag is removed before the
-        /// service call returns. Any exception after the await is not seen by the caller.
+        /// This is async void, so Refresh does not wait for it. The busy flag is held until the
+        /// work ends, and any exception is shown as an alert.
         /// </summary>
         private async void UpdateSeaRoutesFuel()
         {
+            AddIsBusy();
+            try
+            {
             // Both ports need a UN/LOCODE before the service is called. A missing code shows an
             // alert and leaves the current results unchanged.
             if (string.IsNullOrWhiteSpace(SeaPassageViewModel.FromPortUNCode))
@@ -181,6 +180,15 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
                 CalmSeasFuelG = lastCalmSeasFuelResponseModel.TotalFuelGrams,
                 WeatherAffectedFuelG = lastWeatherAffectedFuelResponseModel.TotalFuelGrams
             };
+            }
+            catch (Exception ex)
+            {
+                VMService.DialogService.Alert($"Could not determine the SeaRoutes estimated fuel consumption. {ex.Message}");
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private void BuildSeaRoutesSeaPassageWaypointFuel(List<SeaRoutesFuelResponseModelInner> calmSeasFuelResponseModel, List<SeaRoutesFuelResponseModelInner> weatherAffectedFuelResponseModel)
