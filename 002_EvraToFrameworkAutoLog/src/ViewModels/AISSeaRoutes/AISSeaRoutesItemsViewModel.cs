@@ -240,10 +240,12 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
             }
             catch (OperationCanceledException)
             { }
-
-            // The busy count is released outside a finally block. It is therefore released after a
-            // cancellation but not after any other exception.
-            this.RemoveIsBusy();
+            finally
+            {
+                // The busy count is released in a finally block, so it is released after a
+                // cancellation and after any other exception.
+                this.RemoveIsBusy();
+            }
 
             return vesselDimensionDetails;
 
