@@ -393,8 +393,8 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
             // Calculate slider value range
             DateTime minimumWeatherTime = GetWeatherTime(SeaPassageViewModel.FromDate, 0.0);
             // Hours needed to sail the whole route at the passage's average speed. For example,
-            // 1200 nm at 12 knots gives 100 hours. An average speed of zero makes this infinity,
-            // or NaN when the route is empty.
+            // 1200 nm at 12 knots gives 100 hours. The passage never reports a zero speed: a
+            // missing, zero or negative one reads as 13 knots.
             double hourOffset = trackDistance / SeaPassageViewModel.AverageSpeed;
             DateTime maximumWeatherTime = GetWeatherTime(SeaPassageViewModel.FromDate, hourOffset);
             // The slider counts 3-hour weather steps. For example, a 100-hour passage floors to 99
@@ -626,7 +626,7 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
 
             // The weather model is also the gate for slider playback. While it is null, moving the
             // slider does nothing.
-            _seaRoutesWeatherModel = await _seaRoutesService.GetSeaRoutesWeatherV2(_seaRoutesRouteResponse, SeaPassageViewModel.AverageSpeed, SeaPassageViewModel.DepartureTime);
+            _seaRoutesWeatherModel = _seaRoutesRouteResponse == null ? null : await _seaRoutesService.GetSeaRoutesWeatherV2(_seaRoutesRouteResponse, SeaPassageViewModel.AverageSpeed, SeaPassageViewModel.DepartureTime);
 
             if (_seaRoutesWeatherModel == null)
             {
@@ -722,6 +722,11 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
 
         private void UpdateSeaRoutesPlot()
         {
+            _seaRoutesRouteResponse = null;
+            _seaRoutePointModel = new SeaRoutesPointModel();
+            _locationCollection = new LocationCollection();
+            _seaRoutesWeatherModel = null;
+
             if (string.IsNullOrWhiteSpace(SeaPassageViewModel.FromPortUNCode))
             {
                 VMService.DialogService.Alert("Cannot plot SeaRoute. From Port [" + SeaPassageViewModel.FromPort + "] has a missing UN/LOCODE");
