@@ -104,7 +104,7 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
                 ToDate = DateTime.Today                
             });
             
-            base.Refresh(_startParameters);
+            Refresh((object)_startParameters);
         }
 
         protected override INavigationChildCollection CreateSideList()
