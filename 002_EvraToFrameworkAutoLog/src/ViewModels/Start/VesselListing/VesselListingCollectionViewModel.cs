@@ -175,10 +175,11 @@ namespace EvraTo.Framework.AutoLog.ViewModels.Start.VesselListing
                 RemoveIsBusy();
             }
 
-            // Null (cancelled) or empty results leave the list and selection untouched; nothing is
-            // cleared here, so a repeated Refresh appends to existing items.
+            // Null (cancelled) or empty results leave the list and selection untouched; otherwise
+            // the existing items are replaced by the loaded vessels.
             if (result != null && result.Any())
             {
+                Clear();
                 AddRange(result.Select(x => new SearchVesselViewModel(x, NavigationContext)).ToList());
                 // Selecting the first vessel triggers OnSelectedItemChanged, which broadcasts it
                 // to other views.
