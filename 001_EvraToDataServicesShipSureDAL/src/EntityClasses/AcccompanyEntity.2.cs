@@ -12,9 +12,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected AcccompanyEntity(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
 			: base(info, context)
 		{
-            // The rule table starts empty on every deserialized instance, so rules set before
-            // serialization are not carried across and must be added again.
+            // The rule table is not carried across serialization, so it is rebuilt here, as
+            // OnInitialized does not run on this path.
             _validationRules = new global::System.Collections.Generic.Dictionary<string, System.Func<string>>();
+            CreateValidationRules();
 			// With fast serialization optimization the related collections and entities are not
 			// read back from the info bag here, and the entity is left with only what the base
 			// constructor restored.

@@ -30,10 +30,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected CrewPersonalDetailEntity(SerializationInfo info, StreamingContext context) 
 			: base(info, context)
         {
-			// The rules dictionary is always created empty here and is never read from the stream.
-			// Rules registered on the instance before serialization do not survive the round trip
-			// and must be added again afterwards.
+			// The rules dictionary is never read from the stream, and OnInitialized does not run
+			// on this path, so the rules are created again here.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// In Fast mode this constructor restores none of the members below, and they keep
 			// their default values here. Only the non-Fast path reads them by name from the
 			// SerializationInfo.

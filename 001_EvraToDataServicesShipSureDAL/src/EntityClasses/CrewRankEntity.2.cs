@@ -31,9 +31,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected CrewRankEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			// Starts empty on every deserialization; the rules dictionary is not read from the
-			// stream, so any validation rules must be added again after this constructor runs.
+			// The rules dictionary is not read from the stream and OnInitialized does not run on
+			// this path, so the validation rules are created again here.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// Under SerializationOptimization.Fast nothing below runs, so no related collection or
 			// referenced entity is restored from the stream by this constructor and every related
 			// field keeps whatever the base constructor left. Any field added to this block must

@@ -20,6 +20,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// Deserialization skips the normal constructors, so the rule map is created here. It
 			// is created in every optimization mode, before any related data is read.
 			_validationRules=new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 
 			// In Fast mode none of the related collections or single references below are read,
 			// and no AfterSave handlers are attached. Only the base constructor's restore applies

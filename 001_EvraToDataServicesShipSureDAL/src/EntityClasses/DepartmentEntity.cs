@@ -106,6 +106,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		protected DepartmentEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			this._validationRules = new Dictionary<string, Func<string>>();
+			this.CreateValidationRules();
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
 			    _fNHOBMasterInvTemplates = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<FNHOBMasterInvTemplateEntity>)info.GetValue("_fNHOBMasterInvTemplates", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<FNHOBMasterInvTemplateEntity>));

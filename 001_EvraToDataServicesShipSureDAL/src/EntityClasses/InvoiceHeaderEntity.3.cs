@@ -401,9 +401,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected InvoiceHeaderEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			// The deserialising constructor rebuilds the rules dictionary so it is never null
-			// after a round trip.
+			// The deserialising constructor rebuilds the rules dictionary and its rules, as
+			// OnInitialized does not run on this path.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// With Fast serialization the related entities and collections are not read here, so
 			// they are not restored by this constructor.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
