@@ -26,12 +26,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			return toReturn;
 		}
 
-		/// <summary>Returns a new IEntityRelation object, between EUMRVVoyageDetailEntity and PoslistEntity over the 1:n relation they have, using the relation between the fields: EUMRVVoyageDetail.PosId - Poslist.PosId. Uses a composite relation: it also includes fields: EUMRVVoyageDetail.VesId - Poslist.VesId</summary>
+		/// <summary>Returns a new IEntityRelation object, between EUMRVVoyageDetailEntity and PoslistEntity over the m:1 relation they have, using the relation between the fields: EUMRVVoyageDetail.PosId - Poslist.PosId. Uses a composite relation: it also includes fields: EUMRVVoyageDetail.VesId - Poslist.VesId</summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation PoslistEntityUsingPosIdVesId
 		{
 			get
 			{
-				var relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "Poslists", false);
+				var relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Poslists", false);
 
 				relation.AddEntityFieldPair(PoslistFields.PosId, EUMRVVoyageDetailFields.PosId);
 				relation.AddEntityFieldPair(PoslistFields.VesId, EUMRVVoyageDetailFields.VesId);

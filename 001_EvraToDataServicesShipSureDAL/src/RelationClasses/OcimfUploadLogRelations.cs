@@ -23,16 +23,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 
 
-		/// <summary>Returns a new IEntityRelation object, between OcimfUploadLogEntity and InspectionEntity over the 1:n relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between OcimfUploadLogEntity and InspectionEntity over the m:1 relation they have, using the relation between the fields:
 		/// OcimfUploadLog.VstId - Inspection.VstId
 		/// </summary>
 		public virtual IEntityRelation InspectionEntityUsingVstId
 		{
 			get
 			{
-				// The type is OneToMany while the flag is false: InspectionEntity is the PK side
+				// The type is ManyToOne and the flag is false: InspectionEntity is the PK side
 				// and the log holds VstId as the FK.
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "Inspection", false);
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Inspection", false);
 				// The PK field InspectionFields.VstId comes first, and the log's VstId second.
 				relation.AddEntityFieldPair(InspectionFields.VstId, OcimfUploadLogFields.VstId);
 
@@ -42,7 +42,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			}
 		}
 
-		/// <summary>Returns a new IEntityRelation object, between OcimfUploadLogEntity and VesselEntity over the 1:n relation they have, using the relation between the fields:
+		/// <summary>Returns a new IEntityRelation object, between OcimfUploadLogEntity and VesselEntity over the m:1 relation they have, using the relation between the fields:
 		/// OcimfUploadLog.VesId - Vessel.VesId
 		/// </summary>
 		public virtual IEntityRelation VesselEntityUsingVesId
@@ -51,7 +51,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// This follows the same pattern as above: Vessel is the PK side over VesId, and
 				// the log is the FK side.
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "Vessel", false);
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Vessel", false);
 				relation.AddEntityFieldPair(VesselFields.VesId, OcimfUploadLogFields.VesId);
 
 				// The false flag sits on the PK side and true on the log, consistent with the

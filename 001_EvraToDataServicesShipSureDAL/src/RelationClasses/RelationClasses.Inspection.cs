@@ -78,12 +78,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 		
 		
-		/// <summary>Returns a new IEntityRelation object, between InspectionEntity and DepartmentEntity over the 1:n relation they have, using the relation between the fields: Department.DepId - Inspection.VstDepId</summary>
+		/// <summary>Returns a new IEntityRelation object, between InspectionEntity and DepartmentEntity over the m:1 relation they have, using the relation between the fields: Department.DepId - Inspection.VstDepId</summary>
 		public virtual IEntityRelation DepartmentEntityUsingVstDepId
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "Department", false);
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Department", false);
 				relation.AddEntityFieldPair(DepartmentFields.DepId, InspectionFields.VstDepId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DepartmentEntity", false);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("InspectionEntity", true);
@@ -92,12 +92,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 		
 		
-		/// <summary>Returns a new IEntityRelation object, between InspectionEntity and UserDetailEntity over the 1:n relation they have, using the relation between the fields: UserDetail.UsrId - Inspection.VstUpdatedBy</summary>
+		/// <summary>Returns a new IEntityRelation object, between InspectionEntity and UserDetailEntity over the m:1 relation they have, using the relation between the fields: UserDetail.UsrId - Inspection.VstUpdatedBy</summary>
 		public virtual IEntityRelation UserDetailEntityUsingVstUpdatedBy
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "UserDetail", false);
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "UserDetail", false);
 				relation.AddEntityFieldPair(UserDetailFields.UsrId, InspectionFields.VstUpdatedBy);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("UserDetailEntity", false);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("InspectionEntity", true);
@@ -134,12 +134,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 		
 		
-		/// <summary>Returns a new IEntityRelation object, between InspectionEntity and PortEntity over the 1:n relation they have, using the relation between the fields: Port.PrtId - Inspection.VstPrtId</summary>
+		/// <summary>Returns a new IEntityRelation object, between InspectionEntity and PortEntity over the m:1 relation they have, using the relation between the fields: Port.PrtId - Inspection.VstPrtId</summary>
 		public virtual IEntityRelation PortEntityUsingVstPrtId
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "Port", false);
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Port", false);
 				relation.AddEntityFieldPair(PortFields.PrtId, InspectionFields.VstPrtId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("PortEntity", false);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("InspectionEntity", true);
@@ -148,12 +148,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		}
 		
 		
-		/// <summary>Returns a new IEntityRelation object, between InspectionEntity and PortEntity over the 1:n relation they have, using the relation between the fields: Port.PrtId - Inspection.VstToPortId</summary>
+		/// <summary>Returns a new IEntityRelation object, between InspectionEntity and PortEntity over the m:1 relation they have, using the relation between the fields: Port.PrtId - Inspection.VstToPortId</summary>
 		public virtual IEntityRelation PortEntityUsingVstToPortId
 		{
 			get
 			{
-				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ToPort", false);
+				IEntityRelation relation = new EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "ToPort", false);
 				relation.AddEntityFieldPair(PortFields.PrtId, InspectionFields.VstToPortId);
 				relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("PortEntity", false);
 				relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("InspectionEntity", true);
