@@ -980,7 +980,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						// When the user id is null, the existing value is kept rather than
 						// cleared. GetCurrentUser is called again for the assignment, so it must
 						// return the same user on both calls.
-						if (contextUserService.GetCurrentUser().UserId != null)
+						if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 						{
 							Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 						}
@@ -996,7 +996,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// user in both its created and updated fields.
 				if (fieldName.EndsWith("UpdatedBy"))
 				{
-					if (contextUserService.GetCurrentUser().UserId != null)
+					if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 					{
 						Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 					}

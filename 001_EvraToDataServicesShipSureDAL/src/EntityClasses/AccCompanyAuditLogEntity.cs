@@ -823,7 +823,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (field.EndsWith("UpdatedBy"))
 				{
-					if (contexUserService.GetCurrentUser().UserId != null)
+					if (contexUserService.GetCurrentUser() != null && contexUserService.GetCurrentUser().UserId != null)
 					{
 						Fields[field].CurrentValue = contexUserService.GetCurrentUser().UserId;
 					}

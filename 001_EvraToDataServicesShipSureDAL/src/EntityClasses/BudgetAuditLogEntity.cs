@@ -1052,10 +1052,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				{
 					if (s.EndsWith("CreatedBy"))
 					{
-						// GetCurrentUser() is called again for each check and each assignment, and
-						// its result is dereferenced without a null check. A missing context user
-						// service or current user throws here rather than leaving the field unset.
-						if (contextUserService.GetCurrentUser().UserId != null)
+						// GetCurrentUser() is called again for each check and each assignment. A
+						// missing context user service throws here; a missing current user leaves
+						// the field unset.
+						if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 						{
 							Fields[s].CurrentValue = contextUserService.GetCurrentUser().UserId;
 						}
@@ -1069,7 +1069,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (s.EndsWith("UpdatedBy"))
 				{
-					if (contextUserService.GetCurrentUser().UserId != null)
+					if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 					{
 						Fields[s].CurrentValue = contextUserService.GetCurrentUser().UserId;
 					}

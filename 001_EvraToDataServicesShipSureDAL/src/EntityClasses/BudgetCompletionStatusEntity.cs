@@ -796,9 +796,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The enum value is stored as its key string through EnumsHelper, not as the enum name
 			// or number. Readers of ComStatus must convert back the same way.
 			this.ComStatus = EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue<EvraTo.DataServices.Shared.Enumerations.Accounts.BudgetCompletionStatus>(requestStatus);
-			// Unlike SetAuditFields, a missing current user is tolerated here and ComUpdatedBy
-			// becomes null. A later save with auto-auditing on will overwrite both update stamps
-			// anyway.
+			// Unlike SetAuditFields, which keeps the old value, a missing current user makes
+			// ComUpdatedBy null here. A later save with auto-auditing on will overwrite both update
+			// stamps when a user is known.
 			this.ComUpdatedBy = currentUser != null ? currentUser.UserId : null;
 			// Local time is used, the same as in SetAuditFields.
 			this.ComUpdatedOn = DateTime.Now;
@@ -816,10 +816,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Audit stamping matches fields by name suffix, so any field ending in CreatedBy,
 				// CreatedOn, UpdatedBy or UpdatedOn is overwritten on save. Created fields are
 				// filled only while IsNew, so an existing row keeps its original creator and
-				// creation time. GetCurrentUser() is dereferenced directly here, so a null current
-				// user throws during save. UpdateCompletionStatus is different: it tolerates a
-				// null user.
-				if (this.IsNew && fieldname.EndsWith("CreatedBy") && userService.GetCurrentUser().UserId != null)
+				// creation time. A null current user leaves the By fields unchanged here, while
+				// UpdateCompletionStatus sets ComUpdatedBy to null.
+				if (this.IsNew && fieldname.EndsWith("CreatedBy") && userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
 				{
 					this.Fields[fieldname].CurrentValue = userService.GetCurrentUser().UserId;
 				}
@@ -831,7 +830,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				// Update fields are stamped on every save, new or not. When the current user id is
 				// null the previous UpdatedBy value is left as it was rather than cleared.
-				if (fieldname.EndsWith("UpdatedBy") && userService.GetCurrentUser().UserId != null)
+				if (fieldname.EndsWith("UpdatedBy") && userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
 				{
 					this.Fields[fieldname].CurrentValue = userService.GetCurrentUser().UserId;
 				}

@@ -1052,11 +1052,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 {
                     if (field.EndsWith("CreatedBy"))
                     {
-                        // GetCurrentUser is called twice for each matching field. The result is
-                        // not null-checked, so a null service or a null user throws here. A user
-                        // whose UserId is null leaves the existing value in place rather than
-                        // clearing it.
-                        if (service.GetCurrentUser().UserId != null)
+                        // GetCurrentUser is called again for each matching field. A null service
+                        // throws here. A missing current user or a user whose UserId is null
+                        // leaves the existing value in place rather than clearing it.
+                        if (service.GetCurrentUser() != null && service.GetCurrentUser().UserId != null)
                             Fields[field].CurrentValue = service.GetCurrentUser().UserId;
                     }
                     // EndsWith matches by suffix, so CreatedOn matches only OblCreatedOn.
@@ -1072,7 +1071,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 }
                 if (field.EndsWith("UpdatedBy"))
                 {
-                    if (service.GetCurrentUser().UserId != null)
+                    if (service.GetCurrentUser() != null && service.GetCurrentUser().UserId != null)
                         Fields[field].CurrentValue = service.GetCurrentUser().UserId;
                 }
                 if (field.EndsWith("UpdatedOn"))

@@ -855,7 +855,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					{
 						// When the current user has no UserId, the by-field keeps whatever value
 						// it already held.
-						if (contextUserService.GetCurrentUser().UserId != null)
+						if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 						{
 							this.Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 						}
@@ -873,7 +873,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (fieldName.EndsWith("UpdatedBy"))
 				{
-					if (contextUserService.GetCurrentUser().UserId != null)
+					if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 					{
 						this.Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 					}

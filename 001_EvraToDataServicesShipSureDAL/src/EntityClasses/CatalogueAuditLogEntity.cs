@@ -869,9 +869,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				{
 					if (fieldName.EndsWith("CreatedBy"))
 					{
-						// GetCurrentUser is called without a null check here, unlike in
-						// SetLogProperties; a null user or a null service throws during save.
-						if (userService.GetCurrentUser().UserId != null)
+						// The service is used without a null check here, unlike in
+						// SetLogProperties; a null service throws during save.
+						if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
 						{
 							this.Fields[fieldName].CurrentValue = userService.GetCurrentUser().UserId;
 						}
@@ -886,7 +886,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				if (fieldName.EndsWith("UpdatedBy"))
 				{
-					if (userService.GetCurrentUser().UserId != null)
+					if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
 					{
 						this.Fields[fieldName].CurrentValue = userService.GetCurrentUser().UserId;
 					}

@@ -736,7 +736,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (field.EndsWith("UpdatedBy"))
 				{
-					if (currentUserService.GetCurrentUser().UserId != null)
+					if (currentUserService.GetCurrentUser() != null && currentUserService.GetCurrentUser().UserId != null)
 					{
 						this.Fields[field].CurrentValue = currentUserService.GetCurrentUser().UserId;
 					}

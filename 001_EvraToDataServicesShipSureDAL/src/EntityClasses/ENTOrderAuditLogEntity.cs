@@ -816,7 +816,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 {
                     if (field.EndsWith("CreatedBy"))
                     {
-                        if (_identity.GetCurrentUser().UserId != null)
+                        if (_identity.GetCurrentUser() != null && _identity.GetCurrentUser().UserId != null)
                             Fields[field].CurrentValue = _identity.GetCurrentUser().UserId;
                     }
 
@@ -826,7 +826,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
                 if (field.EndsWith("UpdatedBy"))
                 {
-                    if (_identity.GetCurrentUser().UserId != null)
+                    if (_identity.GetCurrentUser() != null && _identity.GetCurrentUser().UserId != null)
                         Fields[field].CurrentValue = _identity.GetCurrentUser().UserId;
                 }
                 if (field.EndsWith("UpdatedOn"))

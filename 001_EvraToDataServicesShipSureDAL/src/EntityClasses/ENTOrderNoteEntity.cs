@@ -936,10 +936,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     if (fieldName.EndsWith("CreatedBy"))
                     {
                         // GetCurrentUser is called straight on the located service with no null
-                        // check, unlike the memo helpers. When the user id is null the field keeps
+                        // check, unlike the memo helpers. When the user or its id is null the field keeps
                         // its previous value, which for a new entity may be nothing even though
                         // EonCreatedBy is not nullable.
-                        if (contextUserService.GetCurrentUser().UserId != null)
+                        if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
                         {
                             Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
                         }
@@ -954,7 +954,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 if (fieldName.EndsWith("UpdatedBy"))
                 {
                     // Same rule as the creation fields: a null user id leaves the field unchanged.
-                    if (contextUserService.GetCurrentUser().UserId != null)
+                    if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
                     {
                         Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
                     }

@@ -859,7 +859,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         private void SetAuditFields()
         {
             // The user service is used without a null check and GetCurrentUser is called again for
-            // each matching field, so this needs both to return a value throughout.
+            // each matching field, so this needs the service to be registered.
             var userService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current
                           .GetInstance<EvraTo.DataServices.Shared.Interfaces.IContextUserService>();
 
@@ -871,7 +871,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     {
                         // A null user id leaves the existing value in place rather than clearing
                         // it.
-                        if (userService.GetCurrentUser().UserId != null)
+                        if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
                         {
                             this.Fields[s].CurrentValue = userService.GetCurrentUser().UserId;
                         }
@@ -883,7 +883,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 }
                 if (s.EndsWith("UpdatedBy"))
                 {
-                    if (userService.GetCurrentUser().UserId != null)
+                    if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
                     {
                         this.Fields[s].CurrentValue = userService.GetCurrentUser().UserId;
                     }

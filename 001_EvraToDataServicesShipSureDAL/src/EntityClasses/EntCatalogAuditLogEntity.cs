@@ -103,7 +103,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// If the Entity is a new entity, set the CreatedBy and CreatedOn fields. First 'CreatedBy'...
 					if (fieldName.EndsWith("CreatedBy"))
 					{
-						if (cus.GetCurrentUser().UserId != null)
+						if (cus.GetCurrentUser() != null && cus.GetCurrentUser().UserId != null)
 							Fields[fieldName].CurrentValue = cus.GetCurrentUser().UserId;
 					}
 
@@ -113,7 +113,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// We overwrite the 'UpdatedBy' and 'UpdatedOn' fields always, because we are touching the entity (if you call Save(), we assume you intend to modify the entity)
 				if (fieldName.EndsWith("UpdatedBy"))
 				{
-					if (cus.GetCurrentUser().UserId != null)
+					if (cus.GetCurrentUser() != null && cus.GetCurrentUser().UserId != null)
 						Fields[fieldName].CurrentValue = cus.GetCurrentUser().UserId;
 				}
 				if (fieldName.EndsWith("UpdatedOn"))

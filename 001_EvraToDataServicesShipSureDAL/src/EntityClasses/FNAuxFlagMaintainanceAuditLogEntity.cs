@@ -870,7 +870,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						// A null user id leaves the field at its current value rather than
 						// clearing it. The user is looked up again on every access, so each
 						// matching field costs one or two service calls.
-						if (contextUserService.GetCurrentUser().UserId != null)
+						if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 						{
 							this.Fields[field].CurrentValue = contextUserService.GetCurrentUser().UserId;
 						}
@@ -885,7 +885,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				if (field.EndsWith("UpdatedBy"))
 				{
-					if (contextUserService.GetCurrentUser().UserId != null)
+					if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 					{
 						this.Fields[field].CurrentValue = contextUserService.GetCurrentUser().UserId;
 					}

@@ -554,7 +554,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				{
 					if (fieldName.EndsWith("CreatedBy"))
 					{
-						if (contextProvider.GetCurrentUser().UserId != null)
+						if (contextProvider.GetCurrentUser() != null && contextProvider.GetCurrentUser().UserId != null)
 							Fields[fieldName].CurrentValue = contextProvider.GetCurrentUser().UserId;
 					}
 
@@ -565,7 +565,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				if (fieldName.EndsWith("UpdatedBy"))
 				{
-					if (contextProvider.GetCurrentUser().UserId != null)
+					if (contextProvider.GetCurrentUser() != null && contextProvider.GetCurrentUser().UserId != null)
 						Fields[fieldName].CurrentValue = contextProvider.GetCurrentUser().UserId;
 				}
 

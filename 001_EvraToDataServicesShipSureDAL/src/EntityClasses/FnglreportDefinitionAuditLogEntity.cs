@@ -817,7 +817,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				//use case for edited by, is delete operation too - the user has edited the record, by deleting it
 				if (fieldname.EndsWith("UpdatedBy"))
-					if (contextuserservice.GetCurrentUser().UserId != null)
+					if (contextuserservice.GetCurrentUser() != null && contextuserservice.GetCurrentUser().UserId != null)
 						Fields[fieldname].CurrentValue = contextuserservice.GetCurrentUser().UserId;
 				if (fieldname.EndsWith("UpdatedOn")) Fields[fieldname].CurrentValue = System.DateTime.Now;
 			}

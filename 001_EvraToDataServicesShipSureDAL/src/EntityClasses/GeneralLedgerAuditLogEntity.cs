@@ -954,7 +954,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 //UpdatedBy
                 if (field.EndsWith("UpdatedBy"))
                 {
-                    if (userService.GetCurrentUser().UserId != null)
+                    if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
                     {
                         this.Fields[field].CurrentValue = userService.GetCurrentUser().UserId;
                     }

@@ -1006,7 +1006,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void SetAuditFields()
 		{
 			// The service is used below without a null check, and GetCurrentUser() is called again
-			// for each match, so a missing service or user raises an exception during save. Set
+			// for each match, so a missing service raises an exception during save. Set
 			// ByPassAutoAuditing to skip this step.
 			var m_ContextUserService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<EvraTo.DataServices.Shared.Interfaces.IContextUserService>();
 
@@ -1017,7 +1017,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// A null user id leaves the existing CreatedBy value in place instead of
 					// overwriting it with null.
 					if (fieldName.EndsWith("CreatedBy"))
-						if (m_ContextUserService.GetCurrentUser().UserId!=null)
+						if (m_ContextUserService.GetCurrentUser() != null && m_ContextUserService.GetCurrentUser().UserId!=null)
 							Fields[fieldName].CurrentValue = m_ContextUserService.GetCurrentUser().UserId;
 					// CreatedOn and UpdatedOn take local server time from DateTime.Now, while
 					// SetLogProperties stores HalUpdatedUtc as UTC. The two timestamps can differ
@@ -1027,7 +1027,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 
 				if (fieldName.EndsWith("UpdatedBy"))
-					if (m_ContextUserService.GetCurrentUser().UserId != null)
+					if (m_ContextUserService.GetCurrentUser() != null && m_ContextUserService.GetCurrentUser().UserId != null)
 						Fields[fieldName].CurrentValue = m_ContextUserService.GetCurrentUser().UserId;
 				if (fieldName.EndsWith("UpdatedOn"))
 					Fields[fieldName].CurrentValue = DateTime.Now;

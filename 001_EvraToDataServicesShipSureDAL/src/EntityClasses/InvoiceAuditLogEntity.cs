@@ -833,7 +833,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		private void SetAuditFields()
 		{
 			// The located user service is dereferenced without a null check here, unlike in
-			// SetLogProperties. This path therefore needs a registered service and a current user.
+			// SetLogProperties. This path therefore needs a registered service.
 			var serv = ServiceLocator.Current.GetInstance<EvraTo.DataServices.Shared.Interfaces.IContextUserService>();
 			foreach (string fieldname in this.Fields.GetFieldNames())
 			{
@@ -862,7 +862,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// save unless ByPassAutoAuditing is set.
 				if (fieldname.EndsWith("UpdatedBy"))
 				{
-					if (serv.GetCurrentUser().UserId != null)
+					if (serv.GetCurrentUser() != null && serv.GetCurrentUser().UserId != null)
 					{
 						this.Fields[fieldname].CurrentValue = serv.GetCurrentUser().UserId;
 					}

@@ -612,7 +612,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				if (field.EndsWith("UpdatedBy"))
 				{
-					if (serviceContext.GetCurrentUser().UserId != null)
+					if (serviceContext.GetCurrentUser() != null && serviceContext.GetCurrentUser().UserId != null)
 					{
 						this.Fields[field].CurrentValue = serviceContext.GetCurrentUser().UserId;
 					}

@@ -858,10 +858,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 {
                     if (fieldName.EndsWith("CreatedBy"))
                     {
-                        // A null user id leaves the By field untouched rather than clearing it.
-                        // GetCurrentUser is called again for each field, and a null user or a null
-                        // service throws here.
-                        if (cus.GetCurrentUser().UserId != null)
+                        // A null user or user id leaves the By field untouched rather than clearing it.
+                        // GetCurrentUser is called again for each field, and a null service throws
+                        // here.
+                        if (cus.GetCurrentUser() != null && cus.GetCurrentUser().UserId != null)
                         {
                             this.Fields[fieldName].CurrentValue = cus.GetCurrentUser().UserId;
                         }
@@ -875,7 +875,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 }
                 if (fieldName.EndsWith("UpdatedBy"))
                 {
-                    if (cus.GetCurrentUser().UserId != null)
+                    if (cus.GetCurrentUser() != null && cus.GetCurrentUser().UserId != null)
                     {
                         this.Fields[fieldName].CurrentValue = cus.GetCurrentUser().UserId;
                     }

@@ -783,8 +783,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		private void SetAuditFields()
 			{
-			// The user service and the current user are used without null checks here, so a
-			// missing service or user throws during save.
+			// The user service is used without a null check here, so a missing service throws
+			// during save; a missing current user leaves the By fields unchanged.
 			var contextUserService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<EvraTo.DataServices.Shared.Interfaces.IContextUserService>();
 			foreach (var fieldName in Fields.GetFieldNames())
 				{
@@ -794,7 +794,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						{
 						// A null user id leaves the existing value in place instead of overwriting
 						// it with null.
-						if (contextUserService.GetCurrentUser().UserId != null)
+						if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 							Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 						}
 					if (fieldName.EndsWith("CreatedOn"))
@@ -804,7 +804,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					}
 				if (fieldName.EndsWith("UpdatedBy"))
 					{
-					if (contextUserService.GetCurrentUser().UserId != null)
+					if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 						Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 					}
 				if (fieldName.EndsWith("UpdatedOn"))

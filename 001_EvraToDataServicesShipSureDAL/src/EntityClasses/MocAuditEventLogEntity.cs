@@ -864,8 +864,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// </summary>
         private void SetAuditFields()
         {
-            // Unlike SetLogProperties, this method does not check the located service or its
-            // current user for null. An absent user throws before validation runs.
+            // Unlike SetLogProperties, this method does not check the located service for null.
+            // An absent current user leaves the By fields unchanged.
             var user = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<EvraTo.DataServices.Shared.Interfaces.IContextUserService>();
             foreach (var fieldName in Fields.GetFieldNames())
             {
@@ -875,7 +875,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     {
                         // A null user id leaves any existing creator in place instead of clearing
                         // it.
-                        if (user.GetCurrentUser().UserId != null)
+                        if (user.GetCurrentUser() != null && user.GetCurrentUser().UserId != null)
                             Fields[fieldName].CurrentValue = user.GetCurrentUser().UserId;
                     }
                     if (fieldName.EndsWith("CreatedOn"))
@@ -889,7 +889,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     // refreshed on inserts and on updates alike.
                     if (fieldName.EndsWith("UpdatedBy"))
                     {
-                        if (user.GetCurrentUser().UserId != null)
+                        if (user.GetCurrentUser() != null && user.GetCurrentUser().UserId != null)
                             Fields[fieldName].CurrentValue = user.GetCurrentUser().UserId;
                     }
                     if (fieldName.EndsWith("UpdatedOn"))

@@ -737,7 +737,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				if (lfield.EndsWith("UpdatedBy"))
 				{
-					if (luser.GetCurrentUser().UserId != null)
+					if (luser.GetCurrentUser() != null && luser.GetCurrentUser().UserId != null)
 						Fields[lfield].CurrentValue = luser.GetCurrentUser().UserId;
 				}
 

@@ -1095,7 +1095,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				if (property.EndsWith("UpdatedBy"))
 				{
-					if (userService.GetCurrentUser().UserId != null)
+					if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
 					{
 						Fields[property].CurrentValue = userService.GetCurrentUser().UserId;
 					}

@@ -1062,11 +1062,10 @@ protected override void OnInitialized()
 				{
 					if (fieldname.EndsWith("CreatedBy"))
 					{
-						// GetCurrentUser is called with no null check here, unlike in
-						// SetLogProperties. A missing current user throws at this point instead of
-						// leaving the field unset. A null UserId leaves CreatedBy at its existing
+						// A missing current user leaves the field unset, as in SetLogProperties.
+						// A null UserId leaves CreatedBy at its existing
 						// value.
-						if (userInfoService.GetCurrentUser().UserId != null)
+						if (userInfoService.GetCurrentUser() != null && userInfoService.GetCurrentUser().UserId != null)
 							Fields[fieldname].CurrentValue = userInfoService.GetCurrentUser().UserId;
 					}
 					if (fieldname.EndsWith("CreatedOn"))
@@ -1074,7 +1073,7 @@ protected override void OnInitialized()
 				}
 				if (fieldname.EndsWith("UpdatedBy"))
 				{
-					if (userInfoService.GetCurrentUser().UserId != null)
+					if (userInfoService.GetCurrentUser() != null && userInfoService.GetCurrentUser().UserId != null)
 						Fields[fieldname].CurrentValue = userInfoService.GetCurrentUser().UserId;
 				}
 				if (fieldname.EndsWith("UpdatedOn"))

@@ -724,8 +724,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		private void SetAuditFields()
 		{
-			// This assumes a registered user service and a non-null current user; otherwise the
-			// UserId reads below throw.
+			// This assumes a registered user service; a missing current user leaves the By fields
+			// unchanged.
 			var userService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<Shared.Interfaces.IContextUserService>();
 
 			foreach (string fieldName in Fields.GetFieldNames())
@@ -755,7 +755,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				if (fieldName.EndsWith("UpdatedBy"))
 				{
 					// PalUpdatedBy is NVarChar(8), so the UserId has to fit eight characters.
-					if (userService.GetCurrentUser().UserId != null)
+					if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
 					{
 						Fields[fieldName].CurrentValue = userService.GetCurrentUser().UserId;
 					}

@@ -798,7 +798,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Check if updated by
 				if (field.EndsWith("UpdatedBy"))
 				{
-					if (contextUserService.GetCurrentUser().UserId != null)
+					if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 					{
 						Fields[field].CurrentValue = contextUserService.GetCurrentUser().UserId;
 					}

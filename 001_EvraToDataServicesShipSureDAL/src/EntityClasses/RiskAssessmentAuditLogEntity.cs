@@ -870,7 +870,7 @@ using Microsoft.Practices.ServiceLocation;
 
                 if (name.EndsWith("UpdatedBy"))
                 {
-                    if (userService.GetCurrentUser().UserId != null)
+                    if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
                     {
                         this.Fields[name].CurrentValue = userService.GetCurrentUser().UserId;
                     }

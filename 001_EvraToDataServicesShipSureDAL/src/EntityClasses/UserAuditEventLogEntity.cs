@@ -527,7 +527,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     {
                         // A null UserId leaves the existing value in place rather than overwriting
                         // it with null.
-                        if (userService.GetCurrentUser().UserId !=null)
+                        if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId !=null)
                             Fields[fieldName].CurrentValue = userService.GetCurrentUser().UserId;
                     }
 
@@ -542,7 +542,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 // therefore gets matching created and updated values.
                 if (fieldName.EndsWith("UpdatedBy"))
                 {
-                    if (userService.GetCurrentUser().UserId != null)
+                    if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
                         Fields[fieldName].CurrentValue = userService.GetCurrentUser().UserId;
                 }
 

@@ -962,7 +962,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				if (fieldName.EndsWith("UpdatedBy"))
 				{
-					if (contextUserService.GetCurrentUser().UserId != null)
+					if (contextUserService.GetCurrentUser() != null && contextUserService.GetCurrentUser().UserId != null)
 					{
 						Fields[fieldName].CurrentValue = contextUserService.GetCurrentUser().UserId;
 					}

@@ -784,7 +784,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 }
                 if (fieldName.EndsWith("UpdatedBy"))
                 {
-                    if (userContext.GetCurrentUser().UserId != null)
+                    if (userContext.GetCurrentUser() != null && userContext.GetCurrentUser().UserId != null)
                     {
                         this.Fields[fieldName].CurrentValue = userContext.GetCurrentUser().UserId;
                     }

@@ -463,9 +463,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		private void SetAuditFields()
 		{
-			// GetCurrentUser() is called again for each matching field and its result is not
-			// null-checked. A user service that returns no current user makes this throw, unlike
-			// the guarded path in SetLogProperties.
+			// GetCurrentUser() is called again for each matching field. A user service that
+			// returns no current user leaves the By fields unchanged, as in SetLogProperties.
 			var userService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<EvraTo.DataServices.Shared.Interfaces.IContextUserService>();
 			// The audit fields are found by name suffix, not by a fixed list. In this entity only
 			// VsaUpdatedBy and VsaUpdatedOn match, and the CreatedBy and CreatedOn branches find
@@ -492,7 +491,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 				if (field.EndsWith("UpdatedBy"))
 				{
-					if (userService.GetCurrentUser().UserId != null)
+					if (userService.GetCurrentUser() != null && userService.GetCurrentUser().UserId != null)
 						this.Fields[field].CurrentValue = userService.GetCurrentUser().UserId;
 				}
 				if (field.EndsWith("UpdatedOn"))
