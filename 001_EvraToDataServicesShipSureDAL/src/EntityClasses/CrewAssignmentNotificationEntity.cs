@@ -87,8 +87,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected CrewAssignmentNotificationEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
             // The deserialization constructor does not run field initializers, so the rule
-            // dictionary is created here.
+            // dictionary is created here and its rules are added.
             _validationRules = new Dictionary<string, Func<string>>();
+            CreateValidationRules();
 			// In Fast serialization mode the related entities are not written to the stream, so
 			// nothing is read back for them here.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)

@@ -103,9 +103,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected CrewContactDetailEntity(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
 		{
 			// Binary deserialisation skips field initialisers and OnInitialized, so the rule
-			// dictionary is recreated empty here and ValidateThis on a deserialised instance runs
-			// no rules.
+			// dictionary is recreated here and its rules are added again.
 			_validationRules = new System.Collections.Generic.Dictionary<string, System.Func<string>>();
+			CreateValidationRules();
 
 			// Related entities are only present in the stream when fast serialisation is off,
 			// matching GetObjectData; each one is re-hooked to OnEntityAfterSave because event

@@ -112,6 +112,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected CrewDocumentTypeGroupEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
+			// OnInitialized is not called on this path, so the rules are created here.
+			CreateValidationRules();
 			// Under Fast optimization GetObjectData never writes the collection entries, so they
 			// must not be read back here. Change this condition only together with the one in
 			// GetObjectData.

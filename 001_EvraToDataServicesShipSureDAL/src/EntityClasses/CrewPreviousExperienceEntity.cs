@@ -85,10 +85,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected CrewPreviousExperienceEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			// The rule set is recreated empty because delegates are not serialized. No rules are
-			// added on this path, so a deserialized instance is validated against no rules of its
-			// own.
+			// The rule set is recreated because delegates are not serialized, and its rules are
+			// added again here.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// Related entities are read back only when the non-Fast mode was used to write them.
 			// This must match GetObjectData, which writes them only under the same condition.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)

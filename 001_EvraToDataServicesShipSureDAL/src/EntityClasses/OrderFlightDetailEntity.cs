@@ -86,9 +86,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected OrderFlightDetailEntity(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
-			// Starts with an empty rule set. CreateValidationRules is only called from
-			// OnInitialized, which this constructor does not call directly.
+			// OnInitialized is not called on this path, so the rules are created here.
 			this._validationRules = new Dictionary<string, Func<string>>();
+			this.CreateValidationRules();
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
 				// This read must match GetObjectData, which writes "_orderFreightDetail" only when

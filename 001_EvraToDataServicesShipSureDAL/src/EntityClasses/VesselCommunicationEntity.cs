@@ -126,10 +126,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// rule dictionary are recreated here. Without this, ValidateThis would hit a null
 			// dictionary.
 			regex = new Regex(@"^([\w\.\-]+)@([\w\-\.]+)([.]+[(\w)]{2,3})", RegexOptions.IgnoreCase);
-			// The dictionary stays empty until OnInitialized calls CreateValidationRules. With no
-			// rules, ValidateThis reports the entity valid unless field errors are already
-			// recorded.
+			// OnInitialized does not run on this path, so the rules are created here.
 			_validationRules = new Dictionary<string, Func<string>>();			
+			CreateValidationRules();
 			// Under Fast serialization the related entities are not written, matching
 			// GetObjectData, so they are not read back either.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)

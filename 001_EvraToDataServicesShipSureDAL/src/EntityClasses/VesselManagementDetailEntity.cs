@@ -106,6 +106,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected VesselManagementDetailEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
+			// OnInitialized is not called on this path, so the rules are created here.
+			CreateValidationRules();
 			// Under fast serialization the base class carries the related data, so nothing here is
 			// read. The keys read here must match the names written in GetObjectData.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)

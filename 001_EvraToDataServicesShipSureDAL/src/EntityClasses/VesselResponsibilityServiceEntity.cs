@@ -107,9 +107,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected VesselResponsibilityServiceEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			// The deserialization constructor runs no field initializers, so the rules dictionary
-			// is created here. No rules are added on this path, so ValidateThis on a deserialized
-			// instance checks nothing unless OnInitialized also runs.
+			// is created here and its rules are added, as OnInitialized does not run on this path.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 
 			// Related entities were written only when not using Fast serialization, so they are
 			// read back only in the same mode. The two sides must stay in step with GetObjectData.
