@@ -1536,7 +1536,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		private void AddEffectiveDateValidation()
 		{
-			_validationRules[CurrencyHistoryFieldIndex.CrhDateEffective.ToString()] = () => ((this.CrhDateEffective != null) ? string.Empty :
+			_validationRules[CurrencyHistoryFieldIndex.CrhDateEffective.ToString()] = () => ((this.CrhDateEffective != default(DateTime)) ? string.Empty :
 			"Effective Date is missing");
 		}
 
