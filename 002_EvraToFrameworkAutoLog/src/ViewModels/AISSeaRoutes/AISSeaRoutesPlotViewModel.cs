@@ -327,6 +327,8 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
 
             SeaPassageViewModel = parameter;
             AddIsBusy();
+            try
+            {
             _isShowingWeather = false;
             // Playback is stopped and the old plots are cleared before the new passage is drawn,
             // so nothing from the previous passage stays on screen.
@@ -343,7 +345,6 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
             if (string.IsNullOrWhiteSpace(mmsi))
             {
                 VMService.DialogService.Alert("MMSI cannot be located for selected vessel. Please add a Vessel Communication of type MMSI Number to use this feature");
-                RemoveIsBusy();
                 return;
             }
 
@@ -370,8 +371,17 @@ namespace EvraTo.Framework.AutoLog.ViewModels.AISSeaRoutes
             SetMapLocation();
 
             InitialiseVesselSimulation();
-
-            RemoveIsBusy();
+            }
+            catch (Exception ex)
+            {
+                // Refresh is async void: an exception escaping it would end the program.
+                VMService.DialogService.Alert($"Could not plot the sea passage. {ex.Message}");
+                return;
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
 
             #endregion sea passage data
