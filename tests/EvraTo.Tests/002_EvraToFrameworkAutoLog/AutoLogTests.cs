@@ -112,6 +112,21 @@ namespace EvraTo.Tests.AutoLog
         }
 
         [Fact]
+        public async Task TheSeaRouteScreen_StartedWithAVesselId_GivesItsListThisYearsDates()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                var screen = new AISSeaRoutesViewModel();
+                screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext()), "VES1");
+                await Until(() => api.Requests.Any(r => r.Path.EndsWith("/GetAutoLogSeaPassages")));
+
+                var list = (AISSeaRoutesItemsViewModel)screen.SideList;
+                Assert.Equal(new DateTime(DateTime.Today.Year, 1, 1), list.FromDate);
+                Assert.Equal(DateTime.Today, list.ToDate);
+            }
+        }
+
+        [Fact]
         public void APassageOfTheList_FillsTheSeaRouteDetail_AnythingElseClearsIt()
         {
             var detail = new AISSeaRoutesItemViewModel(NavigationContext.DesignContext());

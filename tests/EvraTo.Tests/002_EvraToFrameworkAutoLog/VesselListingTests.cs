@@ -8,6 +8,7 @@ using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.AutoLog.ViewModels.Start;
+using EvraTo.Framework.AutoLog.ViewModels.Start.VesselListing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
@@ -28,9 +29,11 @@ namespace EvraTo.Tests.AutoLog
     {
         private const string Previews = "{\"Result\":[{\"Id\":\"VES1\",\"Name\":\"Alpha\"},{\"Id\":\"VES2\",\"Name\":\"Beta\"}],\"TotalPages\":1,\"TotalRecords\":2,\"PageSize\":20,\"PageNumber\":1}";
 
+        private readonly ProgramServices _program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
+
         public VesselListingTests()
         {
-            new ProgramServices(ProgramServices.Jwt("jwt-1")).Container.RegisterInstance(new Mock<IModuleService>().Object);
+            _program.Container.RegisterInstance(new Mock<IModuleService>().Object);
         }
 
         private static Task<ScrollResult<List<VesselPreviewViewModel>>> GetItems(StartItemsViewModel list)
@@ -52,6 +55,25 @@ namespace EvraTo.Tests.AutoLog
                 Assert.Equal(new[] { "VES1", "VES2" }, page.Result.Select(x => x.Entity.Id));
                 Assert.Same(page.Result[0], list.SelectedItem);
                 Assert.Contains("\"FleetId\":\"FLT7\"", api.Requests.Single(r => r.Path.EndsWith("/GetVesselPreviewsPaged")).Body);
+            }
+        }
+
+        [Fact]
+        public async Task RefreshingAVesselListingAgain_ShowsEachVesselOnce()
+        {
+            const string vessels = "[{\"VesselId\":\"VES1\"},{\"VesselId\":\"VES2\"}]";
+            using (new LocalApi(r => r.Path.EndsWith("/GetVesselList") ? Tuple.Create(200, vessels) : Tuple.Create(404, "")))
+            {
+                var session = new Mock<IUserSession>();
+                session.Setup(s => s.GetCurrentUser()).ReturnsAsync(new User { UserId = "U1" });
+                _program.Container.RegisterInstance(session.Object);
+                var listing = new VesselListingCollectionViewModel(NavigationContext.DesignContext(), new UserMenuItem { Identifier = "FLT7", UserMenuItemType = UserMenuItemType.Fleet }, null);
+                var getVesselDetails = typeof(VesselListingCollectionViewModel).GetMethod("GetVesselDetails", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                await (Task)getVesselDetails.Invoke(listing, new object[] { null });
+                await (Task)getVesselDetails.Invoke(listing, new object[] { null });
+
+                Assert.Equal(new[] { "VES1", "VES2" }, listing.Select(x => x.Entity.VesselId));
             }
         }
 
