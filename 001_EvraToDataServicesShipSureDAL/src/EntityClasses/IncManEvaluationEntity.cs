@@ -261,6 +261,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
             #if !CF // Not for .net CF 3.5
                 if(global::SD.LLBLGen.Pro.ORMSupportClasses.SerializationHelper.Optimization == global::SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast)
                 {
+                    base.GetObjectData(info, context);
                     return;
                 }
 
