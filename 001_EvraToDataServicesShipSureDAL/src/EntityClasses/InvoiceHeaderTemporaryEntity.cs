@@ -160,14 +160,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			purchaseInvoice.InhTotalEuro = InvoiceDetailTemporaries.Sum(d => d.LineItemEur);
 			purchaseInvoice.InhTotalLocal = InvoiceDetailTemporaries.Sum(d => d.LineItemLocal);
 			purchaseInvoice.InhIndid = IndId;
-			// Credit notes negate four of the five totals, e.g. 250.00 becomes -250.00.
-			// InhTotalLocal keeps its sign.
+			// Credit notes negate all five totals, e.g. 250.00 becomes -250.00.
 			if (isCreditInvoice)
 			{
 				purchaseInvoice.InhTotalCurr *= revsalesMultiplier;
 				purchaseInvoice.InhTotalBase *= revsalesMultiplier;
 				purchaseInvoice.InhTotalUsd *= revsalesMultiplier;
 				purchaseInvoice.InhTotalEuro *= revsalesMultiplier;
+				purchaseInvoice.InhTotalLocal *= revsalesMultiplier;
 			}
 
 			// This purchase invoice is built with automatic auditing switched off.
