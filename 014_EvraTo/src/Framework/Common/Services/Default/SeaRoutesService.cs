@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -49,7 +50,7 @@ namespace EvraTo.Framework.Common.Services.Default
             string json = JsonConvert.SerializeObject(routePoints);
             var httpContent = new StringContent(json, Encoding.UTF8, "application/json");
 
-            string uri = "https://api.searoutes.com/fs/fuel?speed=" + speed + "&departure=" + departureTime;
+            string uri = "https://api.searoutes.com/fs/fuel?speed=" + speed.ToString(CultureInfo.InvariantCulture) + "&departure=" + departureTime.ToString(CultureInfo.InvariantCulture);
 
             var response = await _client.PostAsync(uri, httpContent);
             if (response.StatusCode != HttpStatusCode.OK)
@@ -152,7 +153,7 @@ namespace EvraTo.Framework.Common.Services.Default
             {
                 // The service takes coordinates as longitude,latitude, with the two points
                 // separated by ';'.
-                string seaRouteRequest = "https://api.searoutes.com/route/v2/sea/" + fromLocation.Longitude + "," + fromLocation.Latitude + ";" + toLocation.Longitude + "," + toLocation.Latitude + "/plan?avoidInland=true&imo=" + imo;
+                string seaRouteRequest = "https://api.searoutes.com/route/v2/sea/" + fromLocation.Longitude.ToString(CultureInfo.InvariantCulture) + "," + fromLocation.Latitude.ToString(CultureInfo.InvariantCulture) + ";" + toLocation.Longitude.ToString(CultureInfo.InvariantCulture) + "," + toLocation.Latitude.ToString(CultureInfo.InvariantCulture) + "/plan?avoidInland=true&imo=" + imo;
 
                 var response = _client.GetAsync(seaRouteRequest).Result;
                 if (response.StatusCode != HttpStatusCode.OK)
@@ -182,7 +183,7 @@ namespace EvraTo.Framework.Common.Services.Default
             {
                 string json = JsonConvert.SerializeObject(routeResponse);
                 var httpContent = new StringContent(json, Encoding.UTF8, "application/json");
-                string uri = "https://api.searoutes.com/weather/v2/track?speed=" + vesselSpeed + "&departure=" + departureTime;
+                string uri = "https://api.searoutes.com/weather/v2/track?speed=" + vesselSpeed.ToString(CultureInfo.InvariantCulture) + "&departure=" + departureTime.ToString(CultureInfo.InvariantCulture);
 
                 var response = await _client.PostAsync(uri, httpContent);
                 // A non-OK status is thrown inside the try, so it reaches the caller wrapped in
@@ -208,10 +209,10 @@ namespace EvraTo.Framework.Common.Services.Default
         {
             // Vessel parameters are added to the query only when they are positive, so zero, the
             // default, leaves them out.
-            string searouteSpeed = vesselSpeed > 0 ? "&speed=" + vesselSpeed : String.Empty;
-            string searouteLength = vesselLength > 0 ? "&length=" + vesselLength : String.Empty;
-            string searouteWidth = vesselWidth > 0 ? "&width=" + vesselWidth : String.Empty;
-            string searouteDraft = vesselDraft > 0 ? "&draft=" + vesselDraft : String.Empty;
+            string searouteSpeed = vesselSpeed > 0 ? "&speed=" + vesselSpeed.ToString(CultureInfo.InvariantCulture) : String.Empty;
+            string searouteLength = vesselLength > 0 ? "&length=" + vesselLength.ToString(CultureInfo.InvariantCulture) : String.Empty;
+            string searouteWidth = vesselWidth > 0 ? "&width=" + vesselWidth.ToString(CultureInfo.InvariantCulture) : String.Empty;
+            string searouteDraft = vesselDraft > 0 ? "&draft=" + vesselDraft.ToString(CultureInfo.InvariantCulture) : String.Empty;
             HttpWebRequest wr = (HttpWebRequest)WebRequest.Create("https://api.searoutes.com/gr/route/" + fromPortLonLat + "/" + toPortLonLat + "?avoidInland=false&rivers=allow&roads=allow" + searouteSpeed + searouteLength + searouteWidth + searouteDraft);
             wr.Method = "GET";
             wr.Headers.Add("x-api-key", _seaRoutesKey);
@@ -276,7 +277,7 @@ namespace EvraTo.Framework.Common.Services.Default
             dynamic jsonObj = JsonConvert.DeserializeObject(json);
             // No separator goes between the two parts, so lon 4.4 and lat 51.9 become
             // "lon:4.4lat:51.9".
-            return "lon:" + jsonObj["lon"] + "lat:" + jsonObj["lat"];
+            return "lon:" + jsonObj["lon"].ToString(CultureInfo.InvariantCulture) + "lat:" + jsonObj["lat"].ToString(CultureInfo.InvariantCulture);
         }
     }
 }
