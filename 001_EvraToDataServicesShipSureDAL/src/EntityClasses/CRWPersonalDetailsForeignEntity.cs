@@ -87,6 +87,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected CRWPersonalDetailsForeignEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
+			CreateValidationRules();
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
 				_crewPersonalDetail = (CrewPersonalDetailEntity)info.GetValue("_crewPersonalDetail", typeof(CrewPersonalDetailEntity));

@@ -103,6 +103,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The rule dictionary is created anew here because field initializers do not run on
 			// this deserialization path.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// Related entities are restored only for non-fast serialization, since only that mode
 			// wrote them in GetObjectData. The AfterSave handlers are re-hooked here because event
 			// subscriptions are not serialized.

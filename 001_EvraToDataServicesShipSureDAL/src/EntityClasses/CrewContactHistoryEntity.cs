@@ -93,9 +93,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			: base(info, context)
 		{
 			// The deserialization constructor bypasses InitClassEmpty, so OnInitialized does not
-			// run and no rules are created here. An entity built this way validates as having no
-			// rules unless something else fills the dictionary.
+			// run and the rules are created here.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// Under Fast serialization the related entities and collections are not written by
 			// GetObjectData, so they are not read back here either. Both sides must use the same
 			// optimization setting.

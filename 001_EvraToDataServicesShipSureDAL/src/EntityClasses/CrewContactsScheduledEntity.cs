@@ -113,6 +113,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			: base(info, context)
 		{
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{ 
 				_crewContactHistory = (CrewContactHistoryEntity)info.GetValue("_crewContactHistory", typeof(CrewContactHistoryEntity));

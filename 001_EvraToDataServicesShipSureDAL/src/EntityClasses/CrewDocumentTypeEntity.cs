@@ -115,6 +115,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The deserialization path builds its own rule dictionary, so a deserialized instance
 			// never shares rules with another instance.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// The serialized payload contains the member graph only when the optimization is not
 			// Fast. This branch must mirror the same condition in GetObjectData, or reading would
 			// fail on missing names.

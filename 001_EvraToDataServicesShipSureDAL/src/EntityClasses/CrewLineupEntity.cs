@@ -95,9 +95,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected CrewLineupEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			// Deserialization skips InitClassEmpty, so only an empty rule set is created here and
-			// ValidateThis finds no rules to run for a deserialized instance.
+			// Deserialization skips InitClassEmpty, so the rule set is created here.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// Under Fast serialization the related entities and collections are not written or
 			// read here, so a fast-deserialized entity comes back without its navigators.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
@@ -1395,7 +1395,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>
 		/// Rules are built after base initialisation; every constructor path reaches this through
-		/// InitClassEmpty, and the deserialization constructor builds an empty rule set instead.
+		/// InitClassEmpty, and the deserialization constructor builds the rules itself.
 		/// </summary>
 		protected override void OnInitialized()
 		{

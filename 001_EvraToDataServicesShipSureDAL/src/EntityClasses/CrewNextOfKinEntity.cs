@@ -138,6 +138,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected CrewNextOfKinEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
+			CreateValidationRules();
 			// With Fast serialization optimisation, the framework handles related data itself.
 			// This constructor then reads nothing extra.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
@@ -827,8 +828,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         protected override void OnInitialized()
         {
             base.OnInitialized();
-            // The rule table is filled here. An instance that never went through this method has
-            // no rules, and ValidateThis then decides only on the stored errors.
+            // The rule table is filled here; the deserialization constructor fills it itself.
             this.CreateValidationRules();
         }
 

@@ -80,6 +80,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected CrewPersonalNoteEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			// __LLBLGENPRO_USER_CODE_REGION_START DeserializationConstructor
+			CreateValidationRules();
 			// __LLBLGENPRO_USER_CODE_REGION_END			
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
@@ -872,8 +873,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			base.OnInitialized();
 			// The rules are created after base initialisation, on every construction path that
-			// goes through InitClassEmpty. The deserialization constructor does not call it, so an
-			// entity rebuilt that way starts with no rules.
+			// goes through InitClassEmpty. The deserialization constructor creates them itself.
 			CreateValidationRules();
 		}
 

@@ -98,9 +98,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected CrewVesselListEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 				// The rules dictionary is recreated here because deserialization bypasses the
-				// field initialiser. CreateValidationRules is not called on this path, so a
-				// deserialized entity has no rules until OnInitialized runs.
+				// field initialiser, and OnInitialized does not run, so the rules are created here.
 				_validationRules = new System.Collections.Generic.Dictionary<string, System.Func<string>>();
+				CreateValidationRules();
 				// In Fast optimisation mode, related entities and collections are not read here.
 				// The base class restores them, and the order must match GetObjectData.
 				if(SerializationHelper.Optimization != SerializationOptimization.Fast)

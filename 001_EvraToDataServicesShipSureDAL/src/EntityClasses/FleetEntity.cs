@@ -115,6 +115,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected FleetEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
 				_fNFleetMessageMappings = (EntityCollection<FNFleetMessageMappingEntity>)info.GetValue("_fNFleetMessageMappings", typeof(EntityCollection<FNFleetMessageMappingEntity>));
