@@ -188,7 +188,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public bool ValidateThis()
 		{
-			// Rules only add errors here, and they never clear ones set earlier; the valid state
+			// Failing rules add errors and passing rules clear their field's error; the valid state
 			// below reflects every error still recorded, including those set through
 			// SetRelatedEntityFieldError.
 			foreach (var rule in _validationRules)
@@ -200,6 +200,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// The false argument passes through to SetEntityFieldError unchanged;
 					// OnPropertyChanged then lets bound controls show the message for that field.
 					this.SetEntityFieldError(rule.Key, result, false);
+					OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					this.SetEntityFieldError(rule.Key, string.Empty, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}

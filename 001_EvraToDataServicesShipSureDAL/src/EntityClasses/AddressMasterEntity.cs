@@ -1068,8 +1068,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 		public bool ValidateThis()
 		{
-			// Rules only add errors. A field that now passes keeps any error recorded earlier
-			// until something else clears it, and that error still keeps the entity invalid below.
+			// Failing rules add errors; a field that now passes has its earlier error cleared.
 			foreach (var rule in _validationRules)
 			{
 				var validationResult = rule.Value();
@@ -1078,6 +1077,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					SetEntityFieldError(rule.Key, validationResult, false);
 					// Raising property change for the field lets bound UIs pick up the new error
 					// text.
+					OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}

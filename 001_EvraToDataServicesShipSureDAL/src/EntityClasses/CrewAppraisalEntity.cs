@@ -2404,6 +2404,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					SetEntityFieldError(validationRule.Key, validationResult, false);
 					OnPropertyChanged(validationRule.Key);
 				}
+				else
+				{
+					SetEntityFieldError(validationRule.Key, string.Empty, false);
+					OnPropertyChanged(validationRule.Key);
+				}
 			}
 			// Return state
 			IsValidEntity = DataErrorInfoErrorsPerField == null || DataErrorInfoErrorsPerField.Count == 0;

@@ -1390,13 +1390,17 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// its own error rather than stopping at the first.
 				var result = k.Value();
 
-				// A passing rule does not clear an error set on an earlier call. An error
-				// therefore stays in DataErrorInfoErrorsPerField until something else removes it.
+				// A passing rule clears an error set on an earlier call.
 				if (!string.IsNullOrEmpty(result))
 				{
 					SetEntityFieldError(k.Key, result, false);
 					// Raising PropertyChanged for the field name lets bound views pick up the new
 					// error text.
+					OnPropertyChanged(k.Key);
+				}
+				else
+				{
+					SetEntityFieldError(k.Key, string.Empty, false);
 					OnPropertyChanged(k.Key);
 				}
 			}

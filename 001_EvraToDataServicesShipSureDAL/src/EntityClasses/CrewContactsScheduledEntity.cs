@@ -1276,8 +1276,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public bool ValidateThis()
 		{
 			// Rules run in the order they were added to the dictionary. A rule that returns an
-			// empty string leaves any earlier error on that field in place, and it is not cleared
-			// here.
+			// empty string clears any earlier error on that field.
 			foreach (var rule in _validationRules)
 			{
 				var result = rule.Value.Invoke();
@@ -1289,11 +1288,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					SetEntityFieldError(rule.Key, result, false);
 					OnPropertyChanged(rule.Key);
 				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
+					OnPropertyChanged(rule.Key);
+				}
 			}
 
 			// The entity counts as valid only when the base per-field error store is null or
-			// empty. Errors set on an earlier call, or through SetRelatedEntityFieldError, still
-			// count, because ValidateThis never clears an existing error.
+			// empty. Errors set through SetRelatedEntityFieldError on a field without a rule
+			// still count.
 			IsValidEntity = base.DataErrorInfoErrorsPerField == null || base.DataErrorInfoErrorsPerField.Count == 0;
 			return IsValidEntity;
 		}

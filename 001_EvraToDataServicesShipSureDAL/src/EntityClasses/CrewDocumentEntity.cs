@@ -1839,7 +1839,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             // Each rule that fails records its message against the field named by its key and
             // raises PropertyChanged for that field so bound views refresh. A rule that passes
-            // leaves any earlier error on that field in place.
+            // clears any earlier error on that field.
             foreach (var item in this._validationRules)
             {
                 string result = item.Value();
@@ -1848,10 +1848,15 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     this.SetEntityFieldError(item.Key, result, false);
                     this.OnPropertyChanged(item.Key);
                 }
+                else
+                {
+                    this.SetEntityFieldError(item.Key, string.Empty, false);
+                    this.OnPropertyChanged(item.Key);
+                }
             }
             // Validity is read from the entity's full per-field error store, not from the rule
-            // results alone. An error set earlier by other code keeps the entity invalid even when
-            // every rule now passes, because passing rules never clear errors.
+            // results alone. An error set by other code on a field without a rule keeps the entity
+            // invalid even when every rule passes.
             IsValidEntity = base.DataErrorInfoErrorsPerField == null || base.DataErrorInfoErrorsPerField.Count == 0;
             return IsValidEntity;
         }

@@ -2298,6 +2298,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				  SetEntityFieldError(validation.Key, errorMessage, false);
 				  OnPropertyChanged(validation.Key);
 				}
+				else
+				{
+				  SetEntityFieldError(validation.Key, string.Empty, false);
+				  OnPropertyChanged(validation.Key);
+				}
 			}
 			// Validity is read from the whole per-field error collection, not just from the rules
 			// run above. An error set earlier through SetRelatedEntityFieldError, or by anything

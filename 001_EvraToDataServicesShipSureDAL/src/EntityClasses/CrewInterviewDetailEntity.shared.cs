@@ -501,6 +501,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// notify the observers, so that the field doesn't remain green (valid)
 					OnPropertyChanged(rule.Key);
 				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
+					OnPropertyChanged(rule.Key);
+				}
 			}
 
 			// Validity is read from the whole set of field errors, not only from the rules run

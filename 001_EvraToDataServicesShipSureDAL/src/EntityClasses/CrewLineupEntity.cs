@@ -1426,8 +1426,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>
 		/// Runs every rule and records a field error for each non-empty message. Fields whose rule
-		/// now passes are not cleared here, so an error set earlier stays until something else
-		/// removes it, and the result still reports invalid.
+		/// now passes have their error cleared.
 		/// </summary>
 		public bool ValidateThis()
 		{
@@ -1439,6 +1438,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					this.SetEntityFieldError(item.Key, message, false);
 					// Raises change notification for the field so bound UI picks up the new error
 					// text.
+					OnPropertyChanged(item.Key);
+				}
+				else
+				{
+					this.SetEntityFieldError(item.Key, string.Empty, false);
 					OnPropertyChanged(item.Key);
 				}
 			}

@@ -861,9 +861,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
         public bool ValidateThis()
         {
-            // Each rule returns an empty string when it passes and a message when it fails. Only a
-            // failing rule writes anything; a passing rule leaves its field's stored error as it
-            // is.
+            // Each rule returns an empty string when it passes and a message when it fails. A
+            // failing rule writes its error; a passing rule clears its field's stored error.
             foreach (var validationRule in this._validationRules)
             {
                 var result = validationRule.Value();
@@ -876,11 +875,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     // new error.
                     this.OnPropertyChanged(validationRule.Key);
                 }
+                else
+                {
+                    this.SetEntityFieldError(validationRule.Key, string.Empty, false);
+                    this.OnPropertyChanged(validationRule.Key);
+                }
             }
 
             // Validity is judged from every error stored on the entity, not just the ones the
             // rules produced in this run. That includes errors set through
-            // SetRelatedEntityFieldError or left over from earlier calls.
+            // SetRelatedEntityFieldError.
             this.IsValidEntity = this.DataErrorInfoErrorsPerField == null || this.DataErrorInfoErrorsPerField.Count == 0;
             return IsValidEntity;
         }

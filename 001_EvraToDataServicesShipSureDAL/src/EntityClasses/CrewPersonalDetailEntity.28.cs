@@ -639,11 +639,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 var error = currentrule.Value();
                 if (!string.IsNullOrEmpty(error))
                 {
-                    // Only failing rules write an error; a passing rule does not touch that
-                    // field's stored error.
+                    // Failing rules write an error; a passing rule clears that field's stored
+                    // error below.
                     SetEntityFieldError(currentrule.Key, error, false);
                     // Raising the change for the field lets bound views pick up the new error
                     // text.
+                    OnPropertyChanged(currentrule.Key);
+                }
+                else
+                {
+                    SetEntityFieldError(currentrule.Key, string.Empty, false);
                     OnPropertyChanged(currentrule.Key);
                 }
             }

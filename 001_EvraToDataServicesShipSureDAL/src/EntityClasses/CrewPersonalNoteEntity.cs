@@ -913,9 +913,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <returns>IsValid</returns>
 		public bool ValidateThis()
 		{
-			// Rules that pass return an empty string and are skipped. This loop only adds errors
-			// and never clears one set by an earlier run, so an entity that failed once stays
-			// invalid until its field errors are cleared elsewhere.
+			// Rules that pass return an empty string and clear any error set by an earlier run.
 			foreach (KeyValuePair<string, Func<string>> rule in _validationRules)
 			{
 				var result = rule.Value();
@@ -925,6 +923,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// attached to the field it belongs to. OnPropertyChanged then lets bound views
 					// show it.
 					SetEntityFieldError(rule.Key, result, false);
+					OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}

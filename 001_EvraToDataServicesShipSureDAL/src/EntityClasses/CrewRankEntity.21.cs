@@ -549,9 +549,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// </summary>
         public bool ValidateThis()
         {
-            // A rule that returns empty text records nothing and clears nothing, so a field error
-            // set by an earlier run stays in place after the value is corrected unless it is
-            // removed elsewhere.
+            // A rule that returns empty text clears the field error set by an earlier run, so it
+            // does not stay in place after the value is corrected.
             foreach (var rule in _validationRules)
             {
                 var validateString = rule.Value();
@@ -563,6 +562,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     this.SetEntityFieldError(rule.Key, validateString, false);
                     // Raising property-changed with the field name lets bound views re-read the
                     // error for that field after it is recorded.
+                    this.OnPropertyChanged(rule.Key);
+                }
+                else
+                {
+                    this.SetEntityFieldError(rule.Key, string.Empty, false);
                     this.OnPropertyChanged(rule.Key);
                 }
             }

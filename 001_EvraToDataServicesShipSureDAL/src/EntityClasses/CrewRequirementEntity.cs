@@ -2034,8 +2034,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public bool ValidateThis()
 		{
-			// Each rule returns an empty string when it passes and a message when it fails. Only
-			// failures write a field error and raise PropertyChanged for that field name.
+			// Each rule returns an empty string when it passes and a message when it fails.
+			// Failures write a field error, passes clear it; both raise PropertyChanged.
 			foreach (var pair in _validationRules)
 			{
 				string result = pair.Value();
@@ -2045,10 +2045,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					this.OnPropertyChanged(pair.Key);
 
 				}
+				else
+				{
+					this.SetEntityFieldError(pair.Key, string.Empty, false);
+					this.OnPropertyChanged(pair.Key);
+				}
 			}
-			// Validity is judged on the whole error map, not on the rule results alone. Errors are
-			// added here and never cleared, so a field that failed once keeps the entity invalid
-			// until the error is removed elsewhere.
+			// Validity is judged on the whole error map, not on the rule results alone.
 			IsValidEntity = DataErrorInfoErrorsPerField == null || DataErrorInfoErrorsPerField.Count == 0;
 			return IsValidEntity;
 

@@ -282,9 +282,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var result = rule.Value();
 				if (!string.IsNullOrEmpty(result))
 				{
-					// Only failures are written here, so an error set earlier is not cleared when
-					// its rule now passes.
 					SetEntityFieldError(rule.Key, result, false);
+					OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}

@@ -1213,14 +1213,18 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// </summary>
 		public bool ValidateThis()
 		{
-			// This loop only adds errors. It never removes an error recorded earlier, so a field
-			// that has since been corrected keeps its old message unless something else clears it.
+			// A failing rule adds its error; a passing rule removes the error recorded earlier.
 			foreach (var rule in _validationRules)
 			{
 				var msg = rule.Value();
 				if (!string.IsNullOrEmpty(msg))
 				{
                     this.SetEntityFieldError(rule.Key, msg, false);
+                    OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+                    this.SetEntityFieldError(rule.Key, string.Empty, false);
                     OnPropertyChanged(rule.Key);
 				}
             }

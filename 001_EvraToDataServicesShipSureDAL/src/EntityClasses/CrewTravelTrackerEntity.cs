@@ -590,6 +590,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var result = validationRule.Value();
 				if (string.IsNullOrEmpty(result))
 				{
+					this.SetEntityFieldError(validationRule.Key, string.Empty, false);
+					OnPropertyChanged(validationRule.Key);
 					continue;
 				}
 

@@ -1961,14 +1961,19 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary> Validate the entity </summary>
         public bool ValidateThis()
         {
-            // Each rule returns an empty string for a pass. Only a non-empty message is written as
-            // a field error and raised as a PropertyChanged for that field key.
+            // Each rule returns an empty string for a pass, which clears the field error. A
+            // non-empty message is written as a field error. Both raise PropertyChanged.
             foreach (var item in _validationRules)
             {
                 string err = item.Value();
                 if (!string.IsNullOrEmpty(err))
                 {
                     this.SetEntityFieldError(item.Key, err, false);
+                    this.OnPropertyChanged(item.Key);
+                }
+                else
+                {
+                    this.SetEntityFieldError(item.Key, string.Empty, false);
                     this.OnPropertyChanged(item.Key);
                 }
             }

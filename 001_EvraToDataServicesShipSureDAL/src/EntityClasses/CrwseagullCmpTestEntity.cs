@@ -887,12 +887,15 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var result = rule.Value();
 
 				if (string.IsNullOrEmpty(result))
+				{
+					this.SetEntityFieldError(rule.Key, string.Empty, false);
+					this.OnPropertyChanged(rule.Key);
 					continue;
+				}
 				
 				// A failing rule records its message against its field name and raises a change
 				// notification for that field, so bound UI shows the error. A rule that now passes
-				// does not clear an error that was set before. That error stays in
-				// DataErrorInfoErrorsPerField and keeps the entity invalid.
+				// clears the error that was set before.
 				this.SetEntityFieldError(rule.Key, result, false);
 				this.OnPropertyChanged(rule.Key);
 			}

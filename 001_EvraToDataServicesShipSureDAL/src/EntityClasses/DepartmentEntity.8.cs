@@ -211,11 +211,16 @@ using EvraTo.DataServices.Shared.Interfaces;
 					// Raising the change event for the field makes bound views re-read its error.
 					OnPropertyChanged(kvp.Key);
 				}
+				else
+				{
+					SetEntityFieldError(kvp.Key, string.Empty, false);
+					OnPropertyChanged(kvp.Key);
+				}
 			}
 
 			// Validity comes from the whole per-field error collection, not just from the rules
 			// above. Errors added through SetRelatedEntityFieldError or elsewhere also make the
-			// entity invalid. The rules only add errors and never clear them.
+			// entity invalid. A passing rule clears only its own field's error.
 			this.IsValidEntity = this.DataErrorInfoErrorsPerField == null || this.DataErrorInfoErrorsPerField.Count == 0;
 			return this.IsValidEntity;
 		}

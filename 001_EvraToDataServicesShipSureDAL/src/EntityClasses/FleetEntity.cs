@@ -1129,6 +1129,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     this.SetEntityFieldError(field.Key, result, false);
                     this.OnPropertyChanged(field.Key);
                 }
+                else
+                {
+                    this.SetEntityFieldError(field.Key, string.Empty, false);
+                    this.OnPropertyChanged(field.Key);
+                }
             }
 
             this.IsValidEntity = this.DataErrorInfoErrorsPerField == null || this.DataErrorInfoErrorsPerField.Count == 0;
