@@ -2233,7 +2233,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// Validation rules for field AppReportDate property
 			_validationRules[CrewAppraisalFieldIndex.AppReportDate.ToString()] = () =>
 			{
-				if (!IsOverrideValidation && AppReportDate == null)
+				if (!IsOverrideValidation && AppReportDate == default(DateTime))
 				{
 					return "Report date cannot be blank.";
 				}
@@ -2298,7 +2298,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// Validation rules for field AppReportFrom property
 			_validationRules[CrewAppraisalFieldIndex.AppReportFrom.ToString()] = () =>
 			{
-				if (!IsOverrideValidation && AppReportFrom == null)
+				if (!IsOverrideValidation && AppReportFrom == default(DateTime))
 				{
 					return "Review From date cannot be blank.";
 				}
