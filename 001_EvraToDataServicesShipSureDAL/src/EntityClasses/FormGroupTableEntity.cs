@@ -89,7 +89,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				base.FixupDeserialization(FieldInfoProviderSingleton.GetInstance());
 			}
 			// __LLBLGENPRO_USER_CODE_REGION_START DeserializationConstructor
-
+			// OnInitialized, which adds the validation rules, does not run on this path.
+			OnInitialized();
 			// __LLBLGENPRO_USER_CODE_REGION_END
 		}
 

@@ -84,9 +84,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected FormVesselAllocationEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			// The readonly field is assigned again here because this constructor does not go
-			// through InitClassEmpty.
+			// The readonly field is assigned again and its rules are added here because this
+			// constructor does not go through InitClassEmpty.
 			_validationRules = new Dictionary<string, Func<string>>();
+			OnInitialized();
 			// With fast serialization the related entities are not in the stream, so Form and
 			// Vessel stay null after deserialization. The reading here must match what
 			// GetObjectData writes under the same setting.

@@ -258,10 +258,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected InvoiceComparatorEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			// The field initialiser does not run on the deserialisation path, and OnInitialized is
-			// not called there either, so the rule dictionary is recreated empty and ValidateThis
-			// finds no rules on a deserialised entity.
+			// OnInitialized is not called on the deserialisation path, so the rule dictionary is
+			// recreated and its rules are added here.
 			this._validationRules = new Dictionary<string, Func<string>>();
+			this.CreateValidationRules();
 
 			// Related entities are only in the stream when fast serialisation is off, matching
 			// GetObjectData.

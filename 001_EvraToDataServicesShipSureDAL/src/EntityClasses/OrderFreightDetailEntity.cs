@@ -93,6 +93,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// used when serializing references
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)
 			{
 				_orderFlightDetails = (EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<OrderFlightDetailEntity>)info.GetValue("_orderFlightDetails", typeof(EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<OrderFlightDetailEntity>));

@@ -239,6 +239,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// complete graph.
 				this.FixupDeserialization(FieldInfoProviderSingleton.GetInstance());
 			}
+			// OnInitialized does not run on this path, so the rules are created here.
+			CreateValidationRules();
 		}
 
 		/// <summary>Performs the desync setup when an FK field has been changed. The entity referenced based on the FK field will be dereferenced and sync info will be removed.</summary>

@@ -140,8 +140,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Field initializers do not run for this deserialization constructor, so the rule
 			// dictionary is created here; OnInitialized is not called on this path either, so the
-			// rules stay empty until something fills them.
+			// rules are added here too.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// With Fast optimization the related members travel through the member collection
 			// queues, not SerializationInfo; reading these keys then would not match what
 			// GetObjectData wrote.

@@ -76,10 +76,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected PrlContractLineEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			// The base deserialization constructor runs before this body, so the field
-			// initializer's dictionary is recreated here; validation rules are added later by
-			// OnInitialized only on the normal construction path, so a deserialized instance
-			// starts with no rules and ValidateThis checks nothing until rules are created again.
+			// initializer's dictionary is recreated here; OnInitialized, which adds the validation
+			// rules on the normal construction path, does not run here, so they are added here.
 			_validationRules = new Dictionary<string, Func<string>>();
+			this.CreateValidationRules();
 			// In Fast serialization mode the related entities are not written by GetObjectData, so
 			// nothing is read back here and the related-entity references stay null.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)

@@ -99,9 +99,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected VesPerformanceEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			// Rebuilt explicitly because the field initializer does not run during
-			// deserialization. This constructor does not call InitClassEmpty, so the dictionary
-			// starts empty here.
+			// deserialization. This constructor does not call InitClassEmpty, so the rules are
+			// added here.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// With Fast serialization, related entities are not read here; the base class handles
 			// the graph. The names read here must match the keys written in GetObjectData exactly.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)

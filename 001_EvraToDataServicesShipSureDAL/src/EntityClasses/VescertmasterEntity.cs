@@ -113,6 +113,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected VescertmasterEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// With Fast serialization optimization, the related collections and the company are
 			// not read here. They are restored through the member collection queues instead.
 			if(SerializationHelper.Optimization != SD.LLBLGen.Pro.ORMSupportClasses.SerializationOptimization.Fast)
@@ -1304,9 +1305,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override void OnInitialized()
 		{
 			base.OnInitialized();
-			// The deserialization constructor only creates an empty rule dictionary and never
-			// calls InitClassEmpty. Whether the rules are filled after deserialization depends on
-			// base-class calls not shown here.
+			// The deserialization constructor never calls InitClassEmpty, so it creates the rules
+			// itself.
 			CreateValidationRules();
 		}
 

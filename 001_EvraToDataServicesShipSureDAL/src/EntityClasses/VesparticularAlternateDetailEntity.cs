@@ -83,11 +83,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected VesparticularAlternateDetailEntity(SerializationInfo info, StreamingContext context) : base (info, context)
 		{
-			// A new empty rule dictionary is created here. Deserialization goes through this
-			// constructor rather than InitClassEmpty, so OnInitialized does not run on this path
-			// and no rules are added. A deserialized instance therefore starts with no
-			// required-field checks.
+			// A new rule dictionary is created here. Deserialization goes through this
+			// constructor rather than InitClassEmpty, so OnInitialized, which adds the rules, is
+			// called here.
 			_validationRules = new Dictionary<string, Func<string>>();
+			OnInitialized();
 			
 			// The related entities are written to the serialization stream only when the
 			// optimization is not Fast. This read must use the same condition that GetObjectData

@@ -93,6 +93,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				
 				base.FixupDeserialization(FieldInfoProviderSingleton.GetInstance());
 			}			
+			// OnInitialized does not run on this path, so the rules are created here.
+			CreateValidationRules();
 		}		
 		
 		#endregion
@@ -534,10 +536,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// __LLBLGENPRO_USER_CODE_REGION_START OnInitialized
                 this.ValidationChanged += (sender, e) => IsValidEntity = (DataErrorInfoErrorsPerField == null || DataErrorInfoErrorsPerField.Count == 0);
 
-                // The key is the field name, so the error lands on AuxCodeType. Whitespace-only
-                // codes count as missing, so "  " fails just as null or "" does.
-                _validationRules.Add("AuxCodeType", () =>
-                  { if (string.IsNullOrWhiteSpace(AuxCodeType)) return "'AuxCodeType' is a required field." + AddColumnPositionText("VesselAuxiliaryType", "AuxCodeType"); return null; });
+                CreateValidationRules();
 
                 // Auditing is switched on for every entity initialized with events enabled.
                 // Callers set ByPassAutoAuditing after construction to skip stamping.
@@ -548,6 +547,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 
         #region Custom Entity Members
+
+        private void CreateValidationRules()
+        {
+            // The key is the field name, so the error lands on AuxCodeType. Whitespace-only
+            // codes count as missing, so "  " fails just as null or "" does.
+            _validationRules.Add("AuxCodeType", () =>
+              { if (string.IsNullOrWhiteSpace(AuxCodeType)) return "'AuxCodeType' is a required field." + AddColumnPositionText("VesselAuxiliaryType", "AuxCodeType"); return null; });
+        }
 
         /// <summary> Raised when the IsValidEntity state of the Entity is changed</summary>
         public event EventHandler ValidationChanged;
@@ -651,7 +658,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             if (!ByPassAutoAuditing)
                 SetAuditFields();
 
-            // The required-code rule only exists if OnInitialized ran with entity events enabled.
+            // OnInitialized adds the required-code rule only with entity events enabled.
             // With SuppressEntityEvents set there are no rules, and only errors stored elsewhere
             // can fail this check.
             if (!ValidateThis())

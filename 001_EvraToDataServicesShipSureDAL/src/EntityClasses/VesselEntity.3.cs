@@ -26,9 +26,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// be neither whitespace nor one of the listed punctuation marks, so "IMO 123" and
 			// "123.4" fail.
 			regexImoNumber = new Regex("^[A-Za-z0-9-\\S][^\\`|\\~|\\!|\\@|\\#|\\$|\\%|\\^|\\&|\\*|\\(|\\)|\\+|\\=|\\[|\\{|\\]|\\}|\\||\\\\|\\'|\\<|\\,|\\.|\\>|\\?|\\/|\\\"|\\;|\\:|\\s]*$");
-			// The rules dictionary is built empty here and nothing below fills it. Any rule keyed
-			// by field name has to be added again before validation relies on it.
+			// The rules dictionary is built here and its rules are added again, as OnInitialized
+			// does not run on this path.
 			this._validationRules = new Dictionary<string, Func<string>>();
+			this.SetupValidationRules();
 			// In Fast mode none of the values below are read from the stream, so every related
 			// collection and referenced entity keeps its default value. The patterns and the rules
 			// dictionary above are still created in every mode.

@@ -117,6 +117,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				}
 				this.FixupDeserialization(FieldInfoProviderSingleton.GetInstance());
 			}
+			// OnInitialized does not run on this path, so the rules are created here.
+			CreateValidationRules();
 		}
 
 

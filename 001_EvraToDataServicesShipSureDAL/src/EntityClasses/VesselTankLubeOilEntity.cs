@@ -115,8 +115,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		{
 			// Deserialization skips the field initializer and the normal constructors, so the rule
 			// map is recreated here; OnInitialized is not called on this path, so the TloName rule
-			// is only present if something else adds it.
+			// is added here too.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// In Fast mode related entities were never written by GetObjectData, so reading them
 			// here would fail; both sides must use the same setting.
 			if(SerializationHelper.Optimization != SerializationOptimization.Fast)

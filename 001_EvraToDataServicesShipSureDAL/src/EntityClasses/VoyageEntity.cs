@@ -98,9 +98,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected VoyageEntity(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
 			// The field initializer does not run on the deserialization path, so the rules
-			// dictionary is created here. CreateValidationRules is not called here, so a
-			// deserialized entity starts with no validation rules unless OnInitialized runs later.
+			// dictionary is created here, and its rules too, as OnInitialized does not run here.
 			_validationRules = new Dictionary<string, Func<string>>();
+			CreateValidationRules();
 			// With Fast serialization optimization the related entities travel through the
 			// collections queue methods instead of named values, so these reads are skipped and
 			// must mirror the writes in GetObjectData exactly.

@@ -89,6 +89,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected WorkAndRestTransactionsEntity(SerializationInfo info, StreamingContext context): base (info, context)
 		{
 			_validationRules = new Dictionary<string, Func<string>>();
+			this.CreateValidationRules();
 			// With fast serialisation these members were never written by GetObjectData, so they
 			// must not be read back here; both methods have to test the same condition or reading
 			// fails.
@@ -1593,9 +1594,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             base.OnInitialized();
             // The rules are built after the base initialisation, so every constructor that goes
             // through InitClassEmpty gets them. The deserialisation constructor does not call
-            // InitClassEmpty and only creates an empty rule dictionary, so unless the base class
-            // calls OnInitialized during deserialisation, a deserialised entity validates with no
-            // rules.
+            // InitClassEmpty and creates them itself.
             this.CreateValidationRules();
         }
 
