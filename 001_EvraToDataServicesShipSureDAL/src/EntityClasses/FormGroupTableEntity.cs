@@ -392,6 +392,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     SetEntityFieldError(validationRule.Key, fieldValidation, false);
                     OnPropertyChanged(validationRule.Key);
                 }
+                else
+                {
+                    SetEntityFieldError(validationRule.Key, string.Empty, false);
+                    OnPropertyChanged(validationRule.Key);
+                }
             }
             // Setting IsValidEntity through the property raises ValidationChanged, but only when
             // the value actually flips.

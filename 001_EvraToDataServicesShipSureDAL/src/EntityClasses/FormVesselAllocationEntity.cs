@@ -689,6 +689,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// Raising the property change lets bound views show the error on that field.
 					OnPropertyChanged(rule.Key); // trigger knockout update
 				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
+					OnPropertyChanged(rule.Key);
+				}
 			}
 			// The outcome is decided by every error now recorded on the entity, not only by the
 			// rules run in this pass. An error set through SetRelatedEntityFieldError therefore

@@ -2455,7 +2455,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// <summary>
         /// Runs every rule in _validationRules. A rule that returns a non-empty message is stored
         /// as that field's error and raises a change notification so bound views refresh. A rule
-        /// that passes does not touch the field's stored error.
+        /// that passes clears the field's stored error.
         /// </summary>
         public bool ValidateThis()
         {
@@ -2465,6 +2465,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 if (!string.IsNullOrEmpty(result))
                 {
                     SetEntityFieldError(validationFor.Key, result, false);
+                    OnPropertyChanged(validationFor.Key);
+                }
+                else
+                {
+                    SetEntityFieldError(validationFor.Key, string.Empty, false);
                     OnPropertyChanged(validationFor.Key);
                 }
             }

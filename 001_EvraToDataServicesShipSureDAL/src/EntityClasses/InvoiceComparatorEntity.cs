@@ -1454,11 +1454,15 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             {
                 var validationResult = validationRule.Value();
 
-                // Only failing rules write a field error; passing rules do not clear an error set
-                // earlier, so a stale error can keep the entity invalid.
+                // Failing rules write a field error; passing rules clear an error set earlier.
                 if (!string.IsNullOrEmpty(validationResult))
                 {
                     SetEntityFieldError(validationRule.Key, validationResult, false);
+                    OnPropertyChanged(validationRule.Key);
+                }
+                else
+                {
+                    SetEntityFieldError(validationRule.Key, string.Empty, false);
                     OnPropertyChanged(validationRule.Key);
                 }
             }

@@ -1059,13 +1059,17 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var rule = validationRule.Value;
 				var res = rule();
 
-				// A passing rule does not clear an earlier error on its field, so an error set by
-				// a previous call stays until something else removes it.
+				// A passing rule clears an earlier error on its field.
 				if (!string.IsNullOrEmpty(res))
 				{
 					// The error is attached to the field named by the rule's key, and the change
 					// notification below lets bound views pick it up.
 					this.SetEntityFieldError(validationRule.Key, res, false);
+					this.OnPropertyChanged(validationRule.Key);
+				}
+				else
+				{
+					this.SetEntityFieldError(validationRule.Key, string.Empty, false);
 					this.OnPropertyChanged(validationRule.Key);
 				}
 			}

@@ -719,6 +719,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					SetEntityFieldError(areValidItems.Key, validationResult, false);
 					OnPropertyChanged(areValidItems.Key);
 				}
+				else
+				{
+					SetEntityFieldError(areValidItems.Key, string.Empty, false);
+					OnPropertyChanged(areValidItems.Key);
+				}
 
 			}
 

@@ -851,6 +851,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					this.SetEntityFieldError(rule.Key, result, false);
 					this.OnPropertyChanged(rule.Key);
 				}
+				else
+				{
+					this.SetEntityFieldError(rule.Key, string.Empty, false);
+					this.OnPropertyChanged(rule.Key);
+				}
 			}
 			this.IsValidEntity = this.DataErrorInfoErrorsPerField == null || this.DataErrorInfoErrorsPerField.Count == 0;
 			return this.IsValidEntity;

@@ -662,6 +662,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 this.SetEntityFieldError(rule.Key, errMsg, false);
                 this.OnPropertyChanged(rule.Key);
             }
+            else
+            {
+                this.SetEntityFieldError(rule.Key, string.Empty, false);
+                this.OnPropertyChanged(rule.Key);
+            }
         }
 
         // An empty or absent error store means the entity is valid. Assigning through

@@ -206,9 +206,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                 var result = rule.Value.Invoke();
                 if (!String.IsNullOrEmpty(result))
                 {
-                    // A failing rule records its error here. A passing rule does not remove an
-                    // error already stored for its field.
+                    // A failing rule records its error here. A passing rule removes the error
+                    // already stored for its field, below.
                     this.SetEntityFieldError(rule.Key, result, false);
+                    OnPropertyChanged(rule.Key);
+                }
+                else
+                {
+                    this.SetEntityFieldError(rule.Key, string.Empty, false);
                     OnPropertyChanged(rule.Key);
                 }
             }

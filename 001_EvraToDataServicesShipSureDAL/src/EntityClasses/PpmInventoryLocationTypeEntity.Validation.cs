@@ -67,12 +67,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             foreach (var validationRule in _validationRules)
             {
                 var result = validationRule.Value();
-                // A passing rule clears nothing, so an earlier error on that field stays in
-                // DataErrorInfoErrorsPerField until something else removes it.
+                // A passing rule clears an earlier error on that field.
                 if (!String.IsNullOrEmpty(result))
                 {
                     SetEntityFieldError(validationRule.Key, result, false);
                     // Raised so that bound UI picks up the new IDataErrorInfo error on that field.
+                    OnPropertyChanged(validationRule.Key);
+                }
+                else
+                {
+                    SetEntityFieldError(validationRule.Key, string.Empty, false);
                     OnPropertyChanged(validationRule.Key);
                 }
             }

@@ -781,11 +781,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					this.SetEntityFieldError(v.Key, message, false);
 					this.OnPropertyChanged(v.Key);
 				}
+				else
+				{
+					this.SetEntityFieldError(v.Key, string.Empty, false);
+					this.OnPropertyChanged(v.Key);
+				}
 			}
 
 			// Validity is judged by the whole per-field error set, not only by the rules run here,
 			// so an error set earlier through SetRelatedEntityFieldError or elsewhere also makes
-			// the entity invalid. Rules that pass never clear a field's earlier error.
+			// the entity invalid. Rules that pass clear their field's earlier error.
 			this.IsValidEntity = (this.DataErrorInfoErrorsPerField == null || this.DataErrorInfoErrorsPerField.Count == 0);
 			return this.IsValidEntity;
 		}

@@ -799,6 +799,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     SetEntityFieldError(validationRule.Key, validationError, false);
 					OnPropertyChanged(validationRule.Key);
 				}
+                else
+                {
+                    SetEntityFieldError(validationRule.Key, string.Empty, false);
+					OnPropertyChanged(validationRule.Key);
+				}
             }
             IsValidEntity = DataErrorInfoErrorsPerField == null || DataErrorInfoErrorsPerField.Count == 0;
 			return IsValidEntity;

@@ -1906,8 +1906,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>
 		/// Runs every rule. A rule that returns a non-empty message records it as a field error and
-		/// raises PropertyChanged for that field. A passing rule records nothing and does not
-		/// remove an error set earlier. The result is therefore true only when the entity's error
+		/// raises PropertyChanged for that field. A passing rule removes the error set earlier
+		/// on its field. The result is true only when the entity's error
 		/// dictionary is empty or null, and that includes errors set elsewhere, for example through
 		/// SetRelatedEntityFieldError.
 		/// </summary>
@@ -1924,6 +1924,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// The rule key is the field index name, for example "VesId", so the error
 					// attaches to the matching property.
 					SetEntityFieldError(rule.Key, errorMessage, false);
+					OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}

@@ -1349,10 +1349,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var result = rule.Value.Invoke();
 				if (!string.IsNullOrEmpty(result))
 				{
-					// Errors are only added here, never cleared. A field that failed earlier and
-					// now passes still counts in DataErrorInfoErrorsPerField unless something else
-					// resets it.
 					SetEntityFieldError(rule.Key, result,false);
+					OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}

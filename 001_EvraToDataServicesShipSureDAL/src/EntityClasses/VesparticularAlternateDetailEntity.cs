@@ -747,9 +747,9 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>
 		/// Runs every rule in _validationRules and records a field error for each rule that returns
-		/// a message. The rules only add errors and never clear an earlier one. Validity is then
-		/// read from the whole error dictionary, so an error set on a field earlier, including one
-		/// set through SetRelatedEntityFieldError, keeps the entity invalid until it is cleared.
+		/// a message, and clears the field error of each rule that passes. Validity is then read
+		/// from the whole error dictionary, so an error set through SetRelatedEntityFieldError on a
+		/// field without a rule keeps the entity invalid until it is cleared.
 		/// </summary>
 		public bool ValidateThis()
 		{
@@ -762,6 +762,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					// OnPropertyChanged is then raised for that key so bound views re-read the
 					// field error.
 					this.SetEntityFieldError(item.Key, result, false);
+					this.OnPropertyChanged(item.Key);
+				}
+				else
+				{
+					this.SetEntityFieldError(item.Key, string.Empty, false);
 					this.OnPropertyChanged(item.Key);
 				}
 			}

@@ -591,10 +591,15 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     SetEntityFieldError(validationRule.Key, result, false);
                     OnPropertyChanged(validationRule.Key);
                 }
+                else
+                {
+                    SetEntityFieldError(validationRule.Key, string.Empty, false);
+                    OnPropertyChanged(validationRule.Key);
+                }
             }
 
             // Validity is taken from every error stored per field, not just the rules run above. A
-            // field error set earlier keeps the entity invalid until it is removed elsewhere.
+            // field error set earlier on a field without a rule keeps the entity invalid.
             IsValidEntity = (DataErrorInfoErrorsPerField == null || DataErrorInfoErrorsPerField.Count == 0);
             return IsValidEntity;
         }

@@ -906,6 +906,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					SetEntityFieldError(rule.Key, result, false);
 					OnPropertyChanged(rule.Key);
 				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
+					OnPropertyChanged(rule.Key);
+				}
 			}
 
 			IsValidEntity = (DataErrorInfoErrorsPerField == null || DataErrorInfoErrorsPerField.Count == 0);

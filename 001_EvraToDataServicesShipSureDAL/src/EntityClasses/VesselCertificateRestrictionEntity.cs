@@ -662,15 +662,20 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <returns>True if the entity is valid, false if there are validation rules broken.</returns>
 		public bool ValidateThis()
 		{
-			// Each rule returns an empty string when it passes. Only failing rules record an error
+			// Each rule returns an empty string when it passes. Failing rules record an error
 			// against their field name and raise a change notification, so bound UI can show the
-			// message.
+			// message; passing rules clear it.
 			foreach (var rule in this._validationRules)
 			{
 				var result = rule.Value();
 				if (!string.IsNullOrEmpty(result))
 				{
 					this.SetEntityFieldError(rule.Key, result, false);
+					OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					this.SetEntityFieldError(rule.Key, string.Empty, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}

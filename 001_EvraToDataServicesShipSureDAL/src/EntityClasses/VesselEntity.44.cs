@@ -630,11 +630,16 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     SetEntityFieldError(rule.Key, result, false);
                     OnPropertyChanged(rule.Key);
                 }
+                else
+                {
+                    SetEntityFieldError(rule.Key, string.Empty, false);
+                    OnPropertyChanged(rule.Key);
+                }
             }
 
             // Validity comes from every error recorded on the entity's fields, not only the errors
-            // the loop above just added. An error set earlier through SetRelatedEntityFieldError,
-            // or left over from an earlier call, keeps IsValidEntity false even when every rule
+            // the loop above just added. An error set earlier through SetRelatedEntityFieldError
+            // on a field without a rule keeps IsValidEntity false even when every rule
             // now returns an empty string. With no errors at all, the collection may be null, and
             // that also counts as valid.
             IsValidEntity = DataErrorInfoErrorsPerField == null || DataErrorInfoErrorsPerField.Count == 0;

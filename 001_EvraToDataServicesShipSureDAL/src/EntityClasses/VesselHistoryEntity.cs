@@ -840,7 +840,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			foreach (var validation in _validationRules)
 				{
 				var result = validation.Value.Invoke();
-					if (string.IsNullOrEmpty(result)) continue;
+					// A passing rule sets an empty error, which clears the field's earlier error.
+					if (string.IsNullOrEmpty(result)) result = string.Empty;
 
 					this.SetEntityFieldError(validation.Key, result, false);
 					OnPropertyChanged(validation.Key);

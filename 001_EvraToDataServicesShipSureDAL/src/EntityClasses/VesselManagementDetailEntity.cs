@@ -2203,6 +2203,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					this.SetEntityFieldError(rule.Key, result, false);
 					this.OnPropertyChanged(rule.Key);					
 				}
+				else
+				{
+					this.SetEntityFieldError(rule.Key, string.Empty, false);
+					this.OnPropertyChanged(rule.Key);
+				}
 			}
 			// Validity is judged from the whole per-field error dictionary, not only the rules
 			// just run. An error set earlier through SetRelatedEntityFieldError also makes the

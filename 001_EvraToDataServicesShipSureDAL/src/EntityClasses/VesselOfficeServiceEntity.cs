@@ -829,6 +829,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     SetEntityFieldError(ruleSet.Key, result, false);
                     OnPropertyChanged(ruleSet.Key);
                 }
+                else
+                {
+                    SetEntityFieldError(ruleSet.Key, string.Empty, false);
+                    OnPropertyChanged(ruleSet.Key);
+                }
             }
             return IsValidEntity = DataErrorInfoErrorsPerField == null || DataErrorInfoErrorsPerField.Count == 0;
         }

@@ -1768,6 +1768,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					this.SetEntityFieldError(rule.Key, validationResult, false);
 					this.OnPropertyChanged(rule.Key);
 				}
+				else
+				{
+					this.SetEntityFieldError(rule.Key, string.Empty, false);
+					this.OnPropertyChanged(rule.Key);
+				}
 			}	
 
 			// Validity is computed from all recorded field errors, not only from the rules run in

@@ -591,6 +591,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
                     this.SetEntityFieldError(rule.Key, result, false);
                     this.OnPropertyChanged(rule.Key);
                 }
+                else
+                {
+                    this.SetEntityFieldError(rule.Key, string.Empty, false);
+                    this.OnPropertyChanged(rule.Key);
+                }
             }
 
             // The entity is valid only when the framework holds no field errors at all. Errors

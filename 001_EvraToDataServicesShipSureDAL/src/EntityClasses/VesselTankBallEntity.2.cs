@@ -842,14 +842,19 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// <returns>True if entity is valid.</returns>
         public bool ValidateThis()
         {
-            // Only failing rules are written. A rule that passes does not remove an error left
-            // from an earlier run.
+            // Failing rules are written. A rule that passes removes an error left from an
+            // earlier run.
             foreach (var rule in _validationRules)
             {
                 var error = rule.Value();
                 if (!string.IsNullOrEmpty(error))
                 {
                     SetEntityFieldError(rule.Key, error, false);
+                    OnPropertyChanged(rule.Key);
+                }
+                else
+                {
+                    SetEntityFieldError(rule.Key, string.Empty, false);
                     OnPropertyChanged(rule.Key);
                 }
             }

@@ -85,9 +85,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var result = validationRule.Value();
 				if (!string.IsNullOrEmpty(result))
 				{
-					// Only failing rules write an error; a passing rule does not remove an earlier
-					// error for its field.
+					// Failing rules write an error; a passing rule removes an earlier error for
+					// its field, below.
 					SetEntityFieldError(validationRule.Key, result, false);
+					OnPropertyChanged(validationRule.Key);
+				}
+				else
+				{
+					SetEntityFieldError(validationRule.Key, string.Empty, false);
 					OnPropertyChanged(validationRule.Key);
 				}
 			}

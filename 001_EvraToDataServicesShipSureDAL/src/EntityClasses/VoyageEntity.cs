@@ -949,9 +949,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <remarks>Returns true if validation passes, false otherwise</remarks>
 		public bool ValidateThis()
 		{
-			// Rules only add errors and never clear them, so a field error set on an earlier run
-			// stays in DataErrorInfoErrorsPerField until something else removes it, and the entity
-			// keeps failing validation even after the value is filled in.
+			// Failing rules add errors and passing rules clear them, so a field error set on an
+			// earlier run is removed once the value is filled in.
 			foreach (var rule in this._validationRules)
 			{
 				var result = rule.Value();
@@ -961,6 +960,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 					SetEntityFieldError(rule.Key, result, false);
 					// Raising PropertyChanged for the field lets bound UI pick up the new error
 					// text through the data error info interface.
+					OnPropertyChanged(rule.Key);
+				}
+				else
+				{
+					SetEntityFieldError(rule.Key, string.Empty, false);
 					OnPropertyChanged(rule.Key);
 				}
 			}

@@ -1636,20 +1636,23 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// <returns>True if valid</returns>
         public bool ValidateThis()
         {
-            // Each rule returns an empty string when it passes and a message when it fails; only
-            // failing rules write a field error and raise a property change for that field.
+            // Each rule returns an empty string when it passes and a message when it fails;
+            // failing rules write a field error, passing rules clear it, and both raise a property
+            // change for that field.
             foreach (KeyValuePair<string, Func<string>> item in this._validationRules)
             {
                 string result = item.Value();
 
-                // A rule that passes does not clear an error it set on an earlier run, so once a
-                // field has been flagged, the entity stays invalid until that error is removed
-                // elsewhere.
                 if (!string.IsNullOrEmpty(result))
                 {
                     this.SetEntityFieldError(item.Key, result, false);
                     // Raising the change for the field lets bound views pick up the new error
                     // text.
+                    this.OnPropertyChanged(item.Key);
+                }
+                else
+                {
+                    this.SetEntityFieldError(item.Key, string.Empty, false);
                     this.OnPropertyChanged(item.Key);
                 }
             }
