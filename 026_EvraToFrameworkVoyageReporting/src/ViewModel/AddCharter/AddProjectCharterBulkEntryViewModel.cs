@@ -189,10 +189,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AddCharter
                 // uploaded.
                 if (CharterCruiseDetails != null && CharterCruiseDetails.Any(i => i.Items != null && i.Items.Any(j => !j.IsDeleted)))
                 {
-                    CharterCruiseDetails.Where(i => i.Items != null && i.Items.Any(j => !j.IsDeleted)).ToList().ForEach(async i =>
+                    foreach (var i in CharterCruiseDetails.Where(i => i.Items != null && i.Items.Any(j => !j.IsDeleted)).ToList())
                     {
                         await i.Items.UploadAttachments(_vesselId, i.ChtId, DocumentCategory.CharterHire);
-                    });
+                    }
                 }
             }
             catch (OperationCanceledException) { }
