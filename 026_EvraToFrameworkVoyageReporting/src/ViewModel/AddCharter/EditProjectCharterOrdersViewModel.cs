@@ -240,11 +240,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AddCharter
             }
 
             VesselHeaderDetail.VesselId = _vesselId;
-            // Busy is not released here if RefreshDetail throws, because there is no finally
-            // block.
+            // Busy is released in the finally block, even if RefreshDetail throws.
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally { RemoveIsBusy(); }
         }
 
         /// <summary>
