@@ -415,10 +415,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AdtalteFen
                     VoyageDetail.Port1 = new EndPort() { EndPortCountryId = port.Entity.CountryCode, EndPortName = port.Entity.PortName };
                 }
             }
-            else
+            else if (VoyageDetail != null)
             {
-                // This branch also runs when VoyageDetail is null, where these assignments would
-                // throw.
+                // Clearing applies only while a voyage detail is loaded.
                 VoyageDetail.EndPort = null;
                 VoyageDetail.Port1 = null;
             }
@@ -439,7 +438,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AdtalteFen
                     VoyageDetail.Port = new StartPort() { StartPortCountryId = port.Entity.CountryCode, StartPortName = port.Entity.PortName };
                 }
             }
-            else
+            else if (VoyageDetail != null)
             {
                 VoyageDetail.StartPort = null;
                 VoyageDetail.Port = null;
