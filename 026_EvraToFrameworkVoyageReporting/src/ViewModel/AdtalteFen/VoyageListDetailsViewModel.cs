@@ -525,6 +525,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AdtalteFen
         {
             List<VerificationCertificateDetailForVoyagesRes> response = null;
             VerificationCertificateDetailForVoyagesReq request = new VerificationCertificateDetailForVoyagesReq() { voyIds = new List<string>(this.VoyageDetails.Select(x => x.Id)) };
+            AddIsBusy();
             try
             {
                 response = await VMService.DataService.VoyageCoreAPI.GetVerificationCertificateDetailForVoyages(request, token);
@@ -534,8 +535,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AdtalteFen
             }
             finally
             {
-                // This removes a busy count that was not added in this method; it pairs with the
-                // AddIsBusy in GetVoyageDetails, whose finally removes its own count as well.
+                // This removes the busy count added in this method; GetVoyageDetails removes its
+                // own count in its finally.
                 RemoveIsBusy();
             }
 
