@@ -176,9 +176,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
             if (BreakInPassageList != null)
             {
                 BreakInPassageList.ForEach(obj => obj.Cleanup());
-                // Clear changes the list in place and raises no property change, so an empty
-                // result leaves the view bound to the cleared instance.
-                BreakInPassageList.Clear();
+                // A new empty list is assigned rather than clearing in place, so Set raises a
+                // change and the view drops the cleaned rows.
+                BreakInPassageList = new List<SeaPassageBreakViewModel>();
             }
 
             if (response != null && response.Any())
