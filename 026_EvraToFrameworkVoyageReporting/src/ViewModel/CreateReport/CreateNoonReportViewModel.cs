@@ -883,8 +883,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
                     // example, 240 / 12 gives 20 hours. The ETA is the navigation date plus that
                     // time span. It is recomputed only when AvgSpeed changes, not when
                     // DistanceToGo changes.
-                    var timeTaken = TimeSpan.FromHours((double)DistanceToGo.Value / (double)AvgSpeed.Value);
-                    Eta = NoonReportNavigation.Date + timeTaken;
+                    if (DistanceToGo != null && AvgSpeed != null)
+                    {
+                        var timeTaken = TimeSpan.FromHours((double)DistanceToGo.Value / (double)AvgSpeed.Value);
+                        Eta = NoonReportNavigation.Date + timeTaken;
+                    }
                     break;
             }
         }
@@ -971,7 +974,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
                 if (ReportType == "ESP")
                 {
                     IsNotNoonReport = true;
-                    NoonReportNavigation.DistGo = 0;
+                    DistanceToGo = NoonReportNavigation.DistGo = 0;
                 }
 
                 NoonReportWeather = new NoonReportWeatherViewModel(new NoonReportWeather(), NavigationContext);
@@ -1009,7 +1012,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
                         {
                             rb.Fo = Math.Round(rb.Fo ?? 0.0M, 2, MidpointRounding.AwayFromZero);
                             rb.Go = Math.Round(rb.Go ?? 0.0M, 2, MidpointRounding.AwayFromZero);
-                            FoPercentage = Math.Round((Decimal)((Decimal)(rb.Fo / (ROBList.First(x => x.Description == "Total Capacity").Fo)) * factor), 2, MidpointRounding.AwayFromZero);
+                            FoPercentage = (ROBList.First(x => x.Description == "Total Capacity").Fo ?? 0.0M) == 0.0M ? (decimal?)null : Math.Round((Decimal)((Decimal)(rb.Fo / (ROBList.First(x => x.Description == "Total Capacity").Fo)) * factor), 2, MidpointRounding.AwayFromZero);
                             // A gas oil figure of zero gives 0 directly, without dividing.
                             GoPercentage = rb.Go == 0.0M ? 0.0M : Math.Round((Decimal)((Decimal)(rb.Go / (ROBList.First(x => x.Description == "Total Capacity").Go)) * factor), 2, MidpointRounding.AwayFromZero);
                         }
@@ -1164,7 +1167,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
                 // The sludge percentage is robbed sludge over sludge capacity times 100. If either
                 // value is null, the result is null. For example, 5 / 20 * 100 gives 25.
                 SludgePercentage = 0.0m;
-                SludgePercentage = result.SpaRobsludge / result.SpaCapacitySludge * factor;
+                SludgePercentage = result.SpaCapacitySludge == 0 ? (decimal?)null : result.SpaRobsludge / result.SpaCapacitySludge * factor;
             }
         }
 
@@ -1226,6 +1229,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
                     result = await VMService.DataService.VesselServiceCoreAPI.GetNoonReportNavigation(new GetNoonReportNavigationRequest() { PosId = currentReport.PositionListId, VesId = currentReport.VesselId, SpaId = currentReport.SeaPassageActivityId }, token);
                 }
 
+                // Speed and ETA are loaded before the distance, so the speed handler does not
+                // recompute the stored ETA; Save writes all three back.
+                AvgSpeed = result.Speed;
+                Eta = result.EtaDate;
                 // Kept separately so that the ETA calculation can use it when the average speed
                 // changes.
                 DistanceToGo = result.DistGo != null ? result.DistGo : null;
@@ -1273,6 +1280,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
                     // 30', N 45°, 15', E".
                     NoonReportNavigation.Entity.SpaDesc = NoonReportNavigation.Entity.Lat1.ToString() + "°, " + NoonReportNavigation.Entity.Lat2.ToString() + "'" + ", " + NoonReportNavigation.Entity.Lat3 + " " + NoonReportNavigation.Entity.Long1.ToString() + "°, " + NoonReportNavigation.Entity.Long2.ToString() + "', " + NoonReportNavigation.Entity.Long3;
 
+                    // The speed, ETA and distance to go are copied onto the navigation part before
+                    // that part is saved.
+                    NoonReportNavigation.Speed = AvgSpeed;
+                    NoonReportNavigation.EtaDate = Eta;
+                    NoonReportNavigation.DistGo = DistanceToGo;
                     UpdateResponse<NoonReportNavigation> result = await VMService.DataService.VesselServiceCoreAPI.SaveNoonReportNavigation(NoonReportNavigation.Entity, token);
 
                     if (result == null || !result.OperationSuccess)
@@ -1289,12 +1301,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
                         NoonReportWeather.Entity.SpaId = result.Result.SpaId;
                         NoonReportWeather.PlaId = ReportType;
                         NoonReportWeather.WindForce = SelectedWindForce;
-                        // The speed, ETA and distance to go are copied onto the navigation part
-                        // only after that part has been saved, so they reach the stored navigation
-                        // record only through later saves.
-                        NoonReportNavigation.Speed = AvgSpeed;
-                        NoonReportNavigation.EtaDate = Eta;
-                        NoonReportNavigation.DistGo = DistanceToGo;
                         UpdateResponse<NoonReportWeather> weather = await VMService.DataService.VesselServiceCoreAPI.SaveNoonReportWeather(NoonReportWeather.Entity, true, token);
 
                         token = GetCancellationToken();
@@ -1341,11 +1347,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
                         token = GetCancellationToken();
 
                         // Running hours and remaining stock figures are saved as whole lists.
-                        var gridRunningHours = RunningHoursList.ToList();
+                        var gridRunningHours = RunningHoursList != null ? RunningHoursList.ToList() : new List<VoyageRunningHour>();
                         UpdateResponse<List<VoyageRunningHour>> runningHours = await VMService.DataService.VesselServiceCoreAPI.SaveVoyageRunningHours(gridRunningHours, true, token);
 
                         token = GetCancellationToken();
-                        var gridROB = ROBList.ToList();
+                        var gridROB = ROBList != null ? ROBList.ToList() : new List<VoyageRob>();
                         UpdateResponse<List<VoyageRob>> rob = await VMService.DataService.VesselServiceCoreAPI.SaveVoyageRobFigures(gridROB, true, token);
 
 
