@@ -407,6 +407,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
                     EndGmtShift = result.PosGmtdate3;
                 }
             }
+
+            RemoveIsBusy();
         }
 
         /// <summary>
