@@ -111,8 +111,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
 
         
         /// <summary>
-        /// Async void: any exception from ExecuteSave other than cancellation is not observed by
-        /// the command caller.
+        /// Async void: any exception from ExecuteSave other than cancellation is caught here and
+        /// shown as an error, and the view stays open.
         /// </summary>
         protected async void Save()
         {
@@ -124,7 +124,15 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
             Voyage.Code = "9999";
             if (Validate())
             {                
-                await ExecuteSave();
+                try
+                {
+                    await ExecuteSave();
+                }
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                    return;
+                }
                 // Close runs after the awaited save even when the save was cancelled and returned
                 // null.
                 Close();                
@@ -136,8 +144,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
         }
 
         /// <summary>
-        /// Returns null when the save is cancelled. The busy marker is removed after a
-        /// cancellation, but any other exception skips RemoveIsBusy and propagates.
+        /// Returns null when the save is cancelled. The busy marker is always removed; any other
+        /// exception propagates.
         /// </summary>
         protected async Task<UpdateResponse<EvraTo.Contracts.DtoClasses.Voyage>> ExecuteSave()
         {
@@ -148,8 +156,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.CreateReport
                 response = await VMService.DataService.VesselServiceCoreAPI.SaveVoyage(Voyage, false, CreateCurrentCancelationToken());
             }
             catch (OperationCanceledException) { }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
             return response;
         }
         #endregion
