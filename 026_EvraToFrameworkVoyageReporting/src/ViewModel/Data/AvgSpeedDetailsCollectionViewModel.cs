@@ -215,7 +215,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data {
                 } else {
                     tempList = new SpecialisedObservableCollection<VesselInsightInfoViewModel>(NavigationContext);
                 }
-                // Appends to whatever is already in the collection; nothing is cleared first.
+                // Replaces whatever is already in the collection with the reports of this load.
+                Clear();
                 AddRange(tempList);
                 // Called even when no reports came back; a null callback throws here.
                 _refreshDetails();
