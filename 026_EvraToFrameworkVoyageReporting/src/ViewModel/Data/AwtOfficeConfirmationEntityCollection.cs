@@ -126,8 +126,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 
                         });
                     }
-                    // Appends without clearing first, so each refresh adds the new events to those
-                    // already listed.
+                    // Clears the rows listed before, so each refresh shows only the returned events.
+                    Clear();
                     AddRange(response.EventDetails.Select(x => new VoyageDigitalVerificationResponseViewModel(x, NavigationContext)));
                     
                     // Unlike the event collection, this call has no null check, so the collection
