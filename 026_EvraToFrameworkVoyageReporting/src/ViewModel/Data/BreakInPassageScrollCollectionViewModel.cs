@@ -165,7 +165,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             {
                 AddRange(seaPassageBreaks.Select(obj => new SeaPassageBreakViewModel(obj, NavigationContext, false)
                 {
-                    FuelConsumption = (obj.FuelConsumptionsAttribute != null && obj.FuelConsumptionsAttribute.Any()) ? SetPortAttribute(obj.FuelConsumptionsAttribute) : fuelConsumptions,
+                    FuelConsumption = (obj.FuelConsumptionsAttribute != null && obj.FuelConsumptionsAttribute.Any()) ? SetPortAttribute(obj.FuelConsumptionsAttribute) : (_fuelConsumptions != null ? _fuelConsumptions.Select(x => x.GetClone()).ToList() : fuelConsumptions),
                     CurrentNoonDate = currentNoonDate,
                     SelectedReason = new PosActivityType
                     {
