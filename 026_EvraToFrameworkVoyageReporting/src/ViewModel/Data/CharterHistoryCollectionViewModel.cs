@@ -176,8 +176,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 var isToDateEmpty = !item.HchOrderUpdatedToDate.HasValue;
                 // With no to-date, a row clashes only with other rows that also lack a to-date and
                 // share PlkId and from-date; with a to-date, PlkId, from-date and to-date must all
-                // match. Deleted rows are still compared, since HchDeleted is not filtered here.
-                isAlreadyExistSameDate = isToDateEmpty ? this.Where(obj => !Equals(obj, item) && !obj.HchOrderUpdatedToDate.HasValue).Any(obj => (string.Equals(obj.PlkId, item.PlkId)) && (obj.HchOrderUpdatedDate == item.HchOrderUpdatedDate)) : this.Where(obj => !Equals(obj, item)).Any(obj => (string.Equals(obj.PlkId, item.PlkId)) && (obj.HchOrderUpdatedDate == item.HchOrderUpdatedDate) && (obj.HchOrderUpdatedToDate == item.HchOrderUpdatedToDate));
+                // match. Deleted rows are not compared.
+                isAlreadyExistSameDate = isToDateEmpty ? this.Where(obj => !Equals(obj, item) && !obj.HchDeleted && !obj.HchOrderUpdatedToDate.HasValue).Any(obj => (string.Equals(obj.PlkId, item.PlkId)) && (obj.HchOrderUpdatedDate == item.HchOrderUpdatedDate)) : this.Where(obj => !Equals(obj, item) && !obj.HchDeleted).Any(obj => (string.Equals(obj.PlkId, item.PlkId)) && (obj.HchOrderUpdatedDate == item.HchOrderUpdatedDate) && (obj.HchOrderUpdatedToDate == item.HchOrderUpdatedToDate));
                 if (isAlreadyExistSameDate)
                 {
                     // A clash with no from-date fails validation without any warning being shown.
