@@ -397,14 +397,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 					inValidMessage += string.Format("File {0} is not a acceptable type!", file);
 					canUpload = false;
 				}
-				// The size checks use a fixed value of 2, not the file's size.
-				int maxSize = 2;
-				if (maxSize > 2)
+				// The size checks use the file's size in bytes.
+				long fileSize = new FileInfo(file).Length;
+				if (fileSize > 2 * 1024 * 1024)
 				{
 					inValidMessage += string.Format("File {0} is greater than 2 MB!", file) + Environment.NewLine;
 					canUpload = false;
 				}
-				else if (maxSize <= 0)
+				else if (fileSize <= 0)
 				{
 					inValidMessage += string.Format("File {0} is a 0 byte file!", file) + Environment.NewLine;
 					canUpload = false;
