@@ -340,7 +340,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 
                 // Running hours take the previous figures carried on the passage details first.
                 // The list passed in prevRunHours is used only when those figures are absent.
-                if (NOON.Entity.VoyageRunningHourList != null && prevSpaDetails.VoyageRunningHourFigures != null)
+                if (NOON != null && NOON.Entity != null && NOON.Entity.VoyageRunningHourList != null && prevSpaDetails.VoyageRunningHourFigures != null)
                 {
                     foreach (var runHour in NOON.Entity.VoyageRunningHourList)
                     {
@@ -355,7 +355,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                         runHour.Total = runHour.Previous.GetValueOrDefault() + runHour.Daily.GetValueOrDefault();
                     }
                 }
-                else if (NOON.Entity.VoyageRunningHourList != null && prevRunHours != null)
+                else if (NOON != null && NOON.Entity != null && NOON.Entity.VoyageRunningHourList != null && prevRunHours != null)
                 {
                     foreach (var runHour in NOON.Entity.VoyageRunningHourList)
                     {
