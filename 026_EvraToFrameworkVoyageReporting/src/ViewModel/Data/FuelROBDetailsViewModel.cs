@@ -439,6 +439,18 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                     return null;
                 });
 
+            AddPropertyValidation(() => BreakConsumption,
+                () =>
+                {
+                    if (CanValidate && BreakConsumption < 0)
+                        return "Quantity required cannot be less than zero.";
+
+                    if (CanValidate && BreakConsumption > 1e+20f)
+                        return string.Format("Quantity required cannot be more than {0}.", 1e+20f);
+
+                    return null;
+                });
+
             AddPropertyValidation(() => ConsumptionQty,
                 () =>
                 {
