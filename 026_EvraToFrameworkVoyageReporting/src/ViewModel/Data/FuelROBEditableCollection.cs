@@ -460,13 +460,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 var fuelConsumptions = this.FirstOrDefault(c => c.ConsumptionTypeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.Consumption))
                     .Columns;
 
-                if (fuelConsumptions != null && fuelConsumptions.Any(x => _applicableFuelTypes.Any(y => y.ApplicableFuelTypes == x.FuelTypeId) &&
+                if (fuelConsumptions != null && fuelConsumptions.Any(x => _applicableFuelTypes.Any(y => x.FuelTypeId != null && y.ApplicableFuelTypes.Contains(x.FuelTypeId)) &&
                     x.CellValue != null && Convert.ToDecimal(x.CellValue) > decimal.Zero))
                 {
                     var density = this.FirstOrDefault(c => c.ConsumptionTypeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.Density))
                     .Columns;
 
-                    if (density != null && density.Any(x => _applicableFuelTypes.Any(y => y.ApplicableFuelTypes == x.FuelTypeId) &&
+                    if (density != null && density.Any(x => _applicableFuelTypes.Any(y => x.FuelTypeId != null && y.ApplicableFuelTypes.Contains(x.FuelTypeId)) &&
                     (x.CellValue == null || Convert.ToDecimal(x.CellValue) == decimal.Zero)))
                     {
                         isValid = false;
@@ -984,9 +984,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                                 if (c.FuelTypeId != EnumsHelper.GetKeyValue(FuelType.Biofuel))
                                 {
                                     c.OnGradeChanged = OnGradeChanged;
-                                    // A grade dropdown cell is marked read only here, which is the
-                                    // opposite of SetCellData, where it is made editable.
-                                    c.IsCellReadOnly = c.IsGradeDropDown;
+                                    // A grade dropdown cell is made editable here, as it is in
+                                    // SetCellData.
+                                    c.IsCellReadOnly = !c.IsGradeDropDown;
                                     if (c.IsGradeDropDown)
                                     {
                                         c.SetOilGradeTypes(GetCurrentCancellationToken());
