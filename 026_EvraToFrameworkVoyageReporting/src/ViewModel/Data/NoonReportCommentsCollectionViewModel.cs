@@ -41,8 +41,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             set { Set(() => ActualItemsCount, ref _actualItemsCount, value); }
         }
         /// <summary>
-        /// Category id to reason list. A fetch that was cancelled stores a null entry, so a cached
-        /// key does not always mean usable reasons.
+        /// Category id to reason list. A fetch that was cancelled stores no entry, so its category
+        /// is fetched again when next needed.
         /// </summary>
         private Dictionary<string, List<Lookup>> _reasonsByCommentCategoryId = new Dictionary<string, List<Lookup>>();
         public NoonReportCommentsCollectionViewModel(string vesId, string posId, string spaId, INavigationContext context)
@@ -179,7 +179,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             else if (!string.IsNullOrWhiteSpace(commentCategoryId) && _reasonsByCommentCategoryId != null && !_reasonsByCommentCategoryId.ContainsKey(commentCategoryId) && onCompleted != null)
             {
                 // Starting a fetch releases the current token, so a fetch still running for
-                // another category is cancelled. Its category is then cached as null.
+                // another category is cancelled. Its category is then left uncached.
                 ReleaseCurrentCancelationToken();
                 CancellationToken token = CreateCurrentCancelationToken();
                 await SetNoonCommentCategoryReasonsAsync(commentCategoryId, token);
@@ -198,7 +198,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 response = await VMService.DataService.VesselServiceCoreAPI.GetNoonCommentCategoryReasons(commentCategoryId, token);
             }
             catch (OperationCanceledException)
-            { }
+            {
+                return;
+            }
             finally
             {
                 RemoveIsBusy();
