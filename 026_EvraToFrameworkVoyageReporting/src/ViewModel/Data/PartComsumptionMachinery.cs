@@ -25,7 +25,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
         #region "Constructor"
         public PortCallFuelConsumptionParameterGenricColumn(INavigationContext context) : base(context)
         {
-
+            CreateValidations();
         }
         #endregion
 
@@ -347,8 +347,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 );
             }
             // Each column's Validate still runs, so every cell shows its own validation message.
-            // The row itself reports true whatever the cells return.
-            return true;
+            // The row itself reports false when any cell fails.
+            return isValid;
         }
         #endregion
 
