@@ -192,8 +192,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             _consumptionList = consumptionList;
             // Fuel consumptions are cloned and their PpeId is cleared. New breaks then start from
             // a template that carries no saved row ids, and the caller's list is not changed.
-            // Breaks loaded without their own fuel attributes still receive the caller's original
-            // list, not this clone.
+            // Breaks loaded without their own fuel attributes each receive their own copy of this
+            // clone.
             _fuelConsumptions = fuelConsumptions != null && fuelConsumptions.Any() ? fuelConsumptions.Select(x => x.GetClone()).ToList() : null;
             if (_fuelConsumptions != null && _fuelConsumptions.Any())
             {
@@ -212,7 +212,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 this.AddRange(seaPassageBreaks.Select(obj => new POSPortBreakViewModel(obj, NavigationContext, false)
                 {
                     FuelConsumption = obj.FuelConsumptionsAttribute != null
-                    && obj.FuelConsumptionsAttribute.Any() ? SetPortAttribute(obj.FuelConsumptionsAttribute) : fuelConsumptions,
+                    && obj.FuelConsumptionsAttribute.Any() ? SetPortAttribute(obj.FuelConsumptionsAttribute) : _fuelConsumptions != null ? _fuelConsumptions.Select(x => x.GetClone()).ToList() : fuelConsumptions,
                     CurrentNoonDate = currentNoonDate,
                     SelectedReason = new PosActivityType()
                     {
@@ -737,7 +737,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                         var addItem = GetBreakInPassageClone(item);
                         addItem.SetFuelConsumptionColumns(item.FuelConsumption);
                         // GetBreakInPassageClone creates the clone without subscribing handlers,
-                        // so events from the added row are not forwarded.
+                        // so they are subscribed here.
+                        addItem.PropertyChanged += OnPropertyChanged;
+                        addItem.IsOutOfServiceChanged += OnIsOutOfServiceChanged;
+                        addItem.BreakTimeChanged += OnBreakTimeChanged;
+                        addItem.BreakDistanceChanged += Obj_BreakDistanceChanged;
+                        addItem.IsDeletedChanged += OnIsDeletedChanged;
+                        addItem.BreakTypeChanged += Obj_BreakTypeChanged;
+                        addItem.OnFuelValuesChanged += OnFuelValuesChanged;
                         Add(addItem);
                     }
                     else
