@@ -567,9 +567,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                             if (x.ParameterValue == null)
                             {
                                 PortCallFuelCosumptionCategoryViewModel _fuelCategory = Items.FirstOrDefault(i => i.CategoryId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.ExpendableReceivedQuantity));
-                                // This fuel-mode check matches on tank id, which fuel-mode columns
-                                // do not set.
-                                if (_fuelCategory != null && _fuelCategory.Columns != null && _fuelCategory.Columns.Any(c => c.TankId == x.TankId && c.ParameterValue != null))
+                                // This fuel-mode check matches on fuel id, since fuel-mode columns
+                                // carry no tank id.
+                                if (_fuelCategory != null && _fuelCategory.Columns != null && _fuelCategory.Columns.Any(c => c.FuelId == x.FuelId && c.ParameterValue != null))
                                 {
                                     missingRobFuelNames.Add(x.Header);
                                 }
@@ -614,13 +614,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             if (Items != null && Items.Any(c => c.CategoryId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.CalcBalanceExph)) && _applicableFuelTypes != null)
             {
                 var _columns = Items.FirstOrDefault(c => c.CategoryId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.CalcBalanceExph)).Columns;
-                // Here the restriction string is compared to the fuel id as a whole, not by
-                // substring.
-                if (_columns != null && _columns.Any(x => _applicableFuelTypes.Any(y => y.ApplicableFuelTypes == x.FuelId) && x.ParameterValue != null && Convert.ToDecimal(x.ParameterValue) > 0))
+                // Here the restriction string is tested for the fuel id as a substring, as in
+                // the read-only setup.
+                if (_columns != null && _columns.Any(x => _applicableFuelTypes.Any(y => y.ApplicableFuelTypes != null && y.ApplicableFuelTypes.Contains(x.FuelId)) && x.ParameterValue != null && Convert.ToDecimal(x.ParameterValue) > 0))
                 {
                     var _densityCategory = Items.FirstOrDefault(c => c.CategoryId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.DensityConsumption));
                     var _densityColumns = _densityCategory != null ? _densityCategory.Columns : null;
-                    if (_densityColumns != null && _densityColumns.Any(x => _applicableFuelTypes.Any(y => y.ApplicableFuelTypes == x.FuelId) && (x.ParameterValue == null || Convert.ToDecimal(x.ParameterValue) == 0)))
+                    if (_densityColumns != null && _densityColumns.Any(x => _applicableFuelTypes.Any(y => y.ApplicableFuelTypes != null && y.ApplicableFuelTypes.Contains(x.FuelId)) && (x.ParameterValue == null || Convert.ToDecimal(x.ParameterValue) == 0)))
                     {
                         isValid = false;
                         VMService.DialogService.AlertOnUI(MessageType.Warning, "Density % is mandatory.");
