@@ -162,13 +162,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             {
                 tugEventDetailsTask = VMService.DataService.VesselServiceCoreAPI.GetPortTugEventDetail(_psfId, token);
 
-                // If cancelled, the exception is swallowed and the code below still runs; reading
-                // Result on a cancelled task would throw, so the null and result checks do not
-                // cover that case.
+                // If cancelled, the exception is swallowed and the method returns without reading
+                // Result on the cancelled task.
                 await Task.WhenAll(headerDetailsTask, tugEventDetailsTask);
             }
             catch (OperationCanceledException)
             {
+                return;
             }
             finally
             {
