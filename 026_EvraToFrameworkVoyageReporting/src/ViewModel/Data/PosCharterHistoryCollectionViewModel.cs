@@ -142,12 +142,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 // the same PlkId and from-date. A bounded row clashes only when both its from-date
                 // and to-date match.
                 samedate = !item.HchOrderUpdatedToDate.HasValue ?
-                    this.Where(obj => !obj.Equals(item) && !obj.HchOrderUpdatedToDate.HasValue)
+                    this.Where(obj => !obj.Equals(item) && !obj.HchDeleted && !obj.HchOrderUpdatedToDate.HasValue)
                         .Any(obj =>
                             string.Equals(obj.PlkId, item.PlkId) &&
                             (obj.HchOrderUpdatedDate == item.HchOrderUpdatedDate)
                         ) :
-                    this.Where(obj => !obj.Equals(item)).Any(obj =>
+                    this.Where(obj => !obj.Equals(item) && !obj.HchDeleted).Any(obj =>
                         string.Equals(obj.PlkId, item.PlkId) &&
                         (obj.HchOrderUpdatedDate == item.HchOrderUpdatedDate && obj.HchOrderUpdatedToDate == item.HchOrderUpdatedToDate)
                     );
