@@ -93,6 +93,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             Messenger.Default.Register<PosPortSTSVesselDetailViewModel>(this, ID, AddEditSTSDetail);
             _currentSTSVesselDetails = currentVesselDetails;
             AddCurrentDetails();
+            UpdateActualItemsCount();
             // Assigned after the initial items are added, so no property change from an item can
             // fire the callback before this point, since it is still null.
             _raiseExternalChanges = raiseCommandChanges;
@@ -124,9 +125,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
         {
             if (SelectedItem != null)
             {
-                // A detail with a PsdId is removed from the list, while one without a PsdId stays
+                // A detail without a PsdId is removed from the list, while one with a PsdId stays
                 // and is only flagged deleted, so SetSave still returns it.
-                if (!string.IsNullOrWhiteSpace(SelectedItem.PsdId))
+                if (string.IsNullOrWhiteSpace(SelectedItem.PsdId))
                 {
                     Remove(SelectedItem);
                 }
@@ -164,10 +165,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             {
                 if ((!string.IsNullOrWhiteSpace(detail.PsdId) && Items.Any(x => x.PsdId == detail.PsdId)) || (string.IsNullOrWhiteSpace(detail.PsdId) && Items.Any(x => x.UniqueIdentifier == detail.UniqueIdentifier)))
                 {
-                    // This lookup ORs both keys, so it can return a different item than the one
-                    // the check above matched, for example one whose PsdId equals the incoming
-                    // PsdId while the check went by UniqueIdentifier.
-                    var currentDetail = Items.FirstOrDefault(x => x.PsdId == detail.PsdId || x.UniqueIdentifier == detail.UniqueIdentifier);
+                    // This lookup uses the same key as the check above, so it returns the item
+                    // that check matched.
+                    var currentDetail = !string.IsNullOrWhiteSpace(detail.PsdId)
+                        ? Items.FirstOrDefault(x => x.PsdId == detail.PsdId)
+                        : Items.FirstOrDefault(x => x.UniqueIdentifier == detail.UniqueIdentifier);
 
                     // Fields are copied onto the existing instance rather than replacing it, so
                     // the bindings and the PropertyChanged handler on that instance stay attached.
@@ -184,6 +186,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 else
                 {
                     Add(detail);
+                    UpdateActualItemsCount();
                 }
             }
         }
