@@ -216,8 +216,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                     return false;
                 }
             }
-            // A vessel consumption row returns false even when a positive tank value is present.
-            return false;
+            // A vessel consumption row passes when a positive tank value is present.
+            return true;
         }
 
         private decimal? ConvertToDecimal(object value)
