@@ -27,10 +27,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
         }
 
         /// <summary>
-        /// This event is raised only through OnPropertyChanged. The Set calls above notify through
-        /// ObservableObject's own mechanism.
+        /// This event forwards to ObservableObject's event, which both OnPropertyChanged and
+        /// the Set calls above raise.
         /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged;
+        public new event PropertyChangedEventHandler PropertyChanged
+        {
+            add { base.PropertyChanged += value; }
+            remove { base.PropertyChanged -= value; }
+        }
        
        public VoyageActivityDetails()
        {
@@ -39,7 +43,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 
         protected virtual void OnPropertyChanged(PropertyChangedEventArgs args)
         {
-            var handler = PropertyChanged;
+            var handler = PropertyChangedHandler;
             if (handler != null)
             {
                 handler(this, args);
