@@ -101,10 +101,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 CurrentNoonDate = CurrentNoonDate,
                 CheckForDuplicateFuelCorrectionType = OnCheckForDuplicateFuelCorrectionType
             };
-            // A new row gets its own copy of the current columns; ColumnList must already be
-            // built, which InitialiseDataAsync does first.
-            List<VoyageAdjustmentParameterGenricColumn> columns = ColumnList.ToList();
-            voyageAdjustmentPosEventViewModel.SetColumns(columns);
+            // A new row gets its own copy of the current columns when ColumnList has been
+            // built, which InitialiseDataAsync does first; otherwise it gets no cells.
+            voyageAdjustmentPosEventViewModel.SetColumns(ColumnList?.ToList());
             return voyageAdjustmentPosEventViewModel;
         }
         protected override void ExecuteDelete()
@@ -149,9 +148,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             {
                 RemoveIsBusy();
             }
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
             // Columns must be built before items are added, because InitialiseItems hands the
-            // finished ColumnList to every row; this runs even after a cancelled or empty lookup,
-            // in which case any earlier columns are kept.
+            // finished ColumnList to every row; this runs even after an empty lookup, in which
+            // case any earlier columns are kept, but not after a cancelled load.
             SetAdditionalColumns();
             InitialiseItems();
         }
