@@ -319,10 +319,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                     // FcdId exists yet.
                     if (consumptionForSave != null && consumptionForSave.Any(x => (!string.IsNullOrWhiteSpace(SelectedItem.FcdId) && x.FcdId == SelectedItem.FcdId) || x.UniqueIdenifier == SelectedItem.ParentUniqueIdentifier))
                     {
-                        var detailEntity = consumptionForSave.FirstOrDefault(x => (!string.IsNullOrWhiteSpace(SelectedItem.FcdId) && x.FcdId == SelectedItem.FcdId && !string.IsNullOrWhiteSpace(SelectedItem.FcaId) && SelectedItem.FcaId == x.FcaId));
-                        if (detailEntity != null && detailEntity.AttributeDetails != null && detailEntity.AttributeDetails.Any(x => (!string.IsNullOrWhiteSpace(SelectedItem.FcaId) && x.FcaId == SelectedItem.FcaId) || (x.UniqueIdenifier == SelectedItem.UniqueIdenifier)))
+                        var detailEntity = consumptionForSave.FirstOrDefault(x => (!string.IsNullOrWhiteSpace(SelectedItem.FcdId) && x.FcdId == SelectedItem.FcdId && !string.IsNullOrWhiteSpace(SelectedItem.FcaId) && SelectedItem.FcaId == x.FcaId) || (string.IsNullOrWhiteSpace(SelectedItem.FcdId) && x.UniqueIdenifier == SelectedItem.ParentUniqueIdentifier));
+                        if (detailEntity != null && detailEntity.AttributeDetails != null && detailEntity.AttributeDetails.Any(x => (!string.IsNullOrWhiteSpace(SelectedItem.FcaId) && x.FcaId == SelectedItem.FcaId) || (x.UniqueIdenifier == SelectedItem.UniqueIdenifier) || (string.IsNullOrWhiteSpace(SelectedItem.FcaId) && x.UniqueIdenifier == SelectedItem.EquipmentUniqueId)))
                         {
-                            var attribute = detailEntity.AttributeDetails.FirstOrDefault(x => (!string.IsNullOrWhiteSpace(SelectedItem.FcaId) && x.FcaId == SelectedItem.FcaId) || (x.UniqueIdenifier == SelectedItem.UniqueIdenifier));
+                            var attribute = detailEntity.AttributeDetails.FirstOrDefault(x => (!string.IsNullOrWhiteSpace(SelectedItem.FcaId) && x.FcaId == SelectedItem.FcaId) || (x.UniqueIdenifier == SelectedItem.UniqueIdenifier) || (string.IsNullOrWhiteSpace(SelectedItem.FcaId) && x.UniqueIdenifier == SelectedItem.EquipmentUniqueId));
                             attribute.IsDeleted = true;
                         }
                         // The parent is marked deleted only after its last non-deleted attribute
@@ -900,8 +900,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                                     Add(item);
                                 }
                                 // Every save list entry of this correction receives the edited
-                                // values, and SetAttributeConsumption then runs for each entry,
-                                // matching or not.
+                                // values, and SetAttributeConsumption then runs for each matching
+                                // entry.
                                 foreach (var consumption in consumptionForSave)
                                 {
                                     if (consumption.FcdId == model.FcdId)
@@ -928,8 +928,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                                         consumption.DistanceTravelledItems = PosEventFuel.DistanceTravelledItems != null ? PosEventFuel.DistanceTravelledItems : null;
                                         consumption.ConsumptionItems = PosEventFuel.ConsumptionItems != null ? PosEventFuel.ConsumptionItems : null;
                                         consumption.OtherEvidenceItems = PosEventFuel.OtherEvidenceItems != null ? PosEventFuel.OtherEvidenceItems : null;
+                                        SetAttributeConsumption(equipment, consumption);
                                     }
-                                    SetAttributeConsumption(equipment, consumption);
                                 }
                             }
                             else if (string.IsNullOrWhiteSpace(model.FcdId) && Items.Any(x => x.EquipmentUniqueId == equipment.UniqueIdenifier))
