@@ -508,6 +508,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 {
                     // A new order from the dialog is marked dirty before it is added, so it counts
                     // as an unsaved change.
+                    voyageDailyOrderDetailsResponseViewModel.OnValuesChanged = OnValuesChanged;
+                    voyageDailyOrderDetailsResponseViewModel.PropertyChanged += OnPropertyChanged;
+                    voyageDailyOrderDetailsResponseViewModel.SetColumns(AdditionalColumns);
+                    voyageDailyOrderDetailsResponseViewModel.SetValuesForColumns();
                     voyageDailyOrderDetailsResponseViewModel.SetStartMarkDirty();
                     this.Add(voyageDailyOrderDetailsResponseViewModel);
                 }
