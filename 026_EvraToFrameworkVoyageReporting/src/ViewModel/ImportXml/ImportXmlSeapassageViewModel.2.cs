@@ -206,7 +206,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                                         // An event outside the window fails only when no existing
                                         // Noon report lies inside it, so a Noon already on file
                                         // closes the gap.
-                                        if (_parameter != null && (_parameter.SeaPassageEvents == null || !_parameter.SeaPassageEvents.Any(s => s.Date >= startDate && s.Date < endDate && s.PositionListActivityType == SeaPassageActivityType.Noon.GetKeyValue())))
+                                        if (_parameter != null && (_parameter.SeaPassageEvents == null || !_parameter.SeaPassageEvents.Any(s => s.Date >= startDate && s.Date <= endDate && s.PositionListActivityType == SeaPassageActivityType.Noon.GetKeyValue())))
                                         {
                                             importFailureReason = $"Noon report {endDate.ToString("dd MMM yyyy")} missing";
                                             // The import stops at the last valid event before the
