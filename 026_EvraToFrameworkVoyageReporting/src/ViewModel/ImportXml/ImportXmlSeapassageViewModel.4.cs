@@ -47,7 +47,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
             // predecessor was updated, and fall through to the branches that build fresh details.
             // The values already present on data.NOON.PreviousSeaPassageDetails are overwritten,
             // not copied, so any other holder of that instance sees the new figures.
-            if (prevData is object && prevData.IsEventUpdatedExternally && prevData.UpdatedRecordDetail is object && data is object && data.ReportType == global::EvraTo.DataServices.Shared.Enumerations.Vessel.SeaPassageActivityType.Ballast && data.NOON is object && data.NOON.PreviousSeaPassageDetails is object)
+            if (prevData is object && prevData.IsEventUpdatedExternally && prevData.UpdatedRecordDetail is object && prevData.NOON is object && prevData.NOON.PreviousSeaPassageDetails is object && data is object && data.ReportType == global::EvraTo.DataServices.Shared.Enumerations.Vessel.SeaPassageActivityType.Ballast && data.NOON is object && data.NOON.PreviousSeaPassageDetails is object)
             {
                 // The figures from here on are read from the externally updated record, not from
                 // the predecessor's stored entity. This means the edited values replace whatever
@@ -57,7 +57,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                 // Time sailed is a running total. It adds the updated record's DisToGr to the
                 // total the predecessor had itself carried forward. For example, 2.5 on the
                 // updated record plus 10 already carried gives 12.5. The line reads
-                // prevData.NOON.PreviousSeaPassageDetails, which the guard above does not check.
+                // prevData.NOON.PreviousSeaPassageDetails, which the guard above checks.
                 data.NOON.PreviousSeaPassageDetails.TotalTimeSailedD = prevData.UpdatedRecordDetail.NoonReportNvaigation.DisToGr + prevData.NOON.PreviousSeaPassageDetails.TotalTimeSailedD;
                 data.NOON.PreviousSeaPassageDetails.SpaDate = prevData?.EventDate;
                 data.NOON.PreviousSeaPassageDetails.AuxLubOilRob = prevData.UpdatedRecordDetail.NoonReportFreshWaterLubeOil.SpaAuxLubeOilRob;
@@ -163,7 +163,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                     TotalDistance = VoyageActivity.TotalDistance,
                     TotalRev = (prevData is null) ? null : (prevData.FAOP is { } && prevData.FAOP.Entity is { }) ? prevData.FAOP.Entity.PosSeaPassageEntity.TotRev2 : prevData.NOON.Entity.NoonReportSlipAndPowerOutput.TotRev2,
                     DistanceToGo = (prevData is null) ? null : (prevData.FAOP is { } && prevData.FAOP.Entity is { }) ? (float?)VoyageActivity.TotalDistance : prevData.NOON.Entity.NoonReportNvaigation.DistGo,
-                    TotalTimeSailedD = (prevData is null) ? null : (prevData.FAOP is null) ? prevData.NOON.Entity.NoonReportNvaigation.DisToGr + prevData.NOON.PreviousSeaPassageDetails.TotalTimeSailedD : (float?)0,
+                    TotalTimeSailedD = (prevData is null) ? null : (prevData.FAOP is null) ? prevData.NOON.Entity.NoonReportNvaigation.DisToGr + prevData.NOON.PreviousSeaPassageDetails?.TotalTimeSailedD : (float?)0,
                     SpaDate = prevData?.EventDate,
                     AuxLuboilCapacity = _tankCapacity.AuxLubeOil,
                     CrankLuboilCapacity = _tankCapacity.CrankCaseLubOil,
