@@ -36,13 +36,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                         // Any direction other than N or S is cleared, so the form opens with a
                         // blank direction instead of an unusable value. Values are compared
                         // exactly, so a lowercase "n" is cleared too.
-                        if (!SelectedTresEvent.FAOP.Entity.PosSeaPassageEntity.LatDirection.Equals("N") && !SelectedTresEvent.FAOP.Entity.PosSeaPassageEntity.LatDirection.Equals("S"))
+                        if (SelectedTresEvent.FAOP.Entity.PosSeaPassageEntity.LatDirection != "N" && SelectedTresEvent.FAOP.Entity.PosSeaPassageEntity.LatDirection != "S")
                         {
                             SelectedTresEvent.FAOP.Entity.PosSeaPassageEntity.LatDirection = null;
                         }
 
                         // Longitude works the same way: only E or W is kept.
-                        if (!SelectedTresEvent.FAOP.Entity.PosSeaPassageEntity.LongDirection.Equals("E") && !SelectedTresEvent.FAOP.Entity.PosSeaPassageEntity.LongDirection.Equals("W"))
+                        if (SelectedTresEvent.FAOP.Entity.PosSeaPassageEntity.LongDirection != "E" && SelectedTresEvent.FAOP.Entity.PosSeaPassageEntity.LongDirection != "W")
                         {
                             SelectedTresEvent.FAOP.Entity.PosSeaPassageEntity.LongDirection = null;
                         }
@@ -148,6 +148,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                     // For an imported noon or end-of-passage event, the directions are cleaned on
                     // the NOON entity. For an externally updated event, they are cleaned on
                     // UpdatedRecordDetail instead, because that is the data the form receives.
+                    if (SelectedTresEvent.IsEventUpdatedExternally)
+                    {
+                        // This must run before navigation, because NoonDetails is read from
+                        // UpdatedRecordDetail for externally updated events.
+                        SelectedTresEvent.SetUpdateRecordDetail(); 
+                    }
                     if (!SelectedTresEvent.IsEventUpdatedExternally && SelectedTresEvent.NOON != null && SelectedTresEvent.NOON.Entity != null && SelectedTresEvent.NOON.Entity.NoonReportNvaigation != null)
                     {
                         if (!string.IsNullOrWhiteSpace(SelectedTresEvent.NOON.Entity.NoonReportNvaigation.Lat3) && (!SelectedTresEvent.NOON.Entity.NoonReportNvaigation.Lat3.Equals("N") && !SelectedTresEvent.NOON.Entity.NoonReportNvaigation.Lat3.Equals("S")))
@@ -171,12 +177,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                         {
                             SelectedTresEvent.UpdatedRecordDetail.NoonReportNvaigation.Long3 = null;
                         }
-                    }
-                    if (SelectedTresEvent.IsEventUpdatedExternally)
-                    {
-                        // This must run before navigation, because NoonDetails is read from
-                        // UpdatedRecordDetail for externally updated events.
-                        SelectedTresEvent.SetUpdateRecordDetail(); 
                     }
                     // SpaId is set only for externally updated events, so the form edits the
                     // existing record. Otherwise it stays null. PlaId is taken from the noon
