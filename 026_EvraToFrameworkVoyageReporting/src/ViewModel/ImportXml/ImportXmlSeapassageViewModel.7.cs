@@ -97,10 +97,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                                     if (validEventDetails.Any(x => x.ValidIndex < detail.ValidIndex))
                                     {
                                         // The list is in event-date order with ValidIndex rising
-                                        // from 0, so FirstOrDefault on "ValidIndex lower than this
-                                        // one" returns the first valid report (ValidIndex 0), not
-                                        // the one just before.
-                                        previousDetail = validEventDetails.Where(x => x.ValidIndex < detail.ValidIndex).FirstOrDefault();
+                                        // from 0, so LastOrDefault on "ValidIndex lower than this
+                                        // one" returns the valid report just before this one.
+                                        previousDetail = validEventDetails.Where(x => x.ValidIndex < detail.ValidIndex).LastOrDefault();
                                     }
 
                                     if (detail != null && previousDetail != null)
