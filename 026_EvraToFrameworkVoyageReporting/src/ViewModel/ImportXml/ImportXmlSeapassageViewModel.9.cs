@@ -613,7 +613,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                 CloseAfterSave();
             }
             else
-            if ((IsTresMode || IsStormGeoIntegration) && TresEvents.Where(x => x.IsImportSuccess)
+            if ((IsTresMode || IsStormGeoIntegration) && TresEvents.Where(x => x.IsImportSuccess &&
+                                                               x.ReportType != SeaPassageActivityType.DestinationChange)
                                                            .Select(obj => obj.ReportType == SeaPassageActivityType.FAOPorts
                                                                ? obj.FAOP.Entity.PosSeaPassageEntity.SpaId
                                                                : obj.NOON.Entity.NoonReportNvaigation.SpaId)
