@@ -221,8 +221,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 
                 // All seven loads run at the same time and write to separate state.
                 // SetActivityDetailsAsync reads VoyageActivity, which
-                // SetVoyageActivityDetailsAsync sets in parallel, so the loaded flag on Activity
-                // depends on which call finishes first.
+                // SetVoyageActivityDetailsAsync sets in parallel, so whichever call finishes last
+                // applies the loaded flag to Activity.
                 await Task.WhenAll(
                                    SetActivityDetailsAsync(_vesselId, _positionId, token),
                                    SetHeaderDetailsAsync(_positionId, token),
@@ -706,6 +706,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
             finally
             {
                 RemoveIsBusy();
+            }
+
+            if (VoyageActivity != null && Activity != null)
+            {
+                Activity.IsVesselLoadedFlag = VoyageActivity.IsVesselLoadedFlag;
             }
         }
 
