@@ -575,9 +575,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.Carg
 
                                     }
 
-                                    // This sets the arrival unit from a departure record.
-                                    itemToBeAdded.SelectedArrUnit = GetUnit(departureTank.Unit, _tradeType);
-                                    itemToBeAdded.SelectedArrCargoType = new Lookup() { Identifier = departureTank.CargoTypeId, Description = departureTank.CargoTypeName };
+                                    // This sets the loading unit from a departure record.
+                                    itemToBeAdded.SelectedLoadUnit = GetUnit(departureTank.Unit, _tradeType);
+                                    itemToBeAdded.SelectedLoadCargoType = new Lookup() { Identifier = departureTank.CargoTypeId, Description = departureTank.CargoTypeName };
 
                                 }
                             }
@@ -653,8 +653,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.Carg
                                         itemToBeAdded.LoadDetail.TempValue.Shipper = departureTank.Shipper;
                                     }
 
-                                    itemToBeAdded.SelectedArrUnit = GetUnit(departureTank.Unit, _tradeType);
-                                    itemToBeAdded.SelectedArrCargoType = new Lookup() { Identifier = departureTank.CargoTypeId, Description = departureTank.CargoTypeName };
+                                    itemToBeAdded.SelectedLoadUnit = GetUnit(departureTank.Unit, _tradeType);
+                                    itemToBeAdded.SelectedLoadCargoType = new Lookup() { Identifier = departureTank.CargoTypeId, Description = departureTank.CargoTypeName };
 
 
                                 }
@@ -942,11 +942,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.Carg
                         x.FromDate = FromDate;
                         // These flags are only ever set to true here. SetReadOnlyData, which runs
                         // after Refresh in the constructor, applies the final per-event rules.
-                        if (_plaId.Equals(EventType.Disport.GetKeyValue()))
+                        if (EventType.Disport.GetKeyValue().Equals(_plaId))
                         {
                             x.IsDischargeEditable = true;
                         }
-                        else if (_plaId.Equals(EventType.Loadport.GetKeyValue()))
+                        else if (EventType.Loadport.GetKeyValue().Equals(_plaId))
                         {
                             x.IsLoadingEditable = true;
                         }
