@@ -47,7 +47,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel
 
                     if (paramObject.ContainsKey("VesselId"))
                     {
-                        param.Add("VesselId", paramObject["VesselId"].ToString());
+                        param["VesselId"] = paramObject["VesselId"].ToString();
                     }
                 }
             }
