@@ -442,6 +442,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
         private List<string> _alertIdsToSave;
         private SeaPassagePortCallParameters _seaPassageParameters;
         private VesselDryDockIwsdetailViewModel _alreadyMappedSurveyService;
+        private CancellationTokenSource _agentCancellationTokenSource;
         private DateTime? _alertAcknowledgementStartDate;
         private KPI _portAlertStatusKPI;
         private string _portAlertStatusTooltip;
@@ -613,7 +614,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
         /// <summary>
         /// Saves the drydock-to-port link. It needs both a selected drydock and a saved PosId. A
         /// drydock without a VmaId gets a new link. A drydock mapped at load time (with a VmaId) is
-        /// sent for deletion.
+        /// sent for deletion once another drydock replaces it.
         /// </summary>
         private async Task SaveVesModuleAssociationAsync()
         {
@@ -641,7 +642,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                     };
                     request.ModuleAssociations.Add(surveyService);
                 }
-                if (this._alreadyMappedSurveyService != null && !string.IsNullOrWhiteSpace(this._alreadyMappedSurveyService.VmaId))
+                if (this._alreadyMappedSurveyService != null && !string.IsNullOrWhiteSpace(this._alreadyMappedSurveyService.VmaId)
+                    && !ReferenceEquals(this._alreadyMappedSurveyService, this.SelectedSurveyService))
                 {
                     surveyServiceDeleted = new VesModuleAssociationDetail
                     {
@@ -737,9 +739,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                     PortCallLocationDetail.PortId = null;
                 }
 
+                // The agent fetch has its own token: the alert fetch below and every date change
+                // release the shared one. A new port choice cancels it.
+                _agentCancellationTokenSource?.Cancel();
                 if (!string.IsNullOrWhiteSpace(PortCallLocationDetail.PortId) && PortCallLocationDetail.IsNew && string.IsNullOrWhiteSpace(PortCallLocationDetail.PosId))
                 {
-                    var task = AddDefaultVshipAgentAsync(PortCallLocationDetail.PortId, this.GetCurrentCancellationToken());
+                    _agentCancellationTokenSource = new CancellationTokenSource();
+                    var task = AddDefaultVshipAgentAsync(PortCallLocationDetail.PortId, _agentCancellationTokenSource.Token);
                 }
             }
           var task1 = GetMappedAlertsToSelectedPort();
@@ -1248,9 +1254,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                     OnDateChaged = () => UpdateHasPortAlert(),
                 };
             }
-            // Runs without being awaited. It decides whether the status can be edited once the
-            // events for this activity are known.
-            var task = CheckEventsAgainstActivity();
+            // Awaited so that no later release of the shared token cancels it. It decides whether
+            // the status can be edited once the events for this activity are known.
+            await CheckEventsAgainstActivity();
             if (PortCallLocationDetail != null)
             {
                 PortCallLocationDetail.CreateValidationsForEtaEtcDates();
@@ -1840,6 +1846,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
             }
             this._linkSurveyAndServicesCommand = null;
             this._getComapanyInfoCommand = null;
+            _agentCancellationTokenSource?.Cancel();
             base.Cleanup();
         }
         #endregion 
