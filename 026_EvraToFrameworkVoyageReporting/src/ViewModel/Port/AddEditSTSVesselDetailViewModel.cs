@@ -116,9 +116,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                     Category = DocumentCategory.VOYAGECAPTAINDECLARATION,
                     EtxId = "GLAS00000204"
                 });
-                if (_stsDetail != null && _stsDetail.Attachments != null && _stsDetail.Attachments.Any())
+                if (_stsParam != null && _stsParam.Attachments != null && _stsParam.Attachments.Any())
                 {
-                    STSDetail.Attachments.AddRange(_stsDetail.Attachments.Select(x => new DocumentDetailViewModel(x.Entity, NavigationContext)));
+                    STSDetail.Attachments.AddRange(_stsParam.Attachments.Select(x => new DocumentDetailViewModel(x.Entity, NavigationContext)));
                 }
                 // Handlers are attached only after the record and its attachments are set up, so
                 // that setup does not fire them.
