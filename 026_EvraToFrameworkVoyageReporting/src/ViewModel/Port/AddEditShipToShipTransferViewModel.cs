@@ -1661,12 +1661,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                     response.IncinerationGeneratorCount
                 };
 
-                // Only the first five part-name prefixes are expanded here, so the last two
-                // entries of partNamePrefixs and counts are never used; both arrays must stay
+                // Every part-name prefix is expanded here; both arrays must stay
                 // index-aligned. Example: MainEngineCount 2 and DieselGeneratorCount 3 give two
                 // main-engine rows and three diesel-generator rows, each name being the prefix
                 // followed by 1, 2, and so on.
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < partNamePrefixs.Length; i++)
                 {
                     for (int j = 0; j < counts[i]; j++)
                     {
