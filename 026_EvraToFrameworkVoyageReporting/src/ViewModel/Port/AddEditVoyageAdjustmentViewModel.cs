@@ -419,7 +419,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                 PortEventDetails.PpfId = EnumsHelper.GetKeyValue(PortEventType.VoyageAdjustment);
                 PortEventDetails.PosId = _posId;
                 PortEventDetails.FromDateTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 23, 59, 59);
-                PortEventDetails.FaopOrMaxDate = HeaderDates?.FaopDate;
+                PortEventDetails.FaopOrMaxDate = HeaderDates?.FaopDate ?? PortEventDetails.FaopOrMaxDate;
                 // New entries start out marked incomplete.
                 PortEventDetails.PsfIsInCompleteEvent = true;
             }
@@ -437,8 +437,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
             // are attached.
             PortEventDetails.SetStartMarkDirty();
             PortEventDetails.AdtalteFenAdjustmentValidations();
-            // PortEventDetails is recreated on each load, so these handlers are attached to the
-            // new instance.
+            // Handlers are detached first, so a reused instance is not subscribed more than once.
+            PortEventDetails.GetEventName -= GetEventName;
+            PortEventDetails.SaveExecuted -= PortEventDetailsSaveExecuted;
+            PortEventDetails.FromDateChanged -= OnFromDateChanged;
+            PortEventDetails.PropertyChanged -= OnPropertyChanged;
             PortEventDetails.GetEventName += GetEventName;
             PortEventDetails.SaveExecuted += PortEventDetailsSaveExecuted;
             PortEventDetails.FromDateChanged += OnFromDateChanged;
