@@ -320,6 +320,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
                 await Task.WhenAll(GetDelayReasons(token), GetVoyageAuditLogs(token));
             }
             await GetPortNoonAndConsumptionDetails();
+            ReleaseCurrentCancelationToken();
+            token = CreateCurrentCancelationToken();
             if (this.PortEventDetails != null)
             {
                 // The "save as draft" option exists only for an event still marked incomplete, and
@@ -1086,7 +1088,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
             // Fuel types used by positive DieselEquiMain or DieselEquiMeTcv rows get a column when
             // no tank of that type is present yet.
             if (this.PortEventDetails != null && this.PortEventDetails.Entity != null && this.PortEventDetails.Entity.FuelRobBreakDown != null
-                && this.PortEventDetails.Entity.FuelRobBreakDown.Any(d => (d.AttributeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.BoilerDeMeTc) || d.AttributeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.BoilerDe)) && d.Value.GetValueOrDefault() > 0))
+                && this.PortEventDetails.Entity.FuelRobBreakDown.Any(d => (d.AttributeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.DieselEquiMain) || d.AttributeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.DieselEquiMeTcv)) && d.Value.GetValueOrDefault() > 0))
             {
                 this.PortEventDetails.Entity.FuelRobBreakDown
                     .Where(d => (d.AttributeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.DieselEquiMain) || d.AttributeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.DieselEquiMeTcv))
