@@ -839,11 +839,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
             //No data present in the system, display the template data only.
             else
             {
-                // This branch also runs when the template is null, and GroupBy then throws.
-                // Callers pass a template here.
-                lstEventAttributesDetailsByRobType = eventDetailsTemplate.GroupBy(obj => obj.RobTypeId).ToList();
+                // This branch also runs when the template is null, and then no rows are built.
+                lstEventAttributesDetailsByRobType = eventDetailsTemplate?.GroupBy(obj => obj.RobTypeId).ToList();
 
-                lstEventAttributesDetailsByRobType.ForEach(obj =>
+                lstEventAttributesDetailsByRobType?.ForEach(obj =>
                 {
                     PortEventAttributeDetail ballastQtyTemplate = obj.FirstOrDefault(entity => entity.AttributeId == BallastBreakDownAttribute.BallastQuantity.GetKeyValue());
                     PortEventAttributeDetail sittingInTankTemplate = obj.FirstOrDefault(entity => entity.AttributeId == BallastBreakDownAttribute.SlushInTank.GetKeyValue());
