@@ -1316,7 +1316,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
                 {
                     string linkType = null;
                     // The created work order's link type is worked out from its status. The
-                    // LinkType property below always ends up as the Cancelled description.
+                    // LinkType property below is set from it.
                     if (workOrder.WorkOrderStatus.GetKeyValue<Enums.Vessel.JobStatus>().Equals(Enums.Vessel.JobStatus.Proposed.GetKeyValue<Enums.Vessel.JobStatus>()) || workOrder.WorkOrderStatus.GetKeyValue<Enums.Vessel.JobStatus>().Equals(Enums.Vessel.JobStatus.Cancelled.GetKeyValue<Enums.Vessel.JobStatus>()))
                     {
                         linkType = Enums.Vessel.JobStatus.Cancelled.GetDescription<Enums.Vessel.JobStatus>();
@@ -1333,7 +1333,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
                         PtrId = _portEventDetails.PtrId,
                         VesName = _vesselName,
                         SystemAreaId = workOrder.SystemAreaId,
-                        LinkType = Enums.Vessel.JobStatus.Cancelled.GetDescription<Enums.Vessel.JobStatus>()
+                        LinkType = linkType
                     };
                 }
             }
