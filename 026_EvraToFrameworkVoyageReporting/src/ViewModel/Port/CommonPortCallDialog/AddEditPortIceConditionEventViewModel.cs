@@ -319,7 +319,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
                 }
                 catch (Exception)
                 {
-                    // Not important if fails.
+                    // An existing event that could not be loaded is not replaced by a blank one.
+                    return;
                 }
                 finally
                 {
@@ -327,8 +328,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
                 }
             }
 
-            // When the lookup is skipped or fails, a blank event is built so the dialog can always
-            // add a new one.
+            // When the lookup is skipped or returns nothing, a blank event is built so the dialog
+            // can add a new one.
             if (result != null)
             {
                 if (!IsIceConditionExit)
