@@ -84,9 +84,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                    Where(x => string.Equals(x.AttributeId, EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.ArrivalRob)) && x.Value > 0).ToList().ForEach(x =>
                    {
                        var fuel = _fuelTypes != null ? _fuelTypes.FirstOrDefault(f => string.Equals(f.Identifier, x.RobTypeId)) : null;
-                       if (RobGradeFuels != null && RobGradeFuels.Any(y => x.RobTypeId == y.RobTypeId && x.TankId == y.TankId && x.AttributeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.RobCarryForward)))
+                       if (RobGradeFuels != null && RobGradeFuels.Any(y => x.RobTypeId == y.RobTypeId && x.TankId == y.TankId && y.AttributeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.RobCarryForward)))
                        {
-                           var fuelGrade = RobGradeFuels.FirstOrDefault(y => x.RobTypeId == y.RobTypeId && x.TankId == y.TankId && x.AttributeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.RobCarryForward));
+                           var fuelGrade = RobGradeFuels.FirstOrDefault(y => x.RobTypeId == y.RobTypeId && x.TankId == y.TankId && y.AttributeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.RobCarryForward));
                            if (fuelGrade != null)
                            {
                                fuelGrade.PreviousValue = x.Value;
@@ -171,10 +171,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                         Where(x => string.Equals(x.AttributeId, EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.ArrivalRob)) && x.Value > 0).ToList().ForEach(x =>
                         {
                             var fuel = _fuelTypes != null ? _fuelTypes.FirstOrDefault(f => string.Equals(f.Identifier, x.RobTypeId)) : null;
-                            // Here the Rob row is matched on fuel type only. Tanks of the same
-                            // type therefore all take their previous value from the first matching
-                            // Rob row.
-                            var initialValue = PortEventDetails.Entity.FuelRobBreakDown.FirstOrDefault(f => string.Equals(f.AttributeId, EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.Rob)) && f.RobTypeId == x.RobTypeId);
+                            // Here the Rob row is matched on fuel type, tank and grade, so each
+                            // tank takes its previous value from its own Rob row.
+                            var initialValue = PortEventDetails.Entity.FuelRobBreakDown.FirstOrDefault(f => string.Equals(f.AttributeId, EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.Rob)) && f.RobTypeId == x.RobTypeId && f.TankId == x.TankId && f.GrdId == x.GrdId);
                             RobGradeFuels.Add(
                             new PortCallFuelTankDetailViewModel(NavigationContext, false
                             )
