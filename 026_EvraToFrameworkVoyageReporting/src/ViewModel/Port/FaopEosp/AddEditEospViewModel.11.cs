@@ -137,10 +137,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             }
             catch (OperationCanceledException)
             { }
-
-            // This call sits outside a finally, so it is reached after a cancelled request but not
-            // after any other exception thrown by the service call.
-            RemoveIsBusy();
+            finally
+            {
+                // This call sits in a finally, so it is reached after a completed, cancelled or
+                // failed service call.
+                RemoveIsBusy();
+            }
 
             if (logs != null && logs.Any())
             {
