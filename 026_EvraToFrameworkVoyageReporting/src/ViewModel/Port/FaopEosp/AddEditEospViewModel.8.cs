@@ -108,7 +108,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
         /// </summary>
         private async Task SaveDetails(string reason)
         {
-            AddIsBusy();
             if (_portEventDetails != null)
             {
                 if (!string.IsNullOrWhiteSpace(reason))
@@ -120,11 +119,23 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                 {
                     _portEventDetails.Entity.TemplateId = _parameter.TemplateId;                   
                 }
-                await _portEventDetails.Save();
+                AddIsBusy();
+                try
+                {
+                    await _portEventDetails.Save();
+                }
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                    return;
+                }
+                // The busy marker for the save is released before the upload begins, also when
+                // Save throws.
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
-            // The busy marker for the save is released before the upload begins. If Save throws,
-            // this line is never reached and the marker stays set.
-            RemoveIsBusy();
             //After activity is saved on Database, then Ecdis Waypoints are uploaded.
             //If activity is saved but ECDIS Waypoints fail to upload, a warning is shown.
             if (_ecdisWaypoints != null)
