@@ -859,12 +859,15 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             List<PortEngineRunningHours> runningHrsList = null;
             if (_parameter != null && _parameter.IsNrsMode && portEventDetails != null)
             {
-                portEventDetails.Entity.EngineRunningHours.ForEach(obj =>
+                if (portEventDetails.Entity != null && portEventDetails.Entity.EngineRunningHours != null)
                 {
-                    obj.Date = portEventDetails.FromDate;
+                    portEventDetails.Entity.EngineRunningHours.ForEach(obj =>
+                    {
+                        obj.Date = portEventDetails.FromDate;
 
-                });
-                runningHrsList = portEventDetails.Entity.EngineRunningHours;
+                    });
+                    runningHrsList = portEventDetails.Entity.EngineRunningHours;
+                }
             }
             else if (portEventDetails != null && !string.IsNullOrWhiteSpace(portEventDetails.PsfId) && portEventDetails.Entity != null && portEventDetails.Entity.EngineRunningHours != null && portEventDetails.Entity.EngineRunningHours.Any())
             {
@@ -947,7 +950,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                     };
                 // Each engine kind yields count rows named prefix plus a one-based index, for
                 // example two main engines give prefix1 and prefix2.
-                for (int index = 0; index < 5; index++)
+                for (int index = 0; index < counts.Length; index++)
                 {
                     for (int j = 0; j < counts[index]; j++)
                     {
