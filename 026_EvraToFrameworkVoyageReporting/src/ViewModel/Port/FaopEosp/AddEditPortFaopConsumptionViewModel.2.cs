@@ -210,11 +210,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                 isValid &= FuelConsumptions.Validate();
             }
             // When a BLUEADBLUE row exists, at least one of its cells must hold a value above
-            // zero. A non-numeric cell here makes Convert.ToDecimal throw.
+            // zero. Cells that cannot be parsed count as zero.
             if (_fuelConsumptions != null && _fuelConsumptions.Any(c => c.ConsumptionTypeId == ConsumptionCategoryAttribute.BLUEADBLUE.GetKeyValue()))
             {
                 SpecialisedObservableCollection<FuelRobAdditionalColumn> columns = _fuelConsumptions.FirstOrDefault(c => c.ConsumptionTypeId == ConsumptionCategoryAttribute.BLUEADBLUE.GetKeyValue()).Columns;
-                if (columns == null || !columns.Any(x => x.CellValue != null && Convert.ToDecimal(x.CellValue) > 0))
+                if (columns == null || !columns.Any(x => { decimal value; return x.CellValue != null && decimal.TryParse(x.CellValue.ToString(), out value) && value > 0; }))
                 {
                     isValid = false;
                     VMService.DialogService.AlertOnUI(MessageType.Warning, "Atleast one fuel consumption is mandatory.");
