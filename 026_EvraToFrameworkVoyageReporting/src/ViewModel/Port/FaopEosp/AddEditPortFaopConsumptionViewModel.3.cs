@@ -181,7 +181,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                 // Both bounds are inclusive, so a speed exactly on a shared boundary matches the
                 // first band in list order. A speed outside every band, or a null speed, gives
                 // null.
-                var model = WindForceList.FirstOrDefault(obj => obj.MaxSpeed >= windSpeed.Value && obj.MinSpeed <= windSpeed.Value);
+                var model = WindForceList?.FirstOrDefault(obj => obj.MaxSpeed >= windSpeed.Value && obj.MinSpeed <= windSpeed.Value);
                 if (model != null)
                     return model.Id;
             }
