@@ -202,14 +202,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
         private async Task UpdateFutureEventsForPortCall(UpdateFutureEventsForPortCallRequest request)
         {
             this.AddIsBusy();
-            // Any failure while updating later events is swallowed, so the refresh or notification
-            // and the close below always run.
+            // A failure while updating later events is shown to the user and skips the refresh or
+            // notification and the close below, so the screen stays open.
             try
             {
                 await this.PortEventDetails.UpdateFutureEventsForPortNoonAsync(request);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.VMService.DialogService.Alert(ex.Message);
+                return;
             }
             finally
             {
