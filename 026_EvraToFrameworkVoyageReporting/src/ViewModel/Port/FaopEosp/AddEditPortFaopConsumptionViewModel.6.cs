@@ -377,8 +377,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                 // TemplateId is stamped on every save so that the stored event keeps the template
                 // it was entered with.
                 if (_parameter != null) _portEventDetails.Entity.TemplateId = _parameter.TemplateId;
-                await PortEventDetails.Save();
-                RemoveIsBusy();
+                try
+                {
+                    await PortEventDetails.Save();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
 
             // Save & Upload ECDIS File
