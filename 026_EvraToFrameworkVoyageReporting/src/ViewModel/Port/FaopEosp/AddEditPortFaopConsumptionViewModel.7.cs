@@ -337,7 +337,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                     // branch fires and the event is left without a RobTypeId.
                     if (x.GrdSpecification == OillGradeTypeSpecificationForVoyage.Mdo.GetKeyValue() && x.IsHighSulphurOilGradeType.HasValue && x.IsHighSulphurOilGradeType.Value)
                     {
-                        x.RobTypeId = FuelType.Vlsfo.GetKeyValue();
+                        x.RobTypeId = FuelType.Mdo.GetKeyValue();
                     }
                     else if (x.GrdSpecification == OillGradeTypeSpecificationForVoyage.ULSMDO.GetKeyValue() && x.IsHighSulphurOilGradeType.HasValue && !x.IsHighSulphurOilGradeType.Value)
                     {
