@@ -120,7 +120,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                                     FuelTypeName = fuel?.Description,
                                     Value = x.Value,
                                     TankId = !string.IsNullOrWhiteSpace(x.TankId) ? x.TankId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).TankId : null),
-                                    GrdId = !string.IsNullOrWhiteSpace(x.TankId) ? x.TankId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).GrdId : null),
+                                    GrdId = !string.IsNullOrWhiteSpace(x.TankId) ? x.GrdId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).GrdId : null),
                                     AttributeId = EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.CargoConsumption),
                                     IsDeleted = x.IsDeleted
                                 });
@@ -145,7 +145,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                                     FuelTypeName = fuel?.Description,
                                     Value = x.Value,
                                     TankId = !string.IsNullOrWhiteSpace(x.TankId) ? x.TankId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).TankId : null),
-                                    GrdId = !string.IsNullOrWhiteSpace(x.TankId) ? x.TankId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).GrdId : null),
+                                    GrdId = !string.IsNullOrWhiteSpace(x.TankId) ? x.GrdId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).GrdId : null),
                                     AttributeId = EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.Heating),
                                     IsDeleted = x.IsDeleted
                                 });
