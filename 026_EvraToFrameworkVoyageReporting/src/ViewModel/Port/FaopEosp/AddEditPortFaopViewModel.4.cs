@@ -171,12 +171,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             AddIsBusy();
             try
             {
-                // Any failure of the update is swallowed, so the screen still refreshes or
-                // notifies and then closes.
+                // A failure of the update is shown to the user, and the screen stays open without
+                // refreshing or notifying.
                 await PortEventDetails.UpdateFutureEventsForPortNoonAsync(request);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                VMService.DialogService.Alert(ex.Message);
+                return;
             }
             finally { RemoveIsBusy(); }
             // When a pending-review refresh callback is set, it replaces the broadcast message.
