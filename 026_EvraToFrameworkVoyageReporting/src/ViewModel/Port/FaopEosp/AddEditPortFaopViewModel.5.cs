@@ -317,8 +317,19 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                     // TemplateId from the navigation parameter is written just before saving.
                     _portEventDetails.Entity.TemplateId = _parameter.TemplateId;
                 }
-                await PortEventDetails.Save();
-                RemoveIsBusy();
+                try
+                {
+                    await PortEventDetails.Save();
+                }
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                    return;
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
             // ECDIS waypoints upload only after the event save completes. An upload error is shown
             // as an alert and not rethrown, so the saved event stays as it is.
