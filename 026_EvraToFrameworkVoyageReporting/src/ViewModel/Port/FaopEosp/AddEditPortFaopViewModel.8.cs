@@ -72,9 +72,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                     {
                         //Fuel Type Lookup
                         var fuelType = _fuelTypes != null ? _fuelTypes.FirstOrDefault(f => string.Equals(f.Identifier, x.RobTypeId)) : null;
-                        // Here the RobAmount row is matched on fuel type alone, so the first one
-                        // found for that type is used for every tank.
-                        var robAttribute = PortEventDetails.Entity.FuelRobBreakDown.FirstOrDefault(f => string.Equals(f.AttributeId, (ConsumptionCategoryAttribute.RobAmount.GetKeyValue())) && f.RobTypeId == x.RobTypeId);
+                        // Here the RobAmount row is matched on fuel type, tank and grade, so each
+                        // tank gets its own previous value.
+                        var robAttribute = PortEventDetails.Entity.FuelRobBreakDown.FirstOrDefault(f => string.Equals(f.AttributeId, (ConsumptionCategoryAttribute.RobAmount.GetKeyValue())) && f.RobTypeId == x.RobTypeId && f.TankId == x.TankId && f.GrdId == x.GrdId);
                         RobGradeFuels.Add(new PortCallFuelTankDetailViewModel(this.NavigationContext, false)
                         {
                             RobTypeId = x.RobTypeId,
