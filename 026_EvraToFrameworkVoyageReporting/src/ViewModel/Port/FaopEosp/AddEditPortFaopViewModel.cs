@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
@@ -456,9 +457,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             // Reads the fallback vessel speed from the GlobalDefaultVesselSpeed app setting. A
             // missing key gives null and TryParse fails, so this falls back to 10. TryParse writes
             // zero to the field on failure, which is why the fallback is assigned afterwards. The
-            // parse uses the current culture, so a setting such as "12.5" can fail on a machine
-            // whose decimal separator is a comma.
-            if(!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], out _globalDefaultVesselSpeed)){
+            // parse uses the invariant culture, so a setting such as "12.5" reads the same on
+            // every machine.
+            if(!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _globalDefaultVesselSpeed)){
                 _globalDefaultVesselSpeed = 10;
             }
         }
