@@ -533,7 +533,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                 var counts = new int[] { response.MainEngineCount, response.DieselGeneratorCount, response.ShaftGeneratorCount, response.TurboGeneratorCount, response.FreshWaterGeneratorCount,
                                          response.BoilerGeneratorCount, response.IncinerationGeneratorCount };
 
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < counts.Length; i++)
                 {
                     for (int j = 0; j < counts[i]; j++)
                     {
@@ -569,6 +569,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             LubeOil = new LubeOilDetailsViewModel(NavigationContext);
             FreshWater = new FreshWaterDetailsViewModel(NavigationContext);
             WasteRob = new WasteRobDetailsViewModel(NavigationContext);
+            UpdateRobLookupsInSubViews();
+            FuelRob.PropertyChanged += OnPropertyChanged;
+            LubeOil.PropertyChanged += OnPropertyChanged;
+            FreshWater.PropertyChanged += OnPropertyChanged;
+            WasteRob.PropertyChanged += OnPropertyChanged;
 
             await SetROBSummaryForFaopPortEventAsync(portEventDetails.VesId, portEventDetails.PosId, portEventDetails.PsfId, portEventDetails.PpfId, portEventDetails.FromDate, token);
 
