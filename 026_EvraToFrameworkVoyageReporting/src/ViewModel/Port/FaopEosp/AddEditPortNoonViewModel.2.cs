@@ -118,7 +118,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             RunningHours.CurrentEventDate = PortEventDetails.FromDateTime;
             RunningHours.CanShowNote = true;
             InitialiseFuelConsumptions();
-            var runningHourList = await GetRunningHourListAsync(PortEventDetails, _portRobDetailSummary, token);
+            // The loads above may have replaced the token, so the current one is used here.
+            var runningHourList = await GetRunningHourListAsync(PortEventDetails, _portRobDetailSummary, GetCurrentCancellationToken());
             if (!_isDataCorrectionView)
             {
                 UpdateRobLookupsInSubViews();
