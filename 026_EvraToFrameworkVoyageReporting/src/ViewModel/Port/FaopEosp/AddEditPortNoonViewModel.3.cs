@@ -17,8 +17,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
     {
         /// <summary>
         /// Applies bunker quantities to the ROB row of FuelConsumptions, matched by TankId. A
-        /// single BunkerInfo takes precedence: bunkering overwrites each matched tank with its
-        /// quantity and debunkering overwrites it with the negated quantity. Only when BunkerInfo
+        /// single BunkerInfo takes precedence: bunkering adds its quantity to each matched tank
+        /// and debunkering subtracts it from the tank's current value. Only when BunkerInfo
         /// is absent or matches neither type are the event lists applied cumulatively. Tanks with
         /// no matching ROB column are skipped.
         /// </summary>
@@ -36,7 +36,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                             FuelRobAdditionalColumn tank = consumption.Columns.FirstOrDefault(y => y.TankId == item.TankId);
 
                             if (tank != null && item != null)
-                                tank.CellValue = item.BunkeredQuantity.HasValue ? Math.Round(item.BunkeredQuantity.Value, 2) : (decimal?)null;
+                                tank.CellValue = (tank.CellValue == null ? 0 : ConvertToDecimal(tank.CellValue)) + Math.Round(item.BunkeredQuantity ?? 0, 2);
                         }
                     }
                 }
@@ -54,12 +54,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 
                             if (tank != null && item != null)
                             {
-                                var rob = item.BunkeredQuantity.HasValue ? Math.Round(item.BunkeredQuantity.Value, 2) : (decimal?)null;
-                                // Debunkering stores the quantity as a negative figure, for
-                                // example 12.345 becomes -12.35. A null quantity stays null,
-                                // because negating a null decimal? yields null.
-                                var tnk = -rob;
-                                tank.CellValue = tnk as decimal?;
+                                var rob = Math.Round(item.BunkeredQuantity ?? 0, 2) as decimal?;
+                                // Debunkering subtracts the unloaded quantity from the tank's
+                                // current value, with the same null rules as the event lists.
+                                var tnk = tank.CellValue == null ? 0 : ConvertToDecimal(tank.CellValue);
+                                tank.CellValue = tnk - rob;
                             }
                         }
                     }
