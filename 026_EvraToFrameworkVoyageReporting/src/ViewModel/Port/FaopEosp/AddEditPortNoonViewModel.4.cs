@@ -57,7 +57,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                 // A cell counts only when it is non-null and converts to a decimal above zero. For
                 // example, cells of 0, null and 1.5 pass because of the 1.5, while cells of 0 and
                 // null fail.
-                if (additionalColumns == null || !additionalColumns.Any(x => x.CellValue != null && Convert.ToDecimal(x.CellValue) > 0))
+                if (additionalColumns == null || !additionalColumns.Any(x => ConvertToDecimal(x.CellValue) > 0))
                 {
                     isValid = false;
                     VMService.DialogService.AlertOnUI(MessageType.Info, "Atleast one fuel consumption is mandatory.");
