@@ -191,7 +191,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                                     FuelTypeName = fuelType?.Description,
                                     Value = x.Value,
                                     TankId = !string.IsNullOrWhiteSpace(x.TankId) ? x.TankId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId)) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).TankId : null,
-                                    GrdId = !string.IsNullOrWhiteSpace(x.TankId) ? x.TankId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId)) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).GrdId : null,
+                                    GrdId = !string.IsNullOrWhiteSpace(x.TankId) ? x.GrdId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId)) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).GrdId : null,
                                     AttributeId = EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.Column1),
                                     IsDeleted = x.IsDeleted
                                 });
@@ -218,7 +218,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                                     FuelTypeName = fuelType?.Description,
                                     Value = x.Value,
                                     TankId = !string.IsNullOrWhiteSpace(x.TankId) ? x.TankId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId)) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).TankId : null,
-                                    GrdId = !string.IsNullOrWhiteSpace(x.TankId) ? x.TankId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId)) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).GrdId : null,
+                                    GrdId = !string.IsNullOrWhiteSpace(x.TankId) ? x.GrdId : (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId)) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).GrdId : null,
                                     AttributeId = EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.Column8),
                                     IsDeleted = x.IsDeleted
                                 });
