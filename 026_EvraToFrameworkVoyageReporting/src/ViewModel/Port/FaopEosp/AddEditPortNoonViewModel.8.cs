@@ -187,6 +187,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             }
             catch (OperationCanceledException)
             {
+                return;
             }
             finally
             {
