@@ -206,8 +206,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 
                         await PortEventDetails.UpdateFutureEventsForPortNoonAsync(request);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        VMService.DialogService.Alert(ex.Message);
+                        return;
                     }
                     finally
                     {
@@ -227,8 +229,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                     Messenger.Default.Send<PortCallEventEntityResult>(new PortCallEventEntityResult(PortEventDetails?.PpfId, false, PortEventDetails?.IsCargoAddedFromService ?? false, false), "PortCallEventCreatedOrUpdated");
                 }
 
-                // The view closes only after a successful save (e.Data true). A false result
-                // leaves it open for further edits.
+                // The view closes only after a successful save (e.Data true) and update of later
+                // events. Otherwise it stays open for further edits.
                 CloseAfterSave();
             }
         }
