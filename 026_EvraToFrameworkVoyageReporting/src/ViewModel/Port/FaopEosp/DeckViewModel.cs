@@ -247,7 +247,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
         {
             // Returns null when no speed is given or no parent port event details are attached
             // yet, so callers must handle a missing id.
-            if (windSpeed != null && windSpeed.HasValue && PortEventDetails != null)
+            if (windSpeed != null && windSpeed.HasValue && PortEventDetails != null && WindForceList != null)
             {
                 // Both bounds are inclusive. Where two bands share a boundary speed, the band
                 // listed first in WindForceList wins. A speed outside every band gives null.
@@ -268,7 +268,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
         {
             // This is the decimal counterpart of the float overload above. The delegate type of
             // each event picks which overload is subscribed.
-            if (windSpeed != null && windSpeed.HasValue && PortEventDetails != null)
+            if (windSpeed != null && windSpeed.HasValue && PortEventDetails != null && WindForceList != null)
             {
                 // The decimal is cast to float before comparing with the band limits, so a value
                 // such as 63.42m is compared as the nearest float. A speed lying exactly on a band
