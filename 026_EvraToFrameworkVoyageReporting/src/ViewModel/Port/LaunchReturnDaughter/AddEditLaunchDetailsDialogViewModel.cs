@@ -77,11 +77,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter
                     {
                         if (this.SharedObject != null)
                         {
-                            // Setting the type, including the default Launch chosen when the
-                            // lookup loads, clears the dirty flag. Without this, a new dialog
-                            // would enable Save before the user changed anything.
+                            // Setting the type copies it to the log. The default Launch chosen when
+                            // the lookup loads clears the dirty flag there, so a new dialog does not
+                            // enable Save before the user changed anything.
                             this.SharedObject.TypeId = this.SelectedType.PlkId;
-                            this.SharedObject.ClearIsDirty();
                         }
                     }
                 }
@@ -543,6 +542,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter
                 // The type defaults to Launch. If the lookup has no Launch entry, SelectedType is
                 // null and nothing is copied to the log.
                 this.SelectedType = this.TypeList.FirstOrDefault(x => x.PlkId == EnumsHelper.GetKeyValue(DaughterLaunchReturnType.Launch));
+                if (this.SelectedType != null && this.SharedObject != null)
+                {
+                    this.SharedObject.ClearIsDirty();
+                }
             }
             else
             {
@@ -802,16 +805,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter
                 // Listeners on this token reload the launch and return logs after a successful
                 // save.
                 Messenger.Default.Send<bool>(true, "RefreshDaughterCraftLaunchReturnLogs");
+                // The dirty state is cleared and the dialog is closed only after a successful
+                // save.
+                this.ClearIsDirty();
+                this.CloseAfterSave();
             }
             else
             {
                 this.VMService.DialogService.AlertOnUI(MessageType.Error,
                     "Failed to save launch details.");
             }
-            // The dirty state is cleared and the dialog is closed whether the save succeeded or
-            // not.
-            this.ClearIsDirty();
-            this.CloseAfterSave();
         }
 
         private void SetSaveData()
