@@ -55,6 +55,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter {
         private string _daughterVesselName;
 
         private BaseScrollItem<OnboardCrewSearchResponseViewModel> _selectedPersonInCharge;
+        private bool _isTypeDefaulting;
         #endregion
 
         #region Properties 
@@ -65,14 +66,15 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter {
         public PosAttributeLookupDetail SelectedType {
             get { return _selectedType; }
             set {
-                // Choosing a type writes its id and then clears dirty state. Setting the default
-                // type on load does not count as a user change, so Save stays disabled until a
-                // real edit.
+                // Choosing a type writes its id; only the default set on load clears dirty state,
+                // as that does not count as a user change, so Save stays disabled until a real edit.
                 if (Set(() => SelectedType, ref _selectedType, value)) {
                     if (SelectedType != null) {
                         if (SharedObject != null) {
                             SharedObject.TypeId = SelectedType.PlkId;
-                            SharedObject.ClearIsDirty();
+                            if (_isTypeDefaulting) {
+                                SharedObject.ClearIsDirty();
+                            }
                         }
                     }
                 }
@@ -398,7 +400,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter {
                 TypeList = result;
                 // The default type is the Launch entry. If it is absent, SelectedType becomes null
                 // and TypeId is left unchanged.
+                _isTypeDefaulting = true;
                 SelectedType = TypeList.FirstOrDefault(x => x.PlkId == EnumsHelper.GetKeyValue(DaughterLaunchReturnType.Launch));
+                _isTypeDefaulting = false;
             } else {
                 TypeList = null;
             }
@@ -609,18 +613,18 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter {
                 RemoveIsBusy();
             }
             // A null response, a cancellation or a false Result all report failure. The dialog
-            // closes either way, so the entry is lost after a failed save.
+            // closes only after a successful save, so a failed entry stays open.
             if (response is not null && response.Result) {
                 VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Info, "Return details saved successfully");
                 // The log list listens on this token to reload after a successful save.
                 Messenger.Default.Send<bool>(true, "RefreshDaughterCraftLaunchReturnLogs");
+                // Dirty state is cleared before closing so the close does not prompt about unsaved
+                // changes.
+                ClearIsDirty();
+                CloseAfterSave();
             } else {
                 VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Error, "Failed to save return details.");
             }
-            // Dirty state is cleared before closing so the close does not prompt about unsaved
-            // changes.
-            ClearIsDirty();
-            CloseAfterSave();
         }
         /// <summary>
         /// This methos is used to to get set save data
