@@ -138,11 +138,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
 
            // The two loads run together and each writes different fields, so their order does not
            // matter.
-           await Task.WhenAll(
-                SetPosActivityTypesAsync(cancellationtoken)
-                , SetPOSAttributeTypesAsync(cancellationtoken));
-            
-            RemoveIsBusy();
+            try
+            {
+                await Task.WhenAll(
+                    SetPosActivityTypesAsync(cancellationtoken)
+                    , SetPOSAttributeTypesAsync(cancellationtoken));
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
         }
         /// <summary>
