@@ -43,12 +43,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
             }
 
             // When an international passage consumption row exists, at least one of its cells must
-            // hold a value above zero. Convert.ToDecimal throws on a cell that is not numeric.
+            // hold a value above zero. Cells that do not parse as decimal are ignored.
             if (_fuelConsumptions != null &&
                 _fuelConsumptions.Any(c => c.ConsumptionTypeId == ConsumptionCategoryAttribute.INTERNATIONALPASSAGE.GetKeyValue()))
             {
                 var portAgentAddition = _fuelConsumptions.FirstOrDefault(c => c.ConsumptionTypeId == ConsumptionCategoryAttribute.INTERNATIONALPASSAGE.GetKeyValue()).Columns;
-                if (portAgentAddition == null || !portAgentAddition.Any(x => x.CellValue != null && Convert.ToDecimal(x.CellValue) > 0))
+                if (portAgentAddition == null || !portAgentAddition.Any(x => x.CellValue != null && decimal.TryParse(x.CellValue.ToString(), out decimal cellValue) && cellValue > 0))
                 {
                     isValid = false;
                     VMService.DialogService.AlertOnUI(MessageType.Error, "Atleast one fuel consumption is mandatory.");
