@@ -131,7 +131,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
                                                 ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId)?.TankId
                                                 : null,
                                         GrdId = !string.IsNullOrWhiteSpace(x.TankId)
-                                            ? x.TankId
+                                            ? x.GrdId
                                             : _tankList?.Any(t => t.RobTypeId == x.RobTypeId) == true
                                                 ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId)?.GrdId
                                                 : null,
@@ -172,7 +172,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
                                         ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId)?.TankId
                                         : null,
                                 GrdId = !string.IsNullOrWhiteSpace(x.TankId)
-                                    ? x.TankId
+                                    ? x.GrdId
                                     : _tankList?.Any(t => t.RobTypeId == x.RobTypeId) == true
                                         ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId)?.GrdId
                                         : null,
