@@ -284,12 +284,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
                                                        };
 
                 int[] counts = new int[] { response.MainEngineCount, response.DieselGeneratorCount, response.ShaftGeneratorCount, response.TurboGeneratorCount,
-                                              response.FreshWaterGeneratorCount,response.BoilerGeneratorCount, response.IncinerationGeneratorCount };
+                                              response.FreshWaterGeneratorCount,response.IncinerationGeneratorCount, response.BoilerGeneratorCount };
 
                 // Part names are the type prefix followed by a 1-based index, so a count of 3 for
                 // one type gives that prefix with 1, 2 and 3 appended. Each entry starts at zero
                 // previous and total hours and takes the event's from date.
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < counts.Length; i++)
                 {
                     for (int j = 0; j < counts[i]; j++)
                     {
