@@ -209,7 +209,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
             }
             // Editing stays allowed only if it was already allowed and the header either is absent
             // or permits noon date edits.
-            CanEditNoonDate = HeaderDates == null || HeaderDates.MakeNoonDateEditable && CanEditNoonDate;
+            CanEditNoonDate = (HeaderDates == null || HeaderDates.MakeNoonDateEditable) && CanEditNoonDate;
             // A failed load or a new event falls back to a blank noon event. That event is reused
             // if one already exists and is filled with vessel, position, the Noon type and the end
             // of today.
