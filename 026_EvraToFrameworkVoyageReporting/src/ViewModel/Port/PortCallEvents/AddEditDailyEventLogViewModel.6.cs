@@ -375,17 +375,23 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
         private async Task SaveDetails(string reason)
         {
             // With no event details the busy count is still raised and lowered. If Save throws,
-            // RemoveIsBusy is skipped.
+            // RemoveIsBusy still runs in finally.
             AddIsBusy();
-            if (_portEventDetails != null)
+            try
             {
-                // The reason and the corrected flag are set before Save so both are stored in the
-                // same save.
-                _portEventDetails.DataCorrectionReason = reason;
-                _portEventDetails.IsDataCorrected = true;
-                await _portEventDetails.Save();
+                if (_portEventDetails != null)
+                {
+                    // The reason and the corrected flag are set before Save so both are stored in the
+                    // same save.
+                    _portEventDetails.DataCorrectionReason = reason;
+                    _portEventDetails.IsDataCorrected = true;
+                    await _portEventDetails.Save();
+                }
             }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         #endregion
