@@ -105,10 +105,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
                     POSPortBreakViewModel saveOrModifyAlreadyLinkedIncidents = seaPassageBreakList.FirstOrDefault(y => ((y.ActiveLink != null && y.ActiveLink.IsDeleted && !string.IsNullOrWhiteSpace(y.ActiveLink.VmaId)) || (y.Links != null && y.Links.Any(l => l.IsDeleted && !string.IsNullOrWhiteSpace(l.VmaId)))) && x.PpbId == y.PpbId);
                     if (saveOrModifyAlreadyLinkedIncidents != null)
                     {
-                        // When the break has a Links list, the first entry with a VmaId is used
-                        // even if that entry is not deleted. The active link is used only when
-                        // Links is null or empty.
-                        BreakInPassageLinksViewModel allreadyLinkedInc = saveOrModifyAlreadyLinkedIncidents.Links != null && saveOrModifyAlreadyLinkedIncidents.Links.Any() ? saveOrModifyAlreadyLinkedIncidents.Links.FirstOrDefault(e => !string.IsNullOrWhiteSpace(e.VmaId)) : saveOrModifyAlreadyLinkedIncidents.ActiveLink;
+                        // When the break has a Links list, the first deleted entry with a VmaId is
+                        // used. The active link is used only when Links holds no such entry.
+                        BreakInPassageLinksViewModel allreadyLinkedInc = saveOrModifyAlreadyLinkedIncidents.Links != null && saveOrModifyAlreadyLinkedIncidents.Links.Any(e => e.IsDeleted && !string.IsNullOrWhiteSpace(e.VmaId)) ? saveOrModifyAlreadyLinkedIncidents.Links.First(e => e.IsDeleted && !string.IsNullOrWhiteSpace(e.VmaId)) : saveOrModifyAlreadyLinkedIncidents.ActiveLink;
                         if (allreadyLinkedInc != null)
                         {
                             VesModuleAssociationDetail vesAssLinked = new VesModuleAssociationDetail()
