@@ -252,7 +252,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
             var tankInfo = PortEventDetails.Entity.FuelRobBreakDown.FirstOrDefault(d => d.RobTypeId == x.RobTypeId && d.TankId == x.TankId);
             // A tank is added at most once for each combination of fuel type and tank. When
             // _tankList is null, nothing is added.
-            if (_tankList != null && !_tankList.Any(z => z.RobTypeId == x.RobTypeId && z.TankId == x.TankId))
+            if (tankInfo != null && _tankList != null && !_tankList.Any(z => z.RobTypeId == x.RobTypeId && z.TankId == x.TankId))
             {
                 _tankList.Add(new Contracts.Custom.VoyageReporting.PortEventAttributeDetail()
                 {
@@ -277,7 +277,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
             // supplies the tank fields.
             var tankInfo = PortEventDetails.Entity.FuelRobBreakDown.FirstOrDefault(d => d.RobTypeId == x);
             // An entry is added at most once for each fuel type, whatever the tank.
-            if (_tankList != null && !_tankList.Any(z => z.RobTypeId == x))
+            if (tankInfo != null && _tankList != null && !_tankList.Any(z => z.RobTypeId == x))
             {
                 _tankList.Add(new Contracts.Custom.VoyageReporting.PortEventAttributeDetail()
                 {
