@@ -43,6 +43,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
         private PortCallHeaderDetail _headerDates;
         private ValidateCargoDischargeResponse _validateCargoDischargeResponse;
         private bool _isEnvLogbookApplicable;
+        private bool _isFaopDateComputed;
         #endregion
 
         #region Properties
@@ -246,8 +247,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
         }
         private void SelectCIICorrectionTab()
         {
-            var tab = TabItemCollection.FirstOrDefault(x => x.GetType() == typeof(CIICorrectionTabViewModel));
-            tab.IsSelected = true;
+            var tab = TabItemCollection?.FirstOrDefault(x => x.GetType() == typeof(CIICorrectionTabViewModel));
+            if (tab != null)
+                tab.IsSelected = true;
         }
 
         private async Task SetVoyageActivityDetailsAsync(string posId, CancellationToken token)
@@ -546,6 +548,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
                 if (response != null)
                 {
                     HeaderDates = response;
+                    _isFaopDateComputed = false;
                     UpdateHeaderDatesFaopDate();
                     UpdateHeaderDetailsForAllTab();
                 }
@@ -559,7 +562,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
             // This runs only when no FAOP date came back and a port event condition is known. A
             // saved FAOP date always wins, and the message then reads "FAOP" so the tabs can tell
             // which source the date came from.
-            if (HeaderDates != null && !HeaderDates.FaopDate.HasValue && _parameter?.PortEventConditionResponse != null)
+            if (HeaderDates != null && (!HeaderDates.FaopDate.HasValue || _isFaopDateComputed) && _parameter?.PortEventConditionResponse != null)
             {
                 // With no FAOP date saved, the date falls back to today at 23:59:59. For example,
                 // on 14 March with no started future activity it becomes 14 March 23:59:59, and
@@ -568,8 +571,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
                 DateTime currentDate = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 23, 59, 59);
                 HeaderDates.FaopDate = _parameter.PortEventConditionResponse.FutureActivityAlreadyStarted == true ? _parameter.PortEventConditionResponse.ActivityDate ?? currentDate : currentDate;
                 _faopValidationMessage = _parameter.PortEventConditionResponse.FutureActivityAlreadyStarted == true ? "Future Activity Event" : "current";
+                _isFaopDateComputed = true;
             }
-            else if (HeaderDates != null && HeaderDates.FaopDate.HasValue)
+            else if (HeaderDates != null && HeaderDates.FaopDate.HasValue && !_isFaopDateComputed)
             {
                 _faopValidationMessage = "FAOP";
             }
