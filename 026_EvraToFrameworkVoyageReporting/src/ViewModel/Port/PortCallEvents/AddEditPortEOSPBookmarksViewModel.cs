@@ -802,7 +802,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 				response.BoilerGeneratorCount,
 				response.IncinerationGeneratorCount };
 
-				for (int i = 0; i < 5; i++)
+				for (int i = 0; i < counts.Length; i++)
 				{
 					for (int j = 0; j < counts[i]; j++)
 					{
@@ -1197,6 +1197,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 		{
 			if (e != null && e.Data)
 			{
+				_portCall = PortEventDetails?.Entity;
 				// The sea-passage report is updated only when ROB editing was unlocked and a
 				// sea-passage report was loaded. Otherwise the screen closes straight after the
 				// event save.
