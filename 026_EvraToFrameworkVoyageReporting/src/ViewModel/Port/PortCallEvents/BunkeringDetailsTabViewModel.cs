@@ -548,9 +548,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 			// there. It is also hidden when the environmental logbook does not apply.
 			IsEnvLinkVisible = parameter == null || !parameter.IsFromEnvManager;
 			IsActivated = true;
-			_portEventConditionResponse = parameter.PortEventConditionResponse;
+			_portEventConditionResponse = parameter?.PortEventConditionResponse;
 
-			IsEnvLogbookApplicable = parameter.IsEnvLogbookApplicable;
+			IsEnvLogbookApplicable = parameter != null && parameter.IsEnvLogbookApplicable;
 			IsEnvLinkVisible = IsEnvLinkVisible && IsEnvLogbookApplicable;
 
 			if (parameter != null && !string.IsNullOrWhiteSpace(parameter.PosId))
@@ -571,7 +571,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 				BunkeringDetails = new SpecialisedObservableCollection<BunkerDetailViewModel>(NavigationContext);
 			}
 
-            InitialiseItems(parameter.PosId, parameter.VesselId);
+            InitialiseItems(parameter?.PosId, parameter?.VesselId);
             RaiseCommandChanges();
 		}
 
