@@ -188,7 +188,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.CIICorr
             RaisePropertyChanged(() => SharedData.Parameter.IsViewMode);
             // _portHeaderDetails is filled only for port stays. This line reads it only on that
             // path.
-            SharedData.PortName = !_parameter.IsFromSeaPassage ? _portHeaderDetails.PortName : null;
+            SharedData.PortName = !_parameter.IsFromSeaPassage ? _portHeaderDetails?.PortName : null;
             SharedData.StartDateString = _parameter.IsFromSeaPassage ? "Start Date" : "Berthing Time";
             SharedData.EndDateString = _parameter.IsFromSeaPassage ? "End Date" : "Unberthing Time";
             SharedData.CIICalculationFactors = _cIICalculationFactors != null ? _cIICalculationFactors : null;
