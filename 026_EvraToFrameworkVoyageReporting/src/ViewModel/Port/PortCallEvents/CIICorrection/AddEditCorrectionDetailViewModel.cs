@@ -142,6 +142,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.CIICorr
                 // because that step merges saved values into ConsumptionList.
                 await Task.WhenAll(GetVesselHeaderDetail(), GetPosAttributeLookupAsync(token), GetActivityTypes(token), GetConsumptionList(token));
             }
+            if (_parameter == null)
+            {
+                return;
+            }
             // A non-empty FcdId means an existing correction is being edited. Otherwise a new,
             // empty correction is created for this port call and vessel.
             if (!string.IsNullOrWhiteSpace(_parameter.FcdId))
@@ -303,6 +307,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.CIICorr
                 Items.OnDocumentCollectionChanged += RaiseCommandChanges;
             }
 
+            Items.Parameters.SourceId = fcdId;
+            Items.Parameters.VesselId = vesselId;
             Items.Refresh();
 
         }
