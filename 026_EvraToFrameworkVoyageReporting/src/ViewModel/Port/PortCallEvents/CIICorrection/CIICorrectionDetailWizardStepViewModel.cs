@@ -46,7 +46,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.CIICorr
             // not be forwarded to.
             if (SharedData != null && SharedData.DetailWizardStepView != null && SharedData.DetailWizardStepView.GetType().Equals(typeof(CIIContainerDetailsWizardViewModel)))
             {
-                (SharedData.DetailWizardStepView as CIIContainerDetailsWizardViewModel).CanGoNext();
+                if (!(SharedData.DetailWizardStepView as CIIContainerDetailsWizardViewModel).CanGoNext())
+                {
+                    return false;
+                }
             }
             return base.CanGoNext();
         }
