@@ -32,14 +32,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.CIICorr
 
         public override bool Validate()
         {
-            // This view model must already be set by the time the step validates; the equipment
-            // category never sets one.
-            return base.Validate() && SharedData.StatementsAndDocumentsWizardStepView.Validate();
+            // The equipment category never sets this view model; the step then relies on the
+            // base validation only.
+            return base.Validate() && (SharedData.StatementsAndDocumentsWizardStepView == null || SharedData.StatementsAndDocumentsWizardStepView.Validate());
         }
 
         public override void GoNext()
         {
-            if (SharedData.StatementsAndDocumentsWizardStepView.GetType().Equals(typeof(CIIStatementsAndDocumentsWizardViewModel)))
+            if (SharedData.StatementsAndDocumentsWizardStepView != null && SharedData.StatementsAndDocumentsWizardStepView.GetType().Equals(typeof(CIIStatementsAndDocumentsWizardViewModel)))
             {
                 (SharedData.StatementsAndDocumentsWizardStepView as CIIStatementsAndDocumentsWizardViewModel).GoNext();
             }
