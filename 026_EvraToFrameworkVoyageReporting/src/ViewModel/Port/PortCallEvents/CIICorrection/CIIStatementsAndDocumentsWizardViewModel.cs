@@ -130,7 +130,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.CIICorr
             }
 
             this.SetDocumentHeader();
-            this.InitialiseItems(this._fcdId, sharedData.VesId);
+            this.InitialiseItems(this._fcdId, sharedData != null ? sharedData.VesId : null);
         }
 
         /// <summary>
@@ -142,9 +142,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.CIICorr
             var IsValid = true;
             // The attachment rule fails only when all three groups are empty, so one attachment in
             // any group is enough. If any group's collection is null, this check is skipped.
-            if (SharedData != null && SharedData.DistanceTravelledItems != null && SharedData.DistanceTravelledItems.Count == 0 &&
-                SharedData.ConsumptionItems != null && SharedData.ConsumptionItems.Count == 0 &&
-                SharedData.OtherEvidenceItems != null && SharedData.OtherEvidenceItems.Count == 0)
+            if (SharedData != null && SharedData.DistanceTravelledItems != null && SharedData.DistanceTravelledItems.All(x => x.IsDeleted == true) &&
+                SharedData.ConsumptionItems != null && SharedData.ConsumptionItems.All(x => x.IsDeleted == true) &&
+                SharedData.OtherEvidenceItems != null && SharedData.OtherEvidenceItems.All(x => x.IsDeleted == true))
             {
                 IsValid = false;
                 this.VMService.DialogService.AlertOnUI(Common.Model.MessageType.Warning, "Attachment cannot be blank.");
