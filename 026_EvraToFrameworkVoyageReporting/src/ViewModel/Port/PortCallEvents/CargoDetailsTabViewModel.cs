@@ -1328,6 +1328,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
         /// </returns>
         private async Task GetCargoType(CancellationToken token)
         {
+            this.AddIsBusy();
             try
             {
                 this.CargoTypeList = await this.VMService.DataService.VesselServiceCoreAPI.GetPosAttributeLookup(
@@ -1343,8 +1344,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
             }
             finally
             {
-                // Busy is removed here although this method never adds it, so the busy count is
-                // lowered once more than it is raised during a refresh.
+                // Busy is removed here to match the one added at the start of this method.
                 this.RemoveIsBusy();
             }
         }
