@@ -109,8 +109,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
         private bool GetBunkerOrCargoEvent(string ppfId)
         {
             // Returns false when the list is null or the id is blank; an event whose PpfId is null
-            // would throw here.
-            return EventList != null && !string.IsNullOrWhiteSpace(ppfId) && EventList.Any(x => x.PpfId.Equals(ppfId));
+            // does not match.
+            return EventList != null && !string.IsNullOrWhiteSpace(ppfId) && EventList.Any(x => string.Equals(x.PpfId, ppfId));
         }
 
         private void ShowAlert(string eventName)
