@@ -125,7 +125,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
                         {
                             return item.FromDate;
                         }
-                        else if (!string.IsNullOrWhiteSpace(SelectedItem.PpfId) && SelectedItem.PpfId == EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.VoyageReporting.PortEventType.Completion_of_Sea_Passage))
+                        else if (!string.IsNullOrWhiteSpace(SelectedItem.PpfId) && SelectedItem.PpfId == EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.VoyageReporting.PortEventType.Completion_of_Sea_Passage) && !events.Any(e => e != null && e.Equals(SelectedItem.Entity)))
                         {
                             return events.First().FromDate;
                         }
