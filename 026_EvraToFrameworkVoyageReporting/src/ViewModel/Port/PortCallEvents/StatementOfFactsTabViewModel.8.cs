@@ -72,10 +72,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
                     var sortedResponse = response.Where(r => r.PosId == _posId).FirstOrDefault();
                     if (sortedResponse != null)
                     {
-                        VoyageActivity.IsInIceOperation = sortedResponse.TotalCount > 0;
+                        if (VoyageActivity != null)
+                        {
+                            VoyageActivity.IsInIceOperation = sortedResponse.TotalCount > 0;
+                        }
                         _isSpecificsSectionVisible = true;
                     }
-                    VoyageActivity.IceOperationDetails = null;
+                    if (VoyageActivity != null)
+                    {
+                        VoyageActivity.IceOperationDetails = null;
+                    }
                 }
                 else
                 {
