@@ -241,11 +241,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
             if (fwrRobGroupList != null)
             {
                 // Children follow the order of the fresh water type lookup, not the template
-                // order. A type in the lookup with no template group makes robChild null, and the
-                // next line then throws.
+                // order. A type in the lookup with no template group is skipped.
                 foreach (var robTypeId in fwrTypes.Keys)
                 {
                     var robChild = fwrRobGroupList.FirstOrDefault(obj => obj.Key == robTypeId);
+                    if (robChild == null)
+                    {
+                        continue;
+                    }
                     // Rows within each water type are sorted by SortIndex before the child view
                     // model is built.
                     FuelRobList.Add(new PortCallFreshWaterDetailsViewModel(robChild.OrderBy(x => x.SortIndex).ToList(), NavigationContext, IsEospFaopModeEnable, IsConsumptionModeEnable, IsAllMandatory) { Title = fwrTypes.ContainsKey(robChild.Key) ? fwrTypes[robChild.Key] : null });
