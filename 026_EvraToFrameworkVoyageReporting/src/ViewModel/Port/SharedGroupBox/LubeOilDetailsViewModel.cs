@@ -301,10 +301,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
             {
                 // One entry per lube oil type in the lookup, in lookup order, not per group found
                 // in the template. FirstOrDefault gives null for a type that has no template rows,
-                // and group.OrderBy then throws, so every lookup type needs rows in the template.
+                // and such a type is skipped.
                 foreach (var robTypeId in lubeOilType.Keys)
                 {
                     var group = groupBy.FirstOrDefault(obj => obj.Key == robTypeId);
+                    if (group == null)
+                    {
+                        continue;
+                    }
                     FuelRobList.Add(new PortCallLubeOilDetailsViewModel(group.OrderBy(x => x.SortIndex).ToList(), NavigationContext, IsEospFaopModeEnable, IsConsumptionModeEnable)
                     {
                         Title = lubeOilType.ContainsKey(group.Key) ? lubeOilType[group.Key] : null
