@@ -94,17 +94,20 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
 
         /// <summary>
         /// Replaces the shown engine rows with one view model per entry. A null or empty list
-        /// leaves the current rows and their handlers untouched, so an event with no hours keeps
-        /// showing the previous event's rows.
+        /// clears the current rows, so an event with no hours shows no rows.
         /// </summary>
         public void SetChildOject(List<PortEngineRunningHours> runningHourList)
         {
-            if (RunningHoursList != null && runningHourList != null && runningHourList.Any())
+            if (RunningHoursList != null)
             {
                 // Cleans up the old row view models before the list is cleared, while they are
                 // still reachable.
                 RunningHoursList.CleanupItems();
                 RunningHoursList.Clear();
+                if (runningHourList == null || !runningHourList.Any())
+                {
+                    return;
+                }
                 RunningHoursList.AddRange(runningHourList.Select(obj => new PortEngineRunningHoursViewModel(obj, NavigationContext)));
                 // Each row reports its edits through OnPropertyChanged so that bindings on this
                 // screen refresh.
