@@ -241,11 +241,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.SharedGroupBox
 
             if (wasteRobList != null)
             {
-                // Rows follow the order of the waste type lookup, one per type. A grouped type
-                // that has no lookup entry is never shown.
+                // Rows follow the order of the waste type lookup, one per type that has template
+                // rows. A grouped type that has no lookup entry is never shown.
                 foreach (var robTypeId in wasteTypeLookUp.Keys)
                 {
                     var wasteRobDetailsList = wasteRobList.FirstOrDefault(obj => obj.Key == robTypeId);
+
+                    if (wasteRobDetailsList == null)
+                    {
+                        continue;
+                    }
 
                     FuelRobList.Add(
                         new PortCallWasteRobDetailsViewModel(
