@@ -234,14 +234,17 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
             {
                 //Controlled Flow
             }
+            catch (Exception)
+            {
+                result = null;
+            }
             finally
             {
                 RemoveIsBusy();
             }
 
-            // A result greater than zero counts as queued. Cancellation, or a null or non-positive
-            // result, shows the error alert. Any other exception propagates past this point
-            // instead of reaching the alert.
+            // A result greater than zero counts as queued. Cancellation, any other exception, or a
+            // null or non-positive result, shows the error alert.
             if (result != null && result.result > 0)
             {
                 VMService.DialogService.AlertOnUI(MessageType.Information, "Report print request has been queued for processing.");
