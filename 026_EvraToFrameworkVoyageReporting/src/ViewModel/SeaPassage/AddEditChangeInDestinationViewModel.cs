@@ -256,7 +256,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
         /// Handler for Refresh method
         /// </summary>
         /// <param name="parameter">VoyageListParameter</param>
-        protected override void Refresh(object parameter)
+        protected override async void Refresh(object parameter)
         {
             _parameter = parameter as VoyageListParameter;
             if (_parameter != null && !string.IsNullOrWhiteSpace(_parameter.PosId))
@@ -265,10 +265,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 CanEditView = _parameter.CanEditView;
                 EventDateForValidation = _parameter.LastEventDate;
                 _nextNoonDate = _parameter.NextNoonDate;
-                // This overwrites the value set from LastEventDate two lines above, so
-                // LastEventDate has no effect on validation. A missing value becomes
-                // DateTime.MinValue, which still counts as HasValue.
-                EventDateForValidation = _parameter.EventDateForValidation ?? default(DateTime);
+                // A given event date for validation takes precedence over LastEventDate, which
+                // is kept when none is given.
+                EventDateForValidation = _parameter.EventDateForValidation ?? EventDateForValidation;
 
                 // A blank SpaId outside NRS mode means a new entry. NRS mode is always titled
                 // Edit, even when it is not editable.
@@ -288,10 +287,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                     }
                 }
 
-                // This is started without being awaited, so Refresh returns and calls RemoveIsBusy
-                // while the loading is still running. Each nested call keeps its own
-                // AddIsBusy/RemoveIsBusy pair.
-                InitialiseChangeInDestination();
+                // This is awaited, so RemoveIsBusy is called once the loading has finished and any
+                // error is observed. Each nested call keeps its own AddIsBusy/RemoveIsBusy pair.
+                await InitialiseChangeInDestination();
             }
 
             RemoveIsBusy();
@@ -561,7 +559,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                     else
                     {
                         // When the event date for validation is yesterday, default to today.
-                        if (EventDateForValidation.Value.AddDays(1).Date == DateTime.Today.Date)
+                        if (EventDateForValidation.HasValue && EventDateForValidation.Value.AddDays(1).Date == DateTime.Today.Date)
                         {
                             _currentDate = DateTime.Today;
                         }
@@ -798,10 +796,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             float hours = 0;
             float averageSpeed = ChangeInDestinationDetail?.AvgSpeed ?? 1;
 
-            if (CurrentDate.HasValue && NewDistanceToGo != null)
+            if (CurrentDate.HasValue && NewDistanceToGo != null && averageSpeed != 0)
             {
-                // A stored average speed of zero makes this float division give infinity, and then
-                // AddHours throws, so this step relies on the speed being non-zero.
+                // A stored average speed of zero would make this float division give infinity, so
+                // the estimate is skipped for that speed.
                 hours = ((float)NewDistanceToGo) / averageSpeed;
                 var currentDate = CurrentDate.Value;
                 ChangeInDestinationDetail.SpaEtaDate = currentDate.AddHours(hours);
