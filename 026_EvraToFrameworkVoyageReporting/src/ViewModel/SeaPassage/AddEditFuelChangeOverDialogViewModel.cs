@@ -409,6 +409,18 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 
         private void InitiailseRobGradeFuels()
         {
+            if (_robGradeFuels != null)
+            {
+                _robGradeFuels.ToList().ForEach(x =>
+                {
+                    x.PropertyChanged -= OnPropertyChanged;
+                    x.CheckForDuplicateTank -= OnCheckForDuplicateTank;
+                });
+                _robGradeFuels.CollectionChanged -= RobGradeFuelsCollectionChanged;
+                _robGradeFuels.Cleanup();
+                _robGradeFuels = null;
+            }
+
             if (_robGradeFuels == null)
             {
                 RobGradeFuels = new PortCallFuelTankEditableCollectionViewModel(NavigationContext, OnFuelTankRemoved);
@@ -864,10 +876,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
         private async Task UploadAttachments(string sourceId)
         {
             AddIsBusy();
-            // Sea-passage uploads go under the BDN category, while port-stay uploads use the
-            // PortStayFuelChangeOver category. The Items collection was set up with the
-            // change-over categories.
-            var category = _changeOverType == FuelChangeOverType.SeaPassage ? DocumentCategory.BDN : DocumentCategory.PortStayFuelChangeOver;
+            // Sea-passage uploads go under the SeaPassageFuelChangeOver category, while port-stay
+            // uploads use the PortStayFuelChangeOver category. The Items collection was set up
+            // with the change-over categories.
+            var category = _changeOverType == FuelChangeOverType.SeaPassage ? DocumentCategory.SeaPassageFuelChangeOver : DocumentCategory.PortStayFuelChangeOver;
             // With no source id the upload is skipped, but the busy flag is still cleared and the
             // dialog still closes.
             if (!string.IsNullOrWhiteSpace(sourceId))
