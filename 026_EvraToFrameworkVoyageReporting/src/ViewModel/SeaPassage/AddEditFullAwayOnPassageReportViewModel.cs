@@ -428,7 +428,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                     SetFaopPrevDetails();
                     CanEditRobs = Parameter.CanEditView && (FaopPrevDetails == null || !FaopPrevDetails.IsFromPortFaop);
                     EditROBVisible = Parameter.CanEditView && FaopPrevDetails != null && FaopPrevDetails.IsFromPortFaop;
-                    CanEditRobs = EditROBVisible;
 
                     if (FaopDetails != null)
                         FaopDetails.EventDateForValidation = _headerDetailForEdit != null
@@ -883,10 +882,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 else
                 {
                     // Fresh rows are built from engine counts only when the previous report
-                    // carried no running hours. A null list from a failed lookup is not guarded
-                    // here.
+                    // carried no running hours. A null list from a failed lookup leaves them
+                    // unset.
                     var runningHrList = await GetNewRunningHoursListAsync(token);
-                    RunningHours = new SpecialisedObservableCollection<VoyageRunningHourViewModel>(NavigationContext, runningHrList.Select(obj => new VoyageRunningHourViewModel(obj, NavigationContext)));
+                    if (runningHrList != null)
+                        RunningHours = new SpecialisedObservableCollection<VoyageRunningHourViewModel>(NavigationContext, runningHrList.Select(obj => new VoyageRunningHourViewModel(obj, NavigationContext)));
 
                 }
 
@@ -957,7 +957,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                                            response.IncinerationGeneratorCount
                                      };
 
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < counts.Length; i++)
                 {
                     for (int j = 0; j < counts[i]; j++)
                     {
@@ -1382,10 +1382,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 
                 SeaPassageDetail parentEntity = new SeaPassageDetail();
                 parentEntity.PosSeaPassageEntity = FaopDetails.Entity;
-                // This dereferences _parameter.FaopDetails and RunningHours without a null check,
-                // so NRS mode expects both to have been set by SetNrsModeData.
+                // This dereferences _parameter.FaopDetails without a null check, so NRS mode
+                // expects it to have been set by SetNrsModeData.
                 parentEntity.EventDetails = _parameter.FaopDetails.EventDetails;
-                parentEntity.VoyageRunningHourList = new List<VoyageRunningHour>(RunningHours.ToList().Select(x => x.Entity));
+                if (RunningHours != null)
+                    parentEntity.VoyageRunningHourList = new List<VoyageRunningHour>(RunningHours.ToList().Select(x => x.Entity));
                 SetROBGradeFuelsForSave(parentEntity);
                 // The parent screen receives the data through the messenger, with ParentId as the
                 // token. Nothing is saved here in NRS mode.
@@ -1490,12 +1491,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 
             SeaPassageEntity = new SeaPassageDetailViewModel(NavigationContext);
             SeaPassageEntity.SaveExecuted += SeaPassage_SaveExecuted;
-            // The running hours are attached only when both FAOP details and running hours exist.
-            // Otherwise the new entity keeps its default lists.
-            if (SeaPassageEntity.Entity != null && _faopDetails != null && _runningHours != null)
+            // The FAOP details are attached when present, and the running hours only when they
+            // also exist. Otherwise the new entity keeps its default lists.
+            if (SeaPassageEntity.Entity != null && _faopDetails != null)
             {
                 SeaPassageEntity.Entity.PosSeaPassageEntity = FaopDetails.Entity;
-                SeaPassageEntity.Entity.VoyageRunningHourList = new List<VoyageRunningHour>(RunningHours.ToList().Select(x => x.Entity));
+                if (_runningHours != null)
+                    SeaPassageEntity.Entity.VoyageRunningHourList = new List<VoyageRunningHour>(RunningHours.ToList().Select(x => x.Entity));
             }
 
             // Passing null means the fuel attributes go onto SeaPassageEntity only.
