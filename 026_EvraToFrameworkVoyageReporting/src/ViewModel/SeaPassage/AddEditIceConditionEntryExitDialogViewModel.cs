@@ -130,7 +130,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                             if (dataEvent.RobTypeId == detail.RobTypeId && dataEvent.TankId == detail.TankId)
                             {
                                 dataEvent.CurrentPpeId = detail.PpeId;
-                                dataEvent.CurrentValue = (float?)detail.PpeValue.Value;
+                                dataEvent.CurrentValue = (float?)detail.PpeValue;
                             }
                         }
                     }
@@ -231,7 +231,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 }
                 catch (Exception error)
                 {
-
+                    return;
                 }
                 finally
                 {
@@ -556,7 +556,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                             SpaId = request.SpaId,
                             VesId = detail.VesselId,
                             PpeId = detail.CurrentPpeId,
-                            PpeValue = (decimal?)(detail.CurrentValue.Value),
+                            PpeValue = (decimal?)(detail.CurrentValue),
                             PlkIdAttribute = detail.AttributeId,
                             RobTypeId = detail.RobTypeId,
                             TankId = detail.TankId,
