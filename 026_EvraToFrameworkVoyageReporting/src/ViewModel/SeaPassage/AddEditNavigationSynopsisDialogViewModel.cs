@@ -219,6 +219,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                         }
                     });
 
+                SynopsisTypes = new List<Lookup>(SynopsisTypes);
+                CurrentTypes = new List<Lookup>(CurrentTypes);
+
                 // Selection is by identifier; when no item matches, the selection becomes null, as
                 // it always does for a new entry without identifiers.
                 SharedObject.SelectedCurrentType = CurrentTypes.Where(x => x.Identifier == SharedObject.PlkIdSignificantCurrent).FirstOrDefault();
