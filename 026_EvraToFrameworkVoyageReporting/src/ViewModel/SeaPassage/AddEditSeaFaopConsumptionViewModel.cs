@@ -392,8 +392,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             if (_fuelConsumptions != null && _fuelConsumptions.Any(c => c.ConsumptionTypeId == EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue<ConsumptionCategoryAttribute>(ConsumptionCategoryAttribute.TotalConsumption)))
             {
                 var additionalColumns = _fuelConsumptions.FirstOrDefault(c => c.ConsumptionTypeId == EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue<ConsumptionCategoryAttribute>(ConsumptionCategoryAttribute.TotalConsumption))?.Columns;
+                decimal cellAmount = 0;
                 // The TotalConsumption row needs at least one cell above 0.
-                if (additionalColumns == null || !additionalColumns.Any(x => x.CellValue !=null && Convert.ToDecimal(x.CellValue) > 0))
+                if (additionalColumns == null || !additionalColumns.Any(x => x.CellValue !=null && decimal.TryParse(x.CellValue.ToString(), out cellAmount) && cellAmount > 0))
                 {
                     isValid = false;
                     VMService.DialogService.AlertOnUI(MessageType.Certainty, "Atleast one fuel consumption is mandatory.");
@@ -871,7 +872,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 else
                 {
                     var runningHrList = await GetNewRunningHoursListAsync(token);
-                    RunningHours = new SpecialisedObservableCollection<VoyageRunningHourViewModel>(NavigationContext, runningHrList.Select(obj => new VoyageRunningHourViewModel(obj, NavigationContext)));
+                    if (runningHrList != null)
+                    {
+                        RunningHours = new SpecialisedObservableCollection<VoyageRunningHourViewModel>(NavigationContext, runningHrList.Select(obj => new VoyageRunningHourViewModel(obj, NavigationContext)));
+                    }
                 }
 
                 if (RunningHours != null && RunningHours.Any())
@@ -1224,7 +1228,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 {
                     PosSeaPassageEntity = FaopDetails.Entity,
                     EventDetails = _parameter.FaopDetails.EventDetails,
-                    VoyageRunningHourList = new List<VoyageRunningHour>(RunningHours.Select(x => x.Entity).ToList())
+                    VoyageRunningHourList = RunningHours != null ? new List<VoyageRunningHour>(RunningHours.Select(x => x.Entity).ToList()) : new List<VoyageRunningHour>()
                 };
                 // The parent screen receives the result through a message keyed by ParentId.
                 Messenger.Default.Send(response, _parameter.ParentId);
