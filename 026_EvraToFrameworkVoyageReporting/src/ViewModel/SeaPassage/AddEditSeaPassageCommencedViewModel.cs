@@ -409,14 +409,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             return NavigationContext != null && NavigationContext.IsDirty;
         }
 
-        private void CompleteNoonReport()
+        private async void CompleteNoonReport()
         {
           
             if (Validate())
             {
-                // The save is started and not awaited, so the command returns immediately. Closing
+                // The command returns to its caller at the first await of the save. Closing
                 // happens later through SaveExecuted.
-                var t = SaveAsync();
+                await SaveAsync();
 
             }
         }
@@ -440,12 +440,17 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
         private async Task SaveAsync()
         {
             AddIsBusy();
-            if (NoonReport != null)
+            try
             {
-                await NoonReport.Save();
+                if (NoonReport != null)
+                {
+                    await NoonReport.Save();
+                }
             }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
         #endregion
 
