@@ -397,7 +397,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 {
                     // Loads the report of the start event, looked up by the parameter's EventId,
                     // into StartDetail; it also sets the fuel note that names the start event.
-                    SetStartNoonReportDetailsAsync(_parameter.EventId, _parameter.PosId, token);
+                    await SetStartNoonReportDetailsAsync(_parameter.EventId, _parameter.PosId, token);
                 }
 
                 //3. Start Get Noon Report Details
@@ -801,7 +801,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 this.StartDetail.NavigationDetail = new NoonReportNavigationViewModel(noonReport.NoonReportNvaigation, this.NavigationContext, false);
                 // The note is set only when the start event's activity type is found among the
                 // loaded types.
-                if (!string.IsNullOrWhiteSpace(noonReport.NoonReportNvaigation.PlaId) && _posActivityTypes != null && _posActivityTypes.Any() && _posActivityTypes.Any(x => x.Id == noonReport.NoonReportNvaigation.PlaId))
+                if (FuelROB != null && !string.IsNullOrWhiteSpace(noonReport.NoonReportNvaigation.PlaId) && _posActivityTypes != null && _posActivityTypes.Any() && _posActivityTypes.Any(x => x.Id == noonReport.NoonReportNvaigation.PlaId))
                 {
                     var desc = _posActivityTypes.FirstOrDefault(x => x.Id == noonReport.NoonReportNvaigation.PlaId).Description;
                     FuelROB.Note = string.Format("Total consumption includes all fuel oils used between {0} and Completion events.", desc);
