@@ -199,44 +199,47 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 // In this path Break In Passage is always shown as valid.
                 UpdateBookMarkValidation("Break In Passage", true);
 
-                var isConditionValid = false;
-                var isSeaConditionValid = false;
+                if (Weather != null && Weather.NoonReportWeather != null)
+                {
+                    var isConditionValid = false;
+                    var isSeaConditionValid = false;
 
-                // The indication is read straight after each rule set is added, so the condition
-                // check and the sea condition check have to stay in this order.
-                Weather.NoonReportWeather.AddWeatherConditionValidations();
-                if (Weather.NoonReportWeather.ValidationIndicationIsVisible())
-                {
-                    isConditionValid = true;
-                    UpdateChildBookMarkValidation("Weather Details", "Weather Condition", true);
-                }
-                else
-                {
-                    isConditionValid = false;
-                    UpdateChildBookMarkValidation("Weather Details", "Weather Condition", false);
-                }
-                Weather.NoonReportWeather.AddSeaConditionValidations();
+                    // The indication is read straight after each rule set is added, so the condition
+                    // check and the sea condition check have to stay in this order.
+                    Weather.NoonReportWeather.AddWeatherConditionValidations();
+                    if (Weather.NoonReportWeather.ValidationIndicationIsVisible())
+                    {
+                        isConditionValid = true;
+                        UpdateChildBookMarkValidation("Weather Details", "Weather Condition", true);
+                    }
+                    else
+                    {
+                        isConditionValid = false;
+                        UpdateChildBookMarkValidation("Weather Details", "Weather Condition", false);
+                    }
+                    Weather.NoonReportWeather.AddSeaConditionValidations();
 
-                if (Weather.NoonReportWeather.ValidationIndicationIsVisible())
-                {
-                    isSeaConditionValid = true;
-                    UpdateChildBookMarkValidation("Weather Details", "Sea Condition", true);
-                }
-                else
-                {
-                    isSeaConditionValid = false;
-                    UpdateChildBookMarkValidation("Weather Details", "Sea Condition", false);
-                }
+                    if (Weather.NoonReportWeather.ValidationIndicationIsVisible())
+                    {
+                        isSeaConditionValid = true;
+                        UpdateChildBookMarkValidation("Weather Details", "Sea Condition", true);
+                    }
+                    else
+                    {
+                        isSeaConditionValid = false;
+                        UpdateChildBookMarkValidation("Weather Details", "Sea Condition", false);
+                    }
 
-                // The parent "Weather Details" bookmark is valid only when both of its child
-                // checks pass.
-                if (isConditionValid && isSeaConditionValid)
-                {
-                    UpdateBookMarkValidation("Weather Details", true);
-                }
-                else
-                {
-                    UpdateBookMarkValidation("Weather Details", false);
+                    // The parent "Weather Details" bookmark is valid only when both of its child
+                    // checks pass.
+                    if (isConditionValid && isSeaConditionValid)
+                    {
+                        UpdateBookMarkValidation("Weather Details", true);
+                    }
+                    else
+                    {
+                        UpdateBookMarkValidation("Weather Details", false);
+                    }
                 }
             }
 
