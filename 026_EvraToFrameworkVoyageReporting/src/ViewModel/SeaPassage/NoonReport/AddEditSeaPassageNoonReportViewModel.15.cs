@@ -53,10 +53,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                     startDate = isStartTimeAtOrAfterMidday ? startDate.Date.AddDays(2).AddHours(12) : startDate.Date.AddDays(1).AddHours(12);// add 12 hours to the date to get the end time
                     navigation.EndEventDateForValidationIDL = startDate;
                 }
-                else
+                else if (Navigation.NoonReportNavigation.Date.HasValue)
                 {
                     // Once the date line has been crossed, the range covers the 24 hours before
-                    // the report date. The report date is assumed to have a value here.
+                    // the report date. Without a report date the earlier range is left as it stands.
                     navigation.EventDateForValidationIDL = Navigation.NoonReportNavigation.Date.Value.AddDays(-1);
                     navigation.EndEventDateForValidationIDL = Navigation.NoonReportNavigation.Date;
 
