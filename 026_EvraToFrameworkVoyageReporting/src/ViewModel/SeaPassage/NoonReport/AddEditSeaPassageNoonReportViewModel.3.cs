@@ -333,9 +333,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 // Lookups are loaded before the selected item is refreshed, because the selection
                 // is resolved from these lookups.
                 AddIsBusy();
-                await Comments.InitialiseLookupsCacheAsync(token);
-                Comments.UpdateSelectedItemFromLookup();
-                RemoveIsBusy();
+                try
+                {
+                    await Comments.InitialiseLookupsCacheAsync(token);
+                    Comments.UpdateSelectedItemFromLookup();
+                }
+                finally { RemoveIsBusy(); }
             }
         }
 
