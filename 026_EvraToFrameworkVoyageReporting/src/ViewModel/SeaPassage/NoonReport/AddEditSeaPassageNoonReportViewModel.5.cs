@@ -150,10 +150,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 
                     if (editedBreak != null)
                     {
-                        // When Links holds entries, the first one with a VmaId is sent, which may
-                        // not be the deleted one. Otherwise the ActiveLink is sent. In both cases
-                        // IsDeleted is copied from the chosen link.
-                        BreakInPassageLinksViewModel selectedLink = editedBreak.Links != null && editedBreak.Links.Any() ? editedBreak.Links.FirstOrDefault(e => !string.IsNullOrWhiteSpace(e.VmaId)) : editedBreak.ActiveLink;
+                        // When Links holds entries, the first deleted one with a VmaId is sent,
+                        // falling back to the ActiveLink. Otherwise the ActiveLink is sent. In both
+                        // cases IsDeleted is copied from the chosen link.
+                        BreakInPassageLinksViewModel selectedLink = editedBreak.Links != null && editedBreak.Links.Any() ? (editedBreak.Links.FirstOrDefault(e => e.IsDeleted && !string.IsNullOrWhiteSpace(e.VmaId)) ?? editedBreak.ActiveLink) : editedBreak.ActiveLink;
                         if (selectedLink != null)
                         {
                             VesModuleAssociationDetail newAssociation = new VesModuleAssociationDetail
