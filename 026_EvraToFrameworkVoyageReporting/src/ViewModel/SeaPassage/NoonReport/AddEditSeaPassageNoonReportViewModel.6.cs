@@ -29,10 +29,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
         {
             try
             {
-                // Each lambda is async void: ForEach starts it and moves on without awaiting it,
-                // so this method can return before any upload finishes, and exceptions thrown
-                // inside the lambda are not caught by the surrounding try.
-                response.ForEach(async (r) =>
+                // Each detail is awaited in turn, so this method returns only after the uploads
+                // finish, and exceptions thrown inside the loop reach the surrounding try.
+                foreach (var r in response)
                 {
                     // Only details that were part of this save and came back with a server FcdId
                     // get attachments; without an id there is nothing to link the documents to.
@@ -78,7 +77,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                             }
                         }
                     }
-                });
+                }
             }
             catch (OperationCanceledException) { }
             finally { }
