@@ -205,7 +205,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                     }
 
                     //// need to set in in tank list also otherwise we will not get the tank details on matrix column
-                    if (fuelCellData != null && fuelCellData.Any(a => CheckTankDetailOrNot(a.AttributeId) && a.Value.GetValueOrDefault() > 0) && _tankList.Any())
+                    if (fuelCellData != null && fuelCellData.Any(a => CheckTankDetailOrNot(a.AttributeId) && a.Value.GetValueOrDefault() > 0))
                     {
                         // A tank column is ensured for every positive tank-level row.
                         fuelCellData.Where(f => CheckTankDetailOrNot(f.AttributeId) && f.Value.GetValueOrDefault() > 0).ForEach(
