@@ -505,8 +505,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                                              _noonReport.FuelRob.SpaId));
                 fuelRob.Add(GetFuelROBDetail(FuelType.LNGCargo,
                                              ConsumptionCategoryAttribute.FuelOilCargoHeating,
-                                             _noonReport.FuelRob.LngCargoHeat.HasValue ?
-                                                 (float?)_noonReport.FuelRob.LngCargoHeat : null,
+                                             _noonReport.FuelRob.LngcargoCargoHeat.HasValue ?
+                                                 (float?)_noonReport.FuelRob.LngcargoCargoHeat : null,
                                              null,
                                              _noonReport.FuelRob.SpaId));
                 fuelRob.Add(GetFuelROBDetail(FuelType.LNGCargo,
