@@ -223,9 +223,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 bool result = true;
                 return result;
             }
-            // SeaPassageBreaks is dereferenced without a null check here. With validation on, this
+            // SeaPassageBreaks is checked for null before it is dereferenced here. With validation on, this
             // branch is reached only for a null or empty collection.
-            return _canValidate && SeaPassageBreaks.Any() ? false : true;
+            return _canValidate && SeaPassageBreaks != null && SeaPassageBreaks.Any() ? false : true;
         }
 
         /// <summary>
