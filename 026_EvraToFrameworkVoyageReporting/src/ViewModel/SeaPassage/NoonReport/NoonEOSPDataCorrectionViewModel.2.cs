@@ -128,12 +128,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
         private async Task SaveVesselModuleAssociationMappingAsync(List<SeaPassageBreak> seaPassageBreaks)
         {
             AddIsBusy();
-            // This call awaits the already-linked check, which shows its own busy state and may
-            // show a warning before any mapping is saved.
-            var linkRequest = await GetVesselModuleAssociationRequest(seaPassageBreaks);
             UpdateResponse<bool> response = null;
             try
             {
+                // This call awaits the already-linked check, which shows its own busy state and may
+                // show a warning before any mapping is saved.
+                var linkRequest = await GetVesselModuleAssociationRequest(seaPassageBreaks);
                 if (linkRequest != null && linkRequest.ModuleAssociations != null && linkRequest.ModuleAssociations.Any())
                 {
                     // The previous token is released first so this save runs on a new token rather
@@ -247,10 +247,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
 
                     if (exsIncidentVm != null)
                     {
-                        // When the break has a Links list, the first entry with a VmaId is used;
+                        // The first removed entry in the Links list with a VmaId is used;
                         // otherwise the ActiveLink is used. IsDeleted is copied from whichever
                         // link is chosen.
-                        var link = exsIncidentVm.Links != null && exsIncidentVm.Links.Any() ? exsIncidentVm.Links.FirstOrDefault(e => !string.IsNullOrWhiteSpace(e.VmaId)) : exsIncidentVm.ActiveLink;
+                        var link = exsIncidentVm.Links?.FirstOrDefault(e => e.IsDeleted && !string.IsNullOrWhiteSpace(e.VmaId)) ?? exsIncidentVm.ActiveLink;
                         if (link != null)
                         {
                             var linkVM = new VesModuleAssociationDetail()
