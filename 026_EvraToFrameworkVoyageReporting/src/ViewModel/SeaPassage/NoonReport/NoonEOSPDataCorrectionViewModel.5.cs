@@ -165,20 +165,29 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
         {
             AddIsBusy();
 
-            // The vessel confirmation is saved before the report itself.
-            await this.SaveDigitalVerificationVesselConfirmation();
-            if (NoonReport != null && NoonReport.Entity != null)
+            try
             {
-                // A blank template id in the parameter leaves the entity's existing TemplateId in
-                // place.
-                if (_parameter != null && !string.IsNullOrWhiteSpace(_parameter.TemplateId))
+                // The vessel confirmation is saved before the report itself.
+                await this.SaveDigitalVerificationVesselConfirmation();
+                if (NoonReport != null && NoonReport.Entity != null)
                 {
-                    NoonReport.Entity.TemplateId = _parameter.TemplateId;
+                    // A blank template id in the parameter leaves the entity's existing TemplateId in
+                    // place.
+                    if (_parameter != null && !string.IsNullOrWhiteSpace(_parameter.TemplateId))
+                    {
+                        NoonReport.Entity.TemplateId = _parameter.TemplateId;
+                    }
+                    await NoonReport.Save();
                 }
-                await NoonReport.Save();
             }
-
-            RemoveIsBusy();
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Warning, ex.Message);
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private bool IsValidDailyEventContracts()
