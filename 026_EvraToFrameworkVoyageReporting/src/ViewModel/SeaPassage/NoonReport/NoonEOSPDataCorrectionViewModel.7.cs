@@ -70,7 +70,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 bool isMorning = prevEosp.TimeOfDay < TimeSpan.FromHours(12);
                 // The choice of branch comes from the navigation held by this screen, not from the
                 // sender passed in, and the ranges are then written onto the sender.
-                if (!Navigation.NoonReportNavigation.IsCrossedIDL)
+                if (!Navigation.NoonReportNavigation.IsCrossedIDL || !Navigation.NoonReportNavigation.Date.HasValue)
                 {
                     navigation.EventDateForValidationIDL = prevEosp;
                     // When the previous EOSP is before noon the range ends at noon the next day,
@@ -83,8 +83,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 else
                 {
                     // After crossing the date line the allowed range is the single day leading up
-                    // to the report date. This branch reads Date.Value, so a report date must be
-                    // set once the crossing is flagged.
+                    // to the report date. This branch reads Date.Value, so it is taken only when a
+                    // report date is set.
                     navigation.EventDateForValidationIDL = Navigation.NoonReportNavigation.Date.Value.AddDays(-1);
                     navigation.EndEventDateForValidationIDL = Navigation.NoonReportNavigation.Date;
                 }
