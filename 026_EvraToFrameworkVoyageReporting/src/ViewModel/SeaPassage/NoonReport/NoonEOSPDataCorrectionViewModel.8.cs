@@ -309,7 +309,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 // The flag is true when the reported DisToGr is at or below the expected figure.
                 // It also needs DisToGr plus BreakDist to be positive. The comparison itself uses
                 // DisToGr alone, without BreakDist.
-                var isDistanceOutsideRange = disToGr > 0 && Convert.ToDecimal(NoonReport.NoonReportNvaigation.DisToGr) <= ttlmuldecimal;
+                var isDistanceOutsideRange = disToGr > 0 && distance <= ttlmuldecimal;
                 if (this._digitalVerificationAttributes == null)
                 {
                     this._digitalVerificationAttributes = new List<DigitalVerificationDetailResponse>();
