@@ -331,14 +331,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 var canValidate = true;
 
                 // Setting booleans for the Daily event report and the basic Sea Passage templates
-                if (!string.IsNullOrWhiteSpace(TemplateName) && TemplateName == "DailyEventLogTemplate")
-                {
-                    IsDailyEventReport = true;
-                }
-                if (!string.IsNullOrWhiteSpace(TemplateName) && TemplateName == "SeaPassageNoonReportBasicTemplate")
-                {
-                    IsSeaPassageBasicTemplate = true;
-                }
+                IsDailyEventReport = !string.IsNullOrWhiteSpace(TemplateName) && TemplateName == "DailyEventLogTemplate";
+                IsSeaPassageBasicTemplate = !string.IsNullOrWhiteSpace(TemplateName) && TemplateName == "SeaPassageNoonReportBasicTemplate";
 
                 InitialiseBookmarkItems();
                 // The child view models are recreated on every refresh. Handlers attached to the
@@ -370,6 +364,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 // parallel. All of them share one token, so a newer refresh can cancel this one.
                 await Task.WhenAll(InitialiseLookupsAsync(token), SetPortDetailsAsync(_parameter.PosId, token), SetPreviousNoonReportDetailAsync(_parameter.SpaId, _parameter.PosId, _parameter.VesselId, token), GetPortCallFuelCosumptionDetails(token), ValidateCargoDischargeAsync(_parameter.VesselId, token), SetServiceSpeedDetailAsync(_parameter.VesselId, token));
 
+                NoonReport = null;
                 if (_parameter != null && !string.IsNullOrWhiteSpace(_parameter.SpaId))
                 {
                     // The report and header load in parallel. The fallback check below must wait
