@@ -1362,8 +1362,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 // (planned) figures. _latestEvent holds the first event that is not a
                 // CompleteDepature and supplies the second (actual) figures.
                 latestEventExceptCD = Activity.ActivityDetails.FirstOrDefault(obj => obj.PositionListActivityType == EnumsHelper.GetKeyValue(SeaPassageActivityType.FAP));
-                // First, unlike FirstOrDefault, throws when every event is a CompleteDepature.
-                _latestEvent = Activity.ActivityDetails.First(obj => obj.PositionListActivityType != EnumsHelper.GetKeyValue(SeaPassageActivityType.CompleteDepature));
+                // It is null when every event is a CompleteDepature.
+                _latestEvent = Activity.ActivityDetails.FirstOrDefault(obj => obj.PositionListActivityType != EnumsHelper.GetKeyValue(SeaPassageActivityType.CompleteDepature));
             }
             List<SeaPassageHeaderStatistic> seaPassageStatistics = new List<SeaPassageHeaderStatistic>();
             seaPassageStatistics.Add(new SeaPassageHeaderStatistic()
