@@ -226,9 +226,15 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
             }
             VesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            // If RefreshDetail throws, RemoveIsBusy is skipped and the busy count stays raised.
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                // Runs even if RefreshDetail throws, so the busy count always drops back.
+                RemoveIsBusy();
+            }
         }
         /// <summary>
         /// Detach propert changed event handler
