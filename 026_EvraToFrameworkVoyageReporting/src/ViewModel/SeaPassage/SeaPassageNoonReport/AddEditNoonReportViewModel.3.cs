@@ -210,8 +210,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 }
                 _noonReport.DailyHistory = _dailyOrderHistory;
             }
-            // This block reads _noonReport without a null check, so it relies on the report having
-            // been loaded first.
+            // The speed is resolved only when the report has been loaded.
+            if (_noonReport == null)
+            {
+                return;
+            }
             if (_previousSeaPassageDetails != null && _noonReport.NoonReportNvaigation.Date.HasValue &&
                 _noonReport.DailyHistory != null && _noonReport.DailyHistory.Any(x => x.StartDate.HasValue && x.StartDate.Value <= _noonReport.NoonReportNvaigation.Date.Value))
             {
@@ -277,14 +280,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 isValid &= Navigation.NoonReportNavigation.IsValid;
                 if (BreakInPassage.IsValid().HasValue)
                 {
-                    // These assignments replace the running result with the view model's own
-                    // IsValid rather than ANDing with it, so the navigation result above does not
-                    // carry through.
-                    isValid = BreakInPassage.IsValid().Value && IsValid;
+                    // These assignments AND the running result with the section result and the
+                    // view model's own IsValid, so the navigation result above carries through.
+                    isValid &= BreakInPassage.IsValid().Value && IsValid;
                 }
                 if (Navigation.IsValid().HasValue)
                 {
-                    isValid = Navigation.IsValid().Value && IsValid;
+                    isValid &= Navigation.IsValid().Value && IsValid;
                 }
                 // Weather, 24-hour weather and draft take part only when all of them are present.
                 // Otherwise the deck status rests on navigation and break-in-passage alone.
