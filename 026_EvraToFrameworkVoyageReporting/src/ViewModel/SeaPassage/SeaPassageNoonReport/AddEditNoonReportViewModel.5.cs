@@ -116,7 +116,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 fuelRobList.Add(GetFuelROBDetail(FuelType.Lng, ConsumptionCategoryAttribute.CargoHeatingFoQty, _noonReport.FuelRob.LngCargoHeat.HasValue ? (float?)_noonReport.FuelRob.LngCargoHeat.Value : null, _previousSeaPassageDetails?.LngCapacity, _noonReport.FuelRob.SpaId));
                 fuelRobList.Add(GetFuelROBDetail(FuelType.Lng, ConsumptionCategoryAttribute.Other, _noonReport.FuelRob.LngOther.HasValue ? (float?)_noonReport.FuelRob.LngOther.Value : null, _previousSeaPassageDetails?.LngCapacity, _noonReport.FuelRob.SpaId));
                 fuelRobList.Add(GetFuelROBDetail(FuelType.Lng, ConsumptionCategoryAttribute.TransferFOQty, null, _previousSeaPassageDetails?.LngCapacity, _noonReport.FuelRob.SpaId));
-                fuelRobList.Add(GetFuelROBDetail(FuelType.Lng, ConsumptionCategoryAttribute.RobFoQty, usePreviousRob ? (float)(_previousSeaPassageDetails?.Lng ?? 0) : _noonReport.FuelRob.FoRob, _previousSeaPassageDetails?.LngCapacity, _noonReport.FuelRob.SpaId));
+                fuelRobList.Add(GetFuelROBDetail(FuelType.Lng, ConsumptionCategoryAttribute.RobFoQty, usePreviousRob ? (float)(_previousSeaPassageDetails?.Lng ?? 0) : (_noonReport.FuelRob.LngRob.HasValue ? (float?)_noonReport.FuelRob.LngRob.Value : null), _previousSeaPassageDetails?.LngCapacity, _noonReport.FuelRob.SpaId));
             }
             // When a list is built it always holds 66 rows: six fuel types with eleven categories
             // each. They appear in the order Fo, Lsfo, Do, Go, LngCargo, Lng, with categories in
