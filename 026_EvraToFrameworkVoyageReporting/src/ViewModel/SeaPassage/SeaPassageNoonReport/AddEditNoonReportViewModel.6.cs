@@ -365,6 +365,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                            LubeOil != null && LubeOil.LubeOilItems != null && LubeOil.LubeOilItems.Any() &&
                           FreshWater != null && FreshWater.FreshWaterItems != null && FreshWater.FreshWaterItems.Any() &&
                           FuelROB != null && FuelROB.FuelConsumptions != null && FuelROB.FuelConsumptions.Any() &&
+                          WasteROB != null &&
                           BreakInPassage != null &&
                           Comments != null && Comments.SeapassageComments != null;
 
@@ -429,9 +430,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 isValid = true;
 
                 //Details
-                Details.NoonReportDetails.DetailsResetAndAddValidations();
+                Details?.NoonReportDetails.DetailsResetAndAddValidations();
                 // Details is checked for its bookmark only and does not affect the result.
-                if (Details.NoonReportDetails.Validate()) { UpdateBookMarkValidation("Details"); }
+                if (Details != null && Details.NoonReportDetails.Validate()) { UpdateBookMarkValidation("Details"); }
 
                 //Navigation
                 Navigation.NoonReportNavigation.NavigationResetAndAddValidations();
