@@ -156,8 +156,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 }
             }
 
-            // This dereferences _parameter without a null check, unlike the blocks above.
-            if (this._parameter.IsNrsMode)
+            // Like the blocks above, a null parameter skips this block.
+            if (this._parameter != null && this._parameter.IsNrsMode)
             {
                 if (this.Navigation != null && this.Navigation.NoonReportNavigation != null
                     && this.BreakInPassage != null && this.BreakInPassage.SeaPassageBreaks != null && this.BreakInPassage.SeaPassageBreaks.Any())
