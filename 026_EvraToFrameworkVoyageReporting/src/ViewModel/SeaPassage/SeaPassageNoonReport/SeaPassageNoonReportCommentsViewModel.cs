@@ -38,11 +38,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
         bool _canEditView;
 
         /// <summary>
-        /// vesId, posId and spaId are not stored, so VesId, PosId and SpaId stay null and the
-        /// comment collection is built with null ids.
+        /// vesId, posId and spaId are stored in VesId, PosId and SpaId so the comment collection
+        /// is built with the owning ids.
         /// </summary>
         public SeaPassageNoonReportCommentsViewModel(INavigationContext context, string vesId, string posId, string spaId, bool canEditView) : base(context)
         {
+            VesId = vesId;
+            PosId = posId;
+            SpaId = spaId;
             CanEditView = canEditView;
         }
 
