@@ -290,8 +290,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 var dO = new FuelROBDetailsViewModel(NavigationContext, false, _canValidate, true)
                 {
                     Title = "DO (mt)",
-                    TankCapacity = previousSeaPassageDetails.DoCapacity,
-                    PreviousROB = previousSeaPassageDetails.Do != null
+                    TankCapacity = previousSeaPassageDetails?.DoCapacity,
+                    PreviousROB = previousSeaPassageDetails != null && previousSeaPassageDetails.Do != null
                         ? previousSeaPassageDetails.Do
                         : 0
                 };
@@ -312,8 +312,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 var gO = new FuelROBDetailsViewModel(NavigationContext, false, _canValidate, true)
                 {
                     Title = "GO (mt)",
-                    TankCapacity = previousSeaPassageDetails.GoCapacity,
-                    PreviousROB = previousSeaPassageDetails.Go != null
+                    TankCapacity = previousSeaPassageDetails?.GoCapacity,
+                    PreviousROB = previousSeaPassageDetails != null && previousSeaPassageDetails.Go != null
                         ? previousSeaPassageDetails.Go
                         : 0
                 };
@@ -334,8 +334,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 var lNGBunker = new FuelROBDetailsViewModel(NavigationContext, false, _canValidate, true)
                 {
                     Title = "LNG Bunker (mt)",
-                    TankCapacity = previousSeaPassageDetails.LngCapacity,
-                    PreviousROB = (float?)(previousSeaPassageDetails.Lng == null ? 0 : previousSeaPassageDetails.Lng)
+                    TankCapacity = previousSeaPassageDetails?.LngCapacity,
+                    PreviousROB = (float?)(previousSeaPassageDetails?.Lng == null ? 0 : previousSeaPassageDetails.Lng)
                 };
                 lNGBunker.IsTypeCollapsed = !(lNGBunker.PreviousROB > 0);
 
@@ -354,8 +354,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 lNGBunker.IsSulphurReadOnly = true;
 
                 // Cargo boil off is built with false for the three flags that the fuel rows pass
-                // as false, _canValidate and true. It also gets no tank capacity, previous ROB or
-                // TotalROB when loaded.
+                // as false, _canValidate and true. It also gets no tank capacity or previous ROB
+                // when loaded.
                 var cargoBoilOff = new FuelROBDetailsViewModel(NavigationContext, false, false, false)
                 {
                     Title = "Cargo Boil Off (mt)"
@@ -369,6 +369,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 cargoBoilOff.IGS = (float?)model.SpaLngCargoInert;
                 cargoBoilOff.TankCleaning = (float?)model.SpaLngCargoTnkClean;
                 cargoBoilOff.Other = (float?)model.LngCargoOther;
+                cargoBoilOff.TotalROB = (float?)model.LngCargoRob;
                 cargoBoilOff.IsSulphurReadOnly = true;
                 IList<FuelROBDetailsViewModel> robList = new List<FuelROBDetailsViewModel>() { hfo, lFO, dO, gO, lNGBunker, cargoBoilOff };
                 // Only rows that are not collapsed are shown. The order of the list sets the
@@ -694,7 +695,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
         {
             var isValid = true;
 
-            if (isValid && _canValidate)
+            if (isValid && _canValidate && _fuelConsumptions != null)
             {
                 isValid = _fuelConsumptions.Validate() && isValid;
             }
