@@ -355,7 +355,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                             // same end. The rule needs both dates on this period. Periods are told
                             // apart by NoonIdentifier, so an item is never compared with itself.
                             isValid = synops.FromDate != null && synops.ToDate != null &&
-                                      !NoonSynopsis.Any(x => x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value == synops.FromDate.Value && x.ToDate.Value == synops.ToDate.Value);
+                                      !NoonSynopsis.Any(x => !x.IsDeleted && x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value == synops.FromDate.Value && x.ToDate.Value == synops.ToDate.Value);
 
                             if (isValid)
                             {
@@ -363,14 +363,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                                 // another period. Periods that only touch are allowed. For
                                 // example, 06:00–12:00 and 12:00–18:00 pass, while 06:00–12:00 and
                                 // 10:00–14:00 fail because 10:00 falls inside the first.
-                                isValid = synops.FromDate != null && !NoonSynopsis.Any(x => x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value < synops.FromDate.Value && x.ToDate.Value > synops.FromDate.Value);
+                                isValid = synops.FromDate != null && !NoonSynopsis.Any(x => !x.IsDeleted && x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value < synops.FromDate.Value && x.ToDate.Value > synops.FromDate.Value);
                                 if (isValid)
                                 {
                                     // Third rule: this period's end may not lie strictly inside
                                     // another. A period wholly inside another is caught when the
                                     // inner one is checked. For example, with 06:00–18:00 and
                                     // 08:00–10:00, the start 08:00 lies inside the outer period.
-                                    isValid = synops.ToDate != null && !NoonSynopsis.Any(x => x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value < synops.ToDate.Value && x.ToDate.Value > synops.ToDate.Value);
+                                    isValid = synops.ToDate != null && !NoonSynopsis.Any(x => !x.IsDeleted && x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value < synops.ToDate.Value && x.ToDate.Value > synops.ToDate.Value);
                                 }
                             }
                         }
@@ -408,14 +408,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                         if (isValid)
                         {
                             isValid = synops.FromDate != null && synops.ToDate != null &&
-                                      !NoonSynopsis.Any(x => x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value == synops.FromDate.Value && x.ToDate.Value == synops.ToDate.Value);
+                                      !NoonSynopsis.Any(x => !x.IsDeleted && x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value == synops.FromDate.Value && x.ToDate.Value == synops.ToDate.Value);
 
                             if (isValid)
                             {
-                                isValid = synops.FromDate != null && !NoonSynopsis.Any(x => x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value < synops.FromDate.Value && x.ToDate.Value > synops.FromDate.Value);
+                                isValid = synops.FromDate != null && !NoonSynopsis.Any(x => !x.IsDeleted && x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value < synops.FromDate.Value && x.ToDate.Value > synops.FromDate.Value);
                                 if (isValid)
                                 {
-                                    isValid = synops.ToDate != null && !NoonSynopsis.Any(x => x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value < synops.ToDate.Value && x.ToDate.Value > synops.ToDate.Value);
+                                    isValid = synops.ToDate != null && !NoonSynopsis.Any(x => !x.IsDeleted && x.NoonIdentifier != synops.NoonIdentifier && x.FromDate != null && x.ToDate != null && x.FromDate.Value < synops.ToDate.Value && x.ToDate.Value > synops.ToDate.Value);
                                 }
                             }
                         }
