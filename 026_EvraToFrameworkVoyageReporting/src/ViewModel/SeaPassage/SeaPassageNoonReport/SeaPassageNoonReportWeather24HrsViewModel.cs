@@ -443,7 +443,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
                 // Finds the first force band whose inclusive range holds the speed, in lookup
                 // order. A speed on a shared boundary goes to the band listed first. If no band
                 // matches, the force is left unchanged.
-                var matchWind = WindForceList.FirstOrDefault(obj => obj.MaxSpeed >= (float)weather24Hr.PhwWindSpeed.Value && obj.MinSpeed <= (float)weather24Hr.PhwWindSpeed.Value);
+                var matchWind = WindForceList?.FirstOrDefault(obj => obj.MaxSpeed >= (float)weather24Hr.PhwWindSpeed.Value && obj.MinSpeed <= (float)weather24Hr.PhwWindSpeed.Value);
                 if (matchWind != null)
                 {
                     weather24Hr.PhwWindForce = matchWind.Id;
