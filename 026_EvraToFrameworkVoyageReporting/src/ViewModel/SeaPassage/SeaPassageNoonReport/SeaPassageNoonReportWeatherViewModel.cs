@@ -241,7 +241,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.SeaPassageNoonRe
             if (sender is NoonReportWeatherViewModel noonWeather && noonWeather.WindSpeed!=null)
             {
                 // Wind Force
-                var windForsce = WindForceList.FirstOrDefault(obj => obj.MaxSpeed >= (float)noonWeather.WindSpeed.Value 
+                var windForsce = WindForceList?.FirstOrDefault(obj => obj.MaxSpeed >= (float)noonWeather.WindSpeed.Value 
                                                                                    && obj.MinSpeed<= (float)noonWeather.WindSpeed.Value);
                 // A speed that falls outside every band, or between two bands, leaves the wind
                 // force empty rather than keeping a stale value.
