@@ -8,6 +8,7 @@ using GalaSoft.MvvmLight.Messaging;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using System.Reflection;
 using System.Configuration;
+using System.Globalization;
 using EvraTo.Framework.Common.Model.VesselDetails;
 using static EvraTo.Framework.Common.Messages;
 using GalaSoft.MvvmLight.Command;
@@ -724,10 +725,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             _globalDefaultVesselSpeed = 0.0;
             // If the GlobalDefaultVesselSpeed setting is missing or not a valid number, TryParse
             // fails and leaves the field at 0.0, so the fallback below replaces it with 10.0. A
-            // value such as "12.5" parses and is used as given. The parse follows the current
-            // culture, so a setting written with a different decimal separator may fail to parse
-            // and fall back to 10.0 instead of the intended speed.
-            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], out _globalDefaultVesselSpeed))
+            // value such as "12.5" parses and is used as given. The parse uses the invariant
+            // culture, so it reads the same on every machine.
+            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _globalDefaultVesselSpeed))
             {
                 _globalDefaultVesselSpeed = 10.0;
             }

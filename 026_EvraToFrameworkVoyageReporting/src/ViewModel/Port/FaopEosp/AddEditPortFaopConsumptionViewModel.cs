@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.Linq;
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Contracts.Custom.VoyageReporting;
@@ -474,10 +475,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             _globalDefaultVesselSpeed = 0;
             // TryParse fails on a missing key as well as on unparseable text, and in both cases
             // the speed falls back to 10. A key that parses, including 0 or a negative number, is
-            // used as it stands. With no provider given, the parse follows the current culture, so
-            // "12.5" may not read as twelve and a half on a machine that uses a comma as the
-            // decimal separator.
-            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], out _globalDefaultVesselSpeed))
+            // used as it stands. The parse uses the invariant culture, so "12.5" reads as twelve
+            // and a half on every machine.
+            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _globalDefaultVesselSpeed))
             {
                 _globalDefaultVesselSpeed = 10;
             }

@@ -19,6 +19,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Module.ViewModel.Marine;
 using EvraTo.Framework.Common.Module.Bookmark;
 using System.Configuration;
+using System.Globalization;
 using EvraTo.Framework.Common.Model;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
@@ -503,10 +504,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             _globalDefaultVesselSpeed = 0;
             // TryParse leaves the out value at 0 when the setting is missing or unparsable, so the
             // fallback of 10 is applied in both cases. A configured value is parsed with the
-            // current culture, so a decimal separator that does not match the machine's culture
-            // makes parsing fail and also yields 10. A configured 0 parses successfully and is
-            // kept as 0.
-            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], out _globalDefaultVesselSpeed))
+            // invariant culture, so "12.5" reads the same on every machine. A configured 0 parses
+            // successfully and is kept as 0.
+            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _globalDefaultVesselSpeed))
             {
                 _globalDefaultVesselSpeed = 10;
             }
