@@ -259,11 +259,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             {
                 // NRS mode takes the entity's own running hours as they are, only stamping the
                 // event date, and does not merge previous hours from the ROB summary.
-                portEventDetails.Entity.EngineRunningHours.ForEach(obj =>
+                portEventDetails.Entity?.EngineRunningHours?.ForEach(obj =>
                 {
                     obj.Date = portEventDetails.FromDate;
                 });
-                runningHrsList = portEventDetails.Entity.EngineRunningHours;
+                runningHrsList = portEventDetails.Entity?.EngineRunningHours;
             }
             else if (portEventDetails != null && !string.IsNullOrWhiteSpace(portEventDetails.PsfId)
                 && portEventDetails.Entity != null

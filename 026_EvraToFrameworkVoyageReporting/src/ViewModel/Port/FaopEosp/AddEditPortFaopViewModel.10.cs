@@ -24,12 +24,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             if (_parameter != null && _parameter.IsNrsMode && portEventDetails != null)
             {
                 // In NRS mode only the date is restamped; PreviousHours and Total are left as
-                // saved. Entity is not null-checked here, so a null Entity throws.
-                portEventDetails.Entity.EngineRunningHours.ForEach(obj =>
+                // saved. A null Entity or list leaves the default list to be built below.
+                portEventDetails.Entity?.EngineRunningHours?.ForEach(obj =>
                 {
                     obj.Date = portEventDetails.FromDate;
                 });
-                runningHrsList = portEventDetails.Entity.EngineRunningHours;
+                runningHrsList = portEventDetails.Entity?.EngineRunningHours;
             }
             else if (portEventDetails != null && !string.IsNullOrWhiteSpace(portEventDetails.PsfId)
                 && portEventDetails.Entity != null && portEventDetails.Entity.EngineRunningHours != null && portEventDetails.Entity.EngineRunningHours.Any())
