@@ -400,7 +400,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 				// The first wind force band that includes the speed is used, with both ends
 				// inclusive. For example, if one band ends at 10 and the next starts at 10, a
 				// speed of 10 picks the band listed first.
-				var windForce = WindForceList.FirstOrDefault(obj => obj.MaxSpeed >= windSpeed && obj.MinSpeed <= windSpeed);
+				var windForce = WindForceList?.FirstOrDefault(obj => obj.MaxSpeed >= windSpeed && obj.MinSpeed <= windSpeed);
 				if (windForce is not null)
 				{
 					return windForce.Id;

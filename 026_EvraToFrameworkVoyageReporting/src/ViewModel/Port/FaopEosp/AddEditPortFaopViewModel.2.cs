@@ -492,7 +492,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
 			{
 				// Bounds are inclusive on both ends. If ranges share an edge, the first matching
 				// entry wins. A speed outside every range returns null.
-				var item = WindForceList.FirstOrDefault(obj => obj.MaxSpeed >= windSpeed.Value && obj.MinSpeed <= windSpeed.Value);
+				var item = WindForceList?.FirstOrDefault(obj => obj.MaxSpeed >= windSpeed.Value && obj.MinSpeed <= windSpeed.Value);
 				if (item != null)
 				{
 					return item.Id;
