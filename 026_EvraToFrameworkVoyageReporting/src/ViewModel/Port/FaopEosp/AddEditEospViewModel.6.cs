@@ -204,8 +204,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                     };
                     await PortEventDetails.UpdateFutureEventsForPortNoonAsync(request);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    VMService.DialogService.Alert(ex.Message);
+                    return;
                 }
                 finally
                 {
