@@ -322,8 +322,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AddCharter
 
             VesselHeaderDetail.VesselId = _vesselId;
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally { RemoveIsBusy(); }
 
         }
         private async Task SetCurrentUserAsync(CancellationToken token)

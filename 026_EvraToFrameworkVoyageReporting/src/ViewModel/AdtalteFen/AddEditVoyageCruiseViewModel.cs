@@ -376,10 +376,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AdtalteFen
                 VesselHeaderDetail.VesselId = vesselId;
 
                 AddIsBusy();
-                // This call is not cancellable and has no try/finally, so an exception here leaves
-                // the busy count raised.
-                await VesselHeaderDetail.RefreshDetail();
-                RemoveIsBusy();
+                try
+                {
+                    await VesselHeaderDetail.RefreshDetail();
+                }
+                finally { RemoveIsBusy(); }
             }
         }
 

@@ -125,8 +125,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
 
             VesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally { RemoveIsBusy(); }
         }
         /// <summary>
         /// When the call is cancelled or returns null, the port details taken from the parameter

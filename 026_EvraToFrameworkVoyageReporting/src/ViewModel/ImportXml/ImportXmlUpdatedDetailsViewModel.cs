@@ -176,8 +176,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
             VesselHeaderDetail.VesselId = vesselId;
 
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally { RemoveIsBusy(); }
         }
 
         /// <summary>

@@ -367,8 +367,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 
                 VesselHeaderDetail.VesselId = vesselId;
                 AddIsBusy();
-                await VesselHeaderDetail.RefreshDetail();
-                RemoveIsBusy();
+                try
+                {
+                    await VesselHeaderDetail.RefreshDetail();
+                }
+                finally { RemoveIsBusy(); }
                 // VesselHeaderDetail is never null at this point, because it was created above.
                 // The check does not guard VesselDetail. The vessel is treated as offshore when
                 // its generic type key matches OffShore.

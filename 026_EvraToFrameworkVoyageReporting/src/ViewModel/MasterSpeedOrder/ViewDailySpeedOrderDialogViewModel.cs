@@ -255,10 +255,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
             }
             VesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            // Unlike the other loaders, this one has no try/finally. If RefreshDetail throws,
-            // RemoveIsBusy is skipped and the busy count stays raised.
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally { RemoveIsBusy(); }
         }
         private async Task SetHeaderDetailsAsync(string posId, CancellationToken token)
         {

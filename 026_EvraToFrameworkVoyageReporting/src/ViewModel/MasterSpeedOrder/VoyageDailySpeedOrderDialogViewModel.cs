@@ -682,9 +682,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 
                 AddIsBusy();
 
-                await VesselHeaderDetail.RefreshDetail();
-
-                RemoveIsBusy();
+                try
+                {
+                    await VesselHeaderDetail.RefreshDetail();
+                }
+                finally { RemoveIsBusy(); }
             }
 
             // If vesselId is blank and no header was built before, this is false. Otherwise it

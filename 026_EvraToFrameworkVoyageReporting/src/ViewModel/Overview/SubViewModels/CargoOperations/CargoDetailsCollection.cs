@@ -1572,8 +1572,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.Carg
             _vessselHeaderDetails.VesselId = vesselId;
             // This holds the busy indicator for as long as the vessel header loads.
             AddIsBusy();
-            await _vessselHeaderDetails.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await _vessselHeaderDetails.RefreshDetail();
+            }
+            finally { RemoveIsBusy(); }
         }
 
         public override void Cleanup()

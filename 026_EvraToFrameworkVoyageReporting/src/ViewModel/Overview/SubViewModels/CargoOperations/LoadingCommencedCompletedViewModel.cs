@@ -312,8 +312,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.Carg
 
             VesselHeaderDetail.VesselId = _vesselId;
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally { RemoveIsBusy(); }
         }
         #endregion
 
