@@ -206,12 +206,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                 {
                     if (SelectedEvent.FAOP != null && SelectedEvent.FAOP.Entity != null && SelectedEvent.FAOP.Entity.PosSeaPassageEntity != null)
                     {
-                        if (!SelectedEvent.FAOP.Entity.PosSeaPassageEntity.LatDirection.Equals("N") && !SelectedEvent.FAOP.Entity.PosSeaPassageEntity.LatDirection.Equals("S"))
+                        if (SelectedEvent.FAOP.Entity.PosSeaPassageEntity.LatDirection != "N" && SelectedEvent.FAOP.Entity.PosSeaPassageEntity.LatDirection != "S")
                         {
                             SelectedEvent.FAOP.Entity.PosSeaPassageEntity.LatDirection = null;
                         }
 
-                        if (!SelectedEvent.FAOP.Entity.PosSeaPassageEntity.LongDirection.Equals("E") && !SelectedEvent.FAOP.Entity.PosSeaPassageEntity.LongDirection.Equals("W"))
+                        if (SelectedEvent.FAOP.Entity.PosSeaPassageEntity.LongDirection != "E" && SelectedEvent.FAOP.Entity.PosSeaPassageEntity.LongDirection != "W")
                         {
                             SelectedEvent.FAOP.Entity.PosSeaPassageEntity.LongDirection = null;
                         }
