@@ -250,6 +250,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
             {
 
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();

@@ -222,8 +222,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
             if (Validate())
             {
                 // Fire-and-forget: the command handler cannot await, so the task is kept only to
-                // mark the call as intentional; exceptions other than cancellation stay
-                // unobserved.
+                // mark the call as intentional; PrintAsync shows any other exception itself.
                 var navigationTask = PrintAsync();
             }
         }
@@ -277,6 +276,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
                 }
             }
             catch (OperationCanceledException) { }
+            catch (Exception ex) { VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message); }
 
             finally
             {

@@ -334,6 +334,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
                 }
             }
             catch (OperationCanceledException) { }
+            catch (Exception ex) { this.VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message); }
             finally
             {
                 this.RemoveIsBusy();

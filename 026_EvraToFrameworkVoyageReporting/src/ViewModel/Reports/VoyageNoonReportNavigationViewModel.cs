@@ -214,8 +214,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
                     }
 
                     CreateProgess();
-                    // Cancellation is caught below; any other exception propagates out of a task
-                    // that Export does not observe.
+                    // Cancellation is caught below; any other exception is shown as an error.
                     await _vessleReportServices.ExportVesselReport(reportRequest, Progress, token);
                 }
                 else
@@ -224,6 +223,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
                 }
             }
             catch (OperationCanceledException) { }
+            catch (Exception ex) { VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message); }
 
             finally
             {

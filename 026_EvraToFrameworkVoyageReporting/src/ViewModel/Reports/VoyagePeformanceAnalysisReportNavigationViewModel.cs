@@ -421,8 +421,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
 
         private void Print()
         {
-            // Fire-and-forget, because RelayCommand takes a synchronous action. Any exception
-            // other than cancellation raised in PrintAsync is unobserved.
+            // Fire-and-forget, because RelayCommand takes a synchronous action. PrintAsync shows
+            // any exception other than cancellation as an error.
             if (Validate())
             {
                 var task = PrintAsync();
@@ -535,6 +535,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
             catch (OperationCanceledException canceledException)
             {
                 //Controlled Flow
+            }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Error, ex.Message);
             }
             finally
             {

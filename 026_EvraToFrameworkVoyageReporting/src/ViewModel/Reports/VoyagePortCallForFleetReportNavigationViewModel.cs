@@ -323,6 +323,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Reports
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
