@@ -1316,10 +1316,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 
             SeaPassageEntity = new SeaPassageDetailViewModel(NavigationContext);
             SeaPassageEntity.SaveExecuted += SeaPassage_SaveExecuted;
-            if (_seaPassageEntity != null && _seaPassageEntity.Entity != null && _faopDetails != null && _runningHours != null)
+            if (_seaPassageEntity != null && _seaPassageEntity.Entity != null && _faopDetails != null)
             {
                 SeaPassageEntity.Entity.PosSeaPassageEntity = FaopDetails.Entity;
-                SeaPassageEntity.Entity.VoyageRunningHourList = new List<VoyageRunningHour>(RunningHours.Select(x => x.Entity).ToList());
+                if (_runningHours != null)
+                    SeaPassageEntity.Entity.VoyageRunningHourList = new List<VoyageRunningHour>(RunningHours.Select(x => x.Entity).ToList());
             }
             
             if (SeaPassageEntity != null && SeaPassageEntity.Entity != null && SeaPassageEntity.Entity.PosSeaPassageEntity != null  && FuelConsumptions != null && FuelConsumptions.Any())
