@@ -414,8 +414,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                         item.TankCapacity = x.TankCapacity;
                         item.VesselId = _vesselId;
                         item.PreviousPpeId = x.PpeId;
-                        // PpeValue.Value throws if the previous event has a tank with no value.
-                        item.PreviousValue = (float?)x.PpeValue.Value;
+                        item.PreviousValue = (float?)x.PpeValue;
                         item.GradeId = x.GradeId;
                         item.GradeName = x.GradeName;
                         item.OnInitailise();
@@ -457,7 +456,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                             if (entity != null)
                             {
                                 x.CurrentPpeId = entity.PpeId;
-                                x.CurrentValue = (float?)entity.PpeValue.Value;
+                                x.CurrentValue = (float?)entity.PpeValue;
                             }
                         }
                     });
