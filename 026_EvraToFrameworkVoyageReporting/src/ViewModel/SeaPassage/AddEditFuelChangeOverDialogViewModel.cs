@@ -961,14 +961,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 || (_items != null && (_items.IsDirty || _items.Any(i => i.IsDirty)));
         }
 
-        private void Save()
+        private async void Save()
         {
             // Nothing is saved unless validation passes. The ROB rows are then merged into the
-            // entity before the save runs without being awaited.
+            // entity before the save runs.
             if (Validate())
             {
                 SetSave();
-                var action = SaveAsync();
+                await SaveAsync();
             }
         }
 
@@ -1062,14 +1062,19 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
         private async Task SaveAsync()
         {
             AddIsBusy();
-            if (_changeOverDetails != null)
+            try
             {
-                // The result is handled in SaveExecuted and not here. A failed save raises an
-                // error alert, and the dialog stays open.
-                await _changeOverDetails.Save();
+                if (_changeOverDetails != null)
+                {
+                    // The result is handled in SaveExecuted and not here. A failed save raises an
+                    // error alert, and the dialog stays open.
+                    await _changeOverDetails.Save();
+                }
             }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         /// <summary>

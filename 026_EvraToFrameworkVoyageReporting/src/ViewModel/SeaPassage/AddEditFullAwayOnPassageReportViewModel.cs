@@ -1336,7 +1336,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             return (NavigationContext != null && NavigationContext.IsDirty) || (FaopDetails != null && FaopDetails.IsDirty);
         }
 
-        private void Save()
+        private async void Save()
         {
             if (_parameter != null && _parameter.IsNrsMode)
             {
@@ -1346,9 +1346,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             {
                 SetSave();
 
-                // The save is not awaited. SetSave has already built SeaPassageEntity, and closing
-                // happens from SeaPassage_SaveExecuted when the save succeeds.
-                var temp = SaveAsync();
+                // SetSave has already built SeaPassageEntity, and closing happens from
+                // SeaPassage_SaveExecuted when the save succeeds.
+                await SaveAsync();
             }
         }
 
@@ -1511,11 +1511,17 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
         private async Task SaveFAOPAsync()
         {
             AddIsBusy();
-            if (SeaPassageEntity != null)
+            try
             {
-                await SeaPassageEntity.Save();
+                if (SeaPassageEntity != null)
+                {
+                    await SeaPassageEntity.Save();
+                }
             }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // The routing service is notified only outside the vessel view. SeaPassageEntity.Save
             // is awaited first, so the notification follows the save.

@@ -1186,7 +1186,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             return ((NavigationContext != null && NavigationContext.IsDirty) || EditROBVisible);
         }
 
-        private void Save()
+        private async void Save()
         {
             if (_parameter != null && _parameter.IsNrsMode)
             {
@@ -1197,7 +1197,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 if (this.Validate())
                 {
                     SetSave();
-                    var task = SaveAsync();
+                    await SaveAsync();
                 }
             }
         }
@@ -1375,16 +1375,22 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
         private async Task SaveFAOPDetails(string reason)
         {
             AddIsBusy();
-            if (SeaPassageEntity != null)
+            try
             {
-                if (!string.IsNullOrWhiteSpace(reason))
+                if (SeaPassageEntity != null)
                 {
-                    SeaPassageEntity.ReasonForDataCorrection = reason;
-                    SeaPassageEntity.IsDataCorrected = true;
+                    if (!string.IsNullOrWhiteSpace(reason))
+                    {
+                        SeaPassageEntity.ReasonForDataCorrection = reason;
+                        SeaPassageEntity.IsDataCorrected = true;
+                    }
+                    await SeaPassageEntity.Save();
                 }
-                await SeaPassageEntity.Save();
             }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
             if (!IsVesselView)
             {
                 await JourneyUpdated();

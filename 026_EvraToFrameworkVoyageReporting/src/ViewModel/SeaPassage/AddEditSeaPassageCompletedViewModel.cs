@@ -895,7 +895,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
         /// <summary>
         /// Completes the Noon Report.
         /// </summary>
-        private void CompleteNoonReport()
+        private async void CompleteNoonReport()
         {
             if (this.Validate())
             {
@@ -906,7 +906,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                     _noonReport.Entity.NoonReportFuelROBList = FuelROB.GetCellData("GLAS00000455");
                 }
 
-                Task saveTask = SaveAsync();
+                await SaveAsync();
             }
         }
 
@@ -935,11 +935,17 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
         private async Task SaveAsync()
         {
             AddIsBusy();
-            if (this.NoonReport != null)
+            try
             {
-                await this.NoonReport.Save();
+                if (this.NoonReport != null)
+                {
+                    await this.NoonReport.Save();
+                }
             }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private async Task SaveStartAsync()
