@@ -855,12 +855,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             VesselHeaderDetail.VesselId = vesselId;
 
             AddIsBusy();
-
-            // This has no try/finally, so if RefreshDetail throws, the busy count is not released
-            // here.
-            await VesselHeaderDetail.RefreshDetail();
-
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         #endregion

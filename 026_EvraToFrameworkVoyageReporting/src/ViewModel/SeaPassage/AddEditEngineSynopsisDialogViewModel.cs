@@ -234,8 +234,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 
             VesselHeader.VesselId = _vesselId;
             AddIsBusy();
-            await VesselHeader.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeader.RefreshDetail();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
         public override void Cleanup()
         {

@@ -2332,8 +2332,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             }
             VesselHeaderDetail.VesselId = _vesselId;
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
         }
         #endregion

@@ -208,8 +208,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             }
             VesselHeaderDetail.VesselId = _vesselId;
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private async Task GetSeaPassageEventDetails(CancellationToken token)

@@ -321,11 +321,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 VesselHeader = new VesselHeaderDetailViewModel(NavigationContext, ID);
             }
             VesselHeader.VesselId = vesselId;
-            // Busy is counted, so this nests inside the count already taken by Refresh. An
-            // exception from RefreshDetail skips RemoveIsBusy here.
+            // Busy is counted, so this nests inside the count already taken by Refresh.
             AddIsBusy();
-            await VesselHeader.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeader.RefreshDetail();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
         #endregion
     }

@@ -472,8 +472,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 VesselHeaderDetail = new VesselHeaderDetailViewModel(NavigationContext, ID);
             VesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         /// <summary>

@@ -994,8 +994,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             this.VesselHeaderDetail.VesselId = vesselId;
 
             AddIsBusy();
-            await this.VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await this.VesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private void DetachPropertyChange()

@@ -278,8 +278,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 VesselHeaderDetail.VesselId = vesselId;
 
                 AddIsBusy();
-                await VesselHeaderDetail.RefreshDetail();
-                RemoveIsBusy();
+                try
+                {
+                    await VesselHeaderDetail.RefreshDetail();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 // The vessel id is copied back from the header after it refreshes, so the tabs
                 // built afterwards receive the header's value.

@@ -1673,8 +1673,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 }
                 VesselHeaderDetail.VesselId = vesselId;
                 AddIsBusy();
-                await VesselHeaderDetail.RefreshDetail();
-                RemoveIsBusy();
+                try
+                {
+                    await VesselHeaderDetail.RefreshDetail();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
             // Only offshore-type vessels get this flag. It is false when no vessel id is given.
             IsOffShoreVessel = VesselHeaderDetail != null

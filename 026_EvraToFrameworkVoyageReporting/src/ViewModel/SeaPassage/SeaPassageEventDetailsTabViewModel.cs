@@ -1546,8 +1546,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             }
             this._vesselHeaderDetail.VesselId = vesselId;
             this.AddIsBusy();
-            await this._vesselHeaderDetail.RefreshDetail();
-            this.RemoveIsBusy();
+            try
+            {
+                await this._vesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                this.RemoveIsBusy();
+            }
         }
 
         private void NavigateToCIICorrectionsTab()

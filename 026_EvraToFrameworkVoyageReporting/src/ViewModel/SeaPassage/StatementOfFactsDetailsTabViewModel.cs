@@ -622,8 +622,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             }
             _vesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            await _vesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await _vesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
         #endregion
         #endregion //Methods
