@@ -34,5 +34,38 @@ namespace EvraTo.Tests.VoyageReporting
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task ANewEntryWithoutAValidationDate_DefaultsToTheDayAfterTheLastEvent()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetNewChangeInDestination") ? Tuple.Create(200, "{\"PosId\":\"P1\",\"AvgSpeed\":12.0}") : Tuple.Create(200, "null")))
+            {
+                PartTestHost.Program();
+                var screen = new AddEditChangeInDestinationViewModel();
+                screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new VoyageListParameter { VesselId = "V1", PosId = "P1", CanEditView = true, LastEventDate = new DateTime(2026, 5, 1, 6, 0, 0) });
+                Assert.True(await PartTestHost.Until(() => screen.CurrentDate.HasValue));
+
+                Assert.Equal(new DateTime(2026, 5, 2, 6, 0, 0), screen.CurrentDate);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ADistanceToGo_AtAZeroAverageSpeed_LeavesTheEtaUnset()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetNewChangeInDestination") ? Tuple.Create(200, "{\"PosId\":\"P1\",\"AvgSpeed\":0.0}") : Tuple.Create(200, "null")))
+            {
+                PartTestHost.Program();
+                var screen = new AddEditChangeInDestinationViewModel();
+                screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new VoyageListParameter { VesselId = "V1", PosId = "P1", CanEditView = true });
+                Assert.True(await PartTestHost.Until(() => screen.ChangeInDestinationDetail?.AvgSpeed == 0f));
+
+                screen.CurrentDate = new DateTime(2026, 5, 1, 6, 0, 0);
+                screen.NewDistanceToGo = 240;
+
+                Assert.Null(screen.ChangeInDestinationDetail.SpaEtaDate);
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
