@@ -291,7 +291,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.CIICorr
                         // Each FOR cell above its tank value raises a separate warning, so several
                         // fuels over the limit give several dialogs.
                         if (item != null && !string.IsNullOrWhiteSpace(item.FuelTypeId) &&
-                            _tankList.Any(y => y.RobTypeId == item.FuelTypeId && item.CellValue!=null && Convert.ToDecimal(item.CellValue) > y.Value))
+                            _tankList.Any(y => y.RobTypeId == item.FuelTypeId && item.CellValue!=null && decimal.TryParse(item.CellValue.ToString(), out decimal cellValue) && cellValue > y.Value))
                         {
                             isValidFuel = false;
                             var test = _tankList.FirstOrDefault(y => y.RobTypeId == item.FuelTypeId);
