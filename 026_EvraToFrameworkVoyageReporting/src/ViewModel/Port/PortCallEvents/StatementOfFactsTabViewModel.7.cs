@@ -401,21 +401,27 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
                     // The request names a single activity, but only the entry with a matching
                     // PosId is used.
                     var sortedResponse = response.Where(r => r.PosId == _posId).FirstOrDefault();
-                    if (sortedResponse != null)
+                    if (sortedResponse != null && VoyageActivity != null)
                     {
                         VoyageActivity.IsBunkeringLCVMissing = sortedResponse.IsLCVMissing;
                         VoyageActivity.LcvStartDate = sortedResponse.StartDate;
                     }
                     // Bunkering details are cleared whenever any response arrives, even if no
                     // entry matched this activity.
-                    VoyageActivity.BunkeringDetails = null;
+                    if (VoyageActivity != null)
+                    {
+                        VoyageActivity.BunkeringDetails = null;
+                    }
                 }
                 else
                 {
                     // An empty or cancelled response counts as nothing missing, and the flag is
                     // also cleared on the tab parameter.
-                    VoyageActivity.IsBunkeringLCVMissing = false;
-                    VoyageActivity.LcvStartDate = null;
+                    if (VoyageActivity != null)
+                    {
+                        VoyageActivity.IsBunkeringLCVMissing = false;
+                        VoyageActivity.LcvStartDate = null;
+                    }
                     Parameter.IsBunkeringLCVMissing = false;
                 }
             }
