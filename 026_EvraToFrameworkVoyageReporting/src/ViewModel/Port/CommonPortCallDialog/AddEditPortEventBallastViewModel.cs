@@ -864,11 +864,15 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
 
             if (lstEventAttributesDetailsByRobType != null)
             {
-                // Rows follow the lookup order of ballast types. Each lookup type is expected to
-                // have a group in the template, since its rows and Key are read directly.
+                // Rows follow the lookup order of ballast types. A lookup type with no group in
+                // the template is skipped.
                 foreach (var robTypeId in lstBallastTypes.Keys)
                 {
                     IGrouping<string, PortEventAttributeDetail> _robType = lstEventAttributesDetailsByRobType.FirstOrDefault(obj => obj.Key == robTypeId);
+                    if (_robType == null)
+                    {
+                        continue;
+                    }
                     FuelRobList.Add(new PortCallBallastDetailsViewModel(_robType.OrderBy(x => x.SortIndex).ToList(), NavigationContext)
                     {
                         Title = lstBallastTypes.ContainsKey(_robType.Key) ? lstBallastTypes[_robType.Key] : null
