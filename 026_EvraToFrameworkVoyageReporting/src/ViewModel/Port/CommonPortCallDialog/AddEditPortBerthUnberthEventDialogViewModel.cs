@@ -841,7 +841,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
                     // A new event defaults to the first security level in the list.
                     PortEventDetails.SecurityLevel = SecurityList.FirstOrDefault().Identifier;
                 }
-                PortEventDetails.FaopOrMaxDate = HeaderDates != null && HeaderDates.FaopDate != null ? HeaderDates.FaopDate : null;
+                PortEventDetails.FaopOrMaxDate = HeaderDates != null && HeaderDates.FaopDate != null ? HeaderDates.FaopDate : PortEventDetails.FaopOrMaxDate;
                 // A new event starts as incomplete, which enables the draft button and fuel
                 // editing above.
                 PortEventDetails.PsfIsInCompleteEvent = true;
