@@ -858,8 +858,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.CommonPortCallDialog
             // The dirty baseline is taken after all defaults are applied, so the defaults alone do
             // not count as user changes.
             PortEventDetails.SetStartMarkDirty();
-            // Handlers are attached on each call. The object is newly created whenever the load
-            // returns data.
+            // Handlers are detached first, so an object reused after a failed load is not
+            // subscribed more than once.
+            PortEventDetails.GetEventName -= GetEventName;
+            PortEventDetails.SaveExecuted -= PortEventDetailsSaveExecuted;
+            PortEventDetails.FromDateChanged -= OnFromDateChanged;
+            PortEventDetails.PropertyChanged -= OnPropertyChanged;
+            PortEventDetails.ValidateEngineDetails -= ValidateChildObjects;
             PortEventDetails.GetEventName += GetEventName;
             PortEventDetails.SaveExecuted += PortEventDetailsSaveExecuted;
             PortEventDetails.FromDateChanged += OnFromDateChanged;
