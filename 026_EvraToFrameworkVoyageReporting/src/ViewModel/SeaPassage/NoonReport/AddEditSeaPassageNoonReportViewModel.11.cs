@@ -297,7 +297,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                     NoonReport.Entity.TemplateId = _parameter.TemplateId;
                 }
 
-                await this.NoonReport.Save();
+                try
+                {
+                    await this.NoonReport.Save();
+                }
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(Common.Model.MessageType.Warning, ex.Message);
+                }
             }
             RemoveIsBusy();
         }

@@ -415,10 +415,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
             // The busy flag is raised before the request is built, so the finally block always
             // lowers it, including when there are no associations to save.
             AddIsBusy();
-            VesselModuleAssociationRequest linkRequest = await GetVesselModuleAssociationRequest(seaPassageBreaks);
             UpdateResponse<bool> response = null;
             try
             {
+                VesselModuleAssociationRequest linkRequest = await GetVesselModuleAssociationRequest(seaPassageBreaks);
                 if (linkRequest != null && linkRequest.ModuleAssociations != null && linkRequest.ModuleAssociations.Any())
                 {
                     var token = GetCurrentCancellationToken();
