@@ -223,14 +223,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage.NoonReport
                 isValid &= Navigation.NoonReportNavigation.IsValid;
                 if (BreakInPassage.IsValid() != null)
                 {
-                    // This assignment replaces the running result rather than ANDing into it, so
-                    // the navigation result from line 206 is dropped here. Line 213 then replaces
-                    // this result in turn.
-                    isValid = BreakInPassage.IsValid().Value && this.IsValid;
+                    // These assignments AND into the running result, so the navigation result
+                    // above carries through.
+                    isValid &= BreakInPassage.IsValid().Value && this.IsValid;
                 }
                 if (Navigation.IsValid() != null)
                 {
-                    isValid = Navigation.IsValid().Value && this.IsValid;
+                    isValid &= Navigation.IsValid().Value && this.IsValid;
                 }
                 // Weather, 24-hour weather and draft are checked only when all three are present.
                 // If any is missing, the deck result rests on navigation and break in passage
