@@ -898,10 +898,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
                 this.EnginesAndGeneratorCount != null ? this.EnginesAndGeneratorCount.IncinerationGeneratorCount : 0
             };
 
-            // The loop bound is fixed at 5, so only the first five engine types get rows (ME, AE,
-            // SG, TG, FG). The BLR and IG counts in the arrays below are read but never used.
-            // Example: 1 ME and 3 AE give ME1, AE1, AE2, AE3.
-            for (int engineCount = 0; engineCount < 5; engineCount++)
+            // Every engine type in the arrays gets its rows. Example: 1 ME and 3 AE give ME1,
+            // AE1, AE2, AE3.
+            for (int engineCount = 0; engineCount < engineCounts.Length; engineCount++)
             {
                 for (int equipmentCount = 0; equipmentCount < engineCounts[engineCount]; equipmentCount++)
                 {

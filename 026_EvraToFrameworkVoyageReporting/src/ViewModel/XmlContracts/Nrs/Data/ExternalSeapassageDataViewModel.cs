@@ -1068,7 +1068,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
                 EnginesAndGeneratorCount?.ShaftGeneratorCount ?? 0, EnginesAndGeneratorCount?.TurboGeneratorCount ?? 0,
                 EnginesAndGeneratorCount?.FreshWaterGeneratorCount ?? 0, EnginesAndGeneratorCount?.BoilerGeneratorCount ?? 0,
                     EnginesAndGeneratorCount?.IncinerationGeneratorCount ?? 0 };
-            for (int partIndex = 0; partIndex < 5; partIndex++)
+            for (int partIndex = 0; partIndex < partNameCountList.Length; partIndex++)
             {
                 for (int subPartIndex = 0; subPartIndex < partNameCountList[partIndex]; subPartIndex++)
                 {
