@@ -273,9 +273,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 // Open-ended orders (no end date) are compared only with other open-ended orders,
                 // by start date. Orders with an end date need both dates to match. For example, 1
                 // Mar–5 Mar and 1 Mar–6 Mar are not duplicates, but two open-ended orders starting
-                // 1 Mar are.
-                isDuplicate = hasNoEndDate ? this.Where(obj => !obj.Equals(item) && !obj.EndDate.HasValue).Any(obj => obj.StartDate == item.StartDate)
-                                            : this.Where(obj => !obj.Equals(item)).Any(obj => obj.StartDate == item.StartDate && obj.EndDate == item.EndDate);
+                // 1 Mar are. Deleted orders are not compared.
+                isDuplicate = hasNoEndDate ? this.Where(obj => !obj.Equals(item) && !obj.VodDeleted && !obj.EndDate.HasValue).Any(obj => obj.StartDate == item.StartDate)
+                                            : this.Where(obj => !obj.Equals(item) && !obj.VodDeleted).Any(obj => obj.StartDate == item.StartDate && obj.EndDate == item.EndDate);
 
                 if (isDuplicate)
                 {
@@ -326,8 +326,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 var hasNoEndDate = !item.EndDate.HasValue;
                 // The duplicate rule matches ValidateVoyageOrderItem. Only the item's own check
                 // differs (Validate instead of ValidateVoyageOrder).
-                isDuplicate = hasNoEndDate ? this.Where(obj => !obj.Equals(item) && !obj.EndDate.HasValue)?.Any(obj => obj.StartDate == item.StartDate) == true
-                                            : this.Where(obj => !obj.Equals(item))?.Any(obj => obj.StartDate == item.StartDate && obj.EndDate == item.EndDate) == true;
+                isDuplicate = hasNoEndDate ? this.Where(obj => !obj.Equals(item) && !obj.VodDeleted && !obj.EndDate.HasValue)?.Any(obj => obj.StartDate == item.StartDate) == true
+                                            : this.Where(obj => !obj.Equals(item) && !obj.VodDeleted)?.Any(obj => obj.StartDate == item.StartDate && obj.EndDate == item.EndDate) == true;
 
                 if (isDuplicate)
                 {
@@ -547,12 +547,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
 
 
         /// <summary>
-        /// This rule is looser than ValidateItem: another order counts as a clash if either its
+        /// This rule is looser than ValidateItem: another undeleted order clashes if either its
         /// start or its end date matches. Nullable equality treats null == null as true, so any two
         /// open-ended orders match each other through EndDate.
         /// </summary>
         private Boolean OnCheckHchOrderUpdatedDateForDuplicate(VoyageDailyOrderDetailsResponseViewModel arg) => this?
-                        .Where(obj => !obj.Equals(arg))?
+                        .Where(obj => !obj.Equals(arg) && !obj.VodDeleted)?
                         .Any(obj => obj.StartDate == arg.StartDate || obj.EndDate == arg.EndDate) == true;
 
         /// <summary>
