@@ -717,6 +717,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                         // this collection.
                         SeaPassageBreakViewModel breakObj = GetBreakInPassageClone(breakInPassage);
                         breakObj.SetFuelConsumptionColumns(breakInPassage.FuelConsumption);
+                        // The clone has no handlers yet, so they are subscribed here.
+                        breakObj.PropertyChanged += this.OnPropertyChanged;
+                        breakObj.IsOutOfServiceChanged += OnIsOutOfServiceChanged;
+                        breakObj.BreakTimeChanged += OnBreakTimeChanged;
+                        breakObj.BreakDistanceChanged += Obj_BreakDistanceChanged;
+                        breakObj.IsDeletedChanged += OnIsDeletedChanged;
+                        breakObj.BreakTypeChanged += Obj_BreakTypeChanged;
+                        breakObj.OnFuelValuesChanged += OnFuelValuesChanged;
                         Add(breakObj);
                     }
                     else
