@@ -536,13 +536,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
                 var fuelConsumptions = this.FirstOrDefault(c => c.ConsumptionTypeId == "GLAS00000454")
                     .Columns;
 
-                if (fuelConsumptions != null && fuelConsumptions.Any(x => _applicableFuelTypes.Any(y => y.ApplicableFuelTypes == x.FuelTypeId) &&
+                if (fuelConsumptions != null && fuelConsumptions.Any(x => _applicableFuelTypes.Any(y => x.FuelTypeId != null && y.ApplicableFuelTypes.Contains(x.FuelTypeId)) &&
                     x.CellValue != null && Convert.ToDecimal(x.CellValue) > decimal.Zero))
                 {
                     var density = this.FirstOrDefault(c => c.ConsumptionTypeId == "GLAS00000457")
                     .Columns;
 
-                    if (density != null && density.Any(x => _applicableFuelTypes.Any(y => y.ApplicableFuelTypes == x.FuelTypeId) &&
+                    if (density != null && density.Any(x => _applicableFuelTypes.Any(y => x.FuelTypeId != null && y.ApplicableFuelTypes.Contains(x.FuelTypeId)) &&
                     (x.CellValue == null || Convert.ToDecimal(x.CellValue) == decimal.Zero)))
                     {
                         isValid = false;
