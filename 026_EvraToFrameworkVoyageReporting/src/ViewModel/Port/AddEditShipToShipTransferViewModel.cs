@@ -904,7 +904,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
 
         private async Task SaveDetails(string reason)
         {
-            AddIsBusy();
             if (_portEventDetails != null)
             {
                 if (!string.IsNullOrWhiteSpace(reason))
@@ -917,10 +916,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                     _portEventDetails.Entity.TemplateId = _parameter.TemplateId;
 
 
-                await _portEventDetails.Save();
+                AddIsBusy();
+                try
+                {
+                    await _portEventDetails.Save();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
-
-            RemoveIsBusy();
         }
 
         #region --- Consumption Save Methods ---
@@ -1288,8 +1293,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                 {
                     PortEventCommencedDetails.PsfIsInCompleteEvent = false;
                     AddIsBusy();
-                    await PortEventCommencedDetails.Save();
-                    RemoveIsBusy();
+                    try
+                    {
+                        await PortEventCommencedDetails.Save();
+                    }
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
                 }
             }
 

@@ -360,8 +360,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
 
         private async Task SaveAsync()
         {
-            AddIsBusy();
-
             //save current port event
             if (_portEventDetails != null)
             {
@@ -370,10 +368,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                 if (_parameter != null) { _portEventDetails.Entity.TemplateId = _parameter.TemplateId; }
                 // Closing and refreshing happen in PortEventDetailsSaveExecuted, not here, once
                 // the save reports success.
-                await _portEventDetails.Save();
+                AddIsBusy();
+                try
+                {
+                    await _portEventDetails.Save();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
-
-            RemoveIsBusy();
         }
 
         private async Task GetPortNoonAndConsumptionDetails()

@@ -178,8 +178,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             {
                 AddIsBusy();
                 _portCall = PortEventDetails.Entity;
-                await PortEventDetails.Save();
-                RemoveIsBusy();
+                try
+                {
+                    await PortEventDetails.Save();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 

@@ -1834,8 +1834,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                 {
                     _portEventDetails.Entity.TemplateId = _parameter.TemplateId;
                 }
-                await PortEventDetails.Save();
-                RemoveIsBusy();                
+                try
+                {
+                    await PortEventDetails.Save();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 

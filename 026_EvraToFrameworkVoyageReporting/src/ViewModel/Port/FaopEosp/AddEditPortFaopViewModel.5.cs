@@ -373,8 +373,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             if (PortEventDetails != null)
             {
                 AddIsBusy();
-                await PortEventDetails.Save();
-                RemoveIsBusy();
+                try
+                {
+                    await PortEventDetails.Save();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
             }
         }

@@ -1216,8 +1216,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                     // just before saving.
                     _portEventDetails.Entity.TemplateId = _parameter.TemplateId;
                 }
-                await PortEventDetails.Save();
-                RemoveIsBusy();
+                try
+                {
+                    await PortEventDetails.Save();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 

@@ -145,8 +145,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
         /// </summary>
         private async Task SaveAsync()
         {
-            AddIsBusy();
-
             if (_portEventDetails != null)
             {
                 if (_parameter != null)
@@ -154,10 +152,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
                     // The template chosen by the caller is stamped on the entity before saving.
                     _portEventDetails.Entity.TemplateId = _parameter.TemplateId;
                 }
-                await _portEventDetails.Save();
+                AddIsBusy();
+                try
+                {
+                    await _portEventDetails.Save();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
-
-            RemoveIsBusy();
         }
 
         /// <summary>
