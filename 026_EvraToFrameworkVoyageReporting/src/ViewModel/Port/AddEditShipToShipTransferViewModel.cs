@@ -1871,8 +1871,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                 {
                     // When the stored breakdown has no received-oil rows, positive cargo-operation
                     // rows are turned into received-oil cells. The tank is taken from the row, or
-                    // else from the first tank of the same fuel type. GrdId falls back to the
-                    // row's TankId when that is present.
+                    // else from the first tank of the same fuel type, and GrdId from the same
+                    // source.
                     if (!PortEventDetails.Entity.FuelRobBreakDown.Any(x => string.Equals(x.AttributeId, EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.ReceivedOil))))
                     {
                         if (PortEventDetails.Entity.FuelRobBreakDown.Any(x => string.Equals(x.AttributeId, EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.CargoOperation)) && x.Value > 0))
@@ -1894,7 +1894,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                                         Value = x.Value,
                                         TankId = (!string.IsNullOrWhiteSpace(x.TankId) ? x.TankId :
                                                 (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).TankId : null)),
-                                        GrdId = (!string.IsNullOrWhiteSpace(x.TankId) ? x.TankId :
+                                        GrdId = (!string.IsNullOrWhiteSpace(x.TankId) ? x.GrdId :
                                                 (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).GrdId : null)),
                                         AttributeId = EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.ReceivedOil),
                                         IsDeleted = x.IsDeleted
@@ -1926,7 +1926,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                                         Value = x.Value,
                                         TankId = (!string.IsNullOrWhiteSpace(x.TankId) ? x.TankId :
                                                 (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).TankId : null)),
-                                        GrdId = (!string.IsNullOrWhiteSpace(x.TankId) ? x.TankId :
+                                        GrdId = (!string.IsNullOrWhiteSpace(x.TankId) ? x.GrdId :
                                                 (_tankList != null && _tankList.Any(t => t.RobTypeId == x.RobTypeId) ? _tankList.FirstOrDefault(t => t.RobTypeId == x.RobTypeId).GrdId : null)),
                                         AttributeId = EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.TransferredOil),
                                         IsDeleted = x.IsDeleted
