@@ -783,9 +783,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
                     _fuelConsumptions.FirstOrDefault(c =>
                         c.ConsumptionTypeId == EnumsHelper.GetKeyValue(ConsumptionCategoryAttribute.Consumption))
                           .Columns;
-                // At least one cell in the Consumption row must be above zero. Convert.ToDecimal
-                // throws on a cell value that is not numeric.
-                if (tobAttributes == null || !tobAttributes.Any(x => x.CellValue != null && Convert.ToDecimal(x.CellValue) > decimal.Zero))
+                // At least one cell in the Consumption row must be above zero. Cells that cannot be
+                // parsed count as zero.
+                if (tobAttributes == null || !tobAttributes.Any(x => { decimal value; return x.CellValue != null && decimal.TryParse(x.CellValue.ToString(), out value) && value > decimal.Zero; }))
                 {
                     valid = false;
                     VMService.DialogService.AlertOnUI(MessageType.Error, "Atleast one fuel consumption is mandatory.");
