@@ -884,11 +884,20 @@ namespace EvraTo.Framework.Common.Module.ViewModelBase
         }
 
         /// <summary>
-        /// Gives a row of the summary grid its cells, as <see cref="SetColumns"/> does.
+        /// Gives a row of the summary grid its cells, as <see cref="SetColumns"/> does, but adds no
+        /// attribute to the row's entity: a summary row that holds none stays without attributes.
         /// </summary>
         public void SetColumnListForSummary(IEnumerable<VoyageAdjustmentParameterGenricColumn> columns)
         {
-            SetColumns(columns);
+            Columns = new SpecialisedObservableCollection<VoyageAdjustmentParameterGenricColumn>(NavigationContext);
+            foreach (VoyageAdjustmentParameterGenricColumn column in columns ?? Enumerable.Empty<VoyageAdjustmentParameterGenricColumn>())
+            {
+                Columns.Add(new VoyageAdjustmentParameterGenricColumn(NavigationContext)
+                {
+                    Identifier = column.Identifier, Header = column.Header, DataTypeId = column.DataTypeId, IsMandatory = column.IsMandatory, MandatoryIds = column.MandatoryIds,
+                    Attribute = Entity?.AttributeDetails?.FirstOrDefault(a => a.PlkIdFuelCorrectionTypeAttribute == column.Identifier) ?? new PosEventFuelCorrectionAttributeDetail { FcdId = FcdId, PlkIdFuelCorrectionTypeAttribute = column.Identifier }
+                });
+            }
         }
 
         /// <summary>

@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.VoyageReporting;
+using EvraTo.Framework.Common.Module.ViewModel.Voyage;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.VoyageReporting;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.VoyageReporting.ViewModel.Data;
 using EvraTo.Tests.FrameworkCommon;
 using Microsoft.Practices.Unity;
@@ -93,6 +95,8 @@ namespace EvraTo.Tests.VoyageReporting
             PartTestHost.Program();
             var parameter = new VoyageListParameter { VesselId = "V1", SpaId = "S1" };
             var adjustments = new Adjustments(null, parameter);
+            // The grid has a fuel column, as it has once the fuel types load.
+            adjustments.AdditionalColumns = new SpecialisedObservableCollection<VoyageAdjustmentParameterGenricColumn>(NavigationContext.DesignContext(), new[] { new VoyageAdjustmentParameterGenricColumn(NavigationContext.DesignContext()) { Identifier = "F1", Header = "F1" } });
             // With no applicable fuel type the add only alerts, but the editor's callback is set.
             adjustments.Add();
             var id = Guid.NewGuid();
