@@ -51,13 +51,12 @@ namespace EvraTo.Framework.AutoLog.ViewModels.Start.VesselListing.Data
 
             if (result != null && result.Result != null)
             {
-                // Numbering starts at 1 on an empty list; otherwise it continues after Items.Count, so
-                // with 20 items loaded the next page is numbered from 21. AddPage then replaces each
-                // Index with the item's zero-based place in the record set.
+                // Numbering starts at 1 on an empty list; otherwise it starts at Items.Count, so
+                // with 20 items loaded the next page is numbered from 20.
                 int count = 1;
                 if (Items != null && Items.Any())
                 {
-                    count = Items.Count + 1;
+                    count = Items.Count;
                 }
                 // Sorting only orders rows inside this page; order across pages depends on the
                 // server.
