@@ -986,8 +986,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             base.OnInitialized();
             // The rules are attached once the entity has initialised, so the lambdas can read this
-            // instance's fields. ValidateThis on an entity that never reached this point runs no
-            // rules.
+            // instance's fields. The deserialization constructor, which skips this method, attaches
+            // them itself.
             SetupValidationRules();
         }
         #endregion
