@@ -859,15 +859,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.FaopEosp
             List<PortEngineRunningHours> runningHrsList = null;
             if (_parameter != null && _parameter.IsNrsMode && portEventDetails != null)
             {
-                if (portEventDetails.Entity != null && portEventDetails.Entity.EngineRunningHours != null)
+                portEventDetails.Entity?.EngineRunningHours?.ForEach(obj =>
                 {
-                    portEventDetails.Entity.EngineRunningHours.ForEach(obj =>
-                    {
-                        obj.Date = portEventDetails.FromDate;
+                    obj.Date = portEventDetails.FromDate;
 
-                    });
-                    runningHrsList = portEventDetails.Entity.EngineRunningHours;
-                }
+                });
+                runningHrsList = portEventDetails.Entity?.EngineRunningHours;
             }
             else if (portEventDetails != null && !string.IsNullOrWhiteSpace(portEventDetails.PsfId) && portEventDetails.Entity != null && portEventDetails.Entity.EngineRunningHours != null && portEventDetails.Entity.EngineRunningHours.Any())
             {
