@@ -374,23 +374,21 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
         /// </summary>
         private async Task SaveDetails(string reason)
         {
-            // With no event details the busy count is still raised and lowered. If Save throws,
-            // RemoveIsBusy still runs in finally.
-            AddIsBusy();
-            try
+            if (_portEventDetails != null)
             {
-                if (_portEventDetails != null)
+                // The reason and the corrected flag are set before Save so both are stored in the
+                // same save.
+                _portEventDetails.DataCorrectionReason = reason;
+                _portEventDetails.IsDataCorrected = true;
+                AddIsBusy();
+                try
                 {
-                    // The reason and the corrected flag are set before Save so both are stored in the
-                    // same save.
-                    _portEventDetails.DataCorrectionReason = reason;
-                    _portEventDetails.IsDataCorrected = true;
                     await _portEventDetails.Save();
                 }
-            }
-            finally
-            {
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
