@@ -55,7 +55,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter {
         private string _daughterVesselName;
 
         private BaseScrollItem<OnboardCrewSearchResponseViewModel> _selectedPersonInCharge;
-        private bool _isTypeDefaulting;
         #endregion
 
         #region Properties 
@@ -66,15 +65,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter {
         public PosAttributeLookupDetail SelectedType {
             get { return _selectedType; }
             set {
-                // Choosing a type writes its id; only the default set on load clears dirty state,
-                // as that does not count as a user change, so Save stays disabled until a real edit.
+                // Choosing a type writes its id. The default set on load clears dirty state where
+                // it is set, as that does not count as a user change, so Save stays disabled until
+                // a real edit.
                 if (Set(() => SelectedType, ref _selectedType, value)) {
                     if (SelectedType != null) {
                         if (SharedObject != null) {
                             SharedObject.TypeId = SelectedType.PlkId;
-                            if (_isTypeDefaulting) {
-                                SharedObject.ClearIsDirty();
-                            }
                         }
                     }
                 }
@@ -400,9 +397,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.LaunchReturnDaughter {
                 TypeList = result;
                 // The default type is the Launch entry. If it is absent, SelectedType becomes null
                 // and TypeId is left unchanged.
-                _isTypeDefaulting = true;
                 SelectedType = TypeList.FirstOrDefault(x => x.PlkId == EnumsHelper.GetKeyValue(DaughterLaunchReturnType.Launch));
-                _isTypeDefaulting = false;
+                if (SelectedType != null && SharedObject != null) {
+                    SharedObject.ClearIsDirty();
+                }
             } else {
                 TypeList = null;
             }
