@@ -140,8 +140,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents.CIICorr
         public override bool Validate()
         {
             var IsValid = true;
-            // The attachment rule fails only when all three groups are empty, so one attachment in
-            // any group is enough. If any group's collection is null, this check is skipped.
+            // The attachment rule fails only when all three groups are empty or hold only deleted
+            // attachments, so one kept attachment in any group is enough. If any group's collection
+            // is null, this check is skipped.
             if (SharedData != null && SharedData.DistanceTravelledItems != null && SharedData.DistanceTravelledItems.All(x => x.IsDeleted == true) &&
                 SharedData.ConsumptionItems != null && SharedData.ConsumptionItems.All(x => x.IsDeleted == true) &&
                 SharedData.OtherEvidenceItems != null && SharedData.OtherEvidenceItems.All(x => x.IsDeleted == true))
