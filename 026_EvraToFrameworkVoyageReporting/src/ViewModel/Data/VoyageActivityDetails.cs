@@ -26,15 +26,6 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Data
             set { Set(() => ActivityHeader, ref _activityHeader, value); }
         }
 
-        /// <summary>
-        /// This event forwards to ObservableObject's event, which both OnPropertyChanged and
-        /// the Set calls above raise.
-        /// </summary>
-        public new event PropertyChangedEventHandler PropertyChanged
-        {
-            add { base.PropertyChanged += value; }
-            remove { base.PropertyChanged -= value; }
-        }
        
        public VoyageActivityDetails()
        {
