@@ -145,15 +145,15 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
                 }
                 else if (SelectedTresEvent.NoonReportDetail != null || SelectedTresEvent.EospEventDetail != null || SelectedTresEvent.IsEventUpdatedExternally)
                 {
+                    if (SelectedTresEvent.IsEventUpdatedExternally)
+                    {
+                        // This must run before the direction cleanup and navigation, because both
+                        // read UpdatedRecordDetail for externally updated events.
+                        SelectedTresEvent.SetUpdateRecordDetail(); 
+                    }
                     // For an imported noon or end-of-passage event, the directions are cleaned on
                     // the NOON entity. For an externally updated event, they are cleaned on
                     // UpdatedRecordDetail instead, because that is the data the form receives.
-                    if (SelectedTresEvent.IsEventUpdatedExternally)
-                    {
-                        // This must run before navigation, because NoonDetails is read from
-                        // UpdatedRecordDetail for externally updated events.
-                        SelectedTresEvent.SetUpdateRecordDetail(); 
-                    }
                     if (!SelectedTresEvent.IsEventUpdatedExternally && SelectedTresEvent.NOON != null && SelectedTresEvent.NOON.Entity != null && SelectedTresEvent.NOON.Entity.NoonReportNvaigation != null)
                     {
                         if (!string.IsNullOrWhiteSpace(SelectedTresEvent.NOON.Entity.NoonReportNvaigation.Lat3) && (!SelectedTresEvent.NOON.Entity.NoonReportNvaigation.Lat3.Equals("N") && !SelectedTresEvent.NOON.Entity.NoonReportNvaigation.Lat3.Equals("S")))
