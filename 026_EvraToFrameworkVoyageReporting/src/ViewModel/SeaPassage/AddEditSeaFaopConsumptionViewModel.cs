@@ -392,9 +392,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             if (_fuelConsumptions != null && _fuelConsumptions.Any(c => c.ConsumptionTypeId == EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue<ConsumptionCategoryAttribute>(ConsumptionCategoryAttribute.TotalConsumption)))
             {
                 var additionalColumns = _fuelConsumptions.FirstOrDefault(c => c.ConsumptionTypeId == EvraTo.DataServices.Shared.Enumerations.EnumsHelper.GetKeyValue<ConsumptionCategoryAttribute>(ConsumptionCategoryAttribute.TotalConsumption))?.Columns;
-                decimal cellAmount = 0;
                 // The TotalConsumption row needs at least one cell above 0.
-                if (additionalColumns == null || !additionalColumns.Any(x => x.CellValue !=null && decimal.TryParse(x.CellValue.ToString(), out cellAmount) && cellAmount > 0))
+                if (additionalColumns == null || !additionalColumns.Any(x => x.CellValue !=null && decimal.TryParse(x.CellValue.ToString(), out decimal cellAmount) && cellAmount > 0))
                 {
                     isValid = false;
                     VMService.DialogService.AlertOnUI(MessageType.Certainty, "Atleast one fuel consumption is mandatory.");
