@@ -985,14 +985,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AddCharter
 
             VesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-                // The attribute rules need the vessel's VgtId, which is available only after the
-                // header detail is refreshed.
-                await GetVesselAttributeSpecificDetail(GetCurrentCancellationToken());
-            }
-            finally { RemoveIsBusy(); }
+            await VesselHeaderDetail.RefreshDetail();
+            // The attribute rules need the vessel's VgtId, which is available only after the
+            // header detail is refreshed.
+            await GetVesselAttributeSpecificDetail(GetCurrentCancellationToken());
+            RemoveIsBusy();
 
             if (VesselHeaderDetail != null && VesselHeaderDetail.VesselDetail != null && !string.IsNullOrWhiteSpace(VesselHeaderDetail.VesselDetail.Type) && CharterCruiseDetail != null)
             {

@@ -322,11 +322,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AddCharter
 
             VesselHeaderDetail.VesselId = _vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally { RemoveIsBusy(); }
+            await VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
 
         }
         private async Task SetCurrentUserAsync(CancellationToken token)

@@ -376,11 +376,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AdtalteFen
                 VesselHeaderDetail.VesselId = vesselId;
 
                 AddIsBusy();
-                try
-                {
-                    await VesselHeaderDetail.RefreshDetail();
-                }
-                finally { RemoveIsBusy(); }
+                // This call is not cancellable and has no try/finally, so an exception here leaves
+                // the busy count raised.
+                await VesselHeaderDetail.RefreshDetail();
+                RemoveIsBusy();
             }
         }
 

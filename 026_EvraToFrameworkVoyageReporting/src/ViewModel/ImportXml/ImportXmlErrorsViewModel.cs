@@ -125,11 +125,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
 
             VesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally { RemoveIsBusy(); }
+            await VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
         }
         /// <summary>
         /// When the call is cancelled or returns null, the port details taken from the parameter

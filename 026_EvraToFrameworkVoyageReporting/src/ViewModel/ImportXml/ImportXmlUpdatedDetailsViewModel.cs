@@ -176,11 +176,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.ImportXml
             VesselHeaderDetail.VesselId = vesselId;
 
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally { RemoveIsBusy(); }
+            await VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
         }
 
         /// <summary>

@@ -367,11 +367,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 
                 VesselHeaderDetail.VesselId = vesselId;
                 AddIsBusy();
-                try
-                {
-                    await VesselHeaderDetail.RefreshDetail();
-                }
-                finally { RemoveIsBusy(); }
+                await VesselHeaderDetail.RefreshDetail();
+                RemoveIsBusy();
                 // VesselHeaderDetail is never null at this point, because it was created above.
                 // The check does not guard VesselDetail. The vessel is treated as offshore when
                 // its generic type key matches OffShore.

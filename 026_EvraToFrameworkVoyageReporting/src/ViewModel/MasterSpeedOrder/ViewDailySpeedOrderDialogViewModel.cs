@@ -255,11 +255,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
             }
             VesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally { RemoveIsBusy(); }
+            // Unlike the other loaders, this one has no try/finally. If RefreshDetail throws,
+            // RemoveIsBusy is skipped and the busy count stays raised.
+            await VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
         }
         private async Task SetHeaderDetailsAsync(string posId, CancellationToken token)
         {

@@ -682,11 +682,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.MasterSpeedOrder
 
                 AddIsBusy();
 
-                try
-                {
-                    await VesselHeaderDetail.RefreshDetail();
-                }
-                finally { RemoveIsBusy(); }
+                await VesselHeaderDetail.RefreshDetail();
+
+                RemoveIsBusy();
             }
 
             // If vesselId is blank and no header was built before, this is false. Otherwise it

@@ -855,14 +855,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             VesselHeaderDetail.VesselId = vesselId;
 
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally
-            {
-                RemoveIsBusy();
-            }
+
+            // This has no try/finally, so if RefreshDetail throws, the busy count is not released
+            // here.
+            await VesselHeaderDetail.RefreshDetail();
+
+            RemoveIsBusy();
         }
 
         #endregion

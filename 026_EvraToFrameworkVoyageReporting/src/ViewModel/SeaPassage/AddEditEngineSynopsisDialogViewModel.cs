@@ -234,14 +234,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 
             VesselHeader.VesselId = _vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeader.RefreshDetail();
-            }
-            finally
-            {
-                RemoveIsBusy();
-            }
+            await VesselHeader.RefreshDetail();
+            RemoveIsBusy();
         }
         public override void Cleanup()
         {

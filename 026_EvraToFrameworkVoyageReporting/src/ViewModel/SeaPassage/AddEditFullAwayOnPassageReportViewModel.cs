@@ -2332,14 +2332,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             }
             VesselHeaderDetail.VesselId = _vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally
-            {
-                RemoveIsBusy();
-            }
+            await VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
 
         }
         #endregion

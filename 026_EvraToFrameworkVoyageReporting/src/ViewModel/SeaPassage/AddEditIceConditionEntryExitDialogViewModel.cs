@@ -208,14 +208,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             }
             VesselHeaderDetail.VesselId = _vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally
-            {
-                RemoveIsBusy();
-            }
+            await VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
         }
 
         private async Task GetSeaPassageEventDetails(CancellationToken token)

@@ -321,16 +321,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 VesselHeader = new VesselHeaderDetailViewModel(NavigationContext, ID);
             }
             VesselHeader.VesselId = vesselId;
-            // Busy is counted, so this nests inside the count already taken by Refresh.
+            // Busy is counted, so this nests inside the count already taken by Refresh. An
+            // exception from RefreshDetail skips RemoveIsBusy here.
             AddIsBusy();
-            try
-            {
-                await VesselHeader.RefreshDetail();
-            }
-            finally
-            {
-                RemoveIsBusy();
-            }
+            await VesselHeader.RefreshDetail();
+            RemoveIsBusy();
         }
         #endregion
     }

@@ -1840,14 +1840,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             }
             VesselHeaderDetail.VesselId = _vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally
-            {
-                RemoveIsBusy();
-            }
+            await VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
         }
 
         private async Task GetPortCallFuelCosumptionDetails(CancellationToken token)

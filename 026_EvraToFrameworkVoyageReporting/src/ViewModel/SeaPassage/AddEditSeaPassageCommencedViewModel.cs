@@ -472,14 +472,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 VesselHeaderDetail = new VesselHeaderDetailViewModel(NavigationContext, ID);
             VesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally
-            {
-                RemoveIsBusy();
-            }
+            await VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
         }
 
         /// <summary>

@@ -994,14 +994,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             this.VesselHeaderDetail.VesselId = vesselId;
 
             AddIsBusy();
-            try
-            {
-                await this.VesselHeaderDetail.RefreshDetail();
-            }
-            finally
-            {
-                RemoveIsBusy();
-            }
+            await this.VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
         }
 
         private void DetachPropertyChange()

@@ -278,14 +278,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 VesselHeaderDetail.VesselId = vesselId;
 
                 AddIsBusy();
-                try
-                {
-                    await VesselHeaderDetail.RefreshDetail();
-                }
-                finally
-                {
-                    RemoveIsBusy();
-                }
+                await VesselHeaderDetail.RefreshDetail();
+                RemoveIsBusy();
 
                 // The vessel id is copied back from the header after it refreshes, so the tabs
                 // built afterwards receive the header's value.

@@ -1673,14 +1673,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 }
                 VesselHeaderDetail.VesselId = vesselId;
                 AddIsBusy();
-                try
-                {
-                    await VesselHeaderDetail.RefreshDetail();
-                }
-                finally
-                {
-                    RemoveIsBusy();
-                }
+                await VesselHeaderDetail.RefreshDetail();
+                RemoveIsBusy();
             }
             // Only offshore-type vessels get this flag. It is false when no vessel id is given.
             IsOffShoreVessel = VesselHeaderDetail != null

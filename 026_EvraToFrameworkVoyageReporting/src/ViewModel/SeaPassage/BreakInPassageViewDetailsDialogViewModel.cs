@@ -121,14 +121,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 
                 VesselHeaderDetail.VesselId = vesselId;
                 AddIsBusy();
-                try
-                {
-                    await VesselHeaderDetail.RefreshDetail();
-                }
-                finally
-                {
-                    RemoveIsBusy();
-                }
+                await VesselHeaderDetail.RefreshDetail();
+                RemoveIsBusy();
             }
         }
 

@@ -136,14 +136,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             }
             VesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally
-            {
-                RemoveIsBusy();
-            }
+            await VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
         }
 
         private async Task GetEtaHistoryListAsync(string posId, CancellationToken token)

@@ -1546,14 +1546,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             }
             this._vesselHeaderDetail.VesselId = vesselId;
             this.AddIsBusy();
-            try
-            {
-                await this._vesselHeaderDetail.RefreshDetail();
-            }
-            finally
-            {
-                this.RemoveIsBusy();
-            }
+            await this._vesselHeaderDetail.RefreshDetail();
+            this.RemoveIsBusy();
         }
 
         private void NavigateToCIICorrectionsTab()

@@ -622,14 +622,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             }
             _vesselHeaderDetail.VesselId = vesselId;
             AddIsBusy();
-            try
-            {
-                await _vesselHeaderDetail.RefreshDetail();
-            }
-            finally
-            {
-                RemoveIsBusy();
-            }
+            await _vesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
         }
         #endregion
         #endregion //Methods

@@ -1572,11 +1572,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.Carg
             _vessselHeaderDetails.VesselId = vesselId;
             // This holds the busy indicator for as long as the vessel header loads.
             AddIsBusy();
-            try
-            {
-                await _vessselHeaderDetails.RefreshDetail();
-            }
-            finally { RemoveIsBusy(); }
+            await _vessselHeaderDetails.RefreshDetail();
+            RemoveIsBusy();
         }
 
         public override void Cleanup()

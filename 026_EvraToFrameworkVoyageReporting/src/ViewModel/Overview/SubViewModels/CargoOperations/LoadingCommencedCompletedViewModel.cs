@@ -312,11 +312,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Overview.SubViewModels.Carg
 
             VesselHeaderDetail.VesselId = _vesselId;
             AddIsBusy();
-            try
-            {
-                await VesselHeaderDetail.RefreshDetail();
-            }
-            finally { RemoveIsBusy(); }
+            await VesselHeaderDetail.RefreshDetail();
+            RemoveIsBusy();
         }
         #endregion
 
