@@ -228,13 +228,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 }
                 else if (filter.Id == SeaPassageActivityType.EnteringEconomicZone.GetKeyValue())
                 {
-                    // Also requires the arrival to be later than the latest economic-zone entry,
-                    // as checked by HasStartChangeOver.
-                    return hasFOAP && !hasLOAP && HasStartChangeOver();
+                    // Also requires that no economic-zone entry exists yet, or that the arrival is
+                    // later than the latest economic-zone entry, as checked by HasStartChangeOver.
+                    return hasFOAP && !hasLOAP && (GetLatestActivityByType(SeaPassageActivityType.EnteringEconomicZone) == null || HasStartChangeOver());
                 }
                 else if (filter.Id == SeaPassageActivityType.ArrivedAtPortAnchorage.GetKeyValue())
                 {
-                    return hasFOAP && !hasLOAP && HasStartChangeOver();
+                    return hasFOAP && !hasLOAP && !HasStartChangeOver();
                 }
                 else if (filter.Id == SeaPassageActivityType.IceEntrance.GetKeyValue())
                 {
