@@ -60,9 +60,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                 this._iceconditionExitDate = IceConditionExitDetail?.Date;
 
                 // The voyage counts as in ice only when an entry exists at or before the noon date
-                // and no exit does; any exit at or before that noon clears the flag, even one
-                // dated before the entry.
-                this._isEventInIceConditioncheckbydate = IceConditionEntryDetail?.Date != null && IceConditionExitDetail == null;
+                // and no exit does after that entry; an exit dated before the latest entry does
+                // not clear the flag.
+                this._isEventInIceConditioncheckbydate = IceConditionEntryDetail?.Date != null && (IceConditionExitDetail == null || IceConditionExitDetail.Date < IceConditionEntryDetail.Date);
 
                 if (this._isEventInIceConditioncheckbydate)
                 {
@@ -80,9 +80,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 
                         // The entry event is looked up in SeaPassageReport but its index is read
                         // one back, so the event listed just before the ice entry gives the date;
-                        // if the entry is the first item the index becomes -1 and the indexer
-                        // throws.
-                        EvraTo.Contracts.Custom.VoyageReporting.SeaPassageReportDetails date = this.SeaPassageReport.ActivityDetails[this.SeaPassageReport.ActivityDetails.FindIndex(x => x.SeaPostionActivityId == IceConditionEntryDetail.SeaPostionActivityId) - 1];
+                        // if the entry is the first item no earlier event exists and no date is
+                        // taken.
+                        int entryIndex = this.SeaPassageReport.ActivityDetails.FindIndex(x => x.SeaPostionActivityId == IceConditionEntryDetail.SeaPostionActivityId);
+                        EvraTo.Contracts.Custom.VoyageReporting.SeaPassageReportDetails date = entryIndex > 0 ? this.SeaPassageReport.ActivityDetails[entryIndex - 1] : null;
                         this._lastEventDateFromIceConditionEntry = date?.Date;
                     }
 
