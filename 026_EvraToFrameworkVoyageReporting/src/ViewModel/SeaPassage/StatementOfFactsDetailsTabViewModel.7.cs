@@ -52,8 +52,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                         if (sortedEvents != null && sortedEvents.Any())
                         {
                             // Counts events of the activity seen so far. The return below fires
-                            // only when count is exactly 1, so it takes the first other-activity
-                            // event after exactly one matching event. With the order [psf,
+                            // once count is at least 1, so it takes the first other-activity
+                            // event after one or more matching events. With the order [psf,
                             // other(10 Mar), psf, other(8 Mar)], the result is 10 Mar.
                             int count = 0;
 
@@ -68,12 +68,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
                                 else
                                 {
                                     // assign last non active activity state date and break the loop when the state is changed
-                                    if (count == 1 && item != null && item.Date.HasValue)
+                                    if (count >= 1 && item != null && item.Date.HasValue)
                                     {
                                         // When count is still 0 (other events are newer than any
                                         // match), these events are skipped rather than returned.
-                                        // When count is above 1 the loop runs on without
-                                        // returning, and the method ends with null.
                                         return item.Date;
                                     }
                                 }
