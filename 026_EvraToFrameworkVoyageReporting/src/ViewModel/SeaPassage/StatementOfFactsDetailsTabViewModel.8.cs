@@ -394,7 +394,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 			// Either task may still be null when CreatePortCallEvent or CheckVoyageSetupForVessel
 			// throws before returning a task. In that case onCompleted is skipped entirely rather
 			// than being called with partial data.
-			if (onCompleted != null && checkVoyageSetupTask != null && checkCanCreateActivityTask != null)
+			if (onCompleted != null && checkVoyageSetupTask != null && checkCanCreateActivityTask != null
+				&& !token.IsCancellationRequested)
 			{
 				// A cancelled or faulted check is passed on as null, so reading Result here never
 				// rethrows. Callers must treat null as "no answer" rather than as a pass or a
