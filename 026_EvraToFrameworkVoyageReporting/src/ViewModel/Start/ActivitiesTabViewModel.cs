@@ -319,9 +319,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
 
 
             // A missing or non-numeric GlobalDefaultVesselSpeed setting falls back to 10. The
-            // parse uses the current culture, so a value such as "12.5" can fail on a machine that
-            // uses a comma as the decimal separator.
-            if (!double.TryParse(System.Configuration.ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], out _globalDefaultVesselSpeed))
+            // parse uses the invariant culture, so a value such as "12.5" reads the same on every
+            // machine.
+            if (!double.TryParse(System.Configuration.ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _globalDefaultVesselSpeed))
             {
                 // This default is used later whenever the charterer's loaded speed is missing or
                 // not positive.
