@@ -487,10 +487,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
             }
         }
         /// <summary>
-        /// Precondition: SelectedActivity is non-null, since it is read without a check.
+        /// Does nothing when no activity is selected.
         /// </summary>
         private void OpenDailySpeedOrderDailogue()
         {
+            if (SelectedActivity == null) return;
             // "ParentId" passes this view model's ID, and "IsEditable" passes on whether the
             // activity can be edited.
             Dictionary<string, object> inputparameter = new Dictionary<string, object>()
