@@ -189,8 +189,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
 
         private void Save()
         {
-            // On failed validation the callback is not invoked, yet the dialog still closes below.
-            if (this._parameter != null && this._parameter.AlertActionObject != null && this.Validate())
+            // On failed validation the callback is not invoked and the dialog stays open.
+            if (!this.Validate())
+            {
+                return;
+            }
+
+            if (this._parameter != null && this._parameter.AlertActionObject != null)
             {
                 // The distance is written into the same parameter object before it is handed back,
                 // so the caller reads IceDistance from it.
