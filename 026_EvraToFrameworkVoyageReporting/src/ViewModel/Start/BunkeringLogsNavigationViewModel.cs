@@ -133,9 +133,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
             catch (OperationCanceledException)
             {
             }
-
-            // Other exceptions skip this line and leave the busy counter raised.
-            this.RemoveIsBusy();
+            finally
+            {
+                // The busy counter is lowered whatever the outcome of the request.
+                this.RemoveIsBusy();
+            }
 
             // A null result from the service still produces an empty list bound to the navigation
             // context.
