@@ -107,6 +107,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
             catch (OperationCanceledException) { }
             finally { RemoveIsBusy(); }
 
+            if (token.IsCancellationRequested)
+                return;
+
             if (response != null && response.Any())
             {
                 RemarkList = new SpecialisedObservableCollection<Common.Module.ViewModel.Voyage.SignOffRemarkListResponseViewModel>(NavigationContext, response.Select(x => new Common.Module.ViewModel.Voyage.SignOffRemarkListResponseViewModel(x, NavigationContext, false) { }));
