@@ -221,11 +221,13 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 
             VesselHeaderDetail.VesselId = vesselId;
 
-            // Not wrapped in try/finally, so if RefreshDetail throws the busy count is never
-            // decremented.
+            // The busy count is decremented even if RefreshDetail throws.
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally { RemoveIsBusy(); }
         }
 
         async Task SetSetupDetailAsync(string vesId , CancellationToken token)
