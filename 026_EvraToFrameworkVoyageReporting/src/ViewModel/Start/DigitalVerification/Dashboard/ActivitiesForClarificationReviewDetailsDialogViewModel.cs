@@ -727,11 +727,11 @@ public class ActivitiesForClarificationReviewDetailsDialogViewModel : BaseNaviga
     {
         if (AdditionalColumnsCII is not null && AdditionalColumnsCII.Any())
         {
-            // Columns whose footer total is above zero are the ones removed, so only columns that
-            // add up to zero or less stay in AdditionalColumnsCII. Convert.ToDecimal parses the
+            // Columns whose footer total is zero are the ones removed, so only columns that
+            // hold data stay in AdditionalColumnsCII. Convert.ToDecimal parses the
             // "0.00" footer text, so this must run after SetColumnFooterCII has written the
             // totals.
-            AdditionalColumnsCII.RemoveRange(AdditionalColumnsCII.Where(x => !string.IsNullOrWhiteSpace(x.FooterValue) && Convert.ToDecimal(x.FooterValue) > 0));
+            AdditionalColumnsCII.RemoveRange(AdditionalColumnsCII.Where(x => !string.IsNullOrWhiteSpace(x.FooterValue) && Convert.ToDecimal(x.FooterValue) == 0));
         }
     }
 
