@@ -774,16 +774,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
         private async Task GetVerficationPendingCertificateCountAsync(CancellationToken token)
         {
             var request = new DigitalVerificationPendingCertificateReq();
-            request.menuType = GetVesselMenuType(this.SelectedVessel.UserMenuItemType);
+            request.menuType = this.SelectedVessel != null ? GetVesselMenuType(this.SelectedVessel.UserMenuItemType) : null;
             // The vessel id and the identifier are mutually exclusive. When the menu type maps to
             // an empty string, the selection's identifier goes out as vesId and identifier stays
             // null. Otherwise vesId is null and the same identifier goes out as identifier. For
             // example, menu type "" with identifier "V1" gives vesId "V1" and identifier null.
-            request.vesId = string.IsNullOrWhiteSpace(request.menuType) ? SelectedVessel.Identifier : null;
+            request.vesId = string.IsNullOrWhiteSpace(request.menuType) ? SelectedVessel?.Identifier : null;
             // This line depends on vesId being set first. Only when vesId is empty does the
             // selection's identifier fill this field, so exactly one of the two fields ever
             // carries the value.
-            request.identifier = string.IsNullOrWhiteSpace(request.vesId) ? SelectedVessel.Identifier : null;
+            request.identifier = string.IsNullOrWhiteSpace(request.vesId) ? SelectedVessel?.Identifier : null;
             var response = 0;
 
             try
@@ -1034,9 +1034,21 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                 AllIdentityData = new SpecialisedObservableCollection<DigitalVerificationDashboardAllDetailResponseViewModel>(NavigationContext);
                 AllIdentityData.AddRange(result.Select(x => new DigitalVerificationDashboardAllDetailResponseViewModel(x, NavigationContext)));
                 // Assigning the first identity runs the SelectedIdentity setter, which updates the
-                // request and loads that identity's vessel details. An empty result leaves the
-                // previous SelectedIdentity untouched.
+                // request and loads that identity's vessel details. An empty result clears the
+                // selection and the detail rows.
                 SelectedIdentity = AllIdentityData.FirstOrDefault();
+            }
+            else
+            {
+                SelectedIdentity = null;
+                if (SelectedIdentityDetailsData != null)
+                {
+                    SelectedIdentityDetailsData.CleanupItems();
+                    SelectedIdentityDetailsData.Clear();
+                }
+
+                RaiseCommandChanges();
+                IdentityDetailsDisplayName();
             }
         }
 
@@ -1323,10 +1335,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                 };
                 // This uses the same split as the other count requests. An empty or null menu type
                 // sends the selection's identifier as vesId.
-                request.vesId = string.IsNullOrWhiteSpace(request.menuType) ? this.SelectedVessel.Identifier : null;
+                request.vesId = string.IsNullOrWhiteSpace(request.menuType) ? this.SelectedVessel?.Identifier : null;
                 // identifier is set only when vesId is empty, so exactly one of the two fields
                 // holds the selection's identifier.
-                request.identifier = string.IsNullOrWhiteSpace(request.vesId) ? this.SelectedVessel.Identifier : null;
+                request.identifier = string.IsNullOrWhiteSpace(request.vesId) ? this.SelectedVessel?.Identifier : null;
                 // The clarification count is fetched only outside the vessel view. In the vessel
                 // view the response stays null, so ActivitiesForClarificationCount keeps whatever
                 // value it already had.
