@@ -624,12 +624,19 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
 
         private void ClearSearch()
         {
+            bool wasSearched = VesselLookupSelectedItem is not null;
+
             if (VesselLookup is not null)
             {
                 VesselLookup.Clear();
             }
 
             VesselLookupSelectedItem = null;
+
+            if (wasSearched)
+            {
+                RefreshDetails();
+            }
 
             if (_allSubmissionFailedBatches is not null && _allSubmissionFailedBatches.Any())
             {
@@ -794,12 +801,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
         /// With no future events, a null response, including when the lookup failed and the error
         /// was swallowed, goes straight to a confirm-and-save. A non-empty response opens the full
         /// submit-to-verifier view so the later events can be handled together. An empty list
-        /// matches neither branch, so nothing happens.
+        /// is treated like a null response.
         /// </summary>
         private async Task NavigateToSubmitToVerifierDialog(VerificationSubmissionFailedEventsResViewModel selectedItem)
         {
             await GetFutureEventDetailsForEventAsync(selectedItem);
-            if (_futureEventDetailsResponse is null)
+            if (_futureEventDetailsResponse is null || !_futureEventDetailsResponse.Any())
             {
                 VMService.DialogService.Confirm("Do you want to submit to verifier for selected event ?", (obj) =>
                 {
