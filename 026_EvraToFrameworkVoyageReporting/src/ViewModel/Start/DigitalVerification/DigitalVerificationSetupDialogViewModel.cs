@@ -133,11 +133,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
             var token = GetCurrentCancellationToken();
             try
             {
-                // The user, the vessel rows and the additional event text load at the same time.
+                // The user loads first, then the vessel rows and the additional event text load at the same time.
                 // Each call swallows its own cancellation, so one cancelled call does not abort
                 // the others.
+                await GetCurrentUserDetails();
                 await Task.WhenAll(
-                          GetCurrentUserDetails(),
                           SetDigitalVerificationSetupDetailAsync(token),
                           GetDigitalVerificationAdditionalEventDetail(token));
             }
@@ -356,6 +356,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                     response = await VMService.DataService.SSMarineVoyageReportingAPI.SaveDigitalVerificationSetupDetails(changedData, token);
                 }
                 catch (OperationCanceledException) { }
+                catch (Exception) { }
                 finally { RemoveIsBusy(); }
 
                 // Counts as saved only when the response came back, the operation succeeded and
