@@ -202,7 +202,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 
         private void SubmitToVerifyEvent()
         {
-            // The returned task is discarded. Failures other than cancellation are not caught in
+            // The returned task is discarded. Failures of the service call are caught in
             // SaveSubmitToVerifierAsync.
             _ = SaveSubmitToVerifierAsync();
         }
@@ -252,6 +252,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                     
                 }
                 catch (OperationCanceledException) { }
+                catch (Exception) { }
                 finally //Ensures IsBusy is removed even when an exception occurs
                 {
                     // Runs before the alerts, so the busy indicator is already gone while a dialog
