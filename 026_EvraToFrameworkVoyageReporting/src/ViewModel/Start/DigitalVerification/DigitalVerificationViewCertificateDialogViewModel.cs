@@ -157,6 +157,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                 }
                 else
                 {
+                    SelectedActivity?.Cleanup();
+                    SelectedActivity = null;
                     _voyId = param.VoyageId;
                     VoyNumber = param.VoyCode;
                 }
@@ -188,7 +190,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                     }
                     catch (OperationCanceledException) { }
 
-                    if (response is not null && response.Any())
+                    if (response is not null)
                     {
                         VerificationCertificateBatchDetailsList = new SpecialisedObservableCollection<DigitalVerificationUploadedCertificateBatchResViewModel>(response.Select(x => new DigitalVerificationUploadedCertificateBatchResViewModel(x, NavigationContext)
                         {
@@ -241,8 +243,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 
         /// <summary>
         /// Old events are dropped before the request so the grid does not show the previous batch
-        /// while loading. The totals are not reset, so a batch with no events keeps showing the
-        /// previous batch's totals.
+        /// while loading. The totals are reset at the same time, so a batch with no events shows
+        /// no totals.
         /// </summary>
         private async Task GetDigitalVerificationBatchEventDetailsAsync(string dvbId)
         {
@@ -251,6 +253,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                 EventsList.Clear();
                 EventsList = null;
             }
+
+            BatchTotalDistance = null;
+            BatchTotalConsumption = null;
 
             List<DigitalVerificationBatchEventDetail> response = null;
             AddIsBusy();
