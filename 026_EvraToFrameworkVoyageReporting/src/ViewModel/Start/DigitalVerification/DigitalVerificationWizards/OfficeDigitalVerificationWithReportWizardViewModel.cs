@@ -176,18 +176,18 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
       }
 
       // SharedData is rebuilt on every refresh, even when the parameter is null.
-      // _digitalVerificationDetail is dereferenced here and is set to null whenever its load
-      // returns nothing or has no vessel or DVR id.
+      // _digitalVerificationDetail may be null here whenever its load returns nothing or has no
+      // vessel or DVR id.
       this.SharedData = new VerificationWizardSharedData
       {
         VesselHeaderDetail = this._vesselHeaderDetail,
         SeaPassageEventHeaderDetail = this._seaPassageEventHeaderDetail,
-        ReportDateTime = this._digitalVerificationDetail.ReportUtcDateTime,
+        ReportDateTime = this._digitalVerificationDetail is not null ? this._digitalVerificationDetail.ReportUtcDateTime : default,
         VesselId = this._vesselId,
         SpaId = this._spaId,
         PosId = this._posId,
         DvrId = this._dvrId,
-        ShowViewPreviousHistoryCommand = this._digitalVerificationDetail.ReopenCount > 0,
+        ShowViewPreviousHistoryCommand = this._digitalVerificationDetail?.ReopenCount > 0,
         ViewCommentHistoryAction = this.NavigateToAuditLogsDialog,
         IsAcknowledgmentEnabled = this._isAcknowledgmentEnabled,
         OfficeUser = this._currentUser,
@@ -396,8 +396,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
 
       try
       {
-        // Without both a vessel id and a DVR id, the detail is reset to null, and RefreshAsync
-        // then fails when it reads it.
+        // Without both a vessel id and a DVR id, the detail is reset to null.
         if (!string.IsNullOrWhiteSpace(this._vesselId) && !string.IsNullOrWhiteSpace(this._dvrId))
         {
           DigitalVerificationApprovalDetailRequest request = new DigitalVerificationApprovalDetailRequest()
