@@ -89,20 +89,20 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                 }
             }
             
-            // The verification detail is dereferenced here; if the load failed, was skipped for a
-            // missing DvrId or was cancelled, it is null and this throws.
+            // The verification detail is read here; if the load failed, was skipped for a
+            // missing DvrId or was cancelled, it is null and its values fall back to defaults.
             SharedData = new VerificationWizardSharedData
             {
                 VesselHeaderDetail = _vesselHeaderDetail,
                 SeaPassageEventHeaderDetail = _seaPassageEventHeaderDetail,
-                ReportDateTime = _eventVerificationDetail.ReportUtcDateTime,
+                ReportDateTime = _eventVerificationDetail is null ? default : _eventVerificationDetail.ReportUtcDateTime,
                 VesselId = _vesselId,
                 SpaId = _spaId,
                 PosId = _posId,
                 ViewCommentHistoryAction = NavigateToAuditLogsDialog,
                 IsAcknowledgmentEnabled = _isAcknowledgmentEnabled,
                 IsOfficePendingApproval = _isPendingOfficeApproval,
-                VesselAdditionalInfoReceived = _eventVerificationDetail.VesselAdditionalInfoReceived,
+                VesselAdditionalInfoReceived = _eventVerificationDetail is null ? default : _eventVerificationDetail.VesselAdditionalInfoReceived,
                 OfficeEventVerificationDetail = _eventVerificationDetail
             };
 
