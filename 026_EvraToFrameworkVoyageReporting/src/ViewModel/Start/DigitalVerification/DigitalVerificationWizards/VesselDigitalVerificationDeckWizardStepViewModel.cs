@@ -271,13 +271,18 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
         private void Delete()
         {
             string message = "Are you sure you want to delete the selected item ?";
-            // The callback ignores the dialog result. It alerts success before flagging the item.
+            // The callback acts only when the user confirms. It alerts success before flagging the item.
             // The row stays in the list with IsDeleted set, so a save can send the deletion.
             VMService.DialogService.Confirm(message, (res) =>
             {
+                if (res != true)
+                {
+                    return;
+                }
                 VMService.DialogService.AlertOnUI(MessageType.Information, string.Format("{0} deleted successfully", "Navigation Synopsis"));
                 NavigationSynopsisList.SelectedItem.IsDeleted = true;
                 NavigationSynopsisCount = NavigationSynopsisList.Where(x => !x.IsDeleted).Count();
+                AddIsDirty();
             });
         }
 
@@ -477,7 +482,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                         VMService.DialogService.AlertOnUI(MessageType.Warning, "Navigation synopsis date and time are overlapping.");
                     }
                 }
-                else if (IsSynopsisRequired && !NavigationSynopsisList.Any(x => !x.IsDeleted))
+                else if (IsSynopsisRequired && (NavigationSynopsisList == null || !NavigationSynopsisList.Any(x => !x.IsDeleted)))
                 {
                     valid = false;
                     VMService.DialogService.Alert(string.Format("Atleast one {0} synopsis is required", "Navigation"));
