@@ -304,14 +304,20 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
         private void Delete()
         {
             var message = "Are you sure you want to delete the selected item ?";
-            // The callback's result is not checked before the selected note is flagged deleted.
+            // The selected note is flagged deleted only when the user confirms.
             this.VMService.DialogService.Confirm(message, res =>
             {
+                if (res != true)
+                {
+                    return;
+                }
+
                 var successMessage = string.Format("{0} deleted successfully", "Engine Synopsis");
                 this.VMService.DialogService.AlertOnUI(MessageType.Success, successMessage);
                 // The note stays in the list, flagged deleted, so SetSave can still send it.
                 EngineSysnopsisList.SelectedItem.IsDeleted = true;
                 EngineSynopsisCount = EngineSysnopsisList.Where(x => !x.IsDeleted).Count();
+                this.AddIsDirty();
             });
         }
 
@@ -589,7 +595,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                         this.VMService.DialogService.AlertOnUI(MessageType.Failure, "Reason cannot be duplicate in engine synopsis");
                     }
                 }
-                else if (this.IsSynopsisRequired && !this.EngineSysnopsisList.Any(x => !x.IsDeleted))
+                else if (this.IsSynopsisRequired && (this.EngineSysnopsisList == null || !this.EngineSysnopsisList.Any(x => !x.IsDeleted)))
                 {
                     isValid = false;
                     this.VMService.DialogService.Alert(string.Format("Atleast one {0} synopsis is required", "Engine"));
