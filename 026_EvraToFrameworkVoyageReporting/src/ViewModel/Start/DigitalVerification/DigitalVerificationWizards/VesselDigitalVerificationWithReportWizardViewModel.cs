@@ -215,7 +215,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
             {
                 return _saveCommand
                     ?? (_saveCommand = new RelayCommand(
-                    Save, CanSave));
+                    () =>
+                    {
+                        if (SharedData != null && SharedData.VesselConfirmationRequest != null)
+                        {
+                            SharedData.VesselConfirmationRequest.IsDraftMode = false;
+                        }
+                        Save();
+                    }, CanSave));
             }
         }
 
@@ -412,7 +419,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
 
         /// <summary>
         /// Attributes are copied into the request before validation. If validation fails, they stay
-        /// appended, so a later Save adds them a second time.
+        /// in the request, and a later Save replaces them.
         /// </summary>
         private void Save()
         {
@@ -436,7 +443,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
 
         /// <summary>
         /// Copies only the visible attributes into whichever request matches the flow. The lists
-        /// are appended to, not replaced.
+        /// are cleared before they are filled, not appended to.
         /// </summary>
         public void SetSave()
         {
@@ -453,6 +460,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                         {
                             SharedData.VesselConfirmationRequest.DigitalVerificationAttributes = new List<DigitalVerificationDetailResponse>();
                         }
+                        SharedData.VesselConfirmationRequest.DigitalVerificationAttributes.Clear();
                         SharedData.VesselConfirmationRequest.DigitalVerificationAttributes.AddRange(DigitalVerificationDetailList.Where(x => x.IsAttributeVisible).Select(x => x.Entity));
                     }
                 }
@@ -464,6 +472,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                         {
                             SharedData.DigitalVerificationAcknowledgeReopen.DigitalVerificationAttributeDetail = new List<DigitalVerificationDetailResponse>();
                         }
+                        SharedData.DigitalVerificationAcknowledgeReopen.DigitalVerificationAttributeDetail.Clear();
                         SharedData.DigitalVerificationAcknowledgeReopen.DigitalVerificationAttributeDetail.AddRange(DigitalVerificationDetailList.Where(x => x.IsAttributeVisible).Select(x => x.Entity));
                     }
                 }
@@ -876,7 +885,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
         private void SaveAsDraft()
         {
             // Drafts apply only to vessel confirmations. A reopen acknowledgement cannot be saved
-            // as a draft. The flag stays set on the request after it is used.
+            // as a draft. The flag stays set on the request until a full Save clears it.
             if (SharedData != null && SharedData.CanSaveAsDraft && SharedData.VesselConfirmationRequest != null)
             {
                 SharedData.VesselConfirmationRequest.IsDraftMode = true;
@@ -1052,7 +1061,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
                 // distance does not exceed the expected value. Zero distance, or more than
                 // expected, flags the row.
                 bool isValidationApplicable = reportDistanceTravelledSinceLastReport != null && reportDistanceTravelledSinceLastReport > 0
-                    && Convert.ToDecimal(NoonReport.NoonReportNvaigation.DisToGr) <= expectedComsumption;
+                    && reportDistanceTravelledGround <= expectedComsumption;
                 // No distance row is added if the list already contains a machinery running hours
                 // attribute.
                 if (!isValidationApplicable && DigitalVerificationDetailList != null && !DigitalVerificationDetailList.Any(x => x.PlkIdAttribute == EnumsHelper.GetKeyValue(DigitalNoonVerificationAttribute.MachineryRunningHours)))
