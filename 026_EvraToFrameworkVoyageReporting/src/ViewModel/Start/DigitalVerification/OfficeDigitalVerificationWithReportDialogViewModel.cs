@@ -273,7 +273,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
         {
             // When a check is out of range, Verify stays disabled until something marks the
             // context dirty, for example editing Remarks.
-            return NavigationContext != null && (!IsVerificationOutsideRange || NavigationContext.IsDirty);
+            return !IsBusy && NavigationContext != null && (!IsVerificationOutsideRange || NavigationContext.IsDirty);
         }
 
         private void Verify()
