@@ -298,11 +298,17 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                 VesselHeaderDetail = new VesselHeaderDetailViewModel(NavigationContext, ID);
             }
             VesselHeaderDetail.VesselId = vesselId;
-            // Busy is counted separately from the outer refresh, but the count is not decremented
-            // if RefreshDetail throws, since there is no finally here.
+            // Busy is counted separately from the outer refresh and is released even if
+            // RefreshDetail throws.
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
         
 
@@ -429,10 +435,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
         /// <returns>True if the verification process can be initiated; otherwise, false.</returns>
         private bool CanVerify()
         {
-            // Verify is offered only once the shared navigation context is dirty. Changing Remarks
+            // Verify is offered only when the view is not in view mode, nothing is busy, and the
+            // shared navigation context is dirty. Changing Remarks
             // is what marks it dirty here, so the command stays disabled until the user edits the
             // remarks, and the validation in Verify then rejects blank text.
-            return NavigationContext != null && NavigationContext.IsDirty;
+            return !IsViewMode && !IsBusy
+                && NavigationContext != null && NavigationContext.IsDirty;
         }
 
         /// <summary>
