@@ -269,8 +269,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
         bool CanVerify()
         {
             // Depends on the shared navigation context being dirty, not on this dialog alone. Any
-            // dirty state in that context enables Verify, and Validate still blocks blank remarks.
-            return NavigationContext != null && NavigationContext.IsDirty;
+            // dirty state in that context enables Verify while not busy, and Validate still blocks blank remarks.
+            return NavigationContext != null && NavigationContext.IsDirty && !IsBusy;
         }
 
         bool CanClose()
