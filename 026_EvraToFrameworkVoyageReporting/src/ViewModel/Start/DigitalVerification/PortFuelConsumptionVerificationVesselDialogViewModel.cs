@@ -447,7 +447,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                 {
                     // Don't do anything
                 }
-                RemoveIsBusy();
+                finally { RemoveIsBusy(); }
 
                 // When several entries share the event type, the first one returned is used.
                 if (logs != null && logs.Any(x => x.EventTypeId == EnumsHelper.GetKeyValue(PosLogEventType.ChiefEngineerComments)))
