@@ -163,10 +163,16 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.S
 
             this.VesselHeaderDetail.VesselId = this.SelectedActivity.VesId;
             // Adds its own busy count on top of the one in RefreshAsync. If RefreshDetail throws,
-            // this count is never removed.
+            // this count is still removed.
             this.AddIsBusy();
-            await this.VesselHeaderDetail.RefreshDetail();
-            this.RemoveIsBusy();
+            try
+            {
+                await this.VesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                this.RemoveIsBusy();
+            }
         }
 
         /// <summary>
