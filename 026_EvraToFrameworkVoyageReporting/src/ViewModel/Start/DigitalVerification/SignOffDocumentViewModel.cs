@@ -378,11 +378,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                 RemoveIsBusy();
             }
 
-            // VesselName is filled only once. Later navigations to another vessel keep the first
-            // name, but the header itself does update.
-            if (vesselId != null && string.IsNullOrWhiteSpace(VesselName))
+            // VesselName is refreshed together with the header on every navigation to a vessel.
+            if (vesselId != null)
             {
-                VesselName = VesselHeaderDetail.VesselDetail.Name;
+                VesselName = VesselHeaderDetail.VesselDetail?.Name;
             }
         }
 
@@ -740,9 +739,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
             int numberOfGroupDescriptors,
             IList<GridViewBoundColumnBase> columns)
         {
-            // The headers are shifted right by the number of group descriptors. Data rows do not
-            // get this shift and always start at column 0.
-            int columnsStartIndex = numberOfGroupDescriptors;
+            // The headers start at column 0, the same column as the data rows.
+            int columnsStartIndex = 0;
             // The header row is fixed at row 12, so it sits below the vessel block whatever
             // startRowIndex is.
             worksheet.Rows[12].SetHeight(new RowHeight(PointToPixelConverter(30.75), true));
