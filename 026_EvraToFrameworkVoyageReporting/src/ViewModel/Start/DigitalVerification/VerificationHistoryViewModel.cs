@@ -450,11 +450,17 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                     VesselHeaderDetail = new VesselHeaderDetailViewModel(NavigationContext, ID);
                 }
                 VesselHeaderDetail.VesselId = SelectedVessel.Identifier;
-                // Busy is added and removed as a pair around the load. An exception from
-                // RefreshDetail skips RemoveIsBusy.
+                // Busy is added and removed as a pair around the load. RemoveIsBusy runs even
+                // when RefreshDetail throws.
                 AddIsBusy();
-                await VesselHeaderDetail.RefreshDetail();
-                RemoveIsBusy();
+                try
+                {
+                    await VesselHeaderDetail.RefreshDetail();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
