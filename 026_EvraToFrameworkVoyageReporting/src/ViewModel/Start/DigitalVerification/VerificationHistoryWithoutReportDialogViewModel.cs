@@ -138,11 +138,17 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 
             VesselHeaderDetail.VesselId = vesselId;
 
-            // Adds its own busy count on top of the outer one; the count stays raised if
+            // Adds its own busy count on top of the outer one; the count is removed even if
             // RefreshDetail throws.
             AddIsBusy();
-            await VesselHeaderDetail.RefreshDetail();
-            RemoveIsBusy();
+            try
+            {
+                await VesselHeaderDetail.RefreshDetail();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private async Task GetSeaPassageEventHeaderDetailAsync(CancellationToken token)
