@@ -505,12 +505,17 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
         {
             var message = "Are you sure you want to delete the selected item ?";
             VMService.DialogService.Confirm(message, (res) => {
+                if (res != true)
+                {
+                    return;
+                }
                 VMService.DialogService.AlertOnUI(MessageType.Info, string.Format("{0} deleted successfully", "Navigation Synopsis"));
                 // The synopsis is marked deleted rather than removed. It stays in the list, and
                 // every count and check skips it.
                 NavigationSynopsisList.SelectedItem.IsDeleted = true;
                 // The visible count includes only non-deleted entries.
                 NavigationSynopsisCount = NavigationSynopsisList.Where(x => !x.IsDeleted).Count();
+                AddIsDirty();
             });
         }
 
@@ -533,7 +538,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
                 SharedObject = NavigationSynopsisList.SelectedItem.Entity,
                 AddEditAction = NavigationSynopsisList.SelectedItem.UpdateNavigationSynopsis,
                 CurrentNoonDate = (SeaPassageEventHeaderDetail == null) ? null : ((SeaPassageEventHeaderDetail.SpaDate.HasValue && SeaPassageEventHeaderDetail.NewShipTime.HasValue) ? SeaPassageEventHeaderDetail.SpaDate.Value.AddHours(-SeaPassageEventHeaderDetail.NewShipTime.GetValueOrDefault()) : (SeaPassageEventHeaderDetail.SpaDate)),
-                PrevReportDate = SeaPassageEventHeaderDetail.PreviousEventDate,
+                PrevReportDate = SeaPassageEventHeaderDetail?.PreviousEventDate,
                 VesselId = _vesselId
             };
 
@@ -617,6 +622,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
 
         private void SetNavigationSynopsisDetails()
         {
+            if (SeaPassageEventHeaderDetail == null)
+            {
+                return;
+            }
             foreach (var item in NavigationSynopsisList)
             {
                 // Each synopsis gets the same noon and previous-report dates used by the add/edit
@@ -676,7 +685,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
             {
                 AddEditAction = AddNavigationSynopsis,
                 CurrentNoonDate = (SeaPassageEventHeaderDetail == null) ? null : ((SeaPassageEventHeaderDetail.SpaDate.HasValue && SeaPassageEventHeaderDetail.NewShipTime.HasValue) ? SeaPassageEventHeaderDetail.SpaDate.Value.AddHours(-SeaPassageEventHeaderDetail.NewShipTime.GetValueOrDefault()) : (SeaPassageEventHeaderDetail.SpaDate)),
-                PrevReportDate = SeaPassageEventHeaderDetail.PreviousEventDate,
+                PrevReportDate = SeaPassageEventHeaderDetail?.PreviousEventDate,
                 VesselId = _vesselId
             };
 
