@@ -145,12 +145,19 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.ExportToExcel
                 if (this.Activities == null)
                 {
                     this.Activities = new VoyageActivityReportScrollCollectionViewModel(NavigationContext);
-                    this.Activities.OnRefreshComplete += () =>
+                    this.Activities.OnRefreshComplete += async () =>
                     {
                         this.RemoveIsBusy();
-                        // The returned Task is not awaited, so the export continues on its own
-                        // after the handler returns. Exceptions from it are not observed here.
-                        var data = GetDataForExport();
+                        // The returned Task is awaited so that a failure during the export is
+                        // reported to the user.
+                        try
+                        {
+                            await GetDataForExport();
+                        }
+                        catch (Exception ex)
+                        {
+                            VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                        }
                     };
                 }
                 this.Activities.VoyageActivityReportRequest = this._parameter;
@@ -396,12 +403,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.ExportToExcel
             int detailRowIndex = rowindex + 1;
 
             // For the non-VyPro layout the rows are re-sorted by vessel name. The list is copied,
-            // and Activities is replaced with a new collection filled in that order. The
-            // collection previously held is not cleaned up here.
+            // and Activities is cleared and refilled in that order, so the same collection and
+            // its refresh handler are kept.
             if (_parameter.Item.UserMenuItemType != UserMenuItemType.VoyageActivityReportVyPro)
             {
                 var data = Activities.ToList();
-                Activities = new VoyageActivityReportScrollCollectionViewModel(NavigationContext);
+                Activities.Clear();
                 Activities.AddRange(data.OrderBy(x => x.VesselName));
             }
             if (Activities != null && Activities.Any())
@@ -602,8 +609,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.ExportToExcel
                 }
                 VesselSummaryDetails.VesselId = _parameter.VesselId;
                 AddIsBusy();
-                await VesselSummaryDetails.RefreshDetail();
-                RemoveIsBusy();
+                try
+                {
+                    await VesselSummaryDetails.RefreshDetail();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
 
             // Check for off-shore vessel
