@@ -600,7 +600,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.ImportCII
                         {
                             // A mapped row stops counting as manually created, so it drops out of
                             // CanMap and is not rebuilt by SetAttributeDetails on save.
-                            viewModel.IsDeleted = true;
+                            viewModel.IsDeleted = false;
                             viewModel.IsCreated = false;
                             viewModel.ActivityFromPort = detail.ActivityFromPort;
                             viewModel.ActivityToPort = detail.ActivityToPort;
