@@ -80,7 +80,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
 
                 if (listLogTasks != null && listLogTasks.Any())
                 {
-                    await Task.WhenAll(listLogTasks.ToArray());
+                    try
+                    {
+                        await Task.WhenAll(listLogTasks.ToArray());
+                    }
+                    catch (Exception)
+                    {
+                        // Faulted requests are skipped below; the logs that did load are kept.
+                    }
                 }
 
                 // Add all logs
@@ -103,8 +110,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
 
             try
             {
-                // A cancelled request returns null; other exceptions fault the task, and the await
-                // in RefreshAsync rethrows them.
+                // A cancelled request returns null; other exceptions fault the task, and RefreshAsync
+                // skips faulted tasks when merging the logs.
                 response = await VMService.DataService.VesselServiceCoreAPI.GetVoyageAuditLogDetail(request, token);
             }
             catch (OperationCanceledException) { }
