@@ -242,9 +242,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
                 response = await VMService.DataService.SSMarineVoyageReportingAPI.SetConsiderForCIICorrection(request, token);
             }
             catch (OperationCanceledException) { }
+            catch (Exception) { }
             finally { RemoveIsBusy(); }
 
-            // A cancelled call leaves response null and is reported as a failure.
+            // A cancelled or failed call leaves response null and is reported as a failure.
             if (response != null && response.Result)
                 VMService.DialogService.AlertOnUI(MessageType.Success, "CII Correction updated successfully");
             else
