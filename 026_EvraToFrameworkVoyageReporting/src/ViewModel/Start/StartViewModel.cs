@@ -617,6 +617,18 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
             {
                 _printPortCallEventDetailsReportCommand.RaiseCanExecuteChanged();
             }
+            if (_voyageCharterDetailsReportCommand != null)
+            {
+                _voyageCharterDetailsReportCommand.RaiseCanExecuteChanged();
+            }
+            if (_voyageLastTenPortCallReportCommand != null)
+            {
+                _voyageLastTenPortCallReportCommand.RaiseCanExecuteChanged();
+            }
+            if (_printVoyagePerformanceReportCommand != null)
+            {
+                _printVoyagePerformanceReportCommand.RaiseCanExecuteChanged();
+            }
             base.RaiseCommandChanges();
         }
         /// <summary>
@@ -977,13 +989,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
                     // Nothing is reloaded when the menu item already matches the current vessel.
                     if (DashboardSideView.SelectedMenuItem.Identifier != _vesselId)
                     {
-                        // IsVesselSelected is computed from the SelectedVessel held before the
-                        // assignment on the next statement, so it reflects the previous item's
-                        // type.
+                        // IsVesselSelected is computed from the newly assigned SelectedVessel, so
+                        // it reflects the picked item's type.
+                        SelectedVessel = DashboardSideView.SelectedMenuItem;
+
                         IsVesselSelected = SelectedVessel
                             .UserMenuItemType == UserMenuItemType.Vessel;
-
-                        SelectedVessel = DashboardSideView.SelectedMenuItem;
 
                         _vesselId = IsVesselSelected
                             ? SelectedVessel.Identifier : null;
