@@ -262,23 +262,32 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.VesselSetup
         private async Task SaveAsync()
         {
             AddIsBusy();
-            // Copies the edited decimal values into the integer properties before saving.
-            // Math.Floor rounds toward negative infinity, so 12.9 becomes 12 and -3.5 becomes -4.
-            // A null value stays null.
-            SaveValuesToOldProperties();
-            // A dirty setup detail is saved through its own Save. Completion then comes back
-            // through OnSaveExecuted, which decides whether the cargo discharge setup also needs
-            // saving. Otherwise only the cargo discharge setup is saved.
-            if (_setupDetail.IsDirty)
+            try
             {
-                await _setupDetail.Save();
+                // Copies the edited decimal values into the integer properties before saving.
+                // Math.Floor rounds toward negative infinity, so 12.9 becomes 12 and -3.5 becomes -4.
+                // A null value stays null.
+                SaveValuesToOldProperties();
+                // A dirty setup detail is saved through its own Save. Completion then comes back
+                // through OnSaveExecuted, which decides whether the cargo discharge setup also needs
+                // saving. Otherwise only the cargo discharge setup is saved.
+                if (_setupDetail.IsDirty)
+                {
+                    await _setupDetail.Save();
+                }
+                else
+                {
+                    await SaveSetupDetails();
+                }
             }
-            else
+            catch (Exception ex)
             {
-                await SaveSetupDetails();
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Vessel setup could not be saved. " + ex.Message);
             }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private void SaveValuesToOldProperties()
