@@ -473,10 +473,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.VesselSetup
         public bool ValidateItems()
         {
             var tempTabValid = true;
-            // ShowSlopDetails is false exactly when tanks are shown (only tank, tank with
-            // capacities, tank with hold) or car deck is shown, so a tank check also runs for a
-            // car-deck-only vessel.
-            if (!ShowSlopDetails)
+            // The tank check runs only when tanks are shown (only tank, tank with capacities,
+            // tank with hold), so a car-deck-only vessel is not asked for cargo tanks.
+            if (ShowOnlyTank || ShowTankAndCapacities || ShowTankAndHold)
             {
                 tempTabValid = IsCargoTankExist();
             }
