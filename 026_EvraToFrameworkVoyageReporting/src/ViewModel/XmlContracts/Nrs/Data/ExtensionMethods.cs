@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
@@ -15,9 +16,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
             // " 5" all give null.
             if (!string.IsNullOrWhiteSpace(value) && Regex.IsMatch(value, @"^\d+(\.\d+)?$"))
             {
-                // Convert uses the current culture, so where the decimal separator is a comma
-                // "1.5" may not parse as one and a half.
-                return Convert.ToDecimal(value);
+                // Convert uses the invariant culture, so "1.5" parses as one and a half
+                // whatever the machine's decimal separator is.
+                return Convert.ToDecimal(value, CultureInfo.InvariantCulture);
             }
 
             return null;
@@ -27,7 +28,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
         {
             if (!string.IsNullOrWhiteSpace(value) && Regex.IsMatch(value, @"^\d+(\.\d+)?$"))
             {
-                return Convert.ToSingle(value);
+                return Convert.ToSingle(value, CultureInfo.InvariantCulture);
             }
 
             return null;
@@ -37,7 +38,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
         {
             if (!string.IsNullOrWhiteSpace(value) && Regex.IsMatch(value, @"^\d+(\.\d+)?$"))
             {
-                return Convert.ToDouble(value);
+                return Convert.ToDouble(value, CultureInfo.InvariantCulture);
             }
 
             return null;
