@@ -164,6 +164,10 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
                         : TankCleaning > 1e+20f ? string.Format(ExternalMessages.TankCleaningQtyNotValidMessage, typeName) : null;
                 },
                 () => {
+                    return BreakConsumption < 0 && BreakConsumption != null ? string.Format(ExternalMessages.TotalConsumptionQtyNotValidMessage, typeName)
+                        : BreakConsumption > 1e+20f ? string.Format(ExternalMessages.TotalConsumptionQtyNotValidMessage, typeName) : null;
+                },
+                () => {
                     // The total fails only when both values are present and consumption exceeds
                     // the previous ROB, or when the total itself exceeds 1e20. Example: previous
                     // 20 with consumption 25 fails. Consumption equal to the previous ROB passes.
