@@ -1244,7 +1244,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
                                   int fromTalMsgIdentifier = 1;
                                   foreach (SeapassageNoonSynopsis talMsg in Entity.NoonSynopsis.Where(obj => obj.IsDeleted == false))
                                   {
-                                      noonSynopsys.Add(new SeapassageNoonSynopsisViewModel(NavigationContext) { NoonIdentifier = fromTalMsgIdentifier });
+                                      noonSynopsys.Add(new SeapassageNoonSynopsisViewModel(talMsg, NavigationContext) { NoonIdentifier = fromTalMsgIdentifier });
                                       fromTalMsgIdentifier++;
                                   }
 
