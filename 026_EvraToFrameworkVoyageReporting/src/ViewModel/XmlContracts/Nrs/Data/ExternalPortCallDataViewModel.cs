@@ -656,12 +656,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
             firstBallstCargoHoldWaterOB = firstBallstCargoHoldWaterOB != 0 ? firstBallstCargoHoldWaterOB : null;
 
             // The previous waste ROB value is read before the loop below overwrites the same
-            // list's entries. If the entry is missing, or its Value is null, the cast on this line
-            // gives 0 or throws.
+            // list's entries. If the entry is missing, or its Value is null, this line gives 0.
             var cacluatedBallstCargoHoldWaterReceived = (decimal)(previousSummaryDetails != null
                                                         && previousSummaryDetails.WasteRob != null
                                                         && previousSummaryDetails.WasteRob.Any(x => x.AttributeId == WasteROBBreakDown.BallastCargoHoldReceived.GetKeyValue() && x.RobTypeId == WasteType.WASTEWATER.GetKeyValue())
-                                                        ? previousSummaryDetails.WasteRob.Where(x => x.AttributeId == WasteROBBreakDown.BallastCargoHoldReceived.GetKeyValue() && x.RobTypeId == WasteType.WASTEWATER.GetKeyValue()).FirstOrDefault().Value : 0.0M);
+                                                        ? previousSummaryDetails.WasteRob.Where(x => x.AttributeId == WasteROBBreakDown.BallastCargoHoldReceived.GetKeyValue() && x.RobTypeId == WasteType.WASTEWATER.GetKeyValue()).FirstOrDefault().Value ?? 0.0M : 0.0M);
 
             // A positive difference is kept only when the new on-board figure is above the
             // previous value. A drop, an equal value or a missing reading gives null instead of a
@@ -678,7 +677,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
             var cacluatedBallstCargoHoldSludgeReceived = (decimal)(previousSummaryDetails != null
                                                       && previousSummaryDetails.WasteRob != null
                                                       && previousSummaryDetails.WasteRob.Any(x => x.AttributeId == WasteROBBreakDown.BallastCargoHoldReceived.GetKeyValue() && x.RobTypeId == WasteType.SLUDGE.GetKeyValue())
-                                                      ? previousSummaryDetails.WasteRob.Where(x => x.AttributeId == WasteROBBreakDown.BallastCargoHoldReceived.GetKeyValue() && x.RobTypeId == WasteType.SLUDGE.GetKeyValue()).FirstOrDefault().Value : 0.0M);
+                                                      ? previousSummaryDetails.WasteRob.Where(x => x.AttributeId == WasteROBBreakDown.BallastCargoHoldReceived.GetKeyValue() && x.RobTypeId == WasteType.SLUDGE.GetKeyValue()).FirstOrDefault().Value ?? 0.0M : 0.0M);
 
             var cacluatedballstCargoHoldSludgeReceived = firstBallstCargoHoldSludgeOB > cacluatedBallstCargoHoldSludgeReceived
                 ? firstBallstCargoHoldSludgeOB - cacluatedBallstCargoHoldSludgeReceived
@@ -831,7 +830,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
             var calculatedDayMELubOil = (firstCylLubeOil.HasValue && firstCycLubeOil.HasValue) ? firstCycLubeOil - cacluatedMELubOil + firstCylLubeOil : null;
             calculatedDayMELubOil = calculatedDayMELubOil == 0 ? null : calculatedDayMELubOil;
 
-            var lubeOilBreakDown = previousSummaryDetails != null ? previousSummaryDetails.LubOilRob : new List<PortEventAttributeDetail>();
+            var lubeOilBreakDown = previousSummaryDetails != null && previousSummaryDetails.LubOilRob != null ? previousSummaryDetails.LubOilRob : new List<PortEventAttributeDetail>();
 
             foreach (var lubOilRobSummary in lubeOilBreakDown)
             {
