@@ -55,11 +55,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
                 {
                     if (char.IsLetter(item))
                     {
-                        // IndexOf finds the first occurrence in the untrimmed input, and each pass
-                        // removes from inputStr afresh, so only the last letter found ends up
+                        // IndexOf finds the first remaining occurrence in the cleaned text, and each
+                        // pass removes from it in turn, so every letter ends up
                         // removed.
-                        var vPos = inputStr.IndexOf(item);
-                        vCleanedStr = inputStr.Remove(vPos, 1);
+                        var vPos = vCleanedStr.IndexOf(item);
+                        vCleanedStr = vCleanedStr.Remove(vPos, 1);
                     }
                 }
             }
