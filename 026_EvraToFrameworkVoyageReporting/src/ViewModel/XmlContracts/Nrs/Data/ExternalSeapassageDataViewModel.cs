@@ -590,6 +590,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
                 {
                     foreach (var crtAnStart in ansStart)
                     {
+                        breakInPassage = new SeaPassageBreak() { PlkIdBreakInPassageType = breakInPassage.PlkIdBreakInPassageType, PlaId = breakInPassage.PlaId, ActivityTypeName = breakInPassage.ActivityTypeName, VesId = vesId, PosId = posId };
                         breakInPassage.From = crtAnStart.EventDetails.LocalDate;
                         // A break is flagged out of service (1) unless the charter type contains
                         // "ON". An empty charter type also counts as out of service.
@@ -624,6 +625,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
                 {
                     foreach (var crtAnStop in ansStop)
                     {
+                        breakInPassage = new SeaPassageBreak() { PlkIdBreakInPassageType = breakInPassage.PlkIdBreakInPassageType, PlaId = breakInPassage.PlaId, ActivityTypeName = breakInPassage.ActivityTypeName, VesId = vesId, PosId = posId };
                         breakInPassage.To = crtAnStop.EventDetails.LocalDate;
                         breakInPassage.OutDistance = !float.TryParse(crtAnStop.Navigation.Dog, out float val) ? (float?)null : float.Parse(crtAnStop.Navigation.Dog);
                         breakInPassage.IsOutOfService = string.IsNullOrWhiteSpace(crtAnStop.EventDetails.CharterType) || !crtAnStop.EventDetails.CharterType.Contains("ON") ? (byte)1 : (byte)0;
@@ -962,7 +964,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
                 {
                     var weatherTime = new NoonReport24Hweather()
                     {
-                        PhwRecordedAt = additionalSlot <= 12
+                        PhwRecordedAt = additionalSlot < toDate.TimeOfDay.TotalHours
                         ? toDate.Date.AddHours(additionalSlot)
                         : toDate.Date.AddDays(-1).AddHours(additionalSlot)
                     };
@@ -1002,7 +1004,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
                 SpaCurrent = GetVesselDirectionIdByDeg(nrsEventData.Navigation.WaveDirInDeg),
                 WaveDir = GetWavesIdByValue(nrsEventData.Navigation.Current),
                 SpaPitchRoll = "0",
-                WindSpeed = !float.TryParse(nrsEventData.Navigation.WindForceValue, out float valWindSpeed) ? (float?)null : float.Parse(nrsEventData.Navigation.WindForceValue),
+                WindSpeed = GetWindSpeedByWindForce(nrsEventData.Navigation.WindForceValue),
                 PlaId = EnumsHelper.GetKeyValue(ReportType ?? SeaPassageActivityType.NOON),
                 PosId = posId,
                 VesId = vesselId
@@ -1165,7 +1167,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
 
         private string GetWavesIdByValue(string value)
         {
-            return (GetWavesIdentifierByValue == null) ? null : GetWavesIdentifierByValue(Math.Abs(Convert.ToDouble(value)));
+            return (GetWavesIdentifierByValue == null) ? null : GetWavesIdentifierByValue(value == null ? 0 : (double.TryParse(value, out double current) ? Math.Abs(current) : (double?)null));
         }
 
         private string GetWindForceIdByValue(string value)
