@@ -135,7 +135,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs
         [XmlAttribute(AttributeName = "me_fo_temp")]
         public string MeFoTemp { get; set; }
         [XmlAttribute(AttributeName = "me_fo_acc_counter")]
-        public byte MeFoAccCounter { get; set; }
+        public string MeFoAccCounter { get; set; }
         [XmlAttribute(AttributeName = "me_fo_counter_mass")]
         public string MeFoCounterMass { get; set; }
         [XmlAttribute(AttributeName = "me_fo_acc_vcf")]
