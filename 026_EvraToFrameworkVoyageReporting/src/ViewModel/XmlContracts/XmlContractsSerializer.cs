@@ -36,8 +36,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts
 
                     // Call the Deserialize method to restore the object's state.
                     obj = (T2)mySerializer.Deserialize(fs);
-                    // A success entry pairs a fresh Exception instance with the object.
-                    _genricResult.Add(new Exception() as T1, obj);
+                    // A success entry pairs a fresh T1 instance with the object.
+                    _genricResult.Add(Activator.CreateInstance<T1>(), obj);
                     return _genricResult;
                 }
                 else
@@ -50,6 +50,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts
                 // A failure entry pairs the caught error, cast to T1, with obj, which stays null
                 // unless Deserialize already returned.
                 result = error as T1;
+                if (result == null) throw;
                 _genricResult.Add(result, obj);
                 return _genricResult;
             }
@@ -68,9 +69,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts
             Dictionary<T1, T2> _genricResult = new Dictionary<T1, T2>();
             try
             {
-                // A blank path or missing file returns an empty dictionary. FileMode.Open without
-                // an access argument requests read and write access, so a read-only or locked file
-                // throws into the catch. Invalid path characters also throw from FileInfo and land
+                // A blank path or missing file returns an empty dictionary. The file is opened for
+                // reading only, so a file locked against reading throws into the catch. Invalid
+                // path characters also throw from FileInfo and land
                 // there.
                 if (!string.IsNullOrWhiteSpace(filePath) && new FileInfo(filePath).Exists)
                 {
@@ -79,12 +80,12 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts
                     XmlSerializer mySerializer = new XmlSerializer(typeof(T2));
 
                     // To read the file, create a FileStream.
-                    using (FileStream myFileStream = new FileStream(filePath, FileMode.Open))
+                    using (FileStream myFileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                     {
                         // Call the Deserialize method and cast to the object type.
                         obj = (T2)mySerializer.Deserialize(myFileStream);
                     }
-                    _genricResult.Add(new Exception() as T1, obj);
+                    _genricResult.Add(Activator.CreateInstance<T1>(), obj);
                     return _genricResult;
                 }
                 else
@@ -97,6 +98,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts
             catch (Exception error)
             {
                 result = error as T1;
+                if (result == null) throw;
                 _genricResult.Add(result, obj);
                 return _genricResult;
             }
