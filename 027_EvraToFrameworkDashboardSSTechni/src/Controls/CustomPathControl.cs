@@ -70,15 +70,18 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.Controls
             set { SetValue(IsForVesselLevelProperty, value); }
         }
         /// <summary>
-        /// Runs when the template is applied and overwrites Data, Fill, Height and Width with the
-        /// minus icon at 8 by 5, replacing anything OnValueChange set before then.
+        /// Runs when the template is applied and sets Data, Fill, Height and Width to the
+        /// minus icon at 8 by 5, then runs the selector again when Value has been set.
         /// </summary>
         public override void OnApplyTemplate()
         {
+            base.OnApplyTemplate();
             Data = FindResource("MinusGeometry") as Geometry;
             Fill = FindResource("BrushBlack") as Brush;
             Height = 8;
             Width = 5;
+            if (DependencyPropertyHelper.GetValueSource(this, ValueProperty).BaseValueSource != BaseValueSource.Default)
+                OnValueChange(this, new DependencyPropertyChangedEventArgs());
         }
         private static void OnValueChange(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
