@@ -645,7 +645,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Activities
         {
             // The rows are copied before ClearOfficeSummarylist resets the collection, because the
             // reset would otherwise empty the source.
-            List<OfficeCustomerFleetMatrix> officeDetails = GetAverageScoreRecordInsertedOfficeList(OfficeSummaryList.ToList());
+            List<OfficeCustomerFleetMatrix> officeDetails = GetAverageScoreRecordInsertedOfficeList(OfficeSummaryList != null ? OfficeSummaryList.ToList() : null);
             ClearOfficeSummarylist();
             ListSortDirection sortDirection = sortDescriptor.SortDirection;
             if (sortDescriptor.Column.SortMemberPath == "OffSummaryMonthlyScore")
@@ -686,7 +686,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Activities
         /// </summary>
         private void RefreshCustomerSummaryList(ColumnSortDescriptor sortDescriptor)
         {
-            List<OfficeCustomerFleetMatrix> customerList = GetAverageScoreRecordInsertedCustomerList(CustomerSummaryList.ToList());
+            List<OfficeCustomerFleetMatrix> customerList = GetAverageScoreRecordInsertedCustomerList(CustomerSummaryList != null ? CustomerSummaryList.ToList() : null);
             ClearCustomerSummaryList();
             ListSortDirection sortDirection = sortDescriptor.SortDirection;
             if (sortDescriptor.Column.SortMemberPath == "OffSummaryMonthlyScore")
@@ -726,7 +726,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Activities
         /// </summary>
         private void RefreshKeyCustomerSummaryList(ColumnSortDescriptor sortDescriptor)
         {
-            List<OfficeCustomerFleetMatrix> keyCustomerList = GetAverageScoreRecordInsertedKeyCustomerList(KeyCustomerSummaryList.ToList());
+            List<OfficeCustomerFleetMatrix> keyCustomerList = GetAverageScoreRecordInsertedKeyCustomerList(KeyCustomerSummaryList != null ? KeyCustomerSummaryList.ToList() : null);
             ClearKeyCustomerSummaryList();
             ListSortDirection sortDirection = sortDescriptor.SortDirection;
 
