@@ -114,8 +114,8 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
             // save.
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
-            // A result of zero covers both cancellation and no rows written, and both are reported
-            // as failure.
+            // A result of zero covers cancellation, a failed call and no rows written, and all are
+            // reported as failure.
             var result = 0;
 
             try
@@ -126,6 +126,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                 }
             }
             catch (OperationCanceledException) { }
+            catch (Exception) { }
             finally
             {
                 RemoveIsBusy();
