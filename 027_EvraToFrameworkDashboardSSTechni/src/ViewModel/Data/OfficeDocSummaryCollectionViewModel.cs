@@ -74,6 +74,10 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
             }
             if (result != null && result.Any())
             {
+                if (this.Items != null && this.Items.Any())
+                {
+                    this.Items.Clear();
+                }
                 // Items are created without dirty tracking, so setting the date below does not
                 // flag them as edited.
                 this.AddRange(result.Select(x => new OfficeDocSummaryDetailsViewModel(x, base.NavigationContext, false))
