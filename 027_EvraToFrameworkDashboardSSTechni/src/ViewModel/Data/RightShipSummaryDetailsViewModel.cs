@@ -189,7 +189,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
         }      
         /// <summary>
         /// Wraps an existing entity, so the base receives false for the new-entity flag. Validation
-        /// rules are registered only on this path.
+        /// rules are registered on this path.
         /// </summary>
         public RightShipSummaryDetailsViewModel(RightShipSummaryDetails entity, INavigationContext context, bool isStartMarkingDirty)
             : base(entity, context, false, isStartMarkingDirty, true)
@@ -204,12 +204,14 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
             
         }
         /// <summary>
-        /// New-entity constructors pass true to the base and do not register validation rules, so
-        /// GHG and value checks are absent for items made this way.
+        /// New-entity constructors pass true to the base and register the same validation rules, so
+        /// GHG and value checks apply to items made this way.
         /// </summary>
         public RightShipSummaryDetailsViewModel(INavigationContext context, bool isStartMarkingDirty)
             : base(new RightShipSummaryDetails(), context, true, isStartMarkingDirty, true)
         {
+
+          AddValidation();
 
         }
         /// <summary>
