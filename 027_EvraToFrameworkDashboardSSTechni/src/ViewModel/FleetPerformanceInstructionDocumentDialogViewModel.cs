@@ -105,6 +105,11 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                 }
             }
             catch (OperationCanceledException) { }
+            catch (Exception)
+            {
+                // A failed call ends with a null return, like a cancelled one.
+                response = null;
+            }
             finally
             {
                 RemoveIsBusy();
