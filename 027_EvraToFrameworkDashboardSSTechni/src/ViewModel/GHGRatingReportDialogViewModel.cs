@@ -64,7 +64,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                         // Written to the field directly, so no second change notification or
                         // recursion is raised. The bound control may still show the picked value
                         // rather than the snapped one.
-                        _selectedDate = DateList.FirstOrDefault(
+                        _selectedDate = DateList?.FirstOrDefault(
                             x => x.GetValueOrDefault().Month == value.GetValueOrDefault().Month
                             && x.GetValueOrDefault().Year == value.GetValueOrDefault().Year);
                     }
@@ -622,7 +622,12 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                 }
                 // An empty or whitespace id is treated as failure. Only a real id is passed on to
                 // the download queue.
-                _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateShipsureMIReportRequest(reportRequest, token);
+                try
+                {
+                    _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateShipsureMIReportRequest(reportRequest, token);
+                }
+                catch (OperationCanceledException) { return; }
+                catch (Exception) { _reportRequestId = null; }
                 if (string.IsNullOrWhiteSpace(_reportRequestId))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Error, "Error occurred while generating report, please try again later.");
