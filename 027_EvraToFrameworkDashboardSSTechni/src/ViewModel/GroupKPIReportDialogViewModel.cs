@@ -287,7 +287,14 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                     
                 }
                 // An empty or whitespace id is treated as a failed queue request.
-                _reportRequestId = await base.VMService.DataService.SSSharedAPI.InitiateShipsureMIReportRequest(reportRequest, token);
+                try
+                {
+                    _reportRequestId = await base.VMService.DataService.SSSharedAPI.InitiateShipsureMIReportRequest(reportRequest, token);
+                }
+                catch (Exception)
+                {
+                    _reportRequestId = null;
+                }
                 if (string.IsNullOrWhiteSpace(_reportRequestId))
                     base.VMService.DialogService.AlertOnUI(MessageType.Error, "Error occurred while generating report, please try again later.");
                 else
