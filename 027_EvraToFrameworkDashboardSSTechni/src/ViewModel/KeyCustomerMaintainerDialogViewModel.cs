@@ -230,6 +230,10 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                 catch (OperationCanceledException)
                 {
                 }
+                catch (Exception)
+                {
+                    result = false;
+                }
                 finally
                 {
                     RemoveIsBusy();
