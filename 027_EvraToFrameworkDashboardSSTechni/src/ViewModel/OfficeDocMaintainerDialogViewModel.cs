@@ -256,10 +256,10 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
         /// </summary>
         private async void Save()
         {
-            if (this.Validate())
+            if (this.Validate() && OfficeDocCollection != null)
             {
                 // Save sends OfficeDocCollection as it stands; SaveAsync enumerates it, so a null
-                // collection is not expected here.
+                // collection is not sent.
                 bool result = await SaveAsync(OfficeDocCollection);
                 if (result)
                 {
