@@ -259,9 +259,26 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                         }
                     }
 
-                // This call sits outside the try block, so a cancellation here is not caught and
-                // propagates out of the async void handler.
-                _reportRequestId = await this.VMService.DataService.SSSharedAPI.InitiateShipsureMIReportRequest(reportRequest, token);
+                // The request is sent while busy; a cancellation ends quietly and a failure
+                // leaves no request id.
+                this.AddIsBusy();
+                try
+                {
+                    _reportRequestId = await this.VMService.DataService.SSSharedAPI.InitiateShipsureMIReportRequest(reportRequest, token);
+                }
+                catch (OperationCanceledException)
+                {
+                    //enOperation cancelled.
+                    return;
+                }
+                catch (Exception)
+                {
+                    _reportRequestId = null;
+                }
+                finally
+                {
+                    this.RemoveIsBusy();
+                }
 
                     // An empty or whitespace id means the request was not queued.
                     if (string.IsNullOrWhiteSpace(_reportRequestId))
