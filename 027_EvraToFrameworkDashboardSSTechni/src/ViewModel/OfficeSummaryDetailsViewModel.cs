@@ -1375,7 +1375,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
             {
                 // The refresh date is taken from the first row that carries one. Rows without a
                 // date are skipped.
-                this.LastRefreshedDate = list.FirstOrDefault(x => x.LastDataRefreshDate.HasValue).LastDataRefreshDate;
+                this.LastRefreshedDate = list.Where(x => x.LastDataRefreshDate.HasValue).Select(x => x.LastDataRefreshDate).FirstOrDefault();
                 // The grids must be cleared before the Set methods run. Otherwise they would
                 // append with AddRange to the existing collections and show rows twice.
                 this.ClearGridDetails();
@@ -1801,8 +1801,8 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                     };
                     InspectionsStartParameters inspectionList = new InspectionsStartParameters
                     {
-                        ToDate = this.LastRefreshedDate,
-                        FromDate = this.LastRefreshedDate.Value.AddYears(-3),
+                        ToDate = this.GetToNavigationDate(),
+                        FromDate = this.GetToNavigationDate().AddYears(-3),
                         VesselId = selectedVessel.VesselId,
                         Filter = vessel,
                         InspectionTypeList = new List<string> { EnumsHelper.GetKeyValue(InspectionTypes.PSC_InspectionDefinency) }
