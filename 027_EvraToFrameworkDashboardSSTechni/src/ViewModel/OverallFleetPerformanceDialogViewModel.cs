@@ -354,9 +354,20 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                     }
                 }
 
-                // This call is not inside a try block, so a cancellation or service exception
-                // propagates out of the async void PrintPDF.
-                _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateShipsureMIReportRequest(reportRequest, token);
+                // A cancellation ends the print quietly; a service exception leaves the request id
+                // blank so the failure alert is shown.
+                try
+                {
+                    _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateShipsureMIReportRequest(reportRequest, token);
+                }
+                catch (OperationCanceledException)
+                {
+                    return;
+                }
+                catch (Exception)
+                {
+                    _reportRequestId = null;
+                }
 
                 // A blank request id is treated as failure, and no queue message is sent.
                 if (string.IsNullOrWhiteSpace(_reportRequestId))
@@ -417,9 +428,9 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                 {
                     try
                     {
-                        // OpenWrite does not truncate, so if the new workbook is smaller than an
-                        // existing file at that path, old bytes stay after it.
-                        using (var stream = System.IO.File.OpenWrite(customFilePath))
+                        // Create truncates any existing file at that path before the workbook is
+                        // written.
+                        using (var stream = System.IO.File.Create(customFilePath))
                         {
                             var workbook = CreateWorkbook(officeDetails, fleetDetails);
                             xlsxFormatProvider.Export(workbook, stream);
