@@ -104,10 +104,11 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
         {
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
-            // Both loads run in parallel under one token. GetMonthList sets SelectedDate, which
-            // builds the collection with _ghgRatingValidationString, so if the months arrive
-            // before the ratings, the collection gets the old or null pattern.
-            await Task.WhenAll(GetGhgRating(token), GetMonthList(token));
+            // Both loads run in turn under one token. GetMonthList sets SelectedDate, which
+            // builds the collection with _ghgRatingValidationString, so the ratings are loaded
+            // first and the collection gets the current pattern.
+            await GetGhgRating(token);
+            await GetMonthList(token);
         }
 
         private async Task GetGhgRating(CancellationToken token)
@@ -205,10 +206,10 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
 
         private bool CheckIfAllColumnsExists<T>(List<T> listOne, List<T> listTwo)
         {
-            // True when every name in listTwo also appears in listOne, so it is the sheet's
-            // headers that must be a subset of the expected names. Extra or renamed sheet columns
-            // fail; a sheet missing some expected headers still passes.
-            return !listTwo.Except(listOne).Any();
+            // True when every name in listTwo also appears in listOne and the reverse, so the
+            // sheet's headers must match the expected names. Extra, renamed or missing sheet
+            // columns fail.
+            return !listTwo.Except(listOne).Any() && !listOne.Except(listTwo).Any();
         }
 
         /// <summary>
@@ -513,9 +514,12 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                     worksheet.Cells[nextRowIndex, columnIndex].SetHorizontalAlignment(RadHorizontalAlignment.Center);
 
 
-                    // Missing values are exported as 0, so after a round trip a null becomes 0
-                    // rather than staying empty.
-                    worksheet.Cells[nextRowIndex, ++columnIndex].SetValue(item.RightShipValue.HasValue ? Math.Round((double)item.RightShipValue,2) : 0);
+                    // Missing values are left blank, so after a round trip a null stays empty.
+                    ++columnIndex;
+                    if (item.RightShipValue.HasValue)
+                    {
+                        worksheet.Cells[nextRowIndex, columnIndex].SetValue(Math.Round((double)item.RightShipValue,2));
+                    }
                     worksheet.Cells[nextRowIndex, columnIndex].SetHorizontalAlignment(RadHorizontalAlignment.Right);
                     // Unlocking per cell keeps these columns editable after the column-wide lock
                     // and protection.
@@ -587,7 +591,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                         data = ConvertExcelToDataTable(worksheet);
                         List<RightShipSummaryDetails> list = SetGridDetails(data);
 
-                        if (list != null && list.Any())
+                        if (list != null && list.Any() && RightShipCollection != null)
                         {
                             if (RightShipCollection != null && RightShipCollection.Any())
                             {
