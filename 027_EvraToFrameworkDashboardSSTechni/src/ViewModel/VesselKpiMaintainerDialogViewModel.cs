@@ -148,7 +148,14 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
         {
             if (Validate())
             {
-                var result = await SaveAsync(VesselKpiCollection);
+                var result = false;
+                try
+                {
+                    result = await SaveAsync(VesselKpiCollection);
+                }
+                catch (Exception)
+                {
+                }
                 if (result)
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Info,
