@@ -153,6 +153,11 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                     // could not be written is never opened.
                     return;
                 }
+                catch (UnauthorizedAccessException ex)
+                {
+                    ServiceLocator.Current.GetInstance<ILoggerService>().Error("Access to the file is denied.", ex.Message, ex, false, "");
+                    return;
+                }
             }
             else
             {
