@@ -601,9 +601,9 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             {
                 try
                 {
-                    // File.OpenWrite does not truncate, so overwriting a larger existing file can
-                    // leave trailing bytes behind.
-                    using (var stream = File.OpenWrite(customFilePath))
+                    // File.Create truncates an existing file, so no bytes from an older file
+                    // remain.
+                    using (var stream = File.Create(customFilePath))
                     {
                         // Exports the view, so the current sorting and filtering decide the order
                         // and content of the rows.
@@ -1035,7 +1035,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                     }
 
                     //For 2nd Review, we need to check whether overlap exists on given berth for the selected date range
-                    isOverlapLocalServiceRecordsExists = overlapFromServiceRecords != null && overlapFromServiceRecords.Where(x => x.StartDate <= crewData.ServiceEndDate.Value.Date && crewData.PlannedToJoinOn.Value.Date <= x.ContractEndDate && !x.ServiceId.Equals(crewData.ServiceId) && (x.PlanningStatusId == EnumsHelper.GetKeyValue(CrewPlanningStatus.APPROVED) || x.PlanningStatusId == EnumsHelper.GetKeyValue(CrewPlanningStatus.READY)) && x.SvlId == crewData.BerthId &&
+                    isOverlapLocalServiceRecordsExists = overlapFromServiceRecords != null && crewData.ServiceEndDate.HasValue && overlapFromServiceRecords.Where(x => x.StartDate <= crewData.ServiceEndDate.Value.Date && crewData.PlannedToJoinOn.Value.Date <= x.ContractEndDate && !x.ServiceId.Equals(crewData.ServiceId) && (x.PlanningStatusId == EnumsHelper.GetKeyValue(CrewPlanningStatus.APPROVED) || x.PlanningStatusId == EnumsHelper.GetKeyValue(CrewPlanningStatus.READY)) && x.SvlId == crewData.BerthId &&
                         ((x.StartDate < crewData.PlannedToJoinOn.Value.Date && Math.Abs((crewData.PlannedToJoinOn.Value.Date - x.ContractEndDate).Days) > _crewOverlapGracePeriod) ||
                             (x.ContractEndDate > crewData.ServiceEndDate.Value.Date && Math.Abs((crewData.ServiceEndDate.Value.Date - x.StartDate).Days) > _crewOverlapGracePeriod))).Any();
                     if (isOverlapLocalServiceRecordsExists)
