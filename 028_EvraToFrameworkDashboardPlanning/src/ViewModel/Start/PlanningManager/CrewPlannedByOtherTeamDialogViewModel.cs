@@ -49,18 +49,19 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                 catch (OperationCanceledException)
                 {
                 }
-
-                // Not in a finally block, so any exception other than cancellation leaves the busy
-                // count raised.
-                RemoveIsBusy();
+                catch (Exception)
+                {
+                }
+                finally
+                {
+                    // In a finally block, so the busy count is lowered whatever the outcome.
+                    RemoveIsBusy();
+                }
             }
 
-            // An empty or null result does not replace the current list, so stale rows from an
-            // earlier load remain.
-            if (tempCrewPlannedByOtherTeamList != null && tempCrewPlannedByOtherTeamList.Any())
-            {
-                CrewPlannedByOtherTeamList = tempCrewPlannedByOtherTeamList.Select(x => new PMCrewPlannedByOtherCellViewModel(x, NavigationContext, false)).OrderBy(x => x.CrewFullName).ToList();
-            }
+            // An empty or null result replaces the current list with an empty one, so no rows
+            // from an earlier load remain.
+            CrewPlannedByOtherTeamList = (tempCrewPlannedByOtherTeamList ?? new List<Contracts.Custom.Crew.PMCrewPlannedByOtherCell>()).Select(x => new PMCrewPlannedByOtherCellViewModel(x, NavigationContext, false)).OrderBy(x => x.CrewFullName).ToList();
         }
 
         protected override async void Refresh(object parameter)
