@@ -199,12 +199,13 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                     await FetchUserBerthAccessListAsync(
                         SelectedItems.First().OnBoardVesselId);
                 // Only rights for the selected berths are checked, and each of them must grant
-                // crew change. If no right matches any selected berth, All over the empty set is
-                // true and the user may go ahead.
+                // crew change. At least one right must match a selected berth.
                 var canTPAClientUseAccessCrewChange = berthAccessRights == null || !berthAccessRights.Any() ||
                                                       berthAccessRights.Where(x =>
                                                           SelectedItems.Select(y =>
-                                                              y.BerthId).Contains(x.BerthId)).All(x => x.HasCrewChangeAccess);
+                                                              y.BerthId).Contains(x.BerthId)).All(x => x.HasCrewChangeAccess) &&
+                                                      berthAccessRights.Any(x =>
+                                                          SelectedItems.Select(y => y.BerthId).Contains(x.BerthId));
                 if (!canTPAClientUseAccessCrewChange)
                 {
                     VMService.DialogService.Alert(
