@@ -395,9 +395,8 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                                                                                          };
 
                 // A crew member whose active status blocks planning is stopped with an alert,
-                // unless the current status is Cancelled or PlanProposedAccepted. The check uses
-                // the row's current status, not the new one.
-                if (!serviceDetailsToUpdate.IsPlanningApplicable && !excludePlanningStatusListForIsPlanningApplicable.Contains(serviceDetailsToUpdate.ReliverPlanningStatus))
+                // unless the new status is Cancelled or PlanProposedAccepted.
+                if (!serviceDetailsToUpdate.IsPlanningApplicable && !excludePlanningStatusListForIsPlanningApplicable.Contains(EnumsHelper.GetKeyValue(newCrewPlanningStatus)))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Information, "Selected seafarer's active status is not valid for planning. Please change this to unrestricted status in order to plan. \n" +
                     "(e.g.Vacation, Applicant.etc.)");
