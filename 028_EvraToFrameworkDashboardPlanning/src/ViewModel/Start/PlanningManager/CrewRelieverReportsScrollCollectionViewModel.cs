@@ -189,9 +189,9 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             {
                 try
                 {
-                    // File.OpenWrite does not truncate an existing file, so if a shorter export
-                    // overwrites a longer file, bytes past the new end stay in it.
-                    using (FileStream stream = File.OpenWrite(customFilePath))
+                    // File.Create truncates an existing file, so if a shorter export overwrites
+                    // a longer file, no bytes past the new end stay in it.
+                    using (FileStream stream = File.Create(customFilePath))
                     {
                         Workbook workbook = CreateWorkbook(relieverReportResultList);                    
                         formatProvider.Export(workbook, stream);
