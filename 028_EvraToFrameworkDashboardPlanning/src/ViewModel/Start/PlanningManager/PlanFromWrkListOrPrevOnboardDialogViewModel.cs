@@ -378,6 +378,8 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                 RemoveIsBusy();
             }
             List<CrewListDetailViewModel> Temp = new List<CrewListDetailViewModel>();
+            if (data == null || !data.Any())
+                PreviouslyOnBoardCrewList = new List<CrewListDetailViewModel>();
             // Creates the view models
             if (data != null && data.Any())
             {
@@ -403,7 +405,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                     foreach (var x in val)
                     {
                         if (x.ServiceActiveStatusId != Convert.ToInt32(EnumsHelper.GetKeyValue(CrewServiceActiveStatus.Active)))
-                            obj.PreviouslyOnboardDates.Add(new Tuple<DateTime?, DateTime?, int>(x.CrewSignOn, x.CrewDueRelief, Convert.ToInt32((x.CrewDueRelief.Value.Subtract(x.CrewSignOn.Value).TotalDays))));
+                            obj.PreviouslyOnboardDates.Add(new Tuple<DateTime?, DateTime?, int>(x.CrewSignOn, x.CrewDueRelief, Convert.ToInt32(((x.CrewDueRelief - x.CrewSignOn)?.TotalDays ?? 0))));
                     }
                     // The count is the number of earlier service periods shown for the crew. A
                     // crew with zero periods has the indicator hidden.
