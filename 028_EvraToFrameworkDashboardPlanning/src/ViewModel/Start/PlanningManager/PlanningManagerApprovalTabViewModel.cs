@@ -378,8 +378,8 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             if (ApprovalTypeLookUp == null)
             {
                 List<PlanningApprovalTypeLookup> approvalTypeLookupList = null;
-                // ApprovalTypeLookUp is not replaced when the items arrive. They are added in
-                // place with AddRange, so this setter raises no change notification for them.
+                // ApprovalTypeLookUp is replaced with a new list when the items arrive, so the
+                // setter raises a change notification for them.
                 ApprovalTypeLookUp = new List<Lookup>();
                 AddIsBusy();
                 try
@@ -394,7 +394,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
 
                 if (approvalTypeLookupList != null && approvalTypeLookupList.Any())
                 {
-                    this.ApprovalTypeLookUp.AddRange(approvalTypeLookupList.Select(x => new Lookup() { Identifier = x.ApprovalTypeId, Description = x.ApprovalTypeDescription }));
+                    this.ApprovalTypeLookUp = approvalTypeLookupList.Select(x => new Lookup() { Identifier = x.ApprovalTypeId, Description = x.ApprovalTypeDescription }).ToList();
                 }
             }
         }
