@@ -37,7 +37,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             get
             {
                 // The date in the name is local time, day first.
-                return "NanManagerDetails_" + DateTime.Now.ToString("dd/MM/yyyy");
+                return "NanManagerDetails_" + DateTime.Now.ToString("dd-MM-yyyy");
             }
         }
         private CrewServicePlannedDetailCollectionViewModel _crewServicePlannedDetailList;
@@ -548,8 +548,15 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
 
                 // After a merge the total is the local row count, not a server count.
                 CrewServicePlannedDetailList.TotalResultCount = CrewServicePlannedDetailList.Count;
-                HeaderSummary = await VMService.DataService.CrewingDataserviceAPI.GetNANManagerHeaderSummary(
-                    string.IsNullOrWhiteSpace(SelectedPlanningCell) ? null : new List<string> { SelectedPlanningCell }, SelectedCmpCell, GetCurrentCancellationToken());
+                try
+                {
+                    HeaderSummary = await VMService.DataService.CrewingDataserviceAPI.GetNANManagerHeaderSummary(
+                        string.IsNullOrWhiteSpace(SelectedPlanningCell) ? null : new List<string> { SelectedPlanningCell }, SelectedCmpCell, GetCurrentCancellationToken());
+                }
+                catch (Exception)
+                {
+                    return;
+                }
             }
         }
         private void GetLOIStatusSearchList()
