@@ -566,11 +566,12 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                 // isExtension is always true here.
                 await GetContractOverdueDetailsByPoolId(0, isExtension);
             }
-            // This runs after the awaited load and also when the message or its item is null, so
-            // _vesselId is always null once this handler returns. The next message's VesselId is
-            // therefore compared with null at the toggle check, while _selectedFlag keeps its last
-            // value.
-            _vesselId = null;
+            else
+            {
+                // This runs only when the message or its item is null, so a valid selection keeps
+                // its stored vessel id for the toggle check on the next message.
+                _vesselId = null;
+            }
         }
 
 

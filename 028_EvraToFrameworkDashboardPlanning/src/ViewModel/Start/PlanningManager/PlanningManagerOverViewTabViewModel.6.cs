@@ -124,6 +124,9 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             // Cleared before the cell ids change, so travel counts from the previous cell are
             // never shown against the new one.
             ResetTravelSummaryCount();
+            // The vessel list is rebuilt below, so no vessel row stays selected.
+            _vesselId = string.Empty;
+            _selectedFlag = null;
             if (parameter != null)
             {
                 // Blank ids are stored as null. This lets the else-branch below test both ids with
