@@ -70,8 +70,8 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             {
                 this.PlanningFleetCollectionViewModel.Cleanup();
             }
-            // With a null or empty list, the contract counts and percentages keep their previous
-            // values. SummaryDetails below still resets its own totals to zero.
+            // With a null or empty list, the contract counts and percentages are reset to zero.
+            // SummaryDetails below still resets its own totals to zero.
             if (this.VesselPlanningSummaryList != null
                 && this.VesselPlanningSummaryList.Any())
             {
@@ -106,6 +106,16 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                     this.WarningOverduePercentage = 0;
                     this.OneDayOverduePercentage = 0;
                 }
+            }
+            else
+            {
+                this.ContractCriticalOverdueCount = 0;
+                this.ContractWarningOverdueCount = 0;
+                this.ContractOneDayOverdueCount = 0;
+                this.ContractExtensionCount = 0;
+                this.CriticalOverduePercentage = 0;
+                this.WarningOverduePercentage = 0;
+                this.OneDayOverduePercentage = 0;
             }
             this.SummaryDetails(this.VesselPlanningSummaryList);
 
