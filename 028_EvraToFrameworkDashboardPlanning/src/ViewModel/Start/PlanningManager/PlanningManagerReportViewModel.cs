@@ -67,6 +67,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
         private SpecialisedObservableCollection<SearchableDropDownItem> _vesselMappedCellList;
         private List<MenuItem> _unplannedCrewContectMenu;
         private OptimisedRecordLockResponse _lastRecordLockResponse;
+        private bool _recordLockCheckFailed;
         #endregion
         #region "Public Properties"
 
@@ -1186,16 +1187,21 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             {
                 OptimisedRecordLockResponse _optimisedRecordLockResponse = null;
                 _lastRecordLockResponse = null;
+                _recordLockCheckFailed = false;
                 // PlanCrew clears _lastRecordLockResponse first and reads it back after the await,
-                // because the argument passed here cannot carry the response out. A null response
-                // after this call means either "not locked" or "check failed", and both lead on to
-                // the planning dialog.
+                // because the argument passed here cannot carry the response out. A failed check
+                // is reported through _recordLockCheckFailed and does not open the planning dialog.
                 await CheckRecordIslocked(_optimisedRecordLockResponse);
                 _optimisedRecordLockResponse = _lastRecordLockResponse;
 
-                // Planning opens only when no lock response came back. A Confirmed lock shows who
-                // reviews the solution, and any other lock status asks the user to retry later.
-                if (_optimisedRecordLockResponse == null)
+                // Planning opens only when the check completed and no lock response came back. A
+                // Confirmed lock shows who reviews the solution, and any other lock status asks the
+                // user to retry later.
+                if (_recordLockCheckFailed)
+                {
+                    VMService.DialogService.Alert("Unable to verify whether the selected Berth/Slot/Seafarer is reviewed by Optimiser engine. Please try again later.");
+                }
+                else if (_optimisedRecordLockResponse == null)
                 {
                     VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditPlanningDetails(NavigationContext, null, null, item, null);
                 }
@@ -1281,9 +1287,9 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                 AddValidations();
                 _isInitialLoad = false;
             }
-            // This throws if the vessel-mapped cell fetch returned nothing or was cancelled,
-            // because the list is only created when data arrives.
-            VesselMappedCellList.ToList().ForEach(x => x.IsSelected = false);
+            // The list stays null if the vessel-mapped cell fetch returned nothing or was
+            // cancelled, because the list is only created when data arrives.
+            VesselMappedCellList?.ToList().ForEach(x => x.IsSelected = false);
             // A changed planning pool id from the caller overrides the saved selection; otherwise
             // the user's earlier cell choice is put back. An unchanged id with an empty saved
             // selection leaves every cell cleared.
@@ -1383,7 +1389,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
         /// The parameter is only a local slot; the reassignment inside never reaches the caller.
         /// The result comes back through _lastRecordLockResponse, which stays unchanged when
         /// nothing is selected, the crew id is blank or the call throws. Every exception is
-        /// swallowed here, so a failed lock check reads to the caller as "not locked".
+        /// swallowed here, and a failed lock check sets _recordLockCheckFailed for the caller.
         /// </summary>
         public async Task CheckRecordIslocked(OptimisedRecordLockResponse _optimisedRecordLockResponse)
         {
@@ -1404,6 +1410,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                 }
                 catch (Exception)
                 {
+                    _recordLockCheckFailed = true;
                 }
                 finally
                 {
