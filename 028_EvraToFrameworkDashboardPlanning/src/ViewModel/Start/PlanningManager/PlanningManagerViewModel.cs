@@ -492,10 +492,14 @@ public class PlanningManagerViewModel : BaseViewModel
                     /* for initial parameter selection, SelectedTabTitle will be null during refresh stage. But when the tab is changes, that will be necessary due to collection changes in Item Source */
                     if (!string.IsNullOrWhiteSpace(this._refreshParameter.SelectedTabTitle))
                     {
-                        this.Items.ForEach(item => item.IsSelected = false);
-                        // Only the first tab whose title matches the SelectedTabTitle from the
-                        // navigation parameter is selected, after every tab has been deselected.
-                        this.Items.FirstOrDefault(item => item.Title == this._refreshParameter.SelectedTabTitle).IsSelected = true;
+                        var selectedTab = this.Items.FirstOrDefault(item => item.Title == this._refreshParameter.SelectedTabTitle);
+                        if (selectedTab != null)
+                        {
+                            this.Items.ForEach(item => item.IsSelected = false);
+                            // Only the first tab whose title matches the SelectedTabTitle from the
+                            // navigation parameter is selected, after every tab has been deselected.
+                            selectedTab.IsSelected = true;
+                        }
                     }
 
                     this.OnFilterSelectionChanges(true);
