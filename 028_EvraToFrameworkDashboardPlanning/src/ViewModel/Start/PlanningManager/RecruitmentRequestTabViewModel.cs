@@ -449,7 +449,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                 // narrowed to that one requirement.
                 var data = await SearchCrewRequirementDetailAsync(searchRequest, requirementId);
 
-                var selectedRecruitment = data.FirstOrDefault(x => x.RequirementId == requirementId);
+                var selectedRecruitment = data?.FirstOrDefault(x => x.RequirementId == requirementId);
 
                 if (selectedRecruitment == null) return;
 
@@ -1321,7 +1321,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             await GetDropdownCellsList(token);
             // Clears the default cell that the rebuild selected, so that only the parameter or the
             // captured selection applies.
-            PlanningCellList.ToList().ForEach(x => x.IsSelected = false);
+            PlanningCellList?.ToList().ForEach(x => x.IsSelected = false);
             if (parameter != null && parameter.IsPlanningPoolIdChanged)
             {
                 if (!string.IsNullOrWhiteSpace(parameter.PlanningPoolId))
