@@ -26,6 +26,10 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start
         /// </summary>
         public override async Task RefreshAsync(object parameter)
         {
+            if (PlanningManagerDetails != null)
+            {
+                PlanningManagerDetails.Cleanup();
+            }
             PlanningManagerDetails = new PlanningManagerViewModel(NavigationContext);
             await PlanningManagerDetails.RefreshAsync(parameter);
         }
