@@ -559,6 +559,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data
                             .AddEditOfficeMOCTaskBreakdownDetail(request, false, token);
             }
             catch (OperationCanceledException) { }
+            catch (Exception) { }
             finally
             {
                 RemoveIsBusy();
