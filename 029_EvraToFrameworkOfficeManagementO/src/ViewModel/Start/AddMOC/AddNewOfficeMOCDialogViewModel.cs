@@ -608,6 +608,11 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
 
                 if (response.ApproverStakeholderDetail != null)
                 {
+                    if (_isCopyMode)
+                    {
+                        response.ApproverStakeholderDetail.ForEach(x => x.MsaId = null);
+                    }
+
                     if (response.ApproverStakeholderDetail.Any(x => x.MoaId == EnumsHelper.GetKeyValue(MOCApproverType.STAKEHOLDER)))
                     {
                         StakeholderDetailList = new SpecialisedObservableCollection<OfficeMOCApproverStakeholderDetailViewModel>(NavigationContext,
