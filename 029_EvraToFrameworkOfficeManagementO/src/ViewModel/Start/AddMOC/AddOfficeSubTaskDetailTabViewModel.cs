@@ -386,9 +386,9 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
                     _selectedTask = _selectedTask.ChildDetail[i - 1];
                 }
                 // The field was set directly to skip OnSelectedTaskChanged during the walk, so the
-                // change is raised and the number worked out by hand here.
+                // change is raised and the change handler run by hand here.
                 RaisePropertyChanged(() => SelectedTask);
-                SetTaskSequenceNumber();
+                OnSelectedTaskChanged();
             }
         }
 
@@ -444,7 +444,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
                 _selectedTask = _taskLists.FirstOrDefault();
                 RaisePropertyChanged(() => SelectedTask);
             }
-            SetTaskSequenceNumber();
+            OnSelectedTaskChanged();
         }
 
         private async Task GetTaskHierarchy()
