@@ -359,6 +359,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
                     // pointing at it until the view changes the selection.
                     _selectedJSA.Cleanup();
                     _jsaList.Remove(_selectedJSA);
+                    AddIsDirty();
+                    RaiseExternalChanges();
 
                 }
 
