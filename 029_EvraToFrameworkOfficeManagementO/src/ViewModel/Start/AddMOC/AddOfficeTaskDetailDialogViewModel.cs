@@ -111,10 +111,11 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         private void InitialiseTabs()
         {
             if (_detailsTab == null) _detailsTab = new AddOfficeSubTaskDetailTabViewModel(NavigationContext, ID) { ExternalChanges = RaiseCommandChanges };
+            if (_linksTab == null) _linksTab = new AddOfficeSubTaskLinksTabViewModel(NavigationContext) { ExternalChanges = RaiseCommandChanges };
 
-            // The collection is created once and reused across refreshes; it is built only with
-            // the details tab.
-            if (_tabItems == null) TabItems = new TabCollectionViewModel(NavigationContext, true, _detailsTab);
+            // The collection is created once and reused across refreshes; it is built with the
+            // details and links tabs.
+            if (_tabItems == null) TabItems = new TabCollectionViewModel(NavigationContext, true, _detailsTab, _linksTab);
         }
 
         private void RefreshTabs()
