@@ -143,10 +143,18 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
                 };
             }
 
+            if (_linksTab == null)
+            {
+                _linksTab = new AddOfficeTaskLinksTabViewModel(NavigationContext)
+                {
+                    ExternalChanges = RaiseCommandChanges
+                };
+            }
+
             if (_items == null)
             {
                 Items = new TabCollectionViewModel(NavigationContext, true,
-                    _detailsTab);
+                    _detailsTab, _linksTab);
             }
         }
 
