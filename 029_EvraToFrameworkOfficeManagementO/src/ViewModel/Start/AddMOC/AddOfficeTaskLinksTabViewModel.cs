@@ -368,6 +368,9 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
                     // The view model is cleaned up before it is taken out of the list.
                     _selectedJSA.Cleanup();
                     _jsaList.Remove(_selectedJSA);
+
+                    AddIsDirty();
+                    RaiseExternalChanges();
                 }
 
                 if (IsPermitsVisible && _permitList != null && _selectedPermit != null)
