@@ -368,6 +368,10 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
