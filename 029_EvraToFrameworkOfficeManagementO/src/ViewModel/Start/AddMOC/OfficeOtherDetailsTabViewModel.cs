@@ -319,6 +319,15 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         {
             if (SharedObject.ComponentList != null)
             {
+                // Saved rows flagged as removed and not chosen again keep their deleted state.
+                var removedPtrIds = SharedObject.ComponentList.Where(x => x.IsDeleted && !newComponentList.Any(n => n.PtrId == x.PtrId)).Select(x => x.PtrId).ToList();
+                if (SharedObject.Entity.HierarchyExplorerMapping != null)
+                {
+                    foreach (var savedComponent in SharedObject.Entity.HierarchyExplorerMapping.Where(x => removedPtrIds.Contains(x.PtrId)))
+                    {
+                        savedComponent.IsDeleted = true;
+                    }
+                }
                 SharedObject.ComponentList.CleanupItems();
                 SharedObject.ComponentList = null;
             }
