@@ -275,9 +275,9 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
             }
             else if (_permitDetails != null && _requestedTime != null && _requestedDate != null)
             {
-                // Adds only the time of day, so any time component already on _requestedDate is
-                // added to as well.
-                _permitDetails.RequestDate = _requestedDate.Value + _requestedTime.Value.TimeOfDay;
+                // Takes the date part of _requestedDate and the time of day of _requestedTime, so
+                // any time component already on _requestedDate is ignored.
+                _permitDetails.RequestDate = _requestedDate.Value.Date + _requestedTime.Value.TimeOfDay;
             }
         }
 
