@@ -170,6 +170,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeDetail
         {
             // A parameter of any other type becomes null here, and the whole refresh is then
             // skipped.
+            var previousModId = _parameter?.ModId;
             RefreshParameter = parameter as OfficeManagementOfChangeParameter;
             //Set MOCApproval
             if (_parameter != null && !string.IsNullOrWhiteSpace(_parameter.ModId))
@@ -178,13 +179,19 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ChangeDetail
                 // still running for an earlier ModId is signalled to stop.
                 ReleaseCurrentCancelationToken();
 
+                if (previousModId != _parameter.ModId)
+                {
+                    MOCApprovalDetail = null;
+                    CheckList = null;
+                }
+
                 //Get the cancelationtoken for the current Refresh
                 var token = CreateCurrentCancelationToken();
                 // The detail is awaited before the checklist and reason steps because both read
                 // MOCApprovalDetail, which this call replaces.
                 await SetMOCApprovalDetailAsync(_parameter.ModId, token);
                 // If the call was cancelled or returned null, MOCApprovalDetail keeps its previous
-                // value and the checklist is rebuilt from that.
+                // value for the same change (null for a new change) and the checklist is rebuilt from that.
                 if (MOCApprovalDetail is not null)
                     SetCheckList(MOCApprovalDetail?.ApprovalCheckList);
 
