@@ -152,8 +152,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 
                 MocDetail = new OfficeManagementOfChangeDetailViewModel(mocDetails, base.NavigationContext, false);
 
-                // When the detail has no task steps, TaskBreakdownList is not replaced and keeps
-                // whatever it held before.
+                // When the detail has no task steps, TaskBreakdownList is replaced with an empty list.
                 if (MocDetail != null && MocDetail.TaskBreakdownList != null && MocDetail.TaskBreakdownList.Any())
                 {
                     SpecialisedObservableCollection<OfficeMOCTaskBreakDownDetail> taskDetails = new SpecialisedObservableCollection<OfficeMOCTaskBreakDownDetail>(base.NavigationContext, MocDetail.TaskBreakdownList.Where(x => !x.IsDeleted));
@@ -171,6 +170,10 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                         i = i + 1;
                         item.SequenceNo = i;
                     }
+                }
+                else
+                {
+                    TaskBreakdownList = new SpecialisedObservableCollection<OfficeMOCTaskBreakDownDetailViewModel>(base.NavigationContext, Enumerable.Empty<OfficeMOCTaskBreakDownDetailViewModel>());
                 }
                 TemporaryPermanent = MocDetail.IsTemporary ? "Temporary" : "Permanent";
             }
