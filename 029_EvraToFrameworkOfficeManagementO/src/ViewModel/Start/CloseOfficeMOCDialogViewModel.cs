@@ -178,9 +178,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                         closeResponse = await VMService.DataService.OfficeMOCServiceCoreAPI.CloseOfficeChangeRequest(CloseRequest, true, cancelToken);
                     }
                     catch (OperationCanceledException) { } // operation cancelled, don't clean-up the UI.
-                    // This runs after the try, not in a finally, so an exception other than
-                    // cancellation skips it and leaves the busy counter raised.
-                    RemoveIsBusy();
+                    // This runs in a finally, so the busy counter is lowered on every outcome.
+                    finally { RemoveIsBusy(); }
                     // Dirty state is cleared whether the close succeeded or not, and the dialog
                     // closes in both cases.
                     ClearDirty();
