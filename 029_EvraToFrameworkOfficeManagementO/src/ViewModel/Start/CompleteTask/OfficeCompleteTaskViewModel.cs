@@ -347,7 +347,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.CompleteTask
             {
                 // The checklist rows call RaiseCommandChanges when they are edited, so ticking a
                 // box can enable Save.
-                if (result.TaskDocumentChecklist != null && result.TaskDocumentChecklist.Any())
+                if (result.TaskDocumentChecklist != null && result.TaskDocumentChecklist.Any() && _checkList != null)
                 {
                     CheckList.AddRange(result.TaskDocumentChecklist.Select(doc => new OfficeMocTaskDocumentChecklistViewModel(doc, NavigationContext)
                     {
@@ -486,7 +486,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.CompleteTask
                 RemoveIsBusy();
             }
 
-            if (result != null && result.Any())
+            if (result != null && result.Any() && _permitList != null)
             {
                 PermitList.AddRange(result.Select(permit => new OfficeMOCTaskPermitViewModel(permit, NavigationContext)));
             }
@@ -709,8 +709,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.CompleteTask
                 if (jsa.Entity.JsaPermitList != null && jsa.Entity.JsaPermitList.Any() && _permitList != null)
                 {
                     // JSA permits get the JSA permit's JslId as MtpId, so both Unlink and the
-                    // attachment upload treat them as already saved. RequestDate reads
-                    // PermitRequestDateTime.Value, which throws if that date is null.
+                    // attachment upload treat them as already saved. RequestDate falls back to
+                    // the default date when PermitRequestDateTime is null.
                     _permitList.AddRange(jsa.Entity.JsaPermitList.Select(permit => new OfficeMOCTaskPermitViewModel(
                         new OfficeMOCTaskPermit
                         {
@@ -718,7 +718,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.CompleteTask
                             PermitDescription = permit.Other,
                             PermitNumber = permit.PermitNumber,
                             PermitType = permit.AttributeName,
-                            RequestDate = permit.PermitRequestDateTime.Value,
+                            RequestDate = permit.PermitRequestDateTime.GetValueOrDefault(),
                             ValidFromDate = permit.ValidityFromDateTime,
                             ValidToDate = permit.ValidityToDateTime,
                             MtpId = permit.JslId,
@@ -737,6 +737,10 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.CompleteTask
             {
                 JSAList = new SpecialisedObservableCollection<LinkedJsaDetailViewModel>(NavigationContext);
             }
+            else
+            {
+                _jsaList.Clear();
+            }
         }
 
         private void InitialisePermitList()
@@ -748,6 +752,10 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.CompleteTask
                     ExternalChanges = RaiseCommandChanges
                 };
             }
+            else
+            {
+                _permitList.Clear();
+            }
         }
 
         private void InitialiseCheckList()
@@ -755,6 +763,10 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.CompleteTask
             if (_checkList == null)
             {
                 CheckList = new SpecialisedObservableCollection<OfficeMocTaskDocumentChecklistViewModel>(NavigationContext);
+            }
+            else
+            {
+                _checkList.Clear();
             }
         }
 
