@@ -227,9 +227,9 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EditTaskDeta
 
             if (result != null && result.OperationSuccess)
             {
-                // Permits are taken from the first returned item only; an empty result list would
-                // throw here.
-                await UploadAttachmentsAsync(result: result.Result, permits: result.Result.FirstOrDefault().TaskPermits);
+                // Permits are taken from the first returned item only; an empty result list gives
+                // no permits.
+                await UploadAttachmentsAsync(result: result.Result, permits: result.Result?.FirstOrDefault()?.TaskPermits);
                 VMService.DialogService.AlertOnUI(Common.Model.MessageType.Info, "Task updated sucessfully");
 
                 // The token is prefixed with the parent id so only the owning screen refreshes its
