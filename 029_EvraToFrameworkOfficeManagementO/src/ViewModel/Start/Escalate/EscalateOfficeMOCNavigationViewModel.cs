@@ -191,9 +191,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Escalate
                                 }
                                
                             }
-                            // Risk assessments are appended and the list is not replaced, so
-                            // pressing Escalate twice before the close adds the same assessments
-                            // again.
+                            // Risk assessments are appended and the list is not replaced; only
+                            // assessments not already in the list are added.
                             if (esc.Entity.EscalateRiskAssessmentList == null)
                             {
                                 esc.Entity.EscalateRiskAssessmentList = new List<OfficeMOCRiskAssessmentDetail>();
@@ -201,7 +200,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Escalate
 
                             if (esc.RiskAssessmentList != null)
                             {
-                                esc.Entity.EscalateRiskAssessmentList.AddRange(esc.RiskAssessmentList.Select(y => y.Entity).ToList());
+                                esc.Entity.EscalateRiskAssessmentList.AddRange(esc.RiskAssessmentList.Select(y => y.Entity).Where(e => !esc.Entity.EscalateRiskAssessmentList.Contains(e)).ToList());
                             }
                         }
 
