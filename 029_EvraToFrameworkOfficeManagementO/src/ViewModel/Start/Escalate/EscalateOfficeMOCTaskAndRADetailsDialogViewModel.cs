@@ -1154,6 +1154,10 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Escalate
                         {
                             task.IsDeleted = true;
                         }
+                        else
+                        {
+                            task.IsDeleted = false;
+                        }
                     });
                 }
             }
