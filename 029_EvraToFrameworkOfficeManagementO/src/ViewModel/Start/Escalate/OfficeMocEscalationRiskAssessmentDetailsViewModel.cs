@@ -202,9 +202,13 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Escalate
                 }
             }
             // This runs whether or not new data arrived. SetWorkActivityDetails appends to
-            // WorkActivityList rather than replacing it.
+            // WorkActivityList rather than replacing it, so the existing entries are cleared first.
             if (_riskAssessmentList != null && _riskAssessmentList.Any())
             {
+                if (WorkActivityList != null)
+                {
+                    WorkActivityList.Clear();
+                }
                 SetWorkActivityDetails(_riskAssessmentList);
             }
             // This runs after the activities are loaded, because it labels an entry that must
