@@ -202,8 +202,12 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.EscalationAn
                     {
                         // Wrapping the entity in a new view model gives changeState a separate
                         // instance from the one held in StatusTrackerDetail.
-                        changeState = new OfficeMocStatusDetailViewModel(StatusTrackerDetail.Where(x => x.MOCStatus == DataServices.Shared.Enumerations.Vessel.MOCStatus.InProgress).LastOrDefault().Entity, NavigationContext);
-                        trackerStatus = EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration.TrackerStatus.Complete;
+                        var inProgress = StatusTrackerDetail.Where(x => x.MOCStatus == DataServices.Shared.Enumerations.Vessel.MOCStatus.InProgress).LastOrDefault();
+                        if (inProgress != null)
+                        {
+                            changeState = new OfficeMocStatusDetailViewModel(inProgress.Entity, NavigationContext);
+                            trackerStatus = EvraTo.Framework.OfficeManagementOfChange.ViewModel.Data.Enumeration.TrackerStatus.Complete;
+                        }
                     }
 
                     if (changeState != null)
