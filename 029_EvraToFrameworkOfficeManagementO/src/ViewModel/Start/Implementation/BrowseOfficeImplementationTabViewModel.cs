@@ -269,9 +269,10 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Implementati
             }
             catch (OperationCanceledException)
             { }
-            // This sits outside a finally block, so a failure other than cancellation skips it and
-            // leaves the busy counter raised.
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             RaiseCommandChanges();
         }
@@ -398,12 +399,13 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Implementati
             if (response != null)
             {
                 MocImplementationDetail = response;
-                // The crew list is filled only on the first successful load; later refreshes
-                // replace MocImplementationDetail but keep the old crew. Entries marked deleted
-                // are filtered out after they are wrapped.
-                if (CrewList == null)
-                    CrewList = new SpecialisedObservableCollection<OfficeMocCrewDetailViewModel>(NavigationContext,
-                        MocImplementationDetail.MocCrew.Select(x => new OfficeMocCrewDetailViewModel(x, NavigationContext)).Where(x => !x.IsDeleted));
+                // The crew list is rebuilt on every successful load and the previous one is
+                // cleaned up. Entries marked deleted are filtered out after they are wrapped.
+                var previousCrewList = CrewList;
+                CrewList = new SpecialisedObservableCollection<OfficeMocCrewDetailViewModel>(NavigationContext,
+                    MocImplementationDetail.MocCrew.Select(x => new OfficeMocCrewDetailViewModel(x, NavigationContext)).Where(x => !x.IsDeleted));
+                if (previousCrewList != null)
+                    previousCrewList.Cleanup();
 
                 // The flag is true only if the checklist item with this id exists and is checked.
                 // If the item is missing, the flag is false.
