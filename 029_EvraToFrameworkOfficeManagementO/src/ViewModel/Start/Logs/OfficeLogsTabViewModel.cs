@@ -93,9 +93,16 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Logs
                 }
             }
             catch (OperationCanceledException) { }
-            // Not in a finally block; a non-cancellation exception skips this and leaves the busy
-            // counter raised.
-            RemoveIsBusy();
+            catch (Exception ex)
+            {
+                // A failed request keeps the previous list, and the user is told.
+                VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, ex.Message);
+            }
+            finally
+            {
+                // Always lowers the busy counter raised above.
+                RemoveIsBusy();
+            }
         }
         #endregion
 
