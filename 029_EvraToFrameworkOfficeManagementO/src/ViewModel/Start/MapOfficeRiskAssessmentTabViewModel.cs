@@ -134,8 +134,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         private async Task GetHazardAdditionalDetail(string hazardId, CancellationToken token)
         {
             AddIsBusy();
-            // When the call is cancelled, result keeps this empty instance. Because it is not
-            // null, a SelectedHazard is still built from it and broadcast.
+            // When the call is cancelled, result is set to null, so no SelectedHazard is built
+            // or broadcast.
             OfficeMOCHazardDetail result = new OfficeMOCHazardDetail();
             try
             {
@@ -143,6 +143,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
             }
             catch (OperationCanceledException)
             {
+                result = null;
             }
             finally
             {
