@@ -169,7 +169,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.MapRA
                                 Icon = new ResourceIcon("DeleteGeometry")
                             });
                         }
-                        else if (string.IsNullOrWhiteSpace(SelectedWorkActivity.RiskArea))
+                        else if (string.IsNullOrWhiteSpace(SelectedWorkActivity.RiskArea) && SelectedWorkActivity.ParentId != "AdditionalHazard")
                         {
                             if (DetailsView != null && DetailsView.ShowDetailsMenu != null)
                             {
@@ -177,7 +177,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.MapRA
                                 DetailsView.ShowDetailsMenu.ToList());
                             }
                         }
-                        else if (!string.IsNullOrWhiteSpace(SelectedWorkActivity.RiskArea) && SelectedWorkActivity.RiskArea.Equals("AdditionalHazard")
+                        else if (string.IsNullOrWhiteSpace(SelectedWorkActivity.RiskArea) && SelectedWorkActivity.ParentId == "AdditionalHazard"
                                 && SelectedWorkActivity.Hazards == null)
                         {
                             MasterContextMenu.Add(new MenuItem
@@ -587,6 +587,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.MapRA
                             officeMocFcm.AdditionalControlRARNumber = added.AdditionalControlRARNumber;
                             officeMocFcm.FurtherRisk = added.FurtherRisk;
                             officeMocFcm.MohId = SelectedWorkActivity.MohId;
+                            officeMocFcm.MfmId = added.AdditionalControlMeasureId;
                             officeMocFcm.ReviewDate = added.ReviewDate;
                             officeMocFcm.UpdatedBy = added.UpdatedBy;
                             officeMocFcm.UpdatedSite = added.UpdatedSite;
@@ -647,13 +648,12 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.MapRA
             {
                 if (IsActivated)
                 {
-                    // Deactivating is allowed when any additional-hazard group exists, or when any
-                    // RA has more than one active hazard, or when the selected RA does. This stops
-                    // the last active hazard of a mapped RA from being switched off.
+                    // Deactivating is allowed only when the selected RA has more than one active
+                    // hazard. This stops the last active hazard of a mapped RA from being switched off.
                     // FirstOrDefault on the selected RagId throws if no undeleted row matches.
-                    if ((WorkActivityList.Any(x => x.RiskArea == "AdditionalHazard")
-                        || WorkActivityList.Where(x => x.RiskArea != "AdditionalHazard" && x.IsDeleted == false && x.ActiveHazards.Count > 1).Count() > 0
-                        || WorkActivityList.Where(x => x.RagId == SelectedWorkActivity.RagId && x.IsDeleted == false).FirstOrDefault().ActiveHazards.Count > 1)
+                    if (((WorkActivityList.Any(x => x.RiskArea == "AdditionalHazard")
+                        || WorkActivityList.Where(x => x.RiskArea != "AdditionalHazard" && x.IsDeleted == false && x.ActiveHazards.Count > 1).Count() > 0)
+                        && WorkActivityList.Where(x => x.RagId == SelectedWorkActivity.RagId && x.IsDeleted == false).FirstOrDefault().ActiveHazards.Count > 1)
                         )
                     {
                         // The status changes only inside the callback once the user confirms. A
@@ -1606,7 +1606,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.MapRA
                             // Only active hazards count toward the overall maximum. Hazards are
                             // read from Hazards, not ActiveHazards, so the HazardActive flag does
                             // the filtering.
-                            if (count < Convert.ToInt32(Hazards.RiskFactorDescription.Substring(0, 1)) && Hazards.HazardActive)
+                            if (!string.IsNullOrWhiteSpace(Hazards.RiskFactorDescription) && count < Convert.ToInt32(Hazards.RiskFactorDescription.Substring(0, 1)) && Hazards.HazardActive)
                             {
                                 count = Convert.ToInt32(Hazards.RiskFactorDescription.Substring(0, 1));
                                 RiskDesription = Hazards.RiskFactorDescription;
@@ -1699,11 +1699,11 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.MapRA
                             HazardNum++;
                             hazard.HazardNumber = HazardNum;
 
-                            // An empty description adds 0 to the sum, but the maximum check on the
-                            // next line still throws for it.
+                            // An empty description adds 0 to the sum and is skipped by the maximum
+                            // check on the next line.
                             Sum += string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) ? 0 : Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
 
-                            if (MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
+                            if (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) && MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
                             {
                                 MaxCount = Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                                 MaxCountDescription = hazard.RiskFactorDescription;
