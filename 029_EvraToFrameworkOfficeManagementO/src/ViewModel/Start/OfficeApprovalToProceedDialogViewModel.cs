@@ -337,12 +337,17 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         private async Task SaveAsync()
         {
             AddIsBusy();
-            await _approveTab.SaveMOCApprovalDetailAsync();
-            // Other views are told to reload this request once the approve tab has saved.
-            Messenger.Default.Send(_response.ModId, "ModIdStatusUpdated");
-            // The busy count is released only after a normal save; an exception from the approve
-            // tab leaves it raised.
-            RemoveIsBusy();
+            try
+            {
+                await _approveTab.SaveMOCApprovalDetailAsync();
+                // Other views are told to reload this request once the approve tab has saved.
+                Messenger.Default.Send(_response.ModId, "ModIdStatusUpdated");
+            }
+            finally
+            {
+                // The busy count is released even when the approve tab throws.
+                RemoveIsBusy();
+            }
         }
 
         /// <summary>
