@@ -400,10 +400,10 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                 {
                     ClearIsBusy();
                 }
-                // The combined result is true when either upload succeeds, so one failed
-                // collection still reports success if the other one uploaded. A cancelled upload
+                // The combined result is true only when both uploads succeed, so one failed
+                // collection reports failure. A cancelled upload
                 // leaves its flag false.
-                onCompleted?.Invoke(isManualDrawingDocsSuccessful || isTrainingDocsSuccessfull);
+                onCompleted?.Invoke(isManualDrawingDocsSuccessful && isTrainingDocsSuccessfull);
             }
             else
             {
@@ -432,12 +432,12 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         }
 
         /// <summary>
-        /// This expects CheckList and MOCApprovalDetail to be set. It is called only from a
+        /// This expects MOCApprovalDetail to be set; CheckList may be null. It is called only from a
         /// successful save path after Refresh.
         /// </summary>
         private void ClearIsAllDirty()
         {
-            CheckList.ForEach(obj => obj.ClearIsDirty());
+            CheckList?.ForEach(obj => obj.ClearIsDirty());
             MOCApprovalDetail.ClearIsDirty();
             if (ManualDrawingDocs != null)
             {
