@@ -200,8 +200,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 
                 MocDetail = new OfficeManagementOfChangeDetailViewModel(mocDetails, NavigationContext,false);
 
-                // When the task list is null or empty, TaskBreakdownList is not replaced, so it
-                // keeps the steps from the previous change.
+                // When the task list is null or empty, TaskBreakdownList is replaced with an empty
+                // list.
                 if (MocDetail != null && MocDetail.TaskBreakdownList != null && MocDetail.TaskBreakdownList.Any())
                 {
                     // Deleted steps are dropped here, and the filter is applied again on the next
@@ -218,6 +218,10 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                         i++;
                         item.SequenceNo = i;
                     }
+                }
+                else
+                {
+                    TaskBreakdownList = new SpecialisedObservableCollection<OfficeMOCTaskBreakDownDetailViewModel>(NavigationContext, Enumerable.Empty<OfficeMOCTaskBreakDownDetailViewModel>());
                 }
 
                 this.TemporaryPermanent = MocDetail.IsTemporary ? "Temporary" : "Permanent";
