@@ -229,12 +229,18 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         private async Task RefreshAsync()
         {
             AddIsBusy();
-            ReleaseCurrentCancelationToken();
-            var token = CreateCurrentCancelationToken();
-            // Both loads share one token, so a later ReleaseCurrentCancelationToken cancels the
-            // checklist load and the user lookup together.
-            await Task.WhenAll(GetMocAttributesAsync(token), GetUserInformation(token));
-            RemoveIsBusy();
+            try
+            {
+                ReleaseCurrentCancelationToken();
+                var token = CreateCurrentCancelationToken();
+                // Both loads share one token, so a later ReleaseCurrentCancelationToken cancels the
+                // checklist load and the user lookup together.
+                await Task.WhenAll(GetMocAttributesAsync(token), GetUserInformation(token));
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private async Task GetMocAttributesAsync(System.Threading.CancellationToken token)
