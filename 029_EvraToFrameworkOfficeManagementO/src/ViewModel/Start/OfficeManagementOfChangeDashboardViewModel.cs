@@ -461,7 +461,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                 else if (this.SideView.SelectedMenuItem != null)
                 {
                     this.SideView.IsVesselsOpen = false;
-                    if (this.SideView.SelectedMenuItem.Identifier != this.SelectedVessel.Identifier)
+                    if (this.SelectedVessel == null || this.SideView.SelectedMenuItem.Identifier != this.SelectedVessel.Identifier)
                     {
                         this.SelectedVessel = this.SideView.SelectedMenuItem;
                         if (!string.IsNullOrWhiteSpace(this.SelectedVessel.Identifier))
@@ -506,9 +506,15 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                     this.ReleaseCurrentCancelationToken();
                     var canceltoken = this.CreateCurrentCancelationToken();
 
-                    await Task.WhenAll(this.GetVesselManagementOfChange(canceltoken),
-                      GetVesselHeaderDetail(this.VMService.ModuleService.VesselDetails.VesselId, canceltoken));
-                    this.RemoveIsBusy();
+                    try
+                    {
+                        await Task.WhenAll(this.GetVesselManagementOfChange(canceltoken),
+                          GetVesselHeaderDetail(this.VMService.ModuleService.VesselDetails.VesselId, canceltoken));
+                    }
+                    finally
+                    {
+                        this.RemoveIsBusy();
+                    }
                 }
             }
             else
