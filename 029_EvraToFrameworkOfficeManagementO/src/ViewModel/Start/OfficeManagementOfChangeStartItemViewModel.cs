@@ -409,12 +409,12 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
         }
 
         /// <summary>
-        /// Escalate is always available.
+        /// Escalate is available once a detail parameter has been set.
         /// </summary>
         /// <returns>True if the command can be executed</returns>
         private bool CanEscalate()
         {
-            return true;
+            return DetailParameter != null;
         }
         /// <summary>
         /// Escalate Command Method
@@ -635,7 +635,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
             {
                 OfficeManagementOfChangeParameter param = new OfficeManagementOfChangeParameter()
                 {                    
-                    OfficeName = SelectedVessel.DisplayText,
+                    OfficeName = SelectedVessel != null ? SelectedVessel.DisplayText : null,
                     ReopenComment = DetailParameter.ReopenComment,                    
                 };
                 VMService.ModuleNavigationService.OfficeManagementOfChange.NavigateOfficeMOCReopenDetailsDialogView(NavigationContext, param);
