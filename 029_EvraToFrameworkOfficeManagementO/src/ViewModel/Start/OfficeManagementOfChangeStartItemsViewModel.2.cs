@@ -49,8 +49,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
 
                 // The requests run one after another. If cancellation hits part way, the fields
                 // already assigned keep their new values and the rest keep what they held before.
-                // Only OperationCanceledException is swallowed; any other failure leaves the try
-                // block without reaching RemoveIsBusy.
+                // Only OperationCanceledException is swallowed; RemoveIsBusy runs in finally
+                // whatever the outcome.
                 try
                 {
                     _availableActionRights = await this.VMService.DataService.OfficeMOCServiceCoreAPI.GetOfficeMOCControlRights(SelectedItem.ModId, WorkFlowFunctionalityEnum.OfficeMOC, token);
@@ -73,9 +73,12 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                 catch (OperationCanceledException)
                 {
                 }
-                // The busy count is lowered after the try block. Every AddIsBusy above is still
-                // matched when the requests are cancelled.
-                RemoveIsBusy();
+                finally
+                {
+                    // The busy count is lowered in finally. Every AddIsBusy above is matched
+                    // whether the requests succeed, are cancelled or fail.
+                    RemoveIsBusy();
+                }
                 // SelectedItem is read again because it can change or be cleared during the awaits
                 // above.
                 if (SelectedItem != null)
