@@ -107,7 +107,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                                     _vesselId = _startParameter.Identifier;
                                 }
 
-                                this.VesselName = _startParameter.DisplayText;
+                                this.VesselName = _startParameter != null ? _startParameter.DisplayText : this.VesselName;
                                 Refresh();
                             }
                         }
