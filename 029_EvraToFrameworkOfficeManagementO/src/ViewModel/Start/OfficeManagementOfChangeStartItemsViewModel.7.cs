@@ -212,7 +212,14 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                 {
                     //Do Nothing
                 }
-                this.RemoveIsBusy();
+                catch (Exception)
+                {
+                    // Other failures leave the rights reset above.
+                }
+                finally
+                {
+                    this.RemoveIsBusy();
+                }
                 // Re-checked after the awaits because the selection can change or clear while the
                 // rights calls are in flight.
                 if (this.SelectedItem != null)
