@@ -225,7 +225,15 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ReviewAndApp
             // Cancels a load still running from an earlier refresh before starting a new one.
             ReleaseCurrentCancelationToken();
             CancellationToken token = CreateCurrentCancelationToken();
-            await GetMocDetailsAsync(_modId!, token);
+            try
+            {
+                await GetMocDetailsAsync(_modId!, token);
+            }
+            catch
+            {
+                RemoveIsBusy();
+                throw;
+            }
 
             // An existing stakeholder comment is copied into the request so a reviewer edits the
             // saved text rather than starting blank.
@@ -345,9 +353,12 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ReviewAndApp
             {
                 if (StakeholderRequest != null)
                 {
-                    // Assumes details loaded with stakeholder details; when the fallback empty
-                    // detail object is in use, StakeholderDetails may be null here.
-                    StakeholderRequest.MsaId = ManagementOfChangeDetails!.StakeholderDetails!.MsaId;
+                    // When the fallback empty detail object is in use, StakeholderDetails may be
+                    // null here and MsaId is left unset.
+                    if (ManagementOfChangeDetails!.StakeholderDetails != null)
+                    {
+                        StakeholderRequest.MsaId = ManagementOfChangeDetails.StakeholderDetails.MsaId;
+                    }
                     StakeholderRequest.ModId = ManagementOfChangeDetails!.ModId;
                 }
             }
@@ -355,9 +366,12 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.ReviewAndApp
             {
                 if (ApproveChangeRequest != null)
                 {
-                    // Assumes details loaded with approver details; when the fallback empty detail
-                    // object is in use, ApproverDetails may be null here.
-                    ApproveChangeRequest.MsaId = ManagementOfChangeDetails!.ApproverDetails!.MsaId;
+                    // When the fallback empty detail object is in use, ApproverDetails may be
+                    // null here and MsaId is left unset.
+                    if (ManagementOfChangeDetails!.ApproverDetails != null)
+                    {
+                        ApproveChangeRequest.MsaId = ManagementOfChangeDetails.ApproverDetails.MsaId;
+                    }
                     ApproveChangeRequest.ModId = ManagementOfChangeDetails!.ModId;
                 }
             }
