@@ -371,10 +371,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.RiskAssessme
                 _availableActionRights = await VMService.DataService.OfficeMOCServiceCoreAPI.GetOfficeMOCControlRights(modId, WorkFlowFunctionalityEnum.RiskAssessment, token);
             }
             catch (OperationCanceledException) { }
-
-            // RemoveIsBusy is not in a finally block. Any exception other than cancellation leaves
-            // the busy counter raised.
-            RemoveIsBusy();
+            // RemoveIsBusy is in a finally block, so the busy counter is lowered on any outcome.
+            finally { RemoveIsBusy(); }
 
             RaiseCommandChange();
         }
@@ -595,14 +593,14 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.RiskAssessme
                 ClearDirty();
                 ClearIsDirty();
                 Messenger.Default.Send<string>(_mocId, "ModIdStatusUpdated");
-                // Refresh sets IsActivated to true before the success message below is chosen.
-                // That is why the message is read from IsActivated after the reload.
+                // Refresh sets IsActivated to true, so the filter is read before the reload.
+                var wasActivated = IsActivated;
                 Refresh(_refreshParameter);
-                if (IsActivated)
+                if (wasActivated)
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Success, "Hazard deactivated successfully");
                 }
-                else if (!IsActivated)
+                else if (!wasActivated)
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Success, "Hazard activated successfully");
                 }
