@@ -859,6 +859,13 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Summary
         /// </summary>
         private void GetStatusTrackerForChangeReopen()
         {
+            // A rejection earlier in this refresh may already have shortened the list below
+            // position 6, in which case there is no reopen step to fill in or trim.
+            if (_statusTrackerList.Count <= 6)
+            {
+                return;
+            }
+
             OfficeMocStatusDetailViewModel reopended =
                 new OfficeMocStatusDetailViewModel(_trackerList.Where(x => (x.MOCStatus == MOCStatus.MOCRequestChangeReopen)).LastOrDefault(), NavigationContext);
             if (reopended != null)
