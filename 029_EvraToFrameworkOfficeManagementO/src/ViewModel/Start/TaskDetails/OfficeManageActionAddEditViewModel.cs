@@ -283,6 +283,10 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.TaskDetails
                 response = await VMService.DataService.OfficeMOCServiceCoreAPI.SaveOfficeMocTaskAction(SelectedAction.Entity, true, GetCurrentCancellationToken());
             }
             catch (OperationCanceledException) { /*catch cancelation of task*/ }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
