@@ -104,19 +104,19 @@ namespace EvraTo.Framework.Purchasing
                         pageRequest.PageNumber++;
                     }
                     while (totalPages.HasValue && pageRequest.PageNumber <= totalPages.Value && !token.IsCancellationRequested);
-                    if (_isSearchWH && data!=null)
+                    if (_isSearchWH && orderLines!=null)
                     {
                         // Service-type lines are those whose inventory MunId equals
                         // Constant.ServiceTypeId. Lines without inventory are kept.
-                        var serOrdIlnes = data.Result.Where(x => x.VesInventory != null && x.VesInventory.MunId == Constant.ServiceTypeId).Select(y=>y).ToList();
+                        var serOrdIlnes = orderLines.Where(x => x.VesInventory != null && x.VesInventory.MunId == Constant.ServiceTypeId).Select(y=>y).ToList();
                         if (serOrdIlnes!=null && serOrdIlnes.Any())
                         {
                             foreach(var item  in serOrdIlnes)
                             {
                                 // Lines are matched by RodLineNo. If two lines share a number, the
                                 // first match is the one removed.
-                                var res = data.Result.FirstOrDefault(x => x.RodLineNo == item.RodLineNo);
-                                data.Result.Remove(res);
+                                var res = orderLines.FirstOrDefault(x => x.RodLineNo == item.RodLineNo);
+                                orderLines.Remove(res);
                             }
                                
                         }
@@ -155,9 +155,9 @@ namespace EvraTo.Framework.Purchasing
                 {
                     //extract ENQ from old values list
                     var dict = oldValues as Dictionary<string, object>;
-                    // The old ENQ is captured only while OldEnq is still null. After the first
-                    // edit that supplies it, later validations compare against that first value.
-                    if (OldEnq == null && dict.ContainsKey("ENQ"))
+                    // The old ENQ is captured from each edit that supplies it, so every
+                    // validation compares against the edited line's own old value.
+                    if (dict.ContainsKey("ENQ"))
                     {
                         OldEnq = (int)dict["ENQ"];
                     }
