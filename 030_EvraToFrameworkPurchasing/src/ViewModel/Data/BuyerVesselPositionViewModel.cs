@@ -138,6 +138,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             if (IsBusy==false && Entity != null && !string.IsNullOrWhiteSpace(Entity.Imo))
             {
                 AddIsBusy(); 
+                try
+                {
                 // If the lookup finds nothing, the position is marked invalid, the location is
                 // cleared and the angle is reset to 0.
                 var position = await VMService.VesselInfoService.GetVesselInfo(Entity.Imo, token).WithWaitCancellation(token);
@@ -154,9 +156,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                     Angle = 0;
                 }
                 RaisePropertyChanged(() => IsVisible);
-                // RemoveIsBusy is not in a finally block, so if the lookup throws or is cancelled
-                // the busy flag stays set and later refreshes are skipped.
+                }
+                finally
+                {
+                // RemoveIsBusy is in a finally block, so the busy flag is cleared even if the
+                // lookup throws or is cancelled.
                 RemoveIsBusy();
+                }
             }
         }
         /// <summary>
