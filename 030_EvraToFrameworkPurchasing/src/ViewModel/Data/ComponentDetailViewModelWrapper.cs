@@ -97,9 +97,15 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             }
             catch (OperationCanceledException)
             { }
-            // Busy is released after a normal finish or a cancellation. Any other exception skips
-            // this line and leaves the busy count raised.
-            RemoveIsBusy();
+            catch (Exception ex)
+            {
+                VMService.LoggerService.Error("An unknown exception occurred!", ex.Message, ex);
+            }
+            finally
+            {
+                // Busy is released however the request ends.
+                RemoveIsBusy();
+            }
         }
         public ComponentDetailViewModelWrapper(EvraTo.DataServices.Shared.Contracts.Purchasing.ComponentDetail entity, INavigationContext context, bool? isMarketPlaceActive = null, string maketPlaceComponentText = null) : base(entity, context)
         {
