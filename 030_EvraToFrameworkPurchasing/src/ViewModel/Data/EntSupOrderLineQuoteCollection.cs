@@ -41,8 +41,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             {
                 PagedResponse<List<EntitySupplierOrderLineQuoteDetail>> searchResponse = null;
                 AddIsBusy();
-                // Unlike the receipt collection, busy is released outside a finally, so only
-                // cancellation is caught; any other failure propagates before RemoveIsBusy runs.
+                // Busy is released in a finally, so only cancellation is caught; any other
+                // failure propagates after RemoveIsBusy runs.
                 try
                 {
                     GetEntSupOrderLineQuotesRequest request = new GetEntSupOrderLineQuotesRequest()
@@ -54,7 +54,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                     searchResponse = await VMService.DataService.PurchasingDataserviceAPI.GetEntSupOrderLineQuotes(corePagedRequest, token);
                 }
                 catch (OperationCanceledException) { }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 // A cancelled call, a missing result or zero rows all yield the empty result, so
                 // paging stops.
                 if (searchResponse != null && searchResponse.Result != null && searchResponse.Result.Any())
