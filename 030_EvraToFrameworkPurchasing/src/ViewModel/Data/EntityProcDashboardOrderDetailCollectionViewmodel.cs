@@ -37,8 +37,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
         protected override async Task<ScrollResult<List<BaseScrollItem<EntityPurchasingLandingOrderResponseViewModel>>>> GetItems(PagedRequest request, System.Threading.CancellationToken token)
         {
             PagedResponse<List<EntityPurchasingLandingOrderResponse>> data = null;
-            // Busy is added and removed as a pair. Only cancellation is caught here, so another
-            // exception from the call would leave the busy count raised.
+            // Busy is added and removed as a pair. Only cancellation is caught here; the busy count
+            // is released in finally for any other exception from the call.
             AddIsBusy();
             try
             {
@@ -47,7 +47,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             }
             catch (System.OperationCanceledException)
             { }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
             // A cancelled or empty response gives an empty result rather than keeping the previous
             // page.
             if (data != null && data.Result != null)
