@@ -41,8 +41,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                 result = await VMService.DataService.PurchasingDataserviceAPI.GetLeavingMGMTPOOpenAccrualDetailsPaged(corePagedRequest, token);
             }
             catch (OperationCanceledException) { }
-            // Not in a finally, so a non-cancellation failure leaves busy raised.
-            RemoveIsBusy();
+            // In a finally, so busy is lowered whether the request succeeds or fails.
+            finally
+            {
+                RemoveIsBusy();
+            }
             // An empty but non-null result still yields a ScrollResult carrying the server's
             // paging figures.
             if (result != null && result.Result != null)
