@@ -40,8 +40,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                 result = await VMService.DataService.PurchasingDataserviceAPI.GetLeavingMGMTInvComparatorDetailsPaged(corePagedRequest, token);
             }
             catch (OperationCanceledException) { }
-            // Reached only after success or cancellation; any other failure leaves busy raised.
-            RemoveIsBusy();
+            finally
+            {
+                // Reached after success, cancellation or any other failure.
+                RemoveIsBusy();
+            }
             // Paging figures come from the server even when the page is empty.
             if (result != null && result.Result != null)
             {
