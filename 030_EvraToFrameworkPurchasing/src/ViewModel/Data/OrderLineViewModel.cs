@@ -173,10 +173,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             }
             catch (OperationCanceledException ocex)
             {}
-            // On cancellation partdetails stays null and a PartDetailViewModel is still built from
-            // it.
+            catch (Exception ex)
+            {
+                this.VMService.LoggerService.Error("An unknown exception occurred!", ex.Message, ex);
+            }
+            // On cancellation or failure partdetails stays null and a PartDetailViewModel is still
+            // built from it.
             this.PartDetail = new PartDetailViewModel(partdetails , this.NavigationContext);
-            // Any other exception skips this line and leaves the busy count raised.
             this.RemoveIsBusy();
         }
 
