@@ -83,7 +83,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                 }
             }
             catch (OperationCanceledException) { }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private static string CoerceText(string text)
