@@ -37,6 +37,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                     if (!Equals(Entity.CountOfOrders, value))
                     {
                         Entity.CountOfOrders = value;
+                        RaisePropertyChanged(() => IsCountVisible);
+                        _navigateCommand?.RaiseCanExecuteChanged();
                     }
 
                     RaisePropertyChanged(() => CountOfOrders);
