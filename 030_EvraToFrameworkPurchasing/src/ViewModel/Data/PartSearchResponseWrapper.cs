@@ -11,6 +11,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using System.Linq;
 using System;
+using System.Globalization;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.ModuleNavigation.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
@@ -484,11 +485,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
         {
             if (!string.IsNullOrWhiteSpace(UnitCost))
             {
-                // decimal.Parse uses the current culture and throws on any entry that is not a
+                // decimal.Parse uses the invariant culture and throws on any entry that is not a
                 // number, such as a blank between commas. For "10.5,8,12" the list is 10.5, 8 and
                 // 12 and the base cost is 8.
-                _supplierUnitCosts = UnitCost.Split(',').Select(decimal.Parse).ToList();
-                BaseSupplierUnitCost = UnitCost.Split(',').Select(decimal.Parse).ToList().Min();
+                _supplierUnitCosts = UnitCost.Split(',').Select(s => decimal.Parse(s, CultureInfo.InvariantCulture)).ToList();
+                BaseSupplierUnitCost = UnitCost.Split(',').Select(s => decimal.Parse(s, CultureInfo.InvariantCulture)).ToList().Min();
             }
 
             Attachments = new DocumentDetailCollectionViewModel(
