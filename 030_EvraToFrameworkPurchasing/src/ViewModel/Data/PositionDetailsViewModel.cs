@@ -194,8 +194,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                     }
                 }
             } catch (OperationCanceledException)
-            { }
-            // Runs even after cancellation, with DeliveryAddressList possibly null. It reads the
+            { return; }
+            // Runs only when the load was not cancelled. It reads the
             // lookup's current selection, not the companyId argument.
             var temp = GetCompanyDetails(CompanyLookup.SelectedItem.Entity.CompanyId, DeliveryAddressList, this);
         }
