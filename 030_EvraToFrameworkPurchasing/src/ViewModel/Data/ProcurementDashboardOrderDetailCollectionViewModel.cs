@@ -49,9 +49,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             }
             catch (OperationCanceledException)
             { }
+            finally
+            {
+                RemoveIsBusy();
+            }
             // A cancelled request leaves data null, so it falls through to an empty result instead
             // of throwing.
-            RemoveIsBusy();
             if (data != null && data.Result != null)
             {
                 var vms = data.Result.Select(x => new BaseScrollItem<PurchaseOrderSearchResponseViewModel>(new PurchaseOrderSearchResponseViewModel(x, NavigationContext))).ToList();
