@@ -136,8 +136,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             {
 
             }
-            // Busy state is released after cancellation as well, but another exception ends the
-            // method before this call.
+            catch (System.Exception ex)
+            {
+                VMService.LoggerService.Error("An unknown exception occurred!", ex.Message, ex);
+            }
+            // Busy state is released after cancellation and after any other exception as well.
             RemoveIsBusy();
 
             if (!string.IsNullOrWhiteSpace(Notes))
