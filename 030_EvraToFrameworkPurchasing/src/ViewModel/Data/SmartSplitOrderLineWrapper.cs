@@ -177,7 +177,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             {
                 // Subtotals are recomputed only when the quote actually changes and is non-null; a
                 // change to Quantity or DiscountPercent alone does not refresh them, and setting
-                // the quote to null leaves the old subtotals in place.
+                // the quote to null clears the subtotals.
                 if (Set(() => SupplierQuote, ref _supplierQuote, value))
                 {
                     if (value.HasValue)
@@ -189,6 +189,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                         // Worked example: quote 12.50, quantity 4, discount 10 gives 50 * 90 / 100
                         // = 45. A null discount counts as 0 percent.
                         SubTotal = (value.GetValueOrDefault() * Quantity.GetValueOrDefault()) * (100 - DiscountPercent.GetValueOrDefault()) / 100;
+                    }
+                    else
+                    {
+                        SubTotalBeforeDiscount = 0;
+                        SubTotal = null;
                     }
                 }
             }
