@@ -148,8 +148,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
 
         private async Task GetVesselPartDetailAsync(string vesselPartId)
         {
-            // Each AddIsBusy call here is matched by the RemoveIsBusy call below, and both
-            // cancellation and success reach that call.
+            // Each AddIsBusy call here is matched by a RemoveIsBusy call below, and cancellation,
+            // success and failure each reach one.
             AddIsBusy();
 
             // Releasing the previous token before creating a new one stops an older request from
@@ -164,6 +164,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                 partdetails = await VMService.DataService.PurchasingDataserviceAPI.GetVesselPartDetail(new GetVesselPartDetailRequest() { VesselPartId = vesselPartId }, cancelToken);
             }
             catch (OperationCanceledException) { }
+            catch (Exception) { RemoveIsBusy(); throw; }
 
             // After a cancellation, part details stay null and a view model is still built from
             // that null value, so the busy counter still drops.
