@@ -411,6 +411,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             else
             {
                 Set(() => CurId, ref _curId, OldCurrency);
+                RaisePropertyChanged(() => CurId);
             }
         }
 
