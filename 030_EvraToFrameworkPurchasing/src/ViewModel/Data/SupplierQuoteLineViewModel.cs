@@ -63,8 +63,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             }
             set
             {
-                // SubTotal and SubTotalKPI are raised only on quantity changes; changes to price
-                // or discount do not notify SubTotal.
+                // SubTotalKPI is raised only on quantity changes; changes to price or discount
+                // notify SubTotal from their own setters.
                 if (Set(() => Quantity, ref _quantity, value))
                 {
                     RaisePropertyChanged(() => SubTotal);
@@ -81,7 +81,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             }
             set
             {
-                Set(() => UnitPrice, ref _unitPrice, value);
+                if (Set(() => UnitPrice, ref _unitPrice, value))
+                {
+                    RaisePropertyChanged(() => SubTotal);
+                }
             }
         }
 
@@ -93,7 +96,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
             }
             set
             {
-                Set(() => Discount, ref _discount, value);
+                if (Set(() => Discount, ref _discount, value))
+                {
+                    RaisePropertyChanged(() => SubTotal);
+                }
             }
         }
 
