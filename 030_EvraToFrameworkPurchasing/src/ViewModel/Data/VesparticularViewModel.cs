@@ -87,8 +87,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
                 MakerDetail = await VMService.DataService.PurchasingDataserviceAPI.GetMakerDetailById(makerId, cancelToken);
             }
             catch (OperationCanceledException) { }
-
-            RemoveIsBusy();
+            catch (Exception ex)
+            {
+                VMService.LoggerService.Error("An unknown exception occurred!", ex.Message, ex);
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private bool CheckIsMarketPlace(VesparticularEntity entity)
