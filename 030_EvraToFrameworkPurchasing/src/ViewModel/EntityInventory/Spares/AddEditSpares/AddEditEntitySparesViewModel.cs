@@ -240,7 +240,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
 
             // Image and attachments upload in parallel; the dirty flags are cleared and the screen
             // closed only after both complete, whether or not each succeeded.
-            await Task.WhenAll(SaveEntitySpareImage(token), SaveAttachments());
+            try
+            {
+                await Task.WhenAll(SaveEntitySpareImage(token), SaveAttachments());
+            }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.OK, "Could not save document.");
+            }
 
             ClearIsDirty();
             if (NavigationContext != null)
@@ -323,6 +330,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
         private async Task SaveAttachments()
         {
             AddIsBusy();
+            try
+            {
             if (Items != null && Items.Any())
             {
                 foreach (var item in Items)
@@ -349,7 +358,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
                     }
                 }
             }
-            RemoveIsBusy();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private void InitialiseTabItems(bool isEdit)
