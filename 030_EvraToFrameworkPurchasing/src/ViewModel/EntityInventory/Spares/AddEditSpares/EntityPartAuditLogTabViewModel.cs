@@ -52,16 +52,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
 
         public override void Refresh(ENTInventorySparepartDetailsViewModel parameter)
         {
+            base.Refresh(parameter);
+
             // With no part there is no EpiId to query, so nothing loads and the current logs stay
             // as they are.
             if (parameter != null)
             {
-                // Not awaited so the tab can show at once; the base Refresh below runs first and
-                // sets Parameter before the request reads EpiId.
+                // Not awaited so the tab can show at once; the base Refresh above has already
+                // set Parameter before the request reads EpiId.
                 var loadTask = GetSparePartAuditLogsAsync(GetCurrentCancellationToken());
             }
-
-            base.Refresh(parameter);
         }
 
         private async Task GetSparePartAuditLogsAsync(CancellationToken token)
@@ -154,13 +154,23 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
 
             AddIsBusy();
 
-            var path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(),
-            new CustomQueueRequest()
+            string path = null;
+            try
             {
-                HideDownloadedDocumentOnUI = false,
-            });
-
-            RemoveIsBusy();
+                path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(),
+                new CustomQueueRequest()
+                {
+                    HideDownloadedDocumentOnUI = false,
+                });
+            }
+            catch (System.Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Data could not be exported.");
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // An empty path means no file was saved, so nothing is opened.
             if (!string.IsNullOrWhiteSpace(path))
