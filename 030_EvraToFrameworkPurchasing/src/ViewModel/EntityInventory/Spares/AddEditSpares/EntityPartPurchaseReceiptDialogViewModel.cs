@@ -205,9 +205,21 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
                 ByteStream = sourceStream,
                 Identifier = fileName + formatProvider.SupportedExtensions.First()
             };
+            string path;
             AddIsBusy();
-            var path = await this.VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
-            RemoveIsBusy();
+            try
+            {
+                path = await this.VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
+            }
+            catch (Exception ex)
+            {
+                this.VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                return;
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
             // An empty path means nothing was saved, so no message is shown and no file is opened.
             if (!string.IsNullOrWhiteSpace(path))
             {
