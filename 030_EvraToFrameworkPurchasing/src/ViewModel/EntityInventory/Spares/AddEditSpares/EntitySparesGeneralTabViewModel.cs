@@ -808,8 +808,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
             // instead of becoming zero.
             if (this.StockDetailList != null && this.StockDetailList.Any())
             {
-                // Every location's Quantity must have a value here, or Value throws.
-                this.Parameter.ROB = this.StockDetailList.Sum(x => x.Quantity.Value);
+                // A location whose Quantity has not been entered yet counts as zero.
+                this.Parameter.ROB = this.StockDetailList.Sum(x => x.Quantity.GetValueOrDefault());
             }
         }
         #endregion
