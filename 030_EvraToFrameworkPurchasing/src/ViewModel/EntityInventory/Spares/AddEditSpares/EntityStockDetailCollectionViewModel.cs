@@ -102,6 +102,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
         }
         protected override void UpdateItem(EntityInventoryLocationViewModel item)
         {
+            UpdateCount();
             RaiseValueChanged();
         }
 
