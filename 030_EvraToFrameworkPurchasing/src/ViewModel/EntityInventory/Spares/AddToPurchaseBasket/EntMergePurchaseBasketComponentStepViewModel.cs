@@ -90,13 +90,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddToPurc
         {
             if (MainProductList != null && MainProductList.SelectedItems != null && MainProductList.SelectedItems.Any())
             {
-                // Selected ids replace any earlier ones, but SelectedProductList is appended to,
-                // so going Next twice adds the same categories again.
+                // Selected ids replace any earlier ones, and SelectedProductList is cleared and
+                // refilled so it matches them.
                 SharedData.SelectedProductIds = MainProductList.SelectedItems.Select(x => x.ProductId).ToList();
                 if (SharedData.SelectedProductList == null)
                 {
                     SharedData.SelectedProductList = new List<EntPurchaseBasketMainProductResponseViewModel>();
                 }
+                SharedData.SelectedProductList.Clear();
                 SharedData.SelectedProductList.AddRange(MainProductList.SelectedItems);
             }
         }
