@@ -166,6 +166,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.Reports
                 // the latest print proceeds.
                 ReleaseCurrentCancelationToken();
                 CancellationToken token = CreateCurrentCancelationToken();
+                _reportRequestId = null;
                 try
                 {
                     ReportLight reportRequest;
