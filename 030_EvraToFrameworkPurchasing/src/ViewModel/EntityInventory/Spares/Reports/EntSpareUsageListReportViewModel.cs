@@ -172,8 +172,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.Reports
 
         private async Task PrintAsync()
         {
-            // Unlike the inventory value dialog, no success or failure alert is shown here; the
-            // dialog simply closes.
+            // Unlike the inventory value dialog, no success alert is shown here; the dialog
+            // simply closes.
             AddIsBusy();
 
             ReleaseCurrentCancelationToken();
@@ -231,6 +231,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.Reports
             }
             catch (OperationCanceledException)
             {
+            }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
             }
             finally
             {
