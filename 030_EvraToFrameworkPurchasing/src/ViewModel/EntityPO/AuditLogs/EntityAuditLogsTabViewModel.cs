@@ -209,6 +209,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.AuditLogs
         {
             ReleaseCurrentCancelationToken();
             CancellationToken token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
             AddIsBusy();
             try
             {
@@ -332,10 +333,21 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.AuditLogs
             // as ".xlsx".
             document.Identifier = fileName + currentFormat.SupportedExtensions.First();
             AddIsBusy();
-            var path = await VMService.DataService.DocumentService.ProcessDocumentDownload(document, new ProgressIndicator(),
-                new CustomQueueRequest()
-                {HideDownloadedDocumentOnUI = false});
-            RemoveIsBusy();
+            string path = null;
+            try
+            {
+                path = await VMService.DataService.DocumentService.ProcessDocumentDownload(document, new ProgressIndicator(),
+                    new CustomQueueRequest()
+                    {HideDownloadedDocumentOnUI = false});
+            }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Error occurred while exporting data, please try again later.");
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
             if (!string.IsNullOrWhiteSpace(path))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Data Exported Successfully.");
