@@ -960,18 +960,24 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.AuthorizeQuote
             // than null, both here and in the shared request.
             if (accountCode != null)
             {
-                this.OrderDetails.AccountId = accountCode.AccountId;
-                this.OrderDetails.AccountDescription = accountCode.ChartDescription;
-                // The order title always follows the chosen account's description, so a title
-                // typed earlier is replaced.
-                this.OrderDetails.OrderTitle = accountCode.ChartDescription;
+                if (this.OrderDetails != null)
+                {
+                    this.OrderDetails.AccountId = accountCode.AccountId;
+                    this.OrderDetails.AccountDescription = accountCode.ChartDescription;
+                    // The order title always follows the chosen account's description, so a title
+                    // typed earlier is replaced.
+                    this.OrderDetails.OrderTitle = accountCode.ChartDescription;
+                }
                 this.SharedData.AccountId = accountCode.AccountId;
             }
             else
             {
-                this.OrderDetails.AccountId = string.Empty;
-                this.OrderDetails.AccountDescription = string.Empty;
-                this.OrderDetails.OrderTitle = string.Empty;
+                if (this.OrderDetails != null)
+                {
+                    this.OrderDetails.AccountId = string.Empty;
+                    this.OrderDetails.AccountDescription = string.Empty;
+                    this.OrderDetails.OrderTitle = string.Empty;
+                }
                 this.SharedData.AccountId = string.Empty;
             }
 
