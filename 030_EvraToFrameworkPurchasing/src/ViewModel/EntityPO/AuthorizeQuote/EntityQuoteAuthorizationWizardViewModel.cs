@@ -129,9 +129,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.AuthorizeQuote
                             catch (OperationCanceledException)
                             {
                             }
-                            // Busy and dirty state are cleared whether the call succeeded,
-                            // returned false or was cancelled.
-                            RemoveIsBusy();
+                            catch (Exception)
+                            {
+                                // A failed call is reported below like a false result.
+                            }
+                            finally
+                            {
+                                // Busy and dirty state are cleared whether the call succeeded,
+                                // returned false, failed or was cancelled.
+                                RemoveIsBusy();
+                            }
                             ClearAllIsDirty();
 
                             if (result)
@@ -139,10 +146,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.AuthorizeQuote
                                 string message = string.Format("Order {0} - {1} approved successfully.", _coyId, _orderNumber);
                                 VMService.DialogService.AlertOnUI(MessageType.Success,message);
                             }
+                            else
+                            {
+                                // The order was not approved, so the wizard stays open and no
+                                // screen is told to drop it.
+                                VMService.DialogService.AlertOnUI(MessageType.Error, string.Format("Order {0} - {1} could not be approved.", _coyId, _orderNumber));
+                                return;
+                            }
 
-                            // The order is announced as deleted even when the approval did not
-                            // succeed, so listening screens drop it and the wizard closes either
-                            // way.
+                            // The order is announced as deleted only after the approval
+                            // succeeds, so listening screens drop it and the wizard closes.
                             Messenger.Default.Send(new EntityChangedMessage<EntityOrderPreview>
                             (new EntityOrderPreview() { AccountingCompanyId = _coyId, OrderNumber = _orderNumber }, ChangeTypes.Deleted, NavigationContext != null ? NavigationContext.ID : String.Empty));
 
