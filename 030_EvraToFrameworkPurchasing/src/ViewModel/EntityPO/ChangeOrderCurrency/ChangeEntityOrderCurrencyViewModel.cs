@@ -93,7 +93,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ChangeOrderCurrency
 
         public ChangeEntityOrderCurrencyViewModel() : base("Change Order Currency", "Change Order Currency", new ResourceIcon("ChangeCurrencyGeometry"))
         {
-
+            AddValidationRules();
         }
 
         #endregion
