@@ -425,8 +425,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ChangeSuppplier
         {
             if (confirm == true)
             {
-                // The task is not awaited. ChangeSupplier handles its own cancellation and closes
-                // the screen, so other exceptions are not observed here.
+                // The task is not awaited. ChangeSupplier handles its own cancellation and errors
+                // (an error is shown and the screen stays open), so no exception needs to be
+                // observed here.
                 var task = this.ChangeSupplier();
             }
         }
@@ -458,10 +459,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ChangeSuppplier
             {
                 //Task is cancelled do nothing.
             }
-
-            // This is not in a finally block, so the busy flag is cleared only on success or
-            // cancellation. Any other exception skips it.
-            this.RemoveIsBusy();
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Supplier could not be changed. " + ex.Message);
+                return;
+            }
+            finally
+            {
+                // The busy flag is cleared however the call ends.
+                this.RemoveIsBusy();
+            }
 
             // A null result means the call was cancelled. Then no success message or change notice
             // is sent, but the screen still closes.
