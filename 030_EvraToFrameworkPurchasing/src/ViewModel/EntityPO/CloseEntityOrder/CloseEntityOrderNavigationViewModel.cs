@@ -157,15 +157,22 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CloseEntityOrder
         /// Documents are stored only when the close save reports success. A false or missing result
         /// leaves the screen open and dirty.
         /// </summary>
-        private void CloseOrderRequest_SaveExecuted(object sender, EventArgs<bool> eventArgs)
+        private async void CloseOrderRequest_SaveExecuted(object sender, EventArgs<bool> eventArgs)
         {
             if (eventArgs != null)
             {
                 if (eventArgs.Data)
                 {
-                    // The upload is started without awaiting it. Its own busy count and
-                    // cancellation handling cover errors other than cancellation.
-                    var task = SaveOrderDocuments();
+                    // The upload is awaited here so that errors other than cancellation are
+                    // reported to the user.
+                    try
+                    {
+                        await SaveOrderDocuments();
+                    }
+                    catch (Exception ex)
+                    {
+                        VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, ex.Message);
+                    }
                 }
             }
         }
@@ -376,10 +383,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CloseEntityOrder
 
             if (selectedDocument != null)
             {
-                // New documents usually have no id yet, so they all share a null id. Once one is
-                // present, later additions with a null id update the selected item instead of
-                // being added.
-                if (!AttachmentList.Any(x => x.TechnicalDocumentId == selectedDocument.Entity.TechnicalDocumentId))
+                // New documents usually have no id yet, so they all share a null id. Additions
+                // without an id are always added as new items.
+                if (string.IsNullOrWhiteSpace(selectedDocument.Entity.TechnicalDocumentId) || !AttachmentList.Any(x => x.TechnicalDocumentId == selectedDocument.Entity.TechnicalDocumentId))
                 {
                     AttachmentList.Add(selectedDocument.Entity);
                 }
