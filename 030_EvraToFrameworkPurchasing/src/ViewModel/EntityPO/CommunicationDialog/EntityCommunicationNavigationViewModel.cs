@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CommunicationDialog
         private String _orderTypeId;
         private String _orderNotes;
         private bool _isValidEmail = true;
+        private bool _isStatusUpdated;
 
         #endregion
 
@@ -576,6 +577,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CommunicationDialog
             {
                 SendRequestMessengerForIssueOrder(_reportRequestId);
 
+                // Lets the Closed handler report the update once the dialog closes.
+                _isStatusUpdated = true;
+
                 VMService.DialogService.AlertOnUI(MessageType.Information, String.Format("{0} request has been queued for processing.", "Change order status"));
 
                 //Send Refresh message
@@ -623,6 +627,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CommunicationDialog
                 {
                     ClearIsBusy();
 
+                    _isStatusUpdated = queueResponse.IsSuccess;
+
                     // The dialog closes before the alert is shown, so the outcome message appears
                     // after the dialog has gone.
                     CloseAfterSave();
@@ -641,8 +647,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CommunicationDialog
                     else if (_communicationEmailSource == CommunicationEmailSource.ChangeOrderStatus)
                     {
                         // For a status change, a completion message appears only in print mode. In
-                        // email mode no outcome is shown here, and the Closed handler already
-                        // reported success.
+                        // email mode no outcome is shown here, and the Closed handler reports
+                        // success.
                         if (IsPrint)
                         {
                             if (queueResponse.IsSuccess)
@@ -867,10 +873,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CommunicationDialog
         {
             ClearAllIsDirty();
 
-            if (_communicationEmailSource == CommunicationEmailSource.ChangeOrderStatus)
+            if (_communicationEmailSource == CommunicationEmailSource.ChangeOrderStatus && _isStatusUpdated)
             {
-                // This success message runs on every close in status-change mode, whatever the
-                // queue outcome and even if nothing was sent.
+                // This success message runs on close in status-change mode only after the status
+                // change was queued and no failure came back for it.
+                _isStatusUpdated = false;
                 VMService.DialogService.AlertOnUI(MessageType.Information, "Order status updated successfully.");
 
                 //Send refresh message
