@@ -39,9 +39,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
         public OfficeDigitalVerificationDeckWizardStepViewModel(INavigationContext navigationContext, System.Action raiseCommandChanges, VerificationWizardSharedData sharedData)
             : base(navigationContext, "Deck", raiseCommandChanges, sharedData, 1)
         {
-            // Built from shared data in the constructor; SharedData, its approval detail and
-            // Entity must be non-null at construction.
-            this.InitailizeVerificationAttributeList(base.SharedData.VerificationApprovalDetail.Entity.DigitalVerificationAttributeDetail);
+            // Built from shared data in the constructor; SharedData must be non-null at
+            // construction, and a missing approval detail leaves the list null.
+            this.InitailizeVerificationAttributeList(base.SharedData.VerificationApprovalDetail?.Entity.DigitalVerificationAttributeDetail);
         }
 
         protected override void OnSelected()

@@ -107,7 +107,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
         {
             // The engine attributes come from the approval detail already in the shared data, so
             // they are built at construction time rather than fetched on selection.
-            InitailizeVerificationAttributeList(sharedData.VerificationApprovalDetail.Entity.DigitalVerificationAttributeDetail);
+            InitailizeVerificationAttributeList(sharedData.VerificationApprovalDetail?.Entity.DigitalVerificationAttributeDetail);
         }
 
         #endregion

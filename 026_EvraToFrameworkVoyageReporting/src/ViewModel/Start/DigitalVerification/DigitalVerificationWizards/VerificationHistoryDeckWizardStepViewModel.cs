@@ -26,9 +26,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
       VerificationWizardSharedData sharedData)
       : base(navigationContext, "Deck", raiseCommandChanges, sharedData, 1)
     {
-      // The constructor reads SharedData.OfficeEventVerificationDetail.Entity directly, so both
-      // must be non-null when the step is built.
-      this.InitailizeVerificationAttributeList(this.SharedData.OfficeEventVerificationDetail.Entity.DigitalVerificationAttributeDetail);
+      // The constructor reads SharedData.OfficeEventVerificationDetail; when it is null the
+      // attribute list stays empty.
+      this.InitailizeVerificationAttributeList(this.SharedData.OfficeEventVerificationDetail?.Entity.DigitalVerificationAttributeDetail);
     }
 
     #region Private Members

@@ -56,14 +56,14 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
         #region Constructor
 
         /// <summary>
-        /// The verification list is built here from shared data, so OfficeEventVerificationDetail
-        /// must be non-null before this step is created, or the constructor throws.
+        /// The verification list is built here from shared data; a null
+        /// OfficeEventVerificationDetail leaves it empty.
         /// </summary>
         public VerificationHistoryEngineWizardStepViewModel(INavigationContext navigationContext, Action raiseCommandChanges, VerificationWizardSharedData sharedData)
             : base(navigationContext, "Engine", raiseCommandChanges, sharedData, 2)
         {
             // load verification list
-            InitailizeVerificationAttributeList(sharedData.OfficeEventVerificationDetail.Entity.DigitalVerificationAttributeDetail);
+            InitailizeVerificationAttributeList(sharedData.OfficeEventVerificationDetail?.Entity.DigitalVerificationAttributeDetail);
         }
 
         #endregion
