@@ -53,5 +53,32 @@ namespace EvraTo.Tests.VoyageReporting
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task AUserSessionThatAnswersLate_IsStillTheActivatingUser()
+        {
+            var vessels = "[{\"VesselId\":\"V1\",\"VesselName\":\"Alpha\",\"AttributeList\":[{\"VseID\":\"S1\",\"VesID\":\"V1\",\"VlkID\":\"EnableDigitalVerification\",\"ValueBit\":false}]}]";
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetDigitalVerificationSetupDetails") ? Tuple.Create(200, vessels)
+                : r.Path.EndsWith("/SaveDigitalVerificationSetupDetails") ? Tuple.Create(200, "{\"OperationSuccess\":true,\"Result\":true}") : Tuple.Create(200, "null")))
+            {
+                var program = PartTestHost.Program();
+                var session = new Mock<IUserSession>();
+                session.Setup(s => s.GetCurrentUser()).Returns(async () =>
+                {
+                    await Task.Delay(1000);
+                    return new User { UserId = "U7", UserName = "jsmith" };
+                });
+                program.Container.RegisterInstance(session.Object);
+                var dialog = new DigitalVerificationSetupDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), null);
+                Assert.True(await PartTestHost.Until(() => dialog.VesselList?.Count == 1));
+
+                dialog.VesselList.Single().EnableDigitalVerification.ValueBit = true;
+                dialog.SaveCommand.Execute(null);
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/SaveDigitalVerificationSetupDetails"))));
+                Assert.Contains("\"ActivatedByUserid\":\"U7\"", api.Requests.Single(r => r.Path.EndsWith("/SaveDigitalVerificationSetupDetails")).Body);
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
