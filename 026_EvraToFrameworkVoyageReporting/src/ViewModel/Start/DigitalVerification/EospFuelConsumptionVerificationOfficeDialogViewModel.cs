@@ -322,11 +322,11 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
         #region Command logic
         /// <summary>
         /// Enabled only after something on the navigation context is marked dirty, as editing
-        /// Remarks does.
+        /// Remarks does, and while not busy.
         /// </summary>
         private bool CanVerify()
         {
-            return NavigationContext != null && NavigationContext.IsDirty;
+            return NavigationContext != null && NavigationContext.IsDirty && !IsBusy;
         }
 
         private void Verify()

@@ -471,9 +471,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification
         /// <returns></returns>
         private bool CanVerify()
         {
-            // Verify needs unsaved changes. When fuel acknowledgment applies, the acknowledgment
-            // box must also be ticked.
-            return NavigationContext != null && NavigationContext.IsDirty && (IsAcknowledgmentEnabled ? IsAcknowledgeChecked : true);
+            // Verify needs unsaved changes and nothing busy. When fuel acknowledgment applies, the
+            // acknowledgment box must also be ticked.
+            return !IsBusy && NavigationContext != null && NavigationContext.IsDirty && (IsAcknowledgmentEnabled ? IsAcknowledgeChecked : true);
         }
 
         /// <summary>

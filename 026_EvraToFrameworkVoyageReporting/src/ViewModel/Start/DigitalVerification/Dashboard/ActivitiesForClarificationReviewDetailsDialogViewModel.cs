@@ -375,9 +375,9 @@ public class ActivitiesForClarificationReviewDetailsDialogViewModel : BaseNaviga
     }
     private bool CanSubmit()
     {
-        // Submit is enabled only after an edit has marked the navigation context dirty. In history
-        // view, Remarks never marks it dirty.
-        return (NavigationContext != null && NavigationContext.IsDirty);
+        // Submit is enabled only after an edit has marked the navigation context dirty, and not
+        // while busy. In history view, Remarks never marks it dirty.
+        return (NavigationContext != null && NavigationContext.IsDirty && !IsBusy);
     }
     private void Submit()
     {
