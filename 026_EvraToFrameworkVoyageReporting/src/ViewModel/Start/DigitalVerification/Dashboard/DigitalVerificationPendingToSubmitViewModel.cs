@@ -888,12 +888,19 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start.DigitalVerification.D
 
         private void ClearSearch()
         {
+            bool wasSearched = VesselLookupSelectedItem != null;
+
             if (VesselLookup != null)
             {
                 VesselLookup.Clear();
             }
 
             VesselLookupSelectedItem = null;
+
+            if (wasSearched)
+            {
+                RefreshDetails();
+            }
 
             if (_allPendingForSubmissionActivities != null && _allPendingForSubmissionActivities.Any())
             {
