@@ -170,7 +170,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port
             _globalDefaultVesselSpeed = 0;
             // TryParse sets the out value to 0 when it fails, so a missing or non-numeric
             // "GlobalDefaultVesselSpeed" setting falls back to 10 here.
-            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], out _globalDefaultVesselSpeed))
+            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _globalDefaultVesselSpeed))
             {
                 _globalDefaultVesselSpeed = 10;
             }

@@ -384,8 +384,8 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 
             _globalDefaultVesselSpeed = 0;
             // A missing or unparsable GlobalDefaultVesselSpeed setting falls back to 10. TryParse
-            // uses the current culture.
-            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], out _globalDefaultVesselSpeed))
+            // uses the invariant culture.
+            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _globalDefaultVesselSpeed))
             {
                 _globalDefaultVesselSpeed = 10.00;
             }

@@ -473,7 +473,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
 
             _globalDefaultVesselSpeed = 0.0;
             // A missing or unparsable setting falls back to 10.0.
-            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], out _globalDefaultVesselSpeed))
+            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _globalDefaultVesselSpeed))
             {
                 _globalDefaultVesselSpeed = 10.0;
             }

@@ -593,7 +593,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.SeaPassage
             _globalDefaultVesselSpeed = 0;
             // TryParse sets the out value to 0 on failure, so the fallback must be assigned
             // explicitly. A missing or bad setting gives 10.0.
-            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], out _globalDefaultVesselSpeed))
+            if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _globalDefaultVesselSpeed))
             {
                 _globalDefaultVesselSpeed = 10.0d;
             }

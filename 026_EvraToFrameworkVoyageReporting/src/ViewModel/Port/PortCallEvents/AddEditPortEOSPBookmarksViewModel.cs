@@ -314,7 +314,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Port.PortCallEvents
 			_globalDefaultVesselSpeed = 0;
 			// Falls back to 10 when the GlobalDefaultVesselSpeed setting is missing or is not a
 			// number.
-			if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], out _globalDefaultVesselSpeed))
+			if (!double.TryParse(ConfigurationManager.AppSettings["GlobalDefaultVesselSpeed"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _globalDefaultVesselSpeed))
 			{
 				_globalDefaultVesselSpeed = 10;
 			}
