@@ -804,7 +804,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
             var firstCylinderOilTotal = decimal.TryParse(nrsEventData.LubOil.CylOilTotal, out decimal _) ? decimal.Parse(nrsEventData.LubOil.CylOilTotal) / 1000 : (decimal?)null;
             firstCylinderOilTotal = firstCylinderOilTotal == 0 ? null : firstCylinderOilTotal;
 
-            var cacluatedCylinderOil = (decimal)(previousSummaryDetails != null && previousSummaryDetails.LubOilRob != null && previousSummaryDetails.LubOilRob.Any(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CYLINDER.GetKeyValue()) ? previousSummaryDetails.LubOilRob.Where(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CYLINDER.GetKeyValue()).FirstOrDefault().Value : 0.0M);
+            var cacluatedCylinderOil = (decimal)(previousSummaryDetails != null && previousSummaryDetails.LubOilRob != null && previousSummaryDetails.LubOilRob.Any(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CYLINDER.GetKeyValue()) ? previousSummaryDetails.LubOilRob.Where(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CYLINDER.GetKeyValue()).FirstOrDefault().Value ?? 0.0M : 0.0M);
             // This is computed only when both the combined on-board value and the total are
             // present. Example: combined 5.0, previous ROB 4.0 and total 0.5 give 1.5.
             var calculatedDayCylinderOil = (firstCoolingOilML.HasValue && firstCylinderOilTotal.HasValue) ? firstCoolingOilML - cacluatedCylinderOil + firstCylinderOilTotal : null;
@@ -816,7 +816,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
             var firstDayLubeOil = decimal.TryParse(nrsEventData.LubOil.AeCircOilTotal, out decimal _) ? decimal.Parse(nrsEventData.LubOil.AeCircOilTotal) / 1000 : (decimal?)null;
             firstDayLubeOil = firstDayLubeOil == 0 ? null : firstDayLubeOil;
 
-            var cacluatedAeLubOil = (decimal)(previousSummaryDetails != null && previousSummaryDetails.LubOilRob != null && previousSummaryDetails.LubOilRob.Any(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CIRCULATING2.GetKeyValue()) ? previousSummaryDetails.LubOilRob.Where(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CIRCULATING2.GetKeyValue()).FirstOrDefault().Value : 0.0M);
+            var cacluatedAeLubOil = (decimal)(previousSummaryDetails != null && previousSummaryDetails.LubOilRob != null && previousSummaryDetails.LubOilRob.Any(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CIRCULATING2.GetKeyValue()) ? previousSummaryDetails.LubOilRob.Where(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CIRCULATING2.GetKeyValue()).FirstOrDefault().Value ?? 0.0M : 0.0M);
             var calculatedDayAeLubOil = (firstDayLubeOil.HasValue && firstDayAeLubOil.HasValue) ? firstDayAeLubOil - cacluatedAeLubOil + firstDayLubeOil : null;
             calculatedDayAeLubOil = calculatedDayAeLubOil == 0 ? null : calculatedDayAeLubOil;
 
@@ -826,7 +826,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
             var firstCylLubeOil = decimal.TryParse(nrsEventData.LubOil.MeCircOil, out decimal _) ? decimal.Parse(nrsEventData.LubOil.MeCircOil) / 1000 : (decimal?)null;
             firstCylLubeOil = firstCylLubeOil == 0 ? null : firstCylLubeOil;
 
-            var cacluatedMELubOil = (decimal)(previousSummaryDetails != null && previousSummaryDetails.LubOilRob != null && previousSummaryDetails.LubOilRob.Any(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CIRCULATING.GetKeyValue()) ? previousSummaryDetails.LubOilRob.Where(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CIRCULATING.GetKeyValue()).FirstOrDefault().Value : 0.0M);
+            var cacluatedMELubOil = (decimal)(previousSummaryDetails != null && previousSummaryDetails.LubOilRob != null && previousSummaryDetails.LubOilRob.Any(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CIRCULATING.GetKeyValue()) ? previousSummaryDetails.LubOilRob.Where(x => x.AttributeId == LubOilROBBreakDown.LubOil.GetKeyValue() && x.RobTypeId == LubOilType.CIRCULATING.GetKeyValue()).FirstOrDefault().Value ?? 0.0M : 0.0M);
             var calculatedDayMELubOil = (firstCylLubeOil.HasValue && firstCycLubeOil.HasValue) ? firstCycLubeOil - cacluatedMELubOil + firstCylLubeOil : null;
             calculatedDayMELubOil = calculatedDayMELubOil == 0 ? null : calculatedDayMELubOil;
 
