@@ -1097,7 +1097,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
             var firstFreshWater = decimal.TryParse(nrsEventData.Rob.FreshWater, out decimal _____) ? decimal.Parse(nrsEventData.Rob.FreshWater) : (decimal?)null;
             firstFreshWater = firstFreshWater != 0 ? firstFreshWater : null;
 
-            var lubeOilBreakDown = previousDetails != null ? previousDetails.LubOilRob : new List<PortEventAttributeDetail>();
+            var lubeOilBreakDown = previousDetails != null && previousDetails.LubOilRob != null ? previousDetails.LubOilRob : new List<PortEventAttributeDetail>();
 
             foreach (var lubOilRobSummary in lubeOilBreakDown)
             {
