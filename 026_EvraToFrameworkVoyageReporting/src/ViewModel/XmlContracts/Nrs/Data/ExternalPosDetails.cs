@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
@@ -66,7 +67,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
 
             // Only a string containing a hyphen yields a list; a part that fails to parse becomes
             // 0 rather than dropping out, so positions stay fixed.
-            var numList = (vCleanedStr != null && vCleanedStr.Contains("-")) ? vCleanedStr.Trim().Split('-').Select(obj => double.TryParse(obj.Trim(), out vParsedValue) ? Convert.ToDouble(obj.Trim()) : 0).ToList() : null;
+            var numList = (vCleanedStr != null && vCleanedStr.Contains("-")) ? vCleanedStr.Trim().Split('-').Select(obj => double.TryParse(obj.Trim(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out vParsedValue) ? vParsedValue : 0).ToList() : null;
             return numList;
         }
 
