@@ -280,7 +280,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
 
         /// <summary>
         /// Version of the parallel server checks that takes plain ids. It behaves the same way on
-        /// cancellation and on faults.
+        /// faults; when its token was cancelled by a newer click, the callback is skipped.
         /// </summary>
         private async Task CheckCanCreateActivityAsync(string posId, string vesId, CancellationToken token, Action<PortEventConditionResponse, VoyageSetupValidationDetails> onCompleted)
         {
@@ -299,7 +299,7 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.Start
             {
                 RemoveIsBusy();
             }
-            if (onCompleted != null && checkVoyageSetupTask != null && checkCanCreateActivityTask != null)
+            if (onCompleted != null && checkVoyageSetupTask != null && checkCanCreateActivityTask != null && !token.IsCancellationRequested)
             {
                 onCompleted(!(checkCanCreateActivityTask.IsCanceled || checkCanCreateActivityTask.IsFaulted) ? checkCanCreateActivityTask.Result : null,
                     !(checkVoyageSetupTask.IsCanceled || checkVoyageSetupTask.IsFaulted) ? checkVoyageSetupTask.Result : null);
