@@ -616,9 +616,9 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.XmlContracts.Nrs.Data
                 portEventDetails.SwellDirection = GetVesselDirectionIdByDeg(nrsEventData.Navigation.SwellDirInDeg);
                 portEventDetails.WindDirection = GetVesselDirectionIdByDeg(nrsEventData.Navigation.WindDirInDeg);
 
-                // Speed is filled from the wind force field, not from a speed field, so it carries
-                // the same number that is passed to the wind force lookup on the next line.
-                portEventDetails.Speed = float.TryParse(nrsEventData.Navigation.WindForceValue, out float _) ? float.Parse(nrsEventData.Navigation.WindForceValue) : (float?)null;
+                // Speed is the wind speed of the reported wind force, taken through the wind-speed
+                // lookup, and the same number is passed to the wind force lookup on the next line.
+                portEventDetails.Speed = GetWindSpeedByWindForce(nrsEventData.Navigation.WindForceValue);
                 portEventDetails.WindForce = GetWindForceIdByValue(nrsEventData.Navigation.WindForceValue);
                 // The event counts as off-hire when a charter type is given but does not contain
                 // "ON". A blank charter type means not off-hire.
