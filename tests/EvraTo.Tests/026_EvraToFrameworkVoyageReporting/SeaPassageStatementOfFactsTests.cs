@@ -42,5 +42,28 @@ namespace EvraTo.Tests.VoyageReporting
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task AfterTheFaop_EnteringTheEconomicZoneAndArriving_CanBeReported()
+        {
+            var reports = "{\"ActivityDetails\":[{\"SeaPostionActivityId\":\"S1\",\"PositionListActivityType\":\"FAP\",\"Date\":\"2026-12-01T06:00:00\"}]}";
+            var types = "[{\"Id\":\"EnteringEconomicZone\",\"Description\":\"Entering Economic Zone\",\"Param1\":\"1\"},{\"Id\":\"ArrivedAtPortAnchorage\",\"Description\":\"Arrived At Port Anchorage\",\"Param1\":\"2\"}]";
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetSeaPassageReports") ? Tuple.Create(200, reports)
+                : r.Path.EndsWith("/GetSeaPassageEventTypeList") ? Tuple.Create(200, types)
+                : r.Path.EndsWith("/GetSeaPassageSummary") ? Tuple.Create(200, "{\"FromPortName\":\"Singapore\"}")
+                : Tuple.Create(200, "")))
+            {
+                PartTestHost.Program();
+                var parameter = new VoyageListParameter { VesselId = "V1", PosId = "P1", VoyageActivity = new VoyageActivityReport { ActivityId = "A1", VesselId = "V1" }, PortEventConditionResponse = new PortEventConditionResponse() };
+                var facts = new StatementOfFactsDetailsTabViewModel(NavigationContext.DesignContext(), parameter);
+                facts.Refresh(null);
+                Assert.True(await PartTestHost.Until(() => facts.Activity != null && facts.SeaActivitiesTypes != null));
+
+                facts.RaiseCommandChanges();
+
+                Assert.Equal(new[] { true, true }, facts.SeaActivitiesTypes.Select(m => m.IsEnabled));
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
