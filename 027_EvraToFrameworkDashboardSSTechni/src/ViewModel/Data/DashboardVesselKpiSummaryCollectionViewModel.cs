@@ -140,8 +140,12 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
                 //get all the coulmns which are available in the collection.
                 List<DashboardParameterGenricColumn> columns = ((ColumnList != null && ColumnList.Any()) ? ColumnList.ToList() : null);
 
-                // Vessels are appended to the existing items; a null column list is passed when no
-                // columns loaded.
+                // Old vessels are cleared first, so a reload replaces them; a null column list is
+                // passed when no columns loaded.
+                if (Items != null && Items.Any())
+                {
+                    Items.Clear();
+                }
                 AddRange(response.ActiveVessels.Select(e => new ActiveVesselDetailViewModel(e, NavigationContext,columns,response.DashboardMappingDetails,_raiseExternalChanges)).ToList());
             }
         }

@@ -82,8 +82,12 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
             }
             if (result != null && result.Any())
             {
-                // Rows are appended to existing items, not swapping them, so a reload without
-                // clearing first would duplicate them.
+                // Old rows are cleared first, so a reload replaces them rather than duplicating
+                // them.
+                if (this.Items != null && this.Items.Any())
+                {
+                    this.Items.Clear();
+                }
                 this.AddRange(result.Select(x => new RightShipSummaryDetailsViewModel(x, base.NavigationContext) { GhgRatingValidationString = this.GhgRatingValidationString })
                                 .ToList());
             }

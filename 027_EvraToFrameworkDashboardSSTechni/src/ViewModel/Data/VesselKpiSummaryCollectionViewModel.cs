@@ -68,9 +68,12 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel.Data
                 // Selections must be set on the entities before wrapping, so the view models read
                 // the derived values.
                 result.ForEach(x => SetVesselLevelSelection(x));
+                if (Items != null && Items.Any())
+                {
+                    Items.Clear();
+                }
                 this.AddRange(result.Select(x => new VesselKpiSummaryDetailsViewModel(x, NavigationContext)));
-                // Handlers are attached to every current item, so items already present before
-                // AddRange get a second handler.
+                // Old items are cleared first, so every current item gets one handler.
                 this.Items.ToList().ForEach(x => x.PropertyChanged += Item_PropertyChanged);
             }
             else
