@@ -83,10 +83,9 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                 {
                     // After Set has raised the change notification, the field is replaced with the
                     // matching DateList entry by month and year, without a second notification. If
-                    // no entry matches, the field becomes null. DateList must be non-null here or
-                    // this throws.
+                    // no entry matches, or no months are loaded, the field becomes null.
                     if (value.HasValue)
-                        _selectedFromDate = DateList.FirstOrDefault(x => x.GetValueOrDefault().Month == value.GetValueOrDefault().Month && x.GetValueOrDefault().Year == value.GetValueOrDefault().Year);
+                        _selectedFromDate = DateList?.FirstOrDefault(x => x.GetValueOrDefault().Month == value.GetValueOrDefault().Month && x.GetValueOrDefault().Year == value.GetValueOrDefault().Year);
                 }
             }
         }
@@ -105,7 +104,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                     // same month and year, or null if none matches, without raising a second
                     // change notification.
                     if (value.HasValue)
-                        _selectedToDate = DateList.FirstOrDefault(x => x.GetValueOrDefault().Month == value.GetValueOrDefault().Month && x.GetValueOrDefault().Year == value.GetValueOrDefault().Year);
+                        _selectedToDate = DateList?.FirstOrDefault(x => x.GetValueOrDefault().Month == value.GetValueOrDefault().Month && x.GetValueOrDefault().Year == value.GetValueOrDefault().Year);
                 }
             }
         }

@@ -78,7 +78,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                         // already fired with the raw value. If the month is not listed, the field
                         // becomes null, and the "From date cannot be blank" validation then
                         // reports it.
-                        _selectedFromDate = DateFromList.FirstOrDefault(x => x.GetValueOrDefault().Month == value.Value.Month && x.GetValueOrDefault().Year == value.Value.Year);
+                        _selectedFromDate = DateFromList?.FirstOrDefault(x => x.GetValueOrDefault().Month == value.Value.Month && x.GetValueOrDefault().Year == value.Value.Year);
                     }
                 }
             }
@@ -97,7 +97,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                         // property-changed notification has already been raised with the raw
                         // value, so the binding is not told about this swap. If the month is not
                         // in the list, the field becomes null.
-                        _selectedToDate = DateToList.FirstOrDefault(x => x.GetValueOrDefault().Month == value.Value.Month && x.GetValueOrDefault().Year == value.Value.Year);
+                        _selectedToDate = DateToList?.FirstOrDefault(x => x.GetValueOrDefault().Month == value.Value.Month && x.GetValueOrDefault().Year == value.Value.Year);
                     }
                 }
             }

@@ -70,7 +70,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                         // day picked in a month resolves to that month's stored date; the field is
                         // set directly, so no second change notification fires for the swap. If no
                         // entry matches, the selection becomes null.
-                        _selectedFromDate = DateList.FirstOrDefault(x => x.GetValueOrDefault().Month == value.GetValueOrDefault().Month
+                        _selectedFromDate = DateList?.FirstOrDefault(x => x.GetValueOrDefault().Month == value.GetValueOrDefault().Month
                             && x.GetValueOrDefault().Year == value.GetValueOrDefault().Year);
                         // The summary list is rebuilt only when the selection actually changed and
                         // holds a value; clearing the date leaves the previous collection in

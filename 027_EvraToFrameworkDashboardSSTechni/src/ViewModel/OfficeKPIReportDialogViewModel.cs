@@ -84,7 +84,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
                         // month and year, keeping the report parameter on a known month; a month
                         // with no entry becomes null, which the "Date cannot be blank." validation
                         // then rejects.
-                        _selectedDate = DateList.FirstOrDefault(x => x.GetValueOrDefault().Month == value.GetValueOrDefault().Month
+                        _selectedDate = DateList?.FirstOrDefault(x => x.GetValueOrDefault().Month == value.GetValueOrDefault().Month
                          && x.GetValueOrDefault().Year == value.GetValueOrDefault().Year);
                     }
                 }
