@@ -295,7 +295,7 @@ namespace EvraTo.Framework.Dashboard.SSTechnicalManager.ViewModel
         /// </summary>
         private async void Save()
         {
-            if (Validate())
+            if (Validate() && RightShipCollection != null)
             {
                 var result = await SaveAsync(RightShipCollection);
                 if (result)
