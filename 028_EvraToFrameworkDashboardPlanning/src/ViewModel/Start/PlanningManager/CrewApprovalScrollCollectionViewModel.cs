@@ -616,6 +616,11 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                     ServiceLocator.Current.GetInstance<ILoggerService>().Error("The process cannot access the file because it is being used by another process.", ex.Message, ex);
                     return;
                 }
+                catch (UnauthorizedAccessException ex)
+                {
+                    ServiceLocator.Current.GetInstance<ILoggerService>().Error("Access to the file is denied.", ex.Message, ex);
+                    return;
+                }
             }
             else
             {

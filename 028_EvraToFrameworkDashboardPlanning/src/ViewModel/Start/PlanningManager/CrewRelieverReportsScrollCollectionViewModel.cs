@@ -203,6 +203,12 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                     loggerService.Error("The process cannot access the file because it is being used by another process.", ex.Message, ex, false, "");
                     return;
                 }
+                catch (UnauthorizedAccessException ex)
+                {
+                    var loggerService = ServiceLocator.Current.GetInstance<ILoggerService>();
+                    loggerService.Error("Access to the file is denied.", ex.Message, ex, false, "");
+                    return;
+                }
 
             }
             else
