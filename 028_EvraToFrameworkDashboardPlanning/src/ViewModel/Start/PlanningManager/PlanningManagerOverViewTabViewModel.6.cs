@@ -158,7 +158,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
                 VesselPlanningSummaryList = new List<VesselPlanningSummary>();
                 if (PlanningFleetCollectionViewModel != null)
                 {
-                    PlanningFleetCollectionViewModel = null;
+                    PlanningFleetCollectionViewModel.Cleanup();
                 }
                 // The filter follows the selected tab: vessel type first, then client, and fleet
                 // view when neither is selected.

@@ -1326,6 +1326,7 @@ namespace EvraTo.Framework.Dashboard.PlanningManager.ViewModel.Start.PlanningMan
             // filters.
             RelieversReportRequest = new CrewPoolPlanningRequest();
 
+            RelieversReportList?.Cleanup();
             RelieversReportList = new CrewRelieverReportsScrollCollectionViewModel(NavigationContext, RelieversReportRequest, _crewOverlapGracePeriod);
             // The filter is set on the new reliever view. Toggling ShowRelieverPlannInNextXDays
             // refreshes this view and hides rows client-side, without a new fetch.
