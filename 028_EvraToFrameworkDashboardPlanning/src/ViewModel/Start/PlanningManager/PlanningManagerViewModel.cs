@@ -727,11 +727,8 @@ public class PlanningManagerViewModel : BaseViewModel
                 }
             }
 
-            // An empty or cancelled result leaves the previous escalated list unchanged.
-            if (tempCrewEscaltedList != null && tempCrewEscaltedList.Any())
-            {
-                this.CrewEscalatedList = tempCrewEscaltedList.Select(x => new PMEscalatedCrewDetailsViewModel(x, NavigationContext, false)).ToList();
-            }
+            // An empty or cancelled result replaces the previous escalated list with an empty one.
+            this.CrewEscalatedList = (tempCrewEscaltedList ?? new List<PMEscalatedCrewDetails>()).Select(x => new PMEscalatedCrewDetailsViewModel(x, NavigationContext, false)).ToList();
         }
 
         /// <summary>
