@@ -40,6 +40,41 @@ namespace EvraTo.Tests.DashboardPlanningManager
         }
 
         [Fact]
+        public async Task AFinishedPeriodWithoutItsReliefDate_IsCountedWithNoDays_AndTheListStillLoads()
+        {
+            const string rows = "[{\"CrewId\":\"C1\",\"ServiceActiveStatusId\":2,\"CrewSignOn\":\"2024-01-01\"},"
+                + "{\"CrewId\":\"C2\",\"ServiceActiveStatusId\":2,\"CrewSignOn\":\"2023-05-01\",\"CrewDueRelief\":\"2023-05-03\"}]";
+            using (var api = new LocalApi(r => r.Path == "/api/v1/CrewingAPI/GetPreviouslyOnboardCrewDetail/V1/R1/3" ? Tuple.Create(200, rows) : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program(new GlobalSettings { PreviouslyOnboardCrewRangeYears = 3 });
+                var dialog = new PlanFromWrkListOrPrevOnboardDialogViewModel();
+
+                await dialog.RefreshAsync(new PlanFromWrkListOrPrevOnboardNavParam { VesselId = "V1", RankId = "R1" });
+
+                Assert.Equal(new[] { "C1", "C2" }, dialog.PreviouslyOnBoardCrewList.Select(c => c.CrewId));
+                Assert.Equal(0, dialog.PreviouslyOnBoardCrewList[0].PreviouslyOnboardDates.Single().Item3);
+            }
+        }
+
+        [Fact]
+        public async Task AnotherVesselWithNoEarlierCrew_ShowsAnEmptyList_NotTheFormerVesselsCrew()
+        {
+            const string rows = "[{\"CrewId\":\"C1\",\"ServiceActiveStatusId\":2,\"CrewSignOn\":\"2024-01-01\",\"CrewDueRelief\":\"2024-01-31\"}]";
+            using (var api = new LocalApi(r => Tuple.Create(200, r.Path == "/api/v1/CrewingAPI/GetPreviouslyOnboardCrewDetail/V1/R1/3" ? rows : "[]")))
+            {
+                PartTestHost.Program(new GlobalSettings { PreviouslyOnboardCrewRangeYears = 3 });
+                var dialog = new PlanFromWrkListOrPrevOnboardDialogViewModel();
+                await dialog.RefreshAsync(new PlanFromWrkListOrPrevOnboardNavParam { VesselId = "V1", RankId = "R1" });
+                Assert.Single(dialog.PreviouslyOnBoardCrewList);
+
+                await dialog.RefreshAsync(new PlanFromWrkListOrPrevOnboardNavParam { VesselId = "V2", RankId = "R1" });
+
+                Assert.Empty(dialog.PreviouslyOnBoardCrewList);
+                Assert.Contains(api.Requests, r => r.Path == "/api/v1/CrewingAPI/GetPreviouslyOnboardCrewDetail/V2/R1/3");
+            }
+        }
+
+        [Fact]
         public async Task WithoutAVesselOrRank_NothingIsSearched_AndTheListIsCleared()
         {
             using (var api = new LocalApi(r => Tuple.Create(404, "")))
