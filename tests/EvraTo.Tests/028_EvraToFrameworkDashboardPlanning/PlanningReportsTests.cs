@@ -39,6 +39,25 @@ namespace EvraTo.Tests.DashboardPlanningManager
         }
 
         [Fact]
+        public async Task CrewPlannedByAnotherTeam_ForAPoolWithNone_ShowsNoneOfTheFormerPoolsCrew()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/CrewingAPI/GetCrewOtherPlanningCellDetail"
+                ? Tuple.Create(200, r.Query.Contains("crewPoolId=P1") ? "[{\"CrewId\":\"C1\",\"CrewFirstName\":\"Ann\",\"CrewLastName\":\"Lee\"}]" : "[]")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var dialog = new CrewPlannedByOtherTeamDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "PlanningCellId", "P1" }, { "CmpCellId", null } });
+                Assert.True(await PartTestHost.Until(() => dialog.CrewPlannedByOtherTeamList != null && dialog.CrewPlannedByOtherTeamList.Any()));
+
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "PlanningCellId", "P2" }, { "CmpCellId", null } });
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Count == 2 && !dialog.CrewPlannedByOtherTeamList.Any()));
+                Assert.False(dialog.IsBusy);
+            }
+        }
+
+        [Fact]
         public async Task UnplannedCrewAndRelievers_AreReadInFullPages_WithTheServersTotal()
         {
             const string page = "{\"TotalPages\":1,\"TotalRecords\":7,\"PageNumber\":1,\"PageSize\":50,\"Result\":[{\"CrewId\":\"C1\"}]}";
