@@ -201,13 +201,13 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
             }
             catch (OperationCanceledException)
             {
+                result = null;
             }
             finally
             {
                 RemoveIsBusy();
             }
-            // After a cancelled call, result still holds the empty instance created above, so this
-            // branch runs with it.
+            // After a cancelled call, result is null, so no SelectedHazard is built or broadcast.
             if (result != null)
             {
 

@@ -186,8 +186,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         private async Task GetHazardAdditionalDetail(string hazardId,CancellationToken token)
         {
             AddIsBusy();
-            // If the call is cancelled, result stays an empty detail rather than null, so a view
-            // model is still built and a selection is still sent.
+            // If the call is cancelled, result is set to null, so no view model is built and no
+            // selection is sent.
             OfficeMOCHazardDetail result = new OfficeMOCHazardDetail();
             try
             {
@@ -195,7 +195,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
             }
             catch (OperationCanceledException)
             {
-                
+                result = null;
             }
             finally
             {

@@ -658,7 +658,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.RiskAssessme
             try
             {
                 result = await VMService.DataService.OfficeMOCServiceCoreAPI.GetOfficeMOCHazardAdditionalDetail(hazardId, token);
-            }catch(OperationCanceledException) { }finally { RemoveIsBusy(); }
+            }catch(OperationCanceledException) { result = null; }finally { RemoveIsBusy(); }
 
             if (result != null)
             {
