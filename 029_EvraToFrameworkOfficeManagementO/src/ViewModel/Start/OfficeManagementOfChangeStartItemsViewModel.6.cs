@@ -92,7 +92,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                         _vesselId = _startParameter.Identifier;
                     }
 
-                    VesselName = _startParameter.DisplayText;
+                    VesselName = _startParameter != null ? _startParameter.DisplayText : VesselName;
 
                     Refresh();
                 }

@@ -144,8 +144,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                                     _vesselId = _startParameter.Identifier;
                                 }
                                 // If the identifier is blank, this shows the previous start
-                                // parameter's name, which must already be set.
-                                VesselName = _startParameter.DisplayText;
+                                // parameter's name, or keeps the old name when none was set.
+                                VesselName = _startParameter != null ? _startParameter.DisplayText : VesselName;
                                 this.Refresh();
                             }
                         }
