@@ -538,8 +538,8 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.RiskAssessme
                 if (IsActivated)
                 {
                     /* Check if is last Hazard */
-                    if (WorkActivityList.Any(x => x.RiskArea == "AdditionalHazard") ||
-                        WorkActivityList.Where(x => x.RiskArea != "AdditionalHazard" && !x.IsDeleted && x.ActiveHazards.Count() > 1).Count() > 0 ||
+                    if ((WorkActivityList.Any(x => x.RiskArea == "AdditionalHazard") ||
+                        WorkActivityList.Where(x => x.RiskArea != "AdditionalHazard" && !x.IsDeleted && x.ActiveHazards.Count() > 1).Count() > 0) &&
                         WorkActivityList.FirstOrDefault(x => x.RagId == SelectedWorkActivity.RagId && !x.IsDeleted).ActiveHazards.Count() > 1)
                     {
                         // Show Confirmation
