@@ -218,16 +218,16 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                             hazard.HazardNumber = HazardNum;
                             // Only the first character of RiskFactorDescription is read, as a
                             // single digit, and it becomes the rating. Example: "4 - High" gives
-                            // 4. If the text is empty, an ArgumentOutOfRangeException is thrown,
-                            // and a non-digit first character makes Convert throw a
-                            // FormatException. These throws happen outside the try block, so they
-                            // escape the whole load.
-                            Sum = Sum + (Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)));
+                            // 4. If the text is empty, the hazard adds 0 and is skipped by the
+                            // maximum check, and a non-digit first character makes Convert throw a
+                            // FormatException. That throw happens outside the try block, so it
+                            // escapes the whole load.
+                            Sum = Sum + (string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) ? 0 : Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)));
                             // MaxCount starts at 0 and the comparison is strictly less-than. The
                             // colour and description therefore belong to the first hazard with the
                             // highest rating, and later ties do not replace them. If every rating
                             // is 0 or less, ParentRiskColor is never set.
-                            if (MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
+                            if (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) && MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
                             {
                                 MaxCount = Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                                 MaxCountDescription = hazard.RiskFactorDescription;

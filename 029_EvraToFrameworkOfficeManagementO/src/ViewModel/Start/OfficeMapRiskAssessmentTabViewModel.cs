@@ -285,11 +285,11 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                                 hazard.HazardNumber = HazardNum;
                                 // RiskFactorDescription must start with a digit, which is read as
                                 // the rating. For "4 - High" that is 4. A non-digit first
-                                // character makes Convert.ToInt32 throw.
-                                Sum += Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
+                                // character makes Convert.ToInt32 throw; an empty one adds 0.
+                                Sum += string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) ? 0 : Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                                 // The test is strictly greater, so on a tie the first hazard with
                                 // the highest rating supplies the group's colour and description.
-                                if (MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
+                                if (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) && MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
                                 {
                                     MaxCount = Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                                     MaxCountDescription = hazard.RiskFactorDescription;

@@ -302,13 +302,13 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
                             hazard.HazardNumber = HazardNum;
                             // The risk rating is the first character of RiskFactorDescription read
                             // as a digit, so "4 - Medium" adds 4 to the sum. An empty description
-                            // makes Substring throw, and a non-digit first character makes
+                            // adds 0 and is skipped, and a non-digit first character makes
                             // Convert.ToInt32 throw.
-                            Sum += Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
+                            Sum += string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) ? 0 : Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                             // The strict comparison keeps the first hazard that reaches the
                             // highest rating, so a later hazard with an equal rating does not
                             // replace the parent description or colour.
-                            if (MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
+                            if (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) && MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
                             {
                                 MaxCount = Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                                 MaxCountDescription = hazard.RiskFactorDescription;
