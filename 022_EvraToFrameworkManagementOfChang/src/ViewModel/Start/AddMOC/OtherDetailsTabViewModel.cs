@@ -283,11 +283,20 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
         {
             if (SharedObject.ComponentList != null)
             {
+                // Saved rows flagged as removed and not chosen again keep their deleted state.
+                var removedPtrIds = SharedObject.ComponentList.Where(x => x.IsDeleted && !newComponentList.Any(n => n.PtrId == x.PtrId)).Select(x => x.PtrId).ToList();
+                if (SharedObject.Entity.HierarchyExplorerMapping != null)
+                {
+                    foreach (var savedComponent in SharedObject.Entity.HierarchyExplorerMapping.Where(x => removedPtrIds.Contains(x.PtrId)))
+                    {
+                        savedComponent.IsDeleted = true;
+                    }
+                }
                 SharedObject.ComponentList.CleanupItems();
                 SharedObject.ComponentList = null;
             }
-            // Items dropped by this replacement are simply gone, not flagged IsDeleted. SetSave
-            // therefore leaves their saved mappings as they were.
+            // Other items dropped by this replacement are simply gone, not flagged IsDeleted.
+            // SetSave therefore leaves their saved mappings as they were.
             SharedObject.ComponentList = new SpecialisedObservableCollection<HierarchyExplorerMappingDetailViewModel>(NavigationContext);
             SharedObject.ComponentList.AddRange(newComponentList);
             AddIsDirty();
