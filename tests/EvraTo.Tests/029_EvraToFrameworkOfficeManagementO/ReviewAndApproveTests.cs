@@ -16,7 +16,9 @@ namespace EvraTo.Tests.OfficeManagementOfChange
     /// <summary>
     /// Approving an office change (the list's Approve): Save waits for a decision; the approval
     /// goes to the marine office MOC API for the change's approver row with the approver's
-    /// comment, the user is told, and the change's status update is announced.
+    /// comment, the user is told, and the change's status update is announced. A stakeholder's
+    /// review (the list's Stakeholder Review) is sent for the change even when it has no
+    /// stakeholder row.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class ReviewAndApproveTests
@@ -52,6 +54,32 @@ namespace EvraTo.Tests.OfficeManagementOfChange
                 Assert.Contains("\"ModId\":\"MOD1\"", body);
                 Assert.Equal("MOD1", updated);
                 program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Success, "Office MOC Approved Successfully"));
+            }
+        }
+
+        [Fact]
+        public async Task AStakeholderReview_OfAChangeWithoutAStakeholderRow_IsSentForTheChange()
+        {
+            const string reviewPath = "/api/V1/MarineOfficeMOCAPI/SubmitOfficeMOCStakeholderReview";
+            using (var api = new LocalApi(r => r.Path == "/api/v1/OfficeMOCAPI/GetOfficeMocDetail/MOD1" ? Tuple.Create(200, "{\"ModId\":\"MOD1\",\"ApproverStakeholderDetail\":[{\"MsaId\":\"MSA1\",\"MoaId\":\"APPROVER\"}]}")
+                : r.Path == reviewPath ? Tuple.Create(200, "{\"OperationSuccess\":true,\"Result\":true}") : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                var dialog = new ReviewAndApproveOfficeMOCDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new OfficeManagementOfChangeParameter { ModId = "MOD1", IsNavigateReview = true });
+                Assert.True(await PartTestHost.Until(() => dialog.ManagementOfChangeDetails?.ModId == "MOD1"));
+                Assert.Equal("Stakeholder Review", dialog.Title);
+
+                dialog.StakeholderRequest.Comment = "No impact on purchasing";
+                Assert.True(dialog.SaveCommand.CanExecute(null));
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path == reviewPath)));
+                var body = api.Requests.Single(r => r.Path == reviewPath).Body;
+                Assert.Contains("\"ModId\":\"MOD1\"", body);
+                Assert.Contains("\"Comment\":\"No impact on purchasing\"", body);
+                await PartTestHost.Settle(api);
+                program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Success, "Stakeholder Review Saved successfully"));
             }
         }
     }
