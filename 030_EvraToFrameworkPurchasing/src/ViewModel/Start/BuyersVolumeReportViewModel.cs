@@ -72,6 +72,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             // the latest print goes on.
             ReleaseCurrentCancelationToken();
             CancellationToken token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
             try
             {
                 ReportLight reportRequest = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(EnumsHelper.GetKeyValue(ReportMaster.BuyersVolume), token);
@@ -111,8 +112,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             finally
             {
                 RemoveIsBusy();
-                // _reportRequestId is never cleared. If a later print is cancelled or finds no
-                // report, the earlier id is announced and queued again.
+                // _reportRequestId is cleared when a print starts, so a print that is cancelled
+                // or finds no report announces nothing.
                 if (!string.IsNullOrWhiteSpace(_reportRequestId))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Success, "Report print request has been queued for processing.");

@@ -217,6 +217,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             // running.
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
 
             try
             {

@@ -130,6 +130,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             // the newest request can finish.
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
 
             try
             {

@@ -1048,6 +1048,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Analysis
                 {
                     ReleaseCurrentCancelationToken();
                     var token = CreateCurrentCancelationToken();
+                    _reportRequestId = null;
                     ReportLight reportLight = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(EnumsHelper.GetKeyValue(ReportMaster.EntPurchaseQuoteAnalysis), token);
 
                     if (reportLight != null)

@@ -220,6 +220,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Memos
             // A fresh token that is never cancelled, so report requests are not cut short by list
             // reloads.
             CancellationToken token = new CancellationToken(false);
+            _reportRequestId = null;
 
             try
             {

@@ -682,6 +682,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.LeavingMgmtOverview
 
             this.ReleaseCurrentCancelationToken();
             CancellationToken token = this.CreateCurrentCancelationToken();
+            this._reportRequestId = null;
 
             try
             {

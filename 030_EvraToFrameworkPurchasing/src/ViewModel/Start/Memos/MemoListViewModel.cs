@@ -152,6 +152,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Memos
         private async Task PrintReport()
         {
             var cancellationToken = new CancellationToken();
+            _reportRequestId = null;
 
             try
             {

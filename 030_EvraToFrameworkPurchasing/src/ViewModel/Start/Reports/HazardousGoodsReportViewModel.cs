@@ -28,7 +28,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Reports
         #region Instance members
         /// <summary>
         /// Holds the id returned when the report was queued; queue responses are matched against
-        /// it, and it is never cleared between prints.
+        /// it, and it is cleared when a print starts.
         /// </summary>
         private string _reportRequestId;
 
@@ -136,6 +136,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Reports
             // Cancels any earlier print still in progress before a new token is taken.
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
             try
             {
                 var reportRequest =
@@ -187,8 +188,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Reports
             finally
             {
                 RemoveIsBusy();
-                // Because _reportRequestId keeps its value from an earlier print, a cancelled or
-                // empty request can still report success here.
+                // _reportRequestId was cleared when this print started, so a cancelled or empty
+                // request reports the error here.
                 if (string.IsNullOrWhiteSpace(_reportRequestId))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Info,

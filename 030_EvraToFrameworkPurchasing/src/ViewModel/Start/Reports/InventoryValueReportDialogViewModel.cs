@@ -229,6 +229,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Reports
             AddIsBusy();
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
             try
             {
                 // The spreadsheet and PDF versions are separate reports, chosen by IsExcel.
@@ -307,8 +308,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Reports
             finally
             {
                 RemoveIsBusy();
-                // _reportRequestId is never cleared, so after an earlier successful print a
-                // failure can still show the queued message.
+                // _reportRequestId is cleared at the start, so a failure here shows the error
+                // even after an earlier successful print.
                 if (string.IsNullOrWhiteSpace(_reportRequestId))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Info,

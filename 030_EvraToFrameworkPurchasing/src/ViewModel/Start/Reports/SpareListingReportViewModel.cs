@@ -272,6 +272,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Reports
             // token.
             ReleaseCurrentCancelationToken();
             CancellationToken token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
 
             try
             {

@@ -189,6 +189,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
             // stops a pending GetItemsAsync.
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
             AddIsBusy();
             try
             {
@@ -207,9 +208,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                     }
 
 
-                    // _reportRequestId is never reset before this call, so after a failure or a
-                    // missing report definition the id from an earlier print still makes the
-                    // finally block report success.
+                    // _reportRequestId is reset when the print starts, so after a failure or a
+                    // missing report definition the finally block reports the error.
                     _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(reportRequest, token);
 
                     // Broadcasts the request so the queue listener can track it; the listener

@@ -1427,6 +1427,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                 {
                     ReleaseCurrentCancelationToken();
                     CancellationToken token = this.CreateCurrentCancelationToken();
+                    _reportRequestId = null;
                     ReportLight reportLight = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(ReportMaster.PVQuoteAnalysis.GetKeyValue(), token);
                     if (reportLight != null)
                     {
@@ -1461,9 +1462,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                 finally
                 {
                     this.RemoveIsBusy();
-                    // A cancelled or failed request leaves _reportRequestId empty and shows the
-                    // error. However, a value from an earlier export is never cleared, so it can
-                    // show success again.
+                    // A cancelled or failed request leaves _reportRequestId empty (it is cleared
+                    // when the export starts) and shows the error.
                     if (string.IsNullOrWhiteSpace(_reportRequestId))
                     {
                         VMService.DialogService.AlertOnUI(MessageType.Alert, "Error occurred while generating report, please try again later.");
