@@ -91,11 +91,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
 
         public override void Refresh(ENTInventorySparepartDetailsViewModel parameter)
         {
-            // Unlike the log tab this loads even with a null parameter, and it fires without
-            // waiting for the result.
-            var loadTask = GetPurchaseOrderListAsync(GetCurrentCancellationToken());
-
             base.Refresh(parameter);
+
+            // Unlike the log tab this loads even with a null parameter, and it fires without
+            // waiting for the result; the base Refresh above has already set Parameter.
+            var loadTask = GetPurchaseOrderListAsync(GetCurrentCancellationToken());
         }
 
         private void ViewReceipts(EntityStockPurchaseOrderDetailViewModel parameter)

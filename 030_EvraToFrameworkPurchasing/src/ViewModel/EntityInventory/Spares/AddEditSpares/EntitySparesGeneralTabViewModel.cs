@@ -437,6 +437,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
         /// </param>
         public override void Refresh(ENTInventorySparepartDetailsViewModel parameter)
         {
+            base.Refresh(parameter);
+
             // The token is taken once so that all five lookups started below are cancelled
             // together.
             var cancelToken = this.GetCurrentCancellationToken();
@@ -472,8 +474,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityInventory.Spares.AddEditSp
             this.InitialiseCompanyLookup();
             // For example, EpiId "1042" gives the barcode text "SPK1042".
             this.BarCodeText = "SPK" + this.Parameter.EpiId;
-
-            base.Refresh(parameter);
         }
 
        
