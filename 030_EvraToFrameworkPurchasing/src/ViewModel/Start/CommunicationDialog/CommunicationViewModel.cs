@@ -63,6 +63,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CommunicationDialog
         private CommunicationEmailSource _communicationEmailSource;
         private int? _creditDays;
         private bool _isParentClosed;
+        private bool _isStatusUpdated;
         private SupplierOrderDetailViewModel _companyDetails;
         private bool _isServiceTypeOrder;
         private bool _isValidatingEmail;
@@ -856,9 +857,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CommunicationDialog
         {
             ClearAllIsDirty();
             // For a status update the success alert and the refresh messages are sent on close,
-            // whatever the actual outcome of the request.
-            if (_communicationEmailSource == CommunicationEmailSource.OrderStatusUpdate)
+            // only once the update was queued or its document uploaded.
+            if (_communicationEmailSource == CommunicationEmailSource.OrderStatusUpdate && _isStatusUpdated)
             {
+                _isStatusUpdated = false;
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Order status updated successfully.");
                 Messenger.Default.Send<EntityChangedMessage<PurchorderEntity>>(new EntityChangedMessage<PurchorderEntity>(new PurchorderEntity() { CoyId = _accountingCompanyId, OrdOrderNo = _orderNumber }, ChangeTypes.Refresh, NavigationContext != null ? NavigationContext.ID : string.Empty));
                 Messenger.Default.Send<EntityChangedMessage<OrderPreview>>(new EntityChangedMessage<OrderPreview>(new OrderPreview() { AccountingCompanyId = _accountingCompanyId, OrderNumber = _orderNumber }, ChangeTypes.Refresh, NavigationContext != null ? NavigationContext.ID : string.Empty));
@@ -1058,9 +1060,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CommunicationDialog
                 CancellationToken cancelToken = CreateCurrentCancelationToken();
                 try
                 {
-                    // For a status update sent by email, the returned request id is discarded. No
-                    // queue response is therefore matched for this request.
-                    await VMService.DataService.PurchasingDataserviceAPI.InitiateIssueOrderEmailProcess(issueOrderEmailRequest, cancelToken);
+                    // For a status update sent by email, the returned request id only tells the
+                    // Closed handler that the update was queued. No queue response is matched.
+                    _isStatusUpdated = !string.IsNullOrWhiteSpace(await VMService.DataService.PurchasingDataserviceAPI.InitiateIssueOrderEmailProcess(issueOrderEmailRequest, cancelToken));
                 }
                 catch (OperationCanceledException) { }
                 RemoveIsBusy();
@@ -1179,7 +1181,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CommunicationDialog
                 AddIsBusy();
                 try
                 {
-                    // The upload result is not used.
+                    // The upload result tells the Closed handler whether the status was updated.
                     isUpload = await VMService.DataService.PurchasingDataserviceAPI.UploadIssueOrderDocument(issueOrderEmailRequest, cancelToken);
                 }
                 catch (OperationCanceledException)
@@ -1189,6 +1191,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CommunicationDialog
                 {
                     RemoveIsBusy();
                 }
+                _isStatusUpdated = isUpload;
             }
         }
 
