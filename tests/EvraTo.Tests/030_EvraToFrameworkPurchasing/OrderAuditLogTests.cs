@@ -7,6 +7,7 @@ using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
 using EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels;
 using EvraTo.Tests.FrameworkCommon;
+using Moq;
 using Xunit;
 
 namespace EvraTo.Tests.Purchasing
@@ -43,6 +44,26 @@ namespace EvraTo.Tests.Purchasing
                 Assert.Contains("[\"PO1\"]", queued);
                 Assert.Contains("[\"C1\"]", queued);
                 program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Success, "Report print request has been queued for processing."));
+            }
+        }
+
+        [Fact]
+        public async Task APrintThatFindsNoReport_AfterAQueuedOne_IsNotAnnouncedAsQueued()
+        {
+            var lookups = 0;
+            using (var api = new LocalApi(r => r.Path == "/api/v1/ReportMaintainerServiceAPI/GetReportLightByFilename" ? Tuple.Create(200, ++lookups == 1 ? "{\"ReportParameters\":[]}" : "null")
+                : r.Path == "/api/V1/SharedAPI/InitiateReportRequest" ? Tuple.Create(200, "\"R1\"") : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var order = new OrderItemViewModel(new OrderPreview { AccountingCompanyId = "C1", OrderNumber = "PO1" }, context);
+                var tab = new VesselOrderAuditLogDetailsViewModel(context) { Parameter = order };
+
+                await tab.PrintAuditLogAsync();
+                await tab.PrintAuditLogAsync();
+
+                program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Success, "Report print request has been queued for processing."), Times.Once());
+                program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Confirmation, "Error occurred while generating report, please try again later."), Times.Once());
             }
         }
     }
