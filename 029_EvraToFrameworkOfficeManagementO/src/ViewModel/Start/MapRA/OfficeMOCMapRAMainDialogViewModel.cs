@@ -773,14 +773,14 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.MapRA
                     {
                         // The risk level is read from the first character of the description, as
                         // in "2.Low Risk" giving 2. Because only one digit is read, levels must
-                        // stay between 0 and 9, and a description that is empty or not numeric
-                        // throws.
-                        total += Convert.ToInt32(item.RiskFactorDescription.Substring(0, 1));
+                        // stay between 0 and 9; an empty description counts as 0, and one that is
+                        // not numeric throws.
+                        total += string.IsNullOrWhiteSpace(item.RiskFactorDescription) ? 0 : Convert.ToInt32(item.RiskFactorDescription.Substring(0, 1));
 
                         // A strict less-than comparison keeps the first hazard that reaches the
                         // highest level. If no hazard beats 0, ParentRiskColor keeps its old value
                         // and the description becomes an empty string.
-                        if (count < Convert.ToInt32(item.RiskFactorDescription.Substring(0, 1)))
+                        if (!string.IsNullOrWhiteSpace(item.RiskFactorDescription) && count < Convert.ToInt32(item.RiskFactorDescription.Substring(0, 1)))
                         {
                             count = Convert.ToInt32(item.RiskFactorDescription.Substring(0, 1));
                             assessment = item.RiskFactorDescription;
@@ -1318,9 +1318,9 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.MapRA
                     {
                         haznum++;
                         item.HazardNumber = haznum;
-                        total += Convert.ToInt32(item.RiskFactorDescription.Substring(0, 1));
+                        total += string.IsNullOrWhiteSpace(item.RiskFactorDescription) ? 0 : Convert.ToInt32(item.RiskFactorDescription.Substring(0, 1));
 
-                        if (count < Convert.ToInt32(item.RiskFactorDescription.Substring(0, 1)))
+                        if (!string.IsNullOrWhiteSpace(item.RiskFactorDescription) && count < Convert.ToInt32(item.RiskFactorDescription.Substring(0, 1)))
                         {
                             count = Convert.ToInt32(item.RiskFactorDescription.Substring(0, 1));
                             assessment = item.RiskFactorDescription;
