@@ -77,6 +77,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
             set { if (Set(() => SelectedCatalogue, ref _selectedCatalogue, value)) SelectedCatalogueChanged(); ; }
         }
         AvailableEntCatalogResponseViewModel _selectedCatalogue = null;
+        AvailableEntCatalogResponseViewModel _acceptedCatalogue = null;
 
         public SpecialisedObservableCollection<EntityCatalogItemSectionDetailViewModel> CatalogSectionTree
         {
@@ -1044,7 +1045,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
             {
                 var items = OrderLines.SelectedItems.ToList();
 
-                if (!IsSectionGroupBoxVisible)
+                if (IsSectionGroupBoxVisible)
                 {
                     if (SelectedCatalogSection != null && !string.IsNullOrWhiteSpace(SelectedCatalogSection.EcsId))
                     {
@@ -1229,7 +1230,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
             if (SelectedCatalogue != null)
             {
                 // CatlogueId on the requisition entity is written as soon as a catalogue is
-                // picked, before the confirmation result is known.
+                // picked, before the confirmation result is known, and put back if declined.
                 SharedData.Entity.CatlogueId = SelectedCatalogue.EchId;
                 if (OrderLines != null && OrderLines.Any())
                 {
@@ -1241,9 +1242,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
                         }
                         else
                         {
-                            // When the user declines, re-raising SelectedCatalogue only refreshes
-                            // the binding; the backing field already holds the new value.
+                            // When the user declines, the previously accepted catalogue is put
+                            // back and the binding is refreshed.
+                            _selectedCatalogue = _acceptedCatalogue;
+                            SharedData.Entity.CatlogueId = _acceptedCatalogue != null ? _acceptedCatalogue.EchId : null;
                             RaisePropertyChanged(() => SelectedCatalogue);
+                            RaiseCommandChanged();
                         }
                     });
                 }
@@ -1288,6 +1292,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
             // The categories and the section tree are loaded at the same time with a shared
             // cancellation token.
             CancellationToken token = GetCurrentCancellationToken();
+
+            _acceptedCatalogue = SelectedCatalogue;
 
             if (CatalogueParts != null)
             {
@@ -1417,7 +1423,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
             }
             else
             {
-                _catalogueCollection.SetRequestDetails(SelectedCatalogSection.EcsId, SelectedCatalogue.EchId);
+                _catalogueCollection.SetRequestDetails(SelectedCatalogSection != null ? SelectedCatalogSection.EcsId : null, SelectedCatalogue.EchId);
 
                 await _catalogueCollection.GetCatalogueItemsAsync();
 
