@@ -598,9 +598,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
                         {
                             // A pre-selected product is skipped only if the user deleted it
                             // earlier in this wizard. The deleted list matches on EpiId plus
-                            // ComponentId, so item.ProductId is compared against the stored
-                            // ComponentId here.
-                            if(_deletedMappedService == null || (_deletedMappedService != null && !_deletedMappedService.Any(x => x.EpiId == item.EpiId && x.ComponentId == item.ProductId)))
+                            // ComponentId, so the category product id is compared against the
+                            // stored ComponentId here.
+                            if(_deletedMappedService == null || (_deletedMappedService != null && !_deletedMappedService.Any(x => x.EpiId == item.EpiId && x.ComponentId == SharedData.SelectedCategory.ProductId)))
                             {
                                 EntityPartSearchResponseViewModel serviceData = new EntityPartSearchResponseViewModel(new EntityPartSearchResponse
                                 {
@@ -682,9 +682,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
                 if(SharedData.ServiceLinesItems != null && SharedData.ServiceLinesItems.Any())
                 {
                     // Takes the EppId of the first line's component. Lines built here and in
-                    // OnSelected can have a null Component, so this relies on the first line
-                    // carrying one.
-                    SharedData.EppId = SharedData.ServiceLinesItems.Select(x => x.Component.EppId).FirstOrDefault();
+                    // OnSelected can have a null Component, in which case the EppId is null.
+                    SharedData.EppId = SharedData.ServiceLinesItems.Select(x => x.Component != null ? x.Component.EppId : null).FirstOrDefault();
                 }
 
                 if(SharedData.Attachments == null)
