@@ -122,6 +122,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
             // Once IsFromInventory is true it stays true; a Stores order type only switches it on,
             // and nothing here switches it back off.
             this.SharedData.IsFromInventory = this.SharedData.PatIdOrderType == EntityPurchaseOrderType.Stores.GetKeyValue<EntityPurchaseOrderType>() || this.SharedData.IsFromInventory;
+            if (this.orderLineAcc == null)
+            {
+                this.orderLineAcc = new Dictionary<string, ChartAccountDetailResponse>();
+            }
+
             if (this.OrderLines == null)
             {
                 this.OrderLines = new EntityOrderLinesEditableCollectionViewModel(this.NavigationContext);
@@ -137,7 +142,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
 
             if (this._serviceLines == null)
             {
-                this._serviceLines = new SpecialisedObservableCollection<EntityPartSearchResponse>(this.NavigationContext);
+                this.ServiceLines = new SpecialisedObservableCollection<EntityPartSearchResponse>(this.NavigationContext);
             }
 
             if (this._serviceLines != null)
@@ -370,6 +375,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
         /// </summary>
         public override void GoNext()
         {
+            // Runs on both forward and back moves, so edited quantities, accounts and auxiliary
+            // details reach the shared entity in either direction.
+            this.UpdateQuantity();
+
             if (this.SharedData != null)
             {
                 // For Stores orders, the notes are trimmed and cut to at most 6000 characters.
@@ -404,14 +413,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
                 if (this.SharedData.Entity != null && this.SharedData.Entity.OrderLines != null && this.SharedData.Entity.OrderLines.Any())
                 {
                     // Line ids on the shared entity are cleared when moving forward. This happens
-                    // before UpdateQuantity runs.
+                    // after UpdateQuantity runs.
                     this.SharedData.Entity.OrderLines.ForEach(x => x.EolId = null);
                 }
             }
-
-            // Runs on both forward and back moves, so edited quantities, accounts and auxiliary
-            // details reach the shared entity in either direction.
-            this.UpdateQuantity();
         }
 
         /// <summary>
