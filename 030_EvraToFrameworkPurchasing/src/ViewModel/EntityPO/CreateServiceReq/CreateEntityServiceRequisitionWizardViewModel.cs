@@ -22,6 +22,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
         /// the company id arrives.
         /// </summary>
         private ServiceRequisitionDetailsWizardStepViewModel _detailsStep;
+
+        /// <summary>
+        /// The service order line added by the last Finish, replaced on the next Finish.
+        /// </summary>
+        private EntityRequisitionOrderLineDetail _serviceOrderLine;
         #region Constructors
 
         public CreateEntityServiceRequisitionWizardViewModel()
@@ -125,9 +130,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
                     {
                         // The service becomes one order line with quantity
                         // Constant.QuantityRequiredOne and MunId Constant.ServiceTypeId. Each
-                        // Finish that passes validation adds another line.
-                        SharedData.Entity.OrderLines.Add(new EntityRequisitionOrderLineDetail() 
-                        { EquipmentDetail = new EntityOrderLineEquipmentDetail() { EppId = SharedData.ServiceDetails.ComponentId }, EpiId = SharedData.ServiceDetails.EpiId, ReqestedQuantity = Constant.QuantityRequiredOne, MunId = Constant.ServiceTypeId });
+                        // Finish that passes validation replaces the line added by the previous one.
+                        if (_serviceOrderLine != null)
+                        {
+                            SharedData.Entity.OrderLines.Remove(_serviceOrderLine);
+                        }
+                        _serviceOrderLine = new EntityRequisitionOrderLineDetail() 
+                        { EquipmentDetail = new EntityOrderLineEquipmentDetail() { EppId = SharedData.ServiceDetails.ComponentId }, EpiId = SharedData.ServiceDetails.EpiId, ReqestedQuantity = Constant.QuantityRequiredOne, MunId = Constant.ServiceTypeId };
+                        SharedData.Entity.OrderLines.Add(_serviceOrderLine);
                     }
 
                     try
