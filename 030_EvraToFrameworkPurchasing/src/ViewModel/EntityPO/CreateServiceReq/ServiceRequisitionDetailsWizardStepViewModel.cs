@@ -55,6 +55,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
         private AuxiliaryListLookupControlViewModel _projectLookup;
         private AuxiliaryListLookupControlViewModel _employeeLookup;
         private AuxiliaryListLookupControlViewModel _aux9Lookup;
+        private CancellationTokenSource _auxCodeTokenSource;
 
         public AccountingCompanyLookupControlViewModel AccountingCompanyLookup
         {
@@ -369,11 +370,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
             if (SharedData != null && !string.IsNullOrWhiteSpace(SharedData.AccId) && !string.IsNullOrWhiteSpace(SharedData.AccountingCompanyId))
             {
                 AddIsBusy();
-                // Replaces the shared token, so a quicker account change cancels this fetch.
-                // FillDropdown and GetAccountingCompanyDetails use the same token, so calling this
-                // can also cancel their pending loads.
-                ReleaseCurrentCancelationToken();
-                CancellationToken token = CreateCurrentCancelationToken();
+                // Uses its own token, so a quicker account change cancels this fetch without
+                // touching the pending loads of FillDropdown and GetAccountingCompanyDetails.
+                _auxCodeTokenSource?.Cancel();
+                _auxCodeTokenSource = new CancellationTokenSource();
+                CancellationToken token = _auxCodeTokenSource.Token;
                 try
                 {
                     // If the request is cancelled, ApplicableAuxFlags keeps its previous value.
@@ -382,9 +383,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
                     SharedData.ApplicableAuxFlags = await VMService.DataService.AccountsServiceCoreAPI.GetAuxByAccCodeAndCoyId(SharedData.AccId, SharedData.AccountingCompanyId, token);
                 }
                 catch (OperationCanceledException) { }
-                // This is outside a finally block, so any exception other than cancellation skips
-                // it and leaves the busy count raised.
-                RemoveIsBusy();
+                // This is in a finally block, so the busy count drops back whatever the outcome.
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 // The lookups are rebuilt for every account, even those that need no auxiliary
                 // codes. Each handler below checks its own flag before writing an id.
@@ -661,7 +664,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
 
         /// <summary>
         /// Runs the three dropdown loads in parallel under one fresh token. A later token
-        /// replacement, such as an account lookup, cancels whichever loads are still pending.
+        /// replacement, such as a dropdown refresh, cancels whichever loads are still pending.
         /// </summary>
         private async Task FillDropdown()
         {
@@ -830,8 +833,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
         {
             if (SharedData != null && !string.IsNullOrWhiteSpace(SharedData.AccountingCompanyId))
             {
-                // This reuses the current shared token rather than replacing it. An account lookup
-                // or dropdown refresh started later will cancel this load.
+                // This reuses the current shared token rather than replacing it. A dropdown
+                // refresh started later will cancel this load.
                 var token = GetCurrentCancellationToken();
                 AccountingCompanyPreview company = null;
                 AddIsBusy();
@@ -905,6 +908,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
                 _sparePartTypeList.Clear();
                 _sparePartTypeList = null;
             }
+            _auxCodeTokenSource?.Cancel();
             CleanupAux();
             base.Cleanup();
         }
