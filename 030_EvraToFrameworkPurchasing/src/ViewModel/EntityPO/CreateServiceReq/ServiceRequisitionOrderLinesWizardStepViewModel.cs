@@ -190,7 +190,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
                         else
                         {
                             //Refresh Component List only if there is a different component is used
-                            if (!(ComponentList != null && !((ComponentList.Where(m => !SharedData.ComponentDetailList.Contains(m)).ToList()).Any()))|| ComponentList.Count != SharedData.ComponentDetailList.Count)
+                            if (SharedData.ComponentDetailList == null || !(ComponentList != null && !((ComponentList.Where(m => !SharedData.ComponentDetailList.Contains(m)).ToList()).Any()))|| ComponentList.Count != SharedData.ComponentDetailList.Count)
                             {
                                 if (ComponentList == null)
                                 {
