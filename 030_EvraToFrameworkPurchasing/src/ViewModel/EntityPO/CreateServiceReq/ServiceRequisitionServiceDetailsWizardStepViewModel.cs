@@ -4,6 +4,7 @@ using SD.LLBLGen.Pro.ORMSupportClasses;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.EntityPurchasing;
 using EvraTo.DataServices.Shared.Contracts.Common;
@@ -25,6 +26,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
         private EntityServiceControlLookupViewModel _serviceLookup;
         private string _serviceDescription;
         private SpecialisedObservableCollection<AccessoryWorkViewModel> _accessoryWorkList;
+        private CancellationTokenSource _componentDetailsCancelSource;
 
         private RelayCommand _addNewServiceCommand;
 
@@ -127,11 +129,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
         {
             if (!string.IsNullOrWhiteSpace(componentId))
             {
-                // Releasing the previous token before creating a new one keeps only the latest
-                // request active; a cancelled request leaves entityComponent null so nothing is
-                // copied.
-                this.ReleaseCurrentCancelationToken();
-                var cancelToken = this.CreateCurrentCancelationToken();
+                // Cancelling the previous component request before starting a new one keeps only
+                // the latest request active; a cancelled request leaves entityComponent null so
+                // nothing is copied.
+                _componentDetailsCancelSource?.Cancel();
+                _componentDetailsCancelSource = new CancellationTokenSource();
+                var cancelToken = _componentDetailsCancelSource.Token;
                 EntityComponentSearchResponse entityComponent = null;
                 this.AddIsBusy();
                 try
@@ -174,8 +177,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
         {
             List<TableAttribute> accessoryWorks = null;
             
-            // This shares the current cancellation token with GetComponentDetails, so starting one
-            // request releases the other.
+            // This uses the current cancellation token; GetComponentDetails uses its own token.
             this.ReleaseCurrentCancelationToken();
             var cancelToken = this.CreateCurrentCancelationToken();
             this.AddIsBusy();
@@ -338,6 +340,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateServiceReq
             }
 
             _addNewServiceCommand = null;
+
+            if (_componentDetailsCancelSource != null)
+            {
+                _componentDetailsCancelSource.Cancel();
+                _componentDetailsCancelSource = null;
+            }
 
             base.Cleanup();
         }
