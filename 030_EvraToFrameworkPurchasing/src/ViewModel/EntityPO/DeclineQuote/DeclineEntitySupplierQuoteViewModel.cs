@@ -179,6 +179,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.DeclineQuote
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                this.VMService.DialogService.AlertOnUI(MessageType.Message, ex.Message);
+                RemoveIsBusy();
+                return;
+            }
             // The dirty flag is cleared even when the call was cancelled or affected nothing,
             // which disables Save until the user edits again.
             this.ClearIsDirty();
