@@ -288,9 +288,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EditInvoice
             {
                 RemoveIsBusy();
             }
-            // A supplier is rejected when its currency list could not be loaded (including a
-            // cancelled request) or when it lacks the invoice currency. An invoice with no
-            // currency accepts any supplier with a loaded list.
+            // A cancelled request leaves the newer selection untouched.
+            if (cancelToken.IsCancellationRequested)
+                return;
+
+            // A supplier is rejected when its currency list could not be loaded or when it
+            // lacks the invoice currency. An invoice with no currency accepts any supplier with
+            // a loaded list.
             if (currencyList == null || (InvoiceDetails != null && !string.IsNullOrWhiteSpace(InvoiceDetails.Currency) && !currencyList.Any(x => x.CurId == InvoiceDetails.Currency)))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Warning, "Cannot select supplier. Invoice curency is not available for selected supplier.");
