@@ -1137,8 +1137,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EditOrderDetail
                 IsAuxillaryApplicable = false;
             }
 
-            RemoveIsBusy();
-
             if (OrderHeaderDetail != null)
             {
                 AllocateAuxCodeValues();
@@ -1414,8 +1412,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EditOrderDetail
                     HfmC3Lookup.SelectedItem = null;
                 }
             }
-            // After select all aux code then change to null
-            OrderHeaderDetail.AuxiliaryDetail = null;
+            // After select all aux code then reset to an empty instance
+            OrderHeaderDetail.AuxiliaryDetail = new AuxiliaryDetail();
         }
         #endregion
         /// <summary>
