@@ -33,8 +33,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EnterEntitySupplierQuot
             {
                 // Reverses the discount on the total. With a total of 90 and 10 percent off, 90 ×
                 // 100 / 90 = 100.00. With no discount, the subtotal is the rounded total. A 100
-                // percent discount would divide by zero.
-                SharedData.SubTotal = SharedData.DiscountPercent.GetValueOrDefault() == 0 ? Math.Round((supplierOrderQuoteDetail.TotalCost).GetValueOrDefault(), 2) : Math.Round((SharedData.TotalCost).GetValueOrDefault() * (100m / (100m - (SharedData.DiscountPercent).Value)), 2);
+                // percent discount leaves the subtotal as it was.
+                SharedData.SubTotal = SharedData.DiscountPercent.GetValueOrDefault() == 0 ? Math.Round((supplierOrderQuoteDetail.TotalCost).GetValueOrDefault(), 2) : SharedData.DiscountPercent.GetValueOrDefault() == 100 ? SharedData.SubTotal : Math.Round((SharedData.TotalCost).GetValueOrDefault() * (100m / (100m - (SharedData.DiscountPercent).Value)), 2);
                 // auto update the order line, to match the discount
                 supplierOrderQuoteDetail.CalculateTotalCostForZeroOrderLine(SharedData.SubTotal);
             }
