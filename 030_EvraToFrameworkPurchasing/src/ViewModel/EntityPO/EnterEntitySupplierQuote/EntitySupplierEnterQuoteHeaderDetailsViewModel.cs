@@ -200,15 +200,18 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EnterEntitySupplierQuot
                 try
                 {
                     // The three lookups load in parallel under one token. Cancellation of any of
-                    // them is swallowed. RemoveIsBusy is not in a finally block, so any other
-                    // exception leaves the busy counter raised.
+                    // them is swallowed. RemoveIsBusy is in a finally block, so the busy counter
+                    // is always released.
                     await Task.WhenAll(
                     GetSparePartTypes(cancelToken)
                     , GetCurrencyList(cancelToken)
                     , GetCountryList(cancelToken));
                 }
                 catch (OperationCanceledException) { } //Don't want to register OperationCanceledException as an error
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
@@ -267,9 +270,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EnterEntitySupplierQuot
                 {
                     // Before the existence check, CurrencyId is reset to the old currency. This
                     // keeps the check from running against a value that has not been accepted yet.
-                    // FirstOrDefault().CurId throws a NullReferenceException when oldCurrency is
-                    // not in SupplierCurrencyList.
-                    SharedData.CurrencyId = SharedData.SupplierCurrencyList.Where(cur => cur.CurId == (oldCurrency ?? "")).FirstOrDefault().CurId;
+                    // CurrencyId becomes null when oldCurrency is not in SupplierCurrencyList.
+                    SharedData.CurrencyId = SharedData.SupplierCurrencyList.Where(cur => cur.CurId == (oldCurrency ?? "")).FirstOrDefault()?.CurId;
                 }
                 // Task.WhenAll wraps a single task here, so it behaves the same as awaiting
                 // CheckCurrencySupplierExistOrNot directly.
@@ -291,10 +293,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EnterEntitySupplierQuot
                     if (!isCurrencyValid)
                     {
 
-                        // On rejection the old currency is restored. On acceptance the new one is
-                        // applied. Either lookup throws when that code is not in
-                        // SupplierCurrencyList.
-                        SharedData.CurrencyId = SharedData.SupplierCurrencyList.Where(cur => cur.CurId == (oldCurrency ?? "")).FirstOrDefault().CurId;
+                        // On rejection the old currency is restored, or null when it is not in
+                        // SupplierCurrencyList. On acceptance the new one is applied.
+                        SharedData.CurrencyId = SharedData.SupplierCurrencyList.Where(cur => cur.CurId == (oldCurrency ?? "")).FirstOrDefault()?.CurId;
                     }
                     else
                     {
@@ -336,9 +337,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EnterEntitySupplierQuot
                     IsCurrencySupplierExist = await VMService.DataService.PurchasingDataserviceAPI.CheckSupplierExistsInEntityPO(request, cancelToken);
                 }
                 catch (OperationCanceledException) { } //Don't want to register OperationCanceledException as an error
-                // As in FillDropdownsAsync, the busy count is only released when the call
-                // completes or is cancelled.
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
 
         }
