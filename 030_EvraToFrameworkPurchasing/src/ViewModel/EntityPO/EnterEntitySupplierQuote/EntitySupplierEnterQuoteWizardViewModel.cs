@@ -277,8 +277,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EnterEntitySupplierQuot
                     {
                         // Expected exception if operation is cancelled
                     }
-
-                    RemoveIsBusy();
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
 
                     // Dirty flags are cleared even when the save was cancelled, so closing without
                     // saving does not prompt about unsaved changes.
