@@ -99,9 +99,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO
                             var supplierTab = (EntityOrderSuppliersTabViewModel)((TabCollectionViewModel)((EntityProcurementStartItemViewModel)this.Detail).Items).Where(x => x.GetType() == typeof(EntityOrderSuppliersTabViewModel)).FirstOrDefault();
                             if (supplierTab != null && supplierTab.SupplierOrders != null)
                             {
-                                // The supplier tab is deselected and only its selected supplier id
+                                // The supplier tab is brought to front and its selected supplier id
                                 // is preset.
-                                supplierTab.IsSelected = false;
+                                supplierTab.IsSelected = true;
                                 supplierTab.SupplierOrders.SelectedSupplierId = (string)prKey["SupplierId"];
                             }
                         }
