@@ -477,6 +477,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO
                     {
 
                     }
+                    catch (Exception)
+                    {
+
+                    }
 
                 }
                 // A cancelled lookup also leaves order null and so shows the "Order not found."
@@ -490,8 +494,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO
                     VMService.DialogService.Alert("Order not found.");
                 }
             }
-            // This is not in a finally block. Only OperationCanceledException is caught, so any
-            // other exception from the request leaves the busy count raised.
+            // This is not in a finally block. Every exception from the request is caught above,
+            // so the busy count is always lowered here.
             RemoveIsBusy();
         }
         private void CreateRequisition(EntityPurchasingLandingPageItemViewModel selectedItem)
