@@ -98,6 +98,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO
                 // releases the earlier token first, so a previous in-flight load is cancelled
                 // rather than left to overwrite the lists.
                 await Task.WhenAll(GetOrderStages(token), GetOrderStatus(token));
+                if (token.IsCancellationRequested)
+                {
+                    return;
+                }
 
                 // Module rights are checked once per instance. The search menu built below reads
                 // the flags set by this check, so the check has to finish before GetSearchActions
