@@ -707,7 +707,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Invoice
                 {
 
                 }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
 
             if (ecitItems != null && ecitItems.Any())
@@ -847,6 +850,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Invoice
                 {
 
                 }
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 // An empty path, including one from a cancelled download, is reported as "Document
                 // not found."
                 if (!string.IsNullOrWhiteSpace(path))
@@ -859,8 +866,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Invoice
                 {
                     VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Error, "Document not found.");
                 }
-
-                RemoveIsBusy();
             }
             else
             {
