@@ -164,7 +164,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueOrder
                     _ = GetDeliveryAddressesByCompany(selectedItem.Entity.CompanyId);
                     // For agent, dealer and OEM orders the picked company's actual type is
                     // fetched, because it decides the CompanyType shown on the shared request.
-                    if (_selectedOrderDetails.CompanyTypes.Any(x => x == CompanyTypeEnum.AgentDealer
+                    if (_selectedOrderDetails.CompanyTypes != null && _selectedOrderDetails.CompanyTypes.Any(x => x == CompanyTypeEnum.AgentDealer
                                         || x == CompanyTypeEnum.AgentDealerEntityPortal
                                         || x == CompanyTypeEnum.OEM))
                     {
@@ -267,9 +267,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueOrder
                 }
             }
             catch (OperationCanceledException) { }
-            // Called outside a finally block, so an exception other than cancellation would leave
-            // the busy counter raised.
-            RemoveIsBusy();
+            // Called in a finally block, so the busy counter is always lowered.
+            finally
+            {
+                RemoveIsBusy();
+            }
             if (DeliveryAddressList != null && DeliveryAddressList.Any())
             {
                 if (!string.IsNullOrWhiteSpace(_selectedAddressId))
