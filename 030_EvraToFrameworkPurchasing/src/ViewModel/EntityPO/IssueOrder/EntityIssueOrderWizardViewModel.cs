@@ -214,17 +214,21 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueOrder
                 catch (OperationCanceledException)
                 {
                 }
-                // Outside a finally block, so an exception other than cancellation leaves the busy
-                // count raised.
-                RemoveIsBusy();
+                finally
+                {
+                    // Inside a finally block, so an exception other than cancellation still lowers
+                    // the busy count.
+                    RemoveIsBusy();
+                }
             }
-            // Runs even when SelectedOrderDetails is null; the next line then relies on SharedData
-            // already existing.
+            // Runs even when SelectedOrderDetails is null; the next line then only runs when
+            // SharedData exists.
             Initialise();
 
             // Marks the loaded state as the clean baseline, so only user edits after this point
             // count as dirty.
-            SharedData.SetStartMarkDirty();
+            if (SharedData != null)
+                SharedData.SetStartMarkDirty();
         }
 
         /// <summary>
