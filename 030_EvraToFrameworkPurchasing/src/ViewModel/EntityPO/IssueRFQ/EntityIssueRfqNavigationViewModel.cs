@@ -272,7 +272,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueRFQ
             // called before the && so every row runs its validation and shows its errors, even
             // after an earlier row has failed.
             bool goodsupplier = Suppliers != null && Suppliers.Any();
-            foreach (EntityRFQSupplierDetailViewModel fcwm in Suppliers)
+            foreach (EntityRFQSupplierDetailViewModel fcwm in Suppliers ?? Enumerable.Empty<EntityRFQSupplierDetailViewModel>())
             {
                 goodsupplier = fcwm.Validate() && goodsupplier;
             }
@@ -319,6 +319,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueRFQ
             request.IncludeNotes = IncludeOrderNotes;
 
             AddIsBusy();
+            try
+            {
             // The page token is recreated here and again for each printed supplier. A new token
             // ends the previous one, so each print uses its own token.
             ReleaseCurrentCancelationToken();
@@ -432,11 +434,19 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueRFQ
             }
 
 
-            RemoveIsBusy();
+            }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Warning, "Error occurred while issuing RFQ, please try again later.");
+            }
+            finally
+            {
+                RemoveIsBusy();
 
-            // The screen closes whether or not the RFQ was issued, so a cancelled or failed save
-            // leaves no way to retry from this instance.
-            CloseAfterSave();
+                // The screen closes whether or not the RFQ was issued, so a cancelled or failed save
+                // leaves no way to retry from this instance.
+                CloseAfterSave();
+            }
         }
 
 
