@@ -127,8 +127,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.NotesAttachment
         /// <summary>
         /// Order matters: the allowed extensions must be fetched before CloudDocExtensions is put
         /// into viewParameters, because EntitySupportingDocumentData.Initialise reads that key. A
-        /// parameter that is not a dictionary leaves viewParameters null, and the Add below then
-        /// throws.
+        /// parameter that is not a dictionary leaves viewParameters null, and the key is not set.
         /// </summary>
         public override async Task RefreshAsync(object parameter)
         {
@@ -148,9 +147,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.NotesAttachment
             }
 
             await GetAllowedExtension(token);
-            // Dictionary.Add throws if CloudDocExtensions is already present, so refreshing twice
-            // with the same dictionary instance fails here.
-            viewParameters.Add("CloudDocExtensions", _cloudEntityExtensionDetails);
+            // The indexer replaces CloudDocExtensions if it is already present, so refreshing
+            // twice with the same dictionary instance is safe.
+            if (viewParameters != null)
+            {
+                viewParameters["CloudDocExtensions"] = _cloudEntityExtensionDetails;
+            }
             if (!string.IsNullOrWhiteSpace(this._documentId))
             {
                 base.Title = "Edit";
