@@ -57,7 +57,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.NotesAttachment
         {
             if (CanViewFile())
             {
-                // Fire-and-forget; the busy counter is balanced only if ViewFile does not throw.
+                // Fire-and-forget; the busy counter is balanced even if ViewFile throws.
                 Task longRunningTask = DownloadFile();
             }
         }
@@ -71,8 +71,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.NotesAttachment
         private async Task DownloadFile()
         {
             base.AddIsBusy();
-            await SelectedItem.ViewFile();
-            base.RemoveIsBusy();
+            try
+            {
+                await SelectedItem.ViewFile();
+            }
+            finally
+            {
+                base.RemoveIsBusy();
+            }
         }
 
         /// <summary>
