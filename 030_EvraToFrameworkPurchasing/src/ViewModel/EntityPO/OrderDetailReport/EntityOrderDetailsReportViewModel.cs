@@ -141,6 +141,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.OrderDetailReport
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
