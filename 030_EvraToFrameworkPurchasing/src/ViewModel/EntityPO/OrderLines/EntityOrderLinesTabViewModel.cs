@@ -374,6 +374,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.OrderLines
                 catch (OperationCanceledException)
                 {
                 }
+                catch (Exception)
+                {
+                    // Leaves response null so the error dialog below is shown.
+                    response = null;
+                }
                 finally
                 {
                     RemoveIsBusy();
