@@ -147,7 +147,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
             {
                 SharedData.PartList.Where(z => z.IsSelect && z.IsGoodsReceiptEnable && (string.IsNullOrWhiteSpace(z.Unit) || (!string.IsNullOrWhiteSpace(z.Unit) && z.Unit.ToLower() != Constant.ServiceTypeId))).ToList().ForEach(x =>
                 {
-                    EntityGoodsReceiptDetailResponseWrapper locationDetails = _localParts.ToList().FirstOrDefault(y => y.EpiId == x.EpiId);
+                    EntityGoodsReceiptDetailResponseWrapper locationDetails = _localParts.ToList().FirstOrDefault(y => y.EpiId == x.EpiId && y.OrderLineId == x.OrderLineId);
 
                     if (locationDetails != null)
                     {
@@ -545,7 +545,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
                     // Example: received 10, damaged 2, used 3 puts 5 there.
                     var firstLocation = x.LocationList != null && x.LocationList.Any() ? x.LocationList.OrderBy(l => l.LocationName).ToList().FirstOrDefault() : null;
 
-                    if (firstLocation != null)
+                    if (firstLocation != null && (isQuantityChanged || x.LocationList.All(l => (l.Quantity ?? 0) == 0)))
                     {
                         firstLocation.Quantity = (x.ReceivedQty ?? 0) - (x.DamagedQuantity ?? 0) - x.PartsUsedQuantity;
                         firstLocation.ReceivedQuantity = (x.ReceivedQty ?? 0) - (x.DamagedQuantity ?? 0) - x.PartsUsedQuantity;
