@@ -142,7 +142,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
                 {
                     toolTip = "Certificate not received";
                 }
-                else if (CertificateReceived == false && !IsCertificateSelected)
+                else if (CertificateRequired == true && CertificateReceived == false && !IsCertificateSelected)
                 {
                     toolTip = "Quantity partially received and certificate not received";
                 }
