@@ -315,8 +315,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
             RaisePropertyChanged(() => IsCommentVisible);
             // The filter setters only rebuild their list when the flag actually changes. If both
             // "all" flags are already true, setting them again would do nothing, so the lists are
-            // rebuilt by hand here. Otherwise, setting the flags makes each setter fill its own
-            // list.
+            // rebuilt by hand here. Otherwise, the lists are also rebuilt by hand before the flags
+            // are set.
             if (IsAllPart && IsAllService)
             {
                 PartList.Clear();
@@ -327,8 +327,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
             }
             else
             {
-                // Each setter only acts when _localparts has rows. With no lines, both lists keep
-                // whatever they held before this step was selected.
+                // Each setter only acts when its flag changes and _localparts has rows, so both
+                // lists are rebuilt here before the flags are set.
+                PartList.Clear();
+                ServiceList.Clear();
+
+                PartList.AddRange(_localparts.Where(x => string.IsNullOrWhiteSpace(x.Unit) || (!string.IsNullOrWhiteSpace(x.Unit) && x.Unit.ToLower() != Constant.ServiceTypeId)));
+                ServiceList.AddRange(_localparts.Where(x => !string.IsNullOrWhiteSpace(x.Unit) && x.Unit.ToLower() == Constant.ServiceTypeId));
                 IsAllPart = true;
                 IsAllService = true;
             }
