@@ -266,9 +266,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
                     DiscountPercent = y.DiscountPercent,
                     PreviouslyReceivedQuantity = y.PreviouslyReceivedQuantity,
                     PreviouslyReceivedUnitPrice = y.PreviouslyReceivedUnitPrice,
-                    AccountId = y.Entity.AccountId,
-                    AccountDecription = y.Entity.AccountDecription,
-                    AuxiliaryCount = y.Entity.AuxiliaryCount
+                    AccountId = y.Entity != null ? y.Entity.AccountId : default,
+                    AccountDecription = y.Entity != null ? y.Entity.AccountDecription : default,
+                    AuxiliaryCount = y.Entity != null ? y.Entity.AuxiliaryCount : default
                 }
                 , null
                 , NavigationContext
@@ -315,8 +315,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
             SharedData.DelieveryNotes = !string.IsNullOrWhiteSpace(OrderNotes) ? OrderNotes : string.Empty;
 
             // The values the user entered are copied onto the matching previous entries by
-            // FeedbackTypeId, so the receipt takes a single merged list. This fails if
-            // PreviousFeedbackList is still null because the load has not finished.
+            // FeedbackTypeId, so the receipt takes a single merged list.
             PreviousFeedbackList.ToList().ForEach(x =>
             {
                 if (CurrentFeedbackList != null && CurrentFeedbackList.ToList().Where(y => y.FeedbackTypeId == x.FeedbackTypeId).FirstOrDefault() != null)
@@ -480,6 +479,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
         private async Task GetFeedbackList()
         {
             List<EntityReceiptFeedbackType> data = null;
+            // Both collections are created here, before the service call starts, so they exist
+            // even when the call fails.
+            if (CurrentFeedbackList == null && PreviousFeedbackList == null)
+            {
+                PreviousFeedbackList = new SpecialisedObservableCollection<EntityGoodReceiptsFeedbackWrapper>();
+                CurrentFeedbackList = new SpecialisedObservableCollection<EntityGoodReceiptsFeedbackWrapper>();
+            }
             AddIsBusy();
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
@@ -495,14 +501,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
             finally
             {
                 RemoveIsBusy();
-            }
-
-            // Both collections are created only here, after the service call returns. Until then,
-            // code that reads CurrentFeedbackList or PreviousFeedbackList has to handle null.
-            if (CurrentFeedbackList == null && PreviousFeedbackList == null)
-            {
-                PreviousFeedbackList = new SpecialisedObservableCollection<EntityGoodReceiptsFeedbackWrapper>();
-                CurrentFeedbackList = new SpecialisedObservableCollection<EntityGoodReceiptsFeedbackWrapper>();
             }
 
             if (data != null && data.Any())
