@@ -223,8 +223,19 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptsTab
             // 01/02/2024.xlsx".
             response.Identifier = $"{fileName}{ formatProvider.SupportedExtensions.First()}";
             AddIsBusy();
-            var path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest() { HideDownloadedDocumentOnUI = false });
-            RemoveIsBusy();
+            string path = null;
+            try
+            {
+                path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest() { HideDownloadedDocumentOnUI = false });
+            }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Data could not be exported.");
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // An empty path means no file was written, so no alert is shown and nothing is opened.
             if (!string.IsNullOrWhiteSpace(path))
