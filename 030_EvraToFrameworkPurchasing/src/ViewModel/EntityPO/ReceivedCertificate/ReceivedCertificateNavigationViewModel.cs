@@ -133,7 +133,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceivedCertificate
             {
                 // The task is deliberately not awaited; the command is a plain Action and the
                 // method runs on its own.
-                var save = SaveCerificatesReceived();
+                var save = SaveAndReportErrors();
             }
         }
 
@@ -142,7 +142,22 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceivedCertificate
             // A null result, which is the dialog closed without choosing, counts as a refusal.
             if(confirm.HasValue && confirm.Value)
             {
-                var save = SaveCerificatesReceived();
+                var save = SaveAndReportErrors();
+            }
+        }
+
+        private async Task SaveAndReportErrors()
+        {
+            try
+            {
+                await SaveCerificatesReceived();
+            }
+            catch(OperationCanceledException)
+            {
+            }
+            catch(Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(Common.Model.MessageType.Message, ex.Message);
             }
         }
 
@@ -190,8 +205,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceivedCertificate
                 AddIsBusy();
                 // Attachments go up after the lines are saved, so the documents belong to lines
                 // already marked as received.
-                await UploadAttachments();
-                RemoveIsBusy();
+                try
+                {
+                    await UploadAttachments();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 VMService.DialogService.AlertOnUI(Common.Model.MessageType.Message, "Certificate(s) updated successfully.");
                 // Publish that the certificates of this coy-order have been updated.
                 Messenger.Default.Send(new EntityChangedMessage<EntityOrderPreview>(new EntityOrderPreview
