@@ -65,6 +65,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses
             // construction sees them as false.
             AcceptUserInput = acceptUserInput;
             IsRating = isRating;
+            CreateValidation();
         }
 
         #endregion Constructors
