@@ -173,7 +173,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses
                 {
                     if (Items.Any())
                     {
-                        EntityOrderLineEquipmentDetailViewModel newEquipment = Items.Where(x => x != null && x.Entity != null && data != null && data.Entity != null && x.OrderLineComponent.EppId == data.OrderLineComponent.EppId).Select(y => y.OrderLineComponent).FirstOrDefault();
+                        EntityOrderLineEquipmentDetailViewModel newEquipment = Items.Where(x => x != null && x.Entity != null && data != null && data.Entity != null && x.OrderLineComponent != null && data.OrderLineComponent != null && x.OrderLineComponent.EppId == data.OrderLineComponent.EppId).Select(y => y.OrderLineComponent).FirstOrDefault();
                         if (newEquipment != null)
                         {
                             data.OrderLineComponent = newEquipment;
@@ -183,7 +183,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses
                     EntityRequisitionOrderLineDetailViewModel selectedIndex = Items.Where(x => {
                         if (x != null && x.Entity != null && data != null && data.Entity != null)                        
                             if (string.IsNullOrWhiteSpace(x.EpiId) ? x.EciId == data.EciId : x.EpiId == data.EpiId)                            
-                                return x.OrderLineComponent.EppId == data.OrderLineComponent.EppId;                            
+                                return x.OrderLineComponent != null && data.OrderLineComponent != null && x.OrderLineComponent.EppId == data.OrderLineComponent.EppId;                            
                         return false; }).FirstOrDefault();
 
                     if (selectedIndex == null)
