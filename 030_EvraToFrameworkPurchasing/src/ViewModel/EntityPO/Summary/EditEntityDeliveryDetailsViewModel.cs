@@ -105,8 +105,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Summary
             catch (OperationCanceledException)
             {
             }
+            finally
+            {
+                this.RemoveIsBusy();
+            }
 
-            this.RemoveIsBusy();
             if (orderDetail != null)
             {
                 DeliveryDetail = new EntityUpdateDeliveryDetailsRequestViewModel(new EntityUpdateDeliveryDetailsRequest()
