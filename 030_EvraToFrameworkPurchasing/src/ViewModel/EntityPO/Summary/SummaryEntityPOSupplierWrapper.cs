@@ -172,7 +172,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Summary
             await GetSummaryEntityPoSupplierAsync(coyId, orderNo, token);
             // Title is a plain setter that raises nothing, so the explicit raise below is what
             // updates the view.
-            Title = string.IsNullOrWhiteSpace(Details.SupplierReference) ? "Approved Supplier" : string.Format("Approved Supplier (Sup Ref: {0})", Details.SupplierReference);
+            Title = string.IsNullOrWhiteSpace(Details?.SupplierReference) ? "Approved Supplier" : string.Format("Approved Supplier (Sup Ref: {0})", Details.SupplierReference);
             RaisePropertyChanged(() => IsVisible);
             RaisePropertyChanged(() => Address);
             RaisePropertyChanged(() => Title);
