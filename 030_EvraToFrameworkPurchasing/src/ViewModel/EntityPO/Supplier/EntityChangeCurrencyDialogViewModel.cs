@@ -183,8 +183,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier
                     {
                         RemoveIsBusy();
                     }
-                    // Dirty state is cleared whatever the response, so closing the dialog does not
-                    // prompt about unsaved changes even when the change was not applied.
+                    // Dirty state is cleared only once the change is applied; otherwise the user is
+                    // told and the dialog stays open.
+                    if (!changeSupplierCurrencyResponse)
+                    {
+                        VMService.DialogService.Alert("Supplier currency could not be changed.");
+                        return;
+                    }
                     SupplierOrder.ClearIsDirty();
                     ClearIsDirty();
                     if (changeSupplierCurrencyResponse)
@@ -200,7 +205,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier
                     }
 
                 }
-                // Reached after both the duplicate alert and the change attempt, so the dialog
+                // Reached after the duplicate alert or a successful change, so the dialog
                 // closes in either case.
                 CloseAfterSave();
             }
