@@ -90,9 +90,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier
                     catch (OperationCanceledException)
                     {
                     }
-                    // RemoveIsBusy is outside a finally, so an exception other than cancellation
-                    // skips it and leaves the busy count raised.
-                    RemoveIsBusy();
+                    // RemoveIsBusy is in a finally, so the busy count is lowered on any outcome.
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
 
                     // On cancellation or an empty result the previous SupplierNotes is kept rather
                     // than cleared.
@@ -104,7 +106,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.Supplier
                 }
                 // OrderLines is only assigned when the id is non-blank, so a blank id with no
                 // earlier load reaches this with OrderLines still null.
-                OrderLines.Refresh();
+                OrderLines?.Refresh();
             }
 
         }
