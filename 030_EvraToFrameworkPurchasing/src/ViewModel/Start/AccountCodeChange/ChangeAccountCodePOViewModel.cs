@@ -464,6 +464,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AccountCodeChange
             await VMService.DataService.AccountsServiceCoreAPI.GetAuxByAccCodeAndCoyId(AccountLookupControl.SelectedItem.Entity.Identifier, AccountingCompanyId, token);
         }
         catch (OperationCanceledException) { }
+        catch (Exception)
+        {
+          PurchOrderDetails.ApplicableAuxFlags = null;
+        }
       }
       else
       {
@@ -480,10 +484,20 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AccountCodeChange
 
       this.RemoveIsBusy();
       // Stored codes are reapplied only when an auxiliary detail is present. Otherwise the lookups
-      // keep whatever the user has picked.
+      // keep whatever the user has picked, and the order's codes are re-checked against the flags.
       if (OrderAuxiliaryDetail != null)
       {
         AllocateAuxCodeValues();
+      }
+      else
+      {
+        RaiseInsuranceClaimAuxilaryValueChanged(Auxiliary.Claims, null);
+        RaiseSeasonalAuxilaryValueChanged(Auxiliary.Seasonal, null);
+        RaiseNationalityAuxilaryValueChanged(Auxiliary.Nationality, null);
+        RaiseRankAuxilaryValueChanged(Auxiliary.Rank, null);
+        RaiseVesselAuxilaryValueChanged(Auxiliary.Vessel, null);
+        RaiseGeneral1AuxilaryValueChanged(Auxiliary.General1, null);
+        RaiseGeneral3AuxilaryValueChanged(Auxiliary.General3, null);
       }
       RaiseCommandChanges();
     }
@@ -700,7 +714,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AccountCodeChange
       this.AddIsBusy();
       // A new token replaces any pending one, so starting a save cancels an account-code lookup
       // still in flight that used the shared token. If the save is the call cancelled, result
-      // stays null and the finally block closes the screen with no alert and no change message.
+      // stays null and the screen stays open with its changes still unsaved.
       ReleaseCurrentCancelationToken();
       var cancelToken = CreateCurrentCancelationToken();
       try
@@ -711,14 +725,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AccountCodeChange
       { }
       finally
       {
-        // The finally block always clears busy and dirty state and closes the screen, whether the
-        // call succeeded, failed or was cancelled. Only the confirmation and the change message
-        // depend on OperationSuccess.
+        // The finally block always clears busy state. Dirty state, the confirmation, the change
+        // message and closing the screen depend on OperationSuccess.
         this.RemoveIsBusy();
-        this.ClearIsDirty();
-        PurchOrderDetails.ClearIsDirty();
         if (result != null && result.OperationSuccess)
         {
+          this.ClearIsDirty();
+          PurchOrderDetails.ClearIsDirty();
           VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Info, "Account code change successfully.");
           if (this.NavigationContext != null)
           {
@@ -732,8 +745,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AccountCodeChange
           // views to match the purchase order. The sender id is the navigation context id, or an
           // empty string when there is no context.
           Messenger.Default.Send<EntityChangedMessage<PurchorderEntity>>(new EntityChangedMessage<PurchorderEntity>(new PurchorderEntity() { CoyId = _accountingCompanyId, OrdOrderNo = _orderNumber}, ChangeTypes.Update, this.NavigationContext != null ? this.NavigationContext.ID : string.Empty));
+          this.CloseAfterSave();
         }
-        this.CloseAfterSave();
       }
     }
     #endregion
