@@ -229,6 +229,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AddOrderLines
 
                         // The reload is started without being awaited, because a property setter
                         // cannot await.
+                        ReleaseCurrentCancelationToken();
                         Tasks.Task task = GetCatalogItems();
                     }
                     else
@@ -499,12 +500,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AddOrderLines
             {
 
                 SectionsGroupTree.Clear();
-                // The root node is named after SelectedCatalogue. This relies on
-                // GetApplicableCatalogIds having found the order's catalogue among the applicable
+                // The root node is named after SelectedCatalogue. The name stays empty when
+                // GetApplicableCatalogIds did not find the order's catalogue among the applicable
                 // ones.
                 SectionsGroupTree.Add(new SectionsGroupTreeViewModel(RaiseCommandChanges)
                 {
-                    SectionsName = SelectedCatalogue.CatalogName,
+                    SectionsName = SelectedCatalogue?.CatalogName,
                     IsExpanded = true,
                 });
                 IsSectionGroupBoxVisible = true;
@@ -548,9 +549,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AddOrderLines
             {
                 IsSectionGroupBoxVisible = false;
                 // This adds a second busy count while the catalogue without sections is loaded in
-                // one go. GetCatalogItems releases only its own count, so this one stays counted.
+                // one go. It is released once GetCatalogItems has finished.
                 AddIsBusy();
                 await GetCatalogItems();
+                RemoveIsBusy();
             }
         }
 
@@ -722,9 +724,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AddOrderLines
                     pageRequest.PageNumber++;
                 }
 
-                // If the call fails or is cancelled, catalogItems holds whatever pages arrived
-                // before that. The exception is swallowed and CataloguePartListLoaded still runs.
-                if (catalogItems != null && catalogItems.Any())
+                // If the call fails, catalogItems holds whatever pages arrived before that. The
+                // exception is swallowed and CataloguePartListLoaded still runs. A cancelled load
+                // adds nothing.
+                if (catalogItems != null && catalogItems.Any() && !cancellationToken.IsCancellationRequested)
                 {
                     if (_localPartCollection != null)
                     {
@@ -766,9 +769,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AddOrderLines
                 RemoveIsBusy();
             }
 
-            // This runs after the busy count is released, even on failure, so the grid always
-            // shows whatever was loaded.
-            CataloguePartListLoaded();
+            // This runs after the busy count is released, even on failure, so the grid shows
+            // whatever was loaded, unless a newer load has cancelled this one.
+            if (!cancellationToken.IsCancellationRequested)
+            {
+                CataloguePartListLoaded();
+            }
         }
 
         /// <summary>
