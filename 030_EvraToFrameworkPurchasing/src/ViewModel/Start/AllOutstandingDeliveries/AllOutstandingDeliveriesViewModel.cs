@@ -453,13 +453,24 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AllOutstandingDeliveries
             // extension.
             response.Identifier = fileName + formatProvider.SupportedExtensions.First();
 
+            string path = null;
+
             AddIsBusy();
 
-            // There is no try/finally here, so if the download throws, RemoveIsBusy is skipped and
-            // the busy count stays raised.
-            string path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest() { HideDownloadedDocumentOnUI = false });
-
-            RemoveIsBusy();
+            // RemoveIsBusy runs in the finally block, so the busy count is lowered even if the
+            // download throws.
+            try
+            {
+                path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest() { HideDownloadedDocumentOnUI = false });
+            }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Warning, "Data could not be exported.");
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // An empty path means no file was produced, so there is no success message and nothing
             // to open.
