@@ -67,6 +67,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthoriseOrder
                 // the command.
                 if (Set(() => IsUserAllowedToAuthoriseOrder, ref _isUserAllowedToAuthoriseOrder, value))
                 {
+                    Actions = InitialiseContextMenu();
                     RaiseCommandChanges();
                 }
             }
@@ -74,7 +75,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthoriseOrder
 
         /// <summary>
         /// The menu is built lazily on first read from IsUserAllowedToAuthoriseOrder as it stands
-        /// then. If the permission is resolved later, the existing list is not rebuilt.
+        /// then. If the permission changes later, the list is rebuilt.
         /// </summary>
         public List<MenuItem> Actions { get { return _actions ?? (_actions = InitialiseContextMenu()); } set { Set(() => Actions, ref _actions, value); } }
         private bool _isCrossAnyLimitCurrently;
@@ -176,8 +177,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthoriseOrder
                     {
                         // do nothing
                     }
-
-                    RemoveIsBusy();
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
                 }
             RaiseCommandChanges();
 
@@ -423,8 +426,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthoriseOrder
 
         public void Authorise()
         {
-            // Fire and forget. Errors other than cancellation are not caught inside
-            // AuthoriseAsync.
+            // Fire and forget. AuthoriseAsync reports service errors itself.
             _ = AuthoriseAsync();
         }
 
@@ -453,6 +455,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthoriseOrder
                     catch (OperationCanceledException)
                     {
                         // do nothing
+                    }
+                    catch (Exception)
+                    {
+                        result = null;
                     }
                     RemoveIsBusy();
 
