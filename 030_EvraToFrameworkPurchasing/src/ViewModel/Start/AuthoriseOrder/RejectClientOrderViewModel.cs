@@ -122,6 +122,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthoriseOrder
             {
                 // do nothing
             }
+            catch (Exception)
+            {
+                // leaves isSuccess false so the failure alert is shown
+                isSuccess = false;
+            }
             finally
             {
                 RemoveIsBusy();
