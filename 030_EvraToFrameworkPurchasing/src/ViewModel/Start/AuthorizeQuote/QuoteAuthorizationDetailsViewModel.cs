@@ -543,10 +543,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthorizeQuote
                     budgetPerYTDAmount = await VMService.DataService.AccountsServiceCoreAPI.GetBudgetPerYTDAmount(req, GetCurrentCancellationToken());
                 }
                 catch (OperationCanceledException) { }
+                catch (Exception ex)
+                {
+                    VMService.DialogService.Alert(ex.Message);
+                }
                 
                 // The budget view model is only replaced when a budget came back. If the call
-                // returned null or was cancelled, the previous budget figures stay and are used
-                // for the totals below.
+                // returned null or was cancelled, the budget, its projected accrual and the exceed
+                // flag are cleared and no budget totals are worked out below.
                 if (companyVesselBudget != null)
                 {
                     CompanyVesselBudget = new CompanyVesselBudgetViewModel(companyVesselBudget, NavigationContext);
@@ -567,6 +571,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthorizeQuote
                         // The YTD budget link is offered only when a positive YTD amount exists.
                         IsYtdBudgetNavigation = CompanyVesselBudget.YtdAmount > 0;
                     }
+                }
+                else
+                {
+                    CompanyVesselBudget = null;
+                    ShowDraftStatus = false;
+                    ProjectedAccrual = 0;
+                    IsBudgetExceed = false;
                 }
             }
             else
@@ -967,6 +978,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthorizeQuote
         /// <param name="cancelToken">The cancel token.</param>
         private async Task BudgetJustificationReasons(CancellationToken cancelToken)
         {
+            AddIsBusy();
             try
             {
                 // Both reason types are fetched in one call. ManageJustificationReasons splits
