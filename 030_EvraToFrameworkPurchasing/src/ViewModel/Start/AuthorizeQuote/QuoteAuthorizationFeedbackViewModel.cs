@@ -152,9 +152,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthorizeQuote
                 PreferredSupplierRejectionReasons = new SpecialisedObservableCollection<Lookup>(await this.VMService.DataService.ShipsureMaintainerService.GetCompanyRejectionReasons(reasonType, cancelToken));
             }
             catch (OperationCanceledException) { }
-            // Not in a finally block, so any failure other than cancellation skips this and leaves
-            // the busy count raised.
-            RemoveIsBusy();
+            finally
+            {
+                // In a finally block, so the busy count is lowered however the load ends.
+                RemoveIsBusy();
+            }
         }
 
         public override void Cleanup()
