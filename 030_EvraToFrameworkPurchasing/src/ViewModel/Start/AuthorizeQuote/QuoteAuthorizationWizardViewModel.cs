@@ -121,9 +121,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthorizeQuote
                         }, cancelToken);
                     }
                     catch (OperationCanceledException) { }
-                    // This call is outside a finally block, so only cancellation is guaranteed to
-                    // reach it; any other exception escapes before the busy count is decremented.
-                    this.RemoveIsBusy();
+                    finally
+                    {
+                        // This call is in a finally block, so the busy count is decremented
+                        // whatever the outcome of the call.
+                        this.RemoveIsBusy();
+                    }
                 }
             }
         }
