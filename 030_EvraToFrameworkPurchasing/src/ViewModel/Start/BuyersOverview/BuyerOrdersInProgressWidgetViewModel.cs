@@ -186,11 +186,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
             AddIsBusy();
             try
             {
-                // If cancelled, _user stays null and the default below is the non-manager "All
-                // Types".
+                // If cancelled or failed, _user stays null and the default below is the
+                // non-manager "All Types".
                 _user = await VMService.UserSessionData.GetCurrentUser();
             }
-            catch (OperationCanceledException) { }
+            catch (Exception) { }
             RemoveIsBusy();
 
             OrderTypeList.Add(new LookupViewModel(new Lookup() { Identifier = "All Types", Description = "All Types" }, NavigationContext));
