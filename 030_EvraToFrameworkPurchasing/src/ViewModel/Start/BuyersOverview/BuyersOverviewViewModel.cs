@@ -114,9 +114,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
 
             // Both loads run in parallel and share one token, so a new Initialise cancels any
             // earlier run still in flight. Each load catches only cancellation, so another fault
-            // reaches this await and, because the method is async void, skips the rest of
-            // initialisation.
-            await Task.WhenAll(GetModuleRights(token), GetPendingCertOrderLineCount(token));
+            // reaches this await, where it is caught so the rest of initialisation still runs.
+            try
+            {
+                await Task.WhenAll(GetModuleRights(token), GetPendingCertOrderLineCount(token));
+            }
+            catch (Exception)
+            {
+            }
         
             Dashboard = new AvailableDashboardsMenuViewModel();
            
