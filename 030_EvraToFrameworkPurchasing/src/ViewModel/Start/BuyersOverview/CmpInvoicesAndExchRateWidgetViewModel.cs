@@ -157,13 +157,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
             if (CurrencyList != null)
             {
                 // set default currency to USD
-                SelectedFromCurrency = CurrencyList.Where(x => x.Identifier == "USD").FirstOrDefault().Identifier.ToString();
+                SelectedFromCurrency = CurrencyList.Where(x => x.Identifier == "USD").FirstOrDefault()?.Identifier.ToString();
                 // Raised explicitly because Set does not notify when the value is unchanged, so
                 // the view still picks up the default on every refresh.
                 RaisePropertyChanged(() => SelectedFromCurrency);
 
                 // set default currency to EUR and update exchange rate
-                SelectedToCurrency = CurrencyList.Where(x => x.Identifier == "EUR").FirstOrDefault().Identifier.ToString();
+                SelectedToCurrency = CurrencyList.Where(x => x.Identifier == "EUR").FirstOrDefault()?.Identifier.ToString();
                 RaisePropertyChanged(() => SelectedToCurrency);
             }
 
