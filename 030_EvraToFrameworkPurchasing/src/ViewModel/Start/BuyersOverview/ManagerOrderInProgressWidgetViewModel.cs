@@ -71,13 +71,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
             {
                 if (Set(() => SelectedOrderType, ref _selectedOrderType, value))
                 {
-                    // With a buyer selected, the type change is applied by rebuilding that buyer's
-                    // drill-down instead of refreshing the buyer list.
+                    // With a buyer selected, the type change also rebuilds that buyer's drill-down.
                     if (SelectedBuyerOrder != null)
                     {
                         OnSelectedBuyerOrderChanged();
                     }
-                    else if (SelectedOrderType != null)
+                    if (SelectedOrderType != null)
                     {
                         if (_orderType == null)
                         {
@@ -215,7 +214,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
             if (!_isExpanded && SelectedBuyerOrder == null)
             {
                 // Runs only on returning to the list while collapsed.
-                Summary.UpdateAllBuyer(true);
+                Summary?.UpdateAllBuyer(true);
             }
 
             if (SelectedOrderType == null)
