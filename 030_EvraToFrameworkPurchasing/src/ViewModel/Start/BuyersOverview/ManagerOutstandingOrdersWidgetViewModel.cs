@@ -84,10 +84,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview {
                 if(this.Set(() => this.SelectedOrderType, ref this._selectedOrderType, value))
                 {
                     // With a buyer drilled into, the new type goes to a fresh
-                    // BuyerOutstandingOrdersWidgetViewModel instead of reloading the buyer list.
+                    // BuyerOutstandingOrdersWidgetViewModel, and the buyer list is reloaded too.
                     if(SelectedBuyerOrder != null)
                     {
                         this.OnSelectedBuyerOrderChanged();
+                        this.Refresh();
                     }
                     else
                     {
@@ -285,7 +286,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview {
             // Returning to the list while collapsed resets the summary menu to show all buyers.
             if(!this._isExpanded && this.SelectedBuyerOrder == null)
             {
-                this.Summary.UpdateAllBuyer(true);
+                this.Summary?.UpdateAllBuyer(true);
             }
 
             if(this.SelectedOrderType == null)
