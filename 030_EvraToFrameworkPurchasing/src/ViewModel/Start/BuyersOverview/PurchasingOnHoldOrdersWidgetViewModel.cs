@@ -111,9 +111,18 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
         {
             List<BuyerVesselsOrderSummary> orders = new List<BuyerVesselsOrderSummary>();
             List<OrderSummaryVessel> orderSummaryVessel = new List<OrderSummaryVessel>();
-            // The buyer is always the current user. _user is loaded before the first selection
-            // triggers a reload.
+            // The buyer is always the current user. If _user is not loaded yet, it is loaded here.
             string _buyerId = "";
+            if (_user == null)
+            {
+                try
+                {
+                    _user = await VMService.UserSessionData.GetCurrentUser();
+                }
+                catch (OperationCanceledException) { }
+                if (_user == null)
+                    return;
+            }
             if (string.IsNullOrWhiteSpace(_buyerId))
             {
                 _buyerId = _user.UserId;
