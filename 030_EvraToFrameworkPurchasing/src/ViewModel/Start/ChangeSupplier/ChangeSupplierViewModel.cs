@@ -458,8 +458,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ChangeSupplier
                 try
                 {
                     // The four lookups run at the same time with one token. Cancellation is
-                    // swallowed so that RemoveIsBusy below still runs; any other exception skips
-                    // RemoveIsBusy and leaves the busy count raised.
+                    // swallowed, any other exception is shown to the user, and RemoveIsBusy always
+                    // runs in the finally block.
                     await Task.WhenAll(new [] {
                     GetCountriesForDropdown(cancelToken), 
                     GetContractSupplierTypesForDropdown(cancelToken), GetSupplierCommodityTypesForDropdown(cancelToken),  GetUserClientDetails(cancelToken) }).WithCatchCancellation();
@@ -467,9 +467,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ChangeSupplier
                 catch (OperationCanceledException)
                 {
                 }
-
-
-                RemoveIsBusy();
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Alert, ex.Message);
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
             // The base refresh always runs, even when the parameter is not a dictionary and none
             // of the order fields were set.
@@ -511,8 +516,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ChangeSupplier
                result = await VMService.DataService.PurchasingDataserviceAPI.ChangePurchaseOrderSupplier(request, cancelToken);
             }
             catch (OperationCanceledException) { }
-            // Only cancellation is caught. Any other exception leaves the busy count raised and
-            // skips the close.
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Alert, ex.Message);
+            }
+            // Any other exception is shown to the user; the busy count is then released and the
+            // view closed.
             RemoveIsBusy();
 
             // The success alert and message are sent only when the service returns true. A false
