@@ -171,12 +171,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ChangeSupplierOrderCurrenc
                     {
                     }
 
-                    // Dirty state is cleared whatever the service returned, so closing afterwards
-                    // raises no unsaved-changes prompt.
-                    SupplierOrder.ClearIsDirty();
-                    ClearIsDirty();
+                    // Dirty state is cleared only when the service accepted the change, so closing
+                    // afterwards raises no unsaved-changes prompt.
                     if (changeSupplierCurrencyResponse)
                     {
+                        SupplierOrder.ClearIsDirty();
+                        ClearIsDirty();
                         VMService.DialogService.AlertOnUI(MessageType.Info, "Supplier currency changed successfully.");
 
                         // Other screens showing this purchase order are told it was updated, keyed
@@ -184,11 +184,21 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ChangeSupplierOrderCurrenc
                         // navigation ID, or empty without a context.
                         Messenger.Default.Send(new EntityChangedMessage<PurchorderEntity>(new PurchorderEntity() { CoyId = SupplierOrder.AccountingCompanyId, OrdOrderNo = SupplierOrder.OrderNumber }, ChangeTypes.Update, NavigationContext != null ? NavigationContext.ID : string.Empty));
                     }
+                    else
+                    {
+                        VMService.DialogService.Alert("Supplier currency could not be changed.");
+                        RemoveIsBusy();
+                        return;
+                    }
                 }
 
-                // Reached after both the duplicate alert and the save attempt, so the screen
+                // Reached after the duplicate alert or a successful save, so the screen
                 // closes in either case.
                 CloseAfterSave();
+            }
+            else
+            {
+                RemoveIsBusy();
             }
         }
         #endregion
