@@ -128,6 +128,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CloseOrder
                 // SelectedDocument, ParentId and DocumentId.
                 if (props != null && props["FilesToUpload"] != null)
                 {
+                    // With a single category, a blank DctId defaults to it before the attachment
+                    // reads the dictionary, so every new item, added now or later, carries it.
+                    if (DocumentCategoryTypes != null && DocumentCategoryTypes.Count == 1 && string.IsNullOrWhiteSpace(Convert.ToString(props["DctId"])))
+                    {
+                        props["DctId"] = DocumentCategoryTypes.FirstOrDefault().DctId;
+                    }
                     var files = (List<string>)props["FilesToUpload"];
                     Attachment = new CloseOrdSupportingDocumentsDataViewModel(NavigationContext, props, files, Close,0,0, _maxAttachmentSizeInKb);
                 }
