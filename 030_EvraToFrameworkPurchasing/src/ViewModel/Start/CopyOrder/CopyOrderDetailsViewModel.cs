@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
@@ -51,6 +52,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CopyOrder
         private AccountCodeLookupControlViewModel _accountLookupControl;
         private SpecialisedObservableCollection<SparePartType> _sparePartTypeList;
         private List<SparePartType> allSparesPartTypes;
+        private CancellationTokenSource _sparePartTypesTokenSource;
 
         private SparePartType _selectedSparePartType;
         private bool _isSparePartTypeDisabled;
@@ -660,8 +662,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CopyOrder
         /// <summary>
         /// Rebuilds every lookup from the order just assigned. This runs fire-and-forget from the
         /// PurchaseOrderDetails setter, so its awaits can finish after the user has started
-        /// editing. Each await takes a new token from the shared current-token slot, so only one of
-        /// this view model's requests is tracked at a time.
+        /// editing. The vessel check takes a new token from the shared current-token slot, so only
+        /// one of those requests is tracked at a time. The spare-part fetch uses its own token.
         /// </summary>
         private async Task UpdateOrderDetails()
         {
@@ -733,8 +735,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CopyOrder
                 }
 
                 AddIsBusy();
-                ReleaseCurrentCancelationToken();
-                var token = CreateCurrentCancelationToken();
+                _sparePartTypesTokenSource?.Cancel();
+                _sparePartTypesTokenSource = new CancellationTokenSource();
+                var token = _sparePartTypesTokenSource.Token;
                 // All spare-part types for the four order types are fetched once and kept in
                 // allSparesPartTypes. Later order-type changes filter this cached list in memory
                 // rather than calling the service again.
@@ -1109,6 +1112,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CopyOrder
             {
                 allSparesPartTypes.Clear();
                 allSparesPartTypes = null;
+            }
+            if (_sparePartTypesTokenSource != null)
+            {
+                _sparePartTypesTokenSource.Cancel();
+                _sparePartTypesTokenSource = null;
             }
             CleanupAuxillaries();
             base.Cleanup();
