@@ -74,10 +74,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CopyOrder
                     }, cancelToken);
                 }
                 catch (OperationCanceledException) { }
-
-                // A cancelled load leaves OrderNotes as it was and still clears the busy state
-                // here.
-                RemoveIsBusy();
+                finally
+                {
+                    // A cancelled load leaves OrderNotes as it was; the busy state is cleared
+                    // however the load ends.
+                    RemoveIsBusy();
+                }
 
                 if (!string.IsNullOrWhiteSpace(OrderNotes))
                 {
