@@ -123,7 +123,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
 
             set
             {
-                this.Set(() => this.IsPrint, ref this._isPrint, value);
+                if (this.Set(() => this.IsPrint, ref this._isPrint, value))
+                {
+                    this.RaiseCommandChanges();
+                }
             }
         }
 
@@ -401,6 +404,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
                 // Clearing the box goes through the setter, which resets the validity flag to true
                 // for the now-empty text.
                 this.EnterEmailAddress = null;
+                this.RaiseCommandChanges();
             }
         }
         #endregion Command Implementations
@@ -457,6 +461,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
 
                 this.SharedData.IsEmailCommunicationSelected = this.IsEmailCommunicationSelected;
                 this.SharedData.IsFileDownload = this.IsPrint;
+                this.SharedData.IncludeAgent = false;
                 if (this.IsEmailCommunicationSelected)
                 {
                     // The list is reset first so that no stale recipients remain from an earlier
@@ -465,7 +470,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
 
                     // The agent is included only when all four hold: delivery goes to an agent,
                     // the agent has an email address, the user asked for it, and email is
-                    // selected. This step only ever sets the shared flag to true.
+                    // selected. The shared flag is cleared beforehand, so it is true only then.
                     if (this.IsAgent &&
                         this.SharedData.DeliveryTo != null &&
                         this.SharedData.DeliveryTo.Entity != null &&
