@@ -357,7 +357,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
             catch (OperationCanceledException)
             {
             }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
             // An empty result still replaces the list, so an earlier vessel's warehouses do not
             // remain visible.
             if (availableWarehouseList != null)
@@ -394,9 +397,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
                         AccountingCompanyId = VesselLookup != null && VesselLookup.SelectedItem != null ? VesselLookup.SelectedItem.Entity.AccountingCompanyId : "",
                     },
                     cancelToken);
-                // An empty or null response leaves the previous SupplierList in place, unlike the
-                // warehouse path, which always replaces its list.
-                if (supplierList != null && supplierList.Any())
+                // An empty response replaces the previous SupplierList, as the warehouse path does;
+                // only a null response leaves it in place.
+                if (supplierList != null)
                 {
                     SupplierList = new List<VesselSupplierDetailsViewModel>(supplierList
                         .Select(supplier =>
@@ -554,6 +557,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
             ReleaseCurrentCancelationToken();
             CancellationToken cancelToken = CreateCurrentCancelationToken();
             AddIsBusy();
+            try
+            {
 
             // The selection column is shown only for Received orders; other statuses are listed
             // for viewing only.
@@ -645,9 +650,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
 
             }
 
-            // IsBusy is not released if an exception other than cancellation escapes the awaits
-            // above, because this call is not inside a finally block.
-            RemoveIsBusy();
+            }
+            finally
+            {
+                // IsBusy is released even if an exception other than cancellation escapes the
+                // awaits above, because this call is inside a finally block.
+                RemoveIsBusy();
+            }
         }
         /// <summary>
         /// Returns null when cancelled, and callers treat null as no freight orders found.
