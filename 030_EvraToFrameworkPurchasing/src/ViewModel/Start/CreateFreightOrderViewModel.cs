@@ -108,9 +108,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                 {
 
                 }
-                // Busy state is removed whether the save succeeded or was cancelled; any other
-                // exception skips this line and propagates.
-                RemoveIsBusy();
+                finally
+                {
+                    // Busy state is removed whether the save succeeded, was cancelled or failed;
+                    // any other exception still propagates.
+                    RemoveIsBusy();
+                }
 
                 // Only a response carrying a result counts as saved; a response with a null Result
                 // is handled like a failure.
@@ -188,6 +191,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                             }
 
                             _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(reportRequest, cancelToken);
+                            if (!string.IsNullOrWhiteSpace(_reportRequestId))
+                            {
+                                SendRequestMessenger();
+                            }
                         }
                         else
                         {
