@@ -513,6 +513,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                 // A new project lookup scoped to the chosen vessel replaces the old one. Any
                 // project picked under the previous vessel is not carried over into this control.
                 ProjectLookupControl = new RequisitionMarineProjectLookupControlViewModel(NavigationContext, ProjectLookupControl_SelectedItemChanged, selectedVessel.Entity.VesselId);
+                ProjectLookupControl_SelectedItemChanged(null);
 
                 IsProjectEditable = true;
 
@@ -672,8 +673,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
             catch (OperationCanceledException)
             {
             }
-            // Pairs with the AddIsBusy above. It runs after success or cancellation.
-            RemoveIsBusy();
+            finally
+            {
+                // Pairs with the AddIsBusy above. It runs however the loads end.
+                RemoveIsBusy();
+            }
         }
 
         /// <summary>
@@ -701,7 +705,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                 catch (OperationCanceledException)
                 {
                 }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 // A cancelled request also leaves this null, so it is handled the same way as a
                 // code missing for the vessel.
@@ -946,7 +953,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                     RaisePropertyChanged(() => SparePartTypeLabel);
 
                     // A cleared order type leaves the current list and selection as they are.
-                    if ((SharedData as CreateNewRequisitionRequestWrapper).SelectedOrderType != null)
+                    if ((SharedData as CreateNewRequisitionRequestWrapper).SelectedOrderType != null && allSparesPartTypes != null)
                     {
                         // The selection is kept before Clear, since emptying the list may reset
                         // the bound selection.
