@@ -768,7 +768,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                         ComponentId = SelectedComponent.Identifier,
                         ComponentName = SelectedComponent.Description
                     },
-                    ComponentId = SelectedComponent.Description,
+                    ComponentId = SelectedComponent.Identifier,
                     PartName = x.PartName,
                     DrawingPosition = x.DrawingPosition,
                     EstimatedPrice = x.EstimatedCostValue,
@@ -1631,6 +1631,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                         }
                         ComponentLookup.SelectedItem = null;
                         ComponentLookup.VesselId = ((CreateNewRequisitionRequestWrapper)SharedData).VesselId;
+                        if (_cataloguePartList != null)
+                        {
+                            _cataloguePartList.OnRefreshComplete -= CataloguePartListLoaded;
+                            _cataloguePartList.Cleanup();
+                            _cataloguePartList = null;
+                        }
 
                     }
                 }
@@ -1645,8 +1651,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                     VMService.ModuleNavigationService.Purchasing.NavigateNewSearchComponent(NavigationContext, ((CreateNewRequisitionRequestWrapper)SharedData).VesselId, ((CreateNewRequisitionRequestWrapper)SharedData).SelectedOrderType.Value,ComponentSelected,((CreateNewRequisitionRequestWrapper)SharedData).IsMarketplace, ((CreateNewRequisitionRequestWrapper)SharedData).MarketPlaceActivatedText);
                 }
 
-                // The catalogue loader is created once, on first display, because it needs the
-                // vessel id from the shared data.
+                // The catalogue loader is created on first display and again after a vessel
+                // change, because it needs the vessel id from the shared data.
                 if (_cataloguePartList == null)
                 {
                     _cataloguePartList = new CatalogueDetailsScrollCollectionViewModel(NavigationContext, ((CreateNewRequisitionRequestWrapper)SharedData).VesselId);
