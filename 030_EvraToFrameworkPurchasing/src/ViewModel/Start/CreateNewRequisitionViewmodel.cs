@@ -387,7 +387,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
         {
             // Moving on from the details step without an expected port asks for confirmation
             // first. The step only advances if the user presses OK.
-            if (CurrentStep != null && CurrentStep.GetType() == typeof(CreateRequisitionDetailsViewModel) &&  (CurrentStep as CreateRequisitionDetailsViewModel).Validate() && SharedData != null && (SharedData as CreateNewRequisitionRequestWrapper).ExpectedPortId == null)
+            if (CurrentStep != null && CurrentStep.GetType() == typeof(CreateNewRequisitionDetailsViewModel) &&  (CurrentStep as CreateNewRequisitionDetailsViewModel).Validate() && SharedData != null && (SharedData as CreateNewRequisitionRequestWrapper).ExpectedPortId == null)
             {
                 var parameter = new DialogParameters()
                 {
