@@ -549,8 +549,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
         #region Wizard
         /// <summary>
         /// Writes the quotes back into the requisition. Only the local unit cost and the ids are
-        /// copied per quote, and the base costs are not. This assumes every supplier has
-        /// ProductQuotes; a supplier left without them would make Select throw.
+        /// copied per quote, and the base costs are not. A supplier without ProductQuotes is
+        /// written back with no quote list.
         /// </summary>
         public override void GoNext()
         {
@@ -570,7 +570,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                     PortId = x.PortId,
                     PreferredSupplier = x.PreferredSupplier,
                     PreferredSupplierReason = x.PreferredSupplierReason,
-                    SupplierProductQuote = x.ProductQuotes.Select(y => new BelvitoProductSupplierQuote
+                    SupplierProductQuote = x.ProductQuotes?.Select(y => new BelvitoProductSupplierQuote
                     {
                         VivId = y.VivId,
                         BelvitoProductId = y.BelvitoProductId,
@@ -593,15 +593,15 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                         // number; lines with no match keep their previous SupplierBaseCost.
                         if (!string.IsNullOrWhiteSpace(x.VesselInventoryId))
                         {
-                            quote = preferredSupplier.ProductQuotes.FirstOrDefault(y => x.VesselInventoryId == y.VivId);
+                            quote = preferredSupplier.ProductQuotes?.FirstOrDefault(y => x.VesselInventoryId == y.VivId);
                         }
                         else if (!string.IsNullOrWhiteSpace(x.CidId))
                         {
-                            quote = preferredSupplier.ProductQuotes.FirstOrDefault(y => x.CidId == y.CatalogItemId);
+                            quote = preferredSupplier.ProductQuotes?.FirstOrDefault(y => x.CidId == y.CatalogItemId);
                         }
                         else if (!string.IsNullOrWhiteSpace(x.InternalRefNo))
                         {
-                            quote = preferredSupplier.ProductQuotes.FirstOrDefault(y => x.InternalRefNo == y.BelvitoProductId.ToString());
+                            quote = preferredSupplier.ProductQuotes?.FirstOrDefault(y => x.InternalRefNo == y.BelvitoProductId.ToString());
                         }
 
                         if (quote != null)
