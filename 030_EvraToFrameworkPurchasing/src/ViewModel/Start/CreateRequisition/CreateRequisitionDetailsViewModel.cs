@@ -588,6 +588,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                 // The marketplace lookup needs both the accounting company and the vessel id.
                 // Without either one, the vessel is treated as not on the marketplace and any
                 // mapped text from an earlier vessel is cleared.
+                _IsVesselMarketPlace = null;
+                MarketPlaceItemMappedText = null;
                 if (!string.IsNullOrWhiteSpace(selectedVessel.Entity.AccountingCompanyId) && !string.IsNullOrWhiteSpace(selectedVessel.Entity.VesselId))
                 {
                     await GetMarketPlaceFlag(selectedVessel.Entity.AccountingCompanyId, selectedVessel.Entity.VesselId);
@@ -687,8 +689,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                 // the loads below and share the busy counter with them.
                 var task = GetAccCodeDetailsForVesByAccIdSync(selectedVessel.Entity.AccountingCompanyId, selectedVessel.Entity.VesselId);
                 // The project lookup is recreated for the new vessel. This drops a project chosen
-                // for the previous vessel from the control.
+                // for the previous vessel from the control and from the requisition.
                 ProjectLookupControl = new MarineProjectLookupControlViewModel(NavigationContext, ProjectLookupControl_SelectedItemChanged, selectedVessel.Entity.VesselId);
+                ProjectLookupControl_SelectedItemChanged(null);
                 IsProjectEditable = true;
 
                 await GetVesselHeaderDetail(selectedVessel.Entity.VesselId, CreateCurrentCancelationToken());
@@ -1227,15 +1230,15 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                     // the order type. It is raised before the list is rebuilt so that the caption
                     // and the mandatory message use the new wording.
                     this.RaisePropertyChanged(() => SparePartTypeLabel);
-                    if (((CreateRequisitionRequestWrapper)SharedData).SelectedOrderType != null)
+                    if (((CreateRequisitionRequestWrapper)SharedData).SelectedOrderType != null && ((CreateRequisitionRequestWrapper)SharedData).SparePartTypeList != null && allSparesPartTypes != null)
                     {
                         // The selection is captured before Clear(), because clearing the bound
                         // list can reset SelectedSparePartType through the binding.
                         var selectedType = ((CreateRequisitionRequestWrapper)SharedData).SelectedSparePartType;
                         ((CreateRequisitionRequestWrapper)SharedData).SparePartTypeList.Clear();
                         // allSparesPartTypes is filled by FillDropdownsAsync, which runs without
-                        // being awaited from the constructor. The loop therefore relies on that
-                        // load finishing before the user changes the order type.
+                        // being awaited from the constructor. The list is only rebuilt once that
+                        // load has produced the lists.
                         foreach (var item in allSparesPartTypes)
                         {
                             if (item.OrderTypeSparePartMappings.Where(y => y.OspOrderType == EnumsHelper.GetKeyValue(((CreateRequisitionRequestWrapper)SharedData).SelectedOrderType.Value)).Any())
