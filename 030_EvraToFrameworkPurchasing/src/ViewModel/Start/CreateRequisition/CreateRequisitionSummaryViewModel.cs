@@ -272,7 +272,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                 this.MarketPlaceItemMappedText = ((CreateRequisitionRequestWrapper)this.SharedData).MarketPlaceItemMappedText;
                 // This runs before the supplier columns are rebuilt further down. On the first
                 // selection the lines have no Columns yet, so only the totals are computed here.
-                // Cell costs then come from SetColumnList using the quotes as they stand.
+                // Cell costs then come from SetColumnList after the quote quantities are updated.
                 QuantityRequiredChanged();
                 base.OnSelected();
             }
@@ -281,13 +281,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
             {
                 // The plain estimated cost column is hidden when marketplace supplier columns are
                 // shown. It is shown only when no marketplace offers exist for the selected port.
-                _showEstimatedCostValueColumn = false;
+                Set(() => ShowEstimatedCostValueColumn, ref _showEstimatedCostValueColumn, false);
+                UpdateMarketPlaceSupplierProductQuoteQuantity(((CreateRequisitionRequestWrapper)this.SharedData).MarketPlaceSuppliers.ToList());
                 SetColumnList(((CreateRequisitionRequestWrapper)this.SharedData).MarketPlaceSuppliers.ToList());
             }
             else
             {
                 MarketPlaceSupplierColumns = null;
-                _showEstimatedCostValueColumn = true;
+                Set(() => ShowEstimatedCostValueColumn, ref _showEstimatedCostValueColumn, true);
             }
         }
 
