@@ -384,6 +384,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
             this.PartList.Clear();
             this._cataloguePartList.CleanupItems();
             this._cataloguePartList.Clear();
+            if (this.SelectedCatalogue == null)
+            {
+                return;
+            }
             // The catalogue part list is restricted to the newly selected catalogue, with section
             // and advanced filter reset to "all".
             _cataloguePartList.CatlogueIds = new List<AvailableCatalogResponse>() { this.SelectedCatalogue.Entity };
