@@ -68,7 +68,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                             ComponentId = SelectedComponent.Identifier,
                             ComponentName = SelectedComponent.Description
                         },
-                        ComponentId = SelectedComponent.Description,
+                        ComponentId = SelectedComponent.Identifier,
                         PartName = x.PartName,
                         DrawingPosition = x.DrawingPosition,
                         EstimatedPrice = x.EstimatedCostValue,
