@@ -261,11 +261,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
 
                         foreach (string componentId in componentIdList)
                         {
-                            if (!components.Where(x => x.Entity.ComponentId == componentId).Any())
+                            if (componentId != null && !components.Where(x => x.Entity.ComponentId == componentId).Any())
                             {
                                 // One wrapper per distinct component id. The marketplace flag
                                 // comes from the first part of that component.
-                                components.Add(new ComponentDetailViewModelWrapper(partList.Select(c => c.Component).Where(x => x.ComponentId == componentId).FirstOrDefault(), 
+                                components.Add(new ComponentDetailViewModelWrapper(partList.Select(c => c.Component).Where(x => x != null && x.ComponentId == componentId).FirstOrDefault(), 
                                     NavigationContext, partList.Where(x => x.ComponentId == componentId).Select(c => c.IsMarketPlaceComponent).FirstOrDefault(), ((CreateRequisitionRequestWrapper)SharedData).MarketPlaceActivatedText));
                             }
                         }
