@@ -63,17 +63,18 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
             {
                 // Values are copied only when some order line holds the inventory id that was
                 // mapped.
-                if (OrderLines.Any(x => x.VesselInventoryId == updatedSpare.VivId))
+                var mappedLine = OrderLines.FirstOrDefault(x => x.VesselInventoryId == updatedSpare.VivId);
+                if (mappedLine != null)
                 {
-                    OrderLines.SelectedItem.MakersReference = updatedSpare.CatalogueMakerReference;
-                    OrderLines.SelectedItem.PartName = updatedSpare.CatalogueItemName;
-                    OrderLines.SelectedItem.DrawingPosition = updatedSpare.CatalogueDrawingPosition;
-                    OrderLines.SelectedItem.PlateSheetNumber = updatedSpare.CataloguePlateSheetNumber;
-                    OrderLines.SelectedItem.CatId = updatedSpare.CatalogueItemId;
+                    mappedLine.MakersReference = updatedSpare.CatalogueMakerReference;
+                    mappedLine.PartName = updatedSpare.CatalogueItemName;
+                    mappedLine.DrawingPosition = updatedSpare.CatalogueDrawingPosition;
+                    mappedLine.PlateSheetNumber = updatedSpare.CataloguePlateSheetNumber;
+                    mappedLine.CatId = updatedSpare.CatalogueItemId;
                     // The line is marked as a marketplace part because the values come from a
                     // mapped catalogue item.
-                    OrderLines.SelectedItem.IsMarketPlacePart = true;
-                    OrderLines.SelectedItem.CatalogItemSourceId = updatedSpare.CatalogItemSourceId;
+                    mappedLine.IsMarketPlacePart = true;
+                    mappedLine.CatalogItemSourceId = updatedSpare.CatalogItemSourceId;
                 }
             }
         }
