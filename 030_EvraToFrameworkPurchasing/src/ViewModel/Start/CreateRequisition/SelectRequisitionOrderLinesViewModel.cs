@@ -249,8 +249,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                         {
                             IsInventoryAndSpare = true;
                             // Clearing the catalogue happens while OrderLines still holds items.
-                            // This relies on _isDialogBoxOpen not being consulted by
-                            // SelectedCatalogue. Order lines are cleared afterwards anyway.
+                            // This relies on SelectedCatalogue honouring _isDialogBoxOpen.
+                            // Order lines are cleared afterwards anyway.
                             SelectedCatalogue = null;
                             SectionsGroupTree.Clear();
                             if (Parts != null)
@@ -288,10 +288,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
             }
             set
             {
-                // This uses the same confirm-then-commit pattern as the source toggles. It does
-                // not check _isDialogBoxOpen, so clearing the catalogue from a source switch can
-                // still prompt if lines remain.
-                if (OrderLines != null && OrderLines.Any())
+                // This uses the same confirm-then-commit pattern as the source toggles. It checks
+                // _isDialogBoxOpen, so clearing the catalogue from a confirmed source switch does
+                // not prompt again.
+                if (OrderLines != null && OrderLines.Any() && !_isDialogBoxOpen)
                 {
                     VMService.DialogService.Confirm("You can pick items from only one catalogue at a time in one rquisition.\r\nAll the quantity added will be lost if you change the catalogue selection.\r\nAre you sure you want to continue?",
                         obj =>
