@@ -406,7 +406,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
                     response = await VMService.DataService.VesselPMSService.SaveSpareValidationFromMarketplaceLog(request, cancelToken);
                 }
             }
-            catch (OperationCanceledException)
+            catch (Exception)
             {
 
             }
