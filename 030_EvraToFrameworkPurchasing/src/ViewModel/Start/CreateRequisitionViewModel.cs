@@ -522,6 +522,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                     }
                     else
                     {
+                        _marketPlaceSuppliers = null;
+                        ((CreateRequisitionRequestWrapper)this.SharedData).NumberOfMarketPlaceOfferAvailable = 0;
+                        ((CreateRequisitionRequestWrapper)this.SharedData).CatalogueSource = null;
+                        _supplierQuoteStep.IsVisible = false;
+
                         //1.To Navigate to next step
                         base.Next();
                     }
