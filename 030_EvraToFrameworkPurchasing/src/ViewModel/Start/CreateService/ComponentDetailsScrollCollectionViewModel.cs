@@ -96,7 +96,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
         private RelayCommand _searchCommand;
         public RelayCommand SearchCommand
         {
-            get { return _searchCommand ?? (_searchCommand = new RelayCommand(SearchComponent)); }
+            get { return _searchCommand ?? (_searchCommand = new RelayCommand(() => { _searchRequest = null; SearchComponent(); })); }
         }
 
         private RelayCommand _clearCommand;
@@ -128,8 +128,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
             _topSystemAreaId = topSystemAreaId;
             _moduleId = moduleId;
             _searchRequest = searchRequest;
-            // A request passed in here is used as-is for the next fetch, so the name, full-text
-            // and criticality properties are ignored for that fetch.
+            // A request passed in here is used as-is for every page of the list, so the name,
+            // full-text and criticality properties are ignored for that list.
             SearchComponent();
         }
 
@@ -220,9 +220,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
                             // cannot be picked again.
                             data.Where(y => _componentIds.Contains(y.ComponentId)).ToList().ForEach(x => x.IsComponentSelectable = false);
                         }
-                        // After each successful page the request is dropped. The next page is
-                        // rebuilt from the filter properties as they are at that moment.
-                        _searchRequest = null;
+                        // The request is kept so later pages use the same filters. SearchCommand
+                        // drops it so a new search is rebuilt from the filter properties.
                         return new ScrollResult<List<Framework.Common.Module.ViewModelBase.SearchJobMapComponentResponseViewModel>>(data, result.TotalPages, result.TotalRecords, result.PageSize, result.PageNumber);
                     }
                 }
