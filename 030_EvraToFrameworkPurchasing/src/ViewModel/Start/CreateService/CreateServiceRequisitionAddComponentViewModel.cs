@@ -352,7 +352,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
                     // Rebuild the shared list only when it names a component not in the mapped
                     // list or the counts differ. For example, shared {A, B} against mapped {A, B}
                     // is left as is, but mapped {A, B, C} triggers a rebuild.
-                    if (this.SharedData.ComponentDetailList.Where(m => !MappedComponentList.Select(n => n.ComponentId).Contains(m.Identifier)).ToList().Any() || this.SharedData.ComponentDetailList.Count != this.MappedComponentList.Count)
+                    if (this.SharedData.ComponentDetailList.Where(m => !MappedComponentList.Where(n => !n.IsDeleted).Select(n => n.ComponentId).Contains(m.Identifier)).ToList().Any() || this.SharedData.ComponentDetailList.Count != this.MappedComponentList.Count(x => !x.IsDeleted))
                     {
                         this.SharedData.ComponentDetailList.Clear();
                         // Soft-deleted rows are excluded here, so components already on an order
