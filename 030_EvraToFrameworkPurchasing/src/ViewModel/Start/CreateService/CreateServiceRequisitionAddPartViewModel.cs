@@ -170,9 +170,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
                         {
                             // Only one wrapper is created per component id, so parts of the same
                             // component share a single ComponentDetailViewModelWrapper.
-                            if (!_components.Where(x => x.Entity.ComponentId == componentId).Any())
+                            if (componentId != null && !_components.Where(x => x.Entity.ComponentId == componentId).Any())
                             {
-                                _components.Add(new ComponentDetailViewModelWrapper(partList.Select(c => c.Component).Where(x => (x.ComponentId != null ? x.ComponentId : null) == componentId).FirstOrDefault(), NavigationContext));
+                                _components.Add(new ComponentDetailViewModelWrapper(partList.Select(c => c.Component).Where(x => x != null && x.ComponentId == componentId).FirstOrDefault(), NavigationContext));
                             }
                         }
 
