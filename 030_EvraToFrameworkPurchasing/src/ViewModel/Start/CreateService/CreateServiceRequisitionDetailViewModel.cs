@@ -823,8 +823,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
                 IsValidPO = true
             };
 
-            // RemoveIsBusy is not in a finally block. An exception other than cancellation leaves
-            // the busy count raised.
+            // RemoveIsBusy is in a finally block, so the busy count is lowered on every path.
             AddIsBusy();
 
             try
@@ -835,8 +834,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
             {
                 //Cancelled
             }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
 
@@ -847,7 +848,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
         /// <returns></returns>
         private async Task GetSparePartsAsync(System.Threading.CancellationToken token)
         {
-            // RemoveIsBusy is not in a finally block here either.
             AddIsBusy();
 
             try
@@ -871,8 +871,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
             {
                 //Cancelled
             }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // Runs after RemoveIsBusy on every path, including cancellation and a null SharedData.
             // If the spare part types were never loaded, SparePartTypeList may still be null at
