@@ -207,8 +207,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
             }
             catch (OperationCanceledException) { }
             finally { RemoveIsBusy(); }
-            // If the call was cancelled, componentDetail is still null at this point and the
-            // assignment throws.
+            // If the call was cancelled, componentDetail is still null at this point and nothing
+            // more is loaded.
+            if (componentDetail == null)
+                return;
             componentDetail.ComponentId = componentId;
             ComponentDetails = new ComponentSearchResponseViewModel(componentDetail, NavigationContext);
 
