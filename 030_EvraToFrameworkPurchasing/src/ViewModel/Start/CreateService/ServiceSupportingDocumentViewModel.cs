@@ -514,7 +514,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
 
         private void DeleteFile()
         {
-            this.VMService.DialogService.Confirm("Supplier has been attached successfully.", this.DeleteConfirmation);
+            this.VMService.DialogService.Confirm("Are you sure you want to delete this document?", this.DeleteConfirmation);
         }
 
         private void SaveFile()
