@@ -306,10 +306,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
 
         public void Drop(IEnumerable<IDragData> data)
         {
-            // Drop does not filter again; every dragged file name is forwarded, relying on CanDrop
-            // having rejected unsuitable drops.
+            // Only dragged file names that pass the allowed-extension filter are forwarded.
             var files = data.OfType<FileDragData>().ToList();
-            AddAttachments(files.Select(x => x.FileName));
+            var appropriateFileNames =
+                ServiceSupportingDocumentViewModel.CanUploadFiles(files.Select(x => x.FileName).ToArray(), _parameters?.FileFilter);
+            if (appropriateFileNames != null && appropriateFileNames.Any())
+            {
+                AddAttachments(appropriateFileNames);
+            }
         }
 
         /// <summary>
