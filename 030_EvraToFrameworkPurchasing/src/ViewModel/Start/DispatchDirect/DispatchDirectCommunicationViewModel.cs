@@ -413,6 +413,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
                 {
 
                 }
+                catch (Exception)
+                {
+                    // A failed load leaves notes or supplier details unset; busy is still removed.
+                }
 
                 this.RemoveIsBusy();
 
@@ -563,7 +567,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
         protected override void OnSelected()
         {
             // set visibility of controls on selected
-            this.IsEmailCommunicationSelected = !String.IsNullOrWhiteSpace(this.SharedData.FreightCarrier.Entity.CmpEmail);
+            this.IsEmailCommunicationSelected = !String.IsNullOrWhiteSpace(this.SharedData.FreightCarrier?.Entity?.CmpEmail);
             // Email and print start out mutually exclusive each time the step is shown. Email is
             // chosen when the carrier has an email address, and print otherwise.
             this.IsPrint = !this.IsEmailCommunicationSelected;
