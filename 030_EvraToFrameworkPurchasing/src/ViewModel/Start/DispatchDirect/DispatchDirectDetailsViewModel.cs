@@ -52,8 +52,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
         public DispatchDirectDetailsViewModel(EvraTo.Framework.Common.Services.INavigationContext context, Action raiseCommandChangesAction, DispatchDirectRequestWrapper dispatchDirectRequest)
            : base(context, "Details", raiseCommandChangesAction, dispatchDirectRequest)
         {
-            // The returned task is discarded on purpose so the constructor does not block. Any
-            // exception other than cancellation is left unobserved on that task.
+            // The returned task is discarded on purpose so the constructor does not block. Data
+            // service errors are traced by each fetch rather than left on that task.
             var _ = OrderDetailsChanged();
         }
 
@@ -95,13 +95,19 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
                 ReleaseCurrentCancelationToken();
                 CancellationToken cancelToken = CreateCurrentCancelationToken();
                 // Both fetches share one token, so releasing it on a later call cancels the
-                // supplier and account requests together. Each one swallows its own cancellation,
-                // so WhenAll completes and RemoveIsBusy still balances AddIsBusy.
-                await Task.WhenAll(
-                    GetSupplierDetail(cancelToken),
-                    UpdateAccountDescription(cancelToken)
-                    );
-                RemoveIsBusy();
+                // supplier and account requests together. Each one handles its own cancellation
+                // and errors, and RemoveIsBusy always balances AddIsBusy.
+                try
+                {
+                    await Task.WhenAll(
+                        GetSupplierDetail(cancelToken),
+                        UpdateAccountDescription(cancelToken)
+                        );
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
@@ -118,6 +124,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
                 }, cancelToken);
             }
             catch (OperationCanceledException) { }
+            catch (Exception ex) { System.Diagnostics.Trace.TraceError(ex.ToString()); }
             // The lookup is rebuilt even when the description fetch was cancelled, so the order's
             // AccountId is preselected with an empty description rather than left blank.
             FreightCode = new AccountCodeLookupControlViewModel(NavigationContext, AccountLookupControl_SelectedItemChanged, ((DispatchDirectRequestWrapper)SharedData).OrderDetails.VesselId,
@@ -164,6 +171,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
                 }
             }
             catch (OperationCanceledException) { }
+            catch (Exception ex) { System.Diagnostics.Trace.TraceError(ex.ToString()); }
             // FreightCarrier is set to the same object as DeliveryFromCompany, so the carrier
             // defaults to the supplier. It runs after the try, so on cancellation or a null
             // supplier result it still takes whatever DeliveryFromCompany holds, possibly null.
