@@ -112,12 +112,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
             {
                 if (Set(() => DeliveryDate, ref _deliveryDate, value))
                 {
-                    // A past date is replaced by the current time. Assigning the property again
-                    // re-enters this setter, and that inner call is what copies the value to
+                    // A past date is replaced by the current time. The field is written directly,
+                    // so the setter is not re-entered, and the value is then copied to
                     // SharedData. A null date compares as false, so it is kept and stored as null.
                     if (value < DateTime.Now)
                     {
-                        DeliveryDate = DateTime.Now;
+                        _deliveryDate = DateTime.Now;
+                        RaisePropertyChanged(() => DeliveryDate);
                     }
                     SharedData.ExpectedDeliveryDate = DeliveryDate;
                     RaiseCommandChanges();
@@ -365,6 +366,17 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
                 {
                     // Expected exception.
                 }
+                catch (Exception)
+                {
+                    RemoveIsBusy();
+                    throw;
+                }
+
+                if (cancelToken.IsCancellationRequested || IsPositionList)
+                {
+                    RemoveIsBusy();
+                    return;
+                }
 
                 // Matching delivery addresses from the service take priority over the company's
                 // own address.
@@ -398,7 +410,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
                 }
 
             }
-            // This is reached on cancellation too, because the exception is caught above, so every
+            // A cancelled or failed load removes its busy mark above, so every
             // AddIsBusy here is matched by a RemoveIsBusy.
             RemoveIsBusy();
         }
@@ -420,9 +432,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
 
                 // These subscriptions are removed in CleanupPositionList. That runs before every
                 // rebuild, so handlers never stack up.
-                PositionList.RaiseAdditionalCommandChanges += RaiseCommandChanges;
-                PositionList.PositionChanged += PositionListChanged;
-                PositionList.Refresh();
+                if (PositionList != null)
+                {
+                    PositionList.RaiseAdditionalCommandChanges += RaiseCommandChanges;
+                    PositionList.PositionChanged += PositionListChanged;
+                    PositionList.Refresh();
+                }
                 RemoveIsBusy();
             }
         }
@@ -465,7 +480,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
                     else
                     {
                         SharedData.SelectedAddress = SelectedAddress;
-                        SharedData.ExpectedDeliveryAddressId = SelectedAddress.Entity != null ? SelectedAddress.Entity.DeaId : null;
+                        SharedData.ExpectedDeliveryAddressId = SelectedAddress != null && SelectedAddress.Entity != null ? SelectedAddress.Entity.DeaId : null;
                         if (SelectedCompanyType == CompanyTypeEnum.Brand_Owner)
                         {
                             SharedData.AgentId = null;
@@ -498,7 +513,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
                     SharedData.IsAgent = SharedData.DeliverToCompanyType == CompanyTypeEnum.Agent;
                     // SharedData.SelectedAddress is set in both branches above, so it is non-null
                     // here only when those branches ran.
-                    SharedData.SelectedAddress.SelectedCompanyType = SelectedCompanyType == CompanyTypeEnum.Shipmanager ? CompanyTypeEnum.Agent : SelectedCompanyType;
+                    if (SharedData.SelectedAddress != null)
+                    {
+                        SharedData.SelectedAddress.SelectedCompanyType = SelectedCompanyType == CompanyTypeEnum.Shipmanager ? CompanyTypeEnum.Agent : SelectedCompanyType;
+                    }
 
                 }
             }
