@@ -79,6 +79,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                     result = await this.VMService.DataService.PurchasingDataserviceAPI.OrderDispatchDirect(request.Entity, cancelToken);
                 }
                 catch (OperationCanceledException ex) { }
+                catch
+                {
+                    RemoveIsBusy();
+                    throw;
+                }
 
                 // A blank id means nothing was queued, so no message is sent and no queue reply
                 // will be awaited.
@@ -94,6 +99,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                     {
                         VMService.DialogService.AlertOnUI(MessageType.Information, "Dispatch direct communication queued.");
                     }
+                }
+                else
+                {
+                    RemoveIsBusy();
                 }
             }
         }
@@ -152,6 +161,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
 
             }
             catch (OperationCanceledException e) { }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+            }
             // The steps are rebuilt even after cancellation, using whatever preview is then
             // stored.
             RemoveIsBusy();
@@ -165,7 +178,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             CurrentStep = Steps.FirstOrDefault();
             // Assumes CreateItems returned at least one step, which holds only when a preview was
             // loaded.
-            CurrentStep.IsSelected = true;
+            if (CurrentStep != null)
+            {
+                CurrentStep.IsSelected = true;
+            }
         }
         private void OnQueueResponseReceived(object sender, CustomQueueResponse queueResponse)
         {
@@ -226,6 +242,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             {
                 _orderPreview = null;
             }
+            ServiceLocator.Current.GetInstance<INotificationService>().OnQueueResponseReceived -= OnQueueResponseReceived;
             base.Cleanup();
         }
     }
