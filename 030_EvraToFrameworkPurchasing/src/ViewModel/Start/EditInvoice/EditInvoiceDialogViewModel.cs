@@ -593,8 +593,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EditInvoice
                         CloudEntityExtensionDetail extDetail = null;
 
                         // The extension detail is matched case-insensitively against the file's
-                        // extension. If none matches, extDetail stays null, and reading its
-                        // DetExtension after a successful upload will throw.
+                        // extension. If none matches, extDetail stays null, and no file type is
+                        // sent with the cloud status.
                         if (_cloudEntityExtensionDetails != null && _cloudEntityExtensionDetails.Any(x => x.DetExtension != null && x.DetExtension.ToLower() == new System.IO.FileInfo(UploadInvoiceFileName).Extension.ToLower()))
                         {
                             extDetail = _cloudEntityExtensionDetails.FirstOrDefault(x => x.DetExtension != null && x.DetExtension.ToLower() == System.IO.Path.GetExtension(UploadInvoiceFileName).ToLower());
@@ -616,7 +616,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EditInvoice
                             {
                                 IndId = invoiceDocument.Result.IndId,
                                 CloudStatus = 2,
-                                FileType = extDetail.DetExtension
+                                FileType = extDetail?.DetExtension
                             };
 
                             response = await VMService.DataService.SSFinanceAPI.UpdateCloudStatusForInvoiceDocument(req, cancelToken);
