@@ -388,7 +388,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EditOrderDetails
                     {
                         var oldSelectedSparePartType = SelectedSparePartType;
                         SparePartTypeList.Clear();
-                        foreach (SparePartType item in allSparesPartTypes)
+                        foreach (SparePartType item in allSparesPartTypes ?? new List<SparePartType>())
                         {
                             if (item.OrderTypeSparePartMappings.Where(y => y.OspOrderType == SelectedOrderType.Value.GetKeyValue()).Any())
                             {
@@ -686,12 +686,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EditOrderDetails
             {
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
-                // These four loads run concurrently on one token. GetCommentDetail needs the
+                // These four loads run on one token. The priority reasons and alert messages load
+                // first, because GetOrderDetail reads them. GetCommentDetail needs the
                 // tracking status, and GetOrderDetail needs the company id and order number, all
                 // of which Refresh has already read from the parameter dictionary.
                 await Task.WhenAll(GetOrderPriorityAlertMessage(token)
-                                    , GetAttributeByLookupCode(token)
-                                    , GetOrderDetail(token)
+                                    , GetAttributeByLookupCode(token));
+                await Task.WhenAll(GetOrderDetail(token)
                                     , GetCommentDetail(token));
                 // This runs after the loads above, because it needs the account lookup and the
                 // order created by GetOrderDetail. It also needs OrderAuxiliaryDetail to fill the
