@@ -127,6 +127,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EditPurchaseOrderOutstandi
                                                  .WithCatchCancellation();
                     }
                     catch (OperationCanceledException) { }
+                    catch
+                    {
+                        RemoveIsBusy();
+                        throw;
+                    }
 
                     if (result != null)
                     {
