@@ -159,7 +159,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EnterSupplierQuote
                 // A quote counts as complete only when no line has a zero or missing unit price
                 // while a positive quantity was enquired; lines with zero quantity may stay
                 // unpriced, e.g. price 0 with quantity 0 still counts as complete.
-                SharedData.IsCompleteQuote = SharedData.SupplierOrderLines.Count(x => (x.Entity == null ? 0 : x.Entity.UnitPrice.GetValueOrDefault()) == 0 && (x.Entity == null ? 0 : x.Entity.QuantityEnquired.GetValueOrDefault()) > 0) == 0;
+                SharedData.IsCompleteQuote = SharedData.SupplierOrderLines == null || SharedData.SupplierOrderLines.Count(x => (x.Entity == null ? 0 : x.Entity.UnitPrice.GetValueOrDefault()) == 0 && (x.Entity == null ? 0 : x.Entity.QuantityEnquired.GetValueOrDefault()) > 0) == 0;
                 SharedData.IsQuoteLineSummaryVisible=true;
 
             }
@@ -178,7 +178,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EnterSupplierQuote
                 {
                     foreach (var orderLine in SharedData.SupplierOrderLines)
                     {
-                        orderLine.Entity.Validate();
+                        orderLine?.Entity?.Validate();
                         // Because && binds tighter than ||, this reads as (line has a positive
                         // subtotal and zero prices are not allowed) or (zero prices are allowed),
                         // so with AllowZeroUnitPrice on any line, even an empty subtotal, passes;
@@ -193,7 +193,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EnterSupplierQuote
                     // The line passes when hazardous goods are not declared, or when at least one
                     // line is flagged hazardous and every flagged line has a dangerous-goods
                     // description; a declared-hazardous quote with no flagged line fails.
-                    if (SharedData.IsHazardousGoods == false || isHazardousCheckValid || SharedData.IsHazardousGoods == true && SharedData.SupplierOrderLines.Any(x => x.Entity.IsHazardousCheck) && SharedData.SupplierOrderLines.Where(x => x.Entity.IsHazardousCheck && string.IsNullOrWhiteSpace(x.Entity.SelectedDGDesc)).Count() == 0)
+                    if (SharedData.IsHazardousGoods == false || isHazardousCheckValid || SharedData.IsHazardousGoods == true && SharedData.SupplierOrderLines.Any(x => x.Entity != null && x.Entity.IsHazardousCheck) && SharedData.SupplierOrderLines.Where(x => x.Entity != null && x.Entity.IsHazardousCheck && string.IsNullOrWhiteSpace(x.Entity.SelectedDGDesc)).Count() == 0)
                     {
                         isHazardousCheckValid = true;
                     }
@@ -243,7 +243,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EnterSupplierQuote
                 {
                     foreach (var orderLine in SharedData.SupplierOrderLines)
                     {
-                        if (orderLine.Entity.PartSolDangerousGoods == true)
+                        if (orderLine.Entity != null && orderLine.Entity.PartSolDangerousGoods == true)
                         {
                             orderLine.Entity.IsHazardousCheck = true;
                             orderLine.Entity.SelectedDangerousGoodList = DangerousGoodList.Where(x => x.DglId == orderLine.Entity.PartDglId).FirstOrDefault();
@@ -259,7 +259,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EnterSupplierQuote
 
                 if (SharedData != null && SharedData.SupplierOrderLines != null && SharedData.SupplierOrderLines.Any())
                 {
-                    foreach (var orderLine in SharedData.SupplierOrderLines)
+                    foreach (var orderLine in SharedData.SupplierOrderLines.Where(x => x.Entity != null))
                     {
                         orderLine.Entity.IsHazardousCheck = false;
                         orderLine.Entity.SelectedDangerousGoodList = null;
