@@ -35,8 +35,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EnterSupplierQuote
                 {
                     SharedData.SubTotal = Math.Round(supplierOrderQuoteDetail.TotalCost.GetValueOrDefault(), 2);
                 }
-                else
+                else if (this.SharedData.DiscountPercent.Value != 100)
                 {
+                    // A full discount leaves nothing to back-calculate from, so the stored subtotal is kept.
                     // Back-calculates the pre-discount amount from the discounted total. For
                     // example, a total of 90 with a 10 percent discount gives 90 * (100 / 90) =
                     // 100.
