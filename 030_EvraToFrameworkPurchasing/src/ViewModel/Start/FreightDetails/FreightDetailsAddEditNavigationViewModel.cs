@@ -124,7 +124,15 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.FreightDetails
                 // The header id from the navigation parameters is stamped on before every save, so
                 // new and edited records both carry it.
                 OrderFreightDetails.OfhId = _freighHeaderId;
-                await OrderFreightDetails.Save();
+                try
+                {
+                    await OrderFreightDetails.Save();
+                }
+                catch
+                {
+                    RemoveIsBusy();
+                    throw;
+                }
                 OrderFreightDetails.ClearIsDirty();
 
                 // Clearing Flights Modified Flags
@@ -161,9 +169,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.FreightDetails
         }
         private void RemoveSelectedFlight(OrderFlightEntityDetailsViewModel selectedFlightDetails)
         {
-            // The tracker is replaced on every removal. It therefore holds only the most recently
-            // removed saved flight, not every one removed in this session.
-            OrderFreightDetails.Entity.RemovedFlightDetailsTracker = new List<OrderFlightEntityDetails>();
+            // The tracker is created once and kept across removals, so it holds every saved
+            // flight removed in this session.
+            if (OrderFreightDetails.Entity.RemovedFlightDetailsTracker == null)
+            {
+                OrderFreightDetails.Entity.RemovedFlightDetailsTracker = new List<OrderFlightEntityDetails>();
+            }
 
             if (selectedFlightDetails != null)
             {
@@ -274,7 +285,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.FreightDetails
                 {
                     // Moves all the items to orderFlightDetailRemovedTracker and deletes from the main collection
                     var toBeDeleted = FlightDetails.Where(x => x.OfdId != null).ToList();
-                    OrderFreightDetails.Entity.RemovedFlightDetailsTracker = new List<OrderFlightEntityDetails>();
+                    if (OrderFreightDetails.Entity.RemovedFlightDetailsTracker == null)
+                    {
+                        OrderFreightDetails.Entity.RemovedFlightDetailsTracker = new List<OrderFlightEntityDetails>();
+                    }
                     foreach (OrderFlightEntityDetailsViewModel item in toBeDeleted)
                     {
                         OrderFreightDetails.Entity.RemovedFlightDetailsTracker.Add(item.Entity);
