@@ -254,8 +254,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.FreightDetails
             {
 
             }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
 
         }
 
@@ -290,15 +292,18 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.FreightDetails
                 {
                    
                 }
-                RemoveIsBusy();
-                // This must be set before the selection below. Setting SelectedFreightOrderNumber
-                // builds the transport list with this flag, so setting it afterwards would pass
-                // the previous order's value.
-                _isSelfFreightOrder = result != null && result.FreightCoyId == Parameter.AccountingCompanyId && result.FreightOrderNumber == Parameter.OrderNumber;
+                finally
+                {
+                    RemoveIsBusy();
+                    // This must be set before the selection below. Setting SelectedFreightOrderNumber
+                    // builds the transport list with this flag, so setting it afterwards would pass
+                    // the previous order's value.
+                    _isSelfFreightOrder = result != null && result.FreightCoyId == Parameter.AccountingCompanyId && result.FreightOrderNumber == Parameter.OrderNumber;
 
-                // Picking the first linked order triggers its detail load through the setter. An
-                // empty result selects null and clears the details.
-                SelectedFreightOrderNumber = FreightOrderNumberList != null ? FreightOrderNumberList.FirstOrDefault() : null;
+                    // Picking the first linked order triggers its detail load through the setter. An
+                    // empty result selects null and clears the details.
+                    SelectedFreightOrderNumber = FreightOrderNumberList != null ? FreightOrderNumberList.FirstOrDefault() : null;
+                }
             }
         }
 
