@@ -306,6 +306,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.FreightDetails
             }
             catch (OperationCanceledException)
             { }
+            catch (Exception)
+            {
+                RemoveIsBusy();
+                throw;
+            }
             // On cancellation the response stays as the empty object created above, so the view
             // model is still built from it.
             if (response != null)
