@@ -279,8 +279,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.IssueOrder {
                     DeliveryAddressList = new SpecialisedObservableCollection<DeliveryAddressDetailsViewModel>(
                         deliveryAddressList.Select(address => new DeliveryAddressDetailsViewModel(address, NavigationContext)));
                 }
-            } catch (OperationCanceledException) { }
-            RemoveIsBusy();
+            } catch (OperationCanceledException) {
+                // A cancelled load leaves the list and selection to the load that replaced it.
+                return;
+            } finally {
+                RemoveIsBusy();
+            }
             // The saved address id only applies when real addresses came back. An unmatched id
             // leaves the selection empty until the first-entry fallback below.
             if (DeliveryAddressList != null && DeliveryAddressList.Any()) {
