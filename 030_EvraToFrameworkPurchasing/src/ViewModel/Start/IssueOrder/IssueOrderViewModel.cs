@@ -571,9 +571,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.IssueOrder
                     var token = CreateCurrentCancelationToken();
                     var selectedOrderDetails = new IssueOrderDetails();
                     await SelectDeliveryAddress(selectedOrderDetails, token);
-                    // SupplierInfo is dereferenced here, so it must have been loaded by
-                    // GetAuthorisedSupplierByOrderAsync.
-                    selectedOrderDetails.SupplierDetails = SupplierInfo.Entity;
+                    // SupplierInfo is loaded by GetAuthorisedSupplierByOrderAsync and may be null
+                    // when that lookup returned nothing.
+                    selectedOrderDetails.SupplierDetails = SupplierInfo?.Entity;
 
                     // An authorised supplier warehouse issues the order here and goes to warehouse
                     // communication. It needs a supplier and a selected address; without them
@@ -738,12 +738,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.IssueOrder
                 // The issue call above replaced the shared token, so this uses the token it
                 // created. The first company type then decides which communication step opens.
                 await SelectDeliveryAddress(selectedOrderDetails, cancelToken);
-                selectedOrderDetails.SupplierDetails = SupplierInfo.Entity;
+                selectedOrderDetails.SupplierDetails = SupplierInfo?.Entity;
                 VMService.ModuleNavigationService.Purchasing.PurchasingCommunicationForIssueOrder(
                     NavigationContext.ParentNavigationContext
                     , selectedOrderDetails.PurchaseOrderDetails.AccountingCompanyId,
                     selectedOrderDetails.PurchaseOrderDetails.OrderNumber,
                     selectedOrderDetails.CompanyType.FirstOrDefault(), CommunicationEmailSource.Manual, false, null);
+            }
+            else
+            {
+                VMService.DialogService.Alert("Order not issued.");
             }
         }
 
