@@ -357,10 +357,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                     {
                         // Operation was canceled as planned.
                     }
-
-                    // Unlike the loads, this RemoveIsBusy is not in a finally block, so it runs
-                    // only after the call returns or is cancelled.
-                    RemoveIsBusy();
+                    finally
+                    {
+                        // Like the loads, this RemoveIsBusy is in a finally block, so it runs
+                        // however the call ends.
+                        RemoveIsBusy();
+                    }
                 }
 
             }
@@ -399,7 +401,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                     {
                         // Operation was canceled as planned.
                     }
-                    RemoveIsBusy();
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
                 }
             }
 
