@@ -351,7 +351,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.IssueRFQ
 
         /// <summary>
         /// Matches a queue response to a supplier by its print request id. Responses that match no
-        /// supplier still go on to the close check.
+        /// supplier are ignored by the close check.
         /// </summary>
         private void OnQueueResponseReceived(object sender, CustomQueueResponse queueResponse)
         {
@@ -420,7 +420,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.IssueRFQ
                 // Closes only once every queued print has been answered, failed ones included,
                 // because each response clears IsPrintRequested first. A supplier whose print
                 // request never got an id was never flagged, so it does not hold the screen open.
-                if (Suppliers.All(x => x.IsPrintRequested == false))
+                if (supData != null && Suppliers.All(x => x.IsPrintRequested == false))
                 {
                     ClearIsBusy();
                     CloseAfterSave();
