@@ -436,7 +436,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.LeavingMgmtOverview
                     // they are dropped from the list.
                     LeavingMgmtVessels.CleanupItems();
                     LeavingMgmtVessels.Clear();
-                    LeavingMgmtVessels.SelectedMenuItem = this.SideListFilter.SelectedTreeItem.Entity;
+                    LeavingMgmtVessels.SelectedMenuItem = this.SideListFilter != null && this.SideListFilter.SelectedTreeItem != null ? this.SideListFilter.SelectedTreeItem.Entity : null;
                 }
             }
             // This runs on both paths, so export becomes unavailable as soon as the list is
