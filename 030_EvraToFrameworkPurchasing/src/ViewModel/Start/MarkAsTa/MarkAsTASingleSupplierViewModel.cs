@@ -127,6 +127,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MarkAsTa
                 {
 
                 }
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, "Supplier could not be marked as TA. " + ex.Message);
+                }
                 finally
                 {
                     RemoveIsBusy();
