@@ -151,6 +151,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MarkSupplierOrderTH
             {
                 //Do nothing            
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, "Marking as awaiting technical details failed: " + ex.Message);
+            }
             // Cleared whether the call succeeded, failed or was cancelled, so Save stays disabled
             // until the next edit.
             ClearIsDirty();
