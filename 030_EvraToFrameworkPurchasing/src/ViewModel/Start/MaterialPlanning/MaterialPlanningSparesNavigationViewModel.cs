@@ -252,8 +252,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MaterialPlanning
 
             if (SideListFilter != null)
             {
-                // This subscribes on every refresh and nothing shown unsubscribes it, so each
-                // RefreshAsync call adds one more GetVesselData handler to ApplyFilterAction.
+                // The handler is removed before it is added, so repeated RefreshAsync calls keep
+                // a single GetVesselData handler on ApplyFilterAction.
+                SideListFilter.ApplyFilterAction -= GetVesselData;
                 SideListFilter.ApplyFilterAction += GetVesselData;
             }
 
