@@ -162,6 +162,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MergeRequisition
 
             }
 
+            catch (Exception ex)
+            {
+                this.VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+            }
+
             // After a cancel this merges whatever loaded before it. Three requisitions with one
             // cancelled gives the destination notes plus the first two.
             MergeOrderNotes();
