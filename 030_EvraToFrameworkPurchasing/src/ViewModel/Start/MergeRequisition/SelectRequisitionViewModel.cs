@@ -161,6 +161,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MergeRequisition
                 {
 
                 }
+                catch(Exception ex)
+                {
+                    this.VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                }
 
                 RemoveIsBusy();
 
