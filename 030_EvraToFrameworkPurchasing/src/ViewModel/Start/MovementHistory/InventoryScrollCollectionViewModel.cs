@@ -96,8 +96,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MovementHistory
 
         }
         /// <summary>
-        /// The task is deliberately not awaited, so the command returns at once; exceptions other
-        /// than cancellation are not observed here.
+        /// The task is deliberately not awaited, so the command returns at once; NavigateOrderAsync
+        /// catches a failed lookup itself.
         /// </summary>
         private void NavigateInvoiceOrder(InventoryMovementHistoryDetails selectedPurchaseOrderDetails)
         {
@@ -138,7 +138,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MovementHistory
                                 OrderNumber = selectedPurchaseOrderDetails.ORD_OrderNo
                             }, cancelToken);
                     }
-                    catch (OperationCanceledException)
+                    catch (Exception)
                     {
                     }
                 }
