@@ -109,9 +109,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.MultiVesCopyOrder
 
                 }                
 
-                // Not in a finally block, so an error other than cancellation leaves the busy
-                // state set.
-                RemoveIsBusy();
+                // In a finally block, so the busy state is cleared whatever the outcome.
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 if (!string.IsNullOrWhiteSpace(OrderNotes))
                 {
