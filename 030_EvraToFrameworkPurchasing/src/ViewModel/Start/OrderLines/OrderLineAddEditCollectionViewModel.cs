@@ -174,8 +174,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines
                     {
                         OrderLineId = x.Entity.RodId,
                         EnquiredQuantity = x.ENQ.GetValueOrDefault(),
-                        IsCertificateRequired = x.IsCertificateRequiredModified ? x.IsCertificateRequired : x.Entity.VesInventory.VivCertificateRequired,
-                        IsDangerousGoods = x.IsDangeroudGoodsModified ? x.IsDangeroudGoods : x.Entity.VesInventory.VivDangerousGoods,
+                        IsCertificateRequired = x.IsCertificateRequiredModified ? x.IsCertificateRequired : (x.Entity.VesInventory != null ? x.Entity.VesInventory.VivCertificateRequired : null),
+                        IsDangerousGoods = x.IsDangeroudGoodsModified ? x.IsDangeroudGoods : (x.Entity.VesInventory != null ? x.Entity.VesInventory.VivDangerousGoods : null),
                         AccountCode = x.AccCode
                     }).ToList());
 
@@ -191,10 +191,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines
                     response = await VMService.DataService.PurchasingDataserviceAPI.SaveOrderLines(request, token);
                 }
                 catch (OperationCanceledException) { /* no handling required */ }
-
-                // This is not in a finally block, so an exception other than cancellation leaves
-                // the busy state set.
-                RemoveIsBusy();
+                finally
+                {
+                    // The busy state is cleared whether the save succeeds, is cancelled or fails.
+                    RemoveIsBusy();
+                }
             }
             return response;
         }
@@ -219,11 +220,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines
         private void ShowAdd()
         {
             // Adding lines navigates away, so unsaved edits must be saved or cancelled first.
-            if (Items.Any(x => (x.Entity != null) && (x.Entity.Entity != null) && x.Entity.IsDirty))
+            if (Items.Any(x => (x.Entity != null) && (x.Entity.CustomIsDirty || ((x.Entity.Entity != null) && x.Entity.IsDirty))))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Alert, String.Format("Cannot add new order line(s). Click Save or Cancel to proceed."));
             }
-            else if (Items != null && Items.Any())
+            else if (Items != null)
             {
                 // Orders tied to a catalogue open the catalogue add screen; all others open the
                 // free add screen with the same parameters.
