@@ -1068,13 +1068,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines
 			catch (OperationCanceledException)
 			{
 			}
+			finally
+			{
+				RemoveIsBusy();
+			}
 			// PartDetail is built even when the request was cancelled, with null details. Other
-			// exceptions skip both this and RemoveIsBusy, because there is no finally.
+			// exceptions skip this.
 			PartDetail = new PartDetailViewModel(partdetails, base.NavigationContext)
 			{
 				BarcodeText = "SPK" + (base.Entity != null ? base.Entity.VivId : string.Empty)
 			};
-			RemoveIsBusy();
 		}
 
 		private void AddValidationRules()
