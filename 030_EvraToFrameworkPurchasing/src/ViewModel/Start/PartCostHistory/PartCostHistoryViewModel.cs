@@ -59,6 +59,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.PartCostHistory
             ReleaseCurrentCancelationToken();
 
             AddIsBusy();
+            try
+            {
             var token = CreateCurrentCancelationToken();
 
             PortLookupWrapper selectedPort = null;
@@ -93,7 +95,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.PartCostHistory
                 PartCostHistoryCollection = new PartCostHistoryCollectionViewModel(NavigationContext, makersReference, isMakersRefenceEditable, selectedPort);
             }
 
-            RemoveIsBusy();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         public override void Cleanup()
