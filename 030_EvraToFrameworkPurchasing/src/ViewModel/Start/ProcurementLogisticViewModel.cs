@@ -450,9 +450,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                 catch (OperationCanceledException)
                 {
                 }
-                // Not in a finally block, so an exception other than cancellation leaves the busy
-                // counter raised.
-                RemoveIsBusy();
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, ex.Message);
+                }
+                // Released in a finally block, so an exception other than cancellation does not
+                // leave the busy counter raised.
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
 
             if (!string.IsNullOrEmpty(vesselId) && !string.IsNullOrEmpty(warehouseId))
@@ -569,7 +576,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                 catch (OperationCanceledException)
                 {
                 }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 if (supplierOrderList != null && supplierOrderList.Any())
                 {
@@ -630,6 +640,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
         {
             if (selectedWareHouse != null)
             {
+                SelectedVesselOrder = null;
+                if (FilteredWarehouseOrderList != null)
+                {
+                    FilteredWarehouseOrderList.Cleanup();
+                    FilteredWarehouseOrderList = null;
+                }
                 GetVesselOrderList(selectedWareHouse.Entity.CompanyId ?? null);
 
                 // Windows line breaks become spaces. For example, "Dock 4\r\nHamburg" becomes
@@ -700,7 +716,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
 
         /// <summary>
         /// Lists warehouses that hold ReadytoShip or Open orders for the selected vessel, sorted by
-        /// name. An empty or cancelled result leaves the previous WarehouseList in place.
+        /// name. An empty result clears the list and its selection; a cancelled result leaves the
+        /// previous WarehouseList in place.
         /// </summary>
         private async Task GetWarehouseList(CancellationToken cancelToken)
         {
@@ -723,6 +740,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                 // RaiseCommandChanges is passed to each warehouse row so that changes inside the
                 // rows can refresh the freight order command.
                 WarehouseList = availableWarehouseList.OrderBy(x => x.WarehouseName).Select(warehouse => new WarehouseDetailsViewModel(warehouse, NavigationContext, RaiseCommandChanges)).ToList();
+            }
+            else if (!cancelToken.IsCancellationRequested)
+            {
+                SelectedWarehouse = null;
+                WarehouseList = null;
             }
         }
         /// <summary>
@@ -769,6 +791,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             if (supplierList != null && supplierList.Any())
             {
                 SupplierList = supplierList.Select(supplier => new VesselSupplierDetailsViewModel(supplier, NavigationContext)).ToList();
+            }
+            else if (!cancelToken.IsCancellationRequested)
+            {
+                SelectedSupplier = null;
+                SupplierList = null;
             }
 
         }
