@@ -119,8 +119,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ProjectCodeAnalysis
         }
 
         /// <summary>
-        /// This async void wrapper lets Refresh start the load without awaiting it. Exceptions
-        /// other than cancellation are not observed by the caller.
+        /// This async void wrapper lets Refresh start the load without awaiting it. The load
+        /// catches its own exceptions.
         /// </summary>
         private async void GetProjectComparatorDetail()
         {
@@ -153,8 +153,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ProjectCodeAnalysis
             catch (OperationCanceledException)
             {
             }
-            // This is outside a finally block, so any exception other than cancellation leaves the
-            // busy mark raised.
+            catch (Exception)
+            {
+                // ignored
+            }
+            // Every exception from the call is handled above, so the busy mark is always cleared.
             RemoveIsBusy();
 
             if (list != null && list.Any())
