@@ -142,9 +142,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ProjectCodeAnalysis
             {
 
             }
-            // Not in a finally block, so any exception other than cancellation skips this and the
-            // busy count stays raised.
-            RemoveIsBusy();
+            catch (Exception ex)
+            {
+            }
+            finally
+            {
+                // Runs whatever the outcome of the call, so the busy count is always lowered.
+                RemoveIsBusy();
+            }
 
             if (items != null && items.Any())
             {
