@@ -140,9 +140,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ProjectCodeAnalysis
             {
 
             }
-            // Outside a finally block, so an exception other than cancellation leaves the busy
-            // count raised.
-            RemoveIsBusy();
+            catch (Exception ex)
+            {
+            }
+            finally
+            {
+                // Inside a finally block, so the busy count drops whatever the outcome.
+                RemoveIsBusy();
+            }
 
             if (items != null && items.Any())
             {
