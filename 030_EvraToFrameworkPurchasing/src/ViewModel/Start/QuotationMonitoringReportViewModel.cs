@@ -209,6 +209,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             {
                 // Capture when the task is cancelled
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Warning, "Report print request could not be queued. " + ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
