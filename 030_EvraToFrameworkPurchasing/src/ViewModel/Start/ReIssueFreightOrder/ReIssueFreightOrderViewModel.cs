@@ -51,10 +51,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReIssueFreightOrder
         private TechnicalDocumentCollectionViewModel _documentList;
         private bool _isAgentAvailable;
         /// <summary>
-        /// Case-insensitive and anchored only at the end by \Z. IsMatch therefore succeeds when any
-        /// trailing part of the text forms an address.
+        /// Case-insensitive and anchored at the start by \A and at the end by \Z. IsMatch therefore
+        /// succeeds only when the whole text forms an address.
         /// </summary>
-        private readonly Regex _emailRegex = new Regex(@"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\Z", RegexOptions.IgnoreCase);
+        private readonly Regex _emailRegex = new Regex(@"\A[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\Z", RegexOptions.IgnoreCase);
         private ObservableCollection<string> _cCRecepientsList;
         private string _enterEmailAddress;
         private bool _isPrint;
@@ -573,6 +573,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReIssueFreightOrder
             if (!string.IsNullOrWhiteSpace(_accountingCompanyId) && !string.IsNullOrWhiteSpace(_orderNumber))
             {
                 AddIsBusy();
+                try
+                {
                 ReleaseCurrentCancelationToken();
                 var cancelToken = CreateCurrentCancelationToken();
 
@@ -582,8 +584,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReIssueFreightOrder
 
                 // Attachments are refreshed only after both loads have finished.
                 GetOrderAttachments();
-
-                RemoveIsBusy();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
 
             // The null-conditional is redundant, because the getter always creates the command.
@@ -787,16 +792,24 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReIssueFreightOrder
             }
             catch (OperationCanceledException)
             { } //do nothing
+            catch (Exception)
+            {
+                // result stays false and the failure is reported below.
+            }
 
             RemoveIsBusy();
 
-            // Dirty state is cleared before closing, so closing does not treat the dialog as
-            // having unsaved changes.
-            ClearAllIsDirty();
-            CloseAfterSave();
+            if (!result)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Error occurred while sending freight order, please try again later.");
+            }
 
             if (result)
             {
+                // Dirty state is cleared before closing, so closing does not treat the dialog as
+                // having unsaved changes.
+                ClearAllIsDirty();
+                CloseAfterSave();
                 if (_isIssueFO)
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Success, "Freight order issued successfully.");
