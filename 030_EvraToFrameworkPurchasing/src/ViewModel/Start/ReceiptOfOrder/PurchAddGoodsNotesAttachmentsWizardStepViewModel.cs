@@ -419,15 +419,22 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReceiptOfOrder
 
         private async Task GetFeedBackAndRatingAsync()
         {
-            await GetFeedbackList();
-
-            // Earlier feedback is fetched only for non-service orders that already have a line
-            // with IsGoodsReceiptEnable false. It runs after GetFeedbackList because it fills
-            // lists created there. PartList is assumed to be non-null here.
-            if (SharedData != null && !SharedData.IsService
-                && SharedData.PartList.Any(x => x.IsGoodsReceiptEnable == false))
+            try
             {
-                await GetPreviousFeedbackList();
+                await GetFeedbackList();
+
+                // Earlier feedback is fetched only for non-service orders that already have a line
+                // with IsGoodsReceiptEnable false. It runs after GetFeedbackList because it fills
+                // lists created there. PartList is assumed to be non-null here.
+                if (SharedData != null && !SharedData.IsService
+                    && SharedData.PartList.Any(x => x.IsGoodsReceiptEnable == false))
+                {
+                    await GetPreviousFeedbackList();
+                }
+            }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, ex.Message);
             }
         }
 
@@ -557,7 +564,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReceiptOfOrder
             AddOrderLineAttachments();
 
             // Feedback loads once per step instance. Revisiting the step only rebuilds the
-            // attachment list. The load is not awaited.
+            // attachment list. The load is not awaited; it shows its own errors.
             if (CurrentFeedbackList == null && PreviousFeedbackList == null)
             {
                 var fbTask = GetFeedBackAndRatingAsync();
