@@ -476,10 +476,17 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReceiptOfOrder
         /// </summary>
         private async Task GetFeedBackAndRatingAsync()
         {
-            await GetFeedbackList();
-            if (Parts != null && Parts.Any(x => x.IsGoodsReceiptEnable == false))
+            try
             {
-                await GetPreviousFeedbackList();
+                await GetFeedbackList();
+                if (Parts != null && Parts.Any(x => x.IsGoodsReceiptEnable == false))
+                {
+                    await GetPreviousFeedbackList();
+                }
+            }
+            catch (Exception ex)
+            {
+                this.VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
             }
         }
 
