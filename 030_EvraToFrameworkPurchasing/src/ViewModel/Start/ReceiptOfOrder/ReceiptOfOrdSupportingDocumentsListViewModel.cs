@@ -141,11 +141,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReceiptOfOrder
 
                 // EttId is copied onto matching items by DocId. This scans all of Items, including
                 // ones already present before this load.
-                if (Items != null && Items.Any())
+                if (docs != null && Items != null && Items.Any())
                 {
                     foreach (var item in Items)
                     {
-                        // When docs is null but Items is non-empty, this call throws.
+                        // Reached only when docs is non-null.
                         if (docs.Any(x => x.DocId == item.DocId))
                         {
                             EvraTo.Contracts.Custom.PlannedMaintenance.GoodReceiptAttachement DocEttId = docs.FirstOrDefault(y => y.DocId == item.DocId);
