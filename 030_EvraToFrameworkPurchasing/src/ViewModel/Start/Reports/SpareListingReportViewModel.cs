@@ -516,7 +516,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Reports
                     // and is taken first.
                     selectedCategoryComponent =
                         SelectedCategoryComponent.ChildCategoryComponent.Where(
-                            x => x.ComponentId == _componentId).FirstOrDefault();
+                            x => !string.IsNullOrWhiteSpace(_componentId) && x.ComponentId == _componentId).FirstOrDefault();
                 }
                 if (selectedCategoryComponent == null)
                 {
@@ -564,10 +564,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Reports
                     {
                         SelectedCategoryComponent = selectedCategoryComponent;
                         SelectedCategoryComponent.IsSelected = true;
-                        // This handler is never detached here; Cleanup clears it only on the node
-                        // still selected at that time.
-                        SelectedCategoryComponent.OnChildCategoryComponentLoaded += async () =>
+                        // This handler clears itself on its first run, so it only continues the
+                        // tree walk once.
+                        var loadingNode = SelectedCategoryComponent;
+                        loadingNode.OnChildCategoryComponentLoaded += async () =>
                         {
+                            loadingNode.OnChildCategoryComponentLoaded = null;
                             await SetSelectedCategoryComponentTree();
                         };
                         await GetChildComponents();
