@@ -39,6 +39,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
 		public override void Refresh(ReturnOfGoodsParameterViewModel parameter)
 		{
 			_vesselId = parameter.VesselId;
+			if (_LandingForms != null)
+			{
+				_LandingForms.Cleanup();
+			}
 			LandingForms = new LandingItemsScrollCollectionViewModel(base.NavigationContext, _vesselId);
 			LandingForms.Refresh();
 			base.Refresh(parameter);
