@@ -353,7 +353,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
                     OrderLineId = x.OrderLineId,
                     MlaIdSource = x.MlaIdLandingItemSource,
                     PtrId = x.ComponentId,
-                    MlaIdLandingReason = _landingReasons.FirstOrDefault(y => y.MlaParams.Contains(x.IsDamagedGood ? "DamagedGoods" : "IncorrectItem")).AttributeId,
+                    MlaIdLandingReason = _landingReasons?.FirstOrDefault(y => y.MlaParams.Contains(x.IsDamagedGood ? "DamagedGoods" : "IncorrectItem"))?.AttributeId,
                     ItemName = x.ItemName,
                     LandingQuantity = x.DamagedOrIncorrectQty,
                     ReturnBackToVessel = x.IsReceiveApplicable // Landing form Send stores (vessel side) - ALSO here we have taken Send stores as receive Stores in FRAMEWORK
