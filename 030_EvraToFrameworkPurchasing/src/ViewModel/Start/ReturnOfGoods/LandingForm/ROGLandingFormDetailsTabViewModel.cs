@@ -439,14 +439,21 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
             if (_landedWithCompanyTypes != null && _landedWithCompanyTypes.Any())
             {
                 // Each configured key is mapped to an enum item name and then parsed. A key with
-                // no matching CompanyTypeEnum item makes Enum.Parse throw, and that exception
-                // escapes the background load.
-                companyTypes.AddRange(_landedWithCompanyTypes.Select(x => (CompanyTypeEnum)Enum.Parse(typeof(CompanyTypeEnum), EnumsHelper.GetEnumItemFromKeyValue(typeof(CompanyTypeEnum), x))));
+                // no matching CompanyTypeEnum item is skipped.
+                foreach (var key in _landedWithCompanyTypes)
+                {
+                    CompanyTypeEnum companyType;
+                    if (Enum.TryParse(EnumsHelper.GetEnumItemFromKeyValue(typeof(CompanyTypeEnum), key), out companyType))
+                    {
+                        companyTypes.Add(companyType);
+                    }
+                }
             }
-            else
+
+            if (!companyTypes.Any())
             {
                 // The agent type is used when the lookup returned no LandedWith setting, was
-                // cancelled, or had empty parameters.
+                // cancelled, had empty parameters, or none of its keys matched.
                 companyTypes.Add(CompanyTypeEnum.Agent);
             }
 
@@ -583,9 +590,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
                 if (landedWithCompanyType != null && !string.IsNullOrWhiteSpace(landedWithCompanyType.MlaParams)) 
                 {
                     // MlaParams holds a comma-separated list of company type keys, for example
-                    // "A,B" becomes two entries. Entries are not trimmed, so a key with a space
-                    // around it will not match.
-                    _landedWithCompanyTypes = landedWithCompanyType.MlaParams.Split(',').ToList();
+                    // "A,B" becomes two entries. Entries are trimmed of surrounding spaces.
+                    _landedWithCompanyTypes = landedWithCompanyType.MlaParams.Split(',').Select(x => x.Trim()).ToList();
                 }
                 var forwardingToCompanyType = response.FirstOrDefault(x => x.AttributeId == EnumsHelper.GetKeyValue(RequiredCompanyTypeEnum.ForwardingTo));
                 if (forwardingToCompanyType != null && !string.IsNullOrWhiteSpace(forwardingToCompanyType.MlaParams))
