@@ -194,11 +194,21 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.ViewLandingF
             response.ByteStream = stream;
             response.Identifier = $"{fileName}{formatProvider.SupportedExtensions.First()}";
 
-            // Busy covers only the download call; if that call throws, RemoveIsBusy is never
-            // reached.
+            // Busy covers only the download call and is removed even if that call throws.
+            string resultPath = null;
             AddIsBusy();
-            var resultPath = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator() { }, new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
-            RemoveIsBusy();
+            try
+            {
+                resultPath = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator() { }, new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
+            }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Data Export Failed.");
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // A blank path means nothing was saved, so neither the message nor the file opening
             // happens.
