@@ -82,14 +82,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.ViewLandingF
             {
                 LandingItems = new SpecialisedObservableCollection<LandingFormItemDetailViewModel>(NavigationContext);
             }
+            LandingItems.Clear();
 
             // IsReceived is false whenever the parameter or its detail is missing.
             IsReceived = parameter != null && parameter.LandingFormDetail != null && parameter.LandingFormDetail.StatusId == EnumsHelper.GetKeyValue(LandingFormStatus.Received);
 
             if (parameter != null && parameter.LandingFormItems != null && parameter.LandingFormItems.Any())
             {
-                // Items are appended without clearing, so refreshing with the same parameter twice
-                // adds the rows twice.
+                // Items replace those from any previous refresh, since the collection is cleared first.
                 LandingItems.AddRange(parameter.LandingFormItems.Select(x => new LandingFormItemDetailViewModel(x, NavigationContext)));
             }
         }
