@@ -428,7 +428,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                 {
                     // The lookup is filled again with the vessel from the filter, so that a vessel
                     // chosen earlier in the lookup shows up after a refresh. If the "CoyId" key
-                    // exists but its value is null, ToString throws.
+                    // exists but its value is null, the company id stays null.
                     if (_filter.SelectedVesselInLookup && VesselLookup != null && _filter.Filter.MenuItem != null &&
                         _filter.Filter.MenuItem != null &&
                         _filter.Filter.MenuItem.UserMenuItemType == UserMenuItemType.Vessel)
@@ -438,7 +438,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                                 AccountingCompanyId =
                                     _filter.Filter.MenuItem.OtherIdentifiers != null &&
                                     _filter.Filter.MenuItem.OtherIdentifiers.Any() &&
-                                    _filter.Filter.MenuItem.OtherIdentifiers.ContainsKey("CoyId")
+                                    _filter.Filter.MenuItem.OtherIdentifiers.ContainsKey("CoyId") &&
+                                    _filter.Filter.MenuItem.OtherIdentifiers["CoyId"] != null
                                         ? _filter.Filter.MenuItem.OtherIdentifiers["CoyId"].ToString()
                                         : null,
                                 VesselId = _filter.Filter.MenuItem.Identifier,
