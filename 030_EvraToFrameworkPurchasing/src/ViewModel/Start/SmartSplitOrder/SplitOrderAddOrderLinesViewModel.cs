@@ -62,7 +62,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SmartSplitOrder
                     // Only the first order already holding one of the pending lines gives them up;
                     // FirstOrDefault returns null if none of them is found in an order.
                     var temp = SharedData.OrderList.Where(x => x.OrderList.Any(y => _tempData.Any(c => c.OrderLineId == y.OrderLineId))).ToList().FirstOrDefault();
-                    temp.OrderList.RemoveRange(_tempData);  
+                    if (temp != null)
+                    {
+                        temp.OrderList.RemoveRange(_tempData);
+                    }
                 }
                 // Lines moved into an order are shown ticked; Save clears the ticks on every line
                 // of the chosen order.
