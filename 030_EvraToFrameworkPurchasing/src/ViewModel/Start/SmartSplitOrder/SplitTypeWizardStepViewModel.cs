@@ -174,6 +174,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SmartSplitOrder
                      supplierList = await VMService.DataService.PurchasingDataserviceAPI.GetSupplierListByPurchaseOrder(supplierOrderLineRequest, token);
                 }
                 catch (OperationCanceledException) { }
+                catch (Exception ex)
+                {
+                    VMService.DialogService.Alert(ex.Message);
+                }
                 // Only suppliers whose order is still waiting to be split are offered.
                 if ((supplierList != null && supplierList.Any(x => x.SupplierOrderStatus == PurchaseOrderStatus.YetToBeSplit)))
                 {
@@ -407,6 +411,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SmartSplitOrder
             // order as long as visibility does not change in between, and the index-to-column
             // mapping depends on that.
             var selectedQuote = SupplierQuotes.Where(quote => quote.IsVisible);
+            SharedData.SupplierDetail3 = null;
             int quoteCount = 1;
             foreach (var quote in selectedQuote)
             {
