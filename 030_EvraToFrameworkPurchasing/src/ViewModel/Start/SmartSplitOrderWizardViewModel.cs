@@ -90,10 +90,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             catch (OperationCanceledException)
             {
             }
-
-            // RemoveIsBusy is outside any finally block, so only cancellation is handled here. Any
-            // other exception leaves the busy counter raised.
-            this.RemoveIsBusy();
+            finally
+            {
+                // RemoveIsBusy runs in a finally block, so the busy counter is lowered on every
+                // exit, including other exceptions.
+                this.RemoveIsBusy();
+            }
         }
 
         /// <summary>
