@@ -116,6 +116,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SplitOrder
                 {
 
                 }
+                catch (Exception)
+                {
+                    // Loading the parent notes failed; the current notes stay as they are.
+                }
 
 
                 RemoveIsBusy();
