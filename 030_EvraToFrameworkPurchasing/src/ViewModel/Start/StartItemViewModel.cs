@@ -544,7 +544,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                     if (_defectList != null && _defectList.Any())
                     {
                         LinkedDefects = new SpecialisedObservableCollection<LinkedDefectDetailsResponseViewModel>(NavigationContext, _defectList.OrderBy(x => x.DefectWorkNumber).ToList());
-                        _defectList.ForEach(x => x.Cleanup());
                         _defectList.Clear();
                     }
                 }
@@ -1818,7 +1817,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                         try
                         {
                             var purchaseOrder = await VMService.DataService.PurchasingDataserviceAPI.SaveOrderHeaderDetail(purchOrderEntity, token);
-                            if (purchaseOrder != null)
+                            if (purchaseOrder != null && purchaseOrder.OperationSuccess)
                             {
                                 VMService.DialogService.AlertOnUI(MessageType.Info, $"The cancelled order has been successfully rolled back.");
                                 Messenger.Default.Send(new EntityChangedMessage<OrderPreview>(((OrderItemViewModel)Parameter).Entity, ChangeTypes.Update, NavigationContext != null ? NavigationContext.ID : string.Empty));
@@ -1860,7 +1859,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                         try
                         {
                             var purchaseOrder = await VMService.DataService.PurchasingDataserviceAPI.SaveOrderHeaderDetail(purchOrderEntity, token);
-                            if (purchaseOrder != null)
+                            if (purchaseOrder != null && purchaseOrder.OperationSuccess)
                             {
                                 VMService.DialogService.AlertOnUI(MessageType.Info, $"Order resumed.");
                                 Messenger.Default.Send(new EntityChangedMessage<OrderPreview>(((OrderItemViewModel)Parameter).Entity, ChangeTypes.Update, NavigationContext != null ? NavigationContext.ID : string.Empty));
@@ -2260,9 +2259,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                 }
                 catch (OperationCanceledException) { }
 
-                // Success is judged only on a non-null save response; its Result value is not
-                // checked here.
-                if (savedOrderHeaderResponse != null)
+                // Success needs a non-null save response that reports the operation succeeded.
+                if (savedOrderHeaderResponse != null && savedOrderHeaderResponse.OperationSuccess)
                 {
                     // After a successful cancel, the memo and the cancellation email run in
                     // parallel on a fresh token. Either one being cancelled does not stop the
