@@ -85,8 +85,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
 
         /// <summary>
         /// Pages through the document list until every page is read, the server returns nothing, or
-        /// the dialog's token is cancelled; a failed call still returns whatever pages were
-        /// collected so far.
+        /// the dialog's token is cancelled; a failed or cancelled fetch returns null rather than a
+        /// partial list.
         /// </summary>
         private async Task<List<TechnicalDocument>> FetchMDDocumentsList()
         {
@@ -137,16 +137,21 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                     pageRequest.PageNumber++;
                 }
 
-                return mdDocuments;
+                return token.IsCancellationRequested ? null : mdDocuments;
             }
-            catch (System.Exception) { }
+            catch (System.Exception)
+            {
+                if (!token.IsCancellationRequested)
+                {
+                    VMService.DialogService.Alert("Unable to retrieve the MD and SDoc document list.");
+                }
+            }
             finally
             {
                 RemoveIsBusy();
             }
-            // Reached only when the catch swallows an exception; the partial list is returned, and
-            // an empty one leads to the "not found" alert.
-            return mdDocuments;
+            // Reached only when the catch handles an exception; no partial list is returned.
+            return null;
         }
 
         private void FetchDocuments()
@@ -162,8 +167,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
         private async Task StartDownloadProcess()
         {
             var mdDocuments = await FetchMDDocumentsList();
-            // An empty result and a failed fetch both end up here as "no documents", since the
-            // fetch never returns null.
+            // A failed or cancelled fetch returns null and has already been handled.
+            if (mdDocuments == null)
+            {
+                return;
+            }
             if (mdDocuments != null && mdDocuments.Any())
             {
                 var dialog = new FolderBrowserDialog();
