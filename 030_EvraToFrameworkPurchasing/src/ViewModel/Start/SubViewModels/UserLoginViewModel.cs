@@ -121,7 +121,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                     IsLoginFailed = !VMService.SecurityService.CheckValidLogin(UserName, _password.Password);
                 }
             }
-            catch (OperationCanceledException)
+            catch (Exception)
             {
                 IsLoginFailed = true;
             }
