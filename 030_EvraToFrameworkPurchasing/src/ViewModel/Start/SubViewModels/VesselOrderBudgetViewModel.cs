@@ -342,6 +342,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                 catch (OperationCanceledException)
                 {
                 }
+                catch (Exception)
+                {
+                    VMService.DialogService.Alert("Could not retrieve budget details");
+                }
             }
             RemoveIsBusy();
         }
