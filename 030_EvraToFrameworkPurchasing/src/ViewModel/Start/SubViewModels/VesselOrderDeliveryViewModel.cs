@@ -703,7 +703,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
             {
                 RemoveIsBusy();
             }
-            if (deliveryCompanyDetail != null)
+            if (deliveryCompanyDetail != null && _expectedStatusList != null)
             {
                 DeliveryCompanyDetails = new OrderDeliveryDetailsViewModel(deliveryCompanyDetail, NavigationContext);
                 // Cancelled or rejected orders still count as expected when their previous status
@@ -987,6 +987,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                 // CanEditDeliveryDetails and _isGroupWarehouseCompany are set inside it, and
                 // CreateGoodReceipt relies on _isGroupWarehouseCompany.
                 await GetDeliveryDetails(order, cancelToken);
+                if (_expectedStatusList == null || _notReIssuedPOStatusList == null)
+                    return;
                 IsVisible = order.Entity.OrderStage != PurchaseOrderStage.Draft && order.Entity.OrderStage != PurchaseOrderStage.Request;
                 IsUserAllowedToIssueOrder = (order.Entity.OrderStage == DataServices.Shared.Enumerations.Purchasing.PurchaseOrderStage.Requisition && order.OrderStatus != PurchaseOrderStatus.Cancelled && order.OrderStatus != PurchaseOrderStatus.Rejected && VMService.ModuleService.GetSecurityKey("Purchasing", "a7db45fa-920d-4346-9c03-f99790dd7086").Permission);
                 IsValidStatusReadyExWorks = (order.Entity.OrderStage == PurchaseOrderStage.Issued && order.OrderStatus == PurchaseOrderStatus.Ordered && VMService.ModuleService.GetSecurityKey("Purchasing", "99B3E945-8B27-4B5F-996F-2F290951F30B").Permission);
@@ -1025,6 +1027,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                 {
                     IsValidStatusForReceiptOfOrder = false;
                 }
+                if (_expectedStatusList == null)
+                    return;
                 // Must come after the vessel check above, because a Confirming order only
                 // qualifies for goods receipt when IsValidStatusForReceiptOfOrder survived that
                 // check.
