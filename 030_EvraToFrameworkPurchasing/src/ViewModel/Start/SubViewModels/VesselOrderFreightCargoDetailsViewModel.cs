@@ -314,8 +314,15 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                 }
             }
             catch (OperationCanceledException)
-            {}            
-            RemoveIsBusy();
+            {}
+            catch (Exception ex)
+            {
+                VMService.LoggerService.Error("An unknown exception occurred!", ex.Message, ex);
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private async Task GetorderStatusDetails(SpecialisedObservableCollection<FreightOrderCargoEntityDetailsViewModel> items, CancellationToken token)
@@ -421,8 +428,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
         public override void Refresh(OrderItemViewModel parameter)
         {
             CleanupFreightCargoDetails();
-            // Not awaited; the load finishes later and sets the list itself, and its exceptions
-            // other than cancellation are not observed here.
+            // Not awaited; the load finishes later, sets the list itself and logs its own errors.
             var requests = GetFreightOrderCargoDetailsAsync(parameter);
             // Raised now against the old state; the commands are not raised again when the load
             // completes.
