@@ -483,7 +483,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
 
                 try
                 {
-                    // The six loads run in parallel, and each adds and removes its own busy count,
+                    // The loads run in parallel, and each adds and removes its own busy count,
                     // so the busy indicator clears only after all of them finish.
                     await
                         Task.WhenAll(new List<Task>
@@ -493,7 +493,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
                             GetOrderInvoiceDeliveryDetail(parameter, cancelToken),
                             CheckVesselIsInPurchasingManagement(cancelToken),
                             GetComparatorListAsync(parameter,cancelToken),
-                            GetModuleRights(cancelToken)
+                            GetModuleRights(cancelToken),
+                            getFOAuthoriseFlag(new PoFrightOrderDetailsReq { CoyId = parameter.AccountingCompanyId, OrderNo = new List<string> { parameter.OrderNumber } }, cancelToken)
                         }).WithCatchCancellation();
                 }
                 catch (OperationCanceledException)
@@ -1265,11 +1266,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
             {
                 _coyId = parameter.AccountingCompanyId;
                 _orderNo = parameter.OrderNumber;
-                // Refresh and the authorise-flag lookup run together; the flag call gets its own
-                // fresh token, but RefreshInvoiceDetails then releases the current token and
-                // creates another, so the flag request may run on a token that has already been
-                // released.
-                await Task.WhenAll(new List<Task> { RefreshInvoiceDetails(parameter), getFOAuthoriseFlag(new PoFrightOrderDetailsReq { CoyId = parameter.AccountingCompanyId, OrderNo = new List<string> { parameter.OrderNumber } }, CreateCurrentCancelationToken()) });
+                // Refresh and the authorise-flag lookup run together inside RefreshInvoiceDetails,
+                // all on the same current token.
+                await RefreshInvoiceDetails(parameter);
 
                 // The note is shown only for a Receipts-stage order whose IsOrdStock is exactly 1;
                 // null or any other value, or any other stage, clears IsOrdStock and leaves
