@@ -437,8 +437,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
         private void NavigateWorkOrder(PlannedMaintenanceDetail jobDetail)
         {
             // A job is opened only when it has a PjbId. The vessel id comes from the order loaded
-            // during Refresh, so this relies on that order being present.
-            if (jobDetail != null && !string.IsNullOrWhiteSpace(jobDetail.PjbId))
+            // during Refresh, so nothing opens while that order is absent.
+            if (jobDetail != null && !string.IsNullOrWhiteSpace(jobDetail.PjbId) && _purchOrder != null)
             {
                 VMService.ModuleNavigationService
                         .PlannedMaintenance.NavigateAddEditJob(null, _purchOrder.VesId, jobDetail.PjbId, jobDetail.PgrId, ID, false, true, NavigationContext);
