@@ -122,6 +122,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SubViewModels
             }
             catch (OperationCanceledException)
             { }
+            catch (Exception)
+            {
+                response = null;
+            }
             if (response != null)
             {
                 // Only the first response entry's ShowWHDetail is used. An empty list or a null
