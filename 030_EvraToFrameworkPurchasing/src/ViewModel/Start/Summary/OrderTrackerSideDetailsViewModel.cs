@@ -97,8 +97,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
 				await OrderTracker.Refresh(entity, token);
             }
 
-            // Built even when the tracking load was skipped, which dereferences entity; a null
-            // entity throws here.
+            // Built even when the tracking load was skipped; with no entity the preview is
+            // cleared instead.
+            if (entity == null)
+            {
+                Parameter = null;
+                return;
+            }
+
             Parameter = new OrderPreviewViewModel(new OrderPreview
             {
                 AccountingCompanyId = entity.AccountingCompanyId,
