@@ -205,10 +205,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
                 }
                 catch (OperationCanceledException)
                 { }
-
-                // This is not in a finally block, so an exception other than cancellation skips it
-                // and leaves the busy count raised.
-                RemoveIsBusy();
+                finally
+                {
+                    // This is in a finally block, so the busy count taken above is always
+                    // balanced.
+                    RemoveIsBusy();
+                }
             }
         }
 
