@@ -137,8 +137,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
 
         #region Constructors
         /// <summary>
-        /// Any callback may be null. The lines, memos, attachments, suppliers and freight methods
-        /// skip a null callback.
+        /// Any callback may be null. Every select method skips a null callback.
         /// </summary>
         public StartItemTabSelection(
             Action selectLinesAction, Action selectMemosAction, Action selectSuppliersAction, Action selectFreightAction, Action selectDeliveriesAction,
@@ -209,7 +208,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
         {
             // Re-checks the status rule so a direct call honours the same condition as the bound
             // command.
-            if (CanSelectCargo())
+            if (CanSelectCargo() && _selectCargoAction != null)
             {
                 _selectCargoAction();
             }
@@ -221,7 +220,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
         }
         private void SelectFOAuthorisation()
         {
-            if (CanSelectFOAuthorisation())
+            if (CanSelectFOAuthorisation() && _selectFOAuthorisationAction != null)
             {
                 _selectFOAuthorisationAction();
             }
@@ -233,7 +232,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
         }
         private void SelectAuthorisation()
         {
-            if (CanSelectAuthorisation())
+            if (CanSelectAuthorisation() && _selectAuthorisationAction != null)
             {
                 _selectAuthorisationAction();
             }
@@ -270,7 +269,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
 
         private void SelectDeliveries()
         {
-            if (CanSelectDeliveries())
+            if (CanSelectDeliveries() && _selectDeliveriesAction != null)
             {
                 _selectDeliveriesAction();
             }
