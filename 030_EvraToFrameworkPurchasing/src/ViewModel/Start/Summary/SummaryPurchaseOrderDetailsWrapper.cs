@@ -67,6 +67,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
         public async Task Refresh(string coyId, string orderNo, PurchaseOrderStatus? status, CancellationToken token)
         {
             AddIsBusy();
+            try
+            {
 
             _status = status;
             RaisePropertyChanged(() => this.AreLinesVisible);
@@ -107,8 +109,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
             }
 
             RaisePropertyChanged(() => this.IsMDWarningVisible);
-
-            RemoveIsBusy();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         /// <summary>
