@@ -112,6 +112,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
                     {
                         //Ignore
                     }
+                    finally
+                    {
+                        // Busy is added and removed only inside the visible branch, so hidden
+                        // refreshes never touch the busy count.
+                        RemoveIsBusy();
+                    }
 
                     if (result != null)
                     {
@@ -141,9 +147,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
                             FeedbackRatingList.Cleanup();
                         }
                     }
-                    // Busy is added and removed only inside the visible branch, so hidden
-                    // refreshes never touch the busy count.
-                    RemoveIsBusy();
                 }
                 else
                 {
