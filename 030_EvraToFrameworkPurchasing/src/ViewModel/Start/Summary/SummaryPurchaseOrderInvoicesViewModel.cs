@@ -113,6 +113,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
                 {
                     // Do Nothing
                 }
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                }
 
                 // Load the document from created temp file location
                 if (!string.IsNullOrWhiteSpace(path))
@@ -122,7 +126,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
                     Process.Start(path);
                 }
 
-                // Exceptions other than cancellation skip this line and leave the busy flag set.
+                // Download errors are caught above, so the busy flag is cleared after them as well.
                 RemoveIsBusy();
             }
             else
