@@ -485,8 +485,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.Summary
                     }
                 }
                 catch (OperationCanceledException) { }
-
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
