@@ -87,7 +87,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SupplierTab
 
         public DateTime? SupplierOrderValidTill { get { return Entity.RspOrderValidTill; } }
 
-        public SupplierViewModel Company { get { return new SupplierViewModel(null, NavigationContext, false, true) ; } }
+        public SupplierViewModel Company { get { return new SupplierViewModel(Entity.Company == null ? null : new EvraTo.Framework.Common.Model.Purchasing.CompanyInfoDetail { CmpId = Entity.Company.CmpId, CmpName = Entity.Company.CmpName }, NavigationContext, false, true) ; } }
 
         public PortEntity Port { get { return Entity.Port; } }
 
