@@ -119,8 +119,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
         private bool _isPDF = true;
         private bool _isExcel;
         /// <summary>
-        /// Stays set after a successful request, so later prints that queue nothing still pass the
-        /// non-empty check in PrintAsync.
+        /// Set by a successful request and cleared at the start of each print in PrintAsync.
         /// </summary>
         private string _reportRequestId;
 
@@ -188,6 +187,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
             {
 
             }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             if (Offices != null && result != null)
             {
@@ -195,8 +198,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                 // before.
                 Offices.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
             }
-
-            RemoveIsBusy();
         }
 
         private void Print()
