@@ -38,6 +38,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.AllocatedVes
         private string accountingCompanyId;
         private string _coyId { get; set; }
         private SpecialisedObservableCollection<WarehouseReqOrderResponseViewModel> _whOrderViewList;
+        private int _loadVersion;
 
         #endregion
 
@@ -101,8 +102,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.AllocatedVes
             {
                 var otherIdentifiers = new Dictionary<string, object>();
                 // This reads Entity.AccountingCompanyId before the null check on Entity below, so
-                // the dictionary is built from the entity directly.
-                otherIdentifiers.Add("CoyId", VesselLookupControl.SelectedItem.Entity.AccountingCompanyId);
+                // a null entity yields a null company id.
+                otherIdentifiers.Add("CoyId", VesselLookupControl.SelectedItem.Entity?.AccountingCompanyId);
                 SelectedVessel = VesselLookupControl.SelectedItem.Entity == null ? null : new UserMenuItem()
                 {
                     DisplayText = VesselLookupControl.SelectedItem.Entity.VesselName + " - " + VesselLookupControl.SelectedItem.Entity.AccountingCompanyId,
@@ -124,6 +125,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.AllocatedVes
             }
             else
             {
+                _loadVersion++;
                 WhOrderViewList?.Clear();
             }
         }
@@ -159,6 +161,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.AllocatedVes
                     {
                         WhOrderViewList.Clear();
                     }
+                    var loadVersion = ++_loadVersion;
 
                     List<WarehouseReqOrderResponse> orderDetails = null;
 
@@ -220,6 +223,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.AllocatedVes
                         }
                         // Rows are added in one AddRange call after all port names are set, so
                         // each row is built with its resolved port.
+                        if (loadVersion != _loadVersion || WhOrderViewList == null)
+                        {
+                            return;
+                        }
                         WhOrderViewList.AddRange(orderDetails.Select(x => new WarehouseReqOrderResponseViewModel(x, NavigationContext)).ToList());
                     }
                 }
