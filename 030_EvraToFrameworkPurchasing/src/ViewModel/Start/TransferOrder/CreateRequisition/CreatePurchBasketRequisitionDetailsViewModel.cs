@@ -819,7 +819,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
             if (SharedData != null && SharedData is CreatePurchBasketRequisitionRequestWrapper && ((CreatePurchBasketRequisitionRequestWrapper)SharedData).SelectedAccountCode != null && ((CreatePurchBasketRequisitionRequestWrapper)SharedData).SelectedVessel != null)
             {
                 CreatePurchBasketRequisitionRequestWrapper dataWrapper = (CreatePurchBasketRequisitionRequestWrapper)SharedData;
-                base.ReleaseCurrentCancelationToken();
 
                 CancellationToken cancelToken = base.CreateCurrentCancelationToken();
 
@@ -1006,7 +1005,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
                         // allSparesPartTypes is filled asynchronously by FillDropdownsAsync. An
                         // order-type change that arrives before that load finishes finds it still
                         // null.
-                        foreach (SparePartType od in allSparesPartTypes)
+                        foreach (SparePartType od in allSparesPartTypes ?? new List<SparePartType>())
                             if (od.OrderTypeSparePartMappings.Where(y => y.OspOrderType == EnumsHelper.GetKeyValue(((CreatePurchBasketRequisitionRequestWrapper)SharedData).SelectedOrderType.Value)).Any())
                                 ((CreatePurchBasketRequisitionRequestWrapper)SharedData).SparePartTypeList.Add(od);
                         
