@@ -283,9 +283,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.SupportingDocuments
                 //This is OK
             }
 
-            // A null result means the save was cancelled, and no success message or change
-            // broadcast is sent.
-            if (result != null)
+            // A null result (the save was cancelled or failed) or one that does not report success
+            // sends no success message or change broadcast.
+            if (result != null && result.OperationSuccess)
             {
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Order notes saved successfully.");
                 // The broadcast carries only the company and order number keys, plus this
