@@ -1,9 +1,11 @@
 using System.Linq;
+using EvraTo.Contracts.Custom.PlannedMaintenance;
 using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Data;
+using EvraTo.Framework.Purchasing.ViewModel.Start.SmartSplitOrder;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
 
@@ -11,7 +13,8 @@ namespace EvraTo.Tests.Purchasing
 {
     /// <summary>
     /// Smart split of an order among its quoting suppliers: a line dragged to another supplier's
-    /// order takes that supplier's price, and each order's total is worked out again.
+    /// order takes that supplier's price, and each order's total is worked out again; each split
+    /// line carries the price of every visible supplier in that supplier's column.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class SmartSplitOrderLinesTests
@@ -35,6 +38,32 @@ namespace EvraTo.Tests.Purchasing
             Assert.Empty(split.OrderList[0].OrderList);
             Assert.Null(line.SubTotal);
             Assert.Equal(0m, split.OrderList[1].SupplierDetails.BaseTotalCost);
+        }
+
+        [Fact]
+        public void ASupplierHiddenAfterAnEarlierNext_LeavesNoPriceInTheThirdColumn()
+        {
+            PartTestHost.Program();
+            var context = NavigationContext.DesignContext();
+            var split = new SmartSplitOrderRequestViewModel();
+            var step = new SplitTypeWizardStepViewModel(context, () => { }, split, 1)
+            {
+                OrderLines = new OrderLineDetailCollection(context) { new BaseScrollItem<OrderLineDetailViewModel>(new OrderLineDetailViewModel(new OrderLineDetail { OrderLineId = "L1", PartName = "Gasket" }, context)) },
+                SupplierQuotes = new SpecialisedObservableCollection<SupplierOrderDetailViewModel>(new[] { 8m, 10m, 12m }.Select((price, i) => new SupplierOrderDetailViewModel(new SupplierOrderDetail { SupplierOrderId = "S" + i, OrderNumber = "PO1" }, context)
+                {
+                    IsVisible = true,
+                    Items = new SpecialisedObservableCollection<SupplierOrderLineQuoteDetailViewModel>(new[] { new SupplierOrderLineQuoteDetailViewModel(new SupplierOrderLineQuoteDetail { SupplierOrderId = "S" + i, OrderLineId = "L1", Units = 1, BaseUnitPrice = price, BaseSubTotal = price }, context) })
+                }).ToList())
+            };
+            step.SelectedSplitOrderType = SplitOrderType.Price;
+            step.GoNext();
+            Assert.Equal(12m, split.OrderList[0].OrderList.Single().SupplierQuote3);
+
+            // Back on the step, the user hides the third supplier and goes on again.
+            step.SupplierQuotes[2].IsVisible = false;
+            step.GoNext();
+            var line = split.OrderList[0].OrderList.Single();
+            Assert.Equal(new decimal?[] { 8m, 10m, null }, new[] { line.SupplierQuote1, line.SupplierQuote2, line.SupplierQuote3 });
         }
     }
 }
