@@ -32,11 +32,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
         private string _notes;
         private SpecialisedObservableCollection<ReturnBasketItemResponseViewModel> _selectedValues;
         /// <summary>
-        /// Case-insensitive pattern anchored only at the end by \Z, so text before a valid-looking
-        /// address still matches. Used for both the live check and for accepting an address into
+        /// Case-insensitive pattern anchored at the start by \A and at the end by \Z, so only a
+        /// whole address matches. Used for both the live check and for accepting an address into
         /// the copy-to list.
         /// </summary>
-        private Regex _emailRegex = new Regex(@"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\Z", RegexOptions.IgnoreCase);
+        private Regex _emailRegex = new Regex(@"\A[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\Z", RegexOptions.IgnoreCase);
         private string _supplierId;
         private string _supplierName;
         private string _baseCurrency;
