@@ -34,11 +34,15 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReturnOfGoods.LandingForm
 
 		/// <summary>
 		/// A fresh collection is built each time, so paging and selection start over for the new
-		/// vessel. The old collection is replaced without its Cleanup being called here.
+		/// vessel. The old collection is cleaned up before it is replaced.
 		/// </summary>
 		public override void Refresh(ReturnOfGoodsParameterViewModel parameter)
 		{
 			_vesselId = parameter.VesselId;
+			if (_LandingForms != null)
+			{
+				_LandingForms.Cleanup();
+			}
 			LandingForms = new LandingFormScrollCollectionViewModel(base.NavigationContext, _vesselId);
 			LandingForms.Refresh();
 			base.Refresh(parameter);
