@@ -146,15 +146,18 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ProjectCodeAnalysis
             AddIsBusy();
             try
             {
-                // A cancelled request leaves the response null, so the grid stays empty. Other
-                // exceptions are not caught here, but the busy mark is still removed in the
-                // finally block.
+                // A cancelled or failed request leaves the response null, so the grid stays empty.
+                // The busy mark is removed in the finally block.
                 response = await VMService.DataService.VesselPMSService.GetProjectReportDefectDetail(request, cancelToken);
 
             }
             catch (OperationCanceledException)
             {
 
+            }
+            catch (Exception)
+            {
+                // ignored
             }
             finally
             {
