@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.ReturnBasket;
 using EvraTo.Contracts.DtoClasses;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
@@ -25,7 +26,8 @@ namespace EvraTo.Tests.Purchasing
     /// form saves; once a company is picked from the lookup the form saves as a return-of-goods
     /// landing form for the vessel, forwarded to that company. Fax preferred for the supplier marks the
     /// supplier company as needing a fax; the files attached on the form's attachments tab are
-    /// uploaded, once the form is saved, as documents of the saved form.
+    /// uploaded, once the form is saved, as documents of the saved form. The basket's lines are
+    /// saved as the form's landing items, also where no landing reason is set up.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class ReturnLandingFormTests
@@ -59,6 +61,31 @@ namespace EvraTo.Tests.Purchasing
                 var sent = api.Requests.Single(r => r.Path.EndsWith("/AddEditLandingFormDetail")).Body;
                 Assert.Contains("\"ForwardingAgentCmpId\":\"CMP7\"", sent);
                 Assert.Contains("\"VesId\":\"V1\"", sent);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task TheBasketsLines_AreSavedAsTheFormsLandingItems_WithNoLandingReasonSetUp()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/AddEditLandingFormDetail") ? Tuple.Create(200, "{\"RecordsAffected\":1,\"Result\":{\"LfdId\":\"LF1\"}}")
+                : Tuple.Create(200, r.Path.EndsWith("/GetVesselHeaderDetail/V1") ? "null" : "[]")))
+            {
+                PartTestHost.Program();
+                var line = new ReturnBasketItemResponseViewModel(new ReturnBasketItemResponse { OrderLineId = "OL1", ItemName = "Pump seal", IsDamagedGood = true, DamagedOrIncorrectQty = 2 }, NavigationContext.DesignContext());
+                var dialog = new ROGAddLandingFormDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext()), new Dictionary<string, object> { { "VesselId", "V1" }, { "PartList", new SpecialisedObservableCollection<ReturnBasketItemResponseViewModel>(new[] { line }) } });
+                var details = dialog.Items.OfType<ROGLandingFormDetailsTabViewModel>().Single();
+                Assert.True(await PartTestHost.Until(() => details.ForwardingCompanyLookup != null && dialog.VesselHeaderDetail != null));
+                await PartTestHost.Settle(api);
+
+                details.ForwardingCompanyLookup.SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse { CompanyId = "CMP7", CompanyName = "Port Agency" });
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/AddEditLandingFormDetail"))));
+                var sent = api.Requests.Single(r => r.Path.EndsWith("/AddEditLandingFormDetail")).Body;
+                Assert.Contains("\"OrderLineId\":\"OL1\"", sent);
+                Assert.Contains("\"LandingQuantity\":2", sent);
                 await PartTestHost.Settle(api);
             }
         }
