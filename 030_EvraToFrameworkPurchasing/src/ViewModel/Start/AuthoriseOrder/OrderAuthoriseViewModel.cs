@@ -146,13 +146,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.AuthoriseOrder
         public bool IsUserAllowedToAuthoriseOrder
         {
             get { return _isUserAllowedToAuthoriseOrder; }
-            set { if (Set(() => IsUserAllowedToAuthoriseOrder, ref _isUserAllowedToAuthoriseOrder, value)) RaiseCommandChanges(); }
+            set { if (Set(() => IsUserAllowedToAuthoriseOrder, ref _isUserAllowedToAuthoriseOrder, value)) { Actions = InitialiseContextMenu(); RaiseCommandChanges(); } }
         }
         public List<MenuItem> Actions
         {
-            // The menu is built once, on first read. A later change to
-            // IsUserAllowedToAuthoriseOrder does not add or remove the Authorise item until
-            // Actions is reset.
+            // The menu is built on first read, and again when IsUserAllowedToAuthoriseOrder
+            // changes.
             get { return _actions ?? (_actions = InitialiseContextMenu()); }
             set { Set(() => Actions, ref _actions, value); }
         }
