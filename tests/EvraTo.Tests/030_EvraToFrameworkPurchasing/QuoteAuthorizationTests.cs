@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Start.AuthorizeQuote;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
@@ -35,6 +38,32 @@ namespace EvraTo.Tests.Purchasing
 
                 Assert.Equal("A100", details.AccountLookupControl.SelectedItem.Entity.Identifier);
                 Assert.True(wizard.FinishCommand.CanExecute(null));
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task AnAccountWithoutABudget_DropsThePreviousAccountsBudgetAndItsExceedCheck()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetSupDetailsForQuoteAuth/SO1") ? Tuple.Create(200, "{\"SupplierOrderId\":\"SO1\",\"SupplierName\":\"Acme Marine\",\"QuoteAmountInPoVesselCurrency\":400,\"SupplierOrderLineNotes\":[]}")
+                : r.Path.EndsWith("/GetOrderDetailsForQuoteAuth") ? Tuple.Create(200, "{\"OrderId\":\"O7\",\"OrderNumber\":\"PO9\",\"AccountingCompanyId\":\"C1\",\"AccountId\":\"A100\",\"AccountDescription\":\"Spares\"}")
+                : r.Path.EndsWith("/GetVesselAccountBudgetDetail") && r.Body.Contains("\"AccountCode\":\"A100\"") ? Tuple.Create(200, "{\"BudgetAmountAllocated\":1000,\"BudgetActualSpend\":900,\"TotalAccruals\":50}")
+                : Tuple.Create(200, "null")))
+            {
+                PartTestHost.Program();
+                var wizard = new QuoteAuthorizationWizardViewModel();
+                wizard.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "CoyId", "C1" }, { "OrderNumber", "PO9" }, { "SelectedSupplier", "SO1" } });
+                Assert.True(await PartTestHost.Until(() => wizard.CurrentStep is QuoteAuthorizationDetailsViewModel d && d.CompanyVesselBudget != null && !d.IsBusy));
+                var details = (QuoteAuthorizationDetailsViewModel)wizard.CurrentStep;
+                Assert.True(details.IsBudgetExceed);
+                Assert.Equal(450, details.ProjectedAccrual);
+
+                details.AccountLookupControl.SelectedItem = new BaseScrollItem<AccountLookupWrapper> { Entity = new AccountLookupWrapper(new Lookup { Identifier = "A200", Description = "Stores" }) };
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Body.Contains("\"AccountCode\":\"A200\"")) && !details.IsBusy));
+
+                Assert.Null(details.CompanyVesselBudget);
+                Assert.False(details.IsBudgetExceed);
+                Assert.Equal(0, details.ProjectedAccrual);
                 await PartTestHost.Settle(api);
             }
         }
