@@ -156,14 +156,23 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
         private async Task GetFeedbackList()
         {
             List<EntityReceiptFeedbackType> receiptFeedbacksType = null;
+            // Both lists are created before the call, only when neither exists, so they exist
+            // even when the call fails. OnSelected starts the load only while both are null, so
+            // the feedback entries are built once for each step instance and are not duplicated
+            // on revisits.
+            if (this.CurrentFeedbackList == null && this.PreviousFeedbackList == null)
+            {
+                this.PreviousFeedbackList = new SpecialisedObservableCollection<EntityGoodReceiptsFeedbackWrapper>();
+                this.CurrentFeedbackList = new SpecialisedObservableCollection<EntityGoodReceiptsFeedbackWrapper>();
+            }
             this.AddIsBusy();
             this.ReleaseCurrentCancelationToken();
             var token = this.CreateCurrentCancelationToken();
 
             try
             {
-                // If the load is cancelled, receiptFeedbacksType stays null. The lists are still
-                // created below, but they stay empty.
+                // If the load is cancelled, receiptFeedbacksType stays null and the lists stay
+                // empty.
                 receiptFeedbacksType = await this.VMService.DataService.PurchasingDataserviceAPI.GetEntityReceiptFeedbackType(SharedData.PatIdOrderType, token);
             }
             catch (OperationCanceledException)
@@ -173,15 +182,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ReceiptOfOrder
             finally
             {
                 this.RemoveIsBusy();
-            }
-
-            // Both lists are created only when neither exists. OnSelected starts the load only
-            // while both are null, so the feedback entries are built once for each step instance
-            // and are not duplicated on revisits.
-            if (this.CurrentFeedbackList == null && this.PreviousFeedbackList == null)
-            {
-                this.PreviousFeedbackList = new SpecialisedObservableCollection<EntityGoodReceiptsFeedbackWrapper>();
-                this.CurrentFeedbackList = new SpecialisedObservableCollection<EntityGoodReceiptsFeedbackWrapper>();
             }
 
             if (receiptFeedbacksType != null && receiptFeedbacksType.Any())
