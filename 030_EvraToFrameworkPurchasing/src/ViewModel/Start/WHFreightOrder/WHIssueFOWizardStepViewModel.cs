@@ -81,7 +81,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHFreightOrder
             }
             set
             {
-                Set(() => IsPrint, ref _isPrint, value);
+                if (Set(() => IsPrint, ref _isPrint, value))
+                {
+                    RaiseCommandChanges();
+                }
             }
         }
 
@@ -226,6 +229,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHFreightOrder
                 // Clearing the box runs the EnterEmailAddress setter, which marks it valid again
                 // and re-runs validation.
                 EnterEmailAddress = null;
+                RaiseCommandChanges();
             }
         }
 
