@@ -282,6 +282,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHFreightOrder
                 }
 
                 SharedData.IsEmailCommunicationSelected = IsEmailCommunicationSelected;
+                SharedData.IncludeAgent = false;
 
                 if (IsEmailCommunicationSelected)
                 {
@@ -291,7 +292,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHFreightOrder
 
                     // The agent is included only when all of these hold: the user asked for it,
                     // the delivery company is an agent, and that company has a DeaEmail.
-                    // IncludeAgent is never set back to false here.
+                    // IncludeAgent is cleared beforehand, so it is true only then.
                     if (IsAgent && SharedData.DeliveryTo != null && SharedData.DeliveryTo.Entity != null && !string.IsNullOrWhiteSpace(SharedData.DeliveryTo.Entity.DeaEmail) && IsIncludeAgentInEmail)
                     {
                         SharedData.IncludeAgent = true;
