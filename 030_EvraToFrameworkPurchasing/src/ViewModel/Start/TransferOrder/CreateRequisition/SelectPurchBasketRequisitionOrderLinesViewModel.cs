@@ -805,7 +805,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
                         ComponentId = SelectedComponent.Identifier,
                         ComponentName = SelectedComponent.Description
                     },
-                    ComponentId = SelectedComponent.Description,
+                    ComponentId = SelectedComponent.Identifier,
                     PartName = x.PartName,
                     DrawingPosition = x.DrawingPosition,
                     EstimatedPrice = x.EstimatedCostValue,
