@@ -156,11 +156,19 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.BuyersOverview
                         PurchaseOrderStatus.Transmitted,
                         PurchaseOrderStatus.Confirmed
                     };
+                // _user is assigned in InitializeOrderType before SelectedOrderType first
+                // becomes non-null, which is what first triggers this call; if GetCurrentUser
+                // was cancelled there, it is loaded here, and without a user nothing is fetched.
+                if (_user == null)
+                {
+                    _user = await VMService.UserSessionData.GetCurrentUser();
+                }
+                if (_user == null)
+                {
+                    return;
+                }
                 try
                 {
-                    // _user is assigned in InitializeOrderType before SelectedOrderType first
-                    // becomes non-null, which is what first triggers this call; if GetCurrentUser
-                    // was cancelled, _user stays null and this line throws.
                     vesselOrderLists = await VMService.DataService.PurchasingDataserviceAPI.GetSuperintendentVesselOrderSummary(
                         new GetSuperintendentVesselSummaryRequest
                         {
