@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
+using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.Model.Marine.PMSOrders;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Purchasing.ViewModel.Start.CloseOrder;
@@ -15,6 +19,7 @@ namespace EvraTo.Tests.Purchasing
     /// a reason and acknowledges on the second step, finishing sends the close with the reason and
     /// goes on to the order's documents. (The success message follows the start of the documents'
     /// save, which reads OrderLineParameters.CoyId, a member the build's Framework.Common lacks.)
+    /// Files added to the documents take the one document type there is.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class CloseOrderTests
@@ -47,6 +52,24 @@ namespace EvraTo.Tests.Purchasing
                 Assert.Contains("\"OrderNo\":\"PO5\"", sent);
                 await PartTestHost.Settle(api);
             }
+        }
+
+        [Fact]
+        public async Task WithOneDocumentType_EveryAddedFileTakesIt()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            var files = new[] { "Invoice.pdf", "Receipt.pdf" }.Select(f => Path.Combine(folder, f)).ToList();
+            files.ForEach(f => File.WriteAllText(f, "%PDF-1.4"));
+            using (var api = new LocalApi(r => r.Path.EndsWith("/Document/GetSubModuleCategory") ? Tuple.Create(200, "[{\"DctId\":\"T1\",\"Category\":\"Closing\"}]") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program(new GlobalSettings { DefaultAttachmentMaxSize = 10 });
+                var documents = new CloseOrdSupportingDocumentsAddEditViewModel();
+
+                await documents.RefreshAsync(new Dictionary<string, object> { { "FilesToUpload", files }, { "ParentId", "P1" }, { "DocumentId", null }, { "AccountingCompanyId", "C1" }, { "OrderNumber", null }, { "SelectedDocument", null }, { "SubModule", SubModule.CloseOrder }, { "SearchTag", null }, { "DctId", null }, { "VesselId", null } });
+
+                Assert.Equal(new[] { "T1", "T1" }, documents.Attachment.Items.Cast<CloseOrdSupportingDocumentViewModel>().Select(d => d.DctId));
+            }
+            Directory.Delete(folder, true);
         }
     }
 }
