@@ -1281,9 +1281,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
 
                         foreach (string componentId in componentIdList)
                         {
-                            if (!components.Where(x => x.Entity.ComponentId == componentId).Any())
+                            if (componentId != null && !components.Where(x => x.Entity.ComponentId == componentId).Any())
                             {
-                                components.Add(new ComponentDetailViewModelWrapper(partList.Select(c => c.Component).Where(x => x.ComponentId == componentId).FirstOrDefault(), NavigationContext, partList.Where(x => x.ComponentId == componentId).Select(c => c.IsMarketPlaceComponent).FirstOrDefault(), (SharedData as CreatePurchBasketRequisitionRequestWrapper).MarketPlaceActivatedText));
+                                components.Add(new ComponentDetailViewModelWrapper(partList.Select(c => c.Component).Where(x => x != null && x.ComponentId == componentId).FirstOrDefault(), NavigationContext, partList.Where(x => x.ComponentId == componentId).Select(c => c.IsMarketPlaceComponent).FirstOrDefault(), (SharedData as CreatePurchBasketRequisitionRequestWrapper).MarketPlaceActivatedText));
                             }
                         }
 
