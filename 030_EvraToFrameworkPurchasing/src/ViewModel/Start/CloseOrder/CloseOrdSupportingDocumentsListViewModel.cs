@@ -276,12 +276,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CloseOrder
         }
 
         /// <summary>
-        /// Passes on all dropped files, including any the upload check in CanDrop would refuse.
+        /// Passes on only the dropped files that pass the upload check.
         /// </summary>
         public void Drop(IEnumerable<IDragData> data)
         {
             var files = data.OfType<FileDragData>().ToList();
-            AddAttachments(files.Select(x => x.FileName));
+            var result = CloseOrdSupportingDocumentViewModel.CanUploadFiles(files.Select(x => x.FileName).ToArray());
+            if (result != null && result.Any())
+            {
+                AddAttachments(result);
+            }
         }
 
         #endregion IDROP TARGET
