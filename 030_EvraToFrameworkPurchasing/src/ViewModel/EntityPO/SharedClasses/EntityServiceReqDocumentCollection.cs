@@ -109,12 +109,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.SharedClasses
         }
 
         /// <summary>
-        /// Every dropped file is passed on, including ones CanDrop would reject.
+        /// Only the dropped files that pass the extension check are passed on.
         /// </summary>
         public void Drop(IEnumerable<IDragData> data)
         {
             List<FileDragData> fileDataList = data.OfType<FileDragData>().ToList();
-            AddAttachments(fileDataList.Select(x => x.FileName));
+            var result = EntityServiceTechnicalDocumentWrapper.CanUploadFiles(fileDataList.Select(x => x.FileName).ToArray(), _fileFilterString, _cloudEntityExtensionDetails);
+            if (result != null && result.Any())
+            {
+                AddAttachments(result);
+            }
         }
 
         #endregion
