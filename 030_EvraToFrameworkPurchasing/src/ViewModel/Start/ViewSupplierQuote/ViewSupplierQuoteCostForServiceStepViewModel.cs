@@ -22,7 +22,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ViewSupplierQuote
                 {
                     SharedData.SubTotal = Math.Round(supplierOrderQuoteDetail.TotalCost.GetValueOrDefault(), 2);
                 }
-                else
+                else if (SharedData.DiscountPercent.Value != 100)
                 {
                     // Inverse of applying the discount, e.g. total 90 at 10% gives 90 × 100/90 =
                     // 100.00; a zero discount takes the other branch, where the subtotal is just
