@@ -26,7 +26,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.ViewEntitySupplierQuote
                 {
                     SharedData.SubTotal = Math.Round(supplierOrderQuoteDetail.TotalCost.GetValueOrDefault(), 2); // total cost prior to discount is same as order total
                 }
-                else
+                else if (SharedData.DiscountPercent.Value != 100)
                 {
                     // Grosses the discounted total back up, e.g. total 90 at 10 percent gives 90 *
                     // 100 / 90 = 100.00.
