@@ -278,6 +278,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WarehouseIssueOrder
             }
             catch (OperationCanceledException)
             {
+                // A cancelled load leaves the list and selection to the load that replaced it.
+                return;
             }
             finally
             {
