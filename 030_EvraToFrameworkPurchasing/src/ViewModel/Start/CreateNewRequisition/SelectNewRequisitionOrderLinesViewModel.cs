@@ -1211,9 +1211,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                         }
                         foreach (var componentId in componentIdList)
                         {
-                            if (!components.Where(x => x.Entity.ComponentId == componentId).Any())
+                            if (componentId != null && !components.Where(x => x.Entity.ComponentId == componentId).Any())
                             {
-                                components.Add(new ComponentDetailViewModelWrapper(partList.Select(c => c.Component).Where(x => (x.ComponentId != null ? x.ComponentId : null) == componentId).FirstOrDefault(), NavigationContext, partList.Where(x => x.ComponentId == componentId).Select(c => c.IsMarketPlaceComponent).FirstOrDefault(), ((CreateNewRequisitionRequestWrapper)SharedData).MarketPlaceActivatedText));
+                                components.Add(new ComponentDetailViewModelWrapper(partList.Select(c => c.Component).Where(x => x != null && x.ComponentId == componentId).FirstOrDefault(), NavigationContext, partList.Where(x => x.ComponentId == componentId).Select(c => c.IsMarketPlaceComponent).FirstOrDefault(), ((CreateNewRequisitionRequestWrapper)SharedData).MarketPlaceActivatedText));
                             }
                         }
                         Parts.AddRange(new SpecialisedObservableCollection<PartSearchResponseWrapper>(partList.Select(x =>
