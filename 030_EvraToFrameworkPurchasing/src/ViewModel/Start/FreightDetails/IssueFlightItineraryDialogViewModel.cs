@@ -34,10 +34,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.FreightDetails
         #region Fields
 
         /// <summary>
-        /// Case-insensitive address pattern; the trailing \Z anchors only the end, so text before a
-        /// valid address can still match.
+        /// Case-insensitive address pattern, anchored at the start by \A and at the end by \Z, so
+        /// only text that is a whole address matches.
         /// </summary>
-        private readonly Regex _emailRegex = new Regex(@"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\Z", RegexOptions.IgnoreCase);
+        private readonly Regex _emailRegex = new Regex(@"\A[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\Z", RegexOptions.IgnoreCase);
         private string _reportRequestId;
         public string _orderFreightDetailIdentifier;
         public string _accountCompanyIdentifier;
