@@ -156,7 +156,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                 Set(() => IsPayNoteNumberFieldVisible, ref _isPayNoteNumberFieldVisible, value);
             }
         }
-        private Regex _emailRegex = new Regex(@"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\Z", RegexOptions.IgnoreCase);
+        private Regex _emailRegex = new Regex(@"\A[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\Z", RegexOptions.IgnoreCase);
         #endregion
         #region Commands
         private RelayCommand _saveCommand;
