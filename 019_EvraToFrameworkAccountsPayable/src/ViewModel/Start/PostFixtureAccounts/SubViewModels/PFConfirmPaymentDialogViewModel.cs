@@ -57,10 +57,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
         private ObservableCollection<string> _cCRecepientsList;
         private string _enterEmailAddress;
         /// <summary>
-        /// The pattern is case-insensitive and anchored only at the end by \Z, so IsMatch tests
-        /// whether the text ends in an address shape.
+        /// The pattern is case-insensitive and anchored at the start by \A and at the end by \Z, so
+        /// IsMatch tests whether the whole text has an address shape.
         /// </summary>
-        private Regex _emailRegex = new Regex(@"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\Z", RegexOptions.IgnoreCase);
+        private Regex _emailRegex = new Regex(@"\A[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\Z", RegexOptions.IgnoreCase);
         private bool _isPayNoteNumberFieldVisible;
         private string _reportRequestId;
 
