@@ -246,10 +246,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ReceiptOfOrder
 
         public void Drop(IEnumerable<IDragData> data)
         {
-            // Accepts only file drags and ignores other drag data; it relies on CanDrop having
-            // been checked first.
+            // Accepts only file drags and ignores other drag data, and passes on only the files
+            // that pass the upload check.
             var items = data.OfType<FileDragData>().ToList();
-            AddAttachments(items.Select(x => x.FileName));
+            var result = ReceiptOfOrdSupportingDocumentViewModel.CanUploadFiles(items.Select(x => x.FileName).ToArray());
+            if (result != null && result.Any())
+            {
+                AddAttachments(result);
+            }
         }
 
         protected override Task ExecuteDelete(ReceiptOfOrdSupportingDocumentViewModel item)
