@@ -593,8 +593,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
                 var getAccCodeDetailsTask = GetAccCodeDetailsForVesByAccIdSync(selectedVessel.Entity.AccountingCompanyId, selectedVessel.Entity.VesselId);
 
                 // A new project lookup is built per vessel so that searches are filtered by its
-                // VesselId. The old instance is replaced without calling Cleanup.
+                // VesselId. The old instance is replaced without calling Cleanup, and a project chosen
+                // for the previous vessel leaves the requisition.
                 ProjectLookupControl = new MarineProjectLookupControlViewModel(NavigationContext, ProjectLookupControl_SelectedItemChanged, selectedVessel.Entity.VesselId);
+                if (SharedData != null)
+                {
+                    SharedData.ProjectId = null;
+                    SharedData.Project = null;
+                }
                 IsProjectEditable = true;
 
 
