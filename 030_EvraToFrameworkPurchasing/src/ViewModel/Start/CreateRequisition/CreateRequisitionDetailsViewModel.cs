@@ -1039,7 +1039,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateRequisition
             if (SharedData != null && (CreateRequisitionRequestWrapper)SharedData != null && SharedData.SelectedAccountCode != null && SharedData.SelectedVessel != null)
             {
                 var data = (CreateRequisitionRequestWrapper)SharedData;
-                ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
 
                 try
