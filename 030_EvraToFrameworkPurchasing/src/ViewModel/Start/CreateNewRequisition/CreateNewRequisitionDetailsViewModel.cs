@@ -783,7 +783,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                 {
 
                     var createReqModel = (SharedData as CreateNewRequisitionRequestWrapper);
-                    ReleaseCurrentCancelationToken();
                     var cancelToken = CreateCurrentCancelationToken();
                     try
                     {
