@@ -36,6 +36,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
         private RequisitionDetailsWizardStepViewModel _detailsStep;
         private List<CloudEntityExtensionDetail> _cloudEntityExtensionDetails;
         private DeleteEntPurchaseBasketPartsRequest _deleteEntPurcBsktPartsReq;
+        /// <summary>
+        /// The service order lines added by the last Finish, replaced on the next Finish.
+        /// </summary>
+        private List<EntityRequisitionOrderLineDetail> _serviceOrderLines = new List<EntityRequisitionOrderLineDetail>();
         #endregion
 
         #region Constructor
@@ -163,7 +167,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
                     {
                         // Each service line becomes one order line with a quantity of one, the
                         // service unit type and the line's own unit price. Its account and
-                        // auxiliary codes are taken from the header.
+                        // auxiliary codes are taken from the header. Each Finish replaces the
+                        // lines added by the previous one.
+                        SharedData.Entity.OrderLines.RemoveAll(x => _serviceOrderLines.Contains(x));
+                        int firstServiceLine = SharedData.Entity.OrderLines.Count;
                         foreach (var item in SharedData.ServiceLinesItems)
                         {
                             SharedData.Entity.OrderLines.Add(new EntityRequisitionOrderLineDetail()
@@ -193,6 +200,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.CreateRequisition
                                 UnitCost = item.UnitPrice
                             });
                         }
+                        _serviceOrderLines = SharedData.Entity.OrderLines.Skip(firstServiceLine).ToList();
                     }
 
                     // Supplier details are set only when both the supplier company and its
