@@ -337,8 +337,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EditInvoice
         }
         /// <summary>
         /// Accepts the new supplier only if the invoice currency is among that supplier's
-        /// currencies. A null list, including one caused by cancellation, counts as a rejection. An
-        /// invoice with a blank currency accepts any supplier whose list loaded.
+        /// currencies. A null list counts as a rejection, and a cancelled request leaves the newer
+        /// selection untouched. An invoice with a blank currency accepts any supplier whose list
+        /// loaded.
         /// </summary>
         private async Task GetInvoiceSupplierCurrency(RelatedCompanySearchResponse supplier, System.Threading.CancellationToken cancelToken)
         {
@@ -350,6 +351,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EditInvoice
             }
             catch (OperationCanceledException) {  }
             finally { RemoveIsBusy(); }
+
+            if (cancelToken.IsCancellationRequested)
+            {
+                return;
+            }
 
             if (currencyList == null || (InvoiceDetails != null && !string.IsNullOrWhiteSpace(InvoiceDetails.Currency) && !currencyList.Any(x => x.CurId == InvoiceDetails.Currency)))
             {
