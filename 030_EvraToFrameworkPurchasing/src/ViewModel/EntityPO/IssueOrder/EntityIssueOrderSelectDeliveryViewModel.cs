@@ -247,8 +247,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueOrder
         }
         /// <summary>
         /// The old list and selection are torn down first so that addresses of the previous company
-        /// never stay selectable. Cancellation is swallowed, which leaves the list empty and leads
-        /// to the self-delivery fallback.
+        /// never stay selectable. A cancelled load leaves the list and selection to the load that
+        /// replaced it.
         /// </summary>
         async Task GetDeliveryAddressesByCompany(string companyId)
         {
@@ -266,7 +266,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueOrder
                     DeliveryAddressList = new SpecialisedObservableCollection<DeliveryAddressDetailsViewModel>(deliveryAddressList.Select(address => new DeliveryAddressDetailsViewModel(address, NavigationContext)));
                 }
             }
-            catch (OperationCanceledException) { }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
             // Called in a finally block, so the busy counter is always lowered.
             finally
             {
@@ -283,8 +286,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueOrder
             }
             else
             {
-                // Fallback when the company has no stored delivery address or the lookup failed or
-                // was cancelled: one entry is built from the selected company's own details, so
+                // Fallback when the company has no stored delivery address or the lookup failed:
+                // one entry is built from the selected company's own details, so
                 // the user can still pick an address. It has no DeaId, which GoNext relies on to
                 // tell it apart from a stored address.
                 if (CompanyLookup != null)
