@@ -961,7 +961,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateService
             if (SharedData != null && SharedData.SelectedAccountCode != null && SharedData.VesselId != null)
             {
                 // Replace old token with new token...
-
                 var cancelToken = CreateCurrentCancelationToken();
 
                 try

@@ -53,7 +53,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
            : base(context, "Details", raiseCommandChangesAction, dispatchDirectRequest)
         {
             // The returned task is discarded on purpose so the constructor does not block. Data
-            // service errors are traced by each fetch rather than left on that task.
+            // service errors are shown by each fetch rather than left on that task.
             var _ = OrderDetailsChanged();
         }
 
@@ -124,7 +124,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
                 }, cancelToken);
             }
             catch (OperationCanceledException) { }
-            catch (Exception ex) { System.Diagnostics.Trace.TraceError(ex.ToString()); }
+            catch (Exception ex) { VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, ex.Message); }
             // The lookup is rebuilt even when the description fetch was cancelled, so the order's
             // AccountId is preselected with an empty description rather than left blank.
             FreightCode = new AccountCodeLookupControlViewModel(NavigationContext, AccountLookupControl_SelectedItemChanged, ((DispatchDirectRequestWrapper)SharedData).OrderDetails.VesselId,
@@ -171,7 +171,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.DispatchDirect
                 }
             }
             catch (OperationCanceledException) { }
-            catch (Exception ex) { System.Diagnostics.Trace.TraceError(ex.ToString()); }
+            catch (Exception ex) { VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, ex.Message); }
             // FreightCarrier is set to the same object as DeliveryFromCompany, so the carrier
             // defaults to the supplier. It runs after the try, so on cancellation or a null
             // supplier result it still takes whatever DeliveryFromCompany holds, possibly null.
