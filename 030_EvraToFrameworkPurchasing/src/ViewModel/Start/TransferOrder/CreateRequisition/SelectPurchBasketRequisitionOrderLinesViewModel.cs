@@ -260,10 +260,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
                                       {
                                           OrderLines.Clear();
                                       }
-                                      // Reset only when the value changed. If Set returns false,
-                                      // the flag stays true and the next switch skips the confirm.
-                                      _isDialogBoxOpen = false;
                                   }
+                                  // Reset whether or not the value changed, so the next switch
+                                  // asks for confirmation again.
+                                  _isDialogBoxOpen = false;
                               }
                               else
                               {
@@ -1924,7 +1924,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
                 ComponentDetail existingComponent = existingComponents != null && existingComponents.Any() ? existingComponents.Where(x => x.ComponentId == item.ComponentId).FirstOrDefault() : null;
 
                 // The else branch needs this to be non-null. If the fetch was cancelled or missed
-                // a component, that item fails with a NullReferenceException.
+                // a component, that item is skipped.
                 ComponentDetailResponse notExistingComponent = (result != null && result.Any()) ? result.Where(x => x.ComponentId == item.ComponentId).FirstOrDefault() : null;
                 if (existingComponent != null)
                 {
@@ -1951,7 +1951,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.CreateRequis
                     addOrderLine.QuantityRequired = item.RequestedQuantity;
                     partSearchResponseWrappers.Add(addOrderLine);
                 }
-                else
+                else if (notExistingComponent != null)
                 {
                     PartSearchResponseWrapper addOrderLine = new PartSearchResponseWrapper(new PartSearchResponse
                     {
