@@ -119,8 +119,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.PendingCerti
             UpdateResponse<CertificateReceivedRequest> spareResult = null;
             UpdateResponse<List<PendingCertificateServiceOrder>> serviceResult = null;
 
-            // Busy is added once but removed only inside a branch that sends a request, so a save
-            // with nothing to send leaves the busy count raised.
+            // Busy is added once and removed on every path, whether or not a request is sent.
             this.AddIsBusy();
             if (this._spareTab != null && this._spareTab.IsSelected)
             {
@@ -191,6 +190,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.PendingCerti
                         this.RemoveIsBusy();
                     }
                 } 
+                else
+                {
+                    this.RemoveIsBusy();
+                }
+            }
+            else
+            {
+                this.RemoveIsBusy();
             }
 
             // Attachments are uploaded, success is shown and other views are told to refresh only
