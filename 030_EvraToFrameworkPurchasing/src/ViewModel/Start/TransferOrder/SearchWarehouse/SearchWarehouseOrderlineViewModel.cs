@@ -252,20 +252,20 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.SearchWareho
                 {
                     if (!string.IsNullOrWhiteSpace(_accountingCompanyId) && _accountingCompanyId == VesselLookupControl.SelectedItem.Entity.AccountingCompanyId)
                     {
+                        _searchCoy = VesselLookupControl.SelectedItem.Entity.AccountingCompanyId;
                         base.VMService.DialogService.AlertOnUI(MessageType.Information, "Vessel and warehouse should not be the same.");
                     }
                     else
                     {
-                        // _searchCoy is only set here. Accept and Split compare it against the
+                        // _searchCoy is only set by a search. Accept and Split compare it against the
                         // order's company to block ordering from the same company.
                         _searchCoy = VesselLookupControl.SelectedItem.Entity.AccountingCompanyId;
+                        // _cmpCoy is set only when the search is accepted. It
+                        // goes out as CmpCoyId on the warehouse order.
+                        _cmpCoy = VesselLookupControl.SelectedItem.Entity.AccountingCompanyId;
                         await getWarehousePartList(VesselLookupControl.SelectedItem.Entity.VesselId);
                     }
                 }
-
-                // _cmpCoy is set even when the vessel id is blank or the search was refused. It
-                // goes out as CmpCoyId on the warehouse order.
-                _cmpCoy = VesselLookupControl.SelectedItem.Entity.AccountingCompanyId;
             }
 
             else
@@ -385,6 +385,19 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.SearchWareho
                             }
 
                         }
+                        else
+                        {
+                            item.SearchWHVivId = null;
+                            item.SearchWHVesselId = null;
+                            item.SearchWHPartName = null;
+                            item.SearchWHMakersRefNo = null;
+                            item.SearchWHDrawingPos = null;
+                            item.SearchWHUom = null;
+                            item.SearchWHUnitPrice = null;
+                            item.SearchWHPendingQty = null;
+                            item.SearchWHROB = null;
+                            item.SearchWHTotalPendingQty = null;
+                        }
                     }
                 }
             }
@@ -430,7 +443,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.SearchWareho
                 {
                     // With positive availability the whole batch is consumed at its price and the
                     // remainder carries on to the next batch.
-                    actualPrice += ((response.AvailableQuantity > 0 ? response.AvailableQuantity : enqQty.Value) * response.UnitPrice);
+                    actualPrice += ((response.AvailableQuantity > 0 ? response.AvailableQuantity : 0) * response.UnitPrice);
                     enqQty -= response.AvailableQuantity;
                 }
                 if (enqQty <= 0)
