@@ -155,6 +155,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.WarehouseRep
                 }
                 // The project lookup is built after the vessel id is known, because it is scoped
                 // to that vessel.
+                _projectCodeId = null;
                 ProjectLookupControl = new MarineProjectLookupControlViewModel(NavigationContext, ProjectLookupControl_SelectedItemChanged, _vesselId);
                 await GetVesselHeaderDetail(_vesselId);
                 await FetchModuleAccess();
@@ -242,6 +243,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.WarehouseRep
         async Task PrintAsync()
         {
             AddIsBusy();
+            _reportRequestId = null;
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
             try
