@@ -174,8 +174,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder
         /// </summary>
         private async Task GetAllocatedVessel(string coyId, string vesId, CancellationToken token)
         {
-            // The collection is created only once, and new orders are appended to it. A second
-            // refresh with results therefore adds to the rows already listed.
+            // The collection is created only once. A refresh with results replaces the rows
+            // already listed.
             if (_vesselOrders == null)
                 VesselOrders = new SpecialisedObservableCollection<WarehouseReqOrderResponseViewModel>(NavigationContext);
 
@@ -201,6 +201,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder
             // An empty or cancelled result leaves the list unchanged.
             if (orderLineDetails != null && orderLineDetails.Any())
             {
+                VesselOrders.Clear();
                 VesselOrders.AddRange(orderLineDetails.Select(x => new WarehouseReqOrderResponseViewModel(x, NavigationContext)).ToList());
             }
         }
