@@ -25,8 +25,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
 
         /// <summary>
         /// Set only when the server accepts the request; the finally block in PrintAsync keys the
-        /// success alert and messenger on it. It is never cleared, so after one success a later
-        /// failed or cancelled print still re-alerts with the old id.
+        /// success alert and messenger on it. It is cleared at the start of each print.
         /// </summary>
         string _reportRequestId;
         DateTime? _fromDate;
