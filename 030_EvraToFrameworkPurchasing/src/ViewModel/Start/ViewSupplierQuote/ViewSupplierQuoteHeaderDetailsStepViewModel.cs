@@ -320,15 +320,17 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ViewSupplierQuote
                 try
                 {
                     // The four loads run together and share one token. A cancelled load is
-                    // ignored; any other fault passes out of this awaited task, and RemoveIsBusy
-                    // is then skipped.
+                    // ignored; any other fault passes out of this task after RemoveIsBusy runs.
                     await Task.WhenAll(new Task[] { GetSparePartTypes(cancelToken), GetCurrencyList(cancelToken), GetCountryList(cancelToken), GetIncoTermDetail(cancelToken) });
                 }
                 catch (OperationCanceledException)
                 {
                     //ignore it
                 }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
