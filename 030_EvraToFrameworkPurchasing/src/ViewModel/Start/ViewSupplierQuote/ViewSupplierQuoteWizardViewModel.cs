@@ -101,9 +101,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ViewSupplierQuote
                     catch (OperationCanceledException)
                     {
                     }
-
-                    // Remove busy
-                    this.RemoveIsBusy();
+                    finally
+                    {
+                        // Remove busy
+                        this.RemoveIsBusy();
+                    }
 
 
                     // Update the details against the selected quote
@@ -149,7 +151,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.ViewSupplierQuote
         /// </summary>
         private void OnCollectionLoad()
         {
-            if (this.Steps != null)
+            if (this.Steps != null && this.SharedData != null)
             {
                 // Configure steps data bindings
                 if (this.SharedData != null)
