@@ -103,7 +103,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHFreightOrder
 
         /// <summary>
         /// Async void because it is started from the Parameter setter, which cannot await;
-        /// exceptions other than cancellation are not caught here.
+        /// exceptions from the detail call are handled in GetVesselDetails.
         /// </summary>
         private async void InitialiseVessel()
         {
@@ -133,6 +133,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHFreightOrder
                     catch (OperationCanceledException)
                     {
 
+                    }
+                    catch (Exception)
+                    {
+                        vesselDetails = null;
                     }
                     finally
                     {
