@@ -330,7 +330,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHFreightOrder
                     {
                         // Going back to the position list reloads the vessel positions, because a
                         // chosen port had replaced them.
-                        PositionList.Refresh();
+                        PositionList?.Refresh();
                     }
                 }
             }
@@ -534,12 +534,17 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHFreightOrder
                 }
                 catch (OperationCanceledException)
                 {
+                    return;
                 }
                 finally
                 {
                     RemoveIsBusy();
                 }
 
+                if (cancelToken.IsCancellationRequested)
+                {
+                    return;
+                }
 
                 if (deliveryAddressList != null && deliveryAddressList.Any())
                 {
@@ -715,10 +720,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHFreightOrder
         private void SharedData_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             // The step reloads only when both the vessel and the accounting company are non-empty
-            // and both differ from the cached values. A change to just one of them is ignored. The
+            // and at least one of them differs from the cached values. The
             // cached ids are updated before the reload.
-            if ((!string.IsNullOrWhiteSpace(SharedData.VesselId) && _vesselId != SharedData.VesselId) &&
-                (!string.IsNullOrWhiteSpace(SharedData.AccountingCompanyId) && _coyId != SharedData.AccountingCompanyId))
+            if ((!string.IsNullOrWhiteSpace(SharedData.VesselId) && !string.IsNullOrWhiteSpace(SharedData.AccountingCompanyId)) &&
+                (_vesselId != SharedData.VesselId || _coyId != SharedData.AccountingCompanyId))
             {
                 _vesselId = SharedData.VesselId;
                 _coyId = SharedData.AccountingCompanyId;
