@@ -106,10 +106,9 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHReceiveOrder
                     try
                     {
                         AddIsBusy();
-                        // The returned task is not awaited, so the try block only covers the
-                        // synchronous start of the upload, and the success alert can show before
-                        // attachments finish.
-                        var uploadDoc=SaveOrderDocuments();
+                        // The upload is awaited, so the success alert shows only after attachments
+                        // finish.
+                        await SaveOrderDocuments().ConfigureAwait(true);
                     }
                     catch (OperationCanceledException)
                     {
