@@ -70,9 +70,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WHReceiveOrder
                 catch (OperationCanceledException)
                 {
                 }
-                // This is skipped if the call throws anything other than cancellation, so the busy
-                // count is not lowered.
-                RemoveIsBusy();
+                finally
+                {
+                    // The busy count is lowered however the call ends.
+                    RemoveIsBusy();
+                }
 
                 if (result != null)
                 {
