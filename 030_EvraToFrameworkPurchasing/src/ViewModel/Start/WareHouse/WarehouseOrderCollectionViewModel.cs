@@ -258,14 +258,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WareHouse
                 {
                     _orderDetail = [];
 
-                    // The header detail is taken from SelectedItem even in Completed mode, where
-                    // the order itself was chosen from SelectedItems. The status shown on that
+                    // The header detail is taken from the chosen order, which in Completed mode
+                    // comes from SelectedItems. The status shown on that
                     // item is overwritten with the screen's status before it is handed on.
-                    if (SelectedItem != null)
+                    if (item != null)
                     {
-                        SelectedItem.OrderStatus = _orderStatus;
+                        item.OrderStatus = _orderStatus;
 
-                        _orderDetail.Add("OrderHeaderDetail", SelectedItem);
+                        _orderDetail.Add("OrderHeaderDetail", item);
                     }
 
                     if (!string.IsNullOrWhiteSpace(_warehouseName))
