@@ -309,6 +309,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WarehouseIssueOrder
             if (dictionary != null)
             {
                 AddIsBusy();
+                try
+                {
                 _accountingCompanyId = dictionary["CoyId"].ToString();
                 _orderNumber = dictionary["OrderNumber"].ToString();
                 this.CompanyTypeValue = (CompanyTypeEnum)dictionary["SelectedCompanyType"];
@@ -351,7 +353,11 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WarehouseIssueOrder
                 // This handler is added on every refresh that receives a dictionary. Cleanup
                 // removes it once.
                 this.Closed += CommunicationViewModel_Closed;
-                RemoveIsBusy();
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
             RaiseCommandChanges();
         }
