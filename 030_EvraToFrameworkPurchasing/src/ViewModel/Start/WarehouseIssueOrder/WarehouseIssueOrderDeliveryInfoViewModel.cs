@@ -276,9 +276,16 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WarehouseIssueOrder
         /// <param name="companyId">The company we are looking for</param>
         private async void GetDeliveryAddresses(string companyId)
         {
-            // This is an async void wrapper, so exceptions other than cancellation raised by the
-            // load are not observed by the caller.
-            await GetDeliveryAddressesByCompany(companyId);
+            // This is an async void wrapper, so exceptions raised by the load are caught here
+            // rather than reaching the UI context.
+            try
+            {
+                await GetDeliveryAddressesByCompany(companyId);
+            }
+            catch (Exception)
+            {
+                //does nothing
+            }
         }
 
         private async Task GetDeliveryAddressesByCompany(string companyId)
@@ -371,6 +378,14 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WarehouseIssueOrder
                     && DeliveryAddressList.Any())
                 {
                     SelectedAddress = DeliveryAddressList.FirstOrDefault();
+                }
+
+                // Releasing the shared token may have cancelled the transport mode fetch, so it is
+                // run again once this load has completed.
+                if (!cancelToken.IsCancellationRequested
+                    && _transportModeList is null)
+                {
+                    await GetTransportModesAsync(SharedData?.SelectedIssueOrderDetail?.TransportMode);
                 }
             }
         }
