@@ -537,6 +537,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
         {
             if (CanDelete() && SelectedItem != null)
             {
+                var itemToRemove = SelectedItem;
                 DialogParameters parameters = new DialogParameters()
                 {
                     Content = "Are you sure you want to delete the selected item?",
@@ -546,6 +547,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                     {
                         if (Equals(value, true))
                         {
+                            RemovedItemsFromGrid.Add(itemToRemove);
                             this.AddIsBusy();
                             this.ExecuteDelete(this.Items.Where(x => x.IsSelected).ToList());
                             this.RemoveIsBusy();
@@ -556,9 +558,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                 {
                     RemovedItemsFromGrid = new SpecialisedObservableCollection<CatalogueItemDetailsViewModel>();
                 }
-                // The selected item is recorded before the user confirms, so it stays in
-                // RemovedItemsFromGrid even if the user answers No.
-                RemovedItemsFromGrid.Add(SelectedItem);
+                // The selected item is recorded in RemovedItemsFromGrid only when the user
+                // answers Yes.
                 this.VMService.DialogService.Confirm(parameters);
             }
         }
@@ -693,9 +694,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             if (wrapper != null)
             {
                 wrapper.IsItemValid = true;
-                // If the item's own validation fails, this still returns true and only the
-                // duplicate checks mark it invalid. The import also runs duplicate checks against
-                // the pending import list, not against the grid.
+                // An item that fails its own validation is marked invalid. The import runs
+                // duplicate checks against the pending import list, not against the grid.
                 if (wrapper.Validate())
                 {
                     if (_localCatalogueList != null && _localCatalogueList.Any() && _localCatalogueList.Where(x =>
@@ -731,6 +731,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                         wrapper.ValidationMsgDuplicateCatalogoue = string.Empty;
                         wrapper.IsItemValid = true;
                     }
+                }
+                else
+                {
+                    wrapper.IsItemValid = false;
+                    return false;
                 }
             }
             return true;
@@ -820,14 +825,13 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                 this.AddIsBusy();
                 ReleaseCurrentCancelationToken();
                 CancellationToken cancelToken = CreateCurrentCancelationToken();
-                this.AddIsBusy();
+                this.RemoveIsBusy();
             }
             if (!string.IsNullOrWhiteSpace(documentPath))
             {
                 if (File.Exists(documentPath))
                     System.Diagnostics.Process.Start(documentPath);
             }
-            this.RemoveIsBusy();
         }
 
         #region Attachments
@@ -1101,10 +1105,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                 cultureInfo = gridView.Language.GetSpecificCulture();
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, cultureInfo.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    // The previous culture is saved so RestoreCulture can set it back.
+                    _cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = cultureInfo;
-                    // This saves the newly set culture, not the previous one, so RestoreCulture
-                    // sets the same culture again.
-                    _cultureToRestore = cultureInfo;
                 }
             }
         }
@@ -1387,6 +1390,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             else
             {
 
+                List<CatalogueItemDetailsViewModel> existingItems = null;
                 try
                 {
                     if (importedWorkbook != null && importedWorkbook.ActiveWorksheet != null)
@@ -1411,6 +1415,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                                 // the import, so the duplicate check in ValidateImportFromExcel
                                 // sees both existing and imported rows. The grid is rebuilt from
                                 // this list later in ValidateCatalogsItems.
+                                existingItems = Items.ToList();
                                 _localCatalogueList.AddRange(Items);
                                 Items.Clear();
                             }
@@ -1774,7 +1779,13 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                 }
                 catch (Exception)
                 {
-                    this.RemoveIsBusy();
+                    if (existingItems != null && !Items.Any())
+                    {
+                        _localCatalogueList.Clear();
+                        this.AddRange(existingItems);
+                        ItemCounts = existingItems.Count(x => !x.IsDeleted);
+                    }
+                    this.VMService.DialogService.AlertOnUI(MessageType.Warning, "Error in reading excel file.");
                 }
                 // Busy is cleared and the duplicate warning checked as soon as the dialog is
                 // shown. With the confirmation path, isImportedItemsValid is updated later in the
@@ -1857,12 +1868,12 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             {
                 foreach (var item in CatalogSections)
                 {
-                    // Child sub-sections are added only when a section has none that match
-                    // SubSectionList. Once a single one matches, any new sub-sections for that
-                    // section are not added.
-                    if (item.ChildSectionItems != null && ! item.ChildSectionItems.Any(x => SubSectionList.Any(y => y.Description == x.SectionDescription)))
+                    // Child sub-sections of this section are added when the section does not
+                    // already hold one with the same name.
+                    if (item.ChildSectionItems != null)
                     {
-                        item.ChildSectionItems.AddRange(SubSectionList.Where(x => item.SectionDescription == x.LongDescription)
+                        item.ChildSectionItems.AddRange(SubSectionList.Where(x => item.SectionDescription == x.LongDescription
+                            && !item.ChildSectionItems.Any(y => y.SectionDescription == x.Description))
                             .Select(x => new CatalogItemSectionDetailViewModel(new CatalogItemSectionDetail()
                             {
                                 SectionDescription = x.Description,
@@ -1874,7 +1885,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                                 OldCgsParentId = item.CgsId,
                                 OldSectionName = x.Description,
                                 IsSection = false
-                            }));
+                            }).ToList());
                     }
                 }
 
@@ -1952,7 +1963,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                             if (SubSectionList.Any(x => x.LookupCode == item.SelectedSubSection.LookupCode))
                             {
                                 item.SelectedSubSection = SubSectionList.FirstOrDefault(x => x.LongDescription == item.SelectedSubSection.LongDescription
-                                && x.LookupCode == item.SelectedSubSection.LookupCode);
+                                && x.LookupCode == item.SelectedSubSection.LookupCode)
+                                ?? SubSectionList.FirstOrDefault(x => item.SelectedSection != null && x.LongDescription == item.SelectedSection.Description
+                                && x.LookupCode == item.SelectedSubSection.LookupCode)
+                                ?? SubSectionList.FirstOrDefault(x => x.LookupCode == item.SelectedSubSection.LookupCode);
                             }
                             // If the sub-section now belongs to a different section, the item's
                             // section follows it.
