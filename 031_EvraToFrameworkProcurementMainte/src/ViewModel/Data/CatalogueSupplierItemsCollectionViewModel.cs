@@ -163,6 +163,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
         /// <param name="oldValues">The original values for the item.</param>
         public void CancelEdit(object item, IDictionary<string, object> oldValues)
         {
+            if (IsInEditMode)
+            {
+                IsInEditMode = false;
+                RemoveIsDirty();
+            }
             RaiseCommandChanges();
         }
 
@@ -434,7 +439,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
                 else
                     VMService.DialogService.AlertOnUI(MessageType.Error, "Error in reading excel file.");
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Error in reading excel file.");
+            }
             finally
             {
                 RemoveIsBusy();
