@@ -456,11 +456,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
         public override async void Refresh()
         {
             List<VettingApproverDetails> vettingQuestionList = await GetItems();
-            // Rows are appended to what is already there; calling Refresh again without clearing
-            // first adds duplicates.
+            // Existing rows are replaced by the newly loaded ones.
             if(vettingQuestionList != null && vettingQuestionList.Any())
             {
-                
+                this.Clear();
                 // Each entity gets its own wrapper sharing this collection's navigation context.
                 this.AddRange(vettingQuestionList.Select(x => new CompanyMaintainerVettingTitleWrapper(x, this.NavigationContext)));
             }
