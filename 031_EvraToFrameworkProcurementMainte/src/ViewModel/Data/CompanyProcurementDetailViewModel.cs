@@ -161,6 +161,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
+                _isPortEnabled = IsPortEnabled;
                 if (Set(() => IsPortEnabled, ref _isPortEnabled, value) && Entity != null)
                 {
                     EnsureWebUserIdExistence();
@@ -184,6 +185,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
+                _isUseQuotes = IsUseQuotes;
                 if (Set(() => IsUseQuotes, ref _isUseQuotes, value) && Entity != null)
                 {
                     EnsureWebUserIdExistence();
@@ -208,6 +210,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
+                _isUseInvoice = IsUseInvoice;
                 if (Set(() => IsUseInvoice, ref _isUseInvoice, value) && Entity != null)
                 {
                     EnsureWebUserIdExistence();
@@ -229,6 +232,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
+                _isUsePoConfirm = IsUsePoConfirm;
                 if (Set(() => IsUsePoConfirm, ref _isUsePoConfirm, value) && Entity != null)
                 {
                     EnsureWebUserIdExistence();
@@ -250,6 +254,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
+                _isUseFreight = IsUseFreight;
                 if (Set(() => IsUseFreight, ref _isUseFreight, value) && Entity != null)
                 {
                     EnsureWebUserIdExistence();
@@ -271,6 +276,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             set
             {
+                _isUseCatering = IsUseCatering;
                 if (Set(() => IsUseCatering, ref _isUseCatering, value) && Entity != null)
                 {
                     EnsureWebUserIdExistence();
