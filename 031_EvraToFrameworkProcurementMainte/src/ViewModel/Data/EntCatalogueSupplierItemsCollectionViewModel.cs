@@ -385,7 +385,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             }
             catch (Exception ex)
             {
-
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
             }
             finally
             {
@@ -468,6 +468,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 
         public void CancelEdit(object item, IDictionary<string, object> oldValues)
         {
+            if (IsInEditMode)
+            {
+                IsInEditMode = false;
+                RemoveIsDirty();
+            }
             RaiseCommandChanges();
         }
 
