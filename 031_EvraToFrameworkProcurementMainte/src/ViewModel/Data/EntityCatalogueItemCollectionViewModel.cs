@@ -141,10 +141,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 				{
 					if (Items.Any())
 					{
-						// All is called only for its side effect. Each assignment yields true, so
-						// All visits every item and sets IsSelected to true on each, whatever
-						// value was assigned.
-						Items.All(x => x.IsSelected = true);
+						// All is called only for its side effect. Each call returns true, so
+						// All visits every item and sets IsSelected to the value that was
+						// assigned.
+						Items.All(x => { x.IsSelected = value; return true; });
 					}
 				}
 			}
@@ -410,19 +410,19 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 						if (Equals(value, true))
 						{
 							AddIsBusy();
+							RemovedItemsFromGrid.Add(SelectedItem);
 							// Every selected item is deleted, not only SelectedItem.
 							ExecuteDelete(Items.Where(x => x.IsSelected).ToList());
 							RemoveIsBusy();
 						}
 					}
 				};
-                // The selected item goes into the removed list when the confirm dialog opens,
-                // before the user answers.
+                // The removed list is created before the confirm dialog opens; the selected item
+                // goes into it only when the user answers Yes.
                 if (RemovedItemsFromGrid == null)
                 {
 					RemovedItemsFromGrid = new SpecialisedObservableCollection<EntityCatalogueItemDetailsViewModel>();
 				}
-				RemovedItemsFromGrid.Add(SelectedItem);
 				VMService.DialogService.Confirm(dialogParameters);
 			}
 		}
@@ -745,7 +745,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 						{
 							if (SubSectionList.Any(x => x.LookupCode == item.SelectedSubSection.LookupCode))
 							{
-								item.SelectedSubSection = SubSectionList.FirstOrDefault(x => x.LongDescription == item.SelectedSubSection.LongDescription && x.LookupCode == item.SelectedSubSection.LookupCode);
+								item.SelectedSubSection = SubSectionList.FirstOrDefault(x => x.LongDescription == item.SelectedSubSection.LongDescription && x.LookupCode == item.SelectedSubSection.LookupCode)
+									?? SubSectionList.FirstOrDefault(x => x.LookupCode == item.SelectedSubSection.LookupCode);
 							}
 							// If the sub-section was moved under a different section, the item's
 							// section follows the sub-section's new parent.
@@ -881,8 +882,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 
 				if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, culture.Name, StringComparison.OrdinalIgnoreCase))
 				{
+					_cultureToRestore = Thread.CurrentThread.CurrentCulture;
 					Thread.CurrentThread.CurrentCulture = culture;
-					_cultureToRestore = culture;
 				}
 			}
 		}
@@ -985,7 +986,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 				{
 					worksheet.Rows[rowCount].SetHeight(new RowHeight(PointToPixelConverter(20), true));
 				}
-				for (int i = 0; i < columns.Count; i++)
+				for (int i = 0; rowCount < items.Count && i < columns.Count; i++)
 				{
 					object objectValue = columns[i].GetValueForItem(items[rowCount]);
 
@@ -1115,6 +1116,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 					return;
 				}
 			}
+			List<EntityCatalogueItemDetailsViewModel> existingItems = null;
 			try
 			{
 				if (importedWorkbook != null && importedWorkbook.ActiveWorksheet != null)
@@ -1206,6 +1208,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 					// grid after validation.
 					if (Items != null && Items.Any())
 					{
+						existingItems = Items.ToList();
 						_localCatalogueList.AddRange(Items);
 						Items.Clear();
 					}
@@ -1371,7 +1374,12 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 			}
 			catch (Exception)
 			{
-				RemoveIsBusy();
+				if (existingItems != null && !Items.Any())
+				{
+					_localCatalogueList.Clear();
+					AddRange(existingItems);
+				}
+				VMService.DialogService.AlertOnUI(MessageType.Info, "Error in reading excel file.");
 			}
 			RemoveIsBusy();
 			if (!isImportedItemsValid)
@@ -1442,11 +1450,12 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 			{
 				foreach (var item in CatalogSections)
 				{
-					// Children are added to a section only if none of its current children match
-					// an entry in SubSectionList.
-					if (item.ChildSectionItems != null && !item.ChildSectionItems.Any(x => SubSectionList.Any(y => y.Description == x.SectionDescription)))
+					// Child sub-sections of this section are added when the section does not
+					// already hold one with the same name.
+					if (item.ChildSectionItems != null)
 					{
-						item.ChildSectionItems.AddRange(SubSectionList.Where(x => item.SectionDescription == x.LongDescription).Select(x =>
+						item.ChildSectionItems.AddRange(SubSectionList.Where(x => item.SectionDescription == x.LongDescription
+							&& !item.ChildSectionItems.Any(y => y.SectionDescription == x.Description)).Select(x =>
 						{
 							var catalogSection = new EntityCatalogItemSectionDetailViewModel(new EntityCatalogItemSectionDetail()
 							{
@@ -1501,6 +1510,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
 
 					wrapper.ValidationMsgDuplicateCatalogoue = string.Empty;
 					wrapper.IsItemValid = true;
+				}
+				else
+				{
+					wrapper.IsItemValid = false;
+					return false;
 				}
 			}
 			return true;
