@@ -81,9 +81,12 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             catch (System.OperationCanceledException)
             {
             }
-            // Outside a finally, so an exception other than cancellation skips this and the busy
-            // count stays raised.
-            RemoveIsBusy();
+            finally
+            {
+                // Inside a finally, so any exception still lowers the busy
+                // count.
+                RemoveIsBusy();
+            }
             if (result != null && result.Result != null)
             {
                 var data = result.Result.Select(x => new InvoiceAddressDetailViewModel(x, NavigationContext)).ToList();
