@@ -170,7 +170,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             };
 
             // The busy counter is raised before the call and lowered after it, including on
-            // cancellation; any exception other than cancellation leaves the counter raised.
+            // cancellation or any other exception.
             AddIsBusy();
 
             try
@@ -184,8 +184,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Data
             {
                 // ignore this exception
             }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // A cancelled or empty response yields an empty page rather than an error.
             if (result != null && result.Result != null)
