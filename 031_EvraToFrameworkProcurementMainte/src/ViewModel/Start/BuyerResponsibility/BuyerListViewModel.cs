@@ -202,14 +202,17 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.BuyerResponsib
             catch (OperationCanceledException)
             {
             }
+            finally
+            {
+                RemoveIsBusy();
+            }
             
             if (result != null)
             {
-                // Appends to the same list instance; a plain List raises no change notice when
-                // items are added.
-                OfficeList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+                // Assigns a new list so the view is notified; a plain List raises no change notice
+                // when items are added.
+                OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
             }
-            RemoveIsBusy();
         }
 
         private bool CanSearchBuyer()
