@@ -32,7 +32,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.BuyerResponsib
 
         /// <summary>
         /// Starts true in Initialise. It goes false on the first non-null buyer selection and
-        /// nothing here sets it back.
+        /// is set back only when that selection is the old buyer and is rejected.
         /// </summary>
         bool _canChangeBuyer;
         public bool CanChangeBuyer
@@ -152,7 +152,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.BuyerResponsib
             CanChangeBuyer = true;
         }
   
-        protected override void Refresh(object parameter)
+        protected override async void Refresh(object parameter)
         {
             // A null parameter leaves the screen unloaded, and _oldBuyerId keeps its previous
             // value.
@@ -167,9 +167,18 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.BuyerResponsib
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
 
-                Task.WhenAll(GetBuyerList(token), GetOldBuyerVesselList(token));
-
-                RemoveIsBusy();
+                try
+                {
+                    await Task.WhenAll(GetBuyerList(token), GetOldBuyerVesselList(token));
+                }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Not able to load the buyer's vessels.");
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
@@ -255,6 +264,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.BuyerResponsib
             if(selectedUser != null && selectedUser.Entity.UserId.Equals(_oldBuyerId))
             {
                 VMService.DialogService.Alert("Old and new buyer can not be same");
+                CanChangeBuyer = true;
                 BuyerLookup.SelectedItem = null;
                 Buyer = null;
             }
@@ -379,11 +389,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.BuyerResponsib
             if(result)
             {
                 VMService.DialogService.AlertOnUI(MessageType.Information, "Buyer changed successfully.");
-            }
 
-            // The screen is marked clean and closed whatever the save result was.
-            ClearIsDirty();
-            CloseAfterSave();
+                // The screen is marked clean and closed only after a successful save.
+                ClearIsDirty();
+                CloseAfterSave();
+            }
         }
 
         bool CanSave()
@@ -446,6 +456,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.BuyerResponsib
 
         async Task GetOldBuyerVesselList(CancellationToken token)
         {
+            if (OldBuyerVesselList != null && OldBuyerVesselList.Any())
+            {
+                OldBuyerVesselList.Reset();
+            }
+
             List<Contracts.Custom.Purchasing.BuyerVessel> oldBuyerVesselResult = null;
 
             try
