@@ -181,7 +181,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
     {
       if (this.CatalogueItems != null && this.CatalogueItems.Any())
       {
-        return true;
+        // An invalid item keeps the step from moving on, so no stale item XML is saved.
+        return !this.CatalogueItems.Where(x => x.IsItemValid == false).Any();
       }
 
       // When no items exist, this critical alert is shown and navigation is blocked.
@@ -250,8 +251,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
     /// </summary>
     public override void GoNext()
     {
-      // The XML is written only when every item is valid, and otherwise ItemsXml keeps its
-      // previous value while the step still moves on through base.GoNext.
+      // The XML is written only when every item is valid; Validate keeps the step from moving on
+      // otherwise.
       if (this.SharedData != null && this.CatalogueItems != null && CatalogueItems.Any() && !this.CatalogueItems.Where(x => x.IsItemValid == false).Any())
       {
         StringBuilder sb = new StringBuilder();
