@@ -274,8 +274,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
         {
             if (SharedData != null)
             {
-                // An empty linked list leaves SuppliersXml as it was, so a value from an earlier
-                // Next is not cleared.
+                // An empty linked list clears SuppliersXml, so a value from an earlier Next is not
+                // kept.
                 if (MappedSupplierCollection != null && MappedSupplierCollection.Any())
                 {
                     var sbHeaderRequest = new System.Text.StringBuilder();
@@ -286,6 +286,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
                     sbHeaderRequest.Append(supplierListHeader.ToString());
 
                     SharedData.SuppliersXml = sbHeaderRequest.ToString();
+                }
+                else
+                {
+                    SharedData.SuppliersXml = null;
                 }
             }
 
