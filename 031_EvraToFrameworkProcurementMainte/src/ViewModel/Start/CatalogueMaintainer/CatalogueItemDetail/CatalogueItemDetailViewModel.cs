@@ -391,7 +391,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
         }
         private void ShowCatalogueImagePreview()
         {
-            var action = ShowImagePreviewAsync(PartList.SelectedItem.EttId, DocumentCategory.CatalogueItemSectionAttachment, PartList.SelectedItem.ImageAttachment.CloudFileName, PartList.SelectedItem.PartName);
+            var action = ShowImagePreviewAsync(PartList.SelectedItem.EttId, DocumentCategory.CatalogueItemAttachment, PartList.SelectedItem.ImageAttachment.CloudFileName, PartList.SelectedItem.PartName);
         }
 
         /// <summary>
@@ -551,7 +551,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
 
         /// <summary>
         /// Always assigns a collection, empty when there is no data, so bindings never see a null
-        /// list after load. Only cancellation is caught, so other errors skip RemoveIsBusy.
+        /// list after load. Only cancellation is caught, so other errors propagate after RemoveIsBusy.
         /// </summary>
         private async Task GetSupplierList(string catalogueId, CancellationToken cancelToken)
         {
@@ -566,6 +566,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
                 }, cancelToken);
             }
             catch (OperationCanceledException) { }
+            finally { RemoveIsBusy(); }
 
             if (list != null && list.Any())
             {
@@ -575,7 +576,6 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
             {
                 SupplierList = new SpecialisedObservableCollection<CatalogSupplierDetailsViewModel>();
             }
-            RemoveIsBusy();
         }
 
         /// <summary>
