@@ -142,7 +142,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
             {
             }
 
-            if (responseInfo != null)
+            if (responseInfo != null && _catalogueComponents != null && _catalogueSystemArea != null)
             {
                 HeaderDetails = new CatalogueHeaderDetailViewModel(responseInfo, NavigationContext);
                 // Enum.Parse throws on a CatType that does not name a PurchaseOrderType member.
