@@ -409,7 +409,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
         /// <returns>true if marking a catalogue as contract is allowed , false otherwise</returns>
         private bool CanMarkContract()
         {
-            return _contract.IsChecked = (SelectedItem != null);
+            return SelectedItem != null;
         }
 
         /// <summary>
@@ -442,7 +442,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
         /// <returns>true if marking a catalogue as active is allowed , false otherwise</returns>
         private bool CanActiveCatalogue()
         {
-            return _active.IsChecked = (SelectedItem != null);
+            return SelectedItem != null;
         }
 
         /// <summary>
@@ -471,7 +471,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
         /// <returns>true if replicating a catalogue to all vessel is allowed , false otherwise</returns>
         private bool CanReplicateToAllVessel()
         {
-            return _mapToAllVessel.IsChecked = (SelectedItem != null && !SelectedItem.CatReplicateToAllVessel);
+            return SelectedItem != null && !SelectedItem.CatReplicateToAllVessel;
         }
 
         /// <summary>
