@@ -234,7 +234,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
                                 {
                                     item.ChildSectionItems.FirstOrDefault(y => y.SectionDescription == OldSectionSubSectionName).SectionDescription = this.SectionSubSectionName;
                                     item.ChildSectionItems.FirstOrDefault(y => y.SectionDescription == OldSectionSubSectionName).CgsParentId = this.SelectedSection.CgsId;
-                                    item.ChildSectionItems.FirstOrDefault(y => y.SectionDescription == OldSectionSubSectionName).OldCgsParentId = this.OldCatalogueSection.CgsParentId;
+                                    item.ChildSectionItems.FirstOrDefault(y => y.SectionDescription == OldSectionSubSectionName).OldCgsParentId = this.OldCatalogueSection.CgsId;
                                     Messenger.Default.Send(item.ChildSectionItems.FirstOrDefault(y => y.SectionDescription == SectionSubSectionName), "RefreshSectionTab");
                                     break;
                                 }
