@@ -313,7 +313,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
                                 // RefreshSection can find the parent later. OldCgsParentId records
                                 // the child's own temporary id for comparison when the entry is
                                 // moved.
-                                childItems.Add(new CatalogItemSectionDetailViewModel(new CatalogItemSectionDetail { SectionDescription = SectionSubSectionName, PartName = SectionSubSectionName, CgsId = "Temp" + SectionSubSectionName, CgsParentId = CatalogSections.FirstOrDefault(x => x.SectionDescription == SelectedSection.SectionDescription).CgsId }, NavigationContext) { OldSectionName = SectionSubSectionName, OldCgsParentId = "Temp" + SectionSubSectionName, IsSection = false });
+                                var childTempId = "Temp" + Guid.NewGuid().ToString("N");
+                                childItems.Add(new CatalogItemSectionDetailViewModel(new CatalogItemSectionDetail { SectionDescription = SectionSubSectionName, PartName = SectionSubSectionName, CgsId = childTempId, CgsParentId = CatalogSections.FirstOrDefault(x => x.SectionDescription == SelectedSection.SectionDescription).CgsId }, NavigationContext) { OldSectionName = SectionSubSectionName, OldCgsParentId = childTempId, IsSection = false });
                                 AddIsDirty();
                                 IsCreateSubSection = false;
                             }
