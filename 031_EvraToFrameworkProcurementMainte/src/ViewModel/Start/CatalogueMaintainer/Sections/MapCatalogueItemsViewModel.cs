@@ -188,6 +188,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
             catch (OperationCanceledException)
             {
             }
+            catch (Exception)
+            {
+            }
             
 
             // A response without a Result is treated the same as a cancelled or failed call.
@@ -209,7 +212,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
                 {
                     data.ChildSectionItems.AddRange(data.Entity.ChildItems.OrderBy(a => a.SectionDescription).Select(x => new CatalogItemSectionDetailViewModel(x, NavigationContext,false)
                     {
-                        CgsParentId = SelectedSubSection.Identifier
+                        CgsParentId = SelectedSubSection?.Identifier
                     }));
                     // Child rows display their part name as the section description, matching what
                     // the section tab expects for mapped items.
@@ -227,8 +230,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
                 // message is sent before the screen closes so the tab updates first.
                 Messenger.Default.Send<CatalogItemSectionDetailViewModel>(data, "RefreshSectionTab");
 
-                // The busy marker is removed on both branches; an exception other than
-                // cancellation skips this and leaves it raised.
+                // The busy marker is removed on both branches; a failed call reaches the
+                // failure branch with no result.
                 RemoveIsBusy();
                 CloseAfterSave();
             }
@@ -265,8 +268,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
 
                 if (result != null && result.Any())
                 {
-                    // Results are appended to the existing list rather than replacing it.
-                    SubSectionList.AddRange(result.OrderBy(x => x.Description));                    
+                    // Results replace the existing list so the bound view is notified.
+                    SubSectionList = result.OrderBy(x => x.Description).ToList();                    
                 }
             }
 
