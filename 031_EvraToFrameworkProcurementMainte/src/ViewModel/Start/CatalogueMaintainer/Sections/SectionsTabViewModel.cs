@@ -213,10 +213,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
         {
             if (selectedDoc != null && !string.IsNullOrWhiteSpace(selectedDoc.CgsId))
             {
-                // This starts as an empty DocumentDetail rather than null. After the lookup it is
-                // null only if the returned list's first entry is null, so the download step is
-                // attempted whenever that entry is not null.
-                DocumentDetail previousComponentImage = new DocumentDetail();
+                // This starts as null and stays null unless the lookup returns a non-null first
+                // entry, so the download step is attempted only when that entry exists.
+                DocumentDetail previousComponentImage = null;
                 // The same token covers both the lookup and the download, so one cancellation
                 // stops the whole sequence.
                 var cancelToken = GetCurrentCancellationToken();
@@ -435,7 +434,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
             // A cancelled request leaves result false, so it is reported as a failed delete.
             if (result)
             {
-                VMService.DialogService.AlertOnUI(MessageType.Success, string.IsNullOrWhiteSpace(SelectedSection.CgsParentId) ? "Section deleted successfully." : "Sub section deleted successfully.");
+                VMService.DialogService.AlertOnUI(MessageType.Success, string.IsNullOrWhiteSpace(parentSectionId) ? "Section deleted successfully." : "Sub section deleted successfully.");
                 RemoveIsBusy();
                 // The deleted id can be either a sub-section inside a parent's child list or a
                 // top-level entry, so both levels are searched. Nothing is removed locally unless
