@@ -186,7 +186,14 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
                 dataList = await VMService.DataService.PurchasingDataserviceAPI.GetCatalogueMappedSuppliers(new GetCatalogueMappedSuppliersRequest() { CatalogueId = parameter.CatId, ExcludeExpiredSuppliers = false }, cancelToken);
             }
             catch (OperationCanceledException) { }
-            RemoveIsBusy();
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Warning, ex.Message);
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
             if (dataList != null && dataList.Any())
             {
                 MappedSupplierCollection.AddRange(dataList.Select(x => new CatalogSupplierDetailsViewModel(x, NavigationContext)).ToList());
