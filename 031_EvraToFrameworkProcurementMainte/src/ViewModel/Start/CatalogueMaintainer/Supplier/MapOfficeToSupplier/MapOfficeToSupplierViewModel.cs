@@ -259,6 +259,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
             {
                 // Offices are split by whether their CompanyId is in _mappedOfficeList. An id in
                 // that list that the service did not return shows up in neither list.
+                AvailableOffices.Clear();
+                MappedOffices.Clear();
                 AvailableOffices.AddRange(result.Where(x => !_mappedOfficeList.Contains(x.CompanyId)).Select(x => new CompanySearchResponseViewModel(x, NavigationContext)));
                 MappedOffices.AddRange(result.Where(x => _mappedOfficeList.Contains(x.CompanyId)).Select(x => new CompanySearchResponseViewModel(x, NavigationContext)));
             }
@@ -555,7 +557,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
                         IsOfficeViewMode = (bool)parameterDictionary["IsViewMode"];
                     }
 
-                    // Lists are created only once, so a repeated refresh adds to the existing
+                    // Lists are created only once, so a repeated refresh reuses the existing
                     // collections.
                     if (AvailableOffices == null)
                     {
