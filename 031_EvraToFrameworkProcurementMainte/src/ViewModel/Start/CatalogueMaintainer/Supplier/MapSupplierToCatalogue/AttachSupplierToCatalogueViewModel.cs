@@ -601,10 +601,13 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
                     this.RemoveIsBusy();
                 }
 
-                this.CurrencyList = new SpecialisedObservableCollection<CmpCurrDetail>(currencyList);
-                // Preselects the supplier's own default currency when it is in the list. Otherwise
-                // the selection stays null and saving is disabled.
-                this.SelectedCurrency = currencyList.Where(x => x.CurId == this.SelectedSupplier.Currency).FirstOrDefault();
+                if (currencyList != null)
+                {
+                    this.CurrencyList = new SpecialisedObservableCollection<CmpCurrDetail>(currencyList);
+                    // Preselects the supplier's own default currency when it is in the list. Otherwise
+                    // the selection stays null and saving is disabled.
+                    this.SelectedCurrency = currencyList.Where(x => x.CurId == this.SelectedSupplier.Currency).FirstOrDefault();
+                }
 
                 this.RaisePropertyChanged(nameof(this.OnSelectedSupplierChanged));
             }
@@ -703,7 +706,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
         /// </summary>
         private void SupplierPropertiesChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(this.SelectedSupplier.Currency))
+            if (this.SelectedSupplier != null && ReferenceEquals(sender, this.SelectedSupplier) && string.IsNullOrWhiteSpace(this.SelectedSupplier.Currency))
             {
                 this.SelectedCurrency = null;
             }
@@ -990,15 +993,20 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
 
                 // All lookups load in parallel under one token, so releasing it stops them
                 // together. Each loader swallows its own cancellation.
-                await Task.WhenAll(
-                    this.GetCountriesForDropdown(cancelToken),
-                    this.GetSupplierCommodityTypesForDropdown(cancelToken),
-                    this.GetSparePartListForDropDown(cancelToken),
-                    this.GetContractSupplierTypesForDropdown(cancelToken),
-                    this.GetSupplierQualityList(cancelToken),
-                    this.GetCatalogItemsCount(cancelToken));
-
-                this.RemoveIsBusy();
+                try
+                {
+                    await Task.WhenAll(
+                        this.GetCountriesForDropdown(cancelToken),
+                        this.GetSupplierCommodityTypesForDropdown(cancelToken),
+                        this.GetSparePartListForDropDown(cancelToken),
+                        this.GetContractSupplierTypesForDropdown(cancelToken),
+                        this.GetSupplierQualityList(cancelToken),
+                        this.GetCatalogItemsCount(cancelToken));
+                }
+                finally
+                {
+                    this.RemoveIsBusy();
+                }
             }
 
             // The label depends on the catalogue type that was just read, so the binding is
