@@ -116,7 +116,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CatalogueMaint
             catch (OperationCanceledException)
             {
             }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
             // Dirty state is cleared in the collections, this view model and the navigation
             // contexts before closing, so no unsaved changes remain recorded.
             if (result)
