@@ -202,7 +202,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             if (this.NavigationContext.IsDirty)
             {
                 // Confirm returns at once; the discard happens only in the Closed callback, and
-                // only when the answer is not false.
+                // only when the answer is true.
                 var openQuoteCommandPrompt = new DialogParameters
                 {
                     Content = "Do you want to abandon your unsaved changes?",
@@ -210,9 +210,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     OkButtonContent = "Yes",
                     Closed = value =>
                     {
-                        // Only an explicit false keeps the edits; any other result, including
-                        // null, goes on to discard them.
-                        if (Equals(value, false))
+                        // Only an explicit true discards the edits; any other result, including
+                        // null, keeps them.
+                        if (!Equals(value, true))
                         {
                             return;
                         }
