@@ -101,7 +101,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
 
         private void Save()
         {           
-            // The task is not awaited; errors other than cancellation are not observed here.
+            // The task is not awaited; errors are handled inside ExecuteSave.
             var task = ExecuteSave();
         }
 
@@ -136,6 +136,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     }
                     catch (OperationCanceledException)
                     {
+                    }
+                    catch (Exception)
+                    {
+                        response = null;
                     }
                     finally
                     {
