@@ -378,9 +378,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     OkButtonContent = "Yes",
                     Closed = (value) =>
                     {
-                        // The dialog passes false for "No"; any other result, null included, is
-                        // taken as agreement to discard.
-                        if (Object.Equals(value, false)) return;
+                        // The dialog passes true for "Yes"; any other result, null included,
+                        // keeps the edits.
+                        if (!Object.Equals(value, true)) return;
                         NavigationContext.ClearIsDirty();
                         Refresh(CompanyId);
                     }
@@ -437,10 +437,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     var response = await VMService.DataService.PurchasingDataserviceAPI.SaveCompanyPaymentTerms(request, token);
                     CompanyPaymentTerms.Entity.CopId = response.Result.CopId;
                 }
-                catch (OperationCanceledException)
+                catch (Exception)
                 {
-                    // Only a cancellation is treated as a failed save; any other exception leaves
-                    // the async void method without showing either message.
+                    // A cancellation or any other exception is treated as a failed save, so the
+                    // failure message is shown.
                     saveCompleted = false;
                 }
                 finally
@@ -588,7 +588,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             {
                 // A CountryId missing from the list, or a failed country load, leaves
                 // SelectedCountry null.
-                SelectedCountry = CountryList.FirstOrDefault(x => x.Identifier == CompanyPaymentTerms.Entity.CountryId);
+                SelectedCountry = CountryList != null ? CountryList.FirstOrDefault(x => x.Identifier == CompanyPaymentTerms.Entity.CountryId) : null;
                 // The stored text must match the enum name exactly, for example "Email"; any other
                 // value leaves no selection and neither contact field required.
                 SelectedPreferredCommunication = PreferredCommunicationList.FirstOrDefault(x => x.ToString() == CompanyPaymentTerms.Entity.PreferredCommunication);
