@@ -359,6 +359,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                 CompanyBankDetail.BankDetail.BankDetailId = response.Result.BankDetail.BankDetailId;
             }
             catch (OperationCanceledException) { saveCompleted = false; }
+            catch (Exception) { saveCompleted = false; }
             finally
             {
                 RemoveIsBusy();
