@@ -166,10 +166,16 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             {
                 
             }
-
-            // Reached after a cancellation too, because OperationCanceledException is caught
-            // above.
-            RemoveIsBusy();
+            catch (Exception)
+            {
+                // Not passed on: the base Refresh rethrows it and then skips its own RemoveIsBusy.
+            }
+            finally
+            {
+                // Reached after a cancellation or any other error too, so the busy count always
+                // drops back.
+                RemoveIsBusy();
+            }
 
         }
 
