@@ -251,6 +251,12 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
 
                 // When the request throws, DepartmentList stays null.
                 DepartmentList = new SpecialisedObservableCollection<Lookup>(departmentList);
+
+                // A contact loaded before the list arrived gets its department now.
+                if (CurrentCompanyContactEntity != null && SelectedDepartment == null)
+                {
+                    SelectedDepartment = DepartmentList.Where(x => x.Identifier == CurrentCompanyContactEntity.DepartmentId).FirstOrDefault();
+                }
             }
             catch (Exception)
             {
@@ -292,6 +298,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     saveCompleted = await VMService.DataService.PurchasingDataserviceAPI.SaveCompanyContact(CurrentCompanyContactEntity.Entity, token);
                 }
                 catch (OperationCanceledException)
+                {
+                }
+                catch (Exception)
                 {
                 }
                 finally
@@ -383,9 +392,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                             CurrentCompanyContactEntity = new CompanyContactViewModel(result, NavigationContext);
                             FirstName = CurrentCompanyContactEntity.FirstName;
                             LastName = CurrentCompanyContactEntity.LastName;
-                            // Throws if DepartmentList has not loaded yet. An id with no match
-                            // gives a null department.
-                            SelectedDepartment = DepartmentList.Where(x => x.Identifier == CurrentCompanyContactEntity.DepartmentId).FirstOrDefault();
+                            // Left to the department load if DepartmentList has not loaded yet. An
+                            // id with no match gives a null department.
+                            SelectedDepartment = DepartmentList?.Where(x => x.Identifier == CurrentCompanyContactEntity.DepartmentId).FirstOrDefault();
                             Position = CurrentCompanyContactEntity.JobTitle;
                             Email = CurrentCompanyContactEntity.Email;
                         }
