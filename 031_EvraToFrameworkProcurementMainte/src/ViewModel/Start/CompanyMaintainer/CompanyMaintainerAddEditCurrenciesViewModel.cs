@@ -154,6 +154,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                 // A cancelled save skips the success message, the refresh broadcast and the close.
                 saveCompleted = false;
             }
+            catch (Exception)
+            {
+                saveCompleted = false;
+                VMService.DialogService.AlertOnUI(MessageType.Error, string.Format("{0} save failed", "Company Currencies"));
+            }
             finally
             {
                 // Busy state is released in finally so a failed or cancelled call does not leave
@@ -189,9 +194,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     OkButtonContent = string.Format("Yes"),
                     Closed = delegate (bool? value)
                     {
-                        // Only an explicit "No" (false) keeps the edits; a dialog closed with null
-                        // is treated like "Yes" and discards them.
-                        if (object.Equals(value, false))
+                        // Only an explicit "Yes" (true) discards the edits; a dialog closed with
+                        // null keeps them, like "No".
+                        if (!object.Equals(value, true))
                             return;
                         _isChanged = false;
                         Refresh(_companyId);
@@ -240,6 +245,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                 
             }
            
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Warning, $"Currencies could not be loaded: {ex.Message}");
+            }
             // The second call reuses the same token; if the first was cancelled, the lists stay
             // empty or partly filled.
             try
@@ -257,6 +266,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             catch (OperationCanceledException)
             {
                 // Handle cancelled exception. Don't do anything is OK.
+            }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Warning, $"Company currencies could not be loaded: {ex.Message}");
             }
             // Remove duplicate items
             AvailableCurrencyList.RemoveRange(AvailableCurrencyList.Where(x => MappedCurrencyList.Select(s => s.CurrencyCode).Contains(x.CurrencyCode)));
@@ -278,7 +291,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     var newItem = new EvraTo.Contracts.DtoClasses.CompanyCurrency()
                     {
                         CurrencyCode = itemtobeMoved.CurrencyCode,
-                        Currency = new EvraTo.Contracts.DtoClasses.CompanyCurrencyTypes.Currency { CurrencyName = item.CurrencyCode },
+                        Currency = new EvraTo.Contracts.DtoClasses.CompanyCurrencyTypes.Currency { CurrencyName = itemtobeMoved.Currency.CurrencyName },
                         Default = false,
                     };
 
