@@ -421,11 +421,16 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             // one.
             ReleaseCurrentCancelationToken();
             CancellationToken cancelToken = CreateCurrentCancelationToken();
-            CountryList = await VMService.DataService.SSSharedAPI.GetCountries(new DataServices.Shared.Contracts.Common.CountryRequest() { CountryName = string.Empty }, cancelToken);
-            if (CurrentDeliveryAddress != null)
+            try
             {
-                // No null check on CountryList; if GetCountries returns null this line throws
-                // inside an async void method, where the exception cannot be caught by the caller.
+                CountryList = await VMService.DataService.SSSharedAPI.GetCountries(new DataServices.Shared.Contracts.Common.CountryRequest() { CountryName = string.Empty }, cancelToken);
+            }
+            catch (Exception)
+            {
+            }
+            if (CurrentDeliveryAddress != null && CountryList != null)
+            {
+                // Skipped when no country list arrived, so no country is selected in that case.
                 SelectedCountry = CountryList.Where(x => x.CntId == CurrentDeliveryAddress.CntId).FirstOrDefault();
             }
         }
