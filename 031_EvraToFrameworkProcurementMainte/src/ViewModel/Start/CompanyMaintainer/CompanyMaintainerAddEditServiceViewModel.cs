@@ -194,9 +194,13 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             {
                 saveCompleted = false;
             }
+            catch (Exception)
+            {
+                saveCompleted = false;
+            }
 
-            // Busy is cleared outside a finally, so it is only reached on success, a false result
-            // or cancellation. Other exceptions escape this async void method.
+            // Busy is cleared after the try, which every outcome reaches because all exceptions
+            // are caught above and reported as a failed save.
             RemoveIsBusy();
 
             if (saveCompleted)
