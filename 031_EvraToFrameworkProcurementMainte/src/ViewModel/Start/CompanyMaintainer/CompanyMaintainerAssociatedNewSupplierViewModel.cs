@@ -376,11 +376,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
         /// </summary>
         private async Task SaveAsync()
         {
+            AddIsBusy();
             var result = await CheckCmpGroupAssociateExists();
             if (!result)
             {
                 
-                AddIsBusy();
 
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
@@ -426,6 +426,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                 // Closes in both the success and the failure case, which also fires _closeAction
                 // through Closed.
                 CloseAfterSave();
+            }
+            else
+            {
+                RemoveIsBusy();
             }
         }
         #endregion
