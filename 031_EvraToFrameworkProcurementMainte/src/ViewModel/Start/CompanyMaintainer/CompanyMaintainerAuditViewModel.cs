@@ -211,7 +211,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                 AddHeaderRow(workbook, worksheet, grid.GroupDescriptors.Count, columns);
                 startRowIndex = 1;
             }
-            AddDataRows(workbook, worksheet, startRowIndex, 0, grid.Items, columns);
+            AddDataRows(workbook, worksheet, startRowIndex, grid.GroupDescriptors.Count, grid.Items, columns);
             return workbook;
         }
 
@@ -311,20 +311,26 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             var token = CreateCurrentCancelationToken();
             // Company details and the audit log load in parallel. The busy indicator stays on
             // until both finish.
+            try
+            {
             await Task.WhenAll(
                              GetCompanyDataAsync(token),
                              GetCompanyLogDetailsAsync(token)
                              );           
-            RemoveIsBusy();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
         private async Task GetCompanyLogDetailsAsync(CancellationToken token)
         {
             try
             {
                 List<CompanyAuditLog> auditLogList = await VMService.DataService.PurchasingDataserviceAPI.GetCompanyAuditLogs(Parameter, token);
-                // A null or empty result leaves AuditLogList as it was, so the export command
+                // A null result leaves AuditLogList as it was, so the export command
                 // keeps its previous state.
-                if (auditLogList != null && auditLogList.Any())
+                if (auditLogList != null)
                 {
                     AuditLogList = auditLogList.Select(x => new CompanyAuditLogViewModel(x, NavigationContext)).ToList();
                     // CanExportToExcel depends on AuditLogList, so the command must be requeried
