@@ -231,6 +231,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             {
 
             }
+            catch (Exception)
+            {
+                // result stays false, so the error message is shown and the list is reloaded below
+            }
             finally
             {
                 //Remove is busy
@@ -291,8 +295,15 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             {
                 
             }
+            catch (Exception)
+            {
+                // Not passed on: the base Refresh rethrows it and then skips its own RemoveIsBusy.
+            }
+            finally
+            {
                 //Remove is busy
                 RemoveIsBusy();
+            }
 
             return;
         }
