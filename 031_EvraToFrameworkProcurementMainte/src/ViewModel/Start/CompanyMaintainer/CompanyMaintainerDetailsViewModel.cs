@@ -458,11 +458,12 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     OkButtonContent = "Yes",
                     Closed = (value) =>
                     {
-                        // Only an explicit false stops here. Any other dialog result, including
-                        // null, goes on to discard the changes.
-                        if (Equals(value, false))
+                        // Only an explicit true goes on to discard the changes. Any other dialog
+                        // result, including null, stops here.
+                        if (!Equals(value, true))
                             return;
 
+                        _logoFilePath = null;
                         NavigationContext.ClearIsDirty();
                         Refresh(_companyId);
                     }
@@ -472,6 +473,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             }
             else
             {
+                _logoFilePath = null;
                 NavigationContext.ClearIsDirty();
                 Refresh(_companyId);
             }
