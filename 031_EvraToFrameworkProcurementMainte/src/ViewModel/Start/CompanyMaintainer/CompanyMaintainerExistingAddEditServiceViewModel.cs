@@ -156,14 +156,19 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             }
             catch (OperationCanceledException)
             {
-                // A cancelled save skips the success message and keeps the screen open; other
-                // exceptions are not caught here.
+                // A cancelled save skips the success message and keeps the screen open.
                 saveCompleted = false;
             }
-
-            // Reached only when no other exception was thrown, so the busy count is cleared only
-            // on success or cancellation.
-            RemoveIsBusy();
+            catch (Exception)
+            {
+                // A failed save also skips the success message and keeps the screen open.
+                saveCompleted = false;
+            }
+            finally
+            {
+                // The busy count is cleared whatever the outcome of the save.
+                RemoveIsBusy();
+            }
 
             if (saveCompleted)
             {
