@@ -105,7 +105,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                 };
                 response = await this.VMService.DataService.VUtilitiesAPI.GetShortenURL(request, token);
             }
-            catch (Exception) { }
+            catch (OperationCanceledException) { }
+            catch (Exception ex) { this.VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Error, ex.Message); }
             finally { this.RemoveIsBusy(); }
 
             if (response != null)
