@@ -666,7 +666,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
 
         private void Save()
         {
-            // The task is not awaited; errors other than cancellation are not caught inside it,
+            // The task is not awaited; errors are caught and reported inside it,
             // and the command returns before the save finishes.
             Task t = this.SaveCompanyProcurementAsync();
         }
@@ -685,7 +685,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     var token = CreateCurrentCancelationToken();
                     this.AddIsBusy();
 
-                    // Only cancellation counts as failure here; the response content is not
+                    // Cancellation or an exception counts as failure here; the response content is not
                     // inspected, so any returned result is reported as saved.
                     bool saveCompleted = true;
 
@@ -697,6 +697,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     {
                         saveCompleted = false;
 
+                    }
+                    catch (Exception)
+                    {
+                        saveCompleted = false;
                     }
                     finally
                     {
@@ -739,9 +743,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                     OkButtonContent = "Yes",
                     Closed = delegate (bool? value)
                     {
-                        // Only an explicit "No" (false) keeps the edits; any other result,
-                        // including a null close, abandons them and reloads.
-                        if (Equals(value, false))
+                        // Only an explicit "Yes" (true) abandons the edits and reloads; any other
+                        // result, including a null close, keeps them.
+                        if (!Equals(value, true))
                         {
                             return;
                         }
