@@ -206,6 +206,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                 {
 
                 }
+                catch (Exception)
+                {
+                    // response stays null and the failure is reported below
+                }
                 finally
                 {
                     //Remove is busy
@@ -290,6 +294,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             catch (OperationCanceledException)
             {
                 saveOutcome = "Operation Cancelled";
+            }
+            catch (Exception ex)
+            {
+                saveOutcome = ex.Message;
             }
             //Remove is busy
             RemoveIsBusy();
