@@ -348,34 +348,42 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
         {
             this.AddIsBusy();
 
-            this.ReleaseCurrentCancelationToken();
-            var cancelToken = this.CreateCurrentCancelationToken();
+            var companyId = Convert.ToString(parameter);
 
-            // Details and services are independent and are fetched at the same time. Both share
-            // one token, so a new navigation cancels both.
-            await Task.WhenAll
-            (
-                this.GetCompanyDetailsAsync(parameter.ToString(), cancelToken)
-                , this.GetCompanyServicesAsync(parameter.ToString(), cancelToken)
-            );
-
-            // The logo is fetched only after the details say one exists. A company with no logo,
-            // or with failed or cancelled details, has its previous logo cleared.
-            if (this.CompanyDetail != null && this.CompanyDetail.IsLogoAvailable)
+            try
             {
-                await this.GetCompanyLogo(parameter.ToString(), cancelToken);
+                this.ReleaseCurrentCancelationToken();
+                var cancelToken = this.CreateCurrentCancelationToken();
+
+                // Details and services are independent and are fetched at the same time. Both share
+                // one token, so a new navigation cancels both.
+                await Task.WhenAll
+                (
+                    this.GetCompanyDetailsAsync(companyId, cancelToken)
+                    , this.GetCompanyServicesAsync(companyId, cancelToken)
+                );
+
+                // The logo is fetched only after the details say one exists. A company with no logo,
+                // or with failed or cancelled details, has its previous logo cleared.
+                if (this.CompanyDetail != null && this.CompanyDetail.IsLogoAvailable)
+                {
+                    await this.GetCompanyLogo(companyId, cancelToken);
+                }
+                else
+                {
+                    this.LogoImageSource = null;
+                }
+
+                //Check if EVESS service is registered
+                this.IsShowEvessDetails = this._companyServiceList != null && this._companyServiceList.Any(x => string.Equals(x.Identifier, "EVESS"));
             }
-            else
+            catch (Exception) { }
+            finally
             {
-                this.LogoImageSource = null;
+                // This pairs with the AddIsBusy at the top. The nested loaders add and remove their
+                // own busy counts.
+                this.RemoveIsBusy();
             }
-
-            //Check if EVESS service is registered
-            this.IsShowEvessDetails = this._companyServiceList != null && this._companyServiceList.Any(x => string.Equals(x.Identifier, "EVESS"));
-
-            // This pairs with the AddIsBusy at the top. The nested loaders add and remove their
-            // own busy counts.
-            this.RemoveIsBusy();
         }
 
         /// <summary>
