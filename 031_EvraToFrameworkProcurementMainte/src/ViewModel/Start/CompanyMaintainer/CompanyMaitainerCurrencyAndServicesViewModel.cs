@@ -178,8 +178,12 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             {
                 var result = new List<SearchCompanyServicesByCompanyIdResponse>();
                 // This call takes no token, so a superseded refresh cannot stop it; its results
-                // are still added after a newer Refresh has started.
+                // are dropped once the token is cancelled or the list has been cleaned up.
                 result = await this.VMService.DataService.ShipsureMaintainerService.GetServicesByCompanyIdV2(companyId);
+                if (token.IsCancellationRequested || ServiceList == null)
+                {
+                    return;
+                }
                 // Sorted by name here so the grid order does not depend on the order the service
                 // returns rows in.
                 result = result.OrderBy(x => x.ServiceName).ToList();
@@ -479,15 +483,17 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             {
                 // ignore
             }
+            finally
+            {
+                // Paired with AddIsBusy above, so the busy state is cleared even when a fetch fails.
+                RemoveIsBusy();
+            }
             // IsIntialLoad stays true unless services, contracts and commodities all have rows and
             // currencies also has rows. Example: 3 services, 2 contracts, 0 commodities, 1
             // currency gives true, because the commodity list is empty.
             IsIntialLoad = !(ServiceList != null && ServiceList.Any() && ContractList != null && ContractList.Any() && CommodityList != null
                 && CommodityList.Any())
                 || (CurrencyList == null || !CurrencyList.Any());
-            // Paired with AddIsBusy above. A non-cancellation exception from WhenAll skips this
-            // line and leaves the busy state raised.
-            RemoveIsBusy();
         }
 
         /// <summary>
