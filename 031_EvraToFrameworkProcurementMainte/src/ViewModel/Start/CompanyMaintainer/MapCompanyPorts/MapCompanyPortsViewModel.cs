@@ -243,15 +243,14 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                 {
                     _refreshParentAfterSave();
                 }
+                // The dirty flag is cleared and the screen closed only when the save succeeded.
+                ClearIsDirty();
+                CloseAfterSave();
             }
             else
             {
                 VMService.DialogService.AlertOnUI(MessageType.Failed, "Could not map port(s).");
             }
-            // The dirty flag is cleared and the screen closed whether the save succeeded or
-            // failed.
-            ClearIsDirty();
-            CloseAfterSave();
         }
 
         #endregion
@@ -319,17 +318,19 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             catch (OperationCanceledException)
             {
             }
-
-            // Appends to CountryList, so if Refresh runs again the countries are added a second
-            // time.
-            if (result != null && result.Any())
+            finally
             {
-                CountryList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+                // RemoveIsBusy is in a finally block, so the busy state is cleared even if the
+                // call fails.
+                RemoveIsBusy();
             }
 
-            // RemoveIsBusy is not in a finally block, so if the call fails with anything other
-            // than cancellation, the busy state stays set.
-            RemoveIsBusy();
+            // Replaces CountryList, so if Refresh runs again the countries are not added a second
+            // time, and the view is notified of the new list.
+            if (result != null && result.Any())
+            {
+                CountryList = result.Select(x => new LookupViewModel(x, NavigationContext)).ToList();
+            }
         }
 
         #endregion           
@@ -373,21 +374,26 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                 // load does not trigger a transfer.
                 await MappedPorts.GetMappedPortsListAsync();
                 // Ports moved into the mapped list are removed from the available list, and the
-                // line below does the reverse. Plain assignment here replaces any earlier handler,
-                // while += on the available side adds another handler on each Refresh.
+                // line below does the reverse. Plain assignment replaces any earlier handler, and
+                // event handlers are detached before being attached, so each Refresh adds none twice.
                 MappedPorts.TransferItemsAction = AvailablePorts.UnMapselectedItems;
+                MappedPorts.OnSelectedItemsChanged -= RaiseCommandChanges;
                 MappedPorts.OnSelectedItemsChanged += RaiseCommandChanges;
             }
 
             if (AvailablePorts != null)
             {
-                AvailablePorts.TransferItemsAction += MappedPorts.UnMapselectedItems;
+                AvailablePorts.TransferItemsAction = MappedPorts.UnMapselectedItems;
+                AvailablePorts.CollectionChanged -= AvailablePorts_CollectionChanged;
                 AvailablePorts.CollectionChanged += AvailablePorts_CollectionChanged;
+                AvailablePorts.OnSelectedItemsChanged -= RaiseCommandChanges;
                 AvailablePorts.OnSelectedItemsChanged += RaiseCommandChanges;
+                AvailablePorts.OnDataLoadComplete -= AvailablePorts_DataLoadComplete;
                 AvailablePorts.OnDataLoadComplete += AvailablePorts_DataLoadComplete;
             }
-            // Like the handlers above, this is attached again on every Refresh, so repeated
-            // refreshes add duplicate handlers.
+            // Like the handlers above, this is detached first, so repeated refreshes add no
+            // duplicate handlers.
+            Closed -= MapCompanyPortsViewModel_Closed;
             Closed += MapCompanyPortsViewModel_Closed;
         }
 
