@@ -103,8 +103,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
 
         #region Refresh
         /// <summary>
-        /// async void, because it overrides a synchronous Refresh; exceptions other than
-        /// cancellation are not caught here.
+        /// async void, because it overrides a synchronous Refresh; other exceptions are caught
+        /// here and reported as a failure alert.
         /// </summary>
         public async override void Refresh(string parameter)
         {
@@ -149,6 +149,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
             {
 
 
+            }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Failure, "Unable to load notes.");
             }
             finally
             {
