@@ -281,6 +281,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CompanyMaintai
                 catch (OperationCanceledException)
                 {
                 }
+                catch (Exception e)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Failure, e.Message);
+                }
 
                 if (!string.IsNullOrWhiteSpace(documentPath))
                 {
