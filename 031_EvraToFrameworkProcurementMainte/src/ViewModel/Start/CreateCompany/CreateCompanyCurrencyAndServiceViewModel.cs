@@ -323,16 +323,18 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CreateCompany
                 }
             }
             catch (OperationCanceledException) { }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private void AddCurrencyMapping(IEnumerable<object> parameter)
         {
-            if (parameter != null)
+            if (parameter != null && AvailableCurrencyList != null)
             {
                 // Same move and re-sort as the service version; AvailableCurrencyList is null
-                // until the load finishes, so a call before that throws on Remove.
+                // until the load finishes, so a call before that does nothing.
                 List<Lookup> mappingList = parameter.OfType<Lookup>().ToList();
                 foreach (var currency in mappingList)
                 {
