@@ -162,8 +162,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CreateCompany
 
         /// <summary>
         /// Busy is added before the call and removed afterwards. A cancelled load keeps the
-        /// previous CountryList and still clears busy, but any other exception leaves the busy
-        /// count raised.
+        /// previous CountryList, and busy is cleared whether the call succeeds, is cancelled or
+        /// throws.
         /// </summary>
         private async Task GetCountries()
         {
@@ -183,9 +183,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.CreateCompany
             {
 
             }
-
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private void GetPreferredCommunicationData()
