@@ -74,9 +74,9 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                 AddIsBusy();
                 try
                 {
-                    // SectionId is sent even when the section box is hidden, so a section left
-                    // over from earlier still filters the items.
-                    CorePagedRequest<EntityCatalogItemSearchRequest> corePagedRequest = new CorePagedRequest<EntityCatalogItemSearchRequest>(request, new EntityCatalogItemSearchRequest { EchId = _catalogueId, EcsId = SectionId });
+                    // SectionId is sent only while the section box is visible, so a section left
+                    // over from earlier does not filter the items.
+                    CorePagedRequest<EntityCatalogItemSearchRequest> corePagedRequest = new CorePagedRequest<EntityCatalogItemSearchRequest>(request, new EntityCatalogItemSearchRequest { EchId = _catalogueId, EcsId = IsSectionGroupBoxVisible ? SectionId : null });
                     data = await VMService.DataService.PurchasingDataserviceAPI.GetEntityCatalogueItemDetailsPaged(corePagedRequest, token);
                 }
                 catch (OperationCanceledException)
