@@ -153,8 +153,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
         private void Save()
         {
             // The returned task is discarded on purpose so the command returns at once.
-            // SaveAsync's own handler swallows the service call's exceptions, so the discarded
-            // task does not carry them.
+            // SaveAsync's own handler catches the service call's exceptions and reports the
+            // failure, so the discarded task does not carry them.
             var _ = SaveAsync();
         }
         private async Task SaveAsync()
@@ -181,7 +181,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
             }
             catch (Exception)
             {
-                // ignored
+                // result stays false; the failure is reported below
             }
             finally
             {
@@ -212,6 +212,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                 {
                     _refreshParent();
                 }
+            }
+            else
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Categories could not be saved.");
             }
         }
         private void Search()
