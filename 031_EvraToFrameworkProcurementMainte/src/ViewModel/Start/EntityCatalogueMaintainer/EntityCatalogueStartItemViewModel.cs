@@ -1,5 +1,6 @@
 namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogueMaintainer
 {
+    using Common.Model;
     using Common.Module.Patterns;
     using Common.Module.Patterns.ListDetailView;
     using Common.Module.ViewModelBase;
@@ -110,13 +111,16 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                 }
                 catch (OperationCanceledException)
                 { }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Catalogue details could not be loaded.");
+                }
                 finally
                 {
                     RemoveIsBusy();
                 }
 
-                // Any other exception skips this block and propagates into the task that Refresh
-                // does not await.
+                // A failed or cancelled load leaves result null and skips this block.
                 if (result is not null)
                 {
                     HeaderDetails = new EntCatalogueHeaderDetailViewModel(result, NavigationContext);
@@ -175,6 +179,12 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
             {
                 _categories.Cleanup();
                 _categories = null;
+            }
+
+            if (_logs != null)
+            {
+                _logs.Cleanup();
+                _logs = null;
             }
 
             base.Cleanup();
