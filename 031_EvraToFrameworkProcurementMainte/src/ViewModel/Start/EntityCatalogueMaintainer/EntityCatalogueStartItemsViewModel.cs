@@ -430,6 +430,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Catalogue could not be saved. " + ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
