@@ -166,9 +166,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                                     item.ChildSectionItems.FirstOrDefault(y => y.SectionDescription == OldSectionSubSectionName).SectionDescription = SectionSubSectionName;
                                     item.ChildSectionItems.FirstOrDefault(y => y.SectionDescription == OldSectionSubSectionName).EcsParentId = SelectedSection.EcsId;
                                     // Here the previous parent is recorded as the old section's
-                                    // EcsParentId, while the rename branch records the old
-                                    // section's EcsId.
-                                    item.ChildSectionItems.FirstOrDefault(y => y.SectionDescription == OldSectionSubSectionName).OldEcsParentId = OldCatalogueSection.EcsParentId;
+                                    // EcsId, as in the rename branch.
+                                    item.ChildSectionItems.FirstOrDefault(y => y.SectionDescription == OldSectionSubSectionName).OldEcsParentId = OldCatalogueSection.EcsId;
                                     // Looked up by the new name because the description has
                                     // already been changed above.
                                     Messenger.Default.Send(item.ChildSectionItems.FirstOrDefault(y => y.SectionDescription == SectionSubSectionName), "RefreshSectionTab");
