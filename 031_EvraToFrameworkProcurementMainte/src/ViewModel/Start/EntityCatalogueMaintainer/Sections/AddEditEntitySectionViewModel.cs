@@ -123,6 +123,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                 result = await VMService.DataService.PurchasingDataserviceAPI.SaveEntityCatalogSection(request, token);
             }
             catch (OperationCanceledException) { }
+            catch (Exception) { }
             finally
             {
                 RemoveIsBusy();
