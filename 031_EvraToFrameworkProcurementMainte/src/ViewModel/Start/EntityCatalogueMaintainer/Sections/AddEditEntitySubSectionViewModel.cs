@@ -373,6 +373,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                 
             }
 
+            catch (Exception)
+            {
+                // Any other failure leaves result null and is reported below.
+            }
+
             // A null result, including after cancellation, is treated as a failure.
             if (result != null && result.Result != null)
             {
