@@ -236,8 +236,8 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                     {
                         // New items get the id "Temp" + name, for example "TempHull" for section
                         // "Hull", so sub-sections can point to the parent before the server
-                        // assigns a real id. Two names only yield the same id if the names match,
-                        // which the duplicate checks block.
+                        // assigns a real id. New sub-sections get "Temp" plus a new Guid, so their
+                        // ids never repeat.
                         var item = new EntityCatalogItemSectionDetail
                         {
                             SectionDescription = SectionSubSectionName,
@@ -246,14 +246,14 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                         };
                         EntityCatalogItemSectionDetailViewModel _item = new EntityCatalogItemSectionDetailViewModel(item, NavigationContext) { OldSectionName = SectionSubSectionName, OldEcsParentId = "Temp" + SectionSubSectionName, IsSection = true };
                         // With IsCreateSubSection set, the new section gets a first sub-section
-                        // that shares its name and temp id and points to it as its parent.
+                        // that shares its name, has its own temp id and points to it as its parent.
                         if (_item != null && IsCreateSubSection)
                         {
                             if (_item.ChildSectionItems == null)
                             {
                                 _item.ChildSectionItems = new SpecialisedObservableCollection<EntityCatalogItemSectionDetailViewModel>(NavigationContext);
                             }
-                            _item.ChildSectionItems.Add(new EntityCatalogItemSectionDetailViewModel(new EntityCatalogItemSectionDetail { SectionDescription = SectionSubSectionName, EcsId = "Temp" + SectionSubSectionName, EcsParentId = "Temp" + SectionSubSectionName }, NavigationContext) { OldSectionName = SectionSubSectionName, OldEcsParentId = "Temp" + SectionSubSectionName, IsSection = false });
+                            _item.ChildSectionItems.Add(new EntityCatalogItemSectionDetailViewModel(new EntityCatalogItemSectionDetail { SectionDescription = SectionSubSectionName, EcsId = "Temp" + Guid.NewGuid().ToString("N"), EcsParentId = "Temp" + SectionSubSectionName }, NavigationContext) { OldSectionName = SectionSubSectionName, OldEcsParentId = "Temp" + SectionSubSectionName, IsSection = false });
                         }
                         CatalogSections.Add(_item);
                         AddIsDirty();
@@ -285,7 +285,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                                 // The child's EcsParentId is the parent's EcsId, which is a server
                                 // id or a "Temp…" id, while OldEcsParentId records "Temp" + the
                                 // child's own name.
-                                CatalogSections.FirstOrDefault(x => x.SectionDescription == SelectedSection.SectionDescription).ChildSectionItems.Add(new EntityCatalogItemSectionDetailViewModel(new EntityCatalogItemSectionDetail { SectionDescription = SectionSubSectionName, EcsId = "Temp" + SectionSubSectionName, EcsParentId = CatalogSections.FirstOrDefault(x => x.SectionDescription == SelectedSection.SectionDescription).EcsId }, NavigationContext) { OldSectionName = SectionSubSectionName, OldEcsParentId = "Temp" + SectionSubSectionName, IsSection = false });
+                                CatalogSections.FirstOrDefault(x => x.SectionDescription == SelectedSection.SectionDescription).ChildSectionItems.Add(new EntityCatalogItemSectionDetailViewModel(new EntityCatalogItemSectionDetail { SectionDescription = SectionSubSectionName, EcsId = "Temp" + Guid.NewGuid().ToString("N"), EcsParentId = CatalogSections.FirstOrDefault(x => x.SectionDescription == SelectedSection.SectionDescription).EcsId }, NavigationContext) { OldSectionName = SectionSubSectionName, OldEcsParentId = "Temp" + SectionSubSectionName, IsSection = false });
                                 AddIsDirty();
                                 IsCreateSubSection = false;
                             }
