@@ -252,6 +252,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
             {
 
             }
+            catch (Exception)
+            {
+                result = null;
+            }
 
             if (result != null && result.Result != null)
             {
@@ -269,7 +273,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                 data.ChildSectionItems = new SpecialisedObservableCollection<EntityCatalogItemSectionDetailViewModel>();
                 if (data.Entity.ChildItems != null && data.Entity.ChildItems.Any())
                 {
-                    data.ChildSectionItems.AddRange(data.Entity.ChildItems.OrderBy(a => a.SectionDescription).Select(x => new EntityCatalogItemSectionDetailViewModel(x, NavigationContext, false) { EcsParentId = SelectedSubSection.Identifier }));
+                    data.ChildSectionItems.AddRange(data.Entity.ChildItems.OrderBy(a => a.SectionDescription).Select(x => new EntityCatalogItemSectionDetailViewModel(x, NavigationContext, false) { EcsParentId = SelectedSubSection != null ? SelectedSubSection.Identifier : null }));
                     // Child rows show their PartName as the section description.
                     data.ChildSectionItems.ToList().ForEach(s => s.SectionDescription = s.PartName);
                     data.IsFromMappedItems = true;
