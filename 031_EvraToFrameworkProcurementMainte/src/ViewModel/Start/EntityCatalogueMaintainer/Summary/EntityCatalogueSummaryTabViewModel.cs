@@ -78,7 +78,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                 }
 
                 // A null or cancelled result keeps the last summary rather than clearing it.
-                if(result != null)
+                if(result != null && !token.IsCancellationRequested)
                 {
                     CatalogueSummaryDetails = new EntCatalogueSummaryDetailViewModel(result, NavigationContext);
                 }
@@ -94,9 +94,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
         {
             if (parameter != null && !string.IsNullOrWhiteSpace(parameter.EchId))
             {
-                // Uses the existing token instead of creating one, so overlapping refreshes are
-                // not cancelled against each other.
-                var token = GetCurrentCancellationToken();
+                // Cancels any earlier load before a new token is made, so only the latest refresh
+                // updates the summary.
+                ReleaseCurrentCancelationToken();
+                var token = CreateCurrentCancelationToken();
                 var t = GetCatalogSummaryDetailAsync(token);
             }
         }
