@@ -303,7 +303,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                     Items.CurrencyList = CurrencyList;
                     // The match is on CurId against the supplier's stored currency code. No match
                     // leaves the selection null.
-                    SupplierDetails.SelectedCurrency = currencyList.Where(x => x.CurId == SupplierDetails.Currency).FirstOrDefault();
+                    SupplierDetails.SelectedCurrency = currencyList == null ? null : currencyList.Where(x => x.CurId == SupplierDetails.Currency).FirstOrDefault();
                 }
             }
         }
