@@ -503,8 +503,14 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.EntityCatalogu
                     RemoveIsBusy();
                 }
 
-                // The list is built from the service result even when the load was cancelled and
-                // currencyList is still null.
+                // The list is built from the service result only when the load completed and a
+                // supplier is still selected.
+                if (currencyList == null || SelectedSupplier == null)
+                {
+                    RaiseCommandChanges();
+                    return;
+                }
+
                 CurrencyList = new SpecialisedObservableCollection<CmpCurrDetail>(currencyList);
         
                 // The supplier's own currency is preselected when the list contains a matching
