@@ -142,7 +142,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.IHMMaintainer
                 {
                     if (parameterDictionary.ContainsKey("Provider"))
                     {
-                        Provider = parameterDictionary["Provider"] as string;
+                        Set(() => Provider, ref _provider, parameterDictionary["Provider"] as string);
                     }
                     if (parameterDictionary.ContainsKey("ProviderId"))
                     {
@@ -259,6 +259,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.IHMMaintainer
             catch (OperationCanceledException)
             {
 
+            }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Provider details could not be saved. " + ex.Message);
             }
             finally
             {
