@@ -233,9 +233,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.IHMMaintainer
                 _searchRequest.ProviderId = SelectedProvider;
             }
 
-            // A new collection instance replaces the property, so the grid binding picks it up; a
-            // context menu already built keeps the old collection's command.
+            // A new collection instance replaces the property, so the grid binding picks it up; the
+            // context menu is rebuilt so it uses the new collection's command.
             IhmVesselList = new IHMExtractDetailCollection(NavigationContext, _searchRequest, true);
+            _contextMenu = null;
+            RaisePropertyChanged(() => ContextMenu);
             IhmVesselList.Refresh();
 
         }
