@@ -71,7 +71,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.IncoTermsMaint
             }
             catch (OperationCanceledException)
             {
-
+                return;
             }
             finally
             {
@@ -83,13 +83,13 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.IncoTermsMaint
             if (data != null && data.Any())
             {
 
-                // Items are appended, not replaced, so calling refresh again on the same
-                // collection adds the rows a second time.
+                // Existing items are removed first, so calling refresh again replaces the rows.
+                this.IncoTermsList.Clear();
                 this.IncoTermsList.AddRange(data.Select(x => new IncoTermsDetailSearchResponseViewModel(x, NavigationContext)));
             }
             else
             {
-                // Reached on null data, an empty result or a cancellation alike.
+                // Reached on null data or an empty result alike.
                 LoadDummyData();
             }
         }
