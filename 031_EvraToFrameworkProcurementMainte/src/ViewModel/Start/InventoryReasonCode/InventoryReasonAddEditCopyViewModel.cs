@@ -317,6 +317,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.InventoryReaso
                     InventoryReasonAttributeList.ToList().ForEach(x =>
                     {
                         x.IsSelected = values.Contains(x.BitValue);
+                        if (x.IsSelected && x.BitValue.ToString() == EnumsHelper.GetKeyValue(InventotyHistoryReasonAttribute.InventoryRecountReasonCode))
+                        {
+                            InventoryHistoryReasonMain.IsAccountCodeRequired = true;
+                        }
                         x.PropertyChanged += OnInventoryReasonAttributeSelectionChanged;
                     });
                 }
