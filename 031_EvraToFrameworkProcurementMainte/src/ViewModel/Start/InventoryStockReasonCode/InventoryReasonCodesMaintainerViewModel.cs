@@ -161,7 +161,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.InventoryStock
 
         /// <summary>
         /// async void is used because this is a command handler; exceptions from ExportAsync are
-        /// not caught here.
+        /// caught here and reported.
         /// </summary>
         private async void Export(VGridView gridView)
         {
@@ -169,7 +169,14 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.InventoryStock
             // is never written to the file.
             if (this.InventoryReasonList != null && !this.InventoryReasonList.IsBusy)
             {
-                await ExportAsync(gridView);
+                try
+                {
+                    await ExportAsync(gridView);
+                }
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Export failed: " + ex.Message);
+                }
             }
             else
             {
