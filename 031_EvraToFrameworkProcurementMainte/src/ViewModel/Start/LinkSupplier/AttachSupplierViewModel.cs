@@ -701,17 +701,22 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.LinkSupplier
                 CancellationToken cancelToken = CreateCurrentCancelationToken();
 
                 // The four loads run at the same time, and each one handles its own cancellation.
-                // WhenAll still faults on any other exception, and RemoveIsBusy would then be
-                // skipped.
-                await Task.WhenAll(new Task[]
-                    {
-                        GetCountriesForDropdown(cancelToken),
-                        GetContractSupplierTypesForDropdown(cancelToken),
-                        GetSupplierCommodityTypesForDropdown(cancelToken),
-                        GetUserClientDetails(cancelToken)
-                    });
-
-                RemoveIsBusy();
+                // WhenAll still faults on any other exception, and RemoveIsBusy then runs in the
+                // finally block.
+                try
+                {
+                    await Task.WhenAll(new Task[]
+                        {
+                            GetCountriesForDropdown(cancelToken),
+                            GetContractSupplierTypesForDropdown(cancelToken),
+                            GetSupplierCommodityTypesForDropdown(cancelToken),
+                            GetUserClientDetails(cancelToken)
+                        });
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
