@@ -180,6 +180,12 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.LinkSupplier
                 {
 
                 }
+                catch (Exception ex)
+                {
+                    RemoveIsBusy();
+                    VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                    return;
+                }
                 // Runs whether the call completed or was cancelled, so the busy flag is never left
                 // set after a cancellation.
                 RemoveIsBusy();
