@@ -330,7 +330,14 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.NoActivitySupp
             this.ReleaseCurrentCancelationToken();
             var cancelToken = this.CreateCurrentCancelationToken();
 
-            await this.GetSupplierCompanyTypes(cancelToken);
+            try
+            {
+                await this.GetSupplierCompanyTypes(cancelToken);
+            }
+            finally
+            {
+                this.RemoveIsBusy();
+            }
             // Assigned only after the types have loaded. Until then SelectedCompanyTypes is null,
             // and SetCmpTypeSelected would throw if it ran.
             this.SelectedCompanyTypes = new List<string>();
@@ -365,9 +372,17 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.NoActivitySupp
 
         private void SearchCompany()
         {
+            // The close-service callback can run after the date was cleared; the list is then
+            // reloaded with the date it was searched with.
+            var fromDate = this.FromDate ?? this._searchFromDate;
+            if (!fromDate.HasValue)
+            {
+                return;
+            }
+
             // The date is captured at search time so the export header shows the date that was
             // searched, even if FromDate is edited later.
-            this._searchFromDate = this.FromDate;
+            this._searchFromDate = fromDate;
             if (this.SupplierList != null)
             {
                 // The old list is cleaned up and nulled before it is replaced, so its callback can
@@ -377,7 +392,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.NoActivitySupp
 
             var cmRequest = new CompanyWithNoActivityRequest
             {
-                FromDate = DateTime.SpecifyKind(FromDate.Value.Date, DateTimeKind.Unspecified),
+                FromDate = DateTime.SpecifyKind(fromDate.Value.Date, DateTimeKind.Unspecified),
                 ToDate = DateTime.SpecifyKind(DateTime.Today.Date, DateTimeKind.Unspecified),
                 CmtIds = new List<string>()
             };
@@ -410,8 +425,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.NoActivitySupp
                 this.CompanyTypesList = new SpecialisedObservableCollection<LookupViewModel>();
             }
 
-            // This busy count is never released in the method, so the busy state depends on the
-            // base class.
+            // This busy count is released once the load has finished.
             this.AddIsBusy();
             List<DataServices.Shared.Contracts.Common.Lookup> allCompanyTypes = null;
             try
@@ -421,6 +435,10 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.NoActivitySupp
             }
             catch (OperationCanceledException)
             {
+            }
+            finally
+            {
+                this.RemoveIsBusy();
             }
 
             if (allCompanyTypes != null && allCompanyTypes.Any())
