@@ -363,7 +363,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesProcureSetu
                     Cad_AttributeValue = SelectedSupplier.CompanyId,
                     Town = SelectedSupplier.Town,
                     CntId = SelectedSupplier.CountryId,
-                    Av_Rating = EnumsHelper.GetKeyValue(SelectedSupplier.SupplierRating.Value),
+                    Av_Rating = SelectedSupplier.SupplierRating.HasValue ? EnumsHelper.GetKeyValue(SelectedSupplier.SupplierRating.Value) : null,
                     Mla_Id_Attribute = _isSpareDefaultSupplier ? EnumsHelper.GetKeyValue(EquipmentSupplierSource.Purchasing) : EnumsHelper.GetKeyValue(EquipmentSupplierSource.Service),
                     VlkId = EnumsHelper.GetKeyValue(AttributeDataTypeEnum.Cad)
                 }, NavigationContext, true);
@@ -465,8 +465,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesProcureSetu
             catch (OperationCanceledException)
             {
             }
-            // Outside finally, so any fault other than cancellation leaves the busy count raised.
-            RemoveIsBusy();
+            // In finally, so the busy count drops even when a load fails.
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         public override void Cleanup()
