@@ -740,8 +740,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselProcurem
                     .ForEach((selectedVes) =>
                     {
                         selectedVes.SecondaryPortLookupControl.SelectedItem = new PortLookupWrapper(toReplaceWithItem.Entity);
-                        selectedVes.PortId = toReplaceWithItem.Entity.PortIdentifier;
-                        selectedVes.PortName = toReplaceWithItem.Entity.PortName;
+                        selectedVes.SecondaryPortId = toReplaceWithItem.Entity.PortIdentifier;
                     });
                 }
             }
