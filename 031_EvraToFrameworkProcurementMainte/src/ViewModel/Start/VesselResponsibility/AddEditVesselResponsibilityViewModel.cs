@@ -146,7 +146,7 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselResponsi
                     // The dictionary must contain both the "VesselManagementId" and "Action" keys,
                     // or the indexer throws. A null or blank id skips the service calls
                     // altogether.
-                    var _vesselManagementId = input["VesselManagementId"].ToString();
+                    var _vesselManagementId = input["VesselManagementId"]?.ToString();
                     this._refreshParent = (Action)input["Action"];
 
                     // The buyer lookup allows buyers and heads of department in Purchasing. The
@@ -184,6 +184,11 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselResponsi
                         }
                         catch (OperationCanceledException)
                         { }
+                        catch (Exception)
+                        {
+                            RemoveIsBusy();
+                            throw;
+                        }
                     }
 
                     // A blank responsibility is built when nothing was loaded, so
