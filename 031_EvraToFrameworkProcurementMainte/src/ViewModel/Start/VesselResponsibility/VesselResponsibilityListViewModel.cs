@@ -91,16 +91,17 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesselResponsi
                 result = await VMService.DataService.ShipsureMaintainerService.GetOfficeListByType(new List<CompanyTypeEnum>() { CompanyTypeEnum.Management, CompanyTypeEnum.MasterOffice }, cancelToken);
             }
             catch (OperationCanceledException) { }
+            catch (Exception) { }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // A cancelled or failed call leaves the list empty instead of null.
             if (result != null)
             {
-                OfficeList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+                OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
             }
-
-            // RemoveIsBusy sits outside a finally, so an exception other than cancellation leaves
-            // the screen busy.
-            RemoveIsBusy();
         }
 
         /// <summary>
