@@ -43,12 +43,15 @@ namespace EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.WarehouseAutom
         { }
         /// <summary>
         /// The load is awaited before the base selection logic runs, so that logic sees the
-        /// refreshed list; async void means a failure other than cancellation is not returned to
-        /// the caller.
+        /// refreshed list; a failed load is caught here so the base selection logic still runs.
         /// </summary>
         protected override async void OnSelected()
         {
-            await GetWarehouseAutomationLogDetails();
+            try
+            {
+                await GetWarehouseAutomationLogDetails();
+            }
+            catch (Exception) { }
             base.OnSelected();
         }
 
