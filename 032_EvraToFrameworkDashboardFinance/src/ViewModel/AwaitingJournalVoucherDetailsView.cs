@@ -72,7 +72,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
         /// </summary>
         public override async Task RefreshAsync(object parameter = null)
         {
-            // A cancelled call leaves this empty list in place, so the existing collection is kept
+            // A cancelled call sets this to null, so the existing collection is kept
             // rather than cleared.
             List<GlAwaitingApprovalVoucherDetailsResponse> result = new List<GlAwaitingApprovalVoucherDetailsResponse>();
 
@@ -86,14 +86,15 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
             }
             catch (OperationCanceledException)
             {
+                result = null;
             }
             finally
             {
                 RemoveIsBusy();
             }
-            // An empty or null result does not replace the collection, so vouchers from a previous
-            // refresh stay visible.
-            if (result != null && result.Any())
+            // A null result does not replace the collection, so vouchers from a previous
+            // refresh stay visible; an empty result clears the list.
+            if (result != null)
             {
                 VoucherCollection = new SpecialisedObservableCollection<GlAwaitingApprovalVoucherDetailsResponse>(NavigationContext, result);
             }
