@@ -117,6 +117,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
             // A new empty collection is created on every refresh, so a failed or empty load shows
             // an empty list rather than stale rows.
             DiscountedInvoiceList = new SpecialisedObservableCollection<InvoiceDetailsCollectionViewModel>(NavigationContext);
+            var invoiceList = DiscountedInvoiceList;
             List<InvoiceDetailsOverviewModel> result = new List<InvoiceDetailsOverviewModel>();
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
@@ -134,11 +135,11 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
             }
             finally
             {
-                DiscountedInvoiceList.RemoveIsBusy();
+                invoiceList.RemoveIsBusy();
             }
-            if (result != null && result.Count > 0)
+            if (result != null && result.Count > 0 && DiscountedInvoiceList == invoiceList)
             {
-                DiscountedInvoiceList.AddRange(result.Select(x => new InvoiceDetailsCollectionViewModel(x)));
+                invoiceList.AddRange(result.Select(x => new InvoiceDetailsCollectionViewModel(x)));
             }
         }
         /// <summary>
@@ -159,7 +160,8 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
                 CompanyEntityDetails response = null;
-                SupplierDetail.AddIsBusy();
+                var supplierDetail = SupplierDetail;
+                supplierDetail.AddIsBusy();
                 try
                 {
                     response = await VMService.DataService.ShipsureMaintainerService.GetCompanyEntityDetails(selectedSupplierId, token);
@@ -169,7 +171,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
                 }
                 finally
                 {
-                    SupplierDetail.RemoveIsBusy();
+                    supplierDetail.RemoveIsBusy();
                 }
                 // A null response, e.g. after cancellation, leaves the empty placeholder in place
                 // rather than clearing it.
