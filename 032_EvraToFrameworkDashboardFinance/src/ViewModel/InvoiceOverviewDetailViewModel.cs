@@ -247,7 +247,8 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
 
 				// An empty details view model is shown first so its busy indicator is visible
 				// while the lookup runs.
-				this.SupplierDetail = new CompanyEntityDetailsViewModel(this.NavigationContext);
+				CompanyEntityDetailsViewModel placeholder = new CompanyEntityDetailsViewModel(this.NavigationContext);
+				this.SupplierDetail = placeholder;
 				// Shares the view model's current token with RefreshAsync, so starting a supplier
 				// lookup replaces the token of any load still running.
 				this.ReleaseCurrentCancelationToken();
@@ -267,7 +268,7 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
 				{
 					// The busy state is cleared on the placeholder; it is then replaced below
 					// whenever a response arrives.
-					this.SupplierDetail.RemoveIsBusy();
+					placeholder.RemoveIsBusy();
 				}
 
 				// On cancellation the response stays null and the empty placeholder remains.
