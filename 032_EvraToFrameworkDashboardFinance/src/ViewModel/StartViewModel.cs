@@ -1245,12 +1245,14 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
 
         private async Task GetProcurementAndBudgetData()
         {
-            bool isEnteringMgmt = false;
+            // _isLeftMgmt holds the entering-management filter; no left-management filter is
+            // offered here.
+            bool isEnteringMgmt = _isLeftMgmt;
             _toDate = GetLastDayOfMonth(DateTime.Today);
             AddIsBusy();
             try
             {
-                var summary = await VMService.DataService.SuperintendentDashboardService.GetProcurementAndBudgetChartSummary(_toDate, _typeId, isEnteringMgmt, _isLeavingMgmt, _isLeavingMgmt, _selectedIdentifier);
+                var summary = await VMService.DataService.SuperintendentDashboardService.GetProcurementAndBudgetChartSummary(_toDate, _typeId, isEnteringMgmt, false, _isLeavingMgmt, _selectedIdentifier);
                 if (summary != null && summary.Any())
                 {
                     ProcurementBudgetVesselList = new SpecialisedObservableCollection<OperatingCostsResponse>(summary.ToList().OrderBy(x => x.Remaining));
@@ -1845,13 +1847,13 @@ namespace EvraTo.Framework.Dashboard.Finance.ViewModel
                 if (IsProcurementBudgetSelected)
                 {
                     SelectedProcurementBudgetVesselList.Clear();
-                    SelectedProcurementBudgetVesselList.AddRange(ProcurementBudgetVesselList.Where(x => x.BudgetStatus == EnumsHelper.GetKeyValue(BudgetStatus.Draft)));
+                    SelectedProcurementBudgetVesselList.AddRange((ProcurementBudgetVesselList ?? Enumerable.Empty<OperatingCostsResponse>()).Where(x => x.BudgetStatus == EnumsHelper.GetKeyValue(BudgetStatus.Draft)));
                     this.ListTotalCount = SelectedProcurementBudgetVesselList.Count();
                 }
                 if (IsMissingBudgetSelected)
                 {
                     SelectedProcurementBudgetVesselList.Clear();
-                    SelectedProcurementBudgetVesselList.AddRange(ProcurementBudgetVesselList.Where(x => x.Spent == 0));
+                    SelectedProcurementBudgetVesselList.AddRange((ProcurementBudgetVesselList ?? Enumerable.Empty<OperatingCostsResponse>()).Where(x => x.Spent == 0));
                     this.ListTotalCount = SelectedProcurementBudgetVesselList.Count();
                 }
             }
