@@ -35,14 +35,14 @@ namespace EvraTo.Framework.AccountMaintenance.Model
         }
 
         /// <summary>
-        /// Pushes into IsNodeExpandedView only when the value changes.
+        /// Pushes into IsNodeExpandedView when the value or the view's state differs.
         /// </summary>
         public bool IsNodeExpandedViewModel
         {
             get { return _isNodeExpandedViewModel; }
             set
             {
-                if (_isNodeExpandedViewModel != value)
+                if (_isNodeExpandedViewModel != value || _isNodeExpandedView != value)
                 {
                     _isNodeExpandedViewModel = value;
                     IsNodeExpandedView = value;
