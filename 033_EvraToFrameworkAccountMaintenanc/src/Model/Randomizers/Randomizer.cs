@@ -1966,7 +1966,7 @@ namespace EvraTo.Framework.AccountMaintenance.Model.Randomizers
                     SuccessCount = 5,
                     TotalCount = 7,
                     CreatedBy = "Carla Moss",
-                    LastRevaluationDate=Convert.ToDateTime("30/5/2018")
+                    LastRevaluationDate=new DateTime(2018, 5, 30)
                 },
                 new ExchangeRevalBatchResponseViewModel
                 {
@@ -1976,7 +1976,7 @@ namespace EvraTo.Framework.AccountMaintenance.Model.Randomizers
                     SuccessCount = 5,
                     TotalCount = 5,
                     CreatedBy = "Carla Moss",
-                    LastRevaluationDate = Convert.ToDateTime("30/5/2018")
+                    LastRevaluationDate = new DateTime(2018, 5, 30)
                 }
             };
 
