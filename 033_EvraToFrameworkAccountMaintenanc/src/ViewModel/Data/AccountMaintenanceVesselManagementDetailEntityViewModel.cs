@@ -284,12 +284,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
             // When the vessel has no accounting company yet, one is created and added. This gives
             // the running-cost dates and the short code somewhere to be stored.
             if (VesselViewModel.VesselAccountingCompanies != null &&
-                VesselViewModel.VesselAccountingCompanies.Any() &&
-                !string.IsNullOrWhiteSpace(WelnerenAuxcode))
+                VesselViewModel.VesselAccountingCompanies.Any())
             {
-                VesselViewModel.VesselAccountingCompanies.First().VccShortCode = WelnerenAuxcode;
+                if (!string.IsNullOrWhiteSpace(WelnerenAuxcode))
+                {
+                    VesselViewModel.VesselAccountingCompanies.First().VccShortCode = WelnerenAuxcode;
+                }
             }
-            else
+            else if (VesselViewModel.VesselAccountingCompanies != null)
             {
                 AccountVessaccompDetailsViewModel vesselViewModel = new AccountVessaccompDetailsViewModel(NavigationContext);
                 // A null code is not copied, so the new company keeps its own default short code.
@@ -476,7 +478,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 
                 if (result != null)
                 {
-                    result.WelnerenVesselName = result.Vessel.VesName;
+                    if (result.Vessel != null)
+                    {
+                        result.WelnerenVesselName = result.Vessel.VesName;
+                    }
 
                     // The accounting companies are copied into new detail objects, so the entity
                     // built below does not share instances with the service result.
