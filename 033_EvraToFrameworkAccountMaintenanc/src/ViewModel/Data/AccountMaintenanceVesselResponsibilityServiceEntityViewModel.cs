@@ -179,15 +179,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 		}
 
 		/// <summary>
-		/// Keeps the nested user view model on the same UserDetail object as the new entity;
-		/// skipped when the entity is cleared.
+		/// Keeps the nested user view model on the same UserDetail object as the new entity, or on
+		/// an empty user detail when the entity has none; skipped when the entity is cleared.
 		/// </summary>
 		protected override void OnEntityChanged()
 		{
 			if (Entity == null)
 				return;
 
-			UserDetailEntityViewModel.Entity = UserDetail;
+			UserDetailEntityViewModel.Entity = UserDetail ?? new UserDetail();
 		}
 
 		public override void Cleanup()
