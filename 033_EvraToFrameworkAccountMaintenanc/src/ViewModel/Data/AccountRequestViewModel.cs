@@ -52,8 +52,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 
         /// <summary>
         /// Only a real change writes AcrAcctype, so value.Value is read only after a new value was
-        /// stored. Setting this back to null after a value would throw there, because the stored
-        /// value has changed and then has none.
+        /// stored. Setting this back to null after a value clears AcrAcctype.
         /// </summary>
         public ChartDetailAccountType? SelectedAccountType
         {
@@ -62,7 +61,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
             {
                 if (Set(() => SelectedAccountType, ref _selectedAccountType, value))
                 {
-                    AcrAcctype = EnumsHelper.GetKeyValue(value.Value);
+                    AcrAcctype = value.HasValue ? EnumsHelper.GetKeyValue(value.Value) : null;
                 }
                 // This runs even when the value did not change, so the owner refreshes on every
                 // assignment.
