@@ -54,6 +54,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 
         private RelayCommand _toItemAddedCommand;
 
+        private CancellationTokenSource _recipientCancelSource;
+
         #endregion
 
         #region Public Properties
@@ -214,11 +216,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
                     IsUserLookupVisible = false;
                     SelectedRecipientDetails = null;
                     UserSearchResponse response = null;
-                    // This releases the current token and makes a new one. A recipient fetch that
-                    // is still running stops, and so does a category load started by
-                    // GetMemoNoteTypeList, because both use the same current token.
-                    ReleaseCurrentCancelationToken();
-                    CancellationToken cancelToken = CreateCurrentCancelationToken();
+                    // This cancels the recipient token and makes a new one. A recipient fetch that
+                    // is still running stops, while a category load started by
+                    // GetMemoNoteTypeList keeps its own token and goes on.
+                    _recipientCancelSource?.Cancel();
+                    _recipientCancelSource = new CancellationTokenSource();
+                    CancellationToken cancelToken = _recipientCancelSource.Token;
                     AddIsBusy();
                     try {
                         response = await VMService.DataService.AccountsServiceCoreAPI.GetAccCompanyMemoRecipient(CoyId, SelectedRecipient.Value, cancelToken);
@@ -257,6 +260,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
             if (result != null && result.Any()) {
                 AccountingCompanyNoteTypeList = new SpecialisedObservableCollection<MemoNoteTypeResponse>();
                 AccountingCompanyNoteTypeList.AddRange(result);
+            }
+            if (result == null) {
+                return;
             }
             if (!string.IsNullOrWhiteSpace(_repliedToMemoId)) {
                 SelectedMemoNoteType = result.Where(x => x.MntId == "GLAS00000003").FirstOrDefault();
@@ -430,6 +436,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
                 _usersLookup = null;
             }
             _toItemAddedCommand = null;
+            if (_recipientCancelSource != null) {
+                _recipientCancelSource.Cancel();
+                _recipientCancelSource.Dispose();
+                _recipientCancelSource = null;
+            }
             base.Cleanup();
         }
         #endregion
