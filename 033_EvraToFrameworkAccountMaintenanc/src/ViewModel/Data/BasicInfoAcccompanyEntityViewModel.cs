@@ -639,8 +639,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
                         {
                             if (CoyCoyType != AccountingCompanyType.OwnerCompany)
                             {
-                                var agreementEndDate = VesselManagements.Last().WelnerenManageEnd;
-                                var rCEndDate = VesselManagements.Last().RCEndDate;
+                                var agreementEndDate = VesselManagements.LastOrDefault()?.WelnerenManageEnd;
+                                var rCEndDate = VesselManagements.LastOrDefault()?.RCEndDate;
 
                                 // check if agreemnet date is not null 
 
