@@ -84,9 +84,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
                 {
 
                 }
-                // Not inside a finally, so any exception other than cancellation leaves the busy
-                // count raised.
-                RemoveIsBusy();
+                finally
+                {
+                    // Inside a finally, so the busy count is lowered whatever the outcome.
+                    RemoveIsBusy();
+                }
                 if (result?.Result != null)
                 {
 
