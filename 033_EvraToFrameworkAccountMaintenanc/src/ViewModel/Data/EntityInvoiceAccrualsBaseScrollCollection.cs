@@ -129,9 +129,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 
                         foreach (Task<PagedResponse<List<EntityAccrualInvoiceDetail>>> task in otherPageTask)
                         {
-                            // A page with a null response or null Result is skipped, so the merged
-                            // list can be shorter than TotalRecords.
-                            if (task.Result != null && task.Result.Result != null)
+                            // A page that did not complete, or has a null response or null Result, is
+                            // skipped, so the merged list can be shorter than TotalRecords.
+                            if (task.Status == TaskStatus.RanToCompletion && task.Result != null && task.Result.Result != null)
                             {
                                 // Rows are appended in task order, which follows page order, so
                                 // the server sort is kept.
