@@ -46,9 +46,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
             {
 
             }
-            // This runs after a cancellation, but any other exception escapes with the busy count
-            // still raised.
-            this.RemoveIsBusy();
+            finally
+            {
+                // This runs after a cancellation and after any other exception.
+                this.RemoveIsBusy();
+            }
 
             // A null result and an empty list both produce EmptyResult.
             if (exchangeRevaluationList?.Result != null && exchangeRevaluationList.Result.Any())
