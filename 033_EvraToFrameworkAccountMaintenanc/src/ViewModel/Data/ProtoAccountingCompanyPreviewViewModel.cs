@@ -57,9 +57,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 
         public ProtoAccountingCompanyPreviewViewModel(AccountingCompanyPreview entity, INavigationContext navigationContext) : base(entity, navigationContext)
         {
-            // Starts as "Active" whatever the entity holds, so IsActivated depends on that text
-            // matching one of the two status keys.
-            _AccountingCompanyStatusId = "Active";
+            // Starts from the status id the base read from the entity, so IsActivated depends on
+            // that id matching one of the two status keys.
+            _AccountingCompanyStatusId = AccountingCompanyStatusId;
         }
     }
 }
