@@ -16,7 +16,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
         {
             get
             {
-                return this.SettlementStatus != EnumsHelper.GetDescription(IssueBatchStatusMaster.SettlementFailed);
+                return this.SettlementStatus == EnumsHelper.GetDescription(IssueBatchStatusMaster.SettlementFailed);
             }
         }
 
