@@ -4,6 +4,7 @@ using System;
 using System.Threading;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Accounts;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
@@ -46,7 +47,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 
         /// <summary>
         /// This is async void because it runs from a command. Any exception other than cancellation
-        /// is not observed by a caller.
+        /// is shown here, as no caller observes it.
         /// </summary>
         private async void GetSupplierDetail(string selectedSupplierId)
         {
@@ -69,9 +70,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
                     result = await VMService.DataService.ShipsureMaintainerService.GetCompanyEntityDetails(selectedSupplierId, token);
                 }
                 catch (OperationCanceledException) { }
-                // The busy count is decreased after both success and cancellation. Any other
-                // exception skips this step.
-                RemoveIsBusy();
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                }
+                // The busy count is decreased after success, cancellation and any other
+                // exception.
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 // A null result, for example after cancellation, keeps the old SupplierDetail,
                 // which has already been cleaned up at this point.
