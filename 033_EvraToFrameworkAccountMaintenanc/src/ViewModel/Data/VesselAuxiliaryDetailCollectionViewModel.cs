@@ -72,10 +72,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
             catch (OperationCanceledException)
             { //do nothing - its cancelled so dont load it again
             }
-
-            // Reached after a cancellation too, so the busy counter stays balanced; other
-            // exceptions skip this line.
-            RemoveIsBusy();
+            finally
+            {
+                // Runs on success, cancellation and any other exception, so the busy counter
+                // stays balanced.
+                RemoveIsBusy();
+            }
 
             // A null response, null result or empty result all give an empty list rather than an
             // error.
