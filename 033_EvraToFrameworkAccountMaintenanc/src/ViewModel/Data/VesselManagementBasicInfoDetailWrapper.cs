@@ -1,5 +1,6 @@
 using GalaSoft.MvvmLight.Command;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using System;
@@ -80,8 +81,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
         #region Private Methods
 
         /// <summary>
-        /// async void because it runs as a command handler; exceptions other than cancellation are
-        /// not caught here and reach the caller's context.
+        /// async void because it runs as a command handler; exceptions from the lookup are
+        /// caught here so they do not reach the caller's context.
         /// </summary>
         private async void GetSupplierDetail(string selectedSupplierId)
         {
@@ -107,11 +108,18 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
                     result = await VMService.DataService.ShipsureMaintainerService.GetCompanyEntityDetails(selectedSupplierId, cancelToken);
                 }
                 catch (OperationCanceledException) { }
-                // Runs after a cancelled call as well, because OperationCanceledException is
-                // swallowed; any other exception skips it and leaves the busy count raised.
-                RemoveIsBusy();
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                }
+                finally
+                {
+                    // Runs after a cancelled or failed call as well, so the busy count is
+                    // always lowered again.
+                    RemoveIsBusy();
+                }
 
-                // A cancelled call leaves result null, so nothing is shown.
+                // A cancelled or failed call leaves result null, so nothing is shown.
                 if (result != null)
                 {
                     // A supplier with no address, phone, fax, email or web entry is treated as
