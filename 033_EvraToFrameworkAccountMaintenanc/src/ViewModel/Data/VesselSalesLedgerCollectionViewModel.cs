@@ -3,6 +3,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase.Accounting;
 using EvraTo.Framework.Common.ViewModel;
 using System.Threading.Tasks;
 using System.Threading;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.DataServices.Shared.Contracts;
 using ShipsureAccountsModels = EvraTo.Framework.Common.Model.Finance;
@@ -197,10 +198,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Data
 
                 }
                 catch (OperationCanceledException) { }
-
-                // Reached after success or cancellation; another exception skips it and leaves the
-                // busy count raised.
-                RemoveIsBusy();
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                }
+                finally
+                {
+                    // Reached after success, cancellation or any other exception.
+                    RemoveIsBusy();
+                }
             }
         }
 
