@@ -77,17 +77,17 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Lookups
                 {
                     if (!string.IsNullOrWhiteSpace(_accountType))
                     {
-                        // The posting filter runs on the client over the one page returned, so the
-                        // counts below describe only that page, not the whole server result.
+                        // The posting filter runs on the client over the one page returned; the paging
+                        // totals below come from the server result so that further pages are fetched.
                         var itemsWithPosting = items.Result.Where(x=>x.Posting == _accountType).ToList();
-                        // Integer division rounds down. For example, 7 matches with a page size of
-                        // 25 gives 0 pages, and 30 matches give 1.
-                        int totalPages = itemsWithPosting.Count / items.PageSize;
+                        // Page count and record total are taken from the server response, not the
+                        // filtered page.
+                        int totalPages = items.TotalPages;
                         List<ChartMasterDetailResponseViewModel> resultWithPosting = itemsWithPosting
                             .Select(x => new ChartMasterDetailResponseViewModel(x, NavigationContext))
                             .ToList();
 
-                        return new ScrollResult<List<ChartMasterDetailResponseViewModel>>(resultWithPosting, totalPages, itemsWithPosting.Count, items.PageSize, items.PageNumber);
+                        return new ScrollResult<List<ChartMasterDetailResponseViewModel>>(resultWithPosting, totalPages, items.TotalRecords, items.PageSize, items.PageNumber);
                     }
                     List<ChartMasterDetailResponseViewModel> vms =
                         items.Result.Select(x => new ChartMasterDetailResponseViewModel(x, NavigationContext))
