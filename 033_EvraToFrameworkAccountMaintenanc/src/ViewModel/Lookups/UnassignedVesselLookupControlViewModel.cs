@@ -50,8 +50,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Lookups
         protected override async Task<ScrollResult<List<UnassignedVesselLookupWrapper>>> GetItems(PagedRequest request, string searchText, System.Threading.CancellationToken cancellationToken)
         {
             PagedResponse<List<UnassignedVesselResponse>> data = null;
-            // Busy is removed after the try without a finally, so an exception other than
-            // cancellation leaves the busy indicator on.
+            // Busy is removed in the finally block, whatever the outcome of the search.
             this.AddIsBusy();
             try
             {
@@ -62,7 +61,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Lookups
             catch (OperationCanceledException)
             {
             }
-            this.RemoveIsBusy();
+            finally
+            {
+                this.RemoveIsBusy();
+            }
 
             if (data != null && data.Result != null)
             {
