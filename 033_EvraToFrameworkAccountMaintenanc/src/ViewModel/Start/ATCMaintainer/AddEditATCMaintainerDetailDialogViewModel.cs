@@ -69,9 +69,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ATCMaintainer
                 // do not wait for them.
                 Task t = GetCountries();
                 await GetATCMainatinerDetilsType();
-                // Subscribed after loading so Save's enabled state follows every edit; this line
-                // throws if edit mode found no record.
-                ATCMaintainerDetail.PropertyChanged += ATCMaintainerDetail_PropertyChanged;
+                // Subscribed after loading so Save's enabled state follows every edit; skipped if
+                // edit mode found no record.
+                if (ATCMaintainerDetail != null)
+                {
+                    ATCMaintainerDetail.PropertyChanged += ATCMaintainerDetail_PropertyChanged;
+                }
             }
         }
 
