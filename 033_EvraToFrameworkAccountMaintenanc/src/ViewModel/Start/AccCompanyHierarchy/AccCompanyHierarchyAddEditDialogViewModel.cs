@@ -326,13 +326,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccCompanyHierarch
                 else
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Warning, "Failed to save details.");
+                    return;
                 }
 
 
                 // The collection is torn down and set to null here, so the dialog cannot save
                 // again; Cleanup later finds it null and skips it.
                 CleanUpCollection();
-                // The saved parent id is broadcast on this token whether or not the save
+                // The saved parent id is broadcast on this token once the save has
                 // succeeded.
                 Messenger.Default.Send(ParentSelectedCoy, "AccCompnayHierarchyToken");
 
