@@ -117,7 +117,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyAuto
                 #endregion Filter
             };
 
-            if (IntercompanyAccountLookup != null)
+            if (IntercompanyAccountLookup != null && AutoAccountDetail != null)
             {
                 // Seeds the lookup with the stored account so the current value shows without a
                 // search; this needs AutoAccountDetail to be set, which GetAutoAccount only does
