@@ -736,13 +736,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyBasi
                     if (_isCoyIdDuplicateCheckFinished)
                     {
                         AddIsBusy();
-                        // An existing company uploads its logo in parallel with the save. A new
-                        // company uploads it later, once the save has produced its id. In the
-                        // parallel branch the save result is discarded, so IsSaveSuccessfull stays
-                        // true.
+                        // An existing company uploads its logo once the save has succeeded. A new
+                        // company uploads it later, once the save has produced its id.
                         if (_uploaded && !_isAddMode)
                         {
-                            await Task.WhenAll(Save(_accountingCompanyDetail), SaveLogo());
+                            IsSaveSuccessfull = await Save(_accountingCompanyDetail);
+                            if (IsSaveSuccessfull)
+                            {
+                                await SaveLogo();
+                            }
                         }
                         else
                         {
@@ -798,7 +800,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyBasi
                     AddIsBusy();
                     if (_uploaded && !_isAddMode)
                     {
-                        await Task.WhenAll(Save(_accountingCompanyDetail), SaveLogo());
+                        IsSaveSuccessfull = await Save(_accountingCompanyDetail);
+                        if (IsSaveSuccessfull)
+                        {
+                            await SaveLogo();
+                        }
                     }
                     else
                     {
@@ -858,8 +864,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyBasi
         }
 
         /// <summary>
-        /// Prepares the entity and saves it. Returns true whenever the service returns a response,
-        /// whether or not OperationSuccess is set. Returns false on cancellation or when the
+        /// Prepares the entity and saves it. Returns true when the service returns a response
+        /// with OperationSuccess set. Returns false on cancellation or when the
         /// company is null.
         /// </summary>
         public async Task<bool> Save(BasicInfoAcccompanyEntityViewModel companyToSave)
@@ -1021,7 +1027,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyBasi
                     catch (Exception)
                     {
                     }
-                    return res != null;
+                    return res != null && res.OperationSuccess;
                 }
                 catch (OperationCanceledException)
                 { }
@@ -1388,7 +1394,6 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyBasi
                 if (openFileDialog.FileName != null)
                 {
                     //image is taken using the FilePath, passed to the function not the ImagePath , the filename is taken from imagepath
-                    _logoFilePath = openFileDialog.FileName;
                     // The list includes bmp although the dialog filter does not offer it. Files
                     // typed in by hand are checked against this list.
                     String[] validExtensions = new String[] { "*.jpg", "*.jpeg", "*.png", "*.gif", "*.bmp" };
@@ -1430,6 +1435,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyBasi
                                 VMService.DialogService.AlertOnUI(MessageType.Error, string.Format("File cannot be opened. {0}.", ex.Message));
                                 return;
                             }
+                            _logoFilePath = openFileDialog.FileName;
                             _uploaded = true;
                         }
                     }
