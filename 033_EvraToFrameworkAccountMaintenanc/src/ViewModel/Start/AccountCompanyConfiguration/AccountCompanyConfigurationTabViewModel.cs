@@ -184,11 +184,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyConf
             return this.NavigationContext.IsDirty && !this.IsInReadOnlyMode;
         }
 
-        private void Save()
+        private async void Save()
         {
-            // Fire-and-forget so the command can call the async save; exceptions stay inside the
-            // returned task.
-            var task = SaveAsync();
+            // Awaited so the command can call the async save; SaveAsync shows its own errors.
+            await SaveAsync();
         }
 
         public async Task SaveAsync()
@@ -197,9 +196,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyConf
             // the view to show.
             if (this.AccountingCompanyDetail != null && this.AccountingCompanyDetail.Validate())
             {
-                // Starts true, so a cancelled save is treated as successful: the tab refreshes and
-                // the success alert is shown.
-                var isSaveSuccessfull = true;
+                // Starts false, so a cancelled save is not treated as successful: no refresh,
+                // notifications or success alert follow.
+                var isSaveSuccessfull = false;
                 var accompanySettings = _accountingCompanyDetail.Entity;
 
                 // Read the new flag before saving, using the same first-row rule as the baseline
@@ -220,8 +219,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyConf
                     isSaveSuccessfull = res != null;
                 }
                 catch (OperationCanceledException) { }
-
-                RemoveIsBusy();
+                catch (Exception)
+                {
+                    this.VMService.DialogService.AlertOnUI(MessageType.Error, "Settings could not be saved.");
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 if (isSaveSuccessfull)
                 {
