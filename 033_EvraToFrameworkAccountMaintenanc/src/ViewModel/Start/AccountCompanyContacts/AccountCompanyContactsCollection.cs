@@ -56,9 +56,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyCont
 
         protected override void UpdateItem(AccountMaintenanceVesselResponsibilityServiceEntityViewModel item)
         {
-            // The item is added only when no responsibility on the record already has this UsrId,
-            // so the view-model list and the entity list never get a second entry for that user.
-            if (!_entityVesselManagement.VesselManagementResponsibilities.Any(vr => vr.UsrId == item.UsrId))
+            // The item is added only when no non-deleted responsibility on the record already has this UsrId,
+            // so the view-model list and the entity list never get a second active entry for that user.
+            if (!_entityVesselManagement.VesselManagementResponsibilities.Any(vr => vr.UsrId == item.UsrId && vr.VrsDeleted != true))
             {
                 // Both lists are updated together so the view model and the underlying entity stay
                 // in step.
