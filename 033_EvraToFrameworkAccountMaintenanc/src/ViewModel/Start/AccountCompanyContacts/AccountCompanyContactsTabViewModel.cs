@@ -453,7 +453,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyCont
             if (isValid)
             {
                 var entitiesToSave =
-                    changedVesselResponsibilities.Where(vresp => vresp.IsDirty && (vresp.VrsId != null || !vresp.VrsDeleted.Value))
+                    changedVesselResponsibilities.Where(vresp => vresp.IsDirty && (vresp.VrsId != null || vresp.VrsDeleted != true))
                                          .Select(ets => ets.Entity)
                                          .ToList();
 
@@ -638,6 +638,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyCont
             if (currentDropdown != null)
             {
                 var contacts = await currentDropdown.GetNewVesselManagementContacts();
+                if (!ReferenceEquals(currentDropdown, VesselManagementSelected))
+                {
+                    return;
+                }
                 // If no contacts come back, the entity's existing responsibilities are shown
                 // instead, and no change handlers are attached.
                 if (contacts != null)
