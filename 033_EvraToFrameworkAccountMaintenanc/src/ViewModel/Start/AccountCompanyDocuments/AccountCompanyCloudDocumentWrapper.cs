@@ -399,10 +399,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyDocu
 
                 //For Audit Log purpose
                 isSuccessful = await VMService.DataService.AccountsServiceCoreAPI.GetDocumentDataForAuditLog(new GetDocumentDataForAuditLogRequest { CoyId = coyId, DocumentDescription = documentDescription.Length >= 229 ? documentDescription.Substring(0, 229) : documentDescription, IsDelete = isDeleted }, cancelToken);
-
-                RemoveIsBusy();
             }
             catch (OperationCanceledException) { }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         public static FileDialogParameters GetDialogParameters(string fileFilters, List<CloudEntityExtensionDetail> _cloudDetails)
