@@ -21,7 +21,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyDocu
             : base(navigationContext, "ATTACHMENTS", true, false)
         {
             //Security
-            ViewButtonVisibility = coyType == VesselEntityType.Group ?
+            ViewButtonVisibility = _securityViewOnly = coyType == VesselEntityType.Group ?
                 !VMService.ModuleService.GetSecurityKey("AccountMaintenance", "E2046338-8476-486E-90B0-6EB685BCF250").Permission &&
                 !VMService.ModuleService.GetSecurityKey("AccountMaintenance", "AD5528DC-BC28-492C-A1B0-ED8B64875F7A").Permission &&
                 !VMService.ModuleService.GetSecurityKey("AccountMaintenance", "99696063-F3AA-4AE9-AC2F-049053FB0177").Permission
@@ -58,6 +58,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyDocu
         /// Property contains Button Visibility
         /// </summary>
         private bool _viewButtonVisibility;
+        private readonly bool _securityViewOnly;
         public bool ViewButtonVisibility
         {
             get { return _viewButtonVisibility; }
@@ -79,9 +80,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyDocu
                 // A company still being created has this placeholder id, so the tab is hidden
                 // until it is saved.
                 IsVisible = parameter.Entity.AccountingCompanyId != "New Accounting Company";
-                // Overrides the security-based visibility set in the constructor with the
+                // Combines the security-based visibility set in the constructor with the
                 // company's inactive state.
-                ViewButtonVisibility = parameter.IsCoyInActive;
+                ViewButtonVisibility = _securityViewOnly || parameter.IsCoyInActive;
 
                 //Associate the newly created list of attachments to the component
                 DocumentList = new AccountCompanyDocumentCollectionViewModel(NavigationContext,
