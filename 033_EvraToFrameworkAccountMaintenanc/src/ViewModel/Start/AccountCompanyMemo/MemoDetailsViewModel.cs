@@ -110,10 +110,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyMemo
             catch (OperationCanceledException)
             {
             }
-
-            // Runs only after success or cancellation. Any other exception skips it and leaves the
-            // busy mark in place.
-            RemoveIsBusy();
+            finally
+            {
+                // Runs after success, cancellation or any other exception, so the busy mark is
+                // always cleared.
+                RemoveIsBusy();
+            }
 
 
         }
