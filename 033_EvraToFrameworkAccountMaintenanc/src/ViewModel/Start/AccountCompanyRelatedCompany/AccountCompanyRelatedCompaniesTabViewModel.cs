@@ -45,7 +45,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyRela
             // A fresh empty collection is bound before loading, so a company with no related
             // companies, or a cancelled call, shows an empty grid rather than the previous
             // company's rows.
-            RelatedCompaniesDetailsList = new SpecialisedObservableCollection<RelatedCompanyDetailsResponse>();
+            var detailsList = new SpecialisedObservableCollection<RelatedCompanyDetailsResponse>();
+            RelatedCompaniesDetailsList = detailsList;
             // Releasing the current token before taking a new one lets a newer refresh supersede a
             // request still in flight; the older call then ends in OperationCanceledException,
             // which is swallowed.
@@ -83,7 +84,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyRela
                 }
                 // Rows are still added when the vessel lookup returned nothing; they just keep
                 // their existing names.
-                RelatedCompaniesDetailsList.AddRange(relatedComResponse.Select(x => x));
+                detailsList.AddRange(relatedComResponse.Select(x => x));
             }
 
         }
