@@ -248,6 +248,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccrualsConsolidat
                 InvoiceAccrualDetailList.AddRange(validList);
                 InvalidInvoiceAccrualDetailList = invalidList;
             }
+            else
+            {
+                InvalidInvoiceAccrualDetailList = new List<InvoiceAccrualConsWrapperViewModel>();
+            }
 
             UpdateTotalAmount();
 
@@ -335,7 +339,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccrualsConsolidat
                 // The valid file name uses the company id, while the invalid one uses the full
                 // company label. Hour, minute and second are joined without padding, so 9:05:07
                 // becomes "957".
-                fileName = string.Format("Invoice Accruals - Valid - {0} {1} {2}{3}{4}", AccountingCompanyDetail.AccountingCompanyId, DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+                fileName = string.Format("Invoice Accruals - Valid - {0} {1} {2}{3}{4}", AccountingCompanyDetail != null ? (object)AccountingCompanyDetail.AccountingCompanyId : null, DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
                 header = string.Format("Invoice Accruals - Valid - {0}\n{1}", AccrualDate.ToShortDateString(), coyDetailsName);
             }
             else
