@@ -326,6 +326,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccrualsConsolidat
             catch (OperationCanceledException)
             {
             }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Unable to load the invoice list.");
+            }
             finally
             {
                 InvoiceList.RemoveIsBusy();
