@@ -214,10 +214,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccrualsConsolidat
                         if (poAccrualObj != null)
                         {
                             // An unposted PO accrual shows the live received plus not-received
-                            // total; a posted one shows the stored amount. If either part is null
-                            // the nullable sum is null and becomes zero below, so 100 received
-                            // with null not-received shows 0.
-                            var poAccrualAmt=!poAccrualObj.IsPostedAccrual? (poAccrualObj.ReceivedAmount+poAccrualObj.NotReceivedAmount) : poAccrualObj.PoAccrualsAmt;
+                            // total; a posted one shows the stored amount. A null part counts as
+                            // zero in the total.
+                            var poAccrualAmt=!poAccrualObj.IsPostedAccrual? ((poAccrualObj.ReceivedAmount ?? decimal.Zero)+(poAccrualObj.NotReceivedAmount ?? decimal.Zero)) : poAccrualObj.PoAccrualsAmt;
                             accrualsConsolidatedDet.PoAccrualsAmt = poAccrualAmt == null ? decimal.Zero : poAccrualAmt.Value;
                             // The OR keeps a posted flag already set from the invoice side; the PO
                             // side can only turn it on, never off.
