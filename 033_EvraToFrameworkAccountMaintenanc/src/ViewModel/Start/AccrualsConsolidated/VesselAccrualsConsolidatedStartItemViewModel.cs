@@ -346,15 +346,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccrualsConsolidat
 
         private void SetAccrualDate()
         {
-            if (AccountingCompanyDetail.LastPOAccrualDate == null && AccountingCompanyDetail.LastInvoiceAccrualDate != null)
+            if (AccountingCompanyDetail != null && AccountingCompanyDetail.LastPOAccrualDate == null && AccountingCompanyDetail.LastInvoiceAccrualDate != null)
             {
                 _lastValidAccrualDate = AccountingCompanyDetail.LastInvoiceAccrualDate;
             }
-            if (AccountingCompanyDetail.LastInvoiceAccrualDate == null && AccountingCompanyDetail.LastPOAccrualDate != null)
+            if (AccountingCompanyDetail != null && AccountingCompanyDetail.LastInvoiceAccrualDate == null && AccountingCompanyDetail.LastPOAccrualDate != null)
             {
                 _lastValidAccrualDate = AccountingCompanyDetail.LastPOAccrualDate;
             }
-            if (AccountingCompanyDetail.LastPOAccrualDate != null && AccountingCompanyDetail.LastInvoiceAccrualDate != null)
+            if (AccountingCompanyDetail != null && AccountingCompanyDetail.LastPOAccrualDate != null && AccountingCompanyDetail.LastInvoiceAccrualDate != null)
             {
                 _lastValidAccrualDate = AccountingCompanyDetail.LastPOAccrualDate >= AccountingCompanyDetail.LastInvoiceAccrualDate
                                         ? AccountingCompanyDetail.LastPOAccrualDate
@@ -406,7 +406,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccrualsConsolidat
         {
             var parameter = Parameter as AccountingCompanyPreviewWrapperViewModel;
             // Only the first vessel management entry is used for navigation.
-            if (parameter != null && parameter.Entity != null && parameter.Entity.VesselManagements != null && parameter.Entity.VesselManagements[0] != null && parameter.Entity.VesselManagements[0].VesselId != null)
+            if (parameter != null && parameter.Entity != null && parameter.Entity.VesselManagements != null && parameter.Entity.VesselManagements.Any() && parameter.Entity.VesselManagements[0] != null && parameter.Entity.VesselManagements[0].VesselId != null)
             {
                 VMService.ModuleNavigationService.Vessel.VesselNavigateItem(parameter.Entity.VesselManagements[0].VesselId);
             }
