@@ -75,11 +75,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Analysis
         }
         private async Task GetRunningCostDrillDownCommentsAuditLogsDetails()
         {
-            List<RunningCostDrillDownCommentsAuditLogsDetails> response = new List<RunningCostDrillDownCommentsAuditLogsDetails>();
+            List<RunningCostDrillDownCommentsAuditLogsDetails> response = null;
             AddIsBusy();
             try
             {
-                // A cancelled request is swallowed and leaves response as the empty list, so
+                // A cancelled request is swallowed and leaves response null, so
                 // nothing below replaces the grid.
                 response = await VMService.DataService.AccountsServiceCoreAPI.GetRunningCostDrillDownCommentsAuditLogs(_rdcIds, CreateCurrentCancelationToken());
             }
@@ -92,9 +92,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Analysis
                 RemoveIsBusy();
             }
 
-            // Null or empty results keep the previous collection instead of clearing it, so the
-            // grid can still show rows from an earlier load.
-            if (response != null && response.Any())
+            // Null results keep the previous collection; an empty result clears the grid.
+            if (response != null)
             {
                 RunningCostDrillDownCommentsAuditLogs = new SpecialisedObservableCollection<RunningCostDrillDownCommentsAuditLogsDetails>(response);
             }
