@@ -165,6 +165,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.BudgetAnalysis
                         }
                     },
                 };
+                // The current budget is set against each benchmark category.
+                CurrentBudgetDataCollection = new SpecialisedObservableCollection<FinanceBudgetBarPlotInfo>(OperationalCostDataCollection.Select(x => new FinanceBudgetBarPlotInfo
+                {
+                    ValueBinding = decimal.Round(CurrentBudget / _numberDevider, 2),
+                    CategoryBinding = x.CategoryBinding,
+                    BudgetOption = new OperationalBudgetDetailViewModel
+                    {
+                        BudgetAmount = CurrentBudget
+                    }
+                }));
             }
         }
         /// <summary>
