@@ -145,7 +145,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ClientChartOfAccou
 
         /// <summary>
         /// Same convention as the copy dialog: a null reply is success and a non-null reply is the
-        /// error message, and a cancelled call also reads as success.
+        /// error message, and a cancelled call shows nothing and leaves the dialog open.
         /// </summary>
         private async void SaveClientChartHeader()
         {
@@ -163,6 +163,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ClientChartOfAccou
                 }
                 catch (OperationCanceledException)
                 {
+                    return;
                 }
                 finally
                 {
