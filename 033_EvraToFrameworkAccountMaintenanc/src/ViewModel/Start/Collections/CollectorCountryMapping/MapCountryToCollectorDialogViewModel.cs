@@ -250,10 +250,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Collections.Collec
                 // available {A, B, C} and mapped {B} leaves {A, C} available.
                 MappedCountryList.ToList().ForEach(x =>
                 {
-                    // This checks the wrapped available list, which is still empty at this point,
-                    // so the raw list is filtered only when the wrapped list already holds the
-                    // country.
-                    if (_availableCountryList.Any(y => y.CntId == x.CntId))
+                    // This checks the raw available list, so the country is removed from it
+                    // whenever it is already mapped.
+                    if (_availableCountries.Any(y => y.CntId == x.CntId))
                     {
                         var selectedAvlCountry = _availableCountries.Where(y => y.CntId == x.CntId).ToList();
                         if (selectedAvlCountry != null && selectedAvlCountry.Any())
