@@ -82,7 +82,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CreditNoteReasonAR
                     errorMessage = await VMService.DataService.AccountsServiceCoreAPI.SaveReasonCategory(reasonCategory, token);
                 }
                 catch (OperationCanceledException)
-                { }
+                {
+                    return;
+                }
                 finally
                 {
                     RemoveIsBusy();
