@@ -151,7 +151,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CreditNoteReasonAR
             }
             catch (OperationCanceledException)
             { }
-            RemoveIsBusy();
+            catch (Exception)
+            {
+                retrievedData = null;
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // An empty result and a failed result are both shown as null rather than as an empty
             // list.
