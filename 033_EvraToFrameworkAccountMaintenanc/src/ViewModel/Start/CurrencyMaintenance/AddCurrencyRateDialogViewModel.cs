@@ -543,10 +543,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
 
             }
             catch (OperationCanceledException) { }
-
-            // Runs after cancellation too, so the busy count stays balanced; a null result after
-            // cancel skips the success handling.
-            RemoveIsBusy();
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Rate could not be saved.");
+            }
+            finally
+            {
+                // Runs after cancellation or failure too, so the busy count stays balanced; a null
+                // result skips the success handling.
+                RemoveIsBusy();
+            }
 
             if (result != null)
             {
@@ -616,6 +622,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
                         }
                         else
                         {
+                            _currencyHistory = null;
                             RaisePropertyChanged(() => NewRate);
                             RaiseCommandChanges();
                         }
