@@ -36,5 +36,20 @@ namespace EvraTo.Tests.ProcurementMaintenance
             Assert.Equal(string.Empty, other.ValidationMsgDuplicateCatalogoue);
             items.Cleanup();
         }
+
+        [Fact]
+        public void UntickingSelectAll_UnticksEveryItem()
+        {
+            PartTestHost.Program();
+            var context = NavigationContext.DesignContext();
+            var items = new EntityCatalogueItemCollectionViewModel(context);
+            items.Add(new EntityCatalogueItemDetailsViewModel(new EntityCatalogueItemDetails { PartName = "Gasket", MakersRef = "MR-1", UOM = "PCS" }, context));
+
+            items.IsAllSelected = true;
+            items.IsAllSelected = false;
+
+            Assert.DoesNotContain(items, i => i.IsSelected);
+            items.Cleanup();
+        }
     }
 }
