@@ -37,5 +37,22 @@ namespace EvraTo.Tests.ProcurementMaintenance
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task OpeningWithOnlyATabSelection_LeavesTheScreenNotBusy()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var company = new CompanyMaintainerStartItemViewModel(NavigationContext.DesignContext());
+                company.Initialise();
+                Assert.True(await PartTestHost.Until(() => company.Items != null));
+
+                company.Refresh("{\"TabSelected\":\"CompanyMaintainerAuditViewModel\"}");
+
+                Assert.True(await PartTestHost.Until(() => !company.IsBusy));
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
