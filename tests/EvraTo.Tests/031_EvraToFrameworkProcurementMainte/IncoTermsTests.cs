@@ -32,5 +32,21 @@ namespace EvraTo.Tests.ProcurementMaintenance
                 Assert.Equal("GET", Assert.Single(api.Requests, r => r.Path.EndsWith("/SearchIncoTerms")).Method);
             }
         }
+
+        [Fact]
+        public async Task ASecondRefresh_ListsEachTermOnce()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/SearchIncoTerms") ? Tuple.Create(200, "[{\"Code\":\"EXW\"},{\"Code\":\"FCA\"}]") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var terms = new IncoTermsNavigationViewModel();
+                terms.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), null);
+                Assert.True(await PartTestHost.Until(() => terms.IncoTermsList != null && terms.IncoTermsList.Count == 2));
+
+                await terms.RefreshAsync(null);
+
+                Assert.Equal(new[] { "EXW", "FCA" }, terms.IncoTermsList.Select(x => x.Entity.Code));
+            }
+        }
     }
 }
