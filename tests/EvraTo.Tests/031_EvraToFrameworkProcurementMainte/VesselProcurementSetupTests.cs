@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using GalaSoft.MvvmLight.Messaging;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Module.ViewModelBase.Purchasing;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.ProcurementMaintenance.ViewModel.Start.VesProcureSetup;
@@ -36,6 +39,34 @@ namespace EvraTo.Tests.ProcurementMaintenance
                 Assert.Equal("Sea Star", setup.VesselHeaderDetail.Name);
                 Assert.Same(vessel, setup.SelectedVessel);
                 Assert.Equal("?vesselId=V1", api.Requests.First(r => r.Path.EndsWith("/GetVesselPreviewById")).Query);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ADefaultSupplierWithNoRating_IsAttachedToTheComponent()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var dialog = new AddDefaultSupplierViewModel();
+                dialog.NavigateTo(new NavigationInfo(context, true), null);
+                ComponentSupplierDetailResponseViewModel attached = null;
+                Messenger.Default.Register<ComponentSupplierDetailResponseViewModel>(this, "AttachSupplierToken", m => attached = m);
+                dialog.SetSelectedSupplier(new CompanySearchResponseViewModel(new CompanySearchResponse { CompanyId = "S1", CompanyName = "Acme" }, context));
+
+                try
+                {
+                    dialog.SaveCommand.Execute(null);
+                }
+                finally
+                {
+                    Messenger.Default.Unregister(this);
+                }
+
+                Assert.Equal("S1", attached.Entity.Cad_AttributeValue);
+                Assert.Null(attached.Entity.Av_Rating);
                 await PartTestHost.Settle(api);
             }
         }
