@@ -530,7 +530,6 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
             {
                 if (dialog.FileName != null)
                 {
-                    _logoFilePath = dialog.FileName;
                     // This list is checked on its own, apart from the dialog filter. The match is
                     // ordinal and case-sensitive, so only an extension in exactly this form
                     // passes, for example ".png" but not ".PNG".
@@ -577,6 +576,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
                             }
                             // The flag makes the next save upload _logoFilePath. It is cleared by
                             // a successful upload, by removing the logo or by Cancel.
+                            _logoFilePath = dialog.FileName;
                             _uploaded = true;
                         }
                     }
@@ -750,11 +750,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
                     if (_isCoyIdDuplicateCheckFinished)
                     {
                         AddIsBusy();
-                        // For an existing company, the record and the logo save in parallel. A new
-                        // company's logo waits until after the record save below.
+                        // For an existing company, the logo is uploaded once the record has saved. A
+                        // new company's logo waits until after the record save below.
                         if ((_uploaded) && (!_isAddMode))
                         {
-                            await Task.WhenAll(new[] { Save(_accountingCompanyDetail), SaveLogo() });
+                            isSaveSuccessfull = await Save(_accountingCompanyDetail);
+                            if (isSaveSuccessfull)
+                            {
+                                await SaveLogo();
+                            }
                         }
                         else
                         {
@@ -829,7 +833,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
                     AddIsBusy();
                     if ((_uploaded) && (!_isAddMode))
                     {
-                        await Task.WhenAll(new[] { Save(_accountingCompanyDetail), SaveLogo() });
+                        isSaveSuccessfull = await Save(_accountingCompanyDetail);
+                        if (isSaveSuccessfull)
+                        {
+                            await SaveLogo();
+                        }
                     }
                     else
                     {
@@ -901,7 +909,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
         /// <summary>
         /// This saves one company record. It fills the default flags for new companies, keeps the
         /// financial year list in line with edited dates, reworks the currency rows when the base
-        /// currency changed, and reports success as any non-null service response.
+        /// currency changed, and reports success as a response whose operation succeeded.
         /// </summary>
         public async Task<bool> Save(BasicInfoAcccompanyEntityViewModel companyToSave)
         {
@@ -1004,9 +1012,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
 
                     UpdateResponse<bool> res = await VMService.DataService.AccountsServiceCoreAPI.SaveVesselAccountingCompany(companyToSave.Entity, token);
 
-                    // Only a null response counts as failure. The bool inside the response is not
-                    // read.
-                    return res != null;
+                    return res != null && res.OperationSuccess;
                 }
                 catch (OperationCanceledException)
                 {
