@@ -22,6 +22,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyMemo
         private MemoListViewModel _memos;
         private List<MenuItem> _contextMenus;
         private bool _viewButtonVisibility;
+        private readonly bool _securityViewOnly;
         private RelayCommand _addCommand;
 
         public MemoTabViewModel(INavigationContext navigationContext, VesselEntityType coyType)
@@ -32,8 +33,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyMemo
             MemoDetailsView = new MemoDetailsViewModel(NavigationContext, false);
             // The flag is true only when the user holds none of the three keys for the company
             // type. Vessels and entities each check their own set of keys. Refresh later
-            // overwrites this value with the company's inactive state.
-            ViewButtonVisibility = coyType == VesselEntityType.Vessel ?
+            // combines this value with the company's inactive state.
+            ViewButtonVisibility = _securityViewOnly = coyType == VesselEntityType.Vessel ?
                 ((!VMService.ModuleService.GetSecurityKey("AccountMaintenance", "E2046338-8476-486E-90B0-6EB685BCF250").Permission)
                    && (!VMService.ModuleService.GetSecurityKey("AccountMaintenance", "AD5528DC-BC28-492C-A1B0-ED8B64875F7A").Permission)
                    && (!VMService.ModuleService.GetSecurityKey("AccountMaintenance", "99696063-F3AA-4AE9-AC2F-049053FB0177").Permission)
@@ -101,7 +102,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyMemo
                 // by its placeholder id. The memo fetch still runs.
                 IsVisible = (parameter.Entity.AccountingCompanyId != "New Accounting Company");
                 GetMemosAsync();
-                ViewButtonVisibility = parameter.IsCoyInActive;
+                ViewButtonVisibility = _securityViewOnly || parameter.IsCoyInActive;
             }
             AddCommand.RaiseCanExecuteChanged();
         }
