@@ -118,8 +118,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ClientChartOfAccou
 
         /// <summary>
         /// A null result from the service means success; any non-null string is shown to the user
-        /// as the error text. A cancelled call also leaves chart null and so takes the success
-        /// path.
+        /// as the error text. A cancelled call shows nothing and leaves the dialog open.
         /// </summary>
         private async void CopyClientChartHeader()
         {
@@ -141,6 +140,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ClientChartOfAccou
                 }
                 catch (OperationCanceledException)
                 {
+                    return;
                 }
                 finally
                 {
