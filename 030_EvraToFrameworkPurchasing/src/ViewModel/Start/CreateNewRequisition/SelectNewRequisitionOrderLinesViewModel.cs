@@ -172,9 +172,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateNewRequisition
                                 }
 
                                 OrderLines?.Clear();
-                                _isDialogBoxOpen = false;
                             }
-
+                            _isDialogBoxOpen = false;
                         }
                         else
                         {
