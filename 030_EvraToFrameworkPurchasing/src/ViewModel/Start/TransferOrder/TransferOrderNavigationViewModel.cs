@@ -1617,7 +1617,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder
 				}
 				else
 				{
-					total = (total + ((response.AvailableQuantity > 0 ? response.AvailableQuantity : enqQty.Value) * response.UnitPrice));
+					total = (total + ((response.AvailableQuantity > 0 ? response.AvailableQuantity : 0) * response.UnitPrice));
 					enqQty = enqQty.Value - response.AvailableQuantity;
 				}
 
