@@ -241,6 +241,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.WarehouseRep
         private async Task PrintAsync()
         {
             AddIsBusy();
+            _reportRequestId = null;
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
 
