@@ -335,9 +335,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.EnterSupplierQuote
                 catch (OperationCanceledException)
                 {
                 }
-                // This sits outside a finally block, so an exception other than cancellation would
-                // leave the busy count raised.
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
