@@ -93,8 +93,6 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                     var cancelToken = CreateCurrentCancelationToken();
                     SupplierOrderQuoteDetail supplierOrder = null;
 
-                    // RemoveIsBusy is not in a finally here, so an exception other than
-                    // cancellation would leave the busy counter raised.
                     AddIsBusy();
                     try
                     {
@@ -103,7 +101,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start
                     catch (OperationCanceledException)
                     {
                     }
-                    RemoveIsBusy();
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
 
                     // A null result, which also happens on cancellation, leaves SharedData unset
                     // and no steps are built.
