@@ -77,9 +77,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.EnterEntitySupplierQuot
                     catch (OperationCanceledException ex)
                     {
                     }
-                    // Runs after both success and cancellation so the busy count stays balanced.
-                    // Any other exception skips it.
-                    RemoveIsBusy();
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
 
                     if (supplierOrder != null)
                     {
