@@ -264,7 +264,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
                         {
                             PortLookupControl.SelectedItem = null;
                         }
-                        PositionList.Refresh();
+                        PositionList?.Refresh();
                     }
                 }
             }
@@ -458,7 +458,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
                 {
                     deliveryAddressList = await this.VMService.DataService.PurchasingDataserviceAPI.GetDeliveryAddressDetailsByCompany(this.CompanyLookup.SelectedItem.Entity.CompanyId, cancelToken);
                 }
-                catch (OperationCanceledException) { }
+                catch (OperationCanceledException) { return; }
 
                 if (deliveryAddressList != null && deliveryAddressList.Any())
                 {
@@ -672,10 +672,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.CreateFreightOrder
         }
         private void SharedData_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-           // Both the vessel and the accounting company must be set and both must differ from the
-           // last seen values; changing only one of them leaves the step as it is.
-           if(!string.IsNullOrWhiteSpace(SharedData.VesselId) && this._vesselId != SharedData.VesselId
-                && !string.IsNullOrWhiteSpace(SharedData.AccountingCompanyId) && this._coyId != SharedData.AccountingCompanyId)
+           // Both the vessel and the accounting company must be set and at least one of them must
+           // differ from the last seen values.
+           if(!string.IsNullOrWhiteSpace(SharedData.VesselId) && !string.IsNullOrWhiteSpace(SharedData.AccountingCompanyId)
+                && (this._vesselId != SharedData.VesselId || this._coyId != SharedData.AccountingCompanyId))
             {
                 this._vesselId = SharedData.VesselId;
                 this._coyId = SharedData.AccountingCompanyId;
