@@ -299,7 +299,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.WarehouseIssueOrder
             {
                 // With no delivery addresses, the company's own address from the lookup is offered
                 // as the only choice, so the user can still pick an address.
-                if (CompanyLookup != null)
+                if (CompanyLookup != null && CompanyLookup.SelectedItem != null && CompanyLookup.SelectedItem.Entity != null)
                 {
                     var selfDeliveryAddress = new DeliveryAddressDetails()
                     {
