@@ -290,7 +290,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO.IssueOrder
                 // one entry is built from the selected company's own details, so
                 // the user can still pick an address. It has no DeaId, which GoNext relies on to
                 // tell it apart from a stored address.
-                if (CompanyLookup != null)
+                if (CompanyLookup != null && CompanyLookup.SelectedItem != null && CompanyLookup.SelectedItem.Entity != null)
                 {
                     var selfDeliveryAddress = new DeliveryAddressDetails()
                     {
