@@ -294,7 +294,7 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.IssueOrder {
             } else {
                 // Fallback when the company has no delivery addresses: the company's own address
                 // becomes the only choice.
-                if (CompanyLookup != null) {
+                if (CompanyLookup != null && CompanyLookup.SelectedItem != null && CompanyLookup.SelectedItem.Entity != null) {
                     var selfDeliveryAddress = new DeliveryAddressDetails {
                         Company = new CompanyEntityDetails {
                             CmpId = CompanyLookup.SelectedItem!.Entity!.CompanyId,
