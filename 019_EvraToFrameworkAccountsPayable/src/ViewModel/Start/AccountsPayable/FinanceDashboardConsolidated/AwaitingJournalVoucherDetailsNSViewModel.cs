@@ -35,7 +35,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
         }
 
         /// <summary>
-        /// Loads the company's vouchers; a cancelled or empty load keeps the list shown.
+        /// Loads the company's vouchers; a cancelled load keeps the list shown, an empty one clears it.
         /// </summary>
         public override async Task RefreshAsync(object parameter = null)
         {
@@ -55,7 +55,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
                 RemoveIsBusy();
             }
 
-            if (result != null && result.Any())
+            if (result != null)
             {
                 VoucherCollection = new SpecialisedObservableCollection<GlAwaitingApprovalVoucherDetailsResponse>(NavigationContext, result);
             }
