@@ -66,6 +66,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
             // A new collection is assigned before loading so the view shows an empty busy list
             // instead of the previous filter's rows.
             DiscountedInvoiceList = new SpecialisedObservableCollection<InvoiceDetailsCollectionNSViewModel>(NavigationContext);
+            var invoiceList = DiscountedInvoiceList;
 
             List<InvoiceDetailsOverviewModel> result = new List<InvoiceDetailsOverviewModel>();
 
@@ -86,14 +87,14 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
             {
                 // Runs in finally so the busy indicator is cleared after success, cancellation or
                 // any other exception; other exceptions still propagate to the caller.
-                DiscountedInvoiceList.RemoveIsBusy();
+                invoiceList.RemoveIsBusy();
             }
 
             // A null or empty result leaves the freshly created empty list in place, so older rows
             // never survive a refresh.
-            if (result != null && result.Count > 0)
+            if (result != null && result.Count > 0 && DiscountedInvoiceList == invoiceList)
             {
-                DiscountedInvoiceList.AddRange(result.Select(x => new InvoiceDetailsCollectionNSViewModel(x)));
+                invoiceList.AddRange(result.Select(x => new InvoiceDetailsCollectionNSViewModel(x)));
             }
         }
 
@@ -123,7 +124,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
 
                 CompanyEntityDetails result = null;
 
-                SupplierDetail.AddIsBusy();
+                var supplierDetail = SupplierDetail;
+                supplierDetail.AddIsBusy();
                 try
                 {
                     // On cancellation result stays null, and the placeholder instance is left
@@ -133,7 +135,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
                 catch (OperationCanceledException) { }
                 finally
                 {
-                    SupplierDetail.RemoveIsBusy();
+                    supplierDetail.RemoveIsBusy();
                 }
 
                 // A null result from the service also keeps the empty placeholder rather than
