@@ -175,7 +175,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
 
                 // A placeholder instance is bound first so the busy indicator has something to
                 // show on while loading.
-                SupplierDetail = new CompanyEntityDetailsViewModel(NavigationContext);
+                var placeholder = new CompanyEntityDetailsViewModel(NavigationContext);
+                SupplierDetail = placeholder;
 
                 // This shares the view model's single cancellation token with RefreshAsync, so
                 // picking a supplier cancels a list load still in progress, and the reverse.
@@ -192,7 +193,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
                 catch (OperationCanceledException) { }
                 finally
                 {
-                    SupplierDetail.RemoveIsBusy();
+                    placeholder.RemoveIsBusy();
                 }
 
                 // On cancellation result is null and the placeholder stays bound.
