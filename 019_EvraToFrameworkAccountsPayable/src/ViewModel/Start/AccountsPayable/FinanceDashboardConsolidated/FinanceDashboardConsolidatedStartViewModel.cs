@@ -1878,13 +1878,13 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
                 if (IsProcurementBudgetSelected)/*Vessels with Draft Budget*/
                 {
                     SelectedProcurementBudgetVesselList.Clear();
-                    SelectedProcurementBudgetVesselList.AddRange(ProcurementBudgetVesselList.Where(x => x.BudgetStatus == EnumsHelper.GetKeyValue(BudgetStatus.Draft)));
+                    SelectedProcurementBudgetVesselList.AddRange((ProcurementBudgetVesselList ?? Enumerable.Empty<OperatingCostsResponse>()).Where(x => x.BudgetStatus == EnumsHelper.GetKeyValue(BudgetStatus.Draft)));
                     ListTotalCount = SelectedProcurementBudgetVesselList.Count();
                 }
                 if (IsMissingBudgetSelected)/*Vessels with Missing Budget*/
                 {
                     SelectedProcurementBudgetVesselList.Clear();
-                    SelectedProcurementBudgetVesselList.AddRange(ProcurementBudgetVesselList.Where(x => x.Spent == 0));
+                    SelectedProcurementBudgetVesselList.AddRange((ProcurementBudgetVesselList ?? Enumerable.Empty<OperatingCostsResponse>()).Where(x => x.Spent == 0));
                     ListTotalCount = SelectedProcurementBudgetVesselList.Count();
                 }
             }
