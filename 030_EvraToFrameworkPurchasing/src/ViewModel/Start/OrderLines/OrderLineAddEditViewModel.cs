@@ -913,11 +913,10 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Start.OrderLines
 					}
 					else
 					{
-						// A batch whose AvailableQuantity is zero or negative is still charged for
-						// the whole remaining quantity at its own price, so the total can go past
-						// ENQ units. With a quantity of zero the subtraction below leaves
+						// A batch whose AvailableQuantity is zero or negative adds nothing to the
+						// total. With a quantity of zero the subtraction below leaves
 						// remainingQuantity unchanged.
-						totalPrice += (decimal)((inventoryAvailableCostAndQuantityResponse.AvailableQuantity > 0) ? inventoryAvailableCostAndQuantityResponse.AvailableQuantity : remainingQuantity) * inventoryAvailableCostAndQuantityResponse.UnitPrice;
+						totalPrice += (decimal)((inventoryAvailableCostAndQuantityResponse.AvailableQuantity > 0) ? inventoryAvailableCostAndQuantityResponse.AvailableQuantity : 0) * inventoryAvailableCostAndQuantityResponse.UnitPrice;
 						remainingQuantity -= inventoryAvailableCostAndQuantityResponse.AvailableQuantity;
 					}
 					if (remainingQuantity <= 0)
