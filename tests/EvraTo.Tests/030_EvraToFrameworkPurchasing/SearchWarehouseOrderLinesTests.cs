@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder.SearchWarehouse;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
@@ -54,6 +57,25 @@ namespace EvraTo.Tests.Purchasing
                 lines.Validate(lines.Single(l => l.Entity.RodId == "R2"), new Dictionary<string, object> { { "ENQ", 5 } });
                 lines.Validate(lines.Single(l => l.Entity.RodId == "R3"), new Dictionary<string, object> { { "ENQ", 7 } });
                 Assert.DoesNotContain(lines, l => l.IsEnqModified);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task AWarehouseBatchWithNothingAvailable_IsNotChargedForTheLine()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetOrderLinesPaged") ? Tuple.Create(200, "{\"Result\":[{\"RodId\":\"R1\",\"RodLineNo\":1,\"RodQuantityEnquired\":5,\"VesInventory\":{\"VivName\":\"Filter\",\"VivMakersRef\":\"F-1\"}}],\"TotalPages\":1,\"TotalRecords\":1,\"PageSize\":4000,\"PageNumber\":1}")
+                : r.Path.EndsWith("/GetWarehousePartList") ? Tuple.Create(200, "{\"Result\":[{\"PartId\":\"WV1\",\"PartName\":\"Filter\",\"MakersRefNo\":\"F-1\",\"ROB\":10}],\"TotalPages\":1,\"TotalRecords\":1,\"PageSize\":50,\"PageNumber\":1}")
+                : r.Path.EndsWith("/GetInventoryAvailableCostAndQuantity") ? Tuple.Create(200, "[{\"VivId\":\"WV1\",\"AvailableQuantity\":0,\"UnitPrice\":50},{\"VivId\":\"WV1\",\"AvailableQuantity\":10,\"UnitPrice\":10}]")
+                : Tuple.Create(200, "null")))
+            {
+                var screen = await Open();
+                screen.VesselLookupControl.SelectedItem = new BaseScrollItem<VesselLookupWrapper>(new VesselLookupWrapper(new ManagementVesselDetail { VesselId = "W1", AccountingCompanyId = "9999" }));
+                screen.SearchWarehouse.Execute(null);
+
+                var line = screen.OrderLines.Single();
+                Assert.True(await PartTestHost.Until(() => line.SearchWHUnitPrice != null));
+                Assert.Equal(10m, line.SearchWHUnitPrice);
                 await PartTestHost.Settle(api);
             }
         }
