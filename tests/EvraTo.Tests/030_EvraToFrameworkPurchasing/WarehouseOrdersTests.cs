@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Module.Patterns.Tabs;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Purchasing.ViewModel.Start.TransferOrder;
 using EvraTo.Framework.Purchasing.ViewModel.Start.WareHouse;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
@@ -42,6 +44,23 @@ namespace EvraTo.Tests.Purchasing
                 Assert.True(await PartTestHost.Until(() => tabs[1].WhOrderViewList?.Count == 1));
                 Assert.Equal("200", tabs[1].WhOrderViewList.Single().OrderNumber);
                 Assert.Equal(2, api.Requests.Count(r => r.Path.EndsWith("/GetWHOrderList") && r.Body.Contains("\"WareHouseId\":\"W1\"")));
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task AWarehouseVesselsOrders_AreListedOnce_WhenTheScreenIsRefreshedAgain()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/WarehouseVesselOrderDetails") ? Tuple.Create(200, "[{\"CoyId\":\"3488\",\"OrderNumber\":\"100\"}]") : Tuple.Create(200, "null")))
+            {
+                PartTestHost.Program();
+                var screen = new WarehouseVesselOrdersViewModel();
+                var parameter = new Dictionary<string, object> { { "CoyId", "9999" }, { "VesselId", "W1" } };
+                screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext()), parameter);
+                Assert.True(await PartTestHost.Until(() => screen.VesselOrders?.Count == 1));
+
+                await screen.RefreshAsync(parameter);
+                Assert.Equal(new[] { "100" }, screen.VesselOrders.Select(o => o.Entity.OrderNumber));
                 await PartTestHost.Settle(api);
             }
         }
