@@ -56,16 +56,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
                                     // characters, so "1.5" becomes "1.50000".
                                     value = value.PadRight(_maxNumberOfDecimals, '0');
                                 }
-                                else if (value.IndexOf(".") == 0)
+                                else if (value.IndexOf(".") == 0 && double.TryParse(value, out double leadingDotRate))
                                 {
                                     // A leading dot is rounded to five places, so ".123456"
                                     // becomes "0.12346".
-                                    value = (Math.Round(double.Parse(value) * 100000) / 100000).ToString().PadRight(_maxNumberOfDecimals, '0');
+                                    value = (Math.Round(leadingDotRate * 100000) / 100000).ToString().PadRight(_maxNumberOfDecimals, '0');
                                 }
                             }
 
-                            // float.Parse here depends on the current culture's decimal separator.
-                            CrhRate = float.Parse(value);
+                            // float.TryParse here depends on the current culture's decimal separator.
+                            CrhRate = float.TryParse(value, out float parsedRate) ? parsedRate : (float?)null;
                         }
                     }
 
@@ -237,10 +237,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
 
         private decimal? CalculateRateDifference()
         {
-            if (!string.IsNullOrWhiteSpace(NewRate) && !string.IsNullOrWhiteSpace(OldRate))
+            if (!string.IsNullOrWhiteSpace(NewRate) && !string.IsNullOrWhiteSpace(OldRate) && decimal.TryParse(NewRate, out decimal newRate))
             {
                 // For example, new 1.50000 and old 1.20000 give 0.3.
-                return decimal.Parse(NewRate) - decimal.Parse(OldRate);
+                return newRate - decimal.Parse(OldRate);
             }
             return null;
         }
