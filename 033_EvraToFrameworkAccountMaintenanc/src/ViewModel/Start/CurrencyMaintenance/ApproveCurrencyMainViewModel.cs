@@ -231,6 +231,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
             {
                 RemoveIsBusy();
             }
+            catch (Exception ex)
+            {
+                RemoveIsBusy();
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                return;
+            }
             
 
             // Dirty is cleared and the list reloaded whether the save returned a result, returned
@@ -329,8 +335,18 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
             AddIsBusy();
             // Both loads run in parallel. CreateWrapper needs both finished, since it pairs each
             // pending rate with the last approved one.
-            await System.Threading.Tasks.Task.WhenAll(ServiceCallUnApproved(token), ServiceCallApproved(token));
-            RemoveIsBusy();
+            try
+            {
+                await System.Threading.Tasks.Task.WhenAll(ServiceCallUnApproved(token), ServiceCallApproved(token));
+            }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
             // The view is read-only when the first key is granted and the second is not. This is
             // recomputed on every refresh, and it gates CanApproveCurrency.
             IsReadOnly = VMService.ModuleService.GetSecurityKey("AccountMaintenance", "3196F940-503E-4AB1-8BF8-4C0E8D09A10A").Permission &&
