@@ -276,8 +276,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
             }
         }
         /// <summary>
-        /// async void so callers do not wait; exceptions other than cancellation are not caught
-        /// here.
+        /// async void so callers do not wait; failures are reported here rather than thrown.
         /// </summary>
         private async void GetUnAuthorisedCurrencyRate(System.Threading.CancellationToken token)
         {
@@ -342,10 +341,17 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
             {
                 // ignore
             }
-            // Runs after a cancellation too, so the busy count stays balanced.
-            RemoveIsBusy();
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Warning, "Unable to retrieve unauthorised currency rates.");
+            }
+            finally
+            {
+                // Runs after a cancellation or failure too, so the busy count stays balanced.
+                RemoveIsBusy();
+            }
             RaisePropertyChanged(() => CurrencyNewDate);
-            _onCollectionItemsModified();
+            _onCollectionItemsModified?.Invoke();
         }
 
         public override void Cleanup()
