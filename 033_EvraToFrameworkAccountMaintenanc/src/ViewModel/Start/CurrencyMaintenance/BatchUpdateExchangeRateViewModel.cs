@@ -878,6 +878,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
                 {
                     ILoggerService logger = ServiceLocator.Current.GetInstance<ILoggerService>();
                     logger.Error("An error occurred exporting.", ex.Message, ex, false, string.Empty);
+                    this.RestoreCulture();
                     return;
                 }
             }
