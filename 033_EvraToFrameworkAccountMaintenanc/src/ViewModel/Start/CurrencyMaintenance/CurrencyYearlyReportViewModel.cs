@@ -167,9 +167,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
             }
             catch (OperationCanceledException)
             { }
-            // The busy flag is cleared here and set again around the document download. CanClose
-            // refuses to close while either step is running.
-            RemoveIsBusy();
+            finally
+            {
+                // The busy flag is cleared here and set again around the document download. CanClose
+                // refuses to close while either step is running.
+                RemoveIsBusy();
+            }
 
             Stream stream = new MemoryStream();
             Workbook workbook = CreatWorkBook(CurrencyHistoryToExport);
