@@ -279,6 +279,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
             catch (OperationCanceledException)
             {
                 //User wants to stop
+                return;
             }
             finally
             {
