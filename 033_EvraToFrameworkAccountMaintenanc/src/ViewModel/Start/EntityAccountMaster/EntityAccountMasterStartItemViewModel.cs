@@ -135,6 +135,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
                 {
                     //do nothing
                 }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error,
+                        "Unable to load accounting company details.");
+                }
                 finally
                 {
                     RemoveIsBusy();
@@ -441,9 +446,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
 
                     _entityAccountMasterBasicInfoTabViewModel.IsAccountingCompanyStatusChangedOnly = true;
 
-                    // The follow-up steps below run whatever IsSaveSuccessfull reports after this
-                    // save.
+                    // The follow-up steps below run only when IsSaveSuccessfull reports success
+                    // after this save.
                     await _entityAccountMasterBasicInfoTabViewModel.Save(true,true);
+                    if (_entityAccountMasterBasicInfoTabViewModel.IsSaveSuccessfull)
+                    {
                     acc.OnDeactivate();
                     RaiseActionEventsExecution();
                     VMService.DialogService.AlertOnUI(MessageType.Information,
@@ -452,6 +459,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
                     {
                         Messenger.Default.Send(new EntityChangedMessage<string>(acc.AccountingCompanyId,
                                ChangeTypes.Updated, NavigationContext.ID));
+                    }
                     }
                 }
             }
