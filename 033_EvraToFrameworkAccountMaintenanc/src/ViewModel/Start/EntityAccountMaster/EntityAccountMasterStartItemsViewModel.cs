@@ -379,6 +379,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
             if (Items != null && _newCreatedCompany != null)
             {
                 this.SelectedItem = Items.Where(x => x.AccountingCompanyId == _newCreatedCompany).FirstOrDefault();
+                _newCreatedCompany = null;
             }
             // Items is not null-checked here, unlike the lines above.
             if (this.SelectedItem == null)
