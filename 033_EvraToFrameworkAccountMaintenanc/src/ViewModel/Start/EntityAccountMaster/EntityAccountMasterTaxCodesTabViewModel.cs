@@ -426,7 +426,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
                 {
                     result = await VMService.DataService.AccountsServiceCoreAPI.GetEntityAccountingCompanyExtraInfo(coyId, token);
                 }
-                catch { }
+                catch (OperationCanceledException)
+                {
+                    return;
+                }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Failed to load Auto Accounts.");
+                    return;
+                }
                 finally
                 {
                     RemoveIsBusy();
@@ -489,7 +497,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
                         },
                         CreateCurrentCancelationToken());
                 }
-                catch (OperationCanceledException) { }
+                catch (Exception) { }
                 finally
                 {
                     RemoveIsBusy();
