@@ -216,7 +216,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAuxiliaryMai
                     AddIsBusy();
                     // Types and details load in parallel on one token, and a cancel ends both. If
                     // the detail fetch returns null, EntityGeneralAuxillaryDetails stays unset and
-                    // the subscription below throws.
+                    // the subscription below is skipped.
                     await Task.WhenAll(GetEntityAuxiliaryTypeList(cancelToken), GetEntityAuxiliaryDetail(auxId, cancelToken));
                     RemoveIsBusy();
                 }
@@ -240,10 +240,13 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAuxiliaryMai
 
                 // Subscribes on every Refresh, so the same details instance can gain duplicate
                 // handlers, each raising command changes.
-                EntityGeneralAuxillaryDetails.PropertyChanged += this.EntityGeneralAuxillaryDetailsPropertyChanged;
-                // The baseline is set after loading, so the fetched or default values do not count
-                // as user edits.
-                this.EntityGeneralAuxillaryDetails.SetStartMarkDirty();
+                if (this.EntityGeneralAuxillaryDetails != null)
+                {
+                    EntityGeneralAuxillaryDetails.PropertyChanged += this.EntityGeneralAuxillaryDetailsPropertyChanged;
+                    // The baseline is set after loading, so the fetched or default values do not count
+                    // as user edits.
+                    this.EntityGeneralAuxillaryDetails.SetStartMarkDirty();
+                }
             }
         }
 
