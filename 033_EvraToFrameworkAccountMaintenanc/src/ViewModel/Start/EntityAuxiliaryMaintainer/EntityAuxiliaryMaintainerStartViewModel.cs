@@ -276,6 +276,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAuxiliaryMai
 			// The type list must load before the first refresh, because it sets CodeTypeId to the
 			// first returned type; refreshing earlier would query with no code type.
 			await GetEntityAuxiliaryTypeList();
+			// Cleanup may have run while the type list was loading.
+			if (AuxiliaryList == null || AuxiliaryRequest == null) {
+				return;
+			}
 			AuxiliaryList.SetAuxiliaryRequest(AuxiliaryRequest.Entity);
 			AuxiliaryList.Refresh();
 		}
