@@ -186,7 +186,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAuxiliaryOve
                 }
                 else
                 {
-                    VMService.DialogService.AlertOnUI(Common.Model.MessageType.Critical, result);
+                    VMService.DialogService.AlertOnUI(Common.Model.MessageType.Critical, "Aux Flags could not be saved.");
                 }
             }
         }
