@@ -40,9 +40,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatemen
                     result = await VMService.DataService.SSFinanceAPI.GetBnkBatchByCoyIdPaged(_batchRequest, token);
                 }
                 catch (OperationCanceledException) { }
-                // This is not in a finally block, so an exception other than cancellation leaves
-                // the busy count raised.
-                RemoveIsBusy();
+                // This is in a finally block, so an exception other than cancellation still lowers
+                // the busy count.
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 if (result != null && result.Result != null)
                 {
                     var data = result.Result.Select(x => new BkBatchProDetailsViewModel(x, NavigationContext, false)).ToList();
