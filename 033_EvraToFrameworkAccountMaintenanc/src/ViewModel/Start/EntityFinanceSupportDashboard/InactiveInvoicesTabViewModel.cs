@@ -90,9 +90,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceSuppo
             {
                 InactiveInvoicesList.Reset();
             }
-            // Reset before the check so an empty or failed load shows zero, but the header keeps
-            // its previous text in that case.
+            // Reset before the check so an empty or failed load shows zero, and the header returns
+            // to its plain text in that case.
             InactiveInvoicesCount = 0;
+            InactiveInvoicesTabHeader = "Inactive Invoices";
 
             if (response != null && response.Any())
             {
