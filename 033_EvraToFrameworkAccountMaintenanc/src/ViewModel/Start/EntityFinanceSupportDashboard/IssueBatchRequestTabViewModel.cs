@@ -114,6 +114,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceSuppo
             }
 
             IssuBatchCount = 0;
+            IssueBatchTabHeader = "Issue Batch Request";
             if (response != null && response.Any())
             {
                 IssuBatchCount = response.Count;
