@@ -112,6 +112,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
         /// </summary>
         private string _reportRequestId = "";
 
+        /// <summary>
+        /// Cancels only the committed-month check, so report requests do not cancel it.
+        /// </summary>
+        private CancellationTokenSource _commitCheckCancelSource;
+
         #region Commad
 
         private RelayCommand _searchCommand;
@@ -213,8 +218,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
                 Refresh(VatReportingSearchRequest);
 
                 // Function to check whether vat report has been committed
-                ReleaseCurrentCancelationToken();
-                CancellationToken cancelToken = CreateCurrentCancelationToken();
+                _commitCheckCancelSource?.Cancel();
+                _commitCheckCancelSource = new CancellationTokenSource();
+                CancellationToken cancelToken = _commitCheckCancelSource.Token;
 
                 // The task is not awaited; the commit flags update when the check finishes.
                 Task.WhenAll(VatReportIsCommittedAsync(VatReportingSearchRequest.MonthDate, cancelToken));
@@ -477,6 +483,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
             _searchCommand = null;
             _generateVatDryCommitCommand = null;
             _generateVatDryRunCommand = null;
+
+            _commitCheckCancelSource?.Cancel();
+            _commitCheckCancelSource = null;
 
             base.Cleanup();
         }
