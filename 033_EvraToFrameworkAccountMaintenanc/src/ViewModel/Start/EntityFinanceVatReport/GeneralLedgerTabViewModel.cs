@@ -251,8 +251,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
                 TransactionsCollection.TransactionListByAccountId =
                     new SpecialisedObservableCollection<VatGlTransactionListDetailViewModel>();
                 // One row per distinct AccountId and description pair, ordered by AccountId. Each
-                // row's transactions are matched by AccountId only, so two groups that share an
-                // AccountId each carry the transactions of both.
+                // row carries only the transactions of its own group.
                 TransactionsCollection.TransactionListByAccountId.AddRange(TransactionsCollection
                     .GroupBy(x => new {x.Entity.AccountId, x.Entity.AccountIdDesc})
                     .Select(grp =>
@@ -263,7 +262,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
                                 AccountIdDesc = grp.Key.AccountIdDesc
                             },
                             NavigationContext, // navigationCotext
-                            TransactionsCollection.Where(x => x.Entity.AccountId == grp.Key.AccountId).Select(y => y.Entity).ToList(),
+                            grp.Select(y => y.Entity).ToList(),
                             // internal transactionList
                             RaiseCommandChanges // showAccountTransactionAction
                         ))
@@ -433,13 +432,18 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
         /// <param name="isExportAll">if set to <c>true</c> [is export all].</param>
         private async void Export(bool isExportAll)
         {
+            if (!isExportAll && (SelectedCompany == null || SelectedCompany.Entity == null))
+            {
+                return;
+            }
+
             // create a req
             var request = new VATReportRequest()
             {
                 FromDate = _glTranFilterReq.FromDate,
                 ToDate = _glTranFilterReq.ToDate,
                 CoyIds = isExportAll ? CompanyList.Select(x => x.Entity.CoyId).ToList() : new List<string>() { SelectedCompany.Entity.CoyId },
-                AccIds = string.Join(",", _glTranFilterReq.AccountCodes.ToArray()),
+                AccIds = _glTranFilterReq.AccountCodes != null ? string.Join(",", _glTranFilterReq.AccountCodes.ToArray()) : string.Empty,
                 Type = VATReportType.GL,
                 ExcludedTransactions = string.Join(",", ExcludeTransactionGltIds.Select(x => x))
             };
