@@ -132,17 +132,18 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
                 // company switched away from before that point is loaded again from scratch.
                 if (SalesLedgerInvoiceList != null && _selectedCompanyDict != null && _selectedCompanyDict.ContainsKey(selectedCompany.Entity.CoyId))
                 {
-                    // Only the items of the outgoing list are released, not the list itself,
-                    // because the cached instance is still held in the dictionary and may be shown
-                    // again.
-                    SalesLedgerInvoiceList.CleanupItems();
+                    // Only the items of an outgoing list that is not cached are released; a cached
+                    // instance is still held in the dictionary and may be shown again.
+                    if (!_selectedCompanyDict.ContainsValue(SalesLedgerInvoiceList))
+                        SalesLedgerInvoiceList.CleanupItems();
 
+                    this.HeaderCur = selectedCompany.Entity.Currency;
                     SalesLedgerInvoiceList = _selectedCompanyDict[selectedCompany.Entity.CoyId];
                 }
                 else
                 {
-                    // HeaderCur is set only on a first load, so returning to a cached company
-                    // keeps the currency of whichever company was loaded last.
+                    // HeaderCur follows the selected company on both a first load and a return to
+                    // a cached company.
                     this.HeaderCur = selectedCompany.Entity.Currency;
                     this.SalesLedgerInvoiceList = new SalesLedgerCollectionViewModel(NavigationContext);
                     this.SalesLedgerInvoiceList.SearchRequest = new SalesLedgerInvoiceSearchRequestViewModel(new SalesLedgerInvoiceSearchRequest(), NavigationContext, false);
@@ -274,7 +275,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
         private async void Export(bool isExportAll)
         {
             // Export reads the range from the last Refresh; with no company selected, a
-            // single-company export fails on SelectedCompany.Entity.
+            // single-company export does nothing.
+            if (!isExportAll && (SelectedCompany == null || SelectedCompany.Entity == null))
+                return;
             VATReportRequest request = new VATReportRequest()
             {
                 FromDate = _startDate,
