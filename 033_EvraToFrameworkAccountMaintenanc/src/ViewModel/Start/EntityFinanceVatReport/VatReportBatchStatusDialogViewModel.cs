@@ -60,7 +60,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
                                 }
                                 else
                                 {
-                                    Set(() => this.FromDate, ref _fromDate, _fromDate);
+                                    RaisePropertyChanged(() => this.FromDate);
                                 }
                                 RaiseCommandChanges();
                             }
@@ -118,7 +118,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
                                 }
                                 else
                                 {
-                                    Set(() => this.ToDate, ref _toDate, _toDate);
+                                    RaisePropertyChanged(() => this.ToDate);
                                 }
                                 RaiseCommandChanges();
                             }
@@ -250,7 +250,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
             searchRequest = new Common.Model.Finance.VatBatchStatusRequest()
             {
                 FromDate = FromDate == null ? FromDate : FromDate.Value.Date,
-                ToDate = ToDate,
+                ToDate = ToDate == null ? ToDate : ToDate.Value.Date.AddDays(1).AddSeconds(-1),
                 BatchId = BatchNumber,
             };
 
