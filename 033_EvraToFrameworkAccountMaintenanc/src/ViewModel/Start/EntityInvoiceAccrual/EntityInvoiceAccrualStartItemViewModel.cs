@@ -128,6 +128,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityInvoiceAccru
 
                 if (entity != null) AccountingCompanyDetail = new AccountingCompanyDetailViewModel(entity, NavigationContext);
 
+                var isRefreshAfterAccrual = _isRefreshAfterAccrual;
                 if (_isRefreshAfterAccrual)
                 {
                     _isRefreshAfterAccrual = false;
@@ -163,9 +164,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityInvoiceAccru
                 {
                     _invoiceTab.AccountingCompanyDetail = AccountingCompanyDetail;
                     _invoiceTab.AccountingCompanyId = _coyId;
-                    // Read after the flag was cleared above, so the tab always receives false
-                    // here.
-                    _invoiceTab.IsRefreshAfterAccrual = _isRefreshAfterAccrual;
+                    // Uses the value captured before the flag was cleared above.
+                    _invoiceTab.IsRefreshAfterAccrual = isRefreshAfterAccrual;
                     _invoiceTab.IsSearchRequired = false;
 
                     // Emptied before the fetch so the old company's rows do not show while the new
