@@ -273,10 +273,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityPaymentCharg
                 APIResultResponse saveResponse = null;
                 CoyCompanyDetailsRequest request = new CoyCompanyDetailsRequest();
 
-                // A server row missing from the grid (matched by ccId) is sent back flagged as
+                // A named server row missing from the grid (matched by ccId) is sent back flagged as
                 // deleted. Rows still present, including edited ones, are not sent, so only
                 // removals and additions reach the service.
-                List<CoyCompanyDetails> deletedData = _custOgList.Where(cost => !EntPaymentChargeIndicatorCollection.Select(cc => cc.Entity).Any(cc => cc.ccId == cost.ccId))
+                List<CoyCompanyDetails> deletedData = _custOgList.Where(cost => !string.IsNullOrEmpty(cost.cmpName) && !EntPaymentChargeIndicatorCollection.Select(cc => cc.Entity).Any(cc => cc.ccId == cost.ccId))
                                                     .Select(deleted => new CoyCompanyDetails
                                                     {
                                                         isDeleted = true,
@@ -442,7 +442,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityPaymentCharg
                         }
                     }
                     // Only rows whose company name resolved are shown. An unnamed row still sits
-                    // in _custOgList, so it would be sent as deleted on the next save.
+                    // in _custOgList, but Save leaves it out of the deletion diff.
                     this.EntPaymentChargeIndicatorCollection.AddRange(entityChargeBearerDetailsResponses.Where(mappedCompany => !string.IsNullOrEmpty(mappedCompany.cmpName)).Select(mappedCompany => new EntityChargeBearerDetailsResponseViewModel(mappedCompany, this.NavigationContext)).ToList());
                 }
             }
