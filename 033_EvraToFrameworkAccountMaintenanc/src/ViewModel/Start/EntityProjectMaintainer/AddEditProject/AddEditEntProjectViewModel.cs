@@ -366,14 +366,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityProjectMaint
             {
                 RemoveIsBusy();
             }
-            // Because && binds tighter than ||, a screen opened with a project id always takes the
-            // success path, even when the response has no result.
-            if (updateResponse != null && !string.IsNullOrWhiteSpace(updateResponse.Result) || !string.IsNullOrWhiteSpace(_prjId))
+            // The success path is taken only when the service returned a result.
+            if (updateResponse != null && !string.IsNullOrWhiteSpace(updateResponse.Result))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Info, "Project detail Saved Successfully");
-                // Attachments are linked to the id the service returned, or to the existing
-                // project id when no id came back.
-                await UploadAttachments(!string.IsNullOrWhiteSpace(updateResponse.Result) ? updateResponse.Result : _prjId);
+                // Attachments are linked to the id the service returned.
+                await UploadAttachments(updateResponse.Result);
                 RemoveIsDirty();
                 // Runs after the dirty flag is cleared, then the caller's list is refreshed.
                 CloseAfterSave();
