@@ -152,6 +152,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityProjectMaint
             catch (OperationCanceledException)
             {
             }
+            catch (Exception)
+            {
+                // A failed call leaves the result empty; the collection is still built below.
+            }
             finally
             {
                 RemoveIsBusy();
