@@ -76,11 +76,18 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
             AccountingCompanyId = accountingCompany?.AccountingCompanyId;
         }
 
-        private void Print()
+        private async void Print()
         {
             if (Validate())
             {
-                _ = PrintExport();
+                try
+                {
+                    await PrintExport();
+                }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
+                }
             }
         }
         private void AddValidationRule()
