@@ -218,6 +218,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
             }
             catch (OperationCanceledException)
             { }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
+            }
             finally
             {
                 RemoveIsBusy();
