@@ -151,7 +151,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 
         /// <summary>
         /// This is async void because it is a callback. Any exception other than cancellation
-        /// thrown by the lookup call is not caught here.
+        /// thrown by the lookup call is shown to the user as an error alert.
         /// </summary>
         private async void AccountingCompanyLookup_SelectedItemChanged(AccountingCompanyPreviewViewModel accountingCompany)
         {
@@ -161,7 +161,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
             // When the entity is cleared, no lookup is made and the flag stays false.
             if (AccountingCompanyId == null) return;
 
-            await GetAccountingCompanyTravelCoy(AccountingCompanyId);
+            try
+            {
+                await GetAccountingCompanyTravelCoy(AccountingCompanyId);
+            }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
+            }
         }
 
 
