@@ -397,9 +397,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                 entityAuxiliaryTypeList = await VMService.DataService.AccountsServiceCoreAPI.GetEntityAuxiliaryType(cancelToken);
             }
             catch (OperationCanceledException) { }
-            // Not in a finally block, so a failure other than cancellation leaves the busy counter
-            // raised.
-            RemoveIsBusy();
+            // Any other failure keeps the empty list so initialisation can finish.
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Warning, "The request could not be completed. Please try again.");
+            }
+            finally { RemoveIsBusy(); }
 
 
             if (entityAuxiliaryTypeList != null && entityAuxiliaryTypeList.Any())
