@@ -158,6 +158,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                 }
             }
             catch (OperationCanceledException) { }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Failure, "The request could not be completed. Please try again.");
+                return;
+            }
             finally
             {
                 RemoveIsBusy();
