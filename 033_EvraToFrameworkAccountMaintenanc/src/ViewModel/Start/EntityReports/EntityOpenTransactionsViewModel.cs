@@ -329,6 +329,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                     // Both lookups are rebuilt for the company's chart so that accounts from a
                     // previous company's chart cannot remain selected. Only financial posting
                     // accounts are offered, and inactive ones are included.
+                    FromAccountId = null;
+                    ToAccountId = null;
+                    IsFromAccountSelected = false;
                     FromAccountLookup = new ChartDetailAccountLookupControlViewModel(NavigationContext, FromAccountCodeLookupChanged, "DEBIT");
                     FromAccountLookup.Filter = new ChartAccountDetailRequest()
                     {
