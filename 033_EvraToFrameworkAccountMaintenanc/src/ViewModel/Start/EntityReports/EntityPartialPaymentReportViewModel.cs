@@ -225,6 +225,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
         {
             this.ReleaseCurrentCancelationToken();
             CancellationToken token = this.CreateCurrentCancelationToken();
+            this._reportRequestId = null;
             try
             {
                 ReportLight reportRequest = await this.VMService.DataService.ReportMaintainerService.GetReportLightByFilename(EnumsHelper.GetKeyValue(ReportMaster.PARTIAL_PAYMENT_REPORT), token);
@@ -260,8 +261,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
             finally
             {
                 this.RemoveIsBusy();
-                // _reportRequestId is not cleared before each print. A failed or cancelled retry
-                // still shows success using the previous id, and the failure alert follows "No
+                // _reportRequestId is cleared before each print. A failed or cancelled print shows
+                // the failure alert, and the failure alert follows "No
                 // details found."
                 if (string.IsNullOrWhiteSpace(this._reportRequestId))
                 {
