@@ -461,6 +461,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                 // used to pick the company.
                 Title = "Vessel Prepayment Report";
                 VesselLookupControl = new VesselLookupControlViewModel(NavigationContext, VesselLookupControl_SelectedItemChanged, false, false, false, true);
+                ServiceLocator.Current.GetInstance<INotificationService>().OnQueueResponseReceived -= ReportCreated;
                 ServiceLocator.Current.GetInstance<INotificationService>().OnQueueResponseReceived += ReportCreated;
             }
         }
