@@ -269,9 +269,6 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                     // FromDate is set before ToDate so that the ToDate setter, which can change
                     // FromDate, runs last.
                     FromDate = financialYearDetail.FinancialYearStartDate;
-                    // The end date is capped at the current financial year end. When the year end
-                    // is null, the comparison is false and ToDate becomes null.
-                    ToDate = financialYearDetail.FinancialYearEndDate > ToDate ? ToDate : financialYearDetail.FinancialYearEndDate;
                     _yearList.Clear();
                     if (_coyFinancialYear.FinancialYearStartDate.HasValue && _coyFinancialYear.FinancialYearEndDate.HasValue)
                     {
@@ -283,14 +280,21 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                         _yearList.Add(new Tuple<DateTime, DateTime>(_coyFinancialYear.FinancialYearStartDate.Value.AddYears(-2), _coyFinancialYear.FinancialYearEndDate.Value.AddYears(-2)));
                         _yearList.Add(new Tuple<DateTime, DateTime>(_coyFinancialYear.FinancialYearStartDate.Value.AddYears(-3), _coyFinancialYear.FinancialYearEndDate.Value.AddYears(-3)));
                     }
+                    // The end date is capped at the current financial year end. When the year end
+                    // is null, the comparison is false and ToDate becomes null.
+                    DateTime? cappedToDate = financialYearDetail.FinancialYearEndDate > ToDate ? ToDate : financialYearDetail.FinancialYearEndDate;
+                    // Cleared first, so that the setter sees a change and takes FromDate from the
+                    // rebuilt year list even when the end date stays the same.
+                    if (cappedToDate.HasValue)
+                    {
+                        _toDate = null;
+                    }
+                    ToDate = cappedToDate;
                 }
             }
             // Report types are loaded after the financial-year call completes, so both requests
             // share the view model's cancellation token in turn, not at the same time.
-            if (!string.IsNullOrWhiteSpace(ChartHeaderId))
-            {
-                GetReportTypeList(ChartHeaderId);
-            }
+            GetReportTypeList(ChartHeaderId);
         }
         private void CreateValidationRules()
         {
