@@ -198,6 +198,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                 _reportRequestMultipleEntity = await VMService.DataService.SSFinanceAPI.PrintEntUnbalanceJournalReport(request, token);
             }
             catch (OperationCanceledException) { }
+            catch (Exception) { _reportRequestMultipleEntity = null; }
             finally
             {
                 // This path never calls AddIsBusy, so this RemoveIsBusy is not paired with an
@@ -250,6 +251,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 
             }
             catch (OperationCanceledException) { }
+            catch (Exception) { _reportRequestId = null; }
             finally
             {
                 RemoveIsBusy();
