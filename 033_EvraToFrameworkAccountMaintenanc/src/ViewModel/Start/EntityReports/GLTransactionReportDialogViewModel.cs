@@ -296,6 +296,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 
             #region Lookup
 
+            _fromAccountId = null;
+            _toAccountId = null;
+
             // New lookups replace the old ones on every company change, so a previously chosen
             // account from another chart cannot stay selected in the controls.
             FromAccountLookup = new ChartDetailAccountLookupControlViewModel(NavigationContext, FromAccountCodeChanged,
