@@ -119,6 +119,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
         private async void OnAccountingCompanyChanged()
         {
             AccCompanyDetail accoutingCompanyDetails = null;
+            var previousAccountLookup = AccountLookup;
+            AccountLookup = null;
+            previousAccountLookup?.Cleanup();
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
             AddIsBusy();
