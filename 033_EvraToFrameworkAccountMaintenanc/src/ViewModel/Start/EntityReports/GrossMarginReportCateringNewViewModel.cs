@@ -529,10 +529,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                 // typed are kept as they are. With an as-at date of 2024-02-29, month end gives
                 // 2024-02-01 to 2024-02-29. With a YearRange of 2024-01-01, year to date gives
                 // 2024-01-01 to 2025-01-01.
-                FromDate = IsYearToDate ? YearRange : new DateTime(AsAtDate.Value.Year, AsAtDate.Value.Month, 1);
-                // In month-end mode, AsAtDate.Value and YearRange.Value throw if the date is null.
-                // This happens before the validation rules run.
-                ToDate = IsYearToDate ? YearRange.Value.AddYears(1) : AsAtDate;
+                FromDate = IsYearToDate ? YearRange : (AsAtDate.HasValue ? new DateTime(AsAtDate.Value.Year, AsAtDate.Value.Month, 1) : (DateTime?)null);
+                // A missing as-at date or year leaves the dates null, and the validation rules
+                // then report it.
+                ToDate = IsYearToDate ? YearRange?.AddYears(1) : AsAtDate;
             }
         }
 
