@@ -441,11 +441,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
         {
             if (IsCurrYearRange)
             {
-                // Year-to-date covers 1 January of the chosen year up to 1 January of the next
+                // Year-to-date covers 1 January of the chosen year up to 31 December of that
                 // year. Otherwise the range runs from the first of the as-at month to the as-at
                 // date, for example 1 to 28 February for an as-at date of 28 February.
                 FromDate = IsYearToDate ? YearRange : (AsAtDate.HasValue ? new DateTime(AsAtDate.Value.Year, AsAtDate.Value.Month, 1) : (DateTime?)null);
-                ToDate = IsYearToDate ? YearRange?.AddYears(1) : AsAtDate;
+                ToDate = IsYearToDate ? YearRange?.AddYears(1).AddDays(-1) : AsAtDate;
             }
         }
 
