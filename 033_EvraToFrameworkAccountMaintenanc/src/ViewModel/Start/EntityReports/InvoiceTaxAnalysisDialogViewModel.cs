@@ -218,11 +218,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 
         /// <summary>
         /// Rebuilds all five ledger lookups against the selected company's chart of accounts.
-        /// Clearing the company clears the lookups and both dates. The *AccountId values keep
-        /// whatever was picked before.
+        /// Clearing the company clears the lookups and both dates. The *AccountId values are
+        /// cleared on every company change.
         /// </summary>
         private void AccountingCompany_SelectionChanged(AccountingCompanyPreviewViewModel selectedItem)
         {
+            VATAccountId = null;
+            GSTAccountId = null;
+            PSTAccountId = null;
+            HSTAccountId = null;
+            GSTmAccountId = null;
             if (selectedItem != null && selectedItem.Entity != null)
             {
                 // The id must be set before GetAccCompanyDetails runs, because that method returns
