@@ -42,6 +42,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                     AccountingCompanyLookup.SelectedItem = null;
                     AccountingCompanyId = null;
                 }
+                RaisePrintCommandChanges();
             }
         }
         public DateTime? FromDate
