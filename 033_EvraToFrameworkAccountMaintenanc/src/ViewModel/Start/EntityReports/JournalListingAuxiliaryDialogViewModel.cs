@@ -345,6 +345,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                  return null;
              });
 
+            AddPropertyValidation(() => SelectedJournalType,
+             () =>
+             {
+                 if (SelectedJournalType == null)
+                 {
+                     return "Journal type is required.";
+                 }
+                 return null;
+             });
+
             AddPropertyValidation(() => FromDate,
            () =>
            {
