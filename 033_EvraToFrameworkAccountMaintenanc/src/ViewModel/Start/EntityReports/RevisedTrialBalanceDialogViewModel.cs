@@ -175,12 +175,19 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 
         }
 
-        public void Print()
+        public async void Print()
         {
             if (Validate())
             {
-                // Not awaited; only cancellation is handled inside PrintExport.
-                Task task = PrintExport();
+                // Only cancellation is handled inside PrintExport; other errors are reported here.
+                try
+                {
+                    await PrintExport();
+                }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
+                }
             }
         }
         private async Task PrintExport()
