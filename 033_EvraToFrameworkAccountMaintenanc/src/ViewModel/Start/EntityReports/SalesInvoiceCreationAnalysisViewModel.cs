@@ -210,6 +210,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                     .GetReportLightByFilename(EnumsHelper.GetKeyValue(ReportMaster.SalesInvoiceCreationAnalysis), token);
             }
             catch (OperationCanceledException) { }
+            catch (Exception) { }
             finally
             {
                 RemoveIsBusy();
