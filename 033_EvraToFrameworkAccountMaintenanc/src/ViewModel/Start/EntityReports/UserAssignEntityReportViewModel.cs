@@ -151,6 +151,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 		{
 			ReleaseCurrentCancelationToken();
 			var token = CreateCurrentCancelationToken();
+			_reportRequestId = null;
 			try
 			{
 				var reportRequest = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(ReportMaster.ReportRequest_UserAssignEntity.GetKeyValue(), token);
@@ -176,9 +177,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
 			finally
 			{
 				RemoveIsBusy();
-				// _reportRequestId is not reset before a new request, so an id left from an
-				// earlier run still yields the queued message after a failure or cancellation
-				// here.
+				// _reportRequestId is reset before each new request, so an empty id here means
+				// nothing was queued by this run.
 				if (string.IsNullOrWhiteSpace(_reportRequestId))
 				{
 					VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
