@@ -87,8 +87,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityScheduleClos
                 this.RemoveIsBusy();
             }
 
-            // An empty or failed result keeps the previous list in place instead of clearing it.
-            if (result != null && result.Any())
+            // A failed or cancelled fetch keeps the previous list in place instead of clearing it.
+            if (result != null)
             {
                 ExcludedEntitiesList = new SpecialisedObservableCollection<ExcludedEntitiesForAutoScheduleCloseResponse>(result);
             }
