@@ -114,8 +114,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityScheduleClos
 
         private void Save()
         {
-            // The task is discarded so the command can start an async save. Anything the save
-            // throws, other than cancellation, is not observed here.
+            // The task is discarded so the command can start an async save. The save itself
+            // alerts a failed service call; a cancelled one stays silent.
             Task task = this.SaveLedgerClosingScheduleDetails();
         }
 
@@ -152,6 +152,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityScheduleClos
                     response = await this.VMService.DataService.SSFinanceAPI.SaveLedgerClosingScheduleDetails(request, token);
                 }
                 catch (OperationCanceledException) { }
+                catch (Exception)
+                {
+                    this.VMService.DialogService.AlertOnUI(MessageType.Error, "Ledger closing schedule saved failed.");
+                }
                 finally
                 {
                     this.RemoveIsBusy();
