@@ -32,6 +32,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ExchangeRevaluatio
         private DateTime? _revaluationDate;
 
         private bool _isVessel;
+        private bool _allCompanyListIsVessel;
 
         #region Properties definition
 
@@ -186,9 +187,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ExchangeRevaluatio
         /// </summary>
         private void GetAllCompanyList()
         {
-            if (AllCompanyList == null)
+            if (AllCompanyList == null || _allCompanyListIsVessel != IsVessel)
             {
+                if (AllCompanyList != null)
+                {
+                    AllCompanyList.OnRefreshComplete -= GetCompanyList;
+                    AllCompanyList.Cleanup();
+                }
                 AllCompanyList = new ExchangeRevaluationCollectionViewModel(NavigationContext, IsVessel);
+                _allCompanyListIsVessel = IsVessel;
             }
             // Each call adds another handler to the same instance, so repeated refreshes can run
             // GetCompanyList several times per load.
