@@ -473,7 +473,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetDeprecia
 				{
 					AddIsBusy();
 					// The three checks run in parallel under one token. After a cancellation some
-					// results may be missing; the null checks below treat that as nothing found.
+					// results may be missing, so the run stops below.
 					await Task.WhenAll(new Task[]
 					{
 						errorListTask = GetAssetsErrorListing(accountingCompanyIds, selectedDepreciationDate, token),
@@ -485,6 +485,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetDeprecia
 				finally
 				{
 					RemoveIsBusy();
+				}
+
+				if (errorListTask?.Status != TaskStatus.RanToCompletion || assetCountTask?.Status != TaskStatus.RanToCompletion ||
+					ledgerAssetCountTask?.Status != TaskStatus.RanToCompletion)
+				{
+					return;
 				}
 
 				// Any company whose count, carried in SortOrder, is above zero has unrecorded
