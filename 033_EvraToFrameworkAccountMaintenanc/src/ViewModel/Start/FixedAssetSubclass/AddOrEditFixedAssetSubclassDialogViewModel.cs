@@ -322,18 +322,30 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetSubclass
                         Active = true
                     }, NavigationContext);
                     AddIsBusy();
-                    // Unlike the edit path this await has no try/finally, so a failure or
-                    // cancellation here leaves the busy count raised.
-                    await GetFixedAssetClassList(cancelToken);
-                    RemoveIsBusy();
+                    // As in the edit path, the busy count is lowered even on failure or
+                    // cancellation.
+                    try
+                    {
+                        await GetFixedAssetClassList(cancelToken);
+                    }
+                    catch (OperationCanceledException)
+                    {
+                    }
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
                 }
 
                 // Subscribed only after the details object is final, so every field edit
                 // re-evaluates whether Save is enabled.
-                FixedAssetSubclassDetails.PropertyChanged += FixedAssetSubclassDetailsPropertyChanged;
-                // Marks the loaded or new values as the clean baseline, so CanSave stays false
-                // until the user changes something.
-                FixedAssetSubclassDetails.SetStartMarkDirty();
+                if (FixedAssetSubclassDetails != null)
+                {
+                    FixedAssetSubclassDetails.PropertyChanged += FixedAssetSubclassDetailsPropertyChanged;
+                    // Marks the loaded or new values as the clean baseline, so CanSave stays false
+                    // until the user changes something.
+                    FixedAssetSubclassDetails.SetStartMarkDirty();
+                }
             }
         }
 
