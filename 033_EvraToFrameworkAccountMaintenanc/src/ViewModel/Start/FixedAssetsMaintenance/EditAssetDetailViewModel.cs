@@ -732,7 +732,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
                     catch (OperationCanceledException) { }
                     finally { RemoveIsBusy(); }
 
-                    if (taskResult != null && taskResult.Result != null)
+                    if (taskResult != null && taskResult.Status == TaskStatus.RanToCompletion && taskResult.Result != null)
                     {
                         AssetDetail = new FixedAssetsDetailResponseViewModel(NavigationContext, taskResult.Result);
                         // Impairment can be entered only on an asset not already impaired; once
