@@ -394,8 +394,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
         private async Task GetFixedAssetClassList(System.Threading.CancellationToken token)
         {
             List<DataServices.Shared.Contracts.Common.Lookup> result = await VMService.DataService.AccountsServiceCoreAPI.GetFixedAssetClassList(null, token);
-            // When the service returns null, FixedAssetClassList stays unset. Refresh calls Any on
-            // it later, which throws if the record has a class id.
+            // When the service returns null, FixedAssetClassList stays unset. Refresh then skips
+            // selecting the record's class.
             if (result != null)
             {
                 FixedAssetClassList = new SpecialisedObservableCollection<FixedAssetClassWrapper>(NavigationContext, result.Select(x => new FixedAssetClassWrapper(x, NavigationContext)));
@@ -539,7 +539,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
                         }
 
                         // Selecting account class from the list to bind subclass list based on accountclass id
-                        if (!string.IsNullOrWhiteSpace(FixedAssetsHeader.AssetClassId))
+                        if (!string.IsNullOrWhiteSpace(FixedAssetsHeader.AssetClassId) && FixedAssetClassList != null)
                         {
                             // A class id that is not in the list leaves nothing selected, so no
                             // subclass list is fetched.
