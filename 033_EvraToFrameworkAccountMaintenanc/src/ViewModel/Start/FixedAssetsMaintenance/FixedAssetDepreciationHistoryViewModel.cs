@@ -196,6 +196,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
                 catch (OperationCanceledException)
                 {
                 }
+                catch (Exception ex)
+                {
+                    // A failed download or open must not end the application.
+                    System.Diagnostics.Debug.WriteLine(ex);
+                }
                 finally
                 {
                     RemoveIsBusy();
