@@ -311,12 +311,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
                 }
                 else
                 {
-                    // For the register report this keeps only Disposed and Fully_Depreciated; any
-                    // status other than those two is removed. For the disposal report only Active
-                    // and New are removed.
+                    // For the register report Disposed, Fully_Depreciated and Inactive are
+                    // removed. For the disposal report only Active and New are removed.
                     response.RemoveAll(x =>
-                    (x.Identifier != EnumsHelper.GetKeyValue(FixedAssetStatus.Disposed) &&
-                    x.Identifier != EnumsHelper.GetKeyValue(FixedAssetStatus.Fully_Depreciated)) ||
+                    (x.Identifier == EnumsHelper.GetKeyValue(FixedAssetStatus.Disposed) ||
+                    x.Identifier == EnumsHelper.GetKeyValue(FixedAssetStatus.Fully_Depreciated)) ||
                     x.Identifier == EnumsHelper.GetKeyValue(FixedAssetStatus.Inactive));
                 }
 
