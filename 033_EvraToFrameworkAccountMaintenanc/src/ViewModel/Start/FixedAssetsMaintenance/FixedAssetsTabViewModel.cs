@@ -681,13 +681,20 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
             catch (OperationCanceledException)
             {
             }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
             // The path is opened with the shell's default program for its file type. An empty
             // path, including after a cancel, opens nothing.
             if (!string.IsNullOrWhiteSpace(path))
             {
                 System.Diagnostics.Process.Start(path);
             }
-            RemoveIsBusy();
         }
 
         /// <summary>
