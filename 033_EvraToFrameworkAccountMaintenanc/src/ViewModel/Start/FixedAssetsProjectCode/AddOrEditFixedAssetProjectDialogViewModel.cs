@@ -115,7 +115,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsProject
                     }
                     this.AddIsBusy();
                     // If the fetch is cancelled or returns null, FixedAssetProjectDetails stays
-                    // null and the subscription below throws.
+                    // null and the subscription below is skipped.
                     await GetFixedAssetProjectDetail(fapId, cancelToken);
                     this.RemoveIsBusy();
                 }
@@ -130,6 +130,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsProject
                     {
                         AccountingCompanyLookup = new AllEntityAccountingCompanyLookupControlViewModel(NavigationContext, AccountingCompany_SelectionChanged);
                     }
+                }
+                if (FixedAssetProjectDetails == null)
+                {
+                    return;
                 }
                 // Save availability follows every edit to the details.
                 FixedAssetProjectDetails.PropertyChanged += FixedAssetProjectDetailsPropertyChanged;
@@ -188,12 +192,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsProject
                 errors = await this.VMService.DataService.AccountsServiceCoreAPI.SaveFixedAssetProjectDetails(FixedAssetProjectDetails.Entity, token: cancelToken);
             }
             catch (OperationCanceledException) { }
+            catch (Exception ex)
+            {
+                this.VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+            }
             finally
             {
                 this.RemoveIsBusy();
             }
-            // Null errors means the call was cancelled, and the dialog stays open. An empty list
-            // means success.
+            // Null errors means the call was cancelled or failed, and the dialog stays open. An
+            // empty list means success.
             if (errors != null)
             {
                 if (errors.Any())
