@@ -131,6 +131,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsProject
             {
                 FixedAssetProjectRequest = new FixedAssetProjectCodeRequestViewModel(new FixedAssetProjectCodeRequest(), NavigationContext, false);
             }
+            if (FixedAssetProjectList == null)
+            {
+                FixedAssetProjectList = new FixedAssetProjectCollectionViewModel(NavigationContext, RaiseCommandChanges) { IsVessel = IsVessel };
+            }
             FixedAssetProjectList.SetFixedAssetProjectRequest(FixedAssetProjectRequest.Entity);
             FixedAssetProjectList.Refresh();
         }
