@@ -109,6 +109,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FleetMessageMainta
             {
                 RemoveIsBusy();
             }
+            if (FltMsgCollection == null)
+            {
+                return;
+            }
             if (results != null && results.Count > 0)
             {
                 FltMsgCollection.AddRange(results.Select(x => new FleetMaintainerDetailsViewModel(x, NavigationContext, false)).ToList());
@@ -177,8 +181,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FleetMessageMainta
             {
                 if (Validate())
                 {
-                    // Only dirty rows are sent, each as active. If validation fails, nothing is
-                    // added here, but the deletions below are still sent.
+                    // Only dirty rows are sent, each as active. If validation fails, the save
+                    // stops and nothing is sent.
                     var listToBeSaved = FltMsgCollection.Where(item => item.IsDirty).Select(x => new FleetMaintainerSaveDetailsRequest
                     {
                         FMPID = x.FMPId,
@@ -188,6 +192,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FleetMessageMainta
                     }).ToList();
                     listToBeUpdated.AddRange(listToBeSaved);
 
+                }
+                else
+                {
+                    return;
                 }
                 // code to delete fleetmaintainer details which are there in deleted list
                 if (FltMsgCollection.DeletedItem != null && FltMsgCollection.DeletedItem.Any())
@@ -246,8 +254,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FleetMessageMainta
                     VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, "Failed to save fleet message.");
                 }
             }
-            // Reloads in every case, including failure and a null collection, so the grid always
-            // ends up showing the server state.
+            // Reloads in every case except failed validation, including a failed save and a null
+            // collection, so the grid ends up showing the server state.
             Refresh(null);
         }
         // to ensure data is dirty before save
