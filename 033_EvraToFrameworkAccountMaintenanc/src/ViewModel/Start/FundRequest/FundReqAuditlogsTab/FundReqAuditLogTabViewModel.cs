@@ -137,6 +137,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Information, ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
