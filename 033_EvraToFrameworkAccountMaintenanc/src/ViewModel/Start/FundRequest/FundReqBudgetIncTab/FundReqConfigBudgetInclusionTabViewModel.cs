@@ -160,11 +160,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             if (parameter != null && !string.IsNullOrWhiteSpace(parameter.Identifier))
             {
                 _fleetId = parameter.Identifier;
-                // The two loads run in parallel. GetBudgetMenuTree, started from GetChhIdAsync,
+                // The details load runs first. GetBudgetMenuTree, started from GetChhIdAsync,
                 // reads Details and calls Details.Entity.AccountIds in
                 // CheckSelectedItemsAndSubscribe, so it depends on Details being set by the time
                 // it reaches that point.
-                await Task.WhenAll(GetChhIdAsync(parameter.Identifier), GetDetailsAsync(parameter.Identifier));
+                await GetDetailsAsync(parameter.Identifier);
+                await GetChhIdAsync(parameter.Identifier);
             }
             base.Refresh(parameter);
             RaiseCommandChanges();
@@ -408,7 +409,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 {
                     GetOptimizedLogAccounts(item.Children);
                 }
-                if (item.Children.Count > 0 && item.Children.All(x => x.IsSelected))
+                if (item.Children.Count > 0 && item.Children.All(x => x.IsSelected) && _addedAccountList.Intersect(item.Children.Select(child => child.AccountId)).Any())
                 {
                     _addedAccountList.Add(item.AccountId);
                     var except = _addedAccountList.Except(item.Children.Select(child => child.AccountId)).ToList();
@@ -523,7 +524,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             _addedAccountList = _addedAccountList.Distinct().ToList();
             _removedAccountList = _removedAccountList.Distinct().ToList();
             // This must run after the de-duplication and before ToBeLoggedAccounts is built. A
-            // parent whose children are all selected replaces those children in the added list. A
+            // parent whose children are all selected, where at least one of them was added,
+            // replaces those children in the added list. A
             // parent whose children are all deselected, where at least one of them was removed, is
             // added to the removed list. If every child is in the removed list, the parent also
             // replaces them there.
@@ -547,13 +549,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 RemoveIsBusy();
             }
 
-            // The dirty state is cleared whether or not the save succeeded or was cancelled. The
-            // success alert and the message are sent only when the service reports success.
-            ClearIsDirty(); // this will fire command update event
-            NavigationContext.ClearIsDirty();
-
+            // The dirty state is cleared, the success alert shown and the message sent only when
+            // the service reports success.
             if (result != null && result.OperationSuccess)
             {
+                ClearIsDirty(); // this will fire command update event
+                NavigationContext.ClearIsDirty();
                 VMService.DialogService.AlertOnUI(MessageType.Information, "Budget inclusion details saved successfully");
                 // Other screens registered for this token are told to reload. The payload is an
                 // empty string; the token is what carries the meaning.
