@@ -311,6 +311,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             // The level list is created before base initialisation, so it exists before anything
             // the base triggers runs.
             LevelDetails = new SpecialisedObservableCollection<FNAttributeLookupCodeDetails>(NavigationContext);
+            GetLevelDetails(CancellationToken.None);
 
             base.Initialise();
         }
@@ -939,9 +940,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                     bool result = await SaveDetailsAsync(_fleetId, contacts);
                     if (result)
                     {
-                        // On success the dirty flags are cleared, but the data is not reloaded.
-                        // The snapshots are not retaken here either, so they still hold the rows
-                        // from the last load.
+                        // On success the dirty flags are cleared here without a reload. The token
+                        // sent below has the detail pane refresh the selected tab, and that reload
+                        // retakes the snapshots from the saved rows.
                         ClearDirtyWithoutRefresh();
                         VMService.DialogService.AlertOnUI(MessageType.Success, "Contacts saved successfully.");
                         // An empty string is sent on this token so other listeners registered for
