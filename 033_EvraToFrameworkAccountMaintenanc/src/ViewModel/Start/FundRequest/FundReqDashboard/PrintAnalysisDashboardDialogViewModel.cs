@@ -41,12 +41,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 {
                     if (value.HasValue)
                     {
-                        // Writes the backing field directly so that ToDate is not snapped again
-                        // and its setter does not cascade back here; a null ToDate compares false
+                        // Writes the backing field directly, as the end of the same month, so that
+                        // the ToDate setter does not cascade back here; a null ToDate compares false
                         // and is left alone.
                         if (value > ToDate)
                         {
-                            _toDate = value.Value;
+                            _toDate = new DateTime(value.Value.Year, value.Value.Month, DateTime.DaysInMonth(value.Value.Year, value.Value.Month));
                             RaisePropertyChanged(() => ToDate);
                         }
                     }
@@ -69,12 +69,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 {
                     if (value.HasValue)
                     {
-                        // Pulls FromDate down to the end-of-month value, writing the field
+                        // Pulls FromDate down to the first of the same month, writing the field
                         // directly to avoid re-entering the FromDate setter; the change is raised
                         // by hand so the view updates.
                         if (value < FromDate)
                         {
-                            _fromDate = value;
+                            _fromDate = new DateTime(value.Value.Year, value.Value.Month, 1);
                             RaisePropertyChanged(() => FromDate);
                         }
                     }
@@ -121,7 +121,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 if (sp.ContainsKey("FromDate"))
                 {
                     // FromDate is applied before ToDate, so a passed ToDate earlier than FromDate
-                    // pulls FromDate down to it.
+                    // pulls FromDate down to the start of its month.
                     FromDate = Convert.ToDateTime(sp["FromDate"]);
                 }
                 if (sp.ContainsKey("ToDate"))
