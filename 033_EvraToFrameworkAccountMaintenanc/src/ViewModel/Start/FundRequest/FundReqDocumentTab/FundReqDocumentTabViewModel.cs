@@ -132,9 +132,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
 
         private void RefreshTab(string frdId)
         {
-            // Parameter is read without a null check, so a message arriving before the first
-            // Refresh would throw here.
-            if(frdId== Parameter.FundReqId)
+            // A message arriving before the first Refresh has set Parameter is ignored.
+            if(Parameter != null && frdId== Parameter.FundReqId)
             {
                 Refresh(Parameter);
             }
