@@ -117,16 +117,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
 
             _addedAccountList = new List<string>();
             _removedAccountList = new List<string>();
-            // The chart id lookup then loads the tree and the exclusion details load, and both run
-            // without being awaited. Task.WhenAll here does not wait either, because its result is
-            // thrown away. The tree code reads Details, so it relies on the details arriving
-            // first.
+            // The exclusion details load first, and the chart id lookup then loads the tree; neither
+            // is awaited here. Task.WhenAll does not wait either, because its result is thrown
+            // away. The tree code reads Details, so the lookup starts only once the details have
+            // arrived.
             if (parameter != null && !string.IsNullOrWhiteSpace(parameter.Identifier))
             {
                 _fleetId = parameter.Identifier;
-                var taskGetChh = GetChhIdAsync(parameter.Identifier);
-                Task.WhenAll(taskGetChh);
                 var taskds = GetDetailsAsync(parameter.Identifier);
+                var taskGetChh = GetChhIdAfterDetailsAsync(taskds, parameter.Identifier);
+                Task.WhenAll(taskGetChh);
             }
             RemoveIsDirty();
             base.Refresh(parameter);
@@ -493,12 +493,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             {
                 RemoveIsBusy();
             }
-            // Dirty state is cleared whether the call succeeded, failed or was cancelled. Only the
-            // success message and the broadcast depend on the result.
-            ClearIsDirty();
-            NavigationContext.ClearIsDirty();
+            // Dirty state is cleared only when the call succeeded, together with the success
+            // message and the broadcast.
             if (result != null && result.OperationSuccess)
             {
+                ClearIsDirty();
+                NavigationContext.ClearIsDirty();
                 VMService.DialogService.AlertOnUI(Common.Model.MessageType.Success, "Exclusion details saved successfully");
                 Messenger.Default.Send<string>(string.Empty, "FundReuqestConfigToken");
             }
@@ -573,6 +573,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 item.IsVisible = true;
                 item.IsExpanded = false;
             }
+        }
+
+        private async Task GetChhIdAfterDetailsAsync(Task detailsTask, string fltId)
+        {
+            await detailsTask;
+            await GetChhIdAsync(fltId);
         }
 
         private async Task GetChhIdAsync(string fltId)
