@@ -314,6 +314,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 }
                 catch (OperationCanceledException)
                 { } //user requests cancellation, no action needed
+                catch (Exception)
+                {
+                    SelectedRecipientDetails = null;
+                }
                 finally
                 {
                     RemoveIsBusy();
@@ -360,16 +364,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                         MemoTypeList = new SpecialisedObservableCollection<FundReqMemoType>(finalresult.Where(x => x.FntId == MemoNoteTypeEnum.Reply.GetKeyValue()));
                         // The backing field is set directly to avoid the setter's dirty marking,
                         // so a freshly opened dialog is not treated as edited. If the filtered
-                        // list is empty, FirstOrDefault returns null and the next line throws.
+                        // list is empty, FirstOrDefault returns null and no type is preselected.
                         _selectedMemoNoteType = MemoTypeList.FirstOrDefault();
-                        Entity.MemoNoteTypeId = _selectedMemoNoteType.FntId;
+                        Entity.MemoNoteTypeId = _selectedMemoNoteType?.FntId;
                         RaisePropertyChanged(() => SelectedMemoNoteType);
                     }
                     else
                     {
                         MemoTypeList = new SpecialisedObservableCollection<FundReqMemoType>(finalresult.Where(x => x.FntId != MemoNoteTypeEnum.Reply.GetKeyValue()));
                         _selectedMemoNoteType = MemoTypeList.FirstOrDefault();
-                        Entity.MemoNoteTypeId = _selectedMemoNoteType.FntId;
+                        Entity.MemoNoteTypeId = _selectedMemoNoteType?.FntId;
                         RaisePropertyChanged(() => SelectedMemoNoteType);
                     }
                 }
