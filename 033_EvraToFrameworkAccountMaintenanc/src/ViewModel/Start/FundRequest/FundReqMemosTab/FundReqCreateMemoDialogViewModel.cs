@@ -121,10 +121,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                         // the request being sent.
                         emailParams.CcRecipients = _createMemo.ToCCRecipients.ToList();
                     }
-                    // SelectedRecipientDetails must not be null here. Validation catches an
+                    // SelectedRecipientDetails may be null here. Validation catches an
                     // Individual recipient with no picked user, but the recipient lookup can still
                     // leave the details null.
-                    if (!string.IsNullOrWhiteSpace(_createMemo.SelectedRecipientDetails.UserEmail))
+                    if (!string.IsNullOrWhiteSpace(_createMemo.SelectedRecipientDetails?.UserEmail))
                     {
                         emailParams.Recipients.Add(_createMemo.SelectedRecipientDetails.UserEmail);
                     }
@@ -132,6 +132,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                     // null. Text made only of spaces passes validation and is saved empty.
                     _createMemo.Entity.Message = _createMemo.Entity.Message.Trim();
                     _createMemo.Entity.Title = _createMemo.Entity.Title.Trim();
+                    var result = false;
                     AddIsBusy();
                     try
                     {
@@ -142,12 +143,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                             RepliedToMemoId = _createMemo.RepliedToMemoId
                         };
 
-                        var result = false;
                         result = await VMService.DataService.SSFinanceAPI.SaveFundReqMemo(request,
                             CreateCurrentCancelationToken());
                         if (result)
                         {
-                            if (string.IsNullOrEmpty(_createMemo.SelectedRecipientDetails.UserEmail))
+                            if (string.IsNullOrEmpty(_createMemo.SelectedRecipientDetails?.UserEmail))
                             {
                                 VMService.DialogService.Alert("The memo has been recorded but not sent by mail {0}.");
                             }
@@ -169,9 +169,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                         RemoveIsBusy();
                     }
 
-                    // Runs after success, failure or cancellation alike, so the dialog closes
-                    // whatever the outcome.
-                    CloseAfterSave();
+                    // Closes the dialog only after a successful save.
+                    if (result)
+                        CloseAfterSave();
                 }
             }
 
