@@ -64,7 +64,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             {
                 _onMemoCollectionChanged();
             }
-            if (SelectedItem != null)
+            if (SelectedItem != null || _replyCommand != null)
             {
                 if (ReplyCommand != null)
                 {
@@ -154,9 +154,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 
         private bool CanReplyMemo()
         {
-            // Reply is offered only for resolved memos. Resolved is read with .Value, so a memo
-            // whose Resolved has no value throws here.
-            return (base.SelectedItem != null && base.SelectedItem.Entity.Resolved.Value);
+            // Reply is offered only for resolved memos. A memo whose Resolved has no value is
+            // treated as not resolved.
+            return (base.SelectedItem != null && base.SelectedItem.Entity.Resolved == true);
         }
 
         private void ReplyMemo()
@@ -175,6 +175,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
         /// </summary>
         private async void Print()
         {
+            var selectedItem = SelectedItem;
             AddIsBusy();
             ReleaseCurrentCancelationToken();
             CancellationToken token = CreateCurrentCancelationToken();
@@ -202,7 +203,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 {
                     if (p.ParameterName.Contains("@memo_Id"))
                     {
-                        p.ValueToSet = new List<object>() { SelectedItem.MemoId };
+                        p.ValueToSet = new List<object>() { selectedItem.MemoId };
                     }
                 }
 
