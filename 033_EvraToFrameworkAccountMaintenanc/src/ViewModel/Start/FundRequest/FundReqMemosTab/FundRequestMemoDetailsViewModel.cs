@@ -63,9 +63,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             catch (OperationCanceledException)
             {
                 /// Ignore OperationCanceledExceptions. 
+            }
+            finally
+            {
                 RemoveIsBusy();
             }
-            RemoveIsBusy();
         }
 
         /// <summary>
