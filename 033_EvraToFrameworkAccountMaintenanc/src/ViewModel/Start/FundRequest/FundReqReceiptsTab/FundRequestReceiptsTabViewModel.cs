@@ -138,6 +138,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Information, "Unable to load fund request receipts. " + ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
