@@ -759,9 +759,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                             };
 
                     string fileExtension = System.IO.Path.GetExtension(openFileDialog.FileName);
-                    // The extension match is case-sensitive against the list. For example, ".jpg"
-                    // passes, while ".JPG" is rejected as an invalid file.
-                    if (fileExtensions.Any(s => s.Equals("*" + fileExtension)))
+                    // The extension match ignores case. For example, both ".jpg" and ".JPG" pass.
+                    if (fileExtensions.Any(s => s.Equals("*" + fileExtension, StringComparison.OrdinalIgnoreCase)))
                     {
                         var fileInfo = new FileInfo(openFileDialog.FileName);
                         long FileSize = fileInfo.Length;//Gets the size of the file.
@@ -1271,7 +1270,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 catch (OperationCanceledException)
                 {
                 }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 // A cancelled or null result keeps the empty list set in InitialiseAsync.
                 if (result != null)
@@ -1617,12 +1619,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                                 }
                             }
                             result = await VMService.DataService.SSFinanceAPI.SaveFundReqConfigSettings(fundReqConfigSettingRequest, GetCurrentCancellationToken());
-                            // Logos are uploaded only after the settings call has returned. A new
+                            // Logos are uploaded only after the settings call has succeeded. A new
                             // logo's request carries the fleet id and sequence, and an existing
                             // one reuses its FrlId, which came from the settings loaded earlier.
                             // Both slots upload in parallel because they touch separate files and
                             // fields.
-                            await Task.WhenAll(SaveLogo(1), SaveLogo(2));                        
+                            if (result != null && result.OperationSuccess == true)
+                            {
+                                await Task.WhenAll(SaveLogo(1), SaveLogo(2));
+                            }
                         }
                         catch (OperationCanceledException)
                         {
@@ -1632,15 +1637,23 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                             RemoveIsBusy();
                         }
 
-                        // The dirty flag is cleared even when the save was cancelled or failed.
-                        // The user then has no Save button until they edit again.
-                        Details.ClearIsDirty();
+                        // The dirty flag is cleared only after a successful save, so a cancelled
+                        // or failed save can be retried.
+                        if (result != null && result.OperationSuccess != true)
+                        {
+                            VMService.DialogService.AlertOnUI(MessageType.Warning, "Failed to save setting details.");
+                        }
                         if (result != null)
                         {
                             
                             if (result.OperationSuccess == true)
                             {
                                 VMService.DialogService.AlertOnUI(MessageType.Success, "Setting details saved successfully");
+                                Details.ClearIsDirty();
+                                _uploadedLogo1 = false;
+                                _uploadedLogo2 = false;
+                                _removedLogo1 = false;
+                                _removedLogo2 = false;
                                 // Other views subscribe to this token to reload after a successful
                                 // save. The empty payload carries no data; only the token matters.
                                 Messenger.Default.Send<string>(string.Empty, "FundReuqestConfigToken");
