@@ -362,9 +362,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest
         {
             if (Items != null && Items.Any())
             {
-                if (!string.IsNullOrEmpty(FleetId) && Items.Any(x => !string.IsNullOrWhiteSpace(FleetId)))
+                if (!string.IsNullOrEmpty(FleetId) && Items.Any(x => x.Identifier == FleetId))
                 {
-                    SelectedItem = Items.FirstOrDefault(x => !string.IsNullOrWhiteSpace(FleetId));
+                    SelectedItem = Items.FirstOrDefault(x => x.Identifier == FleetId);
                 }
                 else if (Items != null && Items.Any(x => !string.IsNullOrWhiteSpace(x.Identifier)))
                 {
@@ -427,8 +427,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest
 
         /// <summary>
         /// Fire-and-forget. The task is not awaited, so the caller continues at once. SelectedItem
-        /// is set later when validation completes, and any fault other than cancellation goes
-        /// unobserved.
+        /// is set later when validation completes. A failed call alerts and clears the selection.
         /// </summary>
         private void GetFundReqValidationMessage(string fleetId, string fleetName)
         {
@@ -452,6 +451,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest
             };
 
             FRValidationResponse validationError = null;
+            bool validationFailed = false;
             AddIsBusy();
 
             try
@@ -461,12 +461,21 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                validationFailed = true;
+                VMService.DialogService.Alert(ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
                 // The result is handled in finally so the busy count is released first, and a
                 // cancelled request still falls through to a plain selection.
-                if (validationError != null && !string.IsNullOrEmpty(validationError.ValidationMessage))
+                if (validationFailed)
+                {
+                    SelectedItem = null;
+                }
+                else if (validationError != null && !string.IsNullOrEmpty(validationError.ValidationMessage))
                 {
                     // ValidationType is compared against the enum's key value, not the enum
                     // itself.
