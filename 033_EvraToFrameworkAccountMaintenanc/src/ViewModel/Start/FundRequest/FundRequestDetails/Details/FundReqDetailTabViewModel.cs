@@ -377,10 +377,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 }
 
 
-                // Unlike the budget, balance and bank lists, this one has no null guard, so it
-                // relies on the extraordinary-items fetch having filled _extraOdrDetails; a
-                // cancelled or empty fetch leaves it null and Where throws.
-                var extraOdrList = _extraOdrDetails.Where(x => x.FrmId == item.FrmId).ToList();
+                // Like the other lists, a cancelled or empty extraordinary-items fetch leaves
+                // _extraOdrDetails null, and the vessel then gets an empty list.
+                var extraOdrList = _extraOdrDetails != null ? _extraOdrDetails.Where(x => x.FrmId == item.FrmId).ToList() : new List<FundReqNOIDetails>();
                 FunReqDetailsWrapperViewModel viewModel = new FunReqDetailsWrapperViewModel(NavigationContext, item, budgetList,
                                                                                                  balancevList, extraOdrList, bankList, RaiseCommandChanges, _isFrdIsNOI,HeaderStartDate);
                 Details.Add(viewModel);
@@ -589,9 +588,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                     this.VMService.DialogService.AlertOnUI(MessageType.Error, "Fund Request detail save failed.");
                 }
 
-                // Cancel runs after success and failure alike, which clears dirty state and
-                // reloads from the server, so unsaved edits are dropped either way.
-                Cancel();
+                // Cancel runs only after a successful save, which clears dirty state and
+                // reloads from the server. After a failure the unsaved edits are kept.
+                if (response != null)
+                    Cancel();
             }
             else
             {
