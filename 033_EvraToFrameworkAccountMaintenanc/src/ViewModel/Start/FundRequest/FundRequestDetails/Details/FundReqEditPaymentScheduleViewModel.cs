@@ -236,8 +236,13 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                     // shows no success message and does not notify the audit log.
                     result = await VMService.DataService.SSFinanceAPI.SaveFundReqPaymentSchedules(request, token);
                 }
+                catch (OperationCanceledException)
+                {
+                }
                 catch (Exception)
                 {
+                    VMService.DialogService.AlertOnUI(MessageType.ERROR, "Failed to save schedule payment details.");
+                    return;
                 }
                 finally
                 {
@@ -254,9 +259,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                     Messenger.Default.Send(ID, "FundReqAuditLogToken");
                 }
 
-                // The dialog closes whether or not the save succeeded, including when the call
-                // threw; only a true result sets _isSuccess, which decides whether the caller's
-                // callback runs on close.
+                // The dialog closes whether or not the save succeeded, except when the call
+                // failed with an error other than cancellation; only a true result sets
+                // _isSuccess, which decides whether the caller's callback runs on close.
                 CloseAfterSave();
             }
         }
