@@ -82,7 +82,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             // is never null past this point.
             if (!_isPaymentAdd && activateParameters != null)
             {
-                SavePayment = new FunReqDetRecPaymentDetailsViewModel(await AssignFields(), NavigationContext, false);
+                var details = await AssignFields();
+                if (details != null)
+                    SavePayment = new FunReqDetRecPaymentDetailsViewModel(details, NavigationContext, false);
             }
 			
             if (_savePayment == null)
