@@ -224,8 +224,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
         }
 
         /// <summary>
-        /// async void: exceptions other than cancellation inside MoveToStage are not caught here.
-        /// The dialog closes whether or not the stage change succeeded.
+        /// async void: exceptions from MoveToStage are caught here and reported.
+        /// The dialog closes only when the stage change succeeded and cleared the dirty state.
         /// </summary>
         private async void Save()
         {
@@ -247,11 +247,23 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                     ReceivedOn = x.ReceivedOn
                 }));
 
-                await MoveToStage(FundRequestStatusType.SubmittedToClient, _selectedItem, SubmitToClientDetails.Entity);
+                try
+                {
+                    await MoveToStage(FundRequestStatusType.SubmittedToClient, _selectedItem, SubmitToClientDetails.Entity);
+                }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Failed to submit fund request to client.");
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
-                RemoveIsBusy();
-
-                CloseAfterSave();
+                if (!NavigationContext.IsDirty)
+                {
+                    CloseAfterSave();
+                }
             }
         }
 
@@ -289,6 +301,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 AddIsBusy();
 
                 result = await VMService.DataService.SSFinanceAPI.SetFundReqDetailStatus(request, CreateCurrentCancelationToken());
+                if (!result)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Failed to submit fund request to client.");
+                }
                 if (result && statusType == FundRequestStatusType.SubmittedToClient)
                 {
                     await UploadFundReqReportOnCloud(selectedItem);
