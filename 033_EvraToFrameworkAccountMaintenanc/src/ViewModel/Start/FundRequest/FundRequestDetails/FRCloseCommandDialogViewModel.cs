@@ -284,7 +284,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
         }
         private async Task GetGlobalSettingsAsync()
         {
-            Common.Model.GlobalSettings.GlobalSettings result = new Common.Model.GlobalSettings.GlobalSettings();
+            Common.Model.GlobalSettings.GlobalSettings result = null;
             AddIsBusy();
             try
             {
@@ -319,8 +319,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             {
                 FrdId = _fundRequestId,
                 FleetId = _fleetId,
-                FromDate = _startDate.Value.Date,
-                ToDate = _endDate.Value.Date
+                FromDate = _startDate?.Date,
+                ToDate = _endDate?.Date
             };
 
             AddIsBusy();
