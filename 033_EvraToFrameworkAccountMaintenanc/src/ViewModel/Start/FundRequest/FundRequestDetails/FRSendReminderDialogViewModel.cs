@@ -478,9 +478,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
 
 		private async Task SendAsync()
 		{
+			var toList = ToRecipients.ToList();
+			if (!string.IsNullOrWhiteSpace(ToSearchText) && !toList.Contains(ToSearchText.Trim()))
+				toList.Add(ToSearchText.Trim());
 			FundReminderEmailRequest request = new FundReminderEmailRequest
 			{
-				Recipients = ToRecipients.ToList(),
+				Recipients = toList,
 				CcRecipients = CcRecipients.ToList(),
 				Subject = Subject,
 				Message = EmailBody,
