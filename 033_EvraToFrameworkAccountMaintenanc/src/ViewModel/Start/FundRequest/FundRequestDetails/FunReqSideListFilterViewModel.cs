@@ -185,13 +185,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             // checked items are read here.
             if (FundRequestFleetTree != null && FundRequestFleetTree.SelectedItem != null)
             {
-                // When the last fleet check returned any non-null message, even an empty one, the
-                // filter goes out with no fleet id but still carries the fleet's display name. The
-                // response is kept from the previous check, so it applies until the next check
-                // replaces it.
+                // When the last fleet check returned a non-blank message, the filter goes out with
+                // no fleet id but still carries the fleet's display name. The response is kept
+                // from the previous check, so it applies until the next check replaces it.
                 FundReqPeriodListRequest filter = new FundReqPeriodListRequest
                 {
-                    FleetId = fundReqValidationResp?.ValidationMsg != null ? null : FundRequestFleetTree.SelectedItem.Identifier,
+                    FleetId = !string.IsNullOrWhiteSpace(fundReqValidationResp?.ValidationMsg) ? null : FundRequestFleetTree.SelectedItem.Identifier,
                     StausList = _statuses.Items.OfType<MenuItemCheckbox<FNAttributeLookupCodeDetails>>().Where(x => x.IsChecked).Select(x => x.Entity.FlnId).ToList(),
                     FundReqList = _fRStatuses.Items.OfType<MenuItemCheckbox<FNAttributeLookupCodeDetails>>().Where(x => x.IsChecked).Select(x => x.Entity.FlnId).ToList(),
                     FrdStartDate = StartDate,
@@ -479,8 +478,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
         }
         private void GetFundReqValidationMessage(UserMenuItem obj)
         {
-            // The task is discarded. Faults other than cancellation are not observed here, and the
-            // busy count is still released by the finally block.
+            // The task is discarded; its faults are caught and shown inside it, and the busy count
+            // is released by its finally block.
             _=GetFundReqValidationMessageasync(obj);
 
         }
@@ -515,6 +514,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 {
 
 
+                }
+                catch (Exception ex)
+                {
+                    fundReqValidationResp = null;
+                    VMService.DialogService.Alert(ex.Message);
                 }
                 finally
                 {
