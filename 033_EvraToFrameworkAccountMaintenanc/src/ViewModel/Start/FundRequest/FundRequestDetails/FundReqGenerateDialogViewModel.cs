@@ -268,15 +268,18 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 {
                     if (_configDetails.FnReqFreq == "M")
                     {
+                        var nextMonth = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1);
+                        var nextMonthDays = DateTime.DaysInMonth(nextMonth.Year, nextMonth.Month);
                         // Both days must be set and non-zero, since day 0 cannot build a DateTime;
                         // otherwise the whole-month default is used.
-                        if ((_configDetails.StartPeriod ?? 0) != 0 && (_configDetails.EndPeriod ?? 0) != 0)
+                        if ((_configDetails.StartPeriod ?? 0) != 0 && (_configDetails.EndPeriod ?? 0) != 0
+                            && _configDetails.StartPeriod <= nextMonthDays && _configDetails.EndPeriod <= nextMonthDays)
                         {
                             // Next month's period from the configured start day, e.g. today
-                            // 2024-01-20 and StartPeriod 5 gives From 2024-02-05. The DateTime
-                            // constructor throws if the start or end day does not exist in that
-                            // month, e.g. 31 in a 30-day month.
-                            FromDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, (int)_configDetails.StartPeriod.Value).AddMonths(1);
+                            // 2024-01-20 and StartPeriod 5 gives From 2024-02-05. If the start or
+                            // end day does not exist in that month, e.g. 31 in a 30-day month, the
+                            // whole-month default is used.
+                            FromDate = new DateTime(nextMonth.Year, nextMonth.Month, (int)_configDetails.StartPeriod.Value);
                             ToDate = new DateTime(FromDate.Value.Year, FromDate.Value.Month, (int)_configDetails.EndPeriod.Value);
                         }
                         else
@@ -445,8 +448,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             {
                 // With neither kind selected the type id stays null, which marks a standard
                 // request and is what lets the owners and intervessel dates through below. The
-                // field is never reset, so a kind chosen in an earlier attempt in the same dialog
-                // still applies.
+                // field is reset on each attempt, so only the kind selected now applies.
+                this._fundRequestTypeId = null;
                 if (IsNOIItems)
                     this._fundRequestTypeId = EnumsHelper.GetKeyValue<FundRequestTypes>(FundRequestTypes.NOI);
 
@@ -460,7 +463,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                     ToDate = ToDate.Value.Date,
                     IsFRConfig = false,
                     // To avoid GMT conversion.
-                    AsAtDate = new DateTime(_asAtDate.Value.Date.Ticks, DateTimeKind.Unspecified),
+                    AsAtDate = new DateTime((_asAtDate ?? _initialAsAtDate).Date.Ticks, DateTimeKind.Unspecified),
                     FRTypeId = this._fundRequestTypeId,
                     FRReference = this.FRReference,
                     OwnersAsAtDate = this.IsOwnerAccId && this._fundRequestTypeId == null ? OwnersAsAtDate : null,
