@@ -1223,8 +1223,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             FundReqPeriodDetailsWrapperViewModel FundRequestDetails = this.Parameter as FundReqPeriodDetailsWrapperViewModel;
 
             // The type id is set only for NOI or budget requests. For a standard request, the
-            // field keeps the value left by any earlier regenerate on this instance, or null if
-            // there was none.
+            // field is null.
+            _fundRequestTypeId = null;
             if (_isFrdNOI)
                 _fundRequestTypeId = FundRequestTypes.FrdNOI.GetKeyValue();
             if (_isFrdBudget)
