@@ -105,8 +105,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
 
                     // Selects every authorisation status and every request type, so the list
                     // opened by navigation is not filtered by either.
-                    _paramFunReq.StausList = _statusList.Select(x => x.FlnId).ToList();
-                    _paramFunReq.FundReqList = _fRStatusList.Select(x => x.FlnId).ToList();
+                    _paramFunReq.StausList = _statusList?.Select(x => x.FlnId).ToList() ?? _paramFunReq.StausList;
+                    _paramFunReq.FundReqList = _fRStatusList?.Select(x => x.FlnId).ToList() ?? _paramFunReq.FundReqList;
 
                     if (SideList != null && SideList.FundRequestFleetTree != null)
                     {
@@ -258,7 +258,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
         {
             // Only a single fleet can have a request generated; a selected tree node with children
             // is an office or group.
-            if (!string.IsNullOrEmpty(this.FleetId) && !string.IsNullOrEmpty(this.FleetName) && !SideList.FundRequestFleetTree.SelectedItem.HasChildren)
+            if (!string.IsNullOrEmpty(this.FleetId) && !string.IsNullOrEmpty(this.FleetName) && SideList?.FundRequestFleetTree?.SelectedItem?.HasChildren != true)
             {
                 this.VMService.ModuleNavigationService.AccountMaintenance
                               .NavigateGenerateFundReqDialog(this.NavigationContext, this.FleetId, this.FleetName);
