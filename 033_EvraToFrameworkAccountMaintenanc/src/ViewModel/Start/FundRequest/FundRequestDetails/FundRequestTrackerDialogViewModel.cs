@@ -154,9 +154,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
             {
                 this.FundReceivedDetails = new SpecialisedObservableCollection<FundReqVesselDetailsViewModel>(this.NavigationContext);
             }
-            // Each vessel's FundReceived is read with .Value, so every row is expected to have a
-            // value before the collection is built.
-            if (result != null && result.Any() && result.Any(x => x.FundReceived.Value > 0))
+            // A vessel with no FundReceived value does not count as a positive received amount.
+            if (result != null && result.Any() && result.Any(x => x.FundReceived > 0))
             {
 
                 this.FundReceivedDetails.AddRange(result.OrderBy(y => y.CoyId)
@@ -167,13 +166,13 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 foreach (var item in this.FundReceivedDetails.Where(x =>
                 x.FundAmount.HasValue))
                 {
-                    item.TotalPendingAmt = item.FundAmount - item.FundReceived;
+                    item.TotalPendingAmt = item.FundAmount - (item.FundReceived ?? 0);
                     totalRequested = totalRequested + item.FundAmount;
-                    // FundAmount - TotalPendingAmt equals FundReceived. A null FundReceived makes
-                    // the pending amount null, and the running total then stays null.
+                    // FundAmount - TotalPendingAmt equals FundReceived. A null FundReceived counts
+                    // as zero, so the running total stays a number.
                     totalReceived = totalReceived + (item.FundAmount - item.TotalPendingAmt);
                 }
-                percetange = ((totalReceived / totalRequested) * percentageOfNumbers);
+                percetange = totalRequested == 0 ? 0 : ((totalReceived / totalRequested) * percentageOfNumbers);
                 // Finds the "Submit to client" step by exact message text. If none matches,
                 // IndexOf(null) returns -1, so the new step is inserted at position 0, the top of
                 // the list.
