@@ -342,7 +342,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.NOIDas
                     GetFRVesselsByFrdIdRequest request = new GetFRVesselsByFrdIdRequest
                     {
                         FrdId = _frdId,
-                        IsExcluded = false
+                        IsExcluded = isExcluded
                     };
                     result = await VMService.DataService.SSFinanceAPI.GetFRVesselsByFrdId(request, token);
                 }
