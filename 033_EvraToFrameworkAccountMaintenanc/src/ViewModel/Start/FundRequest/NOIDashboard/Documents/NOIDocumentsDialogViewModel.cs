@@ -113,7 +113,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.NOIDas
             {
                 // Unlike the collection view model, this class fetches the extensions on every
                 // refresh.
-                _cloudEntityExtensionDetails = await VMService.DataService.SolmeLixDocumentServiceAPI.GetAllowedExtension("GLAS00000201", null, token);
+                CloudEntityExtensionDetails = await VMService.DataService.SolmeLixDocumentServiceAPI.GetAllowedExtension("GLAS00000201", null, token);
             }
             catch (System.OperationCanceledException)
             {
