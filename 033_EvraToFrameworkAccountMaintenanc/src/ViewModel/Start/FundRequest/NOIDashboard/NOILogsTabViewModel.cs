@@ -123,6 +123,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.NOIDas
             {
 
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Information, ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
