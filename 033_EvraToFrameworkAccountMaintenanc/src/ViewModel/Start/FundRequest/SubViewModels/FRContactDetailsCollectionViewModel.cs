@@ -81,9 +81,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.SubVie
                 return true;
             }
 
-            // An item that fails its own validation is still accepted here, so only the duplicate
-            // name check can block a commit.
-            return true;
+            // An item that fails its own validation is rejected here.
+            return false;
         }
 
 
