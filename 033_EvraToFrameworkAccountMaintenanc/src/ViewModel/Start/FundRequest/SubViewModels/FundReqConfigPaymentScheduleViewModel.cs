@@ -142,8 +142,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.SubVie
                     RemoveIsBusy();
                 }
 
-                // This runs even when the save was cancelled or returned false, because HasSaved
-                // is never checked.
+                // Nothing below runs when the save was cancelled or returned false.
+                if (!HasSaved)
+                    return;
                 this.NavigationContext.ParentNavigationContext.ClearIsDirty();
                 CloseAfterSave();
                 // Other screens listening on this token are told the configuration changed; the
