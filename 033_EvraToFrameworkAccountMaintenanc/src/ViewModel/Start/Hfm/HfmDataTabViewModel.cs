@@ -174,7 +174,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Hfm
                         reportRequest.ReportFormat = ReportExportTypes.Excel;
                     }
                     catch (OperationCanceledException)
-                    { }
+                    { reportRequest = null; }
                     finally
                     {
                         RemoveIsBusy();
