@@ -325,12 +325,13 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Hfm
                 {
                     reportRequest = new ReportLight();
                     // The report definition is replaced by the fetched one; if the fetch is
-                    // cancelled, the empty ReportLight created above is still used.
+                    // cancelled, the export stops here.
                     reportRequest = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(EnumsHelper.GetKeyValue(ReportMaster.Hfm_ChartMaster), token);
                     reportRequest.ReportFormat = ReportExportTypes.XLSIntermediateFormat;
                 }
                 catch (OperationCanceledException)
                 {
+                    return;
                 }
                 finally
                 {
