@@ -325,7 +325,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.InterCompanySettle
         private async Task ExportAsync(Resource.Controls.VGridView dataGrid)
         {
 
-            string fileName = string.Format("InterCompanyBalance_{0}-{1}-{2}", DateTime.Now.ToShortDateString(),  DateTime.Now.Hour,  DateTime.Now.Minute,  DateTime.Now.Second);
+            string fileName = string.Format("InterCompanyBalance_{0}-{1}-{2}-{3}", DateTime.Now.ToShortDateString(),  DateTime.Now.Hour,  DateTime.Now.Minute,  DateTime.Now.Second);
 
             //Header creation Export view
             var header = string.Concat(string.Format("INTER COMPMANY BALANCE \n  Company Name -    {0}    Cut-Off Date -   {1}", (InterCompanySeletedItem != null ? (InterCompanySeletedItem.AccountingCompanyId + " - " + InterCompanySeletedItem.AccountingCompanyName) : ""), (_cutOffDate.HasValue ? _cutOffDate.Value.Date.ToString("dd MMM yyyy") : "")));
