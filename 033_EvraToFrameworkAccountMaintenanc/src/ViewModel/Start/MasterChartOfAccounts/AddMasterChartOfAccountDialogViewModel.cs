@@ -219,9 +219,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccou
                     {
                         // The preview is copied from the header before CleanupChartHeader nulls
                         // it.
+                        var isNewChart = String.IsNullOrWhiteSpace(this.ChartHeader.CmhId);
                         var newSavedEntityModel = new EvraTo.DataServices.Shared.Contracts.Accounts.MasterChartPreview
                         {
-                            ChartHeaderId = this.ChartHeader.CmhId,
+                            ChartHeaderId = result.Result.CmhId,
                             ChartDescription = this.ChartHeader.ChartDescription,
                             CoyType = this.ChartHeader.AccountingCompanyType,
                             ChartDeleted = this.ChartHeader.IsDeleted ?? false,
@@ -231,8 +232,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccou
                         this.CleanupChartHeader();
                         this.VMService.DialogService.AlertOnUI(MessageType.Success, "Master Chart saved successfully.");
                         // The header's CmhId is empty for a new chart and set only in edit mode,
-                        // which picks Add or Edit; the returned CmhId is not used here.
-                        if (String.IsNullOrWhiteSpace(newSavedEntityModel.ChartHeaderId))
+                        // which picks Add or Edit; the preview carries the returned CmhId.
+                        if (isNewChart)
                         {
                             //New Added
                             Messenger.Default.Send(new EntityChangedMessage<MasterChartPreviewViewModel>(new MasterChartPreviewViewModel(newSavedEntityModel, this.NavigationContext), ChangeTypes.Add, this.NavigationContext.ID));
