@@ -469,7 +469,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccou
                     Title = Title + ((ChartAccountDetail.CmdLevel.HasValue == true && ChartAccountDetail.CmdLevel.Value == 0) ? "Root" : _accountType.Value.GetDescription());
                     AccountingDetails.AccountDescription = ChartAccountDetail.Description;
                     AccountingDetails.AccId = ChartAccountDetail.AccountCode;
-                    AccountingDetails.Posting = _accountType.Value.GetKeyValue();
+                    AccountingDetails.Posting = _accountType.HasValue ? _accountType.Value.GetKeyValue() : AccountType.Summary.GetKeyValue();
                     AccountingDetails.CmdId = ChartAccountDetail.ChartMasterDetailId;
                     AccountingDetails.Level = ChartAccountDetail.CmdLevel;
                     AccountingDetails.ParentAccId = ChartAccountDetail.CmdParent;
