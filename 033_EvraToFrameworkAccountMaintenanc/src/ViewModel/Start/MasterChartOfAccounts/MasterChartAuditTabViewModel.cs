@@ -227,6 +227,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccou
 
         private async Task PrintLogsAsync()
         {
+            _reportRequestId = null;
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
             AddIsBusy();
@@ -255,8 +256,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccou
                         }
                     }
 
-                    // The request id stays in the field, so a later failed print still finds the
-                    // earlier id in finally and reports it as queued again.
+                    // The request id is cleared at the start of each print, so a failed print
+                    // finds no id in finally and reports nothing as queued.
                     _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(reportRequest, token);
                 }
                 else
