@@ -946,7 +946,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MtsInterface
                     isUpdated = await VMService.DataService.AccountsServiceCoreAPI.UpdateMtsInterfaceErrorDetails(MtsTransaction.Entity, cancelToken);
 
                     //check if any other error with same cussupentity id is present
-                    if (!string.IsNullOrWhiteSpace(MtsTransaction.OldCusSupEntity) && !string.IsNullOrWhiteSpace(MtsTransaction.CusSupp) && MtsTransaction.OldCusSupEntity != MtsTransaction.CusSupp)
+                    if (isUpdated && !string.IsNullOrWhiteSpace(MtsTransaction.OldCusSupEntity) && !string.IsNullOrWhiteSpace(MtsTransaction.CusSupp) && MtsTransaction.OldCusSupEntity != MtsTransaction.CusSupp)
                     {
                         // The new value is taken before the dialog opens, because the Yes callback
                         // can run after the current detail has been cleared.
