@@ -768,9 +768,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MtsInterface
                                         // it is added to the merge.
                                         foreach (string supFileName in Directory.GetFiles(folder.ToUpper() + "\\SUPDOCS\\", docData.Key.Item2 + docData.Key.Item3 + ".PDF"))
                                         {
-                                            supDoc = supFileName;
-                                            if (supFileName.ToUpper() == folder.ToUpper() + "\\SUPDOCS\\" + docData.Key.Item2.Trim().ToUpper() + docData.Key.Item3 + ".PDF")
+                                            if (supFileName.ToUpper() == folder.ToUpper() + "\\SUPDOCS\\" + docData.Key.Item2.Trim().ToUpper() + (docData.Key.Item3 + ".PDF").ToUpper())
                                             {
+                                                supDoc = supFileName;
                                                 documentPath.Add(supFileName);
                                             }
                                         }
@@ -876,10 +876,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MtsInterface
                                 {
                                     // The server reports this document as already uploaded. The
                                     // file is renamed to .DUP so later scans, which match only
-                                    // *.pdf, skip it. Replace matches only a lowercase ".pdf".
+                                    // *.pdf, skip it. An existing .DUP name is kept and a unique
+                                    // name is used instead.
                                     string newFileName = docData.Key.Item1;
 
-                                    newFileName = newFileName.Replace(".pdf", ".DUP");
+                                    newFileName = Path.ChangeExtension(newFileName, ".DUP");
+                                    if (File.Exists(newFileName))
+                                    {
+                                        newFileName = Path.ChangeExtension(docData.Key.Item1, "." + DateTime.Now.Ticks + ".DUP");
+                                    }
 
                                     File.Move(docData.Key.Item1, newFileName);
                                 }
