@@ -102,10 +102,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             }
             catch (OperationCanceledException)
             { }
-
-            // Outside a finally block, so an exception other than cancellation would leave the
-            // busy count raised.
-            RemoveIsBusy();
+            finally
+            {
+                // Inside a finally block, so the busy count is lowered on every exit path.
+                RemoveIsBusy();
+            }
         }
 
         protected override void Reset()
