@@ -112,9 +112,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                 }
                 // Marks the freshly built wrapper as the clean starting point, so the values just
                 // loaded do not count as edits.
-                this.ChartHeader.SetStartMarkDirty();
-                // Every edit to the chart re-evaluates whether Save is enabled.
-                this.ChartHeader.PropertyChanged += this.ChartHeader_PropertyChanged;
+                if (this.ChartHeader != null)
+                {
+                    this.ChartHeader.SetStartMarkDirty();
+                    // Every edit to the chart re-evaluates whether Save is enabled.
+                    this.ChartHeader.PropertyChanged += this.ChartHeader_PropertyChanged;
+                }
             }
             base.Refresh(parameter);
         }
@@ -140,7 +143,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             {
                 //skip loading - operation was cancelled
             }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
             // An empty or failed load still yields an empty list rather than null, so bindings
             // never see a null collection.
             if (vesseltypelist!= null && vesseltypelist.Any())
@@ -189,6 +195,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                 catch (OperationCanceledException)
                 {
                     //skip loading - operation was cancelled
+                    return;
                 }
                 finally
                 {
