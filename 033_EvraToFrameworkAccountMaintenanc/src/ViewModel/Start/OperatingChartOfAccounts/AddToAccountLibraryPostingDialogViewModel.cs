@@ -216,11 +216,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                     
                     // At most one vessel attribute is set, the one matching the request's chart
                     // header type. An entity chart type adds none.
-                    if (fromRequest.ChartHeaderChartType == EnumsHelper.GetKeyValue(VesselTypeAttribute.Cargo))
+                    if (chartAttributes != null && fromRequest.ChartHeaderChartType == EnumsHelper.GetKeyValue(VesselTypeAttribute.Cargo))
                        chartAttributes.AddAttribute(VesselTypeAttribute.Cargo);
-                    if (fromRequest.ChartHeaderChartType == EnumsHelper.GetKeyValue(VesselTypeAttribute.Leisure))
+                    if (chartAttributes != null && fromRequest.ChartHeaderChartType == EnumsHelper.GetKeyValue(VesselTypeAttribute.Leisure))
                        chartAttributes.AddAttribute(VesselTypeAttribute.Leisure);
-                    if (fromRequest.ChartHeaderChartType == EnumsHelper.GetKeyValue(VesselTypeAttribute.Offshore))
+                    if (chartAttributes != null && fromRequest.ChartHeaderChartType == EnumsHelper.GetKeyValue(VesselTypeAttribute.Offshore))
                        chartAttributes.AddAttribute(VesselTypeAttribute.Offshore);
 
                     // Initializing the AccountDetails object
