@@ -160,19 +160,19 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
 
                     // Each vessel type is tested on its own, so a chart type matching none of them
                     // adds no attribute.
-                    if (acr.ChartHeaderChartType == EnumsHelper.GetKeyValue(Enumerations.Accounts.VesselTypeAttribute.Dry))
+                    if (serviceAttributeMgr != null && acr.ChartHeaderChartType == EnumsHelper.GetKeyValue(Enumerations.Accounts.VesselTypeAttribute.Dry))
                     {
                         // dry
                         serviceAttributeMgr.AddAttribute(Enumerations.Accounts.VesselTypeAttribute.Dry);
                     }
 
-                    if (acr.ChartHeaderChartType == EnumsHelper.GetKeyValue(Enumerations.Accounts.VesselTypeAttribute.Wet))
+                    if (serviceAttributeMgr != null && acr.ChartHeaderChartType == EnumsHelper.GetKeyValue(Enumerations.Accounts.VesselTypeAttribute.Wet))
                     {
                         // wet
                         serviceAttributeMgr.AddAttribute(Enumerations.Accounts.VesselTypeAttribute.Wet);
                     }
 
-                    if (acr.ChartHeaderChartType == EnumsHelper.GetKeyValue(Enumerations.Accounts.VesselTypeAttribute.LPG))
+                    if (serviceAttributeMgr != null && acr.ChartHeaderChartType == EnumsHelper.GetKeyValue(Enumerations.Accounts.VesselTypeAttribute.LPG))
                     {
                         // LPG
                         serviceAttributeMgr.AddAttribute(Enumerations.Accounts.VesselTypeAttribute.LPG);
