@@ -223,7 +223,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                 WebBrowser.LoadUrl(URL);
             }
 
+#if DEBUG
             this.WebBrowser.ShowDevTools();
+#endif
         }
 
         /// <summary>
