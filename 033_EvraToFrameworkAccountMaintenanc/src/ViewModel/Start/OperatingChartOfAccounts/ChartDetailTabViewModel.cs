@@ -454,7 +454,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
         /// <summary>
         /// Queues a PDF of the balance sheet and profit and loss report for this chart. Tree
         /// changes that are still pending are rebuilt first, so the report reads the current
-        /// structure; that rebuild is not awaited.
+        /// structure; that rebuild is awaited.
         /// </summary>
         private async void Print()
         {
@@ -462,7 +462,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             {
                 if (_canRebuildTree)
                 {
-                    RebuildTree(_chhId);
+                    await RebuildTree(_chhId);
                 }
                 _canRebuildTree = false;
                 ReportLight reportRequest = null;
@@ -537,13 +537,13 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
         }
 
         /// <summary>
-        /// The report id is stored in a field and checked in finally, so an id left from an earlier
-        /// export can show the success alert and be queued again even when this export finds no
-        /// report or is cancelled.
+        /// The report id is stored in a field and checked in finally; it is cleared at the start,
+        /// so only an id from this export can show the success alert and be queued.
         /// </summary>
         private async Task ExportAsync()
         {
             AddIsBusy();
+            _reportRequestId = null;
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
 
