@@ -303,13 +303,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
         }
 
         /// <summary>
-        /// This menu always offers Add, whatever the permission checked in GetAllActions.
+        /// This menu offers Add only when the permission checked in GetAllActions is granted.
         /// </summary>
         protected override MenuItem CreateActions()
         {
             var options = new MenuItem();
 
-            options.Items.Add(new MenuItem { Label = "Add", ToolTip = "Add", Icon = "PlusGeometry", Command = AddCommand, DisplaySize = DisplaySize.Small });
+            if (AllActions.Count > 0 && _canProcessChart)
+                options.Items.Add(new MenuItem { Label = "Add", ToolTip = "Add", Icon = "PlusGeometry", Command = AddCommand, DisplaySize = DisplaySize.Small });
 
             return options;
         }
