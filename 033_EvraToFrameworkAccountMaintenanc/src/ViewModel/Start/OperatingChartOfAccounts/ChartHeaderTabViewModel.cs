@@ -842,6 +842,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+            }
 
             // Busy is removed before the seeding below, so the lookups can fire their change
             // handlers while the tab no longer shows as busy.
@@ -1599,6 +1603,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                 }
                 catch (OperationCanceledException)
                 {
+                    return;
                 }
                 finally
                 {
