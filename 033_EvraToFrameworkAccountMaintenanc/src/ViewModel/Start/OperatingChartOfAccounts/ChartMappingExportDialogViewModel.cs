@@ -171,7 +171,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog();
             // Name carries the short date and the time as hour-minute-second, for example
             // "Chart_Mapping_<date> 9-5-7" at 09:05:07, with no zero padding.
-            dialog.FileName = string.Format("Chart_Mapping_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+            dialog.FileName = string.Format("Chart_Mapping_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString().Replace('/', '-').Replace('\\', '-'), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             dialog.Filter = $"{null} Excel Files|*{provider.SupportedExtensions.First()}";
             // Any result other than Cancel counts as confirmation and writes the file.
             if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
@@ -252,7 +252,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             SetWidthOfColumns(worksheet, grid.GroupDescriptors.Count, boundColumns);
             SetFormatForColumn(worksheet, boundColumns);
 
-            AddDataRows(worksheet, startRowIndex, 0, grid.Items, boundColumns);
+            AddDataRows(worksheet, startRowIndex, grid.GroupDescriptors.Count, grid.Items, boundColumns);
 
             return workbook;
         }
