@@ -74,12 +74,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
 
         #region Methods
         /// <summary>
-        /// Reload is driven by the stored Parameter, not by the argument; the argument is only
-        /// handed to the base class afterwards.
+        /// Reload is driven by the argument, which is then handed to the base class.
         /// </summary>
         public override void Refresh(ChartHeaderResponseViewModel parameter)
         {
-            if (Parameter != null)
+            if (parameter != null)
             {
                 if (MappingList != null)
                 {
@@ -89,7 +88,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                     MappingList = null;
                 }
 
-                MappingList = new MappingDetailCollectionViewModel(NavigationContext, Parameter.ChartHeaderId, RaiseCommandChanges);
+                MappingList = new MappingDetailCollectionViewModel(NavigationContext, parameter.ChartHeaderId, RaiseCommandChanges);
                 MappingList.Refresh();
                 RaiseCommandChanges();
             }
@@ -99,10 +98,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
 
         private void RefreshMappingTree(ChartDetailViewModel item)
         {
-            // Builds a minimal header carrying only the chart ID, enough for the mapping list to
-            // be reloaded.
+            // Builds a minimal header carrying the chart ID, enough for the mapping list to be
+            // reloaded, and the current description, which the export still needs.
             ChartHeaderResponseViewModel param = new ChartHeaderResponseViewModel(new ChartHeaderResponse(), NavigationContext);
             param.ChartHeaderId = item.ChhId;
+            param.ChartHeaderDescription = Parameter?.ChartHeaderDescription;
             Refresh(param);
         }
         #endregion
