@@ -128,9 +128,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                 if (this._sourceDraggedTreeAccountNode != null)
                 {
                     // A node cannot be dropped onto itself or onto its current parent, because
-                    // either drop would save no change.
+                    // either drop would save no change, nor onto one of its own descendants.
                     return treeNodeTarget.Node.ChartDetailId != this._sourceDraggedTreeAccountNode.Node.ChartDetailId &&
-                           this._sourceDraggedTreeAccountNode.ParentNode != treeNodeTarget;
+                           this._sourceDraggedTreeAccountNode.ParentNode != treeNodeTarget &&
+                           !IsDescendantOf(treeNodeTarget, this._sourceDraggedTreeAccountNode);
                 }
                 else if (this._sourceDraggedPostingAccountNodes != null)
                 {
@@ -144,6 +145,24 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             return false;
         }
 
+
+        /// <summary>
+        /// Checks whether the node lies below the given ancestor in the tree
+        /// </summary>
+        private bool IsDescendantOf(ITreeNode<ChartDetailResponseViewModel> node, IEditableTreeNode<ChartDetailResponseViewModel> ancestor)
+        {
+            IEditableTreeNode<ChartDetailResponseViewModel> current = node as IEditableTreeNode<ChartDetailResponseViewModel>;
+            while (current != null)
+            {
+                current = current.ParentNode as IEditableTreeNode<ChartDetailResponseViewModel>;
+                if (current != null && current.Node.ChartDetailId == ancestor.Node.ChartDetailId)
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
 
         /// <summary>
         /// Executes the drop of dragged collection over the target
