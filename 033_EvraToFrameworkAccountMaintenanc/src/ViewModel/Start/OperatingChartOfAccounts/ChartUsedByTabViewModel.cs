@@ -200,7 +200,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             IWorkbookFormatProvider formatProvider = new Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.XlsxFormatProvider();
             var ms = new MemoryStream();
 
-            var workbook = AccHelper.CreateWorkbook(_dataGrid, string.Format(this._chartName));
+            var workbook = AccHelper.CreateWorkbook(_dataGrid, this._chartName);
 
             formatProvider.Export(workbook, ms);
 
