@@ -175,8 +175,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
 
 		/// <summary>
 		/// A null result from the copy call is treated as success; any non-null string is shown as
-		/// the error text. A cancelled call also leaves the result null and so takes the success
-		/// path.
+		/// the error text. A cancelled call returns without showing a result or closing the dialog.
 		/// </summary>
 		private async void CopyChartHeader()
 		{
@@ -197,6 +196,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
 			}
 			catch (OperationCanceledException)
 			{
+				return;
 			}
 			finally
 			{
