@@ -64,7 +64,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                             {
                                 // On No the old value is written back so the bound picker drops
                                 // the rejected date it is still showing.
-                                Set(() => FromDate, ref _fromDate, _fromDate);
+                                RaisePropertyChanged(() => FromDate);
                             }
                         }
                     });
@@ -104,7 +104,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                             }
                             else
                             {
-                                Set(() => ToDate, ref _toDate, _toDate);
+                                RaisePropertyChanged(() => ToDate);
                             }
                         }
                     });
@@ -326,6 +326,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
             catch (OperationCanceledException)
             {
 
+            }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Information, "Account requests could not be loaded.");
             }
 
             if (result != null)
