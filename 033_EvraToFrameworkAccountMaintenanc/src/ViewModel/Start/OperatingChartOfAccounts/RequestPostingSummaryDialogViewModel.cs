@@ -214,7 +214,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                     catch (OperationCanceledException)
                     {
                     }
-                    RemoveIsBusy();
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
   
                     // Unlike reject, a failed save here closes nothing and shows no alert.
                     if (result)
