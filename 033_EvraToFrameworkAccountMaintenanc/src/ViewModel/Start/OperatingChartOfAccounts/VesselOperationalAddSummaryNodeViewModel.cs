@@ -349,15 +349,22 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                 this.AddIsBusy();
                 try
                 {
-                    // The returned error list is ignored here, so the success message is shown
-                    // whatever the service returns, unless the call is cancelled.
-                    await this.VMService.DataService.AccountsServiceCoreAPI.SaveChartDetail(
+                    // The success message is shown only when the service returns an empty error
+                    // list; a null reply (cancelled or failed) shows nothing.
+                    List<string> errors = await this.VMService.DataService.AccountsServiceCoreAPI.SaveChartDetail(
                     this._addAccountingDetail.AccountingDetail.Entity, token);
 
-                    this.VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Message,
-                            String.Format("Summary account saved successfully.", this.AddAccountingDetail.AccountingDetail.ChdDesc));
+                    if (errors != null && errors.Any())
+                    {
+                        this.VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Appropriate, errors.First());
+                    }
+                    else if (errors != null)
+                    {
+                        this.VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Message,
+                                String.Format("Summary account saved successfully.", this.AddAccountingDetail.AccountingDetail.ChdDesc));
 
-                    Messenger.Default.Send<ChartDetailViewModel>(this._addAccountingDetail.AccountingDetail, this.NavigationContext.ParentNavigationContext.ID);
+                        Messenger.Default.Send<ChartDetailViewModel>(this._addAccountingDetail.AccountingDetail, this.NavigationContext.ParentNavigationContext.ID);
+                    }
                 }
                 catch (OperationCanceledException)
                 {
