@@ -140,7 +140,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.OperatingChartOfAc
                     ((EvraTo.Framework.Common.ViewModel.BaseEntityWrapper<EvraTo.Contracts.DtoClasses.ChartDetail>)EditAccountingDetail.AccountingDetail).SetStartMarkDirty();
                     // Activation is applied after the start state is marked, so the cleared
                     // inactive flag makes the account dirty and Save becomes available.
-                    if (activateParentAccount && editChartDetailEntity.ChdInactive == 1)
+                    if (activateParentAccount && editChartDetailEntity != null && editChartDetailEntity.ChdInactive == 1)
                     {
                         this.EditAccountingDetail.AccountingDetail.ChdInactive = 0;
                     }
