@@ -145,7 +145,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PFAccToDataloyTran
                     HeaderTitle = value.DisplayText;
                     HeaderIsVisible = false;
                 }
-                if (SelectedVessel != null)
+                if (SelectedVessel != null && SelectedVessel.Entity != null)
                 {
                     // Only work-queue entries reselect their child item in the side list.
                     if (SelectedVessel.Entity.UserMenuItemType == UserMenuItemType.VesselFiscalWatchWorkQueue)
@@ -394,6 +394,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PFAccToDataloyTran
                 this.AddIsBusy();
                 // The two loads run in parallel. Each one catches its own cancellation.
                 await Task.WhenAll(GetAccountCompanyAdditionalInfo(coyId, token), GetAccountingCompanyAsync(coyId, token));
+                token.ThrowIfCancellationRequested();
                 await GetVesselManagemenetDetailsForSelectedMenu(coyId);
             }
             catch (OperationCanceledException)
