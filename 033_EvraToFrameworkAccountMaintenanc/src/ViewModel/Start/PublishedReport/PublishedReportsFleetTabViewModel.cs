@@ -210,7 +210,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PublishedReport
         private async Task GetMappedReportFleets()
         {
             // When no fleets were fetched, the request below is skipped and this list stays empty,
-            // so the displayed fleets are not replaced.
+            // so the displayed fleets are cleared.
             if (_mappedReportFleets != null && _mappedReportFleets.Any())
             {
                 _mappedReportFleets.Clear();
@@ -235,16 +235,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PublishedReport
                     FleetList.RemoveIsBusy();
                 }
             }
+            // The handler is detached before clearing so that emptying the list does not
+            // trigger a metadata lookup for a null fleet; it is reattached after the new items
+            // are added.
+            if (FleetList != null && FleetList.Any())
+            {
+                FleetList.OnSelectedItemChanged -= SelectedItemChanged;
+                FleetList.Clear();
+            }
             if (_mappedReportFleets != null && _mappedReportFleets.Any())
             {
-                // The handler is detached before clearing so that emptying the list does not
-                // trigger a metadata lookup for a null fleet; it is reattached after the new items
-                // are added.
-                if (FleetList != null && FleetList.Any())
-                {
-                    FleetList.OnSelectedItemChanged -= SelectedItemChanged;
-                    FleetList.Clear();
-                }
                 // Keeps the order returned by the mapping service; identifiers that are not among
                 // the assigned fleets are dropped.
                 var fleetResponses = _mappedReportFleets.Select((string item) => _allAssignedFleets.Find((Lookup x) => x.Identifier == item))
@@ -259,6 +259,17 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PublishedReport
                 // Selecting the first fleet raises SelectedItemChanged, which loads that fleet's
                 // months straight away.
                 FleetList.SelectedItem = FleetList.FirstOrDefault();
+            }
+            else
+            {
+                FleetIdentifier = null;
+                if (MonthsList != null)
+                {
+                    foreach (PublishedReportsViewModel month in MonthsList)
+                    {
+                        month.DocumentId = 0;
+                    }
+                }
             }
         }
 
