@@ -239,8 +239,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PublishedReport
                 }
                 
             }
-            // When nothing is mapped, the previous CoyIdList contents and selection are left as
-            // they are.
+            // When nothing is mapped, CoyIdList, the selection and the months are emptied.
             if (mappedReportVessels != null && mappedReportVessels.Any())
             {
                 if (CoyIdList != null && CoyIdList.Any())
@@ -263,6 +262,20 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PublishedReport
                 // Handler is attached again before selecting the first item, so that selection
                 // loads its months.
                 CoyIdList.SelectedItem = CoyIdList.FirstOrDefault();
+            }
+            else if (CoyIdList != null)
+            {
+                CoyIdList.OnSelectedItemChanged -= SelectedItemChanged;
+                CoyIdList.Clear();
+                CoyIdList.SelectedItem = null;
+                VesselIdentifier = null;
+                if (MonthsList != null)
+                {
+                    foreach (var item in MonthsList)
+                    {
+                        item.DocumentId = 0;
+                    }
+                }
             }
 
         }
