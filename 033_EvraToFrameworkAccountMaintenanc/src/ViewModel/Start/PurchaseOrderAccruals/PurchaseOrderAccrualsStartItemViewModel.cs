@@ -505,6 +505,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PurchaseOrderAccru
             // Only the first vessel management entry is used for navigation.
             if (accountingCompanyDetatil != null && accountingCompanyDetatil.Entity != null
                 && accountingCompanyDetatil.Entity.VesselManagements != null
+                && accountingCompanyDetatil.Entity.VesselManagements.Any()
                 && accountingCompanyDetatil.Entity.VesselManagements[0] != null
                 && accountingCompanyDetatil.Entity.VesselManagements[0].VesselId != null)
             {
@@ -655,7 +656,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.PurchaseOrderAccru
 
             // The checks report in this order: ZP accounts first, then order accounts, then
             // invoice accounts, then control accounts. Only the first failing check is shown.
-            if (_vesselInvoiceAccrualsTabObject.InvoiceAccrualDetailList.SelectedItems != null &&
+            if (_vesselInvoiceAccrualsTabObject.InvoiceAccrualDetailList != null && _vesselInvoiceAccrualsTabObject.InvoiceAccrualDetailList.SelectedItems != null &&
                _vesselInvoiceAccrualsTabObject.InvoiceAccrualDetailList.SelectedItems.Any(x => x.IsAccountIdsWithZpAccount == true))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Warning, "Invoice with account ZP can not be selected.");
