@@ -385,10 +385,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
             InitialiseLookup();
 
-            // The office list is awaited before AllCompanyList is created. While this call is
-            // pending, AllCompanyList is still null.
-            await GetOfficeList();
+            // AllCompanyList is created before the office list is awaited, so it already exists
+            // while this call is pending.
             AllCompanyList = new SpecialisedObservableCollection<ManagementVesselDetail>(NavigationContext);
+            await GetOfficeList();
             await GetAgentInvoiceStatusDetails();
             AddValidationRules();
 
@@ -548,9 +548,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         /// none of them overlap, so at most one branch assigns. A status that appears in none of
         /// the checks leaves the list null.
         /// </summary>
-        private void ShowAgentInvoiceStatusDetails()
+        private async void ShowAgentInvoiceStatusDetails()
         {
             SelectedAgentInvoiceStatusCategoryList = null;
+            await GetAgentInvoiceStatusDetails();
+            if (_agentInvoiceStatusCategoryList == null)
+                return;
             if (SelectedAgentInvoiceStatus == AgentInvoiceStatusViewCategory.Pd_Cr || SelectedAgentInvoiceStatus == AgentInvoiceStatusViewCategory.Pd_Dr)
             {
                 // Pd_Cr, Pd_Dr, Pd_Ov and Pd_Un show every loaded status code unfiltered. The copy
