@@ -499,6 +499,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     // Both lookups are rebuilt for each vessel, so any earlier account choice is
                     // dropped and only accounts from this company's chart are offered. All
                     // accounts are listed, including inactive ones.
+                    this._fromAccountId = null;
+                    this._isFromAccountSelected = false;
+                    this._invalidAccountRange = false;
+                    this.ToAccountId = null;
                     this.FromAccountLookup = new ChartDetailAccountLookupControlViewModel(this.NavigationContext, FromAccountCodeLookupChanged, "DEBIT")
                     {
                         Filter = new ChartAccountDetailRequest()
