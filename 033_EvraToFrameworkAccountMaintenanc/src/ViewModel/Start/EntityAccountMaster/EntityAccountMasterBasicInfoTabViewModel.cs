@@ -530,14 +530,13 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
             {
                 if (dialog.FileName != null)
                 {
-                    // This list is checked on its own, apart from the dialog filter. The match is
-                    // ordinal and case-sensitive, so only an extension in exactly this form
-                    // passes, for example ".png" but not ".PNG".
+                    // This list is checked on its own, apart from the dialog filter. The match
+                    // ignores case, so ".png" and ".PNG" both pass.
                     string[] allowdFiles = { "*.jpg", "*.jpeg", "*.png", "*.gif", "*.bmp" };
 
                     string fileExtension = Path.GetExtension(dialog.FileName);
 
-                    if (allowdFiles.Any(s => s.Equals("*" + fileExtension)))
+                    if (allowdFiles.Any(s => s.Equals("*" + fileExtension, StringComparison.OrdinalIgnoreCase)))
                     {
                         long len = new FileInfo(dialog.FileName).Length;
 
