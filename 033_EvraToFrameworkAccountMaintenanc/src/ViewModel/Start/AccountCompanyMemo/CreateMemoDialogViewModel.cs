@@ -267,16 +267,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyMemo
                 // created memo for lists to add.
                 Messenger.Default.Send(new EntityChangedMessage<string>(this.MemoViewModel.CoyId, ChangeTypes.Modified, this.NavigationContext.ID));
                 Messenger.Default.Send(new EntityChangedMessage<AccountingCompanyMemoDetail>(MemoNoteEntity.Result, ChangeTypes.Added, this.NavigationContext.ID));
+                // The dirty flag is cleared and the dialog closed only after a successful save.
+                this.MemoViewModel.ClearIsDirty();
+                this.CloseAfterSave();
             }
             else
             {
                 VMService.DialogService.AlertOnUI(MessageType.Error, "Memo creation failed.");
             }
-
-            // The dirty flag is cleared and the dialog closed after success and after failure
-            // alike.
-            this.MemoViewModel.ClearIsDirty();
-            this.CloseAfterSave();
 
         }
 
