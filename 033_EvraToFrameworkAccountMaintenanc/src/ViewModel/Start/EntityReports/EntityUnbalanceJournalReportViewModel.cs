@@ -193,6 +193,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                 FromDate = FromDate,
                 ToDate = ToDate
             };
+            _reportRequestMultipleEntity = null;
             try
             {
                 _reportRequestMultipleEntity = await VMService.DataService.SSFinanceAPI.PrintEntUnbalanceJournalReport(request, token);
@@ -221,6 +222,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
         {
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
 
             #region CoreAPI version
             try
@@ -256,8 +258,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
             {
                 RemoveIsBusy();
                 // Runs in finally, so it also runs after the "No details found." alert and after a
-                // cancellation; _reportRequestId keeps its value from the previous print, so a
-                // stale id can produce the queued message.
+                // cancellation; _reportRequestId is cleared when the print starts, so both end in
+                // the failure message.
                 if (string.IsNullOrWhiteSpace(_reportRequestId))
                     VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
                 else
