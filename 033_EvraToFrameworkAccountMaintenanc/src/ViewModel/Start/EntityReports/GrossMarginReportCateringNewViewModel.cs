@@ -528,11 +528,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                 // before Validate() in Create. When IsCurrYearRange is false, the dates the user
                 // typed are kept as they are. With an as-at date of 2024-02-29, month end gives
                 // 2024-02-01 to 2024-02-29. With a YearRange of 2024-01-01, year to date gives
-                // 2024-01-01 to 2025-01-01.
+                // 2024-01-01 to 2024-12-31.
                 FromDate = IsYearToDate ? YearRange : (AsAtDate.HasValue ? new DateTime(AsAtDate.Value.Year, AsAtDate.Value.Month, 1) : (DateTime?)null);
                 // A missing as-at date or year leaves the dates null, and the validation rules
                 // then report it.
-                ToDate = IsYearToDate ? YearRange?.AddYears(1) : AsAtDate;
+                ToDate = IsYearToDate ? YearRange?.AddYears(1).AddDays(-1) : AsAtDate;
             }
         }
 
