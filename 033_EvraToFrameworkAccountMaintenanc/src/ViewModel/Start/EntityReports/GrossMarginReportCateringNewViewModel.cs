@@ -290,8 +290,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
             ChartHeaderId = accountingCompany?.ChartHeaderId;
 
             // A non-blank chart header enables report selection and starts the report-type fetch.
-            // Clearing the entity disables selection and empties the list. SelectedReportType is
-            // not cleared on this path.
+            // Clearing the entity, or one without a chart header, disables selection and empties
+            // the list and the selection.
             if (!string.IsNullOrWhiteSpace(ChartHeaderId))
             {
                 AllowToSelectReport = true;
@@ -301,6 +301,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
             {
                 AllowToSelectReport = false;
                 ReportTypeList = new List<VesselCostReportHeaderResponseMainViewModel>();
+                SelectedReportType = null;
             }
         }
 
