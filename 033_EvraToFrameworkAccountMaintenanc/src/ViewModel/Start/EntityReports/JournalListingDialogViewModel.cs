@@ -227,6 +227,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
                     return "Entity name is missing.";
                 return null;
             });
+            AddPropertyValidation(() => SelectedJournalType, () =>
+            {
+                if (SelectedJournalType == null)
+                    return "Journal type is required.";
+                return null;
+            });
             AddPropertyValidation(() => FromDate, () =>
             {
                 var error = string.Empty;
