@@ -204,6 +204,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
             // in place.
             if (!string.IsNullOrWhiteSpace(AccountingCompanyId) && accountingCompany.Entity != null && accountingCompany.Entity.ChartHeaderId != null)
             {
+                // A code chosen under the previous company's chart is not kept.
+                _accountCode = null;
                 AccountCodeLookup = new ChartDetailAccountLookupControlViewModel(NavigationContext, AccountCode_SelectionChanged, "EntityPrepaymentAccountCode");
                 AccountCodeLookup.Filter = new ChartAccountDetailRequest
                 {
