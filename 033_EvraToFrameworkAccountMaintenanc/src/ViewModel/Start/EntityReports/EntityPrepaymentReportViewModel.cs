@@ -200,12 +200,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityReports
             AccountingCompanyId = accountingCompany != null && accountingCompany.Entity != null ? accountingCompany.Entity.AccountingCompanyId : string.Empty;
 
             // The account lookup is built only when the company has a chart header, because its
-            // filter is limited to that chart. Without a chart header, the previous lookup stays
-            // in place.
+            // filter is limited to that chart. The previous company's lookup and code are not
+            // kept.
+            AccountCodeLookup = null;
+            _accountCode = null;
             if (!string.IsNullOrWhiteSpace(AccountingCompanyId) && accountingCompany.Entity != null && accountingCompany.Entity.ChartHeaderId != null)
             {
-                // A code chosen under the previous company's chart is not kept.
-                _accountCode = null;
                 AccountCodeLookup = new ChartDetailAccountLookupControlViewModel(NavigationContext, AccountCode_SelectionChanged, "EntityPrepaymentAccountCode");
                 AccountCodeLookup.Filter = new ChartAccountDetailRequest
                 {
