@@ -1036,6 +1036,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccou
         /// <returns>Returns Task.</returns>
         private async Task ExportAsync()
         {
+            _reportRequestId = null;
             this.ReleaseCurrentCancelationToken();
             CancellationToken token = this.CreateCurrentCancelationToken();
 
@@ -1092,9 +1093,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccou
             finally
             {
                 this.RemoveIsBusy();
-                // Checked in finally on the stored id, so an id left from an earlier export can
-                // show the queued message again even after a later export failed or found no
-                // report.
+                // Checked in finally on the stored id, which is cleared at the start of each
+                // export, so only an id from this export shows the queued message.
                 if (!string.IsNullOrWhiteSpace(_reportRequestId))
                 {
                     this.VMService.DialogService.AlertOnUI(MessageType.Success, "Report print request has been queued for processing.");
