@@ -58,10 +58,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccou
         }
 
         /// <summary>
-        /// A dragged group may not land on itself, on its current parent, or on a node whose
-        /// Posting value is the Account type. Dragged posting accounts may not land on a level 0
-        /// node, on a Posting-type node, or on the current parent. Only the first dragged account's
-        /// parent is checked, so the selection is treated as sharing one parent.
+        /// A dragged group may not land on itself, on its current parent, on one of its own
+        /// descendants, or on a node whose Posting value is the Account type. Dragged posting
+        /// accounts may not land on a level 0 node, on a Posting-type node, or on the current
+        /// parent. Only the first dragged account's parent is checked, so the selection is treated
+        /// as sharing one parent.
         /// </summary>
         public bool CanDrop(object target)
         {
@@ -71,6 +72,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccou
                 {
                     return targetChartView.Node.ChartMasterDetailId != _sourceDraggedTreeAccountNode.Node.ChartMasterDetailId
                            && _sourceDraggedTreeAccountNode.ParentNode != targetChartView
+                           && !IsDescendantOf(targetChartView, _sourceDraggedTreeAccountNode)
                            && targetChartView.Node.Posting != EnumsHelper.GetKeyValue(AccountType.Account);
                 }
 
@@ -78,6 +80,20 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.MasterChartOfAccou
                     return targetChartView.Node.CmdLevel != 0
                         && targetChartView.Node.Posting != EnumsHelper.GetKeyValue(AccountType.Posting)
                         && targetChartView.Node.AccountCode != _sourceDraggedPostingAccountNodes.First().CmdParent;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Checks whether the node lies below the given ancestor in the tree
+        /// </summary>
+        private bool IsDescendantOf(ITreeNode<ChartMasterDetailResponseViewModel> node, ITreeNode<ChartMasterDetailResponseViewModel> ancestor)
+        {
+            for (var current = node.ParentNode; current != null; current = current.ParentNode)
+            {
+                if (current.Node.ChartMasterDetailId == ancestor.Node.ChartMasterDetailId)
+                    return true;
             }
 
             return false;
