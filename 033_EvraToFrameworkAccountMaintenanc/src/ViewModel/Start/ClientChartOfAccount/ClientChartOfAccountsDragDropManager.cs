@@ -82,9 +82,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ClientChartOfAccou
                 if (_sourceDraggedTreeAccountNode != null)
                 {
                     // Refuses a drop onto the node itself or onto its current parent, since
-                    // neither would change anything.
+                    // neither would change anything, and onto one of its own descendants.
                     return treeNodeTarget.Node.CldId != _sourceDraggedTreeAccountNode.Node.CldId &&
-                           _sourceDraggedTreeAccountNode.ParentNode != treeNodeTarget;
+                           _sourceDraggedTreeAccountNode.ParentNode != treeNodeTarget &&
+                           !IsDescendantOf(treeNodeTarget, _sourceDraggedTreeAccountNode);
                 }
 
                 if (_sourceDraggedPostingAccountNodes != null)
@@ -96,6 +97,20 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ClientChartOfAccou
                            _sourceDraggedPostingAccountNodes.First().CldParent;
                 }
 
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Checks whether the node lies below the given ancestor in the tree
+        /// </summary>
+        private bool IsDescendantOf(ITreeNode<ClientChartDetailResponseViewModel> node, ITreeNode<ClientChartDetailResponseViewModel> ancestor)
+        {
+            for (var current = node.ParentNode; current != null; current = current.ParentNode)
+            {
+                if (current.Node.CldId == ancestor.Node.CldId)
+                    return true;
             }
 
             return false;
