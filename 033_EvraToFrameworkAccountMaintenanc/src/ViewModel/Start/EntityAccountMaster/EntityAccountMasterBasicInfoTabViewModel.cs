@@ -286,10 +286,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
             {
                 // A new company is recognised by this fixed identifier text, not by a null id. It
                 // must match what the list side sends for an unsaved company.
-                if (parameter.Entity != null && parameter.Entity.AccountingCompanyId == "New Accounting Company")
-                {
-                    IsAddMode = true;
-                }
+                IsAddMode = parameter.Entity != null && parameter.Entity.AccountingCompanyId == "New Accounting Company";
                 parameter.SetAccountingCompanyTypeAsEntity();
                 await GetAccountingCompanyDetail(parameter, true);
 
