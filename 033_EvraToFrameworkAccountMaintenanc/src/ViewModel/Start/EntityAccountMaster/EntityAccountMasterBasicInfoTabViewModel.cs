@@ -1229,8 +1229,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
                 var token = GetCurrentCancellationToken();
                 var company = await VMService.DataService.ShipsureMaintainerService.GetCompanyEntityDetails(_accountingCompanyDetail.CoyContractCompany, token);
                 // Only the name is filled in, which is enough for the lookup to show the current
-                // contract company.
-                ContractCompanyLookup.SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse { CompanyName = company.CmpName }, NavigationContext);
+                // contract company. With no details returned the name stays empty.
+                ContractCompanyLookup.SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse { CompanyName = company?.CmpName }, NavigationContext);
             }
             else
             {
