@@ -521,10 +521,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyBasi
 
                 // This placeholder id marks a company that is not yet saved.
                 // GetVesselAccountingCompanyDetail tests the same text.
-                if (parameter.Entity != null && parameter.Entity.AccountingCompanyId == "New Accounting Company")
-                {
-                    IsAddMode = true;
-                }
+                IsAddMode = parameter.Entity != null && parameter.Entity.AccountingCompanyId == "New Accounting Company";
 
                 await GetAccountingCompanyDetail(parameter, true);
 
