@@ -1318,7 +1318,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.AccountCompanyBasi
                 CompanyEntityDetails company = await VMService.DataService.ShipsureMaintainerService.GetCompanyEntityDetails(_accountingCompanyDetail.CoyContractCompany, token);
                 ContractCompanyLookup.SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse()
                 {
-                    CompanyName = company.CmpName
+                    CompanyName = company?.CmpName
                 }, NavigationContext);
             }
             else
