@@ -167,9 +167,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.CurrencyMaintenanc
                 }
                
 
-                // Only checked rows are tested. Blank rates fail before parsing, and zero or
-                // negative rates fail after.
-                if (checkedCollection.Any(cd => string.IsNullOrWhiteSpace(cd.NewRate) || decimal.Parse(cd.NewRate) <= decimal.Zero))
+                // Only checked rows are tested. Blank rates and text that is not a number fail,
+                // and so do zero or negative rates.
+                if (checkedCollection.Any(cd => string.IsNullOrWhiteSpace(cd.NewRate) || !decimal.TryParse(cd.NewRate, out decimal newRate) || newRate <= decimal.Zero))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Error, "Currency Rate cannot be less then or equal to Zero.");
                     return false;
