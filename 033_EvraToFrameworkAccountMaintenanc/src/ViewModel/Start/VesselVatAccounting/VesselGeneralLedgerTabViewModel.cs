@@ -206,8 +206,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
             {
                 TransactionsCollection.TransactionListByAccountId = new SpecialisedObservableCollection<VesselGLConsVATReportDetailResponseViewModel>();
 
-                // Groups by account id and description, but each group's entries are matched by
-                // account id only. The groups are ordered by account id. RaiseCommandChanges is
+                // Groups by account id and description, and each group carries only its own
+                // entries. The groups are ordered by account id. RaiseCommandChanges is
                 // passed in so that changing an entry's exclusion updates the exclusion list.
                 TransactionsCollection.TransactionListByAccountId.AddRange(TransactionsCollection
                 .GroupBy(x => new { x.Entity.AccountId, x.Entity.AccountIdDesc })
@@ -216,7 +216,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
                        {
                            AccountId = grp.Key.AccountId,
                            AccountIdDesc = grp.Key.AccountIdDesc,
-                       }, NavigationContext, TransactionsCollection.Where(x => x.Entity.AccountId == grp.Key.AccountId).Select(y => y.Entity).ToList(), RaiseCommandChanges))
+                       }, NavigationContext, grp.Select(y => y.Entity).ToList(), RaiseCommandChanges))
                 .OrderBy(o => o.Entity.AccountId).ToList());
 
                 TransactionsCollection.TransactionListByAccountId.SelectedItem = TransactionsCollection.TransactionListByAccountId.FirstOrDefault();
