@@ -315,6 +315,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
         /// </summary>
         private async void Export(bool isExportAll)
         {
+            if (!isExportAll && (SelectedCompany == null || SelectedCompany.Entity == null))
+            {
+                return;
+            }
+
             VATReportRequest request = new VATReportRequest
             {
                 FromDate = _glTranFilterReq.FromDate,
