@@ -305,6 +305,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
 
         private async void Export(bool isExportAll)
         {
+            if (!isExportAll && (SelectedCompany == null || SelectedCompany.Entity == null))
+            {
+                return;
+            }
+
             string[] accIds = Parameter != null && Parameter.SelectedAccountList != null
                             && Parameter.SelectedAccountList.Any() ? Parameter.SelectedAccountList.Select(x => x.Identifier).ToArray() : null;
 
