@@ -388,6 +388,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
 
         async void Export(bool isExportAll)
         {
+            if (!isExportAll && (SelectedCompanyItem == null || SelectedCompanyItem.Entity == null))
+            {
+                return;
+            }
+
             var request = new VATReportRequest()
             {
                 FromDate = _fromDate,
