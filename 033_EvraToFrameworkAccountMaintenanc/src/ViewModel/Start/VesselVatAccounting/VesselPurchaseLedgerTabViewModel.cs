@@ -360,10 +360,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
         /// <summary>
         /// async void because a command invokes it; exceptions other than cancellation escape to
         /// the dispatcher rather than to a caller. With isExportAll false it reads
-        /// SelectedCompanyItem.Entity, so a company must be selected.
+        /// SelectedCompanyItem.Entity, and does nothing when no company is selected.
         /// </summary>
         private async void Export(bool isExportAll)
         {
+            if (!isExportAll && (this.SelectedCompanyItem == null || this.SelectedCompanyItem.Entity == null))
+            {
+                return;
+            }
+
             // Account filter is sent as a comma-joined list of identifiers, e.g. three selected
             // accounts become "A1,A2,A3"; no selection sends null rather than an empty string.
             var accIds = ((this.Parameter != null && this.Parameter.SelectedAccountList != null && this.Parameter.SelectedAccountList.Any()) ? (this.Parameter.SelectedAccountList.Select(x => x.Identifier)).ToArray() : null);
