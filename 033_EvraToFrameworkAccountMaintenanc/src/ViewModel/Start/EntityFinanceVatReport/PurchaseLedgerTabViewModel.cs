@@ -207,9 +207,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
                 // cached; otherwise it builds a fresh request and queries.
                 if (PurchaseLedgerInvoiceList != null && _selectedCompanyDict != null && _selectedCompanyDict.ContainsKey(selectedCompanyItem.Entity.CoyId)) //Clear and remove current data and Get previously selected company type data
                 {
-                    // Only the displayed items are cleared here; the cached collection object is
-                    // kept, so it can be shown again later.
-                    PurchaseLedgerInvoiceList.CleanupItems();
+                    // Only the items of an outgoing list that is not cached are cleared; a cached
+                    // list is kept whole, so it can be shown again later.
+                    if (!_selectedCompanyDict.ContainsValue(PurchaseLedgerInvoiceList))
+                        PurchaseLedgerInvoiceList.CleanupItems();
                     PurchaseLedgerInvoiceList = _selectedCompanyDict[selectedCompanyItem.Entity.CoyId];
                 }
                 else
