@@ -212,10 +212,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceVatRe
                 // back to a company reuses it instead of querying again.
                 if (_localStore != null && _localStore.ContainsKey(selectedCompany.Entity.CoyId))
                 {
-                    // The outgoing collection is cleaned up before it is replaced. The cached one
-                    // is assigned again and its first account is re-selected, so the exclusion
-                    // check runs against the newly shown company.
-                    TransactionsCollection.CleanupItems();
+                    // The outgoing collection is cleaned up before it is replaced, unless it is
+                    // cached and may be shown again. The cached one is assigned again and its
+                    // first account is re-selected, so the exclusion check runs against the newly
+                    // shown company.
+                    if (!_localStore.ContainsValue(TransactionsCollection))
+                        TransactionsCollection.CleanupItems();
                     TransactionsCollection = _localStore[selectedCompany.Entity.CoyId];
                     // since PL Stetement and BS can have same accId, so explicitly triger the command to check exclude transaction
                     TransactionsCollection.TransactionListByAccountId.SelectedItem =
