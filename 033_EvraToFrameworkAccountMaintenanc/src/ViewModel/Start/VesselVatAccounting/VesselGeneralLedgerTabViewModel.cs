@@ -162,8 +162,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
                     && _localStore.ContainsKey(selectedCompany.Entity.CoyId))
                 {
                     // Items of the collection being replaced are cleaned up before the cached one
-                    // takes its place.
-                    TransactionsCollection.CleanupItems();
+                    // takes its place, unless that collection is cached too.
+                    if (!_localStore.ContainsValue(TransactionsCollection))
+                        TransactionsCollection.CleanupItems();
 
                     TransactionsCollection = _localStore[selectedCompany.Entity.CoyId];
 
