@@ -54,7 +54,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
                                 {
                                     // On "No" the stored value is kept, so the bound control is
                                     // pointed back at the old FromDate.
-                                    Set(() => FromDate, ref _fromDate, _fromDate);
+                                    RaisePropertyChanged(() => FromDate);
                                 }
 
                                 RaiseCommandChanges();
@@ -115,7 +115,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
                                 }
                                 else
                                 {
-                                    Set(() => ToDate, ref _toDate, _toDate);
+                                    RaisePropertyChanged(() => ToDate);
                                 }
 
                                 RaiseCommandChanges();
