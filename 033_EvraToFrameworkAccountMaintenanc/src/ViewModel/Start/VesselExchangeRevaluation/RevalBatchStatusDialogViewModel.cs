@@ -58,7 +58,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselExchangeReva
                                 {
                                     // Declining keeps the stored From date and ignores the value
                                     // that was entered.
-                                    Set(() => FromDate, ref _fromDate, _fromDate);
+                                    RaisePropertyChanged(() => FromDate);
                                 }
                                 RaiseCommandChanges();
                             }
@@ -115,7 +115,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselExchangeReva
                                 }
                                 else
                                 {
-                                    Set(() => ToDate, ref _toDate, _toDate);
+                                    RaisePropertyChanged(() => ToDate);
                                 }
                                 RaiseCommandChanges();
                             }
