@@ -71,9 +71,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatemen
                                 }
                                 else
                                 {
-                                    // Setting the field to its own value makes no change but
-                                    // leaves the bound picker showing the old date.
-                                    Set(() => FromDate, ref _fromDate, _fromDate);
+                                    // The change is raised again, so the bound picker shows
+                                    // the old date.
+                                    RaisePropertyChanged(() => FromDate);
                                 }
                                 RaiseCommandChanges();
                             }
@@ -134,7 +134,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityBankStatemen
                                 }
                                 else
                                 {
-                                    Set(() => ToDate, ref _toDate, _toDate);
+                                    RaisePropertyChanged(() => ToDate);
                                 }
                                 RaiseCommandChanges();
                             }
