@@ -63,10 +63,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.InterCompanySettle
                                 }
                                 else
                                 {
-                                    // Re-setting to the unchanged value raises no change. The
-                                    // bound picker can still show the rejected date until it
-                                    // re-reads the property.
-                                    Set(() => FromDate, ref _fromDate, _fromDate);
+                                    // The change is raised again, so the bound picker
+                                    // re-reads the property and shows the kept date.
+                                    RaisePropertyChanged(() => FromDate);
                                 }
                                 RaiseCommandChanges();
                             })
@@ -126,7 +125,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.InterCompanySettle
                                 }
                                 else
                                 {
-                                    Set(() => ToDate, ref _toDate, _toDate);
+                                    RaisePropertyChanged(() => ToDate);
                                 }
                                 RaiseCommandChanges();
                             })
