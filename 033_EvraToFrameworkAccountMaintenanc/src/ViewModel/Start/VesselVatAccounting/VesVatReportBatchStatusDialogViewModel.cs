@@ -239,7 +239,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
             searchRequest = new VatBatchStatusRequest()
             {
                 FromDate = FromDate is DateTime d ? d.Date : FromDate,
-                ToDate = ToDate,
+                ToDate = ToDate is DateTime t ? t.Date.AddDays(1).AddSeconds(-1) : ToDate,
                 BatchId = BatchNumber
             };
 
