@@ -240,7 +240,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselExchangeReva
             var searchRequest = new TaskBatchSearchRequest()
             {
                 FromDate = FromDate,
-                ToDate = ToDate,               
+                ToDate = ToDate == null ? ToDate : ToDate.Value.Date.AddDays(1).AddSeconds(-1),
                 TaskBatchRequestId = BatchNumber
             };
             AddIsBusy();
