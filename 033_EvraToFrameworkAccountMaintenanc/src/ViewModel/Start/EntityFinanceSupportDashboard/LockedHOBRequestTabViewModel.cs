@@ -93,6 +93,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityFinanceSuppo
             }
 
             InvCount = 0;
+            LockedHOBTabHeader = "Locked HOB Request";
             if (response != null && response.Any())
             {
                 response.ForEach(x => x.RequestedBy = x.RequestedBy);
