@@ -84,7 +84,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselAuxiliaryMai
             await GetVesselAuxiliaryTypeList();
             // Initialise is async void: the list is refreshed only after the type list and default
             // filter are in place.
-            AuxiliaryList.Refresh();
+            AuxiliaryList?.Refresh();
         }
 
         public override void Cleanup()
@@ -188,6 +188,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselAuxiliaryMai
                 //  User abort the retrieval operation.
             }
             RemoveIsBusy();
+
+            // Cleanup may have run while the type list was loading.
+            if (AuxiliaryList == null)
+            {
+                return;
+            }
 
             // A new request replaces any earlier filter and defaults to showing active entries
             // only.
