@@ -270,14 +270,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.NOIDas
                 {
                     VMService.DialogService.AlertOnUI(Common.Model.MessageType.Success, "NOI details saved successfully.");
                     Messenger.Default.Send(Parameter, "FundReqAuditLogToken");
+                    // Only a saved change clears the dirty flag and reloads the data from the
+                    // server; after a failure the unsaved edits are kept.
+                    ClearDirtyNavigationContext();
                 }
                 else
                 {
                     VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, "NOI details save failed.");
                 }
-                // Runs on success and on failure, so the dirty flag is cleared and the data is
-                // reloaded from the server either way.
-                ClearDirtyNavigationContext();
             }
         }
 
