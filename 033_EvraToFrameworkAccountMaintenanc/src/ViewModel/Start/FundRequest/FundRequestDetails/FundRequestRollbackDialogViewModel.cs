@@ -128,8 +128,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
 
         public void Save()
         {
-            // Cleared before the call, so the dialog can close without a discard prompt whatever
-            // the outcome.
+            // Cleared before the call, so the dialog can close without a discard prompt.
             ClearIsDirty();
             var result = this.RollbackFRAsync();
         }
@@ -167,8 +166,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.FundRe
                 VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, "Fund Request rollback failed");
             }
 
-            // Closes and broadcasts the id even after a failure, so listeners refresh either way.
-            CloseAfterSave();
+            // Closes only after a successful rollback, so a failure keeps the typed reason; the id
+            // is broadcast either way, so listeners refresh.
+            if (response != null && response.IsSuccess)
+                CloseAfterSave();
             Messenger.Default.Send(request.RollbackFrdId, "FundRequestToken");
         }
 
