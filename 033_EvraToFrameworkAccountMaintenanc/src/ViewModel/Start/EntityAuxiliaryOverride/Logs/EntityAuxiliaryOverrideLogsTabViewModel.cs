@@ -90,6 +90,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAuxiliaryOve
             // Cancels any print still running before starting a new one.
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
             AddIsBusy();
             try
             {
@@ -130,7 +131,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAuxiliaryOve
                 RemoveIsBusy();
             }
             // Also reached after cancel or a missing report, which then show the generic error as
-            // well; a request id left over from an earlier print reports success instead.
+            // well; the request id is cleared when the print starts, so no earlier id reports success.
             if (string.IsNullOrWhiteSpace(_reportRequestId))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Error, "Error occurred while generating report, please try again later.");
