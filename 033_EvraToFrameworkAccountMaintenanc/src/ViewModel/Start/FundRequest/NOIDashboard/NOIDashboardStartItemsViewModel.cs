@@ -471,6 +471,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FundRequest.NOIDas
         }
         private async Task GetPrintNoiDetailReport(string _reportFrdIdReq, CancellationToken token)
         {
+            _reportRequestId = null;
             AddIsBusy();
             try
             {
