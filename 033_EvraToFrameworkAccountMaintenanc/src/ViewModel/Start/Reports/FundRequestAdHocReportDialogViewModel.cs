@@ -238,11 +238,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
         private async Task GetFundReqConfigReport(string _reportFleetIdReq, CancellationToken token)
         {
+            _reportRequestId = null;
             AddIsBusy();
             try
             {
-                // A cancelled call leaves _reportRequestId at its previous value, so the outcome
-                // message depends on the last successful request.
+                // The id is cleared before the call, so a cancelled call leaves it null and the
+                // failure message is shown.
                 _reportRequestId = await VMService.DataService.SSFinanceAPI.GetFundRequestConfigReport(_reportFleetIdReq, token);
             }
             catch (OperationCanceledException) { }
