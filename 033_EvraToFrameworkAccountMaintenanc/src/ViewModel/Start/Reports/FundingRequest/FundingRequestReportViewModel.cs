@@ -166,6 +166,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.FundingReq
                 // first print's calls.
                 ReleaseCurrentCancelationToken();
                 CancellationToken token = CreateCurrentCancelationToken();
+                _reportRequestId = null;
 
                 try
                 {
@@ -212,8 +213,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.FundingReq
                 {
                     //DO nothing
                 }
-                // After a cancellation the field still holds whatever value it had before, so this
-                // check can reflect another request.
+                // The field is cleared when the print starts. After a cancellation it is still null
+                // or holds the id of one of the other two requests of this print.
                 if (!string.IsNullOrWhiteSpace(_reportRequestId))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Success, "Report print request has been queued for processing.");
