@@ -298,6 +298,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             // the latest export request proceeds.
             ReleaseCurrentCancelationToken();
             var cancelationToken = CreateCurrentCancelationToken();
+            _reportRequestId = null;
             try
             {
                 ReportLight reportRequest = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(EnumsHelper.GetKeyValue(ReportMaster.GeneralLedgerText), cancelationToken);
@@ -358,9 +359,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             finally
             {
                 RemoveIsBusy();
-                // Success is announced only when a request id came back; after a cancelled or
-                // empty export, _reportRequestId may still hold the id from an earlier run and
-                // would be announced again.
+                // Success is announced only when a request id came back; _reportRequestId is
+                // cleared when the export starts, so a cancelled or empty export announces nothing.
                 if (!string.IsNullOrWhiteSpace(_reportRequestId))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Success, "Report print request has been queued for processing.");
