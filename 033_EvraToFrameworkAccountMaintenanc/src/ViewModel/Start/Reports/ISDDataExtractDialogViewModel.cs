@@ -235,6 +235,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             AddIsBusy();
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
 
             if (grossMarginReportRptRequest != null)
             {
