@@ -188,6 +188,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             // request id is stored.
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
 
             try
             {
@@ -236,8 +237,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 RemoveIsBusy();
 
                 // This check sits in finally, so it also runs after a cancellation or a "No
-                // details found." alert. In those cases the user sees a second message, and the
-                // outcome depends on any request id kept from an earlier successful print.
+                // details found." alert. In those cases the user sees a second message; the id
+                // is cleared when the print starts, so that message is the failure message.
                 if (string.IsNullOrEmpty(_reportRequestId))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
