@@ -1070,6 +1070,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             AddIsBusy();
             ReleaseCurrentCancelationToken();
             var l_oCancelationToken = CreateCurrentCancelationToken();
+            _reportRequestId = null;
 
             try
             {
