@@ -253,6 +253,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             // holds the current token.
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
             try
             {
                 // The Excel and PDF formats use different report definitions. The format chosen
@@ -331,6 +332,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     FromDate = FromDate,
                     ToDate = ToDate
                 };
+                _reportRequestFleetVesWiseId = null;
                 try
                 {
                     // The fleet Excel report goes through a dedicated finance endpoint with a
@@ -358,6 +360,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             }
             else
             {
+                _reportRequestId = null;
                 try
                 {
                     var reportRequest = await VMService.DataService.ReportMaintainerService.GetReportLightByFilename(ReportMaster.FleetOrderStatusReport695.GetKeyValue(), token);
