@@ -388,6 +388,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             ReleaseCurrentCancelationToken();
 
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
 
             ReportLight reportRequest = new ReportLight();
             AddIsBusy();
