@@ -344,6 +344,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         {
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            _reportRequestId = null;
             ReportLight reportRequest = null;
 
             AddIsBusy();
@@ -396,8 +397,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             {
                 RemoveIsBusy();
 
-                // This check runs in finally, so it also uses an id left over from an earlier
-                // successful request.
+                // This check runs in finally, so it also runs after a cancelled or failed lookup.
+                // The id is cleared at the start of each print, so only this print's id passes.
                 if (!string.IsNullOrWhiteSpace(_reportRequestId))
                 {
                     // The queued notice is shown as a warning, not an error, because queuing is
