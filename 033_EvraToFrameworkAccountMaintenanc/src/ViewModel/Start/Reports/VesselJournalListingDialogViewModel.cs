@@ -319,6 +319,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 AddIsBusy();
                 ReleaseCurrentCancelationToken();
                 var token1 = CreateCurrentCancelationToken();
+                _reportRequestIdText = null;
                 // The request was just constructed, so this branch is always taken and the else is
                 // never reached.
                 if (_reportTextFormatRequest != null)
@@ -332,8 +333,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     {
                         RemoveIsBusy();
                     }
-                    // A cancelled call leaves the previous id in the field, so the alert reflects
-                    // the last stored id rather than this call.
+                    // The id is cleared before the call, so a cancelled call leaves it empty and
+                    // the failure alert is shown.
                     AlertMessages(_reportRequestIdText);
                 }
 
