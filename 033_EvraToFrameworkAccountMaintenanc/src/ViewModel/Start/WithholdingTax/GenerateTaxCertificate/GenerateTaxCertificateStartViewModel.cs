@@ -618,6 +618,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.WithholdingTax.Gen
         /// <param name="request">request holds the tax certificate details.</param>
         private async System.Threading.Tasks.Task InitiateGTCRequestAsync(GenerateTaxCertificateRequest request)
         {
+            _requestId = null;
             try
             {
                 AddIsBusy();
