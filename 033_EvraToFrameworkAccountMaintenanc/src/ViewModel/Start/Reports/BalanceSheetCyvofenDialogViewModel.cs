@@ -770,11 +770,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
     /// <summary>
     /// This handler receives every queue response from the notification service, not only this
-    /// dialog's requests. A response with a null ResponseId is ignored.
+    /// dialog's requests. A response with a null ResponseId, or one matching neither ReportRequestId
+    /// nor the vessel-wise Excel request id, is ignored.
     /// </summary>
     private void ReportCreated(object sender, CustomQueueResponse reportGenerationMessage)
     {
-      if (!(reportGenerationMessage.ResponseId != null))
+      if (!(reportGenerationMessage.ResponseId != null) || (reportGenerationMessage.ResponseId != this.ReportRequestId && reportGenerationMessage.ResponseId != _getBalanceFleetlWiseReport))
         return;
       // An existing file is opened with the shell's default application. The failure alert appears
       // only when no file exists and IsSuccess is false.
