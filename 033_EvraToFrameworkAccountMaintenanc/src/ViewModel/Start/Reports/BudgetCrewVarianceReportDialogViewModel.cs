@@ -414,9 +414,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
             if (result != null)
             {
-               // New offices are appended, not swapped in. Because the same List instance is kept,
-               // no property change is raised for OfficeList.
-               OfficeList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+               // New offices are appended to a new List instance, so a property change is raised
+               // for OfficeList.
+               OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
             }
 
             RemoveIsBusy();
