@@ -149,12 +149,21 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             });
         }
 
-        private void Print()
+        private async void Print()
         {
-            // Validation guarantees both dates have values before PrintAsync reads .Value; the
-            // task is not awaited, so errors inside it are not observed here.
+            // Validation guarantees both dates have values before PrintAsync reads .Value; errors
+            // inside it are shown to the user as a failure alert.
             if (Validate())
-                PrintAsync();
+            {
+                try
+                {
+                    await PrintAsync();
+                }
+                catch (Exception)
+                {
+                    this.VMService.DialogService.AlertOnUI(MessageType.Fail, "The request could not be completed. Please try again.");
+                }
+            }
         }
 
         private async Task PrintAsync()
