@@ -281,6 +281,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 _taskMessageId = await VMService.DataService.AccountsServiceCoreAPI.GetCashForecastingFinancialYear(request, token);
             }
             catch (OperationCanceledException) { }
+            catch (Exception) { }
             finally
             {
                 RemoveIsBusy();
