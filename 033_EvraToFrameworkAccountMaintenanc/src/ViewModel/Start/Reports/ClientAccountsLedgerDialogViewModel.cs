@@ -264,8 +264,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             AddPropertyValidation(() => ToDate, () =>
             {
                 string error = string.Empty;
-                // The "missing" error is raised only when both dates are empty.
-                if ((FromDate == null && ToDate == null))
+                // The "missing" error is raised whenever the To date is empty.
+                if (ToDate == null)
                 {
                     error = "To date is missing.";
                 }
@@ -473,9 +473,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
             if (Validate())
             {
-                if (IsVessel && ValidDateRange())
+                if (IsVessel)
                 {
-                    await Print(AccountingCompanyId, FromDate, ToDate);
+                    if (ValidDateRange())
+                    {
+                        await Print(AccountingCompanyId, FromDate, ToDate);
+                    }
                 }
                 else if (FleetControl.Validate())
                 {
