@@ -331,6 +331,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             catch (OperationCanceledException)
             {
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 RemoveIsBusy();
@@ -339,6 +342,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             // failure.
             if (!string.IsNullOrWhiteSpace(reportRequest))
             {
+                _reportRequestId = reportRequest;
                 VMService.DialogService.AlertOnUI(MessageType.Info, "Report print request has been queued for processing.");
                 // Passes the request id on so the queued request is tracked and its document can
                 // be shown when it is ready.
@@ -370,11 +374,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         /// <param name="reportGenerationMessage">Message response from Agent</param>
         private void ReportCreated(object sender, CustomQueueResponse reportGenerationMessage)
         {
-            // Acts on any queue response that has an id and an existing file. Because the response
-            // is not matched against this screen's request id, reports requested elsewhere also
-            // open here.
+            // Acts only on a queue response that matches this screen's request id and has an
+            // existing file.
             if (reportGenerationMessage != null
                && !string.IsNullOrWhiteSpace(reportGenerationMessage.ResponseId)
+               && reportGenerationMessage.ResponseId == _reportRequestId
                && System.IO.File.Exists(reportGenerationMessage.FilePath))
             {
                 // Opens the file with the program Windows associates with its extension.
