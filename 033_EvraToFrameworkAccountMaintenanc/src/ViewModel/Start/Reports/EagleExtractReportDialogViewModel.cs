@@ -411,7 +411,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             if (Validate())
                 if (CompanyList != null && CompanyList.Any(x => x.IsSelected))
                 {
-                    var task = PrintAsync();
+                    var task = PrintAsync().ContinueWith(t =>
+                    {
+                        var error = t.Exception;
+                        VMService.DialogService.AlertOnUI(MessageType.Warning, Labels.PLEASE_TRY_AGAIN_MSG);
+                    }, TaskContinuationOptions.OnlyOnFaulted);
                 }
         }
 
