@@ -612,9 +612,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 //Check date is not before Financial Year for company
                 if (_toDate > _accountingCompanyDetails.CoyFinYearStart.Value && _toDate > _accountingCompanyDetails.CoyFinYearEnd.Value)
                 {
-                    // _fromDate is dereferenced here without a null check. The earlier null check
-                    // only covers ToDate.
-                    if (_fromDate.Value.Date < _accountingCompanyDetails.CoyFinYearStart)
+                    // _fromDate is checked for null here, because the earlier null check only
+                    // covers ToDate.
+                    if (_fromDate != null && _fromDate.Value.Date < _accountingCompanyDetails.CoyFinYearStart)
                     {
                         return "Selected range is not in financial period.";
                     }
@@ -722,13 +722,13 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     }
                     if (selectedDate < _financialCurrentYearStart)
                     {
+                        toDateCurrentSelection = _financialCurrentYearStart.Value.AddDays(-1);
                         _financialCurrentYearStart = _financialCurrentYearStart.Value.AddMonths(-differenceInMonths);
-                        toDateCurrentSelection = toDateCurrentSelection.AddMonths(-differenceInMonths);
                     }
                     else if (selectedDate > toDateCurrentSelection)
                     {
                         _financialCurrentYearStart = _financialCurrentYearStart.Value.AddMonths(differenceInMonths);
-                        toDateCurrentSelection = toDateCurrentSelection.AddMonths(differenceInMonths);
+                        toDateCurrentSelection = _financialCurrentYearStart.Value.AddMonths(differenceInMonths).AddDays(-1);
                     }
                 }
 
