@@ -538,15 +538,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             AddIsBusy();
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
-            // Every exception is swallowed here, not just cancellation. A failed or empty result
-            // leaves the previous bank list in place.
+            // Every exception is swallowed here, not just cancellation. A failed result leaves the
+            // previous bank list in place.
             try
             {
                 bankList = await VMService.DataService.AccountsServiceCoreAPI.GetBankDetailByCoyIdAndPayType(request, token);
             }
             catch (Exception) { }
             finally { RemoveIsBusy(); }
-            if (bankList != null && bankList.Any() && BankList != null)
+            if (bankList != null && BankList != null)
             {
                 // Cleanup is called before Clear so the old item view models release their
                 // resources before being dropped.
@@ -555,6 +555,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     BankList.Cleanup();
                     BankList.Clear();
                 }
+                if (SelectedBankList != null)
+                {
+                    SelectedBankList.Clear();
+                }
+                BankList.SelectedItemCount = 0;
                 // The account number serves as the identifier and is what is later sent to the
                 // report as a bank parameter. The description shows the number followed by the
                 // account description.
