@@ -31,6 +31,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 		private DateTime _accrualDate;
 		private RelayCommand _printCommand;
 		private List<CoyDetailsByCoyIdsResponse> coyDetails;
+		private readonly HashSet<string> _queuedReportIds = new HashSet<string>();
         #endregion
 
         #region Properties
@@ -220,6 +221,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 				// ReportCreated.
 				if (!string.IsNullOrWhiteSpace(reportId))
 				{
+					_queuedReportIds.Add(reportId);
 					VMService.DialogService.AlertOnUI(Common.Model.MessageType.Information, "Report print request has been queued for processing.");
 				}
 				else
@@ -231,8 +233,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
 		private void ReportCreated(object sender, CustomQueueResponse e)
 		{
-			// Responses without an id are ignored.
-			if (e != null && !string.IsNullOrWhiteSpace(e.ResponseId))
+			// Responses without an id, or for requests not queued by this view model, are ignored.
+			if (e != null && !string.IsNullOrWhiteSpace(e.ResponseId) && _queuedReportIds.Remove(e.ResponseId))
 			{
 				// The file is opened only if it exists locally. Otherwise an error is shown only
 				// when the response reports failure.
