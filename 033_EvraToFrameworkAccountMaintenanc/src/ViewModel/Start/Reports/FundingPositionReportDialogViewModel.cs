@@ -388,8 +388,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
             if (FleetControl != null)
             {
-                //Clear fleet when vessel dropdown selected.
-                if (IsVessel && FleetControl.FleetLookup != null)
+                //Clear fleet when fleet dropdown not selected.
+                if (!IsFleet && FleetControl.FleetLookup != null)
                 {
                     FleetControl.FleetLookup.SelectedItem = null;
                 }
