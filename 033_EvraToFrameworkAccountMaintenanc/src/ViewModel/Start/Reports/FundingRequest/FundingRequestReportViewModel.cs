@@ -35,9 +35,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.FundingReq
 
         /// <summary>
         /// Shared by all three report calls, so it holds whichever request id was assigned last;
-        /// ReportCreated only matches a response against this one id.
+        /// ReportCreated matches a response against the ids kept in _reportRequestIds.
         /// </summary>
         private string _reportRequestId;
+        private readonly HashSet<string> _reportRequestIds = new HashSet<string>();
         private DateTime? _fromDate;
         private DateTime? _toDate;
         private FleetVesselsListControlViewModel _fleetControl;
@@ -206,7 +207,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.FundingReq
                 };
                 try
                 {
-                    _reportRequestId = await VMService.DataService.AccountsServiceCoreAPI.FundingRequestReport(fundReportReq, token);
+                    string requestId = await VMService.DataService.AccountsServiceCoreAPI.FundingRequestReport(fundReportReq, token);
+                    _reportRequestId = requestId;
+                    AddReportRequestId(requestId);
 
                 }
                 catch (OperationCanceledException)
@@ -242,7 +245,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.FundingReq
                 };
                 try
                 {
-                    _reportRequestId = await VMService.DataService.AccountsServiceCoreAPI.FundingRequestReport(fundAgentReportReq, token);
+                    string requestId = await VMService.DataService.AccountsServiceCoreAPI.FundingRequestReport(fundAgentReportReq, token);
+                    _reportRequestId = requestId;
+                    AddReportRequestId(requestId);
 
                 }
                 catch (OperationCanceledException)
@@ -276,7 +281,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.FundingReq
                 };
                 try
                 {
-                    _reportRequestId = await VMService.DataService.AccountsServiceCoreAPI.FundingRequestReport(fundNonAgentReportReq, token);
+                    string requestId = await VMService.DataService.AccountsServiceCoreAPI.FundingRequestReport(fundNonAgentReportReq, token);
+                    _reportRequestId = requestId;
+                    AddReportRequestId(requestId);
 
                 }
                 catch (OperationCanceledException)
@@ -296,11 +303,19 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.FundingReq
 
         /// <summary>
         /// Called by the notification service for every queued response. Only a response whose id
-        /// equals the last stored request id is handled.
+        /// matches one of the stored request ids is handled.
         /// </summary>
         private void ReportCreated(object sender, CustomQueueResponse reportGenerationMessage)
         {
-            if (reportGenerationMessage != null && reportGenerationMessage.ResponseId == _reportRequestId)
+            bool isOwnRequest = false;
+            if (reportGenerationMessage != null && reportGenerationMessage.ResponseId != null)
+            {
+                lock (_reportRequestIds)
+                {
+                    isOwnRequest = _reportRequestIds.Remove(reportGenerationMessage.ResponseId);
+                }
+            }
+            if (isOwnRequest)
             {
                 // The file is opened only when the response reports success and the path exists on
                 // this machine.
@@ -312,6 +327,17 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.FundingReq
                 else
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Error, "Failed to generate report.");
+                }
+            }
+        }
+
+        private void AddReportRequestId(string requestId)
+        {
+            if (!string.IsNullOrWhiteSpace(requestId))
+            {
+                lock (_reportRequestIds)
+                {
+                    _reportRequestIds.Add(requestId);
                 }
             }
         }
