@@ -162,13 +162,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         }
                 
         /// <summary>
-        /// The result of PrintAsync is discarded, so only cancellation is handled inside it.
+        /// Faults of PrintAsync are reported by a continuation; only cancellation is handled inside it.
         /// </summary>
         private void Print()
         {
             if (Validate())
             {
-                var temp = PrintAsync();
+                var temp = PrintAsync().ContinueWith(t => VMService.DialogService.AlertOnUI(MessageType.Error,
+                    "The request could not be completed. Please try again."), TaskContinuationOptions.OnlyOnFaulted);
             }
         }
         
