@@ -147,6 +147,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     // Only the vessel path subscribes to queue responses. Cleanup always
                     // unsubscribes; removing a handler that was never added is harmless for a .NET
                     // event.
+                    ServiceLocator.Current.GetInstance<INotificationService>().OnQueueResponseReceived -= ReportCreated;
                     ServiceLocator.Current.GetInstance<INotificationService>().OnQueueResponseReceived += ReportCreated;
                 }
             }
@@ -219,7 +220,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
                 // The combined task is not awaited, so RemoveIsBusy below runs before either
                 // lookup finishes. Each lookup then calls RemoveIsBusy again in its own finally
-                // block. That gives one AddIsBusy against three removals.
+                // block, so each lookup is given its own AddIsBusy here.
+                AddIsBusy();
+                AddIsBusy();
                 Task.WhenAll(GetAccountingCompanyDetailsAsync(selectedVessel.Entity.AccountingCompanyId, token),
                         GetAccountingCompanyByCoyIdAsync(selectedVessel.Entity.AccountingCompanyId, token));
 
