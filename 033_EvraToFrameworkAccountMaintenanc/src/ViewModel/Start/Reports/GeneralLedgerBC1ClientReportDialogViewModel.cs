@@ -289,7 +289,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             }
             if (fleets != null && fleets.Any())
             {
-                FleetList = new SpecialisedObservableCollection<Lookup>(fleets.Select(x => new Lookup()));
+                FleetList = new SpecialisedObservableCollection<Lookup>(fleets);
             }
         }
 
@@ -636,7 +636,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     // the same as in ValidateFromDate, so both date fields show the same result.
                     if (_toDate > _accountingCompanyDetails.CoyFinYearStart.Value && _toDate > _accountingCompanyDetails.CoyFinYearEnd.Value)
                     {
-                        if (_fromDate.Value.Date < _accountingCompanyDetails.CoyFinYearStart)
+                        if (_fromDate != null && _fromDate.Value.Date < _accountingCompanyDetails.CoyFinYearStart)
                         {
                             return "Selected range is not in financial period.";
                         }
