@@ -338,6 +338,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     // earlier account choice.
                     FromDate = accountingCompany.FinancialYearStartDate;
                     ToDate = DateTime.Now;
+                    _fromAccountId = null;
+                    _isFromAccountSelected = false;
+                    _invalidAccountRange = false;
+                    ToAccountId = null;
 
                     FromAccountLookup = new ChartDetailAccountLookupControlViewModel(NavigationContext, FromAccountCodeLookupChanged, "DEBIT");
                     FromAccountLookup.Filter = new ChartAccountDetailRequest()
