@@ -196,6 +196,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         private async Task GetAccountingCompanyDetailsAsync(string accountingCompanyId, CancellationToken token)
         {
             AccountingCompanyPreview accountingCompanyPreview = null;
+            AddIsBusy();
             try
             {
                 accountingCompanyPreview = await VMService.DataService.AccountsServiceCoreAPI.GetAccountingCompanyByCoyId(new GetAccountingCompanyByCoyIdRequest() { AccountingCompanyId = accountingCompanyId, IsCalledFromAP = (false) }, token);
@@ -219,10 +220,19 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             }
         }
 
-        private void Print()
+        private async void Print()
         {
             if (Validate())
-                PrintExport();
+            {
+                try
+                {
+                    await PrintExport();
+                }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
+                }
+            }
         }
 
         private async Task PrintExport()
