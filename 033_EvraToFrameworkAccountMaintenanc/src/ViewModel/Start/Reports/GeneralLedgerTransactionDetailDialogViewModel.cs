@@ -197,19 +197,30 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
                 if (FromDate != null && ToDate != null)
                 {
-                    // The allowed window is built from the financial year's month and day placed
-                    // in the year of FromDate. For a year from 1 April to 31 March and FromDate 10
-                    // May 2023, the window is 1 April 2023 to 31 March 2023, which is empty, so
-                    // any To date fails; a January to December year gives a normal window.
+                    // The allowed window is the financial year that contains FromDate, built from
+                    // the financial year's month and day; a year from 1 April to 31 March ends in
+                    // the following calendar year.
                     int year = FromDate.Value.Year;
                     if (ToDate < FromDate)
                     {
                         error = "To Date should be greater than or equal to From Date.";
                     }
-                    else if (ToDate.Value < new DateTime(year, entity.FinancialYearStartDate.Value.Month, entity.FinancialYearStartDate.Value.Day)
-                        || ToDate.Value > new DateTime(year, entity.FinancialYearEndDate.Value.Month, entity.FinancialYearEndDate.Value.Day))
+                    else if (entity != null)
                     {
-                        error = "Selected range is not in financial period.";
+                        DateTime periodStart = new DateTime(year, entity.FinancialYearStartDate.Value.Month, entity.FinancialYearStartDate.Value.Day);
+                        if (FromDate.Value < periodStart)
+                        {
+                            periodStart = periodStart.AddYears(-1);
+                        }
+                        DateTime periodEnd = new DateTime(periodStart.Year, entity.FinancialYearEndDate.Value.Month, entity.FinancialYearEndDate.Value.Day);
+                        if (periodEnd < periodStart)
+                        {
+                            periodEnd = periodEnd.AddYears(1);
+                        }
+                        if (ToDate.Value < periodStart || ToDate.Value > periodEnd)
+                        {
+                            error = "Selected range is not in financial period.";
+                        }
                     }
                 }
 
@@ -254,13 +265,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 if (entity != null)
                 {
                     // The report range defaults to the whole financial year, which always passes
-                    // the range rule when that year starts and ends in the same calendar year.
+                    // the range rule.
                     this.FromDate = entity.FinancialYearStartDate;
                     this.ToDate = entity.FinancialYearEndDate;
 
                     // The account lookup is rebuilt for each company so its chart header filter
                     // matches the loaded company; only debit posting accounts are offered,
                     // inactive ones included.
+                    AccountCode = null;
                     AccountCodeLookup = new ChartDetailAccountLookupControlViewModel(NavigationContext, AccountCodeLookupChanged, "DEBIT");
                     AccountCodeLookup.Filter = new ChartAccountDetailRequest
                     {
@@ -276,6 +288,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 // Clearing the vessel also drops the account lookup and both dates, which makes
                 // validation fail until a vessel is chosen again.
                 AccountCodeLookup = null;
+                AccountCode = null;
                 this.FromDate = null;
                 this.ToDate = null;
             }
