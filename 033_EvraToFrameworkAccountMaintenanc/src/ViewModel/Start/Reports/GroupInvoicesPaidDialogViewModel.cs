@@ -647,8 +647,9 @@ private async Task GetOfficeList()
 	catch (OperationCanceledException) { }
 	if (result != null)
 	{
-		// Appends rather than replaces; called once from Initialise on a fresh list.
-		OfficeList.AddRange((result.Select(x => new LookupViewModel(x, NavigationContext)).ToList()));
+		// A new list is assigned so that a property change is raised; called once from Initialise
+		// on a fresh list.
+		OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
 	}
 	RemoveIsBusy();
 }
