@@ -114,8 +114,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             Title = _isForFinancialPosition ? "Financial Position Statement" : "Income Statement";
             InitialiseLookup();
             AddValidationRules();
-            // This runs on every Refresh. Cleanup removes the handler only once, so each refresh
-            // adds another subscription that Cleanup will not fully undo.
+            // This runs on every Refresh. The handler is removed before it is added, so only one
+            // subscription exists and Cleanup undoes it.
             RegisterOnQueueResponseReceived(ReportCreated);
         }
 
@@ -131,6 +131,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         private void RegisterOnQueueResponseReceived(EventHandler<CustomQueueResponse> executableAction)
         {
             INotificationService notificationService = ServiceLocator.Current.GetInstance<INotificationService>();
+            notificationService.OnQueueResponseReceived -= executableAction;
             notificationService.OnQueueResponseReceived += executableAction;
         }
 
