@@ -190,8 +190,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenanc
                     // This must finish before the request is built, because every field below
                     // reads the loaded response.
                     await DefaultHfmDetailById();
-                    // If the load was cancelled the response is still null or stale, so the
-                    // property reads below can throw or reuse old data.
+                    // A cancelled load leaves the response null; the newer refresh builds the
+                    // request instead.
+                    if (DefaultHfmRequestEditResponse == null)
+                    {
+                        return;
+                    }
                     DefaultHfmRequest = new AddEditDefaultHfmRequestViewModel(new AddEditDefaultHfmRequest()
                     {
                         CoyId = DefaultHfmRequestEditResponse.CoyId,
@@ -262,8 +266,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenanc
             AddIsBusy();
             try
             {
-                // Cancellation leaves the response unchanged and returns normally; the caller
-                // cannot tell the load was cancelled.
+                // Cancellation leaves the response null and returns normally; the caller checks
+                // for null.
+                DefaultHfmRequestEditResponse = null;
                 DefaultHfmRequestEditResponse = await VMService.DataService.SSFinanceAPI.GetDefaultHfmByDhmId(_dhmId, token);
             }
             catch (System.OperationCanceledException) { return; }
