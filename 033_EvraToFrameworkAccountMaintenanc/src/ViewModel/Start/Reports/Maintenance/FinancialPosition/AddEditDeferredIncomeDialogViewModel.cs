@@ -208,6 +208,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenanc
                     // Must complete before building the request, which reads every field from the
                     // loaded response.
                     await DeferredIncomeDetailById();
+                    if (DeferredIncomeEditResponse == null)
+                    {
+                        return;
+                    }
                     IsEdit = true;
                     Title = "Edit Group";
                     DeferredIncomeRequest = new AddEditDeferredIncomeGroupRequestViewModel(new AddEditDeferredIncomeGroupRequest()
@@ -311,7 +315,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenanc
             {
                 DeferredIncomeEditResponse = await VMService.DataService.SSFinanceAPI.GetDeferredIncomeDetailById(_dcgId, token);
             }
-            catch (System.OperationCanceledException) { return; }
+            catch (System.OperationCanceledException) { DeferredIncomeEditResponse = null; return; }
             finally
             {
                 RemoveIsBusy();
