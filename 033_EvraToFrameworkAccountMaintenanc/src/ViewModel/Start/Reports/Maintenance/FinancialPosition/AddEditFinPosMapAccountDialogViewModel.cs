@@ -238,11 +238,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenanc
         {
             if (selectedItem != null)
             {
-                AccountDetail.AccId = AccountId = selectedItem.AccountCode;
+                AccountId = selectedItem.AccountCode;
             }
             else
             {
-                AccountDetail.AccId = AccountId = null;
+                AccountId = null;
+            }
+
+            if (AccountDetail != null)
+            {
+                AccountDetail.AccId = AccountId;
             }
 
             RaiseCommandChanges();
