@@ -187,6 +187,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenanc
 
 		private void ConfirmRemoveAccount(bool? confirm)
 		{
+			if (confirm != true)
+				return;
 			AsyncConfirmRemoveAccount();
 		}
 		private async Task AsyncConfirmRemoveAccount()
