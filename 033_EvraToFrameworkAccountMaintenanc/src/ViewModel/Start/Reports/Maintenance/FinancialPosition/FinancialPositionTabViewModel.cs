@@ -201,6 +201,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenanc
 
             if (AccountList != null && StatementList != null && StatementList.SelectedItem != null && !string.IsNullOrWhiteSpace(StatementList.SelectedItem.FgsId))
             {
+                var requestedItem = StatementList.SelectedItem;
                 AccountList.AddIsBusy();
                 List<FinPosStmntMappAccount> response = null;
                 try
@@ -217,8 +218,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports.Maintenanc
                     AccountList.RemoveIsBusy();
                 }
                 // Existing rows are cleared first, then replaced, only when rows come back. A
-                // cancelled or empty response leaves the list empty.
-                if (response != null && response.Any())
+                // cancelled or empty response leaves the list empty. Rows for a line that is no
+                // longer selected are not shown.
+                if (response != null && response.Any() && StatementList?.SelectedItem == requestedItem)
                 {
                     AccountList.Cleanup();
                     AccountList.AddRange(response.Select(x => new FinPosStmntMappAccountViewModel(x, NavigationContext)));
