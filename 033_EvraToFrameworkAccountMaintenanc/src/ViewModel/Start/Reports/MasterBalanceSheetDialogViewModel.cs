@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports;
@@ -160,6 +161,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         }
 
         AccountingCompanyPreview _accountingCompanyPreview;
+        private CancellationTokenSource _companyLookupCts;
         private DateTime? _previousFinancialYearStartDate;
         private DateTime? _previousFinancialYearEndDate;
 
@@ -294,8 +296,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         private async Task GetAccountingCompanyByCoyIdAsync(string accountingCompanyId)
         {
             AddIsBusy();
-            ReleaseCurrentCancelationToken();
-            var token = CreateCurrentCancelationToken();
+            _companyLookupCts?.Cancel();
+            _companyLookupCts = new CancellationTokenSource();
+            var token = _companyLookupCts.Token;
             try
             {
                 _accountingCompanyPreview = await VMService.DataService.AccountsServiceCoreAPI.GetAccountingCompanyByCoyId(new GetAccountingCompanyByCoyIdRequest
@@ -546,6 +549,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             SelectedReportType = null;
             _printCommand = null;
             _coyFinancialYear = null;
+            _companyLookupCts?.Cancel();
             ServiceLocator.Current.GetInstance<INotificationService>().OnQueueResponseReceived -= ReportCreated;
             base.Cleanup();
         }
