@@ -45,6 +45,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         private bool _isPDF;
         private bool _isExcel;
         private AccountingCompanyPreview _accountingCompanyPreview;
+        private CancellationTokenSource _reportTypeListCancellation;
 
         #endregion Fields
 
@@ -267,10 +268,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         {
             List<MasterChartReportDefinitionDetail> result = null;
             AddIsBusy();
-            // This shares the one current cancellation token with the company lookup and print, so
-            // a vessel picked while this list is loading can cancel it and leave the list empty.
-            ReleaseCurrentCancelationToken();
-            CancellationToken token = CreateCurrentCancelationToken();
+            // This uses its own cancellation token, separate from the company lookup and print,
+            // and it is cancelled only when the dialog is cleaned up.
+            _reportTypeListCancellation = new CancellationTokenSource();
+            CancellationToken token = _reportTypeListCancellation.Token;
             try
             {
                 result = await VMService.DataService.AccountsServiceCoreAPI.GetMasterChartReportDefByType(
@@ -330,8 +331,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         private async Task GetAccountingCompanyByCoyIdAsync(string accountingCompanyId)
         {
             AddIsBusy();
-            // Releasing the current token cancels any fetch still running from this dialog, such
-            // as the report type load or an earlier company lookup, before this one starts.
+            // Releasing the current token cancels any fetch still running on it, such as an
+            // earlier company lookup, before this one starts.
             ReleaseCurrentCancelationToken();
             CancellationToken token = CreateCurrentCancelationToken();
             try
@@ -385,6 +386,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             }
             SelectedReportType = null;
             _printCommand = null;
+            _reportTypeListCancellation?.Cancel();
             // This unsubscribes from the notification service so the service no longer holds this
             // view model through the handler.
             ServiceLocator.Current.GetInstance<INotificationService>().OnQueueResponseReceived -= ReportCreated;
