@@ -286,6 +286,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             if (selectedVessel != null && selectedVessel.Entity != null && !string.IsNullOrWhiteSpace(selectedVessel.Entity.AccountingCompanyId))
             {
                 AddIsBusy();
+                AddIsBusy();
+                AddIsBusy();
                 // Releasing the previous token before making a new one lets a newer vessel choice
                 // cancel loads still running for an older one.
                 ReleaseCurrentCancelationToken();
