@@ -77,7 +77,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         }
 
         /// <summary>
-        /// Never assigned; the request id travels as a local in PrintAsync.
+        /// Id of the last report request this screen queued; set in PrintAsync.
         /// </summary>
         string ReportRequestId { get; set; }
 
@@ -264,6 +264,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             if (!string.IsNullOrWhiteSpace(reportRequest))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Information, "Report print request has been queued for processing.");
+                ReportRequestId = reportRequest;
                 SendRequestMessenger(reportRequest);
             }
             else
@@ -284,12 +285,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         }
 
         /// <summary>
-        /// Any queue response with an existing file is opened, since nothing ties it to the id this
-        /// screen sent; Process.Start opens it with its associated program.
+        /// Only a queue response for the id this screen sent, with an existing file, is opened;
+        /// Process.Start opens it with its associated program.
         /// </summary>
         private void ReportCreated(object sender, CustomQueueResponse reportGenerationMessage)
         {
-            if (reportGenerationMessage != null&& !string.IsNullOrWhiteSpace(reportGenerationMessage.ResponseId) && File.Exists(reportGenerationMessage.FilePath))
+            if (reportGenerationMessage != null&& !string.IsNullOrWhiteSpace(reportGenerationMessage.ResponseId) && string.Equals(reportGenerationMessage.ResponseId, ReportRequestId, StringComparison.OrdinalIgnoreCase) && File.Exists(reportGenerationMessage.FilePath))
             {
                 //Open the generated report
                 Process.Start(reportGenerationMessage.FilePath);
