@@ -1009,11 +1009,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 	            await GetSelectedAccountingCompanyDetails();
 	        }
 	
-	        // For every scope except SelectedType, AccountingCompanyId is overwritten with the
-	        // enum's key value, so the @COY_ID parameter carries the scope key instead of a chosen
-	        // company. This runs after GetSelectedAccountingCompanyDetails, so the currency lookup
-	        // still uses the identifier the user picked.
-	        if (SelectedType != OutstandingSalesInvoiceReportEnum.SelectedType)
+	        // For every scope except SelectedType and Company, AccountingCompanyId is overwritten
+	        // with the enum's key value, so the @COY_ID parameter carries the scope key instead of
+	        // a chosen company. This runs after GetSelectedAccountingCompanyDetails, so the currency
+	        // lookup still uses the identifier the user picked.
+	        if (SelectedType != OutstandingSalesInvoiceReportEnum.SelectedType && SelectedType != OutstandingSalesInvoiceReportEnum.Company)
 	        {
 	            AccountingCompanyId = EnumsHelper.GetKeyValue(SelectedType);
 	        }
