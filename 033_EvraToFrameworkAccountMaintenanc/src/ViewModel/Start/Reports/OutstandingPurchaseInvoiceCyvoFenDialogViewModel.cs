@@ -663,7 +663,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         {
             ReportLight reportRequest = null;
 
-            if (SelectedType != OutstandingSalesInvoiceReportEnum.Invalid)
+            if (SelectedType != OutstandingSalesInvoiceReportEnum.Invalid && SelectedType != OutstandingSalesInvoiceReportEnum.Company)
             {
                 AccountingCompanyId = EnumsHelper.GetKeyValue(SelectedType);
             }
