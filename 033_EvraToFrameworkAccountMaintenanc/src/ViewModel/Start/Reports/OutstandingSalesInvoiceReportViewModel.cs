@@ -309,8 +309,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             if (result != null)
             {
                 // Offices of both management and operations types are wrapped as lookup items and
-                // appended to the list created in Initialise.
-                OfficeList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+                // appended to the current offices in a new list, so the binding is notified.
+                OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
             }
             RemoveIsBusy();
         }
@@ -396,11 +396,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
         private async Task PrintReport()
         {
-            // When a report type is selected, @sCompany receives that type's key value. The
-            // vessel's accounting company id is used only when the type is None, and the result is
-            // null if no vessel is picked.
+            // When a report type other than Company is selected, @sCompany receives that type's
+            // key value. The vessel's accounting company id is used when the type is Company or
+            // None, and the result is null if no vessel is picked.
             var accountingCompanyId =
-                SelectedType != OutstandingSalesInvoiceReportEnum.None ? 
+                SelectedType != OutstandingSalesInvoiceReportEnum.None && SelectedType != OutstandingSalesInvoiceReportEnum.Company ? 
                 SelectedType.GetKeyValue()
                 : VesselLookupControl != null && VesselLookupControl.SelectedItem != null
                 ? VesselLookupControl.SelectedItem.Entity.AccountingCompanyId
