@@ -286,7 +286,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 }
             }
         }
-        private void OnVesselChartListRefreshComplete()
+        private async void OnVesselChartListRefreshComplete()
         {
             AllowToSelectReport = false;
             if ((FleetControl.VesselChartList != null) && FleetControl.VesselChartList.Any())
@@ -304,13 +304,22 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     var token = CreateCurrentCancelationToken();
                     // Both lookups start together. The two Get methods swallow cancellation and
                     // leave their state unchanged when no result arrives.
-                    Task.WhenAll(new Task[]
+                    try
                     {
-                        GetReportsHeaderAsync(_fleetId, token),
-                        GetAccountingCompanyByCoyIdAsync(_accountingCompanyId, token)
-                    });
-                    AllowToSelectReport = true;
-                    RemoveIsBusy();
+                        await Task.WhenAll(new Task[]
+                        {
+                            GetReportsHeaderAsync(_fleetId, token),
+                            GetAccountingCompanyByCoyIdAsync(_accountingCompanyId, token)
+                        });
+                        if (!token.IsCancellationRequested)
+                        {
+                            AllowToSelectReport = true;
+                        }
+                    }
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
                 }
             }
         }
