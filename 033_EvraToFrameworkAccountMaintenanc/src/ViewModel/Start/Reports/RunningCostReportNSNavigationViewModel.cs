@@ -715,6 +715,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
                 if (result != null)
                 {
+                    ReportTypeList.Clear();
                     ReportTypeList.AddRange(result.Select(x => new VesselCostReportHeaderResponseMainViewModel(x, NavigationContext)).ToList());
                     IsShowAccountCode = false;
                     ResetVisibility();
