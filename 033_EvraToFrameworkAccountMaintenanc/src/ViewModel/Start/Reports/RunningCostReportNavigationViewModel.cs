@@ -687,7 +687,6 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 // The lookup is started without awaiting. Company name, dates and report list
                 // arrive later on the same screen.
                 Task getAccountingCompany = GetAccountingCompanyByCoyIdAsync(selectedVessel.Entity.AccountingCompanyId, token, false);
-                RemoveIsBusy();
             }
             else
             {
@@ -1041,6 +1040,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     else
                     {
                         VMService.DialogService.AlertOnUI(MessageType.Success, "Report print request has been queued for processing.");
+                        SendRequestMessenger(_reportRequestId);
                     }
 
                     // reportRequest is never assigned in this method, so this alert depends only
