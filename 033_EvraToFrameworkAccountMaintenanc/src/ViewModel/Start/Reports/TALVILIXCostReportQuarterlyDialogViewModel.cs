@@ -200,7 +200,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         /// Disables report selection first so a stale list cannot be picked while the company and
         /// headers reload. Only the first vessel's CoyId is used as the accounting company.
         /// </summary>
-        private void OnVesselChartListRefreshComplete()
+        private async void OnVesselChartListRefreshComplete()
         {
             AllowToSelectReport = false;
 
@@ -215,12 +215,20 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     // in the handlers' cancellation catch blocks.
                     ReleaseCurrentCancelationToken();
                     var token = CreateCurrentCancelationToken();
-                    // The combined task is not awaited, so the lines after it run before either
-                    // call completes; the busy flag is cleared and selection is enabled while the
-                    // data is still loading.
-                    Task.WhenAll(GetReportsHeaderAsync(_fleetId,token),GetAccountingCompanyByCoyIdAsync(_accountingCompanyId,token));
-                    AllowToSelectReport = true;
-                    RemoveIsBusy();
+                    // Both loads are awaited, so selection is enabled and the busy flag is cleared
+                    // only once the data has loaded.
+                    try
+                    {
+                        await Task.WhenAll(GetReportsHeaderAsync(_fleetId,token),GetAccountingCompanyByCoyIdAsync(_accountingCompanyId,token));
+                        if (!token.IsCancellationRequested)
+                        {
+                            AllowToSelectReport = true;
+                        }
+                    }
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
                 }
             }
         }
