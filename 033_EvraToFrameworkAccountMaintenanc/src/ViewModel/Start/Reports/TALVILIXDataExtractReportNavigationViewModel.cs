@@ -160,14 +160,18 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             });
         }
         /// <summary>
-        /// The task is started and not awaited (fire and forget); PrintAsync shows its own alerts
-        /// for every outcome.
+        /// The task is started and not awaited (fire and forget); PrintAsync shows its own alerts,
+        /// and any error that escapes it is reported by the continuation.
         /// </summary>
         private void Print()
         {
             if (Validate())
             {
-                var print = PrintAsync();
+                var print = PrintAsync().ContinueWith(t =>
+                {
+                    var error = t.Exception;
+                    VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Failure, "The request could not be completed. Please try again.");
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
         }
 
