@@ -245,7 +245,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
         private void OnIsSelectAllCompaniesChanged()
         {
-            if (_isSelectAllChecked)
+            if (_isSelectAllChecked && CompanyList != null)
             {
                 // Copies the current IsSelectAllCompanies value to every company, so the same call
                 // both selects all and clears all, depending on the checkbox state.
