@@ -338,9 +338,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             { }
             if (result != null)
             {
-                // Appends to the list created in Initialise rather than assigning a new one, so no
-                // change notification is raised for OfficeList here.
-                OfficeList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+                // Assigns a new list built from the current one, so a change notification is
+                // raised for OfficeList here.
+                OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
             }
             RemoveIsBusy();
         }
