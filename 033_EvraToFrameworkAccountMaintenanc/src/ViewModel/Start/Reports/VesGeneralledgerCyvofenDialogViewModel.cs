@@ -840,6 +840,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     {
                         // Steps back one period. AddMonths clamps to the month's last day, so an
                         // end of 2024-02-29 becomes 2023-02-28.
+                        DateTime previousStart = _financialCurrentYearStart.Value;
                         _financialCurrentYearStart = _financialCurrentYearStart.Value.AddMonths(-monthsBetween);
                         _financialCurrentYearEnd = _financialCurrentYearEnd.AddMonths(-monthsBetween);
 
@@ -849,12 +850,27 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                         {
                             _financialCurrentYearEnd = _financialCurrentYearEnd.AddDays(1);
                         }
+
+                        // A day left between the shifted period and the previous one belongs to
+                        // the shifted period.
+                        if (selectedDate > _financialCurrentYearEnd)
+                        {
+                            _financialCurrentYearEnd = previousStart.AddDays(-1);
+                        }
                     }
 
                     else if (selectedDate > _financialCurrentYearEnd)
                     {
+                        DateTime previousEnd = _financialCurrentYearEnd;
                         _financialCurrentYearStart = _financialCurrentYearStart.Value.AddMonths(monthsBetween);
                         _financialCurrentYearEnd = _financialCurrentYearEnd.AddMonths(monthsBetween);
+
+                        // A day left between the previous period and the shifted one belongs to
+                        // the shifted period.
+                        if (selectedDate < _financialCurrentYearStart)
+                        {
+                            _financialCurrentYearStart = previousEnd.AddDays(1);
+                        }
                     }
                 }
 
