@@ -370,10 +370,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                             item.ValueToSet = new List<object> { new DateTime(FromDate.Value.Year, FromDate.Value.Month, FromDate.Value.Day) };
                         if (item.ParameterName.Contains("@DateEnd"))
                             item.ValueToSet = new List<object> { new DateTime(ToDate.Value.Year, ToDate.Value.Month, ToDate.Value.Day) };
-                        // SelectedJournalType has no validation rule, so it is dereferenced here
-                        // as it stands.
+                        // SelectedJournalType has no validation rule, so it may be null here and
+                        // then passes null.
                         if (item.ParameterName.Contains("@JournalType"))
-                            item.ValueToSet = new List<object> { SelectedJournalType.JournalType };
+                            item.ValueToSet = new List<object> { SelectedJournalType?.JournalType };
                         if (item.ParameterName.Contains("@VoucherFrom"))
                             item.ValueToSet = new List<object> { VoucherFrom };
                         if (item.ParameterName.Contains("@VoucherTo"))
@@ -381,7 +381,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                         if (item.ParameterName.Contains("@IsShowConsolidated"))
                             item.ValueToSet = new List<object> { IsShowConsolidated };
                         if (item.ParameterName.Contains("JournalDescription"))
-                            item.ValueToSet = new List<object> { SelectedJournalType.JournalDesc };
+                            item.ValueToSet = new List<object> { SelectedJournalType?.JournalDesc };
                     }
 
                     _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(reportRequest, token);
