@@ -963,9 +963,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 {
                     if (_toDate > _accountingCompanyDetails.CoyFinYearStart.Value && _toDate > _accountingCompanyDetails.CoyFinYearEnd.Value)
                     {
-                        // _fromDate.Value is read without a null check. This relies on From Date
-                        // being set whenever To Date is past the company year.
-                        if (_fromDate.Value.Date < _accountingCompanyDetails.CoyFinYearStart.Value)
+                        // A missing From Date is reported by its own validation, so only a set
+                        // From Date is checked here.
+                        if (_fromDate != null && _fromDate.Value.Date < _accountingCompanyDetails.CoyFinYearStart.Value)
                         {
                             return "Selected range is not in financial period.";
                         }
@@ -2402,6 +2402,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     // Starting from the company's financial year, this moves the window back or
                     // forward one width at a time until it contains the selected date. The break
                     // is the normal way out of the loop.
+                    var step = 0;
                     while (_financialCurrentYearStart.Value.Year >= 1998 || financialPeriodEnd.Year <= DateTime.Now.AddYears(1).Year)
                     {
                         if (selectedDate >= _financialCurrentYearStart && selectedDate <= financialPeriodEnd)
@@ -2414,6 +2415,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                         {
                             if (selectedDate < _financialCurrentYearStart)
                             {
+                                if (step > 0 || _financialCurrentYearStart.Value < SelectableStartDate) break;
+                                step = -1;
                                 _financialCurrentYearStart = _financialCurrentYearStart.Value.AddMonths(-totalMonthDiff);
                                 financialPeriodEnd = financialPeriodEnd.AddMonths(-totalMonthDiff);
                                 // Moving back by whole months can land a February end on the 28th.
@@ -2424,6 +2427,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                             }
                             else if (selectedDate > financialPeriodEnd)
                             {
+                                if (step < 0 || financialPeriodEnd > SelectableEndDate) break;
+                                step = 1;
                                 _financialCurrentYearStart = _financialCurrentYearStart.Value.AddMonths(totalMonthDiff);
                                 financialPeriodEnd = financialPeriodEnd.AddMonths(totalMonthDiff);
                             }
@@ -2589,11 +2594,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         }
 
         /// <summary>
-        /// This returns a financial-year start that is on or before fromDate. It only ever moves
-        /// the start back in time, never forward. For example, fromDate 15 Mar 2024 with a start of
+        /// This returns a financial-year start that is on or before fromDate. It moves the start
+        /// by whole years to the year of fromDate. For example, fromDate 15 Mar 2024 with a start of
         /// 1 Apr 2025 first becomes 1 Apr 2024, and then 1 Apr 2023 because that is still after 15
-        /// Mar. With fromDate 10 May 2026 and a start of 1 Apr 2024 the start is returned
-        /// unchanged.
+        /// Mar. With fromDate 10 May 2026 and a start of 1 Apr 2024 the start becomes
+        /// 1 Apr 2026.
         /// </summary>
         public DateTime GetAdjustedFinancialYearStart(DateTime fromDate, DateTime initialFinancialYearStart)
         {
@@ -2605,10 +2610,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             int yearsDifference = fromDateNormalized.Year - initialStartNormalized.Year;
 
             // Adjust the financialYearStart by the year difference
-            if (yearsDifference < 0)
+            if (yearsDifference != 0)
             {
-                // yearsDifference is negative here, so AddYears moves the start back by whole
-                // years to the year of fromDate.
+                // AddYears moves the start by whole years to the year of fromDate.
                 initialStartNormalized = initialStartNormalized.AddYears(yearsDifference);
             }
 
