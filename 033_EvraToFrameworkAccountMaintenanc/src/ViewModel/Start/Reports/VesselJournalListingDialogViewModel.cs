@@ -242,12 +242,13 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
 
         /// <summary>
-        /// These rules cover only company and dates. Journal type and voucher range are not
-        /// validated, and SelectedJournalType is dereferenced in PrintExport.
+        /// These rules cover company, journal type and dates. The voucher range is not
+        /// validated; SelectedJournalType is dereferenced in PrintExport.
         /// </summary>
         private void AddValidationRule()
         {
             AddPropertyValidation(() => AccountingCompanyId, () => { return string.IsNullOrWhiteSpace(AccountingCompanyId) ? "Company name is missing." : null; });
+            AddPropertyValidation(() => SelectedJournalType, () => { return SelectedJournalType == null ? "Journal type is missing." : null; });
 
 
             AddPropertyValidation(() => FromDate, () =>
