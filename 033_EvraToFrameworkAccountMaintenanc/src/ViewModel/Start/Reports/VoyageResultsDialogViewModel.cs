@@ -350,12 +350,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                 if (_accountingCompany != null)
                 {
                     // The previous year is derived from the current one: its start is one calendar
-                    // year before CoyFinYearStart, and its end is CoyFinYearEnd moved back a
+                    // year before CoyFinYearStart, and its end is CoyFinYearStart moved back a
                     // single day. For a year running from the first of April to the last of March,
                     // the previous start is the first of April one year earlier, and the previous
-                    // end is the day before the current year's end.
+                    // end is the day before the current year's start.
                     _previousFinancialYearStartDate = _accountingCompany.CoyFinYearStart.Value.AddYears(-1);
-                    _previousFinancialYearEndDate = _accountingCompany.CoyFinYearEnd.Value.AddDays(-1);
+                    _previousFinancialYearEndDate = _accountingCompany.CoyFinYearStart.Value.AddDays(-1);
                     // The report dates default to the selected company's current financial year.
                     // This also overwrites any dates the user has already typed.
                     FromDate = _accountingCompany.CoyFinYearStart;
@@ -378,6 +378,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             // The From date picks which year is checked: the current financial year first, then
             // the previous one, and the To date must then fall inside that same year. A From date
             // in neither year returns true without any alert.
+            if (_accountingCompany == null)
+            {
+                return result;
+            }
             if (FromDate >= _accountingCompany.CoyFinYearStart && FromDate <= _accountingCompany.CoyFinYearEnd)
             {
                 if (!(ToDate >= _accountingCompany.CoyFinYearStart && ToDate <= _accountingCompany.CoyFinYearEnd))
