@@ -112,9 +112,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition
         {
             PagedResponse<List<EvraTo.DataServices.Shared.Contracts.Common.Lookup>> searchResponse = null;
 
-            // Always asks for page 1 and ignores the incoming pagedRequest, so each load returns
-            // only the first page.
-            PagedRequest pageRequest = new PagedRequest { PageNumber = 1 };
+            // Uses the incoming pagedRequest, so each load returns the page the base asked for.
+            PagedRequest pageRequest = pagedRequest;
 
             // The request is copied field by field into a new object, so the service call never
             // holds the caller's request object.
