@@ -619,7 +619,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                 // null and the next line throws.
                 var parameters = parameter as Dictionary<string, object>;
                 this.SelectedAccountDetail = parameters["SelectedAccountDetail"] as GeneralLedgerReportDefinitionDetailViewModel;
-                this.IsAddLevel = !IsForAddTotal && (bool)parameters["IsAddLevel"];
+                this.IsAddLevel = !(bool)parameters["IsAddTotal"] && (bool)parameters["IsAddLevel"];
                 // "IsAddLevel" and "IsAddTotal" are cast straight to bool, so their values must be
                 // boxed bools, never null.
                 this.IsForAddTotal = (bool)parameters["IsAddTotal"];
