@@ -445,14 +445,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
             }
             catch (OperationCanceledException)
             {
+                return;
             }
             finally
             {
                 RemoveIsBusy();
             }
 
-            // If the request is cancelled, the fetched list stays null and the Select below
-            // throws. The projection depends on the load completing.
+            // If the request is cancelled, the method returns above, so the projection below
+            // runs only on a completed load.
             List<ChartDetailResponseCommonViewModel> summaryAccounts = null;
             switch (_reportChartType)
             {
@@ -534,6 +535,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
             if (selectedNode != null)
             {
                 await GetPostingAccounts(selectedNode.Node);
+                if (_postingAccounts == null)
+                    return;
                 // Posting accounts are built from _postingAccounts, which GetPostingAccounts has
                 // just replaced. They get no selection callback, so selecting one never loads
                 // further children.
@@ -608,6 +611,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
             }
             catch (OperationCanceledException)
             {
+                _postingAccounts = null;
+                return;
             }
             finally
             {
