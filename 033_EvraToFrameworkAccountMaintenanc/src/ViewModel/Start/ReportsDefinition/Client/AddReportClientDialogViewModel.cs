@@ -1392,6 +1392,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                 }
                 else
                 {
+                    var displayDebitCredit = new Dictionary<GeneralLedgerReportDefinitionDetailViewModel, string>();
+
                     foreach (var item in GlDetails)
                     {
                         if (item != null)
@@ -1407,6 +1409,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                                 // DebitCredit is held in its display key while editing and turned
                                 // into its live key only for the request. Loading does the reverse
                                 // conversion.
+                                displayDebitCredit[item] = item.DebitCredit;
                                 var debitCredit = (ReportDefinitionCreditDebit)Enum.Parse(typeof(ReportDefinitionCreditDebit), EnumsHelper.GetEnumItemFromKeyValue(typeof(ReportDefinitionCreditDebit), item.DebitCredit));
                                 item.DebitCredit = EnumsHelper.GetEnumMetadata<ReportDefinitionCreditDebit, EnumValueDataAttribute>(debitCredit).LiveKeyValue;
                             }
@@ -1465,6 +1468,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                     else
                     {
                         VMService.DialogService.AlertOnUI(MessageType.Error, "Unable to save report definition.");
+
+                        // The lines stay open for editing, so they return to their display keys.
+                        foreach (var entry in displayDebitCredit)
+                        {
+                            entry.Key.DebitCredit = entry.Value;
+                        }
                     }
                 }
             }
@@ -1483,6 +1492,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                     {
                         if (response.HasValue && response.Value)
                         {
+                            _detailLinesDeletedId?.AddRange(GlDetails.Where(x => x != null && x.RddId != null).Select(x => x.RddId));
                             GlDetails.Cleanup();
                             // The lines are cleared before the new type is stored, so lines built
                             // for the old type never sit beside the new one.
@@ -1714,7 +1724,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                  { "Chart Header Id", _chartHeaderId },
                  { "ChartName", _chartName },
                  { "ReportDefinitionType", _reportChartType },
-                 { "SummaryAccount",SummaryPostingAccountsList.SelectedItems!=null? SummaryPostingAccountsList.SelectedItems.FirstOrDefault().Node:null },
+                 { "SummaryAccount",SummaryPostingAccountsList.SelectedItems!=null? SummaryPostingAccountsList.SelectedItems.FirstOrDefault()?.Node:null },
                  { "ReportDefDetailsId", GlReportDetails.RdhId },
                  { "CurrentDetailsList", GlDetails },
                  { "IsAdhoc", true },
