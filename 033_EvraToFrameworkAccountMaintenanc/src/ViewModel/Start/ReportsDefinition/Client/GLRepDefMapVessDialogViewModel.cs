@@ -209,8 +209,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
             if (CanSave())
             {
                 var result = await SaveMapVessel();
-                ClearIsDirty();
-                CloseAfterSave();
+                if (result != null && result.RecordsAffected > 0)
+                {
+                    ClearIsDirty();
+                }
             }
         }
 
