@@ -184,8 +184,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                         {
                             ClientChartHeaderResponseViewModel selectedChart = data.Where(x => x.ClientChartHeaderId.Equals(_copiedReportdefinition.DestinationChartId)).FirstOrDefault();
                             // selectedChart is null if the destination id is not in the result.
-                            selectedChart.SelectedReportId = _copiedReportdefinition.ReportHeaderId;
-                            this.SelectedItem = selectedChart;
+                            if (selectedChart != null)
+                            {
+                                selectedChart.SelectedReportId = _copiedReportdefinition.ReportHeaderId;
+                                this.SelectedItem = selectedChart;
+                            }
                             // Cleared here so later searches use the search text again.
                             this._copiedReportdefinition = null;
                         }
