@@ -1179,6 +1179,17 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                     }
                     else
                     {
+                        foreach (var item in this.ReportDetails)
+                        {
+                            if (item != null && !string.IsNullOrWhiteSpace(item.RmdDrcr))
+                            {
+                                // The saved value is mapped back to its display KeyValue, as on load.
+                                ReportDefinitionCreditDebit debitCredit = (ReportDefinitionCreditDebit)Enum.Parse(typeof(ReportDefinitionCreditDebit), item.RmdDrcr);
+
+                                item.RmdDrcr = debitCredit.GetEnumMetadata<ReportDefinitionCreditDebit, EnumValueDataAttribute>().KeyValue;
+                            }
+                        }
+
                         this.VMService.DialogService.AlertOnUI(MessageType.Error, ProductResource.Messages.UnableToSaveReportDefinition);
                     }
                 }
