@@ -438,6 +438,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                                 isDeleteSuccessfull = await VMService.DataService.AccountsServiceCoreAPI.DeleteMasterReportDefinitionByRmhId(ReportsList.SelectedItem.RmhId, token);
                             }
                             catch (OperationCanceledException) { }
+                            catch (Exception) { }
                             // A cancelled delete leaves the flag false and falls through to the
                             // failure message.
                             RemoveIsBusy();
