@@ -606,8 +606,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsPackage
                     _selectableEndDate = DateTime.Now.Date.AddMonths(18); /*Selectable end date is up to +18 months of today's date*/
                     // If To Date is later than the end of the current financial year, only From
                     // Date before the current year start is rejected, and the period checks below
-                    // are skipped. This throws when To Date or the year end date is null.
-                    if (Entity.ToDate.Value > CoyFinancialYearStartDate.Value && Entity.ToDate.Value > CoyFinancialYearEndDate.Value)
+                    // are skipped. This throws when the year end date is null.
+                    if (Entity.ToDate.HasValue && Entity.ToDate.Value > CoyFinancialYearStartDate.Value && Entity.ToDate.Value > CoyFinancialYearEndDate.Value)
                     {
                         if (Entity.FromDate.Value.Date < CoyFinancialYearStartDate.Value) /*check date StartDate out of range*/
                         {
@@ -707,8 +707,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsPackage
 
                 // The loop ends only through the break, once a period containing the date is
                 // found. If the financial year dates are missing, both ends default to
-                // DateTime.MinValue and the step is zero months, so the loop does not move.
-                while (periodStart.Year >= 1998 || periodEnd.Year <= DateTime.Now.AddYears(1).Year)
+                // DateTime.MinValue and the step is zero months, so the loop is skipped.
+                while (monthDiff > 0 && (periodStart.Year >= 1998 || periodEnd.Year <= DateTime.Now.AddYears(1).Year))
                 {
                     if (selectedDate >= periodStart && selectedDate <= periodEnd) //fin. period within selected period
                     {
