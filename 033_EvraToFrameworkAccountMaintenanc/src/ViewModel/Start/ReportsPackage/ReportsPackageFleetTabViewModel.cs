@@ -986,6 +986,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsPackage
                     await DownloadReportsInZip();
                 }
             }
+            else
+            {
+                isPublishReport = false;
+            }
         }
         private async Task DownloadReportsInZip()
         {
