@@ -202,6 +202,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RollAndClear
                     // inactive company blocks both.
                     _isCoyActive = !accountingCompany.IsInactive;
                 }
+                else if (AccountingCompanyLookup != null)
+                {
+                    AccountingCompanyLookup.SelectedItem = null;
+                    _isCoyActive = false;
+                }
             }
             else
             {
@@ -383,8 +388,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RollAndClear
             // create a new token.
             var token = GetCurrentCancellationToken();
 
-            // Starts as an empty instance so that a cancelled validation call leaves a non-null
-            // object; its null ErrorMessage then falls through to the print branch.
+            // Starts as an empty instance; a cancelled validation call returns before any print.
             RollAndClearValidationDetails rollAndClearValidation = new RollAndClearValidationDetails();
 
             AddIsBusy();
@@ -395,6 +399,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RollAndClear
             }
             catch (OperationCanceledException)
             {
+                return;
             }
             finally
             {
