@@ -159,6 +159,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RollAndClearConsol
                     // commands disabled.
                     _isCoyActive = !accountingCompany.IsInactive;
                 }
+                else
+                {
+                    if (AccountingCompanyLookup != null)
+                    {
+                        AccountingCompanyLookup.SelectedItem = null;
+                    }
+                    _isCoyActive = false;
+                }
             }
             else
             {
@@ -173,7 +181,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RollAndClearConsol
 
         /// <summary>
         /// Each call releases the previous token, so a quicker vessel change cancels the earlier
-        /// load. A blank id or a cancelled call returns null, which leaves the selection unchanged.
+        /// load. A blank id or a cancelled call returns null.
         /// </summary>
         private async Task<AccountingCompanyDetail?> GetAccountingCompanyById(string? coyId)
         {
@@ -305,14 +313,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RollAndClearConsol
             }
             catch (OperationCanceledException)
             {
+                return;
             }
             finally
             {
                 RemoveIsBusy();
             }
 
-            // When validation is cancelled, the empty details object created above is used, so
-            // with no error list this falls through to printing.
+            // When validation is cancelled, the method returns above and nothing is printed.
             if (rollAndClearValidation.ErrorMessage != null && rollAndClearValidation.ErrorMessage.Any())
             {
                 foreach (string error in rollAndClearValidation.ErrorMessage)
