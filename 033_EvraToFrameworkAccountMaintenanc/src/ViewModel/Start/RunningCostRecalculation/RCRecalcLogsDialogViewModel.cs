@@ -133,7 +133,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RunningCostRecalcu
             // Grid is kept in a field because the export path reads it from there rather than as a
             // parameter.
             _dataGrid = grid;
-            await ExportLogsListAsync();
+            try
+            {
+                await ExportLogsListAsync();
+            }
+            catch (Exception ex)
+            {
+                this.VMService.DialogService.AlertOnUI(MessageType.Information, ex.Message);
+            }
         }
 
         /// <summary>
@@ -148,22 +155,27 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RunningCostRecalcu
             fileName = $"RCRecalculationLogs_{_coyId}_{DateTime.Now.ToString("ddMMyyyy")}_{DateTime.Now.ToShortTimeString()}";
 
             AddIsBusy();
+            string filePath = null;
+            try
+            {
+                IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
+                Stream stream = new MemoryStream();
+                Telerik.Windows.Documents.Spreadsheet.Model.Workbook workbook = this.CreateWorkbook(_dataGrid);
+                formatProvider.Export(workbook, stream);
+                // Stream is rewound after export so the download service reads from the first byte.
+                stream.Seek(0, SeekOrigin.Begin);
 
-            IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
-            Stream stream = new MemoryStream();
-            Telerik.Windows.Documents.Spreadsheet.Model.Workbook workbook = this.CreateWorkbook(_dataGrid);
-            formatProvider.Export(workbook, stream);
-            // Stream is rewound after export so the download service reads from the first byte.
-            stream.Seek(0, SeekOrigin.Begin);
-
-            ShipSureDocumentDownloadResponse shipSureDocumentDownloadResponse = new ShipSureDocumentDownloadResponse();
-            shipSureDocumentDownloadResponse.ByteStream = stream;
-            // Extension comes from the provider, giving a name ending in .xlsx.
-            shipSureDocumentDownloadResponse.Identifier = fileName + formatProvider.SupportedExtensions.First();
-            string filePath = await this.VMService.DataService.DocumentService.ProcessDocumentDownload(shipSureDocumentDownloadResponse, new EvraTo.Framework.Common.ViewModel.ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false});
-
-            // Busy state is removed only on this path; an exception earlier leaves it set.
-            RemoveIsBusy();
+                ShipSureDocumentDownloadResponse shipSureDocumentDownloadResponse = new ShipSureDocumentDownloadResponse();
+                shipSureDocumentDownloadResponse.ByteStream = stream;
+                // Extension comes from the provider, giving a name ending in .xlsx.
+                shipSureDocumentDownloadResponse.Identifier = fileName + formatProvider.SupportedExtensions.First();
+                filePath = await this.VMService.DataService.DocumentService.ProcessDocumentDownload(shipSureDocumentDownloadResponse, new EvraTo.Framework.Common.ViewModel.ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false});
+            }
+            finally
+            {
+                // Busy state is removed whether or not the export completes.
+                RemoveIsBusy();
+            }
 
             if (!string.IsNullOrEmpty(filePath))
             {
