@@ -263,8 +263,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RunningCostRecalcu
         #region Lookup Changed
 
         /// <summary>
-        /// async void, so it runs as an event handler; exceptions other than cancellation are not
-        /// caught here.
+        /// async void, so it runs as an event handler; cancellation is ignored and other exceptions
+        /// are reported to the user here.
         /// </summary>
         private async void VesselLookupControl_SelectedItemChanged(BaseScrollItem<VesselLookupWrapper> selectedItem)
         {
@@ -283,6 +283,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RunningCostRecalcu
                 }
                 catch (OperationCanceledException)
                 {
+                }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Failed to load the accounting company details.");
                 }
                 finally
                 {
@@ -328,6 +332,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RunningCostRecalcu
                 int result = 0;
                 int reportDefCount = 0;
                 string requestId = string.Empty;
+                bool failed = false;
 
                 ReleaseCurrentCancelationToken();
                 var cancellationToken = GetCurrentCancellationToken();
@@ -362,10 +367,17 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RunningCostRecalcu
                 }
                 catch (Exception)
                 {
+                    failed = true;
                 }
                 finally
                 {
                     RemoveIsBusy();
+                }
+
+                if (failed)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Running cost recalculation failed.");
+                    return;
                 }
 
                 // The outcome is shown only after RemoveIsBusy, so the busy indicator is cleared
@@ -422,12 +434,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.RunningCostRecalcu
         }
 
         /// <summary>
-        /// This checks only the lookup selection; ShowLogs still reads AccountingCompanyDetail,
+        /// This checks the lookup selection and AccountingCompanyDetail, which ShowLogs reads and
         /// which is filled in later by the asynchronous fetch.
         /// </summary>
         private bool CanShowLogs()
         {
-            return VesselLookupControl != null && VesselLookupControl.SelectedItem != null;
+            return VesselLookupControl != null && VesselLookupControl.SelectedItem != null && AccountingCompanyDetail != null;
         }
 
         #endregion
