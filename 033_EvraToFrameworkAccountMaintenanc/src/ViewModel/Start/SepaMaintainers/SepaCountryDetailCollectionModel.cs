@@ -123,9 +123,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SepaMaintainers
             if (item.Validate())
             {
                 // Only rows that already have a description count, and UpdateItem sets that on
-                // commit. The row being edited has none yet, so it does not match itself, and any
-                // committed row with the same country id refuses the entry.
-                var isAdded = Items.Count(c => c.CntId == item.CntId && !string.IsNullOrEmpty(c.CntDesc)) >= 1;
+                // commit. The row being edited is skipped, so it does not match itself, and any
+                // other committed row with the same country id refuses the entry.
+                var isAdded = Items.Count(c => !ReferenceEquals(c, item) && c.CntId == item.CntId && !string.IsNullOrEmpty(c.CntDesc)) >= 1;
 
                 if (isAdded)
                 {
