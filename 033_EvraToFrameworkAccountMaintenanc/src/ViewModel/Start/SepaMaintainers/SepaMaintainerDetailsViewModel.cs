@@ -93,7 +93,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SepaMaintainers
             Framework.Common.Model.Finance.SepaCountryNewDetailRequest request = new Framework.Common.Model.Finance.SepaCountryNewDetailRequest
             {
                 TobeAddedSepaCntDetails = SepaCountryDetailCollection.Where(x => x.IsDirty && string.IsNullOrEmpty(x.SpcId)
-                && !_originalSepaCountryList.Select(z => z.CntId).Contains(x.CntId)).Select(y => y.Entity).ToList(),
+                && (_originalSepaCountryList == null || !_originalSepaCountryList.Select(z => z.CntId).Contains(x.CntId))).Select(y => y.Entity).ToList(),
                 ToBeDeletedSepaCntDetails = deletedSepaCountry
             };
 
@@ -215,8 +215,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SepaMaintainers
             }
             else
             {
-                // With an empty or missing server list the collection is not rebuilt and filtering
+                // With an empty or missing server list an empty collection is built and filtering
                 // and sorting are turned off.
+                this.SepaCountryDetailCollection = new SepaCountryDetailCollectionModel(this.NavigationContext, RaiseCommandChanges);
                 this.IsFilterSortingAllowed = false;
             }
 
