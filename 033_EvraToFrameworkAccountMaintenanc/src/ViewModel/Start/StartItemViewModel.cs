@@ -351,6 +351,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start
             }
             // Captured before the dialog opens, so the Yes handler works on this instance.
             AccCompanyDetailViewModel entityToSave = _basicInfo.AccountingCompanyDetail;
+            if (entityToSave == null)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.ERROR, "Please select basic info before approval.");
+                return;
+            }
             if (entityToSave.IsDirty)
             {
                 VMService.DialogService.AlertOnUI(MessageType.WARNING, "Please save or cancel before performing any action.");
