@@ -344,6 +344,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start
                 // The match needs both the company id and the vessel name; when nothing matches,
                 // the fallback below takes the first item.
                 SelectedItem = Items.Where(x => x.AccountingCompanyId == _newCreatedCompany.AccountingCompanyId && x.VesselName == _newCreatedCompany.VesselName).FirstOrDefault();
+                _newCreatedCompany = null;
             }
 
             if (SelectedItem == null)
