@@ -178,7 +178,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SubViewModels
                         LabelForAgreementEndDate = "Agreement / Mgmt End Date";
                         // The vessel default is three months after today, e.g. 18 Apr gives 18
                         // Jul, which keeps it after a default agreement end of today.
-                        _deactivationDate = _deactivationDate.Value.AddMonths(3);
+                        _deactivationDate = currentDate.Date.AddMonths(3);
                     }
 
                     // Needed because the backing fields above were set without notifying the view.
