@@ -192,8 +192,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SubViewModels
         /// <param name="accountingCompanyId"></param>
         private async void GetAuditLogs(string accountingCompanyId)
         {
-            // Busy is removed outside the try, so an error other than cancellation skips it and
-            // leaves the tab marked busy.
+            // Busy is removed in the finally block, so the tab is cleared whatever the outcome.
             AddIsBusy();
             try
             {
@@ -213,7 +212,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SubViewModels
             catch (OperationCanceledException)
             {
             }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         /// <summary>
