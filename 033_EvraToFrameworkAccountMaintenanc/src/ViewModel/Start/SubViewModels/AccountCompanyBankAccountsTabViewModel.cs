@@ -219,9 +219,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.SubViewModels
                 {
 
                 }
-                // Not in a finally block. It only runs because cancellation is caught, so any
-                // other exception would leave the busy count raised.
-                RemoveIsBusy();
+                catch (Exception)
+                {
+                    // A failed load leaves the list as reset above and IsInitialLoad false.
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
