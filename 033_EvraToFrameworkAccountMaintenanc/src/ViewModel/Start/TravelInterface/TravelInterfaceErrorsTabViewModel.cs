@@ -332,6 +332,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.TravelInterface
                 }
                 catch (OperationCanceledException)
                 {
+                    return;
                 }
                 finally
                 {
@@ -659,7 +660,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.TravelInterface
                     CancellationToken cancelToken = CreateCurrentCancelationToken();
                     // The lookup uses the account code from the loaded error details, not the
                     // AccountCode search filter.
-                    var listOfOtherIds = await VMService.DataService.AccountsServiceCoreAPI.GetTravelSameAccountErrorIds(ErrorDetails.AccountCode, cancelToken);
+                    var lookupTask = VMService.DataService.AccountsServiceCoreAPI.GetTravelSameAccountErrorIds(ErrorDetails.AccountCode, cancelToken);
+                    try
+                    {
+                        await lookupTask;
+                    }
+                    catch (OperationCanceledException)
+                    {
+                        return;
+                    }
+                    var listOfOtherIds = lookupTask.Result;
                     // The server returns every error id with this account code. The dialog count
                     // leaves out the selected row, and the selected row is then added to the list
                     // if it is missing, so that choosing Yes updates it together with the others.
