@@ -190,7 +190,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.UpdateAccrualDates
                  {
                     error = await VMService.DataService.AccountsServiceCoreAPI.UpdateAccrualDatesForCoy(request, token);
                  }
-                catch(Exception) { }
+                catch(Exception ex) { error = string.IsNullOrEmpty(ex.Message) ? "Accrual Date(s) could not be updated." : ex.Message; }
                 finally { GetAccountingCompanyDetails(); RemoveIsBusy(); }
                 if (!string.IsNullOrEmpty(error))
                 {
