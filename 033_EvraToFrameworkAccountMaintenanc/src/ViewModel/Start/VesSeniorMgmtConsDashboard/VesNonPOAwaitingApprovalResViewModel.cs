@@ -404,6 +404,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesSeniorMgmtConsD
         private async void InitializeInvoice(List<AccountVesselManagementDetail> vesManagementDetailsList,
                                        Dictionary<int?, List<string>> roles)
         {
+            try
+            {
             // At level 0 or 1 no approval has been made yet, so no "done by" roles are shown and
             // the audit log is not queried.
             if (InvoiceAuthorisationLevel.HasValue && (InvoiceAuthorisationLevel.Value == 1 || InvoiceAuthorisationLevel.Value == 0))
@@ -487,10 +489,16 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesSeniorMgmtConsD
             {
                 RequiredAuthLevelDone = string.Empty;
             }
+            RaisePropertyChanged(() => RequiredAuthLevelDone);
 
             // The progress area is shown once any level is done or any level is required.
             RequiredAuthLevelVisibility = AuthLevelDone != 0 || RequiredAuthLevel != 0;
             RaisePropertyChanged(() => RequiredAuthLevelVisibility);
+            }
+            catch (Exception)
+            {
+                // The approval texts keep whatever was set before the failure.
+            }
 
 
         }
@@ -526,13 +534,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesSeniorMgmtConsD
                     auditLogDetail = data.ToList();
                 }
 
-                RemoveIsBusy();
-
             }
             catch (OperationCanceledException)
             {
                 // A cancelled lookup only clears the busy flag. AuthoriserName keeps its old value
-                // because the list stays null. Other exceptions skip RemoveIsBusy.
+                // because the list stays null.
+            }
+            finally
+            {
                 RemoveIsBusy();
             }
 
