@@ -136,11 +136,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesSeniorMgmtConsD
             {
                 SearchText = string.Empty;
 
-                // The company id is read from the lookup's current selection, not from the
-                // selectedItem argument, so both must point to the same item.
+                // The company id is read from the selectedItem argument.
                 var userData = new Dictionary<string, object>
                 {
-                    { "CoyId",  VesselLookup.SelectedItem.Entity.AccountingCompanyId},
+                    { "CoyId",  selectedItem.Entity?.AccountingCompanyId},
                 };
 
                 if(Vessels != null && Vessels.SelectedItem != null)
