@@ -390,8 +390,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesSeniorMgmtConsD
             // module-access flags below are set only after all three have finished.
             await Task.WhenAll(GetUserData(), LoadData(), GetModuleRights());
 
-            // These flags read _moduleList, not the list loaded by GetModuleRights. They only
-            // reflect the user's modules if the module list has already been loaded at this point.
+            // These flags read _moduleList, which GetModuleRights has filled by this point.
             IsSalesInvoiceModuleAccess = CheckIfModuleIsAssigned("SalesInvoicing");
             IsInvoicingModuleAccess = CheckIfModuleIsAssigned("Invoicing");
             IsPurchasingModuleAccess = CheckIfModuleIsAssigned("Purchasing");
@@ -467,9 +466,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesSeniorMgmtConsD
         }
 
         /// <summary>
-        /// Returns false while _moduleList is still null. _moduleList is filled only by
-        /// GetModulesList, which the SearchActions getter starts. Until then every module check
-        /// answers false.
+        /// Returns false while _moduleList is still null. _moduleList is filled by GetModuleRights
+        /// and by GetModulesList, which the SearchActions getter starts. Until then every module
+        /// check answers false.
         /// </summary>
         bool CheckIfModuleIsAssigned(string ModuleName)
         {
@@ -1511,6 +1510,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesSeniorMgmtConsD
             try
             {
                 var moduleList = await VMService.ModuleService.GetModules();
+                if (moduleList != null)
+                    _moduleList = moduleList;
                 // HasInvoicingRights is false when the module list is null or cancelled.
                 HasInvoicingRights = moduleList != null && moduleList.Any(x => x.ModuleName == "Invoicing");
 
@@ -1598,6 +1599,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesSeniorMgmtConsD
                 // Role names are fetched once for the distinct non-null role identifiers. The loop
                 // below matches them back to each right by identifier.
                 var roles = await GetRoleDetails(authorisationRights.Where(x => x.RoleIdentifier != null).Select(x => x.RoleIdentifier).Distinct().ToList(), token);
+                if (roles == null)
+                    return;
 
                 // The shift is done for every right before any grouping starts. Grouping then only
                 // ever sees shifted values.
