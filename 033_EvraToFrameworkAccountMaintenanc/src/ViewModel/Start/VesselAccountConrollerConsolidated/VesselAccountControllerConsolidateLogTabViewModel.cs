@@ -102,8 +102,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselAccountConro
 
         /// <summary>
         /// async void: exceptions other than cancellation are not caught here. A new token is
-        /// created on each call without cancelling the previous one, so results from overlapping
-        /// calls can be applied in any order.
+        /// created on each call without cancelling the previous one, so a result whose company is
+        /// no longer the current one is discarded.
         /// </summary>
         private async void GetAuditLogs(string coyId)
         {
@@ -119,6 +119,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselAccountConro
             finally
             {
                 this.RemoveIsBusy();
+            }
+
+            if (coyId != _accountingCompanyId)
+            {
+                return;
             }
 
             // A new collection is created on every load, even after a cancelled or failed call, so
