@@ -305,7 +305,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselAccountConro
 
     /// <summary>
     /// List and detail host for controller consolidated companies; each detail is created with the
-    /// Vessel entity type.
+    /// Controller entity type.
     /// </summary>
     public class VesselAccountControllerConsolidatedStartViewModel : ListDetailViewModel<AccountingCompanyPreviewWrapperViewModel>
     {
@@ -318,7 +318,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselAccountConro
 
         protected override INavigationChild CreateDetail()
         {
-            return new VesselAccountControllerConsolidatedStartItemViewModel(this.NavigationContext, VesselEntityType.Vessel);
+            return new VesselAccountControllerConsolidatedStartItemViewModel(this.NavigationContext, VesselEntityType.Controller);
         }
 
         protected override INavigationChildCollection CreateSideList()
