@@ -96,10 +96,13 @@ public class AlternativeRatesEditableViewModel : BaseEditableCollection<Alternat
         {
             // ignored
         }
+        finally
+        {
+            // Runs after a cancellation or any other exception as well, so the busy state is
+            // always cleared.
+            RemoveIsBusy();
+        }
 
-        // Runs after a cancellation as well, but an exception other than a cancellation skips it
-        // and leaves the busy state set.
-        RemoveIsBusy();
         if (lookups != null && lookups.Any())
         {
             // Both the description and the value hold the currency identifier.
