@@ -464,9 +464,9 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselExchangeReva
         private void SetActionsForSuccess()
         {
             IsSuccessful = true;
-            // SuccessfulList must not be null here. The tab command can run before any details
-            // have loaded, and Count would then throw.
-            SuccessfulTabHeader = string.Format("Successful ({0})", SuccessfulList.Count);
+            // SuccessfulList may be null here. The tab command can run before any details
+            // have loaded, and the count then shows as zero.
+            SuccessfulTabHeader = string.Format("Successful ({0})", SuccessfulList?.Count ?? 0);
             FailedTabHeader = "Failed";
             RaiseCommandChanges();
         }
@@ -474,10 +474,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselExchangeReva
         private void SetActionsForFailed()
         {
             IsSuccessful = false;
-            // FailedList must not be null here, for the same reason as SuccessfulList. Only the
+            // FailedList may be null here, for the same reason as SuccessfulList. Only the
             // active tab's header shows a count, and the other header goes back to its plain
             // label.
-            FailedTabHeader = string.Format("Failed ({0})", FailedList.Count);
+            FailedTabHeader = string.Format("Failed ({0})", FailedList?.Count ?? 0);
             SuccessfulTabHeader = "Successful";
             RaiseCommandChanges();
         }
