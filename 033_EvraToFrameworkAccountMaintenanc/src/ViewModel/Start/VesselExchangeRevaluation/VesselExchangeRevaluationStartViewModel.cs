@@ -611,7 +611,6 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselExchangeReva
                         AddIsBusy();
 
                         bool success = await VMService.DataService.AccountsServiceCoreAPI.ProcessExchangeRevalBatch(request, cancellationToken);
-                        RemoveIsBusy();
                         if (success)
                         {
                             VMService.DialogService.AlertOnUI(MessageType.Information, "Exchange revaluation request successfully sent for processing.");
@@ -637,7 +636,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselExchangeReva
                         }
 
                     }
-                    catch (Exception) { }
+                    catch (OperationCanceledException) { }
+                    catch (Exception ex)
+                    {
+                        VMService.DialogService.AlertOnUI(MessageType.Alert, ex.Message);
+                    }
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
                 }
             }
             else
