@@ -973,7 +973,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselInvoiceAccru
                             {
                                 result = await VMService.DataService.AccountsServiceCoreAPI.SaveInvoiceAccruals(accrualRequest, token);
                             }
-                            catch (Exception) { }
+                            catch (OperationCanceledException) { }
+                            catch (Exception)
+                            {
+                                VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
+                            }
                             finally
                             {
                                 RemoveIsBusy();
@@ -1117,13 +1121,13 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselInvoiceAccru
         }
 
         /// <summary>
-        /// The payload string is not used. The screen reloads from the current company id, and the
-        /// view model built here is always the vessel wrapper type.
+        /// The payload string is not used. A vessel screen reloads from the current company id
+        /// through a new vessel wrapper. An entity screen reloads its current parameter.
         /// </summary>
         private void RefreshPage(string accountingCompanyId)
         {
             if (AccountingCompanyDetail != null)
-                Refresh(new AccountingCompanyPreviewWrapperViewModel(new AccountingCompanyPreview() { AccountingCompanyId = AccountingCompanyDetail.AccountingCompanyId }, NavigationContext));
+                Refresh(IsVessel ? (object)new AccountingCompanyPreviewWrapperViewModel(new AccountingCompanyPreview() { AccountingCompanyId = AccountingCompanyDetail.AccountingCompanyId }, NavigationContext) : Parameter);
         }
 
         /// <summary>
