@@ -217,11 +217,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
             {
                 //List loading operation was canceled - not a issue and we don't have to do anything in this case
             }
+            catch (Exception ex)
+            {
+                // The lookup failed; the lists stay empty and the validation rules report it.
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+            }
             finally
             {
                 // The busy counter is decremented even when the call throws, so the panel never
-                // stays busy; any exception other than cancellation still leaves this async void
-                // method.
+                // stays busy.
                 RemoveIsBusy();
             }
 
