@@ -232,6 +232,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatAccountin
             {
                 //Do not show any error.
             }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Exception, "The request could not be completed. Please try again.");
+            }
             finally
             {
                 // Busy is always removed here, whether the call succeeds, is cancelled or throws,
