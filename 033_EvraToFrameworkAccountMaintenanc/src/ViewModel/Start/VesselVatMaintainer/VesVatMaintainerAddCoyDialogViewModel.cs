@@ -132,6 +132,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatMaintaine
             catch (OperationCanceledException)
             {
             }
+            catch (Exception)
+            {
+                response = false;
+            }
             finally { RemoveIsBusy(); }
 
             // Whatever the outcome, the dirty flag is cleared and the dialog closes; a cancelled
