@@ -136,6 +136,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VesselVatMaintaine
             catch (OperationCanceledException)
             {
             }
+            catch (Exception)
+            {
+                response = false;
+            }
             finally { RemoveIsBusy(); }
 
             // The dirty flag is cleared and the dialog closes whether the save succeeds or fails,
