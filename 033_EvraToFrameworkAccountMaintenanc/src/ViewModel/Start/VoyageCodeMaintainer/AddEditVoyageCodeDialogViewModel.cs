@@ -379,6 +379,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.VoyageCodeMaintain
                     {
                         VMService.DialogService.AlertOnUI(MessageType.Error, "No details found");
                         Close();
+                        return;
                     }
                 }
                 else
