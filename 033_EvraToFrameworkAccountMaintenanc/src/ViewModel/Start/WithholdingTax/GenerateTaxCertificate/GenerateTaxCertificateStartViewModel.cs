@@ -439,7 +439,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.WithholdingTax.Gen
             // is then sent as null.
             SearchCoy = null;
             IsSearchComplete = false;
-            GetCoyIdList();
+            if (FromDate.HasValue && ToDate.HasValue)
+            {
+                GetCoyIdList();
+            }
         }
 
         /// <summary>
