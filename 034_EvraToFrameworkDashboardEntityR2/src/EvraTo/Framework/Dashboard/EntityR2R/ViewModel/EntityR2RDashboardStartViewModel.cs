@@ -334,8 +334,7 @@ namespace EvraTo.Framework.Dashboard.EntityR2R.ViewModel
         }
 
         /// <summary>
-        /// This setter assigns the field directly and raises no change notification, unlike its
-        /// sibling flags.
+        /// This setter raises a change notification, like its sibling flags.
         /// </summary>
         public bool IsJournalDisputedSelected
         {
@@ -345,7 +344,7 @@ namespace EvraTo.Framework.Dashboard.EntityR2R.ViewModel
             }
             set
             {
-                _isJournalDisputedSelected = value;
+                Set(() => IsJournalDisputedSelected, ref _isJournalDisputedSelected, value);
             }
         }
 
