@@ -81,13 +81,14 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
             var parameterDictionary = parameter as Dictionary<string, object>;
             if (parameterDictionary != null)
             {
+                _oahIdList.Clear();
                 // Either one account id is given, or deduction, earning and static input ids
                 // together; in the second case all three keys must be present or the indexer
                 // throws KeyNotFoundException.
                 if (parameterDictionary.ContainsKey("SelectedAccountDetails"))
                 {
                     _accountDetailOahId = parameterDictionary["SelectedAccountDetails"] as string;
-                    // _oahIdList is not cleared here, so ids from an earlier Refresh stay in the
+                    // _oahIdList was cleared above, so only ids of this Refresh are in the
                     // query.
                     _oahIdList.Add(_accountDetailOahId);
                 }
