@@ -95,7 +95,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
         private async Task GetAuditLogsDetails()
         {
             List<OBAuditLogDetail> obAuditLogDetails = null;
-            // Default token, so this request is never cancelled by the tab's own token handling.
+            // Replaced by the tab's current token below, so a newer request cancels this one.
             CancellationToken token = default(CancellationToken);
 
             // Clearing first means a failed or empty reply leaves the grid empty rather than
@@ -104,6 +104,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
 
             //Release Current Token
             ReleaseCurrentCancelationToken();
+            token = CreateCurrentCancelationToken();
 
             //Add busy
             AddIsBusy();
@@ -131,7 +132,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
             }
 
             // An empty or null reply leaves AuditLogList null, not an empty list.
-            if (obAuditLogDetails != null && obAuditLogDetails.Count > 0)
+            if (!token.IsCancellationRequested && obAuditLogDetails != null && obAuditLogDetails.Count > 0)
             {
                 AuditLogList = obAuditLogDetails.Select(x => new OBAuditLogDetailViewModel(x, NavigationContext)).ToList();
             }
