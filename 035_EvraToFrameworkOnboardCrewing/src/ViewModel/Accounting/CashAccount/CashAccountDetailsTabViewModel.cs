@@ -261,7 +261,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount
             // service call.
             _parameter = parameter as CrewOnboardParameters;
 
-            if (parameter != null)
+            if (_parameter != null)
             {
                 SelectedAccountDetails = _parameter.SelectedAccountDetails;
                 _selectedTransactionMonth = _parameter.SelectedDate;
