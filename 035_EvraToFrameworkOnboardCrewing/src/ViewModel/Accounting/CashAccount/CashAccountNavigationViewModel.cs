@@ -323,7 +323,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount
                         SideFilterView = new OnboardCrewVesselListingSideViewModel(NavigationContext, false);
                         SideFilterView.IsVesselsOpen = false;
                         IsVesselSelected = true;
-                        _vesselId = parameters.VesselId;
+                        _vesselId = parameters != null ? parameters.VesselId : _vesselId;
                     }
                     else
                     {
@@ -1095,10 +1095,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount
 
         private void GetCashAdvanceRequest()
         {
-            // This strips the time of day. Adding one month minus one day then gives the day
-            // before the same date next month; for example 1 Mar gives 31 Mar, and 15 Mar gives 14
-            // Apr.
-            DateTime currentDate = new DateTime(SelectedTransactionMonth.Year, SelectedTransactionMonth.Month, SelectedTransactionMonth.Day);
+            // This takes the first day of the selected month. Adding one month minus one day then
+            // gives the last day of that month; for example 1 Mar and 15 Mar both give 31 Mar.
+            DateTime currentDate = new DateTime(SelectedTransactionMonth.Year, SelectedTransactionMonth.Month, 1);
             VMService.ModuleNavigationService.OnboardCrewing.NavigateToCashAdvanceRequestView(NavigationContext, new CrewOnboardParameters
             {
                 VesselId = _vesselId,
