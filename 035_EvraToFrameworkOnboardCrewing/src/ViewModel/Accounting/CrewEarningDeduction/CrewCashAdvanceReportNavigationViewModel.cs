@@ -292,6 +292,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
             {
                 // ignore cancelled
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Error, ex.Message);
+            }
             finally
             {
                 this.RemoveIsBusy();
