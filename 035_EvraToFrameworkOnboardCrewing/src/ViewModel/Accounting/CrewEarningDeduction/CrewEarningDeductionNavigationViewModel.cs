@@ -392,7 +392,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
 				}
 				else
 				{
-					if(parameter != null)
+					if(selectedVessel != null)
 					{
 						// This replaces the side filter created just above. The ApplyFilterAction
 						// handler below is attached only to this new instance.
