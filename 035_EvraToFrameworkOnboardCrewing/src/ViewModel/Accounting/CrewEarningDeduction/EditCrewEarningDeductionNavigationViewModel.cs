@@ -171,18 +171,26 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
             {
                 var refetchParameter = false;
                 DataServices.Shared.Contracts.UpdateResponse<bool> results = null;
-                // Busy is added once here but removed only in the update-only branch. On the
-                // delete path, and when nothing is dirty, this count is not released here.
+                // Busy is added once here and released once on every path below.
                 AddIsBusy();
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
-                // When any dirty entry is marked deleted, only the deleted entries are sent. Other
-                // dirty edits in the same save are not sent, and no success or failure alert is
-                // shown on this path.
+                // When any dirty entry is marked deleted, all dirty entries, deleted and edited, are
+                // sent together, and the result is checked below like any other save.
                 if (EarningDeductionDetails.GetDataForSave().Any(y => y.IsDirty && y.IsDeleted == true))
                 {
-                    var selectedItems = EarningDeductionDetails.GetDataForSave().Where(y => y.IsDirty == true && y.IsDeleted == true).Select(x => x.Entity).ToList();
-                    results = await VMService.DataService.VesselOnboardCrewService.UpdateCrewTransactionDetail(selectedItems, refetchParameter, token);
+                    try
+                    {
+                        var selectedItems = EarningDeductionDetails.GetDataForSave().Where(y => y.IsDirty == true).Select(x => x.Entity).ToList();
+                        results = await VMService.DataService.VesselOnboardCrewService.UpdateCrewTransactionDetail(selectedItems, refetchParameter, token);
+                    }
+                    catch (OperationCanceledException)
+                    {
+                    }
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
                 }
                 else
                 {
@@ -201,60 +209,64 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                             RemoveIsBusy();
                         }
                     }
-                    // Attachment changes alone are enough to reach the upload and success path,
-                    // even when no transaction update ran or the update returned null.
-                    if (results != null || EarningDeductionDetails.GetDataForSave().Any(x=> x.AttachmentList != null && x.AttachmentList.Any(y => y.IsDirty)))
-                    {
-                        if (EarningDeductionDetails.GetDataForSave().Any(x => x.AttachmentList != null && x.AttachmentList.Any()))
-                        {
-                            // ToList takes a snapshot of the entries, so the uploads that follow
-                            // work over a fixed set.
-                            foreach (var item in EarningDeductionDetails.GetDataForSave().Where(x => x.AttachmentList != null && x.AttachmentList.Any(y => y.IsDirty)).ToList())
-                            {
-                                AddIsBusy();
-                                try
-                                {
-                                    await item.AttachmentList.UploadAttachments(_vesselId, item.ObaId, DocumentCategory.CrewDocuments);
-                                    // An entry linked to a second account gets its attachments
-                                    // uploaded twice. The first upload uses the entry's own
-                                    // account id, and the second uses the linked account id.
-                                    if (!string.IsNullOrWhiteSpace(item.InterlinkedObaId) && !string.IsNullOrWhiteSpace(item.InterlinkDatId))
-                                    {
-                                        if (item.AttachmentList.FirstOrDefault() != null)
-                                        {
-                                            // Before the second upload, the first attachment's
-                                            // DatId is changed to the linked DatId. This must
-                                            // happen between the two uploads so the second copy is
-                                            // stored under the linked document.
-                                            item.AttachmentList.FirstOrDefault().DatId = item.InterlinkDatId;
-                                        }
-                                        await item.AttachmentList.UploadAttachments(_vesselId, item.InterlinkedObaId, DocumentCategory.CrewDocuments);
-                                    }
-                                }
-                                catch (OperationCanceledException)
-                                {
-                                }
-                                finally
-                                {
-                                    RemoveIsBusy();
-                                }
-                            }
-                        }
-                        VMService.DialogService.AlertOnUI(MessageType.Success, "Transaction saved successfully.");
-                        // These message tokens must match the tokens the listening screens
-                        // register for. A token spelled differently refreshes nothing.
-                        Messenger.Default.Send(true, "RefreshAccountDetails");
-                        Messenger.Default.Send(true, "RefreshTransactions");
-                        Messenger.Default.Send(true, "RefreshLandingPage");
-                    }
                     else
                     {
-                        VMService.DialogService.AlertOnUI(MessageType.Failure, "Transaction saved failed.");
+                        RemoveIsBusy();
                     }
                 }
-                // The screen closes after every validated save attempt, including a failed one and
-                // the deleted-entries path.
-                CloseAfterSave();
+                // Attachment changes alone are enough to reach the upload and success path,
+                // even when no transaction update ran or the update returned null.
+                if (results != null || EarningDeductionDetails.GetDataForSave().Any(x=> x.AttachmentList != null && x.AttachmentList.Any(y => y.IsDirty)))
+                {
+                    if (EarningDeductionDetails.GetDataForSave().Any(x => x.AttachmentList != null && x.AttachmentList.Any()))
+                    {
+                        // ToList takes a snapshot of the entries, so the uploads that follow
+                        // work over a fixed set.
+                        foreach (var item in EarningDeductionDetails.GetDataForSave().Where(x => x.AttachmentList != null && x.AttachmentList.Any(y => y.IsDirty)).ToList())
+                        {
+                            AddIsBusy();
+                            try
+                            {
+                                await item.AttachmentList.UploadAttachments(_vesselId, item.ObaId, DocumentCategory.CrewDocuments);
+                                // An entry linked to a second account gets its attachments
+                                // uploaded twice. The first upload uses the entry's own
+                                // account id, and the second uses the linked account id.
+                                if (!string.IsNullOrWhiteSpace(item.InterlinkedObaId) && !string.IsNullOrWhiteSpace(item.InterlinkDatId))
+                                {
+                                    if (item.AttachmentList.FirstOrDefault() != null)
+                                    {
+                                        // Before the second upload, the first attachment's
+                                        // DatId is changed to the linked DatId. This must
+                                        // happen between the two uploads so the second copy is
+                                        // stored under the linked document.
+                                        item.AttachmentList.FirstOrDefault().DatId = item.InterlinkDatId;
+                                    }
+                                    await item.AttachmentList.UploadAttachments(_vesselId, item.InterlinkedObaId, DocumentCategory.CrewDocuments);
+                                }
+                            }
+                            catch (OperationCanceledException)
+                            {
+                            }
+                            finally
+                            {
+                                RemoveIsBusy();
+                            }
+                        }
+                    }
+                    VMService.DialogService.AlertOnUI(MessageType.Success, "Transaction saved successfully.");
+                    // These message tokens must match the tokens the listening screens
+                    // register for. A token spelled differently refreshes nothing.
+                    Messenger.Default.Send(true, "RefreshAccountDetails");
+                    Messenger.Default.Send(true, "RefreshTransactions");
+                    Messenger.Default.Send(true, "RefreshLandingPage");
+                    // The screen closes only after a successful save; after a failure it stays
+                    // open with the user's entries.
+                    CloseAfterSave();
+                }
+                else
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Failure, "Transaction saved failed.");
+                }
             }
         }
 
