@@ -270,12 +270,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                 SubmitEarningsList = new List<OBCrewEarningDeductionSummaryResponseWrapperViewModel>(
                 submitEarning.Select(x => new OBCrewEarningDeductionSummaryResponseWrapperViewModel(x, NavigationContext, true)));
 
-                // Columns are built only once per instance, so a later refresh with a different
-                // account or currency keeps the first set of headers and currency labels.
-                if (DynamicColumnList == null)
-                {
-                    GenerateColumns();
-                }
+                // Columns are rebuilt on every load, so a later refresh with a different
+                // account or currency gets its own headers and currency labels.
+                GenerateColumns();
 
                 // Each row gets its own copies of the grid columns, carrying the crew id and that
                 // row's amount, so editing one row's cell cannot change another row or the shared
