@@ -310,7 +310,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                             x.OnboardDays =
                                 x.Entity.ColumnDetail.FirstOrDefault(
                                     y =>
-                                        y.HeaderId.Equals(
+                                        string.Equals(y.HeaderId,
                                             _staticPayscales.FirstOrDefault(
                                                 z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue()))
                                                 .PayScaleId)).StaticInputValue;
@@ -320,7 +320,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                             x.IsLeaver =
                                 x.Entity.ColumnDetail.FirstOrDefault(
                                     y =>
-                                        y.HeaderId.Equals(
+                                        string.Equals(y.HeaderId,
                                             _staticPayscales.FirstOrDefault(
                                                 z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue()))
                                                 .PayScaleId)).IsLeaver;
@@ -331,7 +331,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                             x.TravelDays =
                                 x.Entity.ColumnDetail.FirstOrDefault(
                                     y =>
-                                        y.HeaderId.Equals(
+                                        string.Equals(y.HeaderId,
                                             _staticPayscales.FirstOrDefault(
                                                 z => z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue()))
                                                 .PayScaleId)).StaticInputValue;
@@ -342,7 +342,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                             x.OverTimeHrs =
                                 x.Entity.ColumnDetail.FirstOrDefault(
                                     y =>
-                                        y.HeaderId.Equals(
+                                        string.Equals(y.HeaderId,
                                             _staticPayscales.FirstOrDefault(
                                                 z => z.Code.Equals(StaticPayscale.OvertimeHrs.GetKeyValue()))
                                                 .PayScaleId)).StaticInputValue;
@@ -373,7 +373,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                                     // becomes 5.
                                     x.PFPercentage =
                                         Math.Abs(
-                                            x.Entity.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(
+                                            x.Entity.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId,
                                                 _staticPayscales.FirstOrDefault(
                                                     z =>
                                                         z.Code.Equals(
