@@ -135,9 +135,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
                                 {
                                     // With a currency chosen, the OahId comes from the record of
                                     // the same month, type and currency; if no record has that
-                                    // currency, FirstOrDefault returns null and reading OahId
-                                    // throws.
-                                    _oahId = AccountDetails.FirstOrDefault(x => x.FromDate == TransactionMonth && x.AccountType == _accountType && x.AccountCurrency == SelectedAccountDetail.AccountCurrency).OahId;
+                                    // currency, the first record of that month and type supplies
+                                    // it.
+                                    _oahId = (AccountDetails.FirstOrDefault(x => x.FromDate == TransactionMonth && x.AccountType == _accountType && x.AccountCurrency == SelectedAccountDetail.AccountCurrency) ?? accountDetail).OahId;
                                 }
                                 else
                                 {
