@@ -38,6 +38,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
         private string _vesselCurrency;
         private AccountStatusDetail _selectedAccountDetails;
         private string _headerTitle;
+        private OBCrewExpensesDetailResponseViewModel _attachmentRow;
         private RelayCommand _saveCommand;
         private RelayCommand<DocumentDetailCollectionViewModel> _navigateAttachmentsCommand;
 
@@ -176,6 +177,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
         {
             if (document != null && document.Parameters != null)
             {
+                // The row whose list is opened gets the result in DocumentUpdated, even when the
+                // selection moves while the attachment screen is open.
+                _attachmentRow = ExpenseData != null ? ExpenseData.FirstOrDefault(x => x.AttachmentList == document) : null;
                 // The screen edits a copy. Documents are rebuilt into new view models so changes
                 // stay apart from the row until DocumentUpdated returns them.
                 DocumentDetailCollectionViewModel docAttachments = new DocumentDetailCollectionViewModel(NavigationContext, new AttachmentParameters()
@@ -384,15 +388,14 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Transaction saved successfully.");
                 Messenger.Default.Send(true, "RefreshTransactions");
                 Messenger.Default.Send(true, "RefreshLandingPage");
+                CloseAfterSave();
             }
             else
             {
-                // Both success and failure fall through and close the screen. A cancelled save has
-                // a non-null result with no Result, so it reports failure.
+                // Only success closes the screen; on failure the edits stay open. A cancelled save
+                // has a non-null result with no Result, so it reports failure.
                 VMService.DialogService.AlertOnUI(MessageType.Failure, "Transaction saved failed.");
             }
-
-            CloseAfterSave();
         }
 
         private async Task SaveTransactionDocument(OBCrewExpensesDetailResponseViewModel crewExpensesDetail, string obaId)
@@ -412,12 +415,13 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
         }
 
         /// <summary>
-        /// This receives the attachment screen's result. It always applies to the currently
-        /// selected row, not the row whose source id the document carries.
+        /// This receives the attachment screen's result. It applies to the row whose attachments
+        /// were opened, or to the currently selected row when none was.
         /// </summary>
         private void DocumentUpdated(DocumentDetailCollectionViewModel document)
         {
-            if (ExpenseData != null && ExpenseData.SelectedItem != null && document != null)
+            OBCrewExpensesDetailResponseViewModel target = ExpenseData != null && document != null ? _attachmentRow ?? ExpenseData.SelectedItem : null;
+            if (target != null)
             {
                 DocumentDetailCollectionViewModel docAttachments = new DocumentDetailCollectionViewModel(NavigationContext, new AttachmentParameters()
                 {
@@ -453,18 +457,18 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                     }, NavigationContext, false)));
                     // Dirty flags are cleared before the list is cleared and replaced. Otherwise
                     // the discarded documents could still be treated as pending changes.
-                    ExpenseData.SelectedItem.AttachmentList.ToList().ForEach(x => x.ClearIsDirty());
-                    ExpenseData.SelectedItem.AttachmentList.Clear();
-                    ExpenseData.SelectedItem.AttachmentList = docAttachments;
+                    target.AttachmentList.ToList().ForEach(x => x.ClearIsDirty());
+                    target.AttachmentList.Clear();
+                    target.AttachmentList = docAttachments;
                 }
                 else
                 {
-                    ExpenseData.SelectedItem.AttachmentList.ToList().ForEach(x => x.ClearIsDirty());
-                    ExpenseData.SelectedItem.AttachmentList.Clear();
+                    target.AttachmentList.ToList().ForEach(x => x.ClearIsDirty());
+                    target.AttachmentList.Clear();
                     // When every attachment is removed, the count is reset by hand and
                     // IsDocumentAdded is raised so the row indicator updates.
-                    ExpenseData.SelectedItem.AttachmentList.AttachmentCount = 0;
-                    this.RaisePropertyChanged(() => ExpenseData.SelectedItem.IsDocumentAdded);
+                    target.AttachmentList.AttachmentCount = 0;
+                    this.RaisePropertyChanged(() => target.IsDocumentAdded);
                 }
             }
         }
@@ -480,7 +484,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                     // every row.
                     ExpenseData.ToList().ForEach(x => x.TransactionDate = x.IsLeaver != true ? ExpenseDatePicker : null);
                 }
-                // The first row is always reselected, which sets the target for DocumentUpdated.
+                // The first row is always reselected, which sets the fallback target for DocumentUpdated.
                 ExpenseData.SelectedItem = ExpenseData.FirstOrDefault();
             }
         }
@@ -521,6 +525,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
 
             _saveCommand = null;
             _navigateAttachmentsCommand = null;
+            _attachmentRow = null;
             base.Cleanup();
         }
     }
