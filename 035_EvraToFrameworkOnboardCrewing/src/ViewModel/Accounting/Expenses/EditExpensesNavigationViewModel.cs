@@ -464,6 +464,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
             // Passed to both service calls.
             bool refetchParameter = true;
             var results = new UpdateResponse<List<OBCrewExpensesDetailResponse>>();
+            var savedDetails = ExpensesDetails.Where(x => x.IsDirty || x.IsDocumentAdded).ToList();
             AddIsBusy();
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
@@ -556,10 +557,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                     {
                         foreach (var crewExpensesDetail in cashAdvanceAttachmentDetails)
                         {
-                            // Response rows are matched by CrewId. In add mode Validate gave every
-                            // row the same crew id, so every attachment list pairs with the first
-                            // matching response.
-                            var selectedCrewdetail = results.Result.FirstOrDefault(y => y.CrewId == crewExpensesDetail.CrewId);
+                            // Response rows are matched by their position in the list of rows that
+                            // were sent for saving.
+                            var savedIndex = savedDetails.IndexOf(crewExpensesDetail);
+                            var selectedCrewdetail = savedIndex >= 0 && savedIndex < results.Result.Count ? results.Result[savedIndex] : null;
                             if (selectedCrewdetail != null)
                             {
                                 AddIsBusy();
