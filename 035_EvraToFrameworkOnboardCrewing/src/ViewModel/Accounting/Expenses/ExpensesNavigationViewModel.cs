@@ -322,7 +322,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                         SideFilterView = new OnboardCrewVesselListingSideViewModel(NavigationContext, false);
                         SideFilterView.IsVesselsOpen = false;
                         IsVesselSelected = true;
-                        _vesselId = selectedVessel.VesselId;
+                        _vesselId = selectedVessel != null ? selectedVessel.VesselId : _vesselId;
                     }
                     else
                     {
@@ -624,8 +624,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                     _selectedAccountDetails = _accountDetails.FirstOrDefault(x => x.AccountStatus == OBAccountStatus.Open || x.AccountStatus == OBAccountStatus.OnHold);
                     RaisePropertyChanged(() => SelectedAccountDetails);
                     // Setting the month through the property rebuilds the currency group.
-                    // _isInitialLoad is still true at this point, so the vessel header is not
+                    // _isInitialLoad is true at this point, so the vessel header is not
                     // fetched twice, because FetchData fetches it next.
+                    _isInitialLoad = true;
                     SelectedTransactionMonth = SelectedAccountDetails.FromDate;
                     _isInitialLoad = false;
 
