@@ -229,9 +229,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
                     // account or Interlinked transaction
                     if (!string.IsNullOrWhiteSpace(SelectedTransactionType.InterlinkedTransactionAccountId))
                     {
-                        OBAccountType accountType = _accountDetails.FirstOrDefault(x => x.AccountType.GetKeyValue() == SelectedTransactionType.InterlinkedTransactionAccountId).AccountType;
+                        AccountStatusDetail linkedAccount = _accountDetails.FirstOrDefault(x => x.AccountType.GetKeyValue() == SelectedTransactionType.InterlinkedTransactionAccountId);
 
-                        string accountCurrencyType = accountType.GetDescription();
+                        string accountCurrencyType = linkedAccount != null ? linkedAccount.AccountType.GetDescription() : string.Empty;
 
                         // Split() with no arguments splits on whitespace, so
                         // TransactionTypeCurrency takes only the first word of the account type's
@@ -249,7 +249,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
                         // The dependent currency is preset only for new, non-slopchest,
                         // non-communication entries; when editing, the value loaded from the saved
                         // transaction stays.
-                        if (TransactionTypeEnable)
+                        if (TransactionTypeEnable && CurrencyList.Any())
                         {
                             PaymentDetails.DependentAccountCurId = CurrencyList.FirstOrDefault().Identifier;
                         }
@@ -612,7 +612,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
 
                     // CrewLookup is created in InitialiseData, which runs only when a vessel id is
                     // given, so it is null here without one.
-                    CrewLookup.SelectedTransactionDate = SelectableEndDate;
+                    if (CrewLookup != null)
+                    {
+                        CrewLookup.SelectedTransactionDate = SelectableEndDate;
+                    }
 
                     Items = new DocumentDetailCollectionViewModel(NavigationContext, new AttachmentParameters()
                     {
@@ -935,8 +938,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
                     {
                         AmountConversionDetail conversionResultDetails = result.FirstOrDefault();
 
-                        // This throws DivideByZeroException when the account amount is 0.
-                        PaymentDetails.ExchangeRateInputToAccount = Math.Round(conversionResultDetails.ToCurrencyAmount / conversionResultDetails.FromCurrencyAmount, 4);
+                        // When the account amount is 0 there is no rate to derive, so none is set.
+                        if (conversionResultDetails.FromCurrencyAmount != 0)
+                        {
+                            PaymentDetails.ExchangeRateInputToAccount = Math.Round(conversionResultDetails.ToCurrencyAmount / conversionResultDetails.FromCurrencyAmount, 4);
+                        }
 
                         PaymentDetails.InputCurAmount = conversionResultDetails.ToCurrencyAmount;
 
@@ -1071,7 +1077,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
                     {
                         // This compares against TransactionThreshold, which is keyed on
                         // AccountCurId rather than the selected currency, so it can be null here.
-                        isValid = PaymentDetails.AccountCurAmount >= TransactionThreshold.ThresholdLimit
+                        isValid = TransactionThreshold != null && PaymentDetails.AccountCurAmount >= TransactionThreshold.ThresholdLimit
                             ? Items != null && Items.Any() && !Items.All(x => x.IsDeleted)
                             : true;
                     }
