@@ -993,8 +993,15 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
             else
             {
                 //Set cash currency list
-                CurrencyList.AddRange(this._accountDetails.Where(x => x.AccountType.GetKeyValue() == SelectedTransactionType.InterlinkedTransactionAccountId).Select(y => new Lookup() { Description = y.AccountCurrency, Identifier = y.AccountCurrency }));
-                ReceiptDetails.DependentAccountCurId = CurrencyList.FirstOrDefault().Identifier;
+                if (SelectedTransactionType != null)
+                {
+                    CurrencyList.AddRange(this._accountDetails.Where(x => x.AccountType.GetKeyValue() == SelectedTransactionType.InterlinkedTransactionAccountId).Select(y => new Lookup() { Description = y.AccountCurrency, Identifier = y.AccountCurrency }));
+                }
+
+                if (CurrencyList.Any())
+                {
+                    ReceiptDetails.DependentAccountCurId = CurrencyList.FirstOrDefault().Identifier;
+                }
 
                 TransactionTypeCurrency = "Cash";
             }
@@ -1177,7 +1184,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
                         AccountCurId = this._parameters != null ? this._parameters.AccountCurrencyId : null,
                         OahId = this._parameters != null ? this._parameters.OahId : null,
                         TransactionTypeId = data.TransactionTypeId,
-                        PsnId = data.TransactionTypeId,
+                        PsnId = data.PsnId,
                         IsValidateAccountCurrencyAmount = true
                     };
                 }
@@ -1204,7 +1211,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
                         this.SelectedDate = ReceiptDetails.TransactionDate.Value;                       
                         this.SelectableEndDate = this.SelectableStartDate.Value.Month == DateTime.Now.Month && this.SelectableStartDate.Value.Year == DateTime.Now.Year
                             ? DateTime.Now.Date
-                            : this.SelectedDate.Value.AddMonths(1).AddDays(-1);
+                            : this.SelectableStartDate.Value.AddMonths(1).AddDays(-1);
                     }
 
                     if (this.PortLookupControl != null)
@@ -1633,9 +1640,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
 
             if (!isValidated)
             {
-                // The alert shows the threshold's currency and limit, so it assumes
-                // TransactionThreshold is set whenever the check fails.
-                this.VMService.DialogService.Alert(string.Format("Please attach a supporting document as the amount of {0} is the same or\nexceeds the VCA payment limit of {1} {2:#,##0.00}, specified in the vessel crew profile.", "receipt", this.TransactionThreshold.Currency, this.TransactionThreshold.ThresholdLimit));
+                // The attachment message needs a computed threshold; otherwise a generic message
+                // is shown.
+                this.VMService.DialogService.Alert(this.TransactionThreshold == null ? "Invalid amount" : string.Format("Please attach a supporting document as the amount of {0} is the same or\nexceeds the VCA payment limit of {1} {2:#,##0.00}, specified in the vessel crew profile.", "receipt", this.TransactionThreshold.Currency, this.TransactionThreshold.ThresholdLimit));
             }
 
             return isValidated;
