@@ -276,7 +276,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
         {
             if (document != null && SalesToCrewData != null && SalesToCrewData.SelectedItem != null
                 && SalesToCrewData.SelectedItem.AttachmentList != null
-                && SalesToCrewData.SelectedItem.AttachmentList.FirstOrDefault() != null)
+                && SalesToCrewData.SelectedItem.AttachmentList.FirstOrDefault(x => x.IsDeleted == false) != null)
             {
                 SalesToCrewData.SelectedItem.AttachmentList.FirstOrDefault(x => x.IsDeleted == false).Title = document.Title;
                 SalesToCrewData.SelectedItem.AttachmentList.FirstOrDefault(x => x.IsDeleted == false).Description = document.Description;
