@@ -945,7 +945,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
                 SelectableEndDate = _accountDetails.OrderByDescending(x => x.FromDate).FirstOrDefault().ToDate;
 
                 // The screen opens on the most recent Open or Submitted account, by FromDate. When
-                // a currency was passed in, that account must also be in that currency. When every
+                // a currency was passed in, an account in that currency is preferred. When every
                 // row is closed, the selection stays as ResetAccountDetails left it.
                 if (_accountDetails.Any(x => x.AccountStatus == OBAccountStatus.Open || x.AccountStatus == OBAccountStatus.Submitted))
                 {
@@ -953,7 +953,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
                     {
                         _selectedAccountDetails = new AccountStatusDetailViewModel(_accountDetails.OrderByDescending(y => y.FromDate)
                             .FirstOrDefault(x => (x.AccountStatus == OBAccountStatus.Open || x.AccountStatus == OBAccountStatus.Submitted)
-                                && x.AccountCurrency == _currency), NavigationContext, false);
+                                && x.AccountCurrency == _currency)
+                            ?? _accountDetails.OrderByDescending(y => y.FromDate)
+                            .FirstOrDefault(x => x.AccountStatus == OBAccountStatus.Open || x.AccountStatus == OBAccountStatus.Submitted), NavigationContext, false);
                     }
                     else
                     {
