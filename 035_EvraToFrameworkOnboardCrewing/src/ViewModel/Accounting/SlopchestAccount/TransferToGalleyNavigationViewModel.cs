@@ -271,8 +271,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
         /// </returns>
         public override bool CanClose()
         {
-            // Closing is blocked only while both this screen and GalleyDetails are busy.
-            return !IsBusy || (GalleyDetails != null && !GalleyDetails.IsBusy);
+            // Closing is blocked only while both this screen and GalleyDetails are busy, or while
+            // the attachments are uploading.
+            return (!IsBusy || (GalleyDetails != null && !GalleyDetails.IsBusy)) && (Items == null || !Items.IsBusy);
         }
         #endregion Public Methods
 
