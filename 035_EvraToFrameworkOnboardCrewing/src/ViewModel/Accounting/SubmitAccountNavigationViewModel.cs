@@ -779,7 +779,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
                     }
 
                     // A null result means the call was cancelled or returned nothing, and the
-                    // screen closes anyway as if saved. A non-empty result lists rejected accounts
+                    // screen stays open with its changes. A non-empty result lists rejected accounts
                     // and opens the invalid accounts view instead.
                     if (result != null)
                     {
@@ -797,8 +797,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
                     }
                     else
                     {
-                        ClearAllIsDirty();
-                        CloseAfterSave();
+                        VMService.DialogService.AlertOnUI(MessageType.Error, "Failed to submit accounts.");
                     }
                 }
             }
@@ -854,8 +853,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
                     RemoveIsBusy();
                 }
 
-                // An empty or null result, including one from a cancelled call, closes the screen
-                // just like a success.
+                // An empty or null result, including one from a cancelled call, leaves the screen
+                // open with its changes.
                 if (result != null && result.Result != null && result.Result.Any())
                 {
                     var areAccountsClosed = result.Result.All(res => res.IsAccountClosed);
@@ -888,8 +887,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
                 }
                 else
                 {
-                    ClearAllIsDirty();
-                    CloseAfterSave();
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Failed to approve and close accounts.");
                 }
             }
         }
@@ -1385,11 +1383,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
                 }
                 if (SubmissionDocumentCheck!=null)
                 {
-                    // The count labelled as receipts added comes from
-                    // DocumentMissingCountForCreditAmount, and the flag is set when it equals the
-                    // payment count.
-                    ReceiptNote= $"Receipts added for {SubmissionDocumentCheck.DocumentMissingCountForCreditAmount} out of {SubmissionDocumentCheck.CreditAmountCount} payments.";
-                    IsReceiptAdded = SubmissionDocumentCheck.CreditAmountCount == SubmissionDocumentCheck.DocumentMissingCountForCreditAmount;
+                    // The count of receipts added is the payment count less
+                    // DocumentMissingCountForCreditAmount, and the flag is set when none are
+                    // missing.
+                    ReceiptNote= $"Receipts added for {SubmissionDocumentCheck.CreditAmountCount - SubmissionDocumentCheck.DocumentMissingCountForCreditAmount} out of {SubmissionDocumentCheck.CreditAmountCount} payments.";
+                    IsReceiptAdded = SubmissionDocumentCheck.DocumentMissingCountForCreditAmount == 0;
                 }
             }
         }
