@@ -1011,7 +1011,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                     // refreshes for the same month then fall back to preserving AccountCurrency.
                     if (_currency != null)
                     {
-                        cashAccountGroup.Items.FirstOrDefault(x => x.Label == _currency).Check();
+                        cashAccountGroup.Items.FirstOrDefault(x => x.Label == _currency)?.Check();
                         _currency = null;
                     }
                     else
