@@ -292,10 +292,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 
         public override void Refresh(object parameter)
         {
-            // A parameter of another type leaves _parameter null while still passing the null
-            // check below. The field reads then throw.
+            // A parameter of another type leaves _parameter null, and the null check below then
+            // skips the field reads.
             this._parameter = parameter as CrewOnboardParameters;
-            if (parameter is not null)
+            if (this._parameter is not null)
             {
                 // Compare before the month field is overwritten below. A refresh for the same
                 // month keeps the currency the user picked, while a new month lets
@@ -671,6 +671,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 
                 if (data is not null)
                 {
+                    this.ResetTransactionDetails();
+                    this.GetSummaryFooterDetails();
                     if (data.ListDetails is not null && data.ListDetails.Any())
                     {
                         // Move the opening balance row to the top, whatever order the service
@@ -881,9 +883,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                     {
                         if (this._preserveCurrencySelection)
                         {
-                            // Assumes the preserved currency still exists in this month's list.
-                            // FirstOrDefault returning null here would throw on Check.
-                            communicationsAccountGroup.Items.FirstOrDefault(x => x.Label == this.AccountCurrency).Check();
+                            // When the preserved currency is absent from this month's list, no
+                            // account is selected and nothing is checked.
+                            communicationsAccountGroup.Items.FirstOrDefault(x => x.Label == this.AccountCurrency)?.Check();
                         }
                         else
                         {
@@ -1045,7 +1047,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                   IsReceipt = false,
                 };
 
-                transactionTypeList = await this.VMService.DataService.VesselOnboardCrewService.GetOBTransactionType(request, this.GetCurrentCancellationToken());
+                transactionTypeList = await this.VMService.DataService.VesselOnboardCrewService.GetOBTransactionType(request, CancellationToken.None);
             }
             catch (OperationCanceledException)
             {
