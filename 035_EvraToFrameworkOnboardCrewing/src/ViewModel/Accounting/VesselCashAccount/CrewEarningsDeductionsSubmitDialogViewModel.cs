@@ -123,8 +123,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                     Task.WhenAll(
                         GetVesselHeaderDetailAsync(token)
                         , GetStaticPayscales(token)
-                        , GetPensionFundLimit(token)
-                        , GetEarningDeductionHeader(token));
+                        , GetPensionFundLimitThenHeader(token));
                 }
 
                 // Open maps to ApprovedAccount, Submitted maps to HasOutstandingValue, and any
@@ -194,6 +193,12 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
             }
         }
 
+        private async Task GetPensionFundLimitThenHeader(CancellationToken token)
+        {
+            await GetPensionFundLimit(token);
+            await GetEarningDeductionHeader(token);
+        }
+
         async Task GetEarningDeductionHeader(CancellationToken token)
         {
             AddIsBusy();
@@ -209,8 +214,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 
             if (_obColumnHeaderList != null)
             {
-                // The entry collection gets _client, which may still be null here because
-                // GetPensionFundLimit runs in parallel and may not have finished.
+                // The entry collection gets _client, which GetPensionFundLimit has already
+                // loaded before this header lookup started.
                 OffsingerDetails = new SubmitForOffsignerCollectionViewModel(NavigationContext, _vesselId, _param.EditInputRequest.PayId, _param.EditInputRequest.TransactionMonth.Value, _obColumnHeaderList, _param.EditInputRequest.AccountCurrency, _param.EditInputRequest.CrewId, null, RaiseCommandChanges, AccountStatus, _client, _param.AccountingCompanyId, _param.EditInputRequest.OphId);
                 OffsingerDetails.Refresh();
             }
@@ -321,10 +326,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
             {
                 // Each id resolves to null when its payscale code is absent. A null id then
                 // matches no column, so the crew line goes out with a null ObaId and a null PsnId.
-                string psnOBDays = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TotalOBDays))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TotalOBDays))).PayScaleId : null;
-                string psnOtHours = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TotalOT))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TotalOT))).PayScaleId : null;
-                string psnTrDays = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TotalTR))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TotalTR))).PayScaleId : null;
-                string psnPension = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))).PayScaleId : null;
+                string psnOBDays = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TotalOBDays))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(StaticPayscale.TotalOBDays))).PayScaleId : null;
+                string psnOtHours = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TotalOT))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(StaticPayscale.TotalOT))).PayScaleId : null;
+                string psnTrDays = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TotalTR))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(StaticPayscale.TotalTR))).PayScaleId : null;
+                string psnPension = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))).PayScaleId : null;
 
                 foreach (var crew in OffsingerDetails.Where(x => !x.IsLeaver.GetValueOrDefault()))
                 {
@@ -340,7 +345,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                         // is negated only when the pension payscale's PayAttribute is 0, so 5
                         // becomes -0.05. A missing pension payscale gives a null PayAttribute,
                         // which is not 0, so the positive value is used.
-                        crewTransactions.Add(new OBCrewEarningDeductionSummaryResponse { CrewId = crew.CrewId, SetId = crew.SetId, ObaId = crew.Entity.ColumnDetail.Any(x => !string.IsNullOrEmpty(x.HeaderId) && x.HeaderId.Equals(psnPension)) ? crew.Entity.ColumnDetail.FirstOrDefault(x => !string.IsNullOrEmpty(x.HeaderId) && x.HeaderId.Equals(psnPension)).OBAccountDetailsId : null, PsnId = psnPension, StaticValue = _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund)))?.PayAttribute != 0 ? crew.PFPercentage.GetValueOrDefault() / 100 : (crew.PFPercentage.GetValueOrDefault() / 100) * -1 });
+                        crewTransactions.Add(new OBCrewEarningDeductionSummaryResponse { CrewId = crew.CrewId, SetId = crew.SetId, ObaId = crew.Entity.ColumnDetail.Any(x => !string.IsNullOrEmpty(x.HeaderId) && x.HeaderId.Equals(psnPension)) ? crew.Entity.ColumnDetail.FirstOrDefault(x => !string.IsNullOrEmpty(x.HeaderId) && x.HeaderId.Equals(psnPension)).OBAccountDetailsId : null, PsnId = psnPension, StaticValue = _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund)))?.PayAttribute != 0 ? crew.PFPercentage.GetValueOrDefault() / 100 : (crew.PFPercentage.GetValueOrDefault() / 100) * -1 });
                     }
                 }
             }
