@@ -496,6 +496,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
             else
             {
                 ResetTransactionDetails();
+                SelectedEarningDetails = null;
+                SelectedDeductionDetails = null;
                 // With no account details the collection is torn down and the selection cleared,
                 // which disables the logs and navigate commands.
                 if (SelectedAccountDetails != null)
@@ -706,8 +708,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
         /// <summary>
         /// Submit requires at least one selected row, with none already submitted. Both accounts
         /// and the snapshot status must be Current, and the screen must not be opened from the
-        /// overview or a closed payroll. The earning and deduction details are dereferenced without
-        /// a null check.
+        /// overview or a closed payroll. The earning and deduction details must both be present.
         /// </summary>
         private bool CanSubmitForOffsigner()
         {
@@ -716,7 +717,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                 && EarningDeductionCollection.SelectedItems.Count > 0
                 && !EarningDeductionCollection.SelectedItems.Any(x => x.IsOffsignerSubmitted)
                 && (_accountStatus != null && _accountStatus.Value == OBAccountStatus.Current)
-                && object.Equals(SelectedEarningDetails.AccountStatus, OBAccountStatus.Current) && object.Equals(SelectedDeductionDetails.AccountStatus, OBAccountStatus.Current)
+                && SelectedEarningDetails != null && object.Equals(SelectedEarningDetails.AccountStatus, OBAccountStatus.Current) && SelectedDeductionDetails != null && object.Equals(SelectedDeductionDetails.AccountStatus, OBAccountStatus.Current)
                 && !_isNavigatedFromVCAOverview
                 && !_isPayrollClosed;
         }
