@@ -1010,7 +1010,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
             else
             {
                 VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingPaymentsNavigationView(
-                    NavigationContext, _vesselId, OBAccountType.NotApplicable,
+                    NavigationContext, _vesselId, OBAccountType.ShipMoney,
                     TransactionDetails.SelectedItem.ID, TransactionDetails.SelectedItem.TransactionDate, _selectedAccountDetails != null ? new CrewOnboardParameters
                     {
                         AccountCurrencyId = _selectedAccountDetails.AccountCurrency,
