@@ -753,20 +753,19 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
             }
             else
             {
-                // These are compared against GetDescription, not GetKeyValue as elsewhere, so a
-                // match depends on TransactionTypeId holding the description text. A type that
+                // These are compared against GetKeyValue, as elsewhere. A type that
                 // matches no branch does nothing.
-                if (TransactionDetails.SelectedItem.TransactionTypeId == OBTransactionType.Charterers.GetDescription())
+                if (TransactionDetails.SelectedItem.TransactionTypeId == OBTransactionType.Charterers.GetKeyValue())
                 {
                     VMService.ModuleNavigationService.OnboardCrewing.SalesToCharteresAndOwnersNavigation(NavigationContext, null, true, null, true, OBAccountType.SlopchestAccount, OBTransactionType.Charterers, _selectedTransactionMonth, _selectedAccountDetails?.AccountCurrency, false);
                 }
-                else if (TransactionDetails.SelectedItem.TransactionTypeId == OBTransactionType.Owners.GetDescription())
+                else if (TransactionDetails.SelectedItem.TransactionTypeId == OBTransactionType.Owners.GetKeyValue())
                 {
                     VMService.ModuleNavigationService.OnboardCrewing.SalesToCharteresAndOwnersNavigation(NavigationContext, null, false, null, true, OBAccountType.SlopchestAccount, OBTransactionType.Owners, _selectedTransactionMonth, _selectedAccountDetails?.AccountCurrency, false);
                 }
-                else if (TransactionDetails.SelectedItem.TransactionTypeId == OBTransactionType.SlopchestToOtherDepartmentVessels.GetDescription())
+                else if (TransactionDetails.SelectedItem.TransactionTypeId == OBTransactionType.SlopchestToOtherDepartmentVessels.GetKeyValue())
                 {
-                    VMService.ModuleNavigationService.OnboardCrewing.TransferToGalleyNavigation(NavigationContext, TransactionDetails.SelectedItem.TransactionTypeId, _vesselId, TransactionDetails.SelectedItem.ObaId, TransactionDetails.SelectedItem.TransactionDate, _selectedAccountDetails == null ? null : new CrewOnboardParameters()
+                    VMService.ModuleNavigationService.OnboardCrewing.TransferToGalleyNavigation(NavigationContext, TransactionDetails.SelectedItem.TransactionTypeId, TransactionDetails.SelectedItem.ObaId, _vesselId, TransactionDetails.SelectedItem.TransactionDate, _selectedAccountDetails == null ? null : new CrewOnboardParameters()
                     {
                         AccountCurrencyId = _selectedAccountDetails.AccountCurrency,
                         OahId = _selectedAccountDetails.OahId
