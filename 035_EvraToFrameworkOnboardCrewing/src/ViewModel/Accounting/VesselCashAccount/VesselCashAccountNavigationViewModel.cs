@@ -920,6 +920,13 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                 {
                     RemoveIsBusy();
                 }
+
+            // The service answers a cancelled call with null, which must not read as a vessel
+            // with no accounts.
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
         
             // A vessel counts as having accounts only if at least one Cash row has a real
             // FromDate. Rows of other types alone are treated as no data, and the setup checks
@@ -1034,6 +1041,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                 {
                     RemoveIsBusy();
                 }
+
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
             
             
             if (result != null && result.AccountHeaderDetails != null && result.AccountHeaderDetails.Any())
