@@ -598,6 +598,12 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 
                 }
 
+                if (data == null || data.ListDetails == null || !data.ListDetails.Any() || data.SummaryDetails == null || !data.SummaryDetails.Any())
+                {
+                    ResetTransactionDetails();
+                    GetSummaryFooterDetails();
+                }
+
                 if (data != null)
                 {
                     if (data.ListDetails != null && data.ListDetails.Any())
@@ -787,9 +793,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                     {
                         if(this.preserveCurrencySelection)
                         {
-                            // Rests on the preserved AccountCurrency having a toggle in this
-                            // month's group. FirstOrDefault returns null otherwise.
-                            welfareAccountGroup.Items.FirstOrDefault(x => x.Label == this.AccountCurrency).Check();
+                            // Checks the toggle of the preserved AccountCurrency. When this
+                            // month's group has none, FirstOrDefault returns null and nothing is checked.
+                            welfareAccountGroup.Items.FirstOrDefault(x => x.Label == this.AccountCurrency)?.Check();
                         }
                         else
                         {
