@@ -367,7 +367,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.WelfareAccount
             }
             else
             {
-                VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingPaymentsNavigationView(NavigationContext, _vesselId, OBAccountType.CrewAccount, TransactionDetails.SelectedItem.ID, TransactionDetails.SelectedItem.TransactionDate, _selectedAccountDetails != null ? new CrewOnboardParameters()
+                VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingPaymentsNavigationView(NavigationContext, _vesselId, OBAccountType.WelfareAccount, TransactionDetails.SelectedItem.ID, TransactionDetails.SelectedItem.TransactionDate, _selectedAccountDetails != null ? new CrewOnboardParameters()
                 {
                     AccountCurrencyId = _selectedAccountDetails.AccountCurrency,
                     OahId = _selectedAccountDetails.OahId,
@@ -589,6 +589,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.WelfareAccount
 
                 if (data != null)
                 {
+                    ResetTransactionDetails();
                     if (data.ListDetails != null && data.ListDetails.Any())
                     {
                         // The opening balance row is moved to index 0 so it is listed first
@@ -621,6 +622,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.WelfareAccount
                         WelfareAccountDetails = new SpecialisedObservableCollection<OBCrewAccountTransactionDetailViewModel>(NavigationContext, data.SummaryDetails.Select(
                                 x => new OBCrewAccountTransactionDetailViewModel(x, NavigationContext)).ToList());
                         WelfareAccountDetails.OnSelectedItemChanged += SelectedItemChanged;
+                        GetSummaryFooterDetails();
+                    }
+                    else
+                    {
                         GetSummaryFooterDetails();
                     }
                 }
