@@ -325,9 +325,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
             if (fleets != null && fleets.Any())
             {
-                // Each fleet becomes an empty Lookup, so FleetList has the same count as the
-                // result but carries none of its values.
-                FleetList = new SpecialisedObservableCollection<Lookup>(fleets.Select(x => new Lookup { }));
+                FleetList = new SpecialisedObservableCollection<Lookup>(fleets);
             }
         }
 
