@@ -274,6 +274,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityAccountMaste
             }
 
             var entityToSave = _entityAccountMasterBasicInfoTabViewModel.AccountingCompanyDetail;
+            if (entityToSave == null)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error,
+                    "Please select basic info before approval.");
+                return;
+            }
             if (entityToSave.IsDirty)
             {
                 VMService.DialogService.AlertOnUI(MessageType.Warning,
