@@ -345,7 +345,6 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityExchangeReva
                         {
                             AddIsBusy();
                             bool success = await VMService.DataService.AccountsServiceCoreAPI.ProcessExchangeRevalBatch(request, cancellationToken);
-                            RemoveIsBusy();
                             if (success)
                             {
                                 VMService.DialogService.AlertOnUI(MessageType.Information, "Exchange revaluation request successfully sent for processing.");
@@ -365,8 +364,14 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityExchangeReva
                             }
 
                         }
-                        catch (Exception)
+                        catch (OperationCanceledException) { }
+                        catch (Exception ex)
                         {
+                            VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+                        }
+                        finally
+                        {
+                            RemoveIsBusy();
                         }
                     }
                 }
