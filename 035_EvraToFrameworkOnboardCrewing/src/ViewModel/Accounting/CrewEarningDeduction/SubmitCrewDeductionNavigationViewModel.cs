@@ -148,10 +148,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
             if (submitDeduction != null && submitDeduction.Any())
             {
                 SubmitDeductionsList = submitDeduction.Select(x => new OBCrewEarningDeductionSummaryResponseWrapperViewModel(x, NavigationContext, true)).ToList();
-                if (DynamicColumnList == null)
-                {
-                    GenerateColumns();
-                }
+                GenerateColumns();
 
                 SubmitDeductionsList.ForEach(x => x.Columns = new SpecialisedObservableCollection<AmountGenericColumn>(DynamicColumnList.Select(z => new AmountGenericColumn(NavigationContext)
                 {
