@@ -164,22 +164,22 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                         // leaver flag stay unset.
                         if (x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.STAND_BY))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.STAND_BY))).PayScaleId : null)))
                         {
-                            x.OnboardDays = x.Entity.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.STAND_BY))).PayScaleId)).StaticInputValue;
-                            x.IsLeaver = x.Entity.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.STAND_BY))).PayScaleId)).IsLeaver;
+                            x.OnboardDays = x.Entity.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.STAND_BY))).PayScaleId)).StaticInputValue;
+                            x.IsLeaver = x.Entity.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.STAND_BY))).PayScaleId)).IsLeaver;
                         }
 
                         // Same lookup for the travel-expense scale; its column value becomes the
                         // travel days.
                         if (x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TRAVEL_EXPENSE))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TRAVEL_EXPENSE))).PayScaleId : null)))
                         {
-                            x.TravelDays = x.Entity.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TRAVEL_EXPENSE))).PayScaleId)).StaticInputValue;
+                            x.TravelDays = x.Entity.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TRAVEL_EXPENSE))).PayScaleId)).StaticInputValue;
                         }
 
                         // Same lookup for the stand-by overtime scale; its column value becomes
                         // the overtime hours.
                         if (x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.STAND_BY_OVERTIME))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.STAND_BY_OVERTIME))).PayScaleId : null)))
                         {
-                            x.OverTimeHrs = x.Entity.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.STAND_BY_OVERTIME))).PayScaleId)).StaticInputValue;
+                            x.OverTimeHrs = x.Entity.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.STAND_BY_OVERTIME))).PayScaleId)).StaticInputValue;
                         }
                     }
                 });
