@@ -231,19 +231,19 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         // OnboardDays and IsLeaver both come from the OnboardDays column.
                         if (anyPayscale && crewData != null && crewData.ColumnDetail != null && crewData.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId : null)))
                         {
-                            x.OnboardDays = crewData.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId))?.StaticInputValue;
+                            x.OnboardDays = crewData.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId))?.StaticInputValue;
 
-                            x.IsLeaver = crewData.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId))?.IsLeaver;
+                            x.IsLeaver = crewData.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId))?.IsLeaver;
                         }
 
                         if (anyPayscale && crewData != null && crewData.ColumnDetail != null && crewData.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())).PayScaleId : null)))
                         {
-                            x.TravelDays = crewData.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())).PayScaleId))?.StaticInputValue;
+                            x.TravelDays = crewData.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())).PayScaleId))?.StaticInputValue;
                         }
 
                         if (anyPayscale && crewData != null && crewData.ColumnDetail != null && crewData.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.OverTimeHrs.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OverTimeHrs.GetKeyValue())).PayScaleId : null)))
                         {
-                            x.OverTimeHrs = crewData.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OverTimeHrs.GetKeyValue())).PayScaleId))?.StaticInputValue;
+                            x.OverTimeHrs = crewData.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OverTimeHrs.GetKeyValue())).PayScaleId))?.StaticInputValue;
                         }
                         
                         // Status precedence: any Open, Saved or Errors detail makes the row Open
@@ -448,18 +448,18 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 
                         if (anyPayscale && x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId : null)))
                         {
-                            x.OnboardDays = x.Entity.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId))?.StaticInputValue;
-                            x.IsLeaver = x.Entity.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId))?.IsLeaver;
+                            x.OnboardDays = x.Entity.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId))?.StaticInputValue;
+                            x.IsLeaver = x.Entity.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId))?.IsLeaver;
                         }
 
                         if (anyPayscale && x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())).PayScaleId : null)))
                         {
-                            x.TravelDays = x.Entity.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())).PayScaleId))?.StaticInputValue;
+                            x.TravelDays = x.Entity.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())).PayScaleId))?.StaticInputValue;
                         }
 
                         if (anyPayscale && x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.OverTimeHrs.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OverTimeHrs.GetKeyValue())).PayScaleId : null)))
                         {
-                            x.OverTimeHrs = x.Entity.ColumnDetail.FirstOrDefault(y => y.HeaderId.Equals(_staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OverTimeHrs.GetKeyValue())).PayScaleId))?.StaticInputValue;
+                            x.OverTimeHrs = x.Entity.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId, _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OverTimeHrs.GetKeyValue())).PayScaleId))?.StaticInputValue;
                         }
                         
                         if (x.Entity.ColumnDetail.Any(y => (!string.IsNullOrWhiteSpace(y.ObAccountDetailsStatusId) && y.ObAccountDetailsStatusId == OBTransactionStatus.Open.GetKeyValue()) || y.ObAccountDetailsStatusId == OBTransactionStatus.Saved.GetKeyValue() || y.ObAccountDetailsStatusId == OBTransactionStatus.Errors.GetKeyValue()))
