@@ -541,6 +541,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                     // step with them.
                     Messenger.Default.Send(true, "RefreshTransactions");
                     Messenger.Default.Send(true, "RefreshLandingPage");
+                    CloseAfterSave();
                 }
                 else
                 {
@@ -588,16 +589,13 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.Expenses
                     VMService.DialogService.AlertOnUI(MessageType.InformationMessage, "Transaction saved successfully.");
                     Messenger.Default.Send(true, "RefreshTransactions");
                     Messenger.Default.Send(true, "RefreshLandingPage");
+                    CloseAfterSave();
                 }
                 else
                 {
                     VMService.DialogService.AlertOnUI(MessageType.AlertMessage, "Transaction saved failed.");
                 }
             }
-
-            // The screen closes after every save attempt, including failures, once the alert is
-            // shown.
-            CloseAfterSave();
         }
 
 
