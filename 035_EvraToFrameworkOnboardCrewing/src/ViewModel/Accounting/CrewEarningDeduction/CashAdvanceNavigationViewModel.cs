@@ -776,13 +776,12 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                     Messenger.Default.Send<bool>(true, "RefreshLandingPage");
                     Messenger.Default.Send<bool>(true, "RefreshFleetOverviewPage");
                     Messenger.Default.Send<bool>(true, "RefreshAccountDetails");
+                    CloseAfterSave();
                 }
                 else
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Error, "Transaction saved failed.");
                 }
-                // The screen closes after the save whether it succeeded or failed.
-                CloseAfterSave();
             }
         }
 
