@@ -936,6 +936,12 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
             {
                 RemoveIsBusy();
             }
+            // The service answers a cancelled call with null, which must not read as a vessel
+            // with no accounts.
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
             if (data != null && data.Any(x => x.AccountType == OBAccountType.Slopchest))
             {
                 _accountDetails.AddRange(data.Where(x => x.AccountType == OBAccountType.Slopchest));
@@ -1039,6 +1045,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
                 finally
                 {
                     RemoveIsBusy();
+                }
+                if (token.IsCancellationRequested)
+                {
+                    return;
                 }
                 if (result != null && result.AccountHeaderDetails != null && result.AccountHeaderDetails.Any())
                 {
