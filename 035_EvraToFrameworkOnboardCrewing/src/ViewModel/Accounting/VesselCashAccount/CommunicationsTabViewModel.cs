@@ -923,9 +923,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
             }
             else
             {
-                // Payments are opened with the None account type, while receipts pass the
-                // communications account.
-                this.VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingPaymentsNavigationView(this.NavigationContext, this._vesselId, OBAccountType.None, this.TransactionDetails.SelectedItem.ID, this.TransactionDetails.SelectedItem.TransactionDate, this._selectedAccountDetails is null ? null : new CrewOnboardParameters { AccountCurrencyId = this._selectedAccountDetails.AccountCurrency, OahId = this._selectedAccountDetails.OahId, StartDate = this._selectedTransactionMonth });
+                this.VMService.ModuleNavigationService.OnboardCrewing.NavigateAccountingPaymentsNavigationView(this.NavigationContext, this._vesselId, OBAccountType.CommunicationsAccount, this.TransactionDetails.SelectedItem.ID, this.TransactionDetails.SelectedItem.TransactionDate, this._selectedAccountDetails is null ? null : new CrewOnboardParameters { AccountCurrencyId = this._selectedAccountDetails.AccountCurrency, OahId = this._selectedAccountDetails.OahId, StartDate = this._selectedTransactionMonth });
             }
         }
 
