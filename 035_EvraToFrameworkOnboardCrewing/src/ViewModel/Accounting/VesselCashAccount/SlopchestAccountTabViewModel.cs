@@ -383,7 +383,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                     FetchData();
                     // Runs without being awaited; IsAdjustmentCreditVisible and the Sales to Crew
                     // payroll mapping flag stay at their previous values until it completes.
-                    GetTransactionType(GetCurrentCancellationToken());
+                    GetTransactionType(CancellationToken.None);
                 }
                 // The old currency menu is cleaned up before it is replaced so its toggle button
                 // handlers do not keep firing against this instance.
