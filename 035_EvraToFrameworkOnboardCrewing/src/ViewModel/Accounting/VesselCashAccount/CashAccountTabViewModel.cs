@@ -817,6 +817,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 
                 if (data != null)
                 {
+                    ResetTransactionDetails();
+                    GetSummaryFooterDetails();
                     if (data.ListDetails != null && data.ListDetails.Any())
                     {
                         // A Welfare Repayment row, if present, is moved to the top of the list so
@@ -852,8 +854,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                         }
 
                     }
-                    // Summary and detail lists are replaced independently. When one of them comes
-                    // back empty, the previous contents of that grid stay as they were.
+                    // Summary and detail lists are filled independently. When one of them comes
+                    // back empty, that grid stays empty.
                     if (data.SummaryDetails != null && data.SummaryDetails.Any())
                     {
                         CashAccountDetails = new SpecialisedObservableCollection<OBCrewAccountTransactionDetailViewModel>(NavigationContext, data.SummaryDetails.Select(x => new OBCrewAccountTransactionDetailViewModel(x, NavigationContext)).ToList());
