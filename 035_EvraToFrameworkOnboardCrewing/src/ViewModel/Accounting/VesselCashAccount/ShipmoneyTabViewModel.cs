@@ -753,6 +753,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 
                 if (data != null)
                 {
+                    ResetTransactionDetails();
+                    GetSummaryFooterDetails();
                     if (data.ListDetails != null && data.ListDetails.Any())
                     {
                         // Moves the opening balance row to the top of the list so it is always
@@ -786,8 +788,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                             TransactionDetails.SetAccountingCompanyId(_parameter.AccountingCompanyId);
                         }
                     }
-                    // Summary rows are replaced only when the service returns some. An empty
-                    // summary leaves the previous rows and totals on screen.
+                    // Summary rows are filled only when the service returns some. An empty
+                    // summary leaves the grid empty and the totals at zero.
                     if (data.SummaryDetails != null && data.SummaryDetails.Any())
                     {
                         ShipmoneyAccountDetails = new SpecialisedObservableCollection<OBCrewAccountTransactionDetailViewModel>(NavigationContext, data.SummaryDetails.Select(x => new OBCrewAccountTransactionDetailViewModel(x, NavigationContext)).ToList());
