@@ -937,7 +937,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
             if (SelectedAccountDetails != null && !string.IsNullOrWhiteSpace(SelectedAccountDetails.AccountCurrency) && _selectedTransactionMonth != null)
             {
                 // An empty collection is shown while loading. It is replaced again below once data
-                // arrives, and this instance is not cleaned up.
+                // arrives.
                 TransactionDetails = new AccountTransactionCollectionViewModel(NavigationContext, _selectedTransactionMonth, _selectedAccountDetails);
                 TransactionDetails.MarkParentAsBusy += MarkTabBusy;
 
@@ -962,6 +962,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                 }
                 if (data != null)
                 {
+                    ResetTransactionDetails();
+                    GetSummaryFooterDetails();
                     if (data.ListDetails != null && data.ListDetails.Any())
                     {
                         // The opening balance row is moved to the top so the list starts with the
@@ -997,7 +999,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
 
 
                     // Summary rows are handled separately from the list rows; either one can be
-                    // missing without affecting the other.
+                    // missing, and its grid then stays empty.
                     if (data.SummaryDetails != null && data.SummaryDetails.Any())
                     {
                         SlopchestAccountDetails = new SpecialisedObservableCollection<OBCrewAccountTransactionDetailViewModel>(NavigationContext, data.SummaryDetails.Select(x => new OBCrewAccountTransactionDetailViewModel(x, NavigationContext)).ToList());
