@@ -396,6 +396,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
 
                 if (data != null)
                 {
+                    ResetTransactionDetails();
+                    GetSummaryFooterDetails();
                     if (data.ListDetails != null && data.ListDetails.Any())
                     {
 
@@ -429,8 +431,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.SlopchestAccount
 
                     if (data.SummaryDetails != null && data.SummaryDetails.Any())
                     {
-                        // The summary grid is only replaced when the response has summary rows;
-                        // otherwise the old rows and totals stay.
+                        // The summary grid is only filled when the response has summary rows;
+                        // otherwise it stays empty with zero totals.
                         SlopchestAccountDetails = new SpecialisedObservableCollection<OBCrewAccountTransactionDetailViewModel>(NavigationContext,
                             data.SummaryDetails.Select(x => new OBCrewAccountTransactionDetailViewModel(x, NavigationContext)).ToList());
                         SlopchestAccountDetails.OnSelectedItemChanged += SelectedItemChanged;
