@@ -1020,7 +1020,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                     {
                         if (_preserveCurrencySelection)
                         {
-                            cashAccountGroup.Items.FirstOrDefault(x => x.Label == AccountCurrency).Check();
+                            cashAccountGroup.Items.FirstOrDefault(x => x.Label == AccountCurrency)?.Check();
                         }
                         else
                         {
