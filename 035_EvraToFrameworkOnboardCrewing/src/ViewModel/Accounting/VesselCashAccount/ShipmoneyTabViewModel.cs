@@ -959,7 +959,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                         // toggle is checked.
                         if (_preserveCurrencySelection)
                         {
-                            shipmoneyAccountGroup.Items.FirstOrDefault(x => x.Label == AccountCurrency).Check();
+                            shipmoneyAccountGroup.Items.FirstOrDefault(x => x.Label == AccountCurrency)?.Check();
                         }
                         else
                         {
