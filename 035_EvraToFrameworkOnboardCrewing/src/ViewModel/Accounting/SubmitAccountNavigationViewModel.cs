@@ -658,10 +658,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
                 // Each payscale id is looked up by its static code and stays null when the code is
                 // not in the list. A null id then matches no column header, so that crew line is
                 // sent with both PsnId and ObaId null.
-                var psnOBDays = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.OnboardDays))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.OnboardDays))).PayScaleId : null;
-                var psnOtHours = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.OvertimeHrs))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.OvertimeHrs))).PayScaleId : null;
-                var psnTrDays = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TravellingDays))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TravellingDays))).PayScaleId : null;
-                var psnPension = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))).PayScaleId : null;
+                var psnOBDays = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.OnboardDays))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(StaticPayscale.OnboardDays))).PayScaleId : null;
+                var psnOtHours = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.OvertimeHrs))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(StaticPayscale.OvertimeHrs))).PayScaleId : null;
+                var psnTrDays = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TravellingDays))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(StaticPayscale.TravellingDays))).PayScaleId : null;
+                var psnPension = _staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))).PayScaleId : null;
                 // Leavers are left out of the static input lines, so their days and overtime are
                 // not sent from this screen.
                 foreach (OBCrewEarningDeductionSummaryResponseWrapperViewModel crew in SubmitForOffsigner.OffsingerDetails.Where(x => x.IsLeaver != true))
@@ -704,7 +704,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting
                             ObaId = crew.Entity.ColumnDetail.Any(x => !string.IsNullOrEmpty(x.HeaderId) && x.HeaderId.Equals(psnPension)) ? crew.Entity.ColumnDetail.FirstOrDefault(x => !string.IsNullOrEmpty(x.HeaderId) && x.HeaderId.Equals(psnPension)).OBAccountDetailsId : null,
                             PsnId = psnPension,
                             SetId = crew.SetId,
-                            StaticValue = (_staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))) == null || _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))).PayAttribute != 0) ? crew.PFPercentage.GetValueOrDefault() / 100 : ((crew.PFPercentage.GetValueOrDefault() / 100) * -1)
+                            StaticValue = (_staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))) == null || _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(PensionFundPayscale.PensionFund))).PayAttribute != 0) ? crew.PFPercentage.GetValueOrDefault() / 100 : ((crew.PFPercentage.GetValueOrDefault() / 100) * -1)
                         });
                     }
                 }
