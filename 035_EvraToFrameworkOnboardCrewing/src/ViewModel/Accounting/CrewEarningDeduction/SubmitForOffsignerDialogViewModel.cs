@@ -331,35 +331,35 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                     offsignerDetail.SetId = detailToSave.SetId;
 
                     //ONBOARD
-                    if (x.HeaderId == (_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.ONBOARD))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.ONBOARD))).PayScaleId : null))
+                    if (x.HeaderId == (_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.ONBOARD))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(StaticPayscale.ONBOARD))).PayScaleId : null))
                     {
                         offsignerDetail.PsnId = x.HeaderId;
                         offsignerDetail.CrewStaticValue = detailToSave.OnboardDays;
                         _details.Add(offsignerDetail);
                     }
                     //TRAVEL
-                    else if (x.HeaderId == (_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TRAVEL))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TRAVEL))).PayScaleId : null))
+                    else if (x.HeaderId == (_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.TRAVEL))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(StaticPayscale.TRAVEL))).PayScaleId : null))
                     {
                         offsignerDetail.PsnId = x.HeaderId;
                         offsignerDetail.CrewStaticValue = detailToSave.TravelDays;
                         _details.Add(offsignerDetail);
                     }
                     //OVERTIME
-                    else if (x.HeaderId == (_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.OVERTIME))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.OVERTIME))).PayScaleId : null))
+                    else if (x.HeaderId == (_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(StaticPayscale.OVERTIME))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(StaticPayscale.OVERTIME))).PayScaleId : null))
                     {
                         offsignerDetail.PsnId = x.HeaderId;
                         offsignerDetail.CrewStaticValue = detailToSave.OverTimeHrs;
                         _details.Add(offsignerDetail);
                     }
                     //CONTRIBUTION
-                    else if (_isPFVisible.GetValueOrDefault() && (detailToSave.PFPercentage.GetValueOrDefault() > 0) && x.HeaderId == (_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.Contribution))) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.Contribution))).PayScaleId : null))
+                    else if (_isPFVisible.GetValueOrDefault() && (detailToSave.PFPercentage.GetValueOrDefault() > 0) && x.HeaderId == (_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.Contribution))) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(PensionFundPayscale.Contribution))).PayScaleId : null))
                     {
                         offsignerDetail.PsnId = x.HeaderId;
                         // The pension value is the percentage as a fraction with sign from the
                         // payscale's PayAttribute: 12.5 percent gives 0.125, or -0.125 when
                         // PayAttribute is 0. A missing Contribution payscale keeps the positive
                         // sign.
-                        offsignerDetail.CrewStaticValue = (_staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.Contribution))) == null || _staticPayscales.FirstOrDefault(z => z.Code.Equals(EnumsHelper.GetKeyValue(PensionFundPayscale.Contribution))).PayAttribute != 0) ? (detailToSave.PFPercentage.GetValueOrDefault() / 100) : ((detailToSave.PFPercentage.GetValueOrDefault() / 100) * -1);
+                        offsignerDetail.CrewStaticValue = (_staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(PensionFundPayscale.Contribution))) == null || _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, EnumsHelper.GetKeyValue(PensionFundPayscale.Contribution))).PayAttribute != 0) ? (detailToSave.PFPercentage.GetValueOrDefault() / 100) : ((detailToSave.PFPercentage.GetValueOrDefault() / 100) * -1);
                         _details.Add(offsignerDetail);
                     }
                     else
