@@ -674,8 +674,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
 
         public override bool CanClose()
         {
-            // Closing is blocked only when both this screen and the payment model are busy.
-            return (!IsBusy || (PaymentDetails != null && !PaymentDetails.IsBusy));
+            // Closing is blocked only when both this screen and the payment model are busy, or
+            // while the attachments are uploading.
+            return (!IsBusy || (PaymentDetails != null && !PaymentDetails.IsBusy)) && (Items == null || !Items.IsBusy);
         }
         #endregion Overrides
 
