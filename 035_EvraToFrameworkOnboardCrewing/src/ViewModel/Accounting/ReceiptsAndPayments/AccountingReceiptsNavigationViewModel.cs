@@ -1026,8 +1026,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.ReceiptsAndPaymen
         /// <returns><c>true</c> if model can be closed, else <c>false</c></returns>
         public override bool CanClose()
         {
-            // Closing is blocked only while both this view and ReceiptDetails are busy.
-            return !this.IsBusy || (this.ReceiptDetails != null && !this.ReceiptDetails.IsBusy);
+            // Closing is blocked only while both this view and ReceiptDetails are busy, or while
+            // the attachments are uploading.
+            return (!this.IsBusy || (this.ReceiptDetails != null && !this.ReceiptDetails.IsBusy)) && (this.Items == null || !this.Items.IsBusy);
         }
 
         /// <summary>
