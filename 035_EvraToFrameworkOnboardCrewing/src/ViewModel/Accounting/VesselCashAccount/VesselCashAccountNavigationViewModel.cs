@@ -954,10 +954,12 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.VesselCashAccount
                     else if (!string.IsNullOrWhiteSpace(_currency))
                     {
                         // With a currency known, this picks the latest Open or Submitted period in
-                        // that currency. Without one, the next branch falls back to the latest
-                        // Open or Submitted Cash account.
+                        // that currency. When that currency has none, and without a currency in the
+                        // next branch, the latest Open or Submitted Cash account is picked.
                         _selectedAccountDetails = new AccountStatusDetailViewModel(_accountDetails.OrderByDescending(y => y.FromDate).FirstOrDefault(x =>
-                        (x.AccountStatus == OBAccountStatus.Open || x.AccountStatus == OBAccountStatus.Submitted) && x.AccountCurrency == _currency), NavigationContext);
+                        (x.AccountStatus == OBAccountStatus.Open || x.AccountStatus == OBAccountStatus.Submitted) && x.AccountCurrency == _currency)
+                        ?? _accountDetails.OrderByDescending(y => y.FromDate).FirstOrDefault(x =>
+                        (x.AccountType == OBAccountType.Cash && (x.AccountStatus == OBAccountStatus.Open || x.AccountStatus == OBAccountStatus.Submitted))), NavigationContext);
                     }
                     else
                     {
