@@ -814,9 +814,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount
                 {
                     if (!string.IsNullOrWhiteSpace(_currency))
                     {
-                        // If no account in that currency is open or pending, FirstOrDefault gives
-                        // null and the view model wraps a null entity.
-                        _selectedAccountDetails = new AccountStatusDetailViewModel(_accountDetails.OrderByDescending(y => y.FromDate).FirstOrDefault(x => (x.AccountStatus == OBAccountStatus.Open || x.AccountStatus == OBAccountStatus.PendingFinalApproval) && x.AccountCurrency == _currency), NavigationContext, false);
+                        // If no account in that currency is open or pending, the latest open or
+                        // pending account is taken.
+                        _selectedAccountDetails = new AccountStatusDetailViewModel(_accountDetails.OrderByDescending(y => y.FromDate).FirstOrDefault(x => (x.AccountStatus == OBAccountStatus.Open || x.AccountStatus == OBAccountStatus.PendingFinalApproval) && x.AccountCurrency == _currency)
+                            ?? _accountDetails.OrderByDescending(y => y.FromDate).FirstOrDefault(x => x.AccountStatus == OBAccountStatus.Open || x.AccountStatus == OBAccountStatus.PendingFinalApproval), NavigationContext, false);
                     }
                     else
                     {
