@@ -798,6 +798,12 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount
             {
                 RemoveIsBusy();
             }
+            // The service answers a cancelled call with null, which must not read as a vessel
+            // with no accounts.
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
 
             // Only Budget accounts with a real FromDate count. The selectable range runs from the
             // earliest FromDate to the latest account's ToDate.
@@ -887,6 +893,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CashAccount
                 finally
                 {
                     RemoveIsBusy();
+                }
+                if (token.IsCancellationRequested)
+                {
+                    return;
                 }
 
                 if (result != null && result.AccountHeaderDetails != null && result.AccountHeaderDetails.Any())
