@@ -305,14 +305,14 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                         // This resolves the OnboardDays payscale id by code and looks for a detail
                         // with that header id. If the payscale is not in the list, the id compares
                         // against null and no detail matches.
-                        if (x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId : null)))
+                        if (x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, StaticPayscale.OnboardDays.GetKeyValue())).PayScaleId : null)))
                         {
                             x.OnboardDays =
                                 x.Entity.ColumnDetail.FirstOrDefault(
                                     y =>
                                         string.Equals(y.HeaderId,
                                             _staticPayscales.FirstOrDefault(
-                                                z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue()))
+                                                z => string.Equals(z.Code, StaticPayscale.OnboardDays.GetKeyValue()))
                                                 .PayScaleId)).StaticInputValue;
                             // IsLeaver comes from the same OnboardDays detail. A row without that
                             // detail keeps its IsLeaver unset, and the pension rate step below
@@ -322,29 +322,29 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                                     y =>
                                         string.Equals(y.HeaderId,
                                             _staticPayscales.FirstOrDefault(
-                                                z => z.Code.Equals(StaticPayscale.OnboardDays.GetKeyValue()))
+                                                z => string.Equals(z.Code, StaticPayscale.OnboardDays.GetKeyValue()))
                                                 .PayScaleId)).IsLeaver;
                         }
 
-                        if (x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())).PayScaleId : null)))
+                        if (x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, StaticPayscale.TravelDays.GetKeyValue())).PayScaleId : null)))
                         {
                             x.TravelDays =
                                 x.Entity.ColumnDetail.FirstOrDefault(
                                     y =>
                                         string.Equals(y.HeaderId,
                                             _staticPayscales.FirstOrDefault(
-                                                z => z.Code.Equals(StaticPayscale.TravelDays.GetKeyValue()))
+                                                z => string.Equals(z.Code, StaticPayscale.TravelDays.GetKeyValue()))
                                                 .PayScaleId)).StaticInputValue;
                         }
 
-                        if (x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.OvertimeHrs.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => z.Code.Equals(StaticPayscale.OvertimeHrs.GetKeyValue())).PayScaleId : null)))
+                        if (x.Entity.ColumnDetail.Any(y => !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(z => !string.IsNullOrWhiteSpace(z.Code) && z.Code.Equals(StaticPayscale.OvertimeHrs.GetKeyValue())) ? _staticPayscales.FirstOrDefault(z => string.Equals(z.Code, StaticPayscale.OvertimeHrs.GetKeyValue())).PayScaleId : null)))
                         {
                             x.OverTimeHrs =
                                 x.Entity.ColumnDetail.FirstOrDefault(
                                     y =>
                                         string.Equals(y.HeaderId,
                                             _staticPayscales.FirstOrDefault(
-                                                z => z.Code.Equals(StaticPayscale.OvertimeHrs.GetKeyValue()))
+                                                z => string.Equals(z.Code, StaticPayscale.OvertimeHrs.GetKeyValue()))
                                                 .PayScaleId)).StaticInputValue;
                         }
                     }
@@ -366,7 +366,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                                         !string.IsNullOrWhiteSpace(y.HeaderId) && y.HeaderId.Equals(_staticPayscales.Any(
                                             z => !string.IsNullOrWhiteSpace(z.Code) &&
                                                  z.Code.Equals(PensionFundPayscale.EmployeesPensionFund.GetKeyValue())) ? _staticPayscales.FirstOrDefault(
-                                            z => z.Code.Equals(PensionFundPayscale.EmployeesPensionFund.GetKeyValue())).PayScaleId : null)) != null)
+                                            z => string.Equals(z.Code, PensionFundPayscale.EmployeesPensionFund.GetKeyValue())).PayScaleId : null)) != null)
                                 {
                                     // The stored value is a signed fraction, so it is made
                                     // positive and scaled to a percentage. For example, -0.05
@@ -376,7 +376,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Accounting.CrewEarningDeduct
                                             x.Entity.ColumnDetail.FirstOrDefault(y => string.Equals(y.HeaderId,
                                                 _staticPayscales.FirstOrDefault(
                                                     z =>
-                                                        z.Code.Equals(
+                                                        string.Equals(z.Code,
                                                             PensionFundPayscale.EmployeesPensionFund
                                                                 .GetKeyValue()))
                                                     .PayScaleId)).StaticInputValue.GetValueOrDefault() * 100); // Employees Pension Fund
