@@ -111,9 +111,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition
             PagedRequest pagedRequest, CancellationToken token)
         {
             PagedResponse<List<Lookup>> searchResponse = null;
-            // The page request is always page 1 and pagedRequest is ignored, so every load is one
-            // fetch of the mapped fleets for these definitions.
-            PagedRequest pageRequest = new PagedRequest { PageNumber = 1 };
+            // Uses the incoming pagedRequest, so each load returns the page the base asked for.
+            PagedRequest pageRequest = pagedRequest;
 
             var fleetReportRequest = new FleetReportRequest();
             fleetReportRequest.RdhIdsList = _rdhIdsList;
