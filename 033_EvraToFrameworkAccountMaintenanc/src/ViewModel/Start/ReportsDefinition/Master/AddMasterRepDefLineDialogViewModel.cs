@@ -329,9 +329,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                 // the casts to succeed. Action is the only optional key.
                 var dictColl = parameter as Dictionary<string, object>;
                 SelectedAccountDetail = dictColl["SelectedAccountDetail"] as FNREPDEFMCHARTDETViewModel;
-                // IsForAddTotal is read here before the next line assigns it from the dictionary,
-                // so the value used is whatever it held before this refresh.
-                IsAddLevel = !(IsForAddTotal) && (bool)dictColl["IsAddLevel"];
+                IsAddLevel = !(bool)dictColl["IsAddTotal"] && (bool)dictColl["IsAddLevel"];
                 IsForAddTotal = (bool)dictColl["IsAddTotal"];
 
                 if (dictColl.ContainsKey("Action"))
