@@ -178,10 +178,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
                         if (!string.IsNullOrEmpty(_copiedReportdefinition.DestinationChartId))
                         {
                             var selectedChart = data.Result.Where(x => x.ChartHeaderId.Equals(_copiedReportdefinition.DestinationChartId)).FirstOrDefault();
-                            // Assumes the destination chart is in the result; the description
-                            // filter is skipped during a copy so the full list is searched.
-                            selectedChart.SelectedReportId = _copiedReportdefinition.ReportHeaderId;
-                            SelectedItem = selectedChart;// to paste source structures into destination chart id (auto populate)
+                            // selectedChart is null if the destination id is not in the result.
+                            if (selectedChart != null)
+                            {
+                                selectedChart.SelectedReportId = _copiedReportdefinition.ReportHeaderId;
+                                SelectedItem = selectedChart;// to paste source structures into destination chart id (auto populate)
+                            }
                             _copiedReportdefinition = null;// to avoid sets of if condition
                         }
                     }
