@@ -907,7 +907,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
         /// <summary>
         /// Fetches the children of one account. The switch uses the field _reportChartType; the
         /// reportType parameter does not decide which call is made. When the request is cancelled,
-        /// _postingAccounts keeps its previous contents.
+        /// _postingAccounts is cleared, so no earlier node's children are added.
         /// </summary>
         private async Task GetPostingAccounts(string account, ReportDefinitionType reportType)
         {
@@ -943,6 +943,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.ReportsDefinition.
             }
             catch (OperationCanceledException)
             {
+                _postingAccounts = null;
             }
             finally
             {
