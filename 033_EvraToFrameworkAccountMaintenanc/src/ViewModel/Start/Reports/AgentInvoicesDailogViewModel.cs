@@ -510,7 +510,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             // than null, so the dropdown still binds.
             if (result != null)
             {
-                OfficeList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+                OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
             }
             RemoveIsBusy();
         }
