@@ -253,12 +253,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             catch (OperationCanceledException) { //// Expected in many situations 
             }
 
-            // A cancelled or failed call leaves result null and the list unchanged. The list is
-            // appended to, not replaced, and since it raises no change notification, bindings do
-            // not see the new items.
+            // A cancelled or failed call leaves result null and the list unchanged. The new items
+            // are appended in a new list, so the binding is notified.
             if (result != null)
             {
-                OfficeList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+                OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
             }
 
             RemoveIsBusy();
