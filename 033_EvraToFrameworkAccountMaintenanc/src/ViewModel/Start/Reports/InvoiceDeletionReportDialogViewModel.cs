@@ -123,8 +123,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         protected override void Initialise()
         {
             OfficeList = new List<LookupViewModel>();
-            // Loading offices is not awaited. The list starts empty and fills in place, and both
-            // loads share the same current cancellation token slot.
+            // Loading offices is not awaited. The list starts empty and is replaced when they
+            // arrive, and both loads share the same current cancellation token slot.
             _ = FillDropdownsAsync();
             // The dialog opens in all-offices mode with no office selected.
             IsSelectAllOffices = true;
@@ -266,9 +266,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             // A null result, from either cancellation or no data, leaves the list empty.
             if (result != null)
             {
-                // Items are added to the existing list instead of assigning a new one, so no
-                // property change is raised for OfficeList.
-                OfficeList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+                // A new list is assigned so that a property change is raised for OfficeList.
+                OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
             }
             RemoveIsBusy();
         }
