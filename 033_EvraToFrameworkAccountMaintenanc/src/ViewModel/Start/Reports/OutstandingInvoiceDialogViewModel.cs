@@ -824,7 +824,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 	
 	        if (result != null)
 	        {
-	            OfficeList.AddRange((result.Select(x => new LookupViewModel(x, NavigationContext))).ToList());
+	            OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
 	        }
 	
 	        RemoveIsBusy();
