@@ -495,7 +495,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             {
                 // Both Office and HeadOffice types are wrapped as lookups against this screen's
                 // navigation context.
-                OfficeList.AddRange(getOfficeList.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+                OfficeList = OfficeList.Concat(getOfficeList.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
             }
             RemoveIsBusy();
         }
