@@ -208,7 +208,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
         private void OnIsSelectAllCompaniesChanged()
         {
-            if (_isSelectAllChecked)
+            if (_isSelectAllChecked && CompanyList != null)
             {
                 //Apply the select all state to every company
                 CompanyList.ToList().ForEach(x => x.IsSelected = IsSelectAllCompanies);
