@@ -197,7 +197,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         private void OnIsSelectAllCompaniesChanged()
         {
 
-            if (_isSelectAllChecked)
+            if (_isSelectAllChecked && CompanyList != null)
             {
                 // Every company takes the checkbox value: true selects all of them and false
                 // clears all of them.
