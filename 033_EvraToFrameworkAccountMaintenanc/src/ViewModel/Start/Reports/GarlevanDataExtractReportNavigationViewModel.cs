@@ -249,12 +249,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         }
         
         /// <summary>
-        /// This does nothing unless it was reached through SelectAll. CompanyList must not be null
-        /// here.
+        /// This does nothing unless it was reached through SelectAll and the company list has
+        /// loaded.
         /// </summary>
         private void OnIsSelectAllCompaniesChanged()
         {
-            if (_isSelectAllChecked)
+            if (_isSelectAllChecked && CompanyList != null)
             {
                 CompanyList.ToList().ForEach((x) => x.IsSelected = IsSelectAllCompanies);
                 CompanyList.SelectedItemCount = CompanyList.Where(x => x.IsSelected).Count();
