@@ -620,11 +620,12 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             AccountingCompanyId = selectedVessel == null || selectedVessel.Entity == null || string.IsNullOrWhiteSpace(selectedVessel.Entity.AccountingCompanyId) ? null : selectedVessel.Entity.AccountingCompanyId;
             if (selectedVessel != null && selectedVessel.Entity != null && !string.IsNullOrWhiteSpace(selectedVessel.Entity.AccountingCompanyId))
             {
+                // One busy count for each lookup; each lookup removes its own when it ends.
+                AddIsBusy();
                 AddIsBusy();
                 ReleaseCurrentCancelationToken();
                 CancellationToken cancellationToken = CreateCurrentCancelationToken();
                 Task.WhenAll(GetAccountingCompanyByCoyIdAsync(selectedVessel.Entity.AccountingCompanyId, cancellationToken, false), GetParentCoyDetails(selectedVessel.Entity.AccountingCompanyId, cancellationToken));
-                RemoveIsBusy();
             }
             else
             {
