@@ -1298,6 +1298,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 	                else
 	                {
 	                    VMService.DialogService.AlertOnUI(MessageType.Notification, "Report print request has been queued for processing.");
+	                    SendRequestMessenger(_reportRequestId);
 	                }
 	
 	                // If the id is null, the blank-id check above has already shown an error, so
@@ -1355,6 +1356,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 	                else
 	                {
 	                    VMService.DialogService.AlertOnUI(MessageType.Notification, "Report print request has been queued for processing.");
+	                    SendRequestMessenger(_reportRequestId);
 	                }
 	
 	                if (_reportRequestId == null)
