@@ -385,20 +385,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     }
                     else if (selectedDate < financialStartDate)
                     {
+                        // Each window ends the day before the next one starts, so no day falls
+                        // between two windows.
+                        financialEndDate = financialStartDate.Value.AddDays(-1);
                         financialStartDate = financialStartDate.Value.AddMonths((int)-totalmonth);
-                        financialEndDate = financialEndDate.AddMonths((int)-totalmonth);
-                        // After stepping back into a leap year, the end date gains a day when the
-                        // selected day is the 29th, so an end that moved from 28 Feb can reach 29
-                        // Feb.
-                        if (DateTime.IsLeapYear(financialEndDate.Year) && financialEndDate.Month == 2 && selectedDate.Day == 29)
-                        {
-                            financialEndDate = financialEndDate.AddDays(1);
-                        }
                     }
                     else if (selectedDate > financialEndDate)
                     {
                         financialStartDate = financialStartDate.Value.AddMonths((int)totalmonth);
-                        financialEndDate = financialEndDate.AddMonths((int)totalmonth);
+                        financialEndDate = financialStartDate.Value.AddMonths((int)totalmonth).AddDays(-1);
                     }
                 }
             }
