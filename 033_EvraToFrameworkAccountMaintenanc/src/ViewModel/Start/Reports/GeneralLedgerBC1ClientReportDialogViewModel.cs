@@ -751,17 +751,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     {
                         if (selectedDate < _financialCurrentYearStart)
                         {
+                            // Each window ends the day before the next one starts, so no day falls
+                            // between two windows.
+                            financialPeriodTo = _financialCurrentYearStart.Value.AddDays(-1);
                             _financialCurrentYearStart = _financialCurrentYearStart.Value.AddMonths(-finalMonthDiff);
-                            financialPeriodTo = financialPeriodTo.AddMonths(-finalMonthDiff);
-                            if (DateTime.IsLeapYear(financialPeriodTo.Year) && financialPeriodTo.Month == 2 && selectedDate.Day == 29)
-                            {
-                                financialPeriodTo = financialPeriodTo.AddDays(1);
-                            }
                         }
                         else if (selectedDate > financialPeriodTo)
                         {
                             _financialCurrentYearStart = _financialCurrentYearStart.Value.AddMonths(finalMonthDiff);
-                            financialPeriodTo = financialPeriodTo.AddMonths(finalMonthDiff);
+                            financialPeriodTo = _financialCurrentYearStart.Value.AddMonths(finalMonthDiff).AddDays(-1);
                         }
                         continue;
                     }
