@@ -274,7 +274,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         /// </summary>
         private void OnIsSelectAllCompaniesChanged()
         {
-            if (_isSelectAllChecked)
+            if (_isSelectAllChecked && CompanyList != null)
             {
                 // Reads IsSelectAllCompanies as already set by the check box binding, so ticking
                 // it selects every company and unticking it clears every company.
