@@ -1110,7 +1110,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             // Sets new list
             if (result != null)
             {
-                OfficeList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext)).ToList());
+                OfficeList = OfficeList.Concat(result.Select(x => new LookupViewModel(x, NavigationContext))).ToList();
             }
             // Unlike the other loaders, this does not use finally. An exception other than
             // cancellation would leave the busy counter raised.
