@@ -208,6 +208,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
 
                 this.FromAccountLookup = null;
                 this.ToAccountLookup = null;
+                this.SelectedAccCompanyId = null;
             }
         }
         /// <summary>
@@ -217,9 +218,11 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         private void InitialiseFromAndToAccountLookups(string chartHeaderId)
         {
             // When the lookups already exist, only the chart header in their filter is switched,
-            // keeping the rest of the filter and the instances bound to the view.
+            // keeping the rest of the filter and the instances bound to the view; an account of
+            // another chart is cleared.
             if (this.FromAccountLookup != null && FromAccountLookup.Filter != null)
             {
+                if (this.FromAccountLookup.Filter.ChartHeaderId != chartHeaderId) this.FromAccountLookup.SelectedItem = null;
                 this.FromAccountLookup.Filter.ChartHeaderId = chartHeaderId;
             }
             else
@@ -238,6 +241,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             }
             if (this.ToAccountLookup != null && ToAccountLookup.Filter != null)
             {
+                if (this.ToAccountLookup.Filter.ChartHeaderId != chartHeaderId) this.ToAccountLookup.SelectedItem = null;
                 this.ToAccountLookup.Filter.ChartHeaderId = chartHeaderId;
             }
             else
