@@ -56,6 +56,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
         private string _selectedDecimalValue;
         private RelayCommand _printCommand;
         private string _reportRequestId { get; set; }
+        private System.Threading.CancellationTokenSource _reportTypeListCancellation;
         #endregion
 
         #region Properties
@@ -359,8 +360,10 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             List<MasterChartReportDefinitionDetail> result = null;
 
             AddIsBusy();
-            ReleaseCurrentCancelationToken();
-            var l_oCancelationToken = CreateCurrentCancelationToken();
+            // This uses its own token, so a vessel picked while the list loads does not cancel
+            // it; it is cancelled when the dialog is cleaned up.
+            _reportTypeListCancellation = new System.Threading.CancellationTokenSource();
+            var l_oCancelationToken = _reportTypeListCancellation.Token;
 
             try
             {
@@ -1352,6 +1355,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
             _previousFinancialYearStartDate = null;
             SelectedReportType = null;
             _printCommand = null;
+            _reportTypeListCancellation?.Cancel();
 			// This unsubscribes the handler added in Initialise. Without it, ReportCreated would
 			// keep firing on a cleaned-up instance.
 			ServiceLocator.Current.GetInstance<INotificationService>().OnQueueResponseReceived -= ReportCreated;
