@@ -2402,7 +2402,6 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                     // Starting from the company's financial year, this moves the window back or
                     // forward one width at a time until it contains the selected date. The break
                     // is the normal way out of the loop.
-                    var step = 0;
                     while (_financialCurrentYearStart.Value.Year >= 1998 || financialPeriodEnd.Year <= DateTime.Now.AddYears(1).Year)
                     {
                         if (selectedDate >= _financialCurrentYearStart && selectedDate <= financialPeriodEnd)
@@ -2415,22 +2414,15 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Reports
                         {
                             if (selectedDate < _financialCurrentYearStart)
                             {
-                                if (step > 0 || _financialCurrentYearStart.Value < SelectableStartDate) break;
-                                step = -1;
+                                // Each window ends the day before the next one starts, so no day falls
+                                // between two windows.
+                                financialPeriodEnd = _financialCurrentYearStart.Value.AddDays(-1);
                                 _financialCurrentYearStart = _financialCurrentYearStart.Value.AddMonths(-totalMonthDiff);
-                                financialPeriodEnd = financialPeriodEnd.AddMonths(-totalMonthDiff);
-                                // Moving back by whole months can land a February end on the 28th.
-                                // In a leap year the end is pushed one day on, so a selected 29th
-                                // still falls inside the window.
-                                if (DateTime.IsLeapYear(financialPeriodEnd.Year) && financialPeriodEnd.Month == 2 && selectedDate.Day == 29)
-                                    financialPeriodEnd = financialPeriodEnd.AddDays(1);
                             }
                             else if (selectedDate > financialPeriodEnd)
                             {
-                                if (step < 0 || financialPeriodEnd > SelectableEndDate) break;
-                                step = 1;
                                 _financialCurrentYearStart = _financialCurrentYearStart.Value.AddMonths(totalMonthDiff);
-                                financialPeriodEnd = financialPeriodEnd.AddMonths(totalMonthDiff);
+                                financialPeriodEnd = _financialCurrentYearStart.Value.AddMonths(totalMonthDiff).AddDays(-1);
                             }
                         }
                     }
