@@ -136,6 +136,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
             {
                 if (crew != null)
                 {
+                    crew.MissingCrewDetails?.Clear();
+                    crew.MissingData = null;
+                    crew.VesselAllotmentError?.Clear();
+                    crew.OfficeAllotmentError?.Clear();
+
                     if (crew.IsInAPS == true)
                     {
                         bool? isError = null;
