@@ -131,7 +131,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
 
                 // --- REMOVAL OF PENDING RECORDS (ONLY FIXED ALLOTMENTS) AFTER ADDITION TO CONFIRMED LIST ---
 
-                AllotmentList.RemoveRange(AllotmentList.Where(x => x.IsAllotmentSelected && x.IsFixedAllotment == true && x.Amount.GetValueOrDefault() != 0));
+                AllotmentList.RemoveRange(AllotmentList.Where(x => x.IsAllotmentSelected && !x.IsAllotmentUnderProcess && x.IsFixedAllotment == true && x.Amount.GetValueOrDefault() != 0));
 
                 if (filteredList != null && filteredList.Any() && ConfirmedList != null && ConfirmedList.Any() && AllotmentList != null && AllotmentList.Any())
                 {
