@@ -49,7 +49,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
                                     !string.IsNullOrWhiteSpace(x.AccountId) && x.AccountId.Equals(allotment.Current.AccountId) &&
                                     x.TransactionStatus == OBTransactionStatus.Added && !x.IsAddedBySeafarer.GetValueOrDefault()))
                             {
-                                var mmx = confirmedAllotment.FirstOrDefault(x => x.CrewId.Equals(allotment.Current.CrewId) && x.AccountId.Equals(allotment.Current.AccountId));
+                                var mmx = confirmedAllotment.FirstOrDefault(x =>
+                                    !string.IsNullOrWhiteSpace(x.CrewId) && x.CrewId.Equals(allotment.Current.CrewId) &&
+                                    !string.IsNullOrWhiteSpace(x.AccountId) && x.AccountId.Equals(allotment.Current.AccountId) &&
+                                    x.TransactionStatus == OBTransactionStatus.Added && !x.IsAddedBySeafarer.GetValueOrDefault());
                                 // The merged entry keeps the other fields of the first row; only
                                 // Amount grows.
                                 mmx.Amount = mmx.Amount + allotment.Current.Amount;
@@ -116,7 +119,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
                     confirmedAllotment.AddRange(ConfirmedList.DeletedAllotments.Select(x => x.Entity));
                 }
             }
-            else if (ConfirmedList.Any(x => x.Amount.HasValue && x.Amount.Value == 0))
+            else if (ConfirmedList != null && ConfirmedList.Any(x => x.Amount.HasValue && x.Amount.Value == 0))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Info, "Amount should be greater than zero");
             }
