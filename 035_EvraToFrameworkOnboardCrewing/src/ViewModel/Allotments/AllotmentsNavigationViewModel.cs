@@ -643,13 +643,14 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
 
         private void CopyAllotment()
         {
-            // FirstOrDefault can return null if no month is Open. The Can method checks only
-            // SelectedAccountDetails, not this list. The end bound is one month before the last
-            // selectable month, so the current month cannot be the copy source.
+            // FirstOrDefault returns null if no month is Open, and ActiveMonth is then left
+            // empty. The Can method checks only SelectedAccountDetails, not this list. The end
+            // bound is one month before the last selectable month, so the current month cannot be
+            // the copy source.
             var result = new OnboardCrewingStartParameter()
             {
                 ParentId = ID,
-                ActiveMonth = _accountDetails.FirstOrDefault(x => x.AccountStatus == OBAccountStatus.Open).FromDate,
+                ActiveMonth = _accountDetails.FirstOrDefault(x => x.AccountStatus == OBAccountStatus.Open)?.FromDate,
                 SelectableEndDate = SelectableEndDate.GetValueOrDefault().AddMonths(-1),
                 SelectableStartDate = SelectableStartDate
             };
