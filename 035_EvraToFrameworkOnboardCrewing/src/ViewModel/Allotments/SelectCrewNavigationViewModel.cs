@@ -176,8 +176,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
         #region Load Data
 
         /// <summary>
-        /// The list is replaced only when the service returns rows. An empty result, a cancelled
-        /// load or an empty vessel id keeps the previous CrewList.
+        /// The list is replaced when the service returns rows. An empty result or an empty vessel
+        /// id clears CrewList, and a cancelled load keeps the previous CrewList.
         /// </summary>
         private async Task GetCrewList(CancellationToken token)
         {
@@ -212,6 +212,13 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Allotments
                 {
                     CheckMandatoryValidation();
                 }
+            }
+            else if (!token.IsCancellationRequested && CrewList != null)
+            {
+                CrewList.OnSelectedItemChanged -= OnSelectedCrewChanged;
+                CrewList.Cleanup();
+                CrewList = null;
+                RaiseCommandChanges();
             }
         }                      
 
