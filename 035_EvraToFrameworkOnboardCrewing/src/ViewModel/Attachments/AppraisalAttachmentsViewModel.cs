@@ -95,7 +95,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Attachments
                     Attachments.AddRange(_parentAttachmentCollection
                     .ToList()
                     .Select(entity => GetCloneDocumentDetailsForEdit(entity.Entity)).Select(entity=>
-                     GetDocumentDetailViewModelFromEntity(entity, NavigationContext)).ToList());
+                     GetDocumentDetailViewModelFromEntity(entity, NavigationContext)).Where(x => x != null).ToList());
 
                     // Hooking PropertyChanged lets every field edit re-evaluate AddCommand, which
                     // is enabled only while the navigation context is dirty.
