@@ -234,7 +234,6 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Attachments
             #endregion 
 
             CleanupProgess();
-            RemoveIsBusy();
         }
 
 
