@@ -468,6 +468,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Attachments
         private async Task<bool> UploadCloudDocuments(List<DocumentDetail> documents, string msgSavePrefix, string msgDeletePrefix)
         {
             bool isSuccess = false;
+            bool hasFailure = false;
             // A fresh token is created so cancelling the save does not carry over into the
             // uploads.
             this.ReleaseCurrentCancelationToken();
@@ -500,9 +501,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Attachments
                             try
                             {
                                 var response = await this.VMService.DataService.SolmeLixDocumentServiceAPI.UploadCloudDocument(cloudFileRequest, item.DatId, item.FilePath, item.Title, item.RequiredToSync.GetValueOrDefault(), extDetail, cancellationToken);
-                                // isSuccess is overwritten for each record, so the final value
-                                // reflects only the last record processed.
+                                // A failed record is remembered so a later success does not hide
+                                // it.
                                 isSuccess = response != null && response.OperationSuccess;
+                                hasFailure |= !isSuccess;
                             }
                             catch (OperationCanceledException)
                             {
@@ -517,6 +519,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Attachments
                         {
                             // A file whose extension is not allowed counts as a failure.
                             isSuccess = false;
+                            hasFailure = true;
                         }
 
                         extDetail = null;
@@ -526,6 +529,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Attachments
                         isSuccess = await this.VMService.DataService.SolmeLixDocumentServiceAPI.DeleteDocument(item.EttId, cancellationToken);
                     }
                 }
+
+                isSuccess = isSuccess && !hasFailure;
 
                 // Messages are shown unless the parameters turn them off; no Parameters means
                 // messages are shown.
