@@ -809,9 +809,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
         private void Cancel()
         {
             NavigationContext.ClearIsDirty();
-            // DocumentDetails is dereferenced without a null check. It is null until Refresh gets
+            // DocumentDetails is only cleared when present. It is null until Refresh gets
             // a non-empty vessel id, and again after Cleanup.
-            DocumentDetails.ClearIsDirty();
+            DocumentDetails?.ClearIsDirty();
             IsNumberEntryEnabled = true;
             ClearIsDirty();
             CloseAfterSave();
