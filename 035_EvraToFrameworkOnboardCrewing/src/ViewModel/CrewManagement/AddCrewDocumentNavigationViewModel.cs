@@ -320,6 +320,7 @@ public class AddCrewDocumentNavigationViewModel : BaseNavigationViewModel
                     });
                 }
             });
+            DocumentTypeList = new(DocumentTypeList);
 
             if (DocumentTypeList is not null && DocumentDetail is not null
                 && !string.IsNullOrWhiteSpace(DocumentDetail.OblIdDocumentType)
