@@ -691,9 +691,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.AddCrewWizard
         {
             if (TeamNames != null)
             {
-                // This branch runs only while "All" is not yet selected, and it is the only one
-                // that rewrites TeamId and TeamName as comma-joined lists. After the loop they
-                // hold every selected team, for example "t1,t3".
+                // This branch runs only while "All" is not yet selected, and it rewrites TeamId
+                // and TeamName as comma-joined lists. After the loop they
+                // hold every selected team, for example "t1,t3", and null when none is ticked.
                 if (selectedItem != null && !String.IsNullOrWhiteSpace(selectedItem.Entity.Identifier) && !TeamNames.Any(x => x.IsSelected && String.IsNullOrWhiteSpace(x.Entity.Identifier)))
                 {
                     List<string> itemIds = new List<string>();
@@ -701,10 +701,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.AddCrewWizard
                     foreach(var item in TeamNames.Where(x=>x.IsSelected && !String.IsNullOrWhiteSpace(x.Entity.Identifier)).ToList())
                     {
                         itemIds.Add(item.Entity.Identifier);
-                        SharedData.TeamId = String.Join(",", itemIds);
                         itemDescriptions.Add(item.Entity.Description);
-                        SharedData.TeamName = String.Join(",", itemDescriptions);
                     }
+                    SharedData.TeamId = itemIds.Any() ? String.Join(",", itemIds) : null;
+                    SharedData.TeamName = itemIds.Any() ? String.Join(",", itemDescriptions) : null;
                     TeamNames.SelectedItemCount = TeamNames.Where(x => x.IsSelected && !String.IsNullOrWhiteSpace(x.Entity.Identifier)).Count();
                     // Assumes the "All" entry exists; FirstOrDefault would be null without it.
                     TeamNames.FirstOrDefault(x => String.IsNullOrWhiteSpace(x.Entity.Identifier)).IsSelected = TeamNames.Count - TeamNames.SelectedItemCount == 1;
@@ -716,13 +716,22 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.AddCrewWizard
                         item.IsSelected = selectedItem.IsSelected;
                     }
                     TeamNames.SelectedItemCount = TeamNames.Where(x => x.IsSelected && !String.IsNullOrWhiteSpace(x.Entity.Identifier)).Count();
+                    SetSelectedTeamDetails();
                 }
                 else if (selectedItem != null && !String.IsNullOrWhiteSpace(selectedItem.Entity.Identifier))
                 {
                     TeamNames.SelectedItemCount = TeamNames.Where(x => x.IsSelected && !String.IsNullOrWhiteSpace(x.Entity.Identifier)).Count();
                     TeamNames.FirstOrDefault(x => String.IsNullOrWhiteSpace(x.Entity.Identifier)).IsSelected = TeamNames.Count - TeamNames.SelectedItemCount == 1;
+                    SetSelectedTeamDetails();
                 }
             }
+        }
+
+        private void SetSelectedTeamDetails()
+        {
+            var selectedTeams = TeamNames.Where(x => x.IsSelected && !String.IsNullOrWhiteSpace(x.Entity.Identifier)).ToList();
+            SharedData.TeamId = selectedTeams.Any() ? String.Join(",", selectedTeams.Select(x => x.Entity.Identifier)) : null;
+            SharedData.TeamName = selectedTeams.Any() ? String.Join(",", selectedTeams.Select(x => x.Entity.Description)) : null;
         }
 
         /// <summary>
