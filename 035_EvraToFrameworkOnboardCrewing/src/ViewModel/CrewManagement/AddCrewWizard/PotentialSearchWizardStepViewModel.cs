@@ -291,8 +291,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.AddCrewWizard
             AddIsBusy();
             try
             {
-                // A cancelled search leaves result null and falls through to the not-found branch,
-                // which still marks the search done.
+                // A cancelled search returns without touching the results, label or search-done
+                // state, leaving them to the search that replaced it.
                 result = await this.VMService.DataService.VesselOnboardCrewService.SearchExistingCrewDetail(request, token);
             }
             catch (OperationCanceledException)
@@ -301,6 +301,12 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.AddCrewWizard
             finally
             {
                 RemoveIsBusy();
+            }
+
+            // The service answers a cancelled search with null, so the token tells it apart.
+            if (token.IsCancellationRequested)
+            {
+                return;
             }
 
             if (result != null && result.Any())
