@@ -228,8 +228,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew
 
                     if (type.LookupCode == OnboardAttributeLookupCode.CrewSupplier.GetKeyValue())
                     {
-                        // Items are added to an existing List, not assigned, so the Set call
-                        // raises no property change for SupplierList or DocumentTypeList.
+                        // Items are added to the existing List here; both lists are assigned
+                        // again below so that a property change is raised.
                         SupplierList.Add(new Lookup { Identifier = type.OblId, Description = type.OblName });
                     }
                     else if (type.LookupCode == OnboardAttributeLookupCode.CrewDocumentType.GetKeyValue())
@@ -237,6 +237,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew
                         DocumentTypeList.Add(new Lookup { Identifier = type.OblId, Description = type.OblName });
                     }
                 });
+                SupplierList = new List<Lookup>(SupplierList);
+                DocumentTypeList = new List<Lookup>(DocumentTypeList);
             }
         }
         #region can exec
