@@ -111,14 +111,22 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
             }
-            // Tells the parent screen, on the token it passed as ParentId, whether a response came
-            // back. A null response sends false.
-            Messenger.Default.Send(combineCrew != null, _parentId);
-            // The success alert and the close run even when the call was cancelled or failed.
+            // Tells the parent screen, on the token it passed as ParentId, whether the combine
+            // succeeded. A null or failed response sends false.
+            Messenger.Default.Send(combineCrew != null && combineCrew.OperationSuccess, _parentId);
+            // The success alert and the close run only when the combine succeeded.
+            if (combineCrew == null || !combineCrew.OperationSuccess)
+            {
+                return;
+            }
             VMService.DialogService.AlertOnUI(MessageType.Success, "Crew combined successfully.");
             CloseAfterSave();
         }
