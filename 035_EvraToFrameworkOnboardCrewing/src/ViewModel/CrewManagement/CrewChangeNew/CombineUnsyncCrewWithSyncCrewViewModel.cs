@@ -127,6 +127,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew
                 result.RemoveAll(x => x.CrewId == null);
                 // Only records without a temporary id are offered; items start enabled so any one
                 // can be ticked first.
+                SyncCrewDetails.Clear();
                 SyncCrewDetails.AddRange(result.Where(x => x.CrewIdTemp == null).Select(x => new CurrentlyOnboardCrewDetailViewModel(x, NavigationContext) { IsEnabled = true }).ToList());
 
                 if (SyncCrewDetails != null && SyncCrewDetails.Any())
