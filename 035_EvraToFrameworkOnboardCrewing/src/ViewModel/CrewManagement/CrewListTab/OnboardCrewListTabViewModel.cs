@@ -477,6 +477,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewListTab
                 GetAdditonalColumnList();
             }
 
+            // The team tree and the department list are loaded again below with nothing picked,
+            // so the previous team and departments no longer filter the crew.
+            SelectedTeam = null;
+            DepartmentsTemp = null;
+
             // The crew is loaded before the payroll-export check, and that check also starts
             // loading the team hierarchy and departments. Selecting the root team when it arrives
             // triggers a second crew load through SelectedTeam.
@@ -569,10 +574,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewListTab
         private void RefreshPage(bool obj)
         {
             // The collection may not exist yet if a message arrives before the first Refresh. It
-            // is created here without the refresh handler, which only Refresh attaches.
+            // is created here with the refresh handler attached, as Refresh would do.
             if (OnboardCrewCollection == null)
             {
                 OnboardCrewCollection = new OnboardCrewCollectionViewModel(NavigationContext, _vesselId);
+                OnboardCrewCollection.OnRefreshComplete += SetupCrewList;
             }
             else
             {
@@ -1193,8 +1199,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewListTab
             }
             else
             {
-                // With no teams, the tree is removed. SelectedTeam keeps its previous value.
+                // With no teams, the tree is removed and the selected team is cleared.
                 CrewTeamList = null;
+                SelectedTeam = null;
             }
         }
 
@@ -1224,6 +1231,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewListTab
                 // The first entry, "All", has no Identifier. Code below tells it apart from real
                 // departments by its empty Identifier.
                 Departments = new SpecialisedObservableCollection<EvraTo.Framework.Common.Module.ViewModel.MultiSelectDropdownItemViewModel<Lookup>>(NavigationContext);
+                DepartmentsTemp = null;
                 Departments.Add(new EvraTo.Framework.Common.Module.ViewModel.MultiSelectDropdownItemViewModel<Lookup> { Entity = new Lookup { Description = "All" } });
                 Departments.AddRange(result.Select(x => new Common.Module.ViewModel.MultiSelectDropdownItemViewModel<Lookup>
                 {
@@ -1274,6 +1282,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewListTab
                 }
                 else if (selectedItem != null && !string.IsNullOrWhiteSpace(selectedItem.Entity.Identifier))
                 {
+                    DepartmentsTemp.AddRange(Departments.Where(x => x.IsSelected == true && !string.IsNullOrWhiteSpace(x.Entity.Identifier)).Select(x => x.Entity.Identifier));
                     Departments.SelectedItemCount = Departments.Where(x => x.IsSelected == true && !string.IsNullOrWhiteSpace(x.Entity.Identifier)).Count();
 
                     Departments.FirstOrDefault(x => string.IsNullOrWhiteSpace(x.Entity.Identifier)).IsSelected = Departments.Count - Departments.SelectedItemCount == 1 ? true : false;
