@@ -198,6 +198,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewTeamStruc
             if (_continue)
             {
                 CleanupDetails();
+                GridViewData = ControlInstanceProvider.GetNewProvider(OnGridViewDataCaptured);
                 _continue = false;
             }
 
@@ -838,6 +839,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewTeamStruc
             // visible rows before they are released below.
             IsCrewSelected = false;
             IsCrewSelectionEnable = false;
+            if (_internalView != null)
+            {
+                _internalView.CollectionChanged -= OnInternalViewCollectionChanged;
+            }
             _internalView = null;
             if (_visibleItemsList != null)
             {
