@@ -335,8 +335,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewTeamStruc
             if (AvailableBerth != null && AvailableBerth.SearchRequest != null)
             {
                 // The department filter is rebuilt from scratch on every checkbox change. It is
-                // filled only in the first branch below, so selecting "All" or any later change
-                // leaves the filter empty.
+                // filled in the first and last branches below, so selecting "All" leaves the
+                // filter empty.
                 AvailableBerth.SearchRequest.DepartmentId = new List<string>();
             }
             if (Departments != null)
@@ -366,6 +366,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewTeamStruc
                 }
                 else if (selectedItem != null && !string.IsNullOrWhiteSpace(selectedItem.Entity.Identifier))////// this is clicked when any item is clicked
                 {
+                    foreach (MultiSelectDropdownItemViewModel<Lookup> item in Departments.Where(x => x.IsSelected && !string.IsNullOrWhiteSpace(x.Entity.Identifier)).ToList())
+                    {
+                        AvailableBerth.SearchRequest.DepartmentId.Add(item.Entity.Identifier);
+                    }
                     Departments.SelectedItemCount = Departments.Where(x => x.IsSelected && !string.IsNullOrWhiteSpace(x.Entity.Identifier)).Count();
                     //// If all other items are select , then need to highlight "Check All".
                     Departments.FirstOrDefault(x => string.IsNullOrWhiteSpace(x.Entity.Identifier)).IsSelected = (Departments.Count - Departments.SelectedItemCount) == 1;
