@@ -549,6 +549,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewTeamStruc
             {
                 RemoveIsBusy();
             }
+            if (cancelToken.IsCancellationRequested)
+                return;
             SetTeamHierarchy(teams);
         }
 
