@@ -149,11 +149,13 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.ManageCrew
         /// </summary>
         void Initialised()
         {
-            // New tab view models are created on every call, but the tab collection below is built
-            // only once, so a later refresh leaves the fields pointing at tabs that differ from
-            // those shown in Items.
-            _onSignersTab = new ManageCrewOnsignersTabItemViewModel(NavigationContext, RaiseCommandChanges);
-            _offSignersTab = new ManageCrewOffsignersTabItemViewModel(NavigationContext, RaiseCommandChanges);
+            // Tab view models are created only together with the tab collection below, so the
+            // fields always point at the tabs shown in Items.
+            if (Items == null)
+            {
+                _onSignersTab = new ManageCrewOnsignersTabItemViewModel(NavigationContext, RaiseCommandChanges);
+                _offSignersTab = new ManageCrewOffsignersTabItemViewModel(NavigationContext, RaiseCommandChanges);
+            }
             _onSignersTab.IsCrewTeamStructureAccessible = _isCrewTeamStructureAccessible;
             _offSignersTab.IsCrewTeamStructureAccessible = _isCrewTeamStructureAccessible;
             if (Items == null)
