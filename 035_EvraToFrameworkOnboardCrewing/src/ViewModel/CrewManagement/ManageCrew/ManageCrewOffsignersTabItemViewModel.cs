@@ -180,7 +180,15 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.ManageCrew
                 // Set after both loads finish so the date setter copies today's date onto every
                 // loaded crew row; assigning earlier would run against an empty list. Time of day
                 // is dropped, so 14:30 on a day becomes midnight of that day.
-                Date = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+                DateTime today = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+                if (Date == today)
+                {
+                    SetDataForCrew();
+                }
+                else
+                {
+                    Date = today;
+                }
             }
         }
 
