@@ -255,7 +255,15 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.ManageCrew
 
                 // Date is set after loading so the Date setter pushes today's date onto every
                 // loaded crew row; setting it earlier would find an empty list.
-                Date = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+                DateTime today = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+                if (Date == today)
+                {
+                    SetDataForCrew();
+                }
+                else
+                {
+                    Date = today;
+                }
             }
         }
         /// <summary>
