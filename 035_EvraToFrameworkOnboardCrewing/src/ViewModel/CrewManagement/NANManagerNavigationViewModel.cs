@@ -65,26 +65,25 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
         }
 
         /// <summary>
-        /// Tab view models are recreated on every refresh, but the tab collection and close
-        /// handlers are set up only when Items is null.
+        /// Tab view models, the tab collection and close handlers are set up only when Items
+        /// is null; the collection is refreshed on every call.
         /// </summary>
         private void Initialised()
         {
-            NANManagerDetails = new NaNManagerDetailsTabViewModel(NavigationContext);
-            NANManagerHistory = new NANManagerHistoryTabViewModel(NavigationContext);
             if (Items == null)
             {
+                NANManagerDetails = new NaNManagerDetailsTabViewModel(NavigationContext);
+                NANManagerHistory = new NANManagerHistoryTabViewModel(NavigationContext);
                 Items = new TabCollectionViewModel(NavigationContext, true, NANManagerDetails, NANManagerHistory);
-                var parameter = new CrewOnboardParameters()
-                {
-                    VesselId = _vesselId,
-                };
-                // The collection is refreshed here only on first creation, with the vessel id
-                // wrapped in CrewOnboardParameters.
-                Items.Refresh(parameter);
                 NANManagerDetails.CloseAction += RaiseCommandClose;
                 NANManagerHistory.CloseAction += RaiseCommandClose;
             }
+            var parameter = new CrewOnboardParameters()
+            {
+                VesselId = _vesselId,
+            };
+            // The collection is refreshed with the vessel id wrapped in CrewOnboardParameters.
+            Items.Refresh(parameter);
         }
 
         /// <summary>
