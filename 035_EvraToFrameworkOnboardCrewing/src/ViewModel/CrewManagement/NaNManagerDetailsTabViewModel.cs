@@ -135,9 +135,16 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
                         StatusList.Add((CrewLOIStatus)item);
                     }
                 }
-                // Async void: exceptions other than cancellation raised while loading reasons are
-                // not observed by the caller.
-                await GetRejectedReason();
+                // Async void: errors raised while loading reasons are reported here, since the
+                // caller cannot observe them.
+                try
+                {
+                    await GetRejectedReason();
+                }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Error, "Failed to load reject reasons.");
+                }
             }
 
         }
