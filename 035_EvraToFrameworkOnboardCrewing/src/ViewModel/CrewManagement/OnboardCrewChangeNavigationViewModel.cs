@@ -301,12 +301,15 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
                         var token = CreateCurrentCancelationToken();
                         _ = GetCrewList(token);
                     }
-                    else if (!_isInitialLoad && SelectedDepartment != null && SelectedDepartment.Description == "All")
+                    else if (SelectedDepartment != null && SelectedDepartment.Description == "All")
                     {
                         _departmentId = null;
-                        ReleaseCurrentCancelationToken();
-                        var token = CreateCurrentCancelationToken();
-                        _ = GetCrewList(token);
+                        if (!_isInitialLoad)
+                        {
+                            ReleaseCurrentCancelationToken();
+                            var token = CreateCurrentCancelationToken();
+                            _ = GetCrewList(token);
+                        }
                     }
                 }
             }
@@ -434,6 +437,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
             // The order matters. The parameters supply _vesselId and _prtId, which the Port lookup
             // and every request below use, and the signer collections must exist before any crew
             // list is added to them.
+            _isInitialLoad = true;
             ExtractParameters(parameter);
             CreateValidations();
             InitialiseOffSigners();
@@ -456,7 +460,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
                 // reason and the lineups come after this batch. SetDefaultReason searches
                 // SignOffReasonList, which GetReasonDropDown fills, and IsPassengerVessel must be
                 // known before deciding on the crew load below.
-                await Task.WhenAll(GetVesselHeaderDetail(_vesselId), GetReasonDropDown(token), GetVesselHeaderDetailAsync(token), GetVesselRole(token), GetDepartmentList(token));
+                await GetVesselHeaderDetailAsync(token);
+                await Task.WhenAll(GetVesselHeaderDetail(_vesselId), GetReasonDropDown(token), GetVesselRole(token), GetDepartmentList(token));
                 // The lineups are requested after the port is set above, because
                 // GetOnboardCrewLineups filters by SelectedPortId. A blank port asks for the
                 // lineups of every port.
@@ -602,6 +607,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
                             x.OffSignerCrewDueRelief = null;
                             x.IsOffSigner = true;
                             x.PropertyChanged += CrewChangePropertyChanged;
+                            if (!x.IsUnsyncCrew)
+                            {
+                                x.SelectedReason = SelectedReason;
+                            }
                             x.Date = Date;
                             // Start-dirty is marked only after the defaults above are applied to
                             // the row.
