@@ -143,8 +143,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
 
         private async Task SavePendingAvailabiltyRequest()
         {
-            // The error alert below is shown only when the collection is null or empty, not when
-            // the service reports zero rows.
+            // The error alert is shown when the collection is null or empty, and also when the
+            // service reports zero rows or no answer.
             if (PendingAvailabilityRequest != null && PendingAvailabilityRequest.Any())
             {
                 EvraTo.DataServices.Shared.Contracts.UpdateResponse<bool> results = null;
@@ -174,13 +174,18 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
                     Messenger.Default.Send(true, "RefreshAccountDetails");
                     Messenger.Default.Send(true, "RefreshLandingPage");
                 }
+                else
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Availability task update failed.");
+                    return;
+                }
             }
             else
             {               
                 VMService.DialogService.AlertOnUI(MessageType.Error, "Availability task update failed.");
             }
 
-            // The view closes after every save attempt, including a failed or cancelled one.
+            // The view closes after a successful save or when there was nothing to save.
             CloseAfterSave();
         }
 
