@@ -318,7 +318,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                 {
                     VMService.DialogService.Confirm("Do you want delete the transaction ?", (result) =>
                     {
-                        if (result.Value)
+                        if (result.HasValue && result.Value)
                         {
                             Task task = DeleteTransaction(token);
                         }
@@ -544,9 +544,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         {
             string errorMessage = null;
 
-            // A false mapping flag sets the payroll-client message. The checks below can overwrite
-            // it for earning, deduction and other-transfer rows, including with null when the crew
-            // status lookup finds nothing blocking.
+            // A false mapping flag sets the payroll-client message. The checks below for earning,
+            // deduction and other-transfer rows run only when no such message was set, so they
+            // never replace it.
             if (SelectedItem.IsMappedToPayrollClient.HasValue && !SelectedItem.IsMappedToPayrollClient.Value)
             {
                 errorMessage = string.Format(
@@ -556,7 +556,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 
             // The null check on SelectedItem comes after SelectedItem was already read in the
             // block above, so it does not protect that earlier read.
-            if (SelectedItem != null && _transactionIdsToValidate.Contains(SelectedItem.TransactionTypeId))
+            if (errorMessage == null && SelectedItem != null && _transactionIdsToValidate.Contains(SelectedItem.TransactionTypeId))
             {
                 // The local flags set by the parent are checked before the server lookup, so the
                 // remote call only happens when neither the account-level submission nor the
