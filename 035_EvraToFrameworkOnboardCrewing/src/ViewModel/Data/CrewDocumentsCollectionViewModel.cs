@@ -82,7 +82,17 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
             // is left as it was.
             if (result != null && result.Any())
             {
-                AddRange(_documentList.Select(x => new UnsyncCrewDocumentDetailViewModel(x, NavigationContext)).ToList());
+                AddRange(result.Select(x => new UnsyncCrewDocumentDetailViewModel(new UnsyncCrewDocumentDetail()
+                {
+                    CrwId = _crewId,
+                    VesId = _vesId,
+                    DocumentId = x.CrdId,
+                    DocumentType = x.DocumentName,
+                    DocumentNumber = x.DocumentNumber,
+                    IssuedDate = x.IssueDate,
+                    ExpiryDate = x.ExpiryDate,
+                    IsPrimaryDocument = x.IsPrimary
+                }, NavigationContext)).ToList());
 
                 if (Items != null && Items.Any())
                 {
