@@ -150,12 +150,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
             OBCrewExpensesDetailResponseViewModel vmEntity = null;
             if (entity != null)
             {
-                // New rows start with the Approved and Pending statuses, since IsPaidInCash is
-                // assumed false at creation.
-                vmEntity = new OBCrewExpensesDetailResponseViewModel(entity, NavigationContext)
-                {
-                    StatusList = GetStatusListForNotPaidInCash()
-                };
+                // Loaded rows get the status list matching their current IsPaidInCash value.
+                vmEntity = new OBCrewExpensesDetailResponseViewModel(entity, NavigationContext);
+                vmEntity.StatusList = vmEntity.IsPaidInCash ? GetStatusListForPaidInCash() : GetStatusListForNotPaidInCash();
             }
             else
             {
