@@ -137,7 +137,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                 var dialog = new System.Windows.Forms.SaveFileDialog
                 {
                     FileName = String.Format("OnboardAccDetails_{0}_{1}_{2:MMM} {3}_{4}",
-                                       VesselSummaryDetails.VesselDetail.Name, VesselSummaryDetails.VesselDetail.Imo,
+                                       VesselSummaryDetails?.VesselDetail?.Name, VesselSummaryDetails?.VesselDetail?.Imo,
                                         this._selectedTransactionMonth, _selectedTransactionMonth.Year,
                                         DateTime.Now.ToString("yyyyMMddhhmmssfff")),
                     Filter = string.Format("{0} Excel Files|*{1}", "", formatProvider.SupportedExtensions.First())
