@@ -165,9 +165,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                 // The image header is placed first; the summary block starts at row 4 and the grid
                 // header at row 9, below it.
                 worksheet = SpreadsheetHelper.AddImageHeader(worksheet, 16);
-                // The order by TransactionDate.Value throws if any row in the group has no date,
-                // even though the writer below treats the date as optional.
-                worksheet = SetSummaryWorksheetData(workbook, worksheet, accountGroup.OrderByDescending(x => x.TransactionDate.Value).ToList());
+                // Rows are ordered by TransactionDate newest first; rows with no date sort last,
+                // and the writer below treats the date as optional.
+                worksheet = SetSummaryWorksheetData(workbook, worksheet, accountGroup.OrderByDescending(x => x.TransactionDate).ToList());
             }
 
             return workbook;
