@@ -76,8 +76,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data.Helper.Alias
 		/// <returns>True or else false.</returns>
 		public static bool operator !=(FilePath first, FilePath second)
 		{
-			// The left operand must not be null, or Equals throws before any comparison is made.
-			return !first.Equals(second);
+			// A null operand is compared by reference, so Equals is never called on null.
+			return !Equals(first, second);
 		}
 
 		/// <summary>
@@ -88,9 +88,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data.Helper.Alias
 		/// <returns>True or else false.</returns>
 		public static bool operator ==(FilePath first, FilePath second)
 		{
-			// Comparing with null must go through ReferenceEquals, since a null left operand
-			// throws here.
-			return first.Equals(second);
+			// A null operand is compared by reference, so Equals is never called on null.
+			return Equals(first, second);
 		}
 
 		/// <summary>
