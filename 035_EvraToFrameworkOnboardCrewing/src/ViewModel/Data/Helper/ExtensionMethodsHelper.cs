@@ -69,7 +69,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data.Helper
 					// The first pass replaces the bare anchor, and later passes replace the
 					// previous counter text, so the counters do not stack up as "(1)(2)".
 					if (index == 1)
-						file = file.Replace(postFixWithExtension, newFile);
+						file = postFixWithExtension.Length == 0 ? file + newFile : file.Replace(postFixWithExtension, newFile);
 					else
 						file = file.Replace(oldFile, newFile);
 					// This remembers the text just inserted so the next pass can swap it out.
