@@ -46,7 +46,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         {
             get
             {
-                return _viewNokDetailCommand?? (_viewNokDetailCommand = new RelayCommand(ViewNOKDetail));
+                return _viewNokDetailCommand?? (_viewNokDetailCommand = new RelayCommand(ViewNOKDetail, () => SelectedItem != null));
             }
         }
 
@@ -166,7 +166,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
 
         private void ViewNOKDetail()
         {
-            // Assumes a selected row; with none, SelectedItem.NokId throws.
+            // The command runs only with a selected row; see its can-execute above.
             VMService.ModuleNavigationService.OnboardCrewing.OnboardCrewingNavigateNextOfKinDialog(NavigationContext, _crewId, SelectedItem.NokId);
         }
 
