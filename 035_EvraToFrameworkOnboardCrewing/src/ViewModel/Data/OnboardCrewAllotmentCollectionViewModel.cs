@@ -98,9 +98,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                     if (Items.Any(x => !string.IsNullOrEmpty(x.SetId) && x.SetId.Equals(crew.SetId)))
                     {
                         // This runs only after the Any check above has found a non-empty SetId
-                        // equal to crew.SetId. An item with a null SetId earlier in Items would
-                        // still throw here, because Where calls Equals on every item.
-                        Items.Where(x => x.SetId.Equals(crew.SetId)).ToList().ForEach(y => y.IsExcluded = true);
+                        // equal to crew.SetId. Items with an empty SetId are skipped here as well.
+                        Items.Where(x => !string.IsNullOrEmpty(x.SetId) && x.SetId.Equals(crew.SetId)).ToList().ForEach(y => y.IsExcluded = true);
                     }
                 }
             }
@@ -483,9 +482,6 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                                 DeletedAllotments.Add(new OBCrewAllotmentDetailResponseViewModel(confirmAllotment, NavigationContext, false) { IsDeleted = true });
                             }
                         }
-                        // This also runs on the next line, after the block. Removing on the second
-                        // pass finds no further fixed rows, so the repeat only costs a scan.
-                        FilterCopyPendingAllotment();
                     }
                     FilterCopyPendingAllotment();
                     // The conflict view opens only when at least one conflict was found.
