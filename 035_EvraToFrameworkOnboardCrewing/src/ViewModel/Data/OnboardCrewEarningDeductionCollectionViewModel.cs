@@ -273,7 +273,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         }
                         // The refreshed details replace the row's details wholesale, so amounts
                         // and statuses come from this response only.
-                        x.Entity.ColumnDetail = crewData.ColumnDetail;
+                        if (crewData != null)
+                        {
+                            x.Entity.ColumnDetail = crewData.ColumnDetail;
+                        }
                         x.RaisePropertyChanged();
                     }
                     else if (x.Entity != null && (x.Entity.ColumnDetail == null || !x.Entity.ColumnDetail.Any()))
@@ -335,7 +338,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                 {
                     if (Items.Any(x => !string.IsNullOrEmpty(x.SetId) && x.SetId.Equals(crew.SetId)))
                     {
-                        Items.Where(x => x.SetId.Equals(crew.SetId)).ToList().ForEach(y => y.IsExcluded = true);
+                        Items.Where(x => !string.IsNullOrEmpty(x.SetId) && x.SetId.Equals(crew.SetId)).ToList().ForEach(y => y.IsExcluded = true);
                     } 
                 }
             }
