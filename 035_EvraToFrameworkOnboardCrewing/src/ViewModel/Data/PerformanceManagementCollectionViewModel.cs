@@ -203,7 +203,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                         IsCrewTeamsStructureAccessible = IsCrewTeamsStructureAccessible,
                         CrewAppraiseeList = CrewAppraiseeList,
                         IsCurrentUSerLoggedIn = _currentUserDetail != null ? x.CrewId == _currentUserDetail.CrewId : false,
-                        CanNavigateCrewAppraisal = !(IsCrewTeamsStructureAccessible && IsVesselOfficeUserView) || (IsCrewTeamsStructureAccessible && (x.CrewId == _currentUserDetail.CrewId ||
+                        CanNavigateCrewAppraisal = !(IsCrewTeamsStructureAccessible && IsVesselOfficeUserView) || (IsCrewTeamsStructureAccessible && ((_currentUserDetail != null && x.CrewId == _currentUserDetail.CrewId) ||
                         ((CrewAppraiseeList != null &&
                         CrewAppraiseeList.Any(a => (a.IsSignOff || a.IsApprover || a.IsAppraiser) &&
                         ((a.TeamCrewDetail != null && a.TeamCrewDetail.Any(crew => crew.CrewId == x.CrewId)) || (a.TeamBerthDetail != null && a.TeamBerthDetail.Any(crew => crew.SvlId == x.SvlId))))))))
