@@ -222,10 +222,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                 // "All", "USD", "EUR". Assigning a new list raises the change notification.
                 this.CurrencyList = this.CurrencyList.Distinct().ToList();
 
-                // Every loaded row is kept here so that filtering can restore rows hidden by an
-                // earlier filter.
+                // Every row of the latest load is kept here so that filtering can restore rows
+                // hidden by an earlier filter.
                 if (_completeResult != null)
                 {
+                    this._completeResult.Clear();
                     this._completeResult.AddRange(
                         totalSpendingDetailsList.Select(x => new FleetOverviewAccountDetailsViewModel(x, this.NavigationContext)).ToList());
                 }
