@@ -1400,10 +1400,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel
         }
         private void OpenAllotmentsView()
         {
-            if (!string.IsNullOrWhiteSpace(_vesselId))
+            if (!string.IsNullOrWhiteSpace(_vesselId) && AccountActiveDetails != null)
             {
-                // This reads AccountActiveDetails without a null check, so the currency overview
-                // must have loaded before the command runs.
+                // This reads AccountActiveDetails, so the command does nothing until the currency
+                // overview has loaded.
                 CrewOnboardParameters data = new CrewOnboardParameters
                 {
                     VesselId = _vesselId,
