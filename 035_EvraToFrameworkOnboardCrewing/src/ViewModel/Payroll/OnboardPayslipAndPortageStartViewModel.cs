@@ -838,8 +838,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Payroll
 
                 if (result != null && result.Any())
                 {
-                    PayPeriodStartYear = Convert.ToDateTime(new DateTime(result.Min(), DateTime.Now.Month, DateTime.Now.Day));
-                    PayPeriodEndYear = Convert.ToDateTime(new DateTime(result.Max(), DateTime.Now.Month, DateTime.Now.Day));
+                    PayPeriodStartYear = Convert.ToDateTime(DateTime.Today.AddYears(result.Min() - DateTime.Today.Year));
+                    PayPeriodEndYear = Convert.ToDateTime(DateTime.Today.AddYears(result.Max() - DateTime.Today.Year));
 
                     _payrollYear = PayPeriodEndYear;
                     RaisePropertyChanged(() => PayrollYear);
