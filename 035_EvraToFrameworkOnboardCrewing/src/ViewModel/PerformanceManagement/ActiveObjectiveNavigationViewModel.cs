@@ -64,7 +64,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
         {
             #region Objective List
 
-            // The list is created once here and only appended to in RefreshAsync.
+            // The list is created once here and cleared and refilled in RefreshAsync.
             ObjectiveList = new SpecialisedObservableCollection<CrewObjectiveReviewViewModel>();
 
             #endregion Des List
@@ -98,14 +98,15 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                     // A fresh token per call, so a newer refresh cancels the request still in
                     // flight.
                     result = await VMService.DataService.VesselOnboardCrewService.GetCrewObjectivesListById(CrewId, CreateCurrentCancelationToken());
+                    ObjectiveList.Clear();
                 }
                 catch (OperationCanceledException)
                 {
                     /* No action needed */
                 }
                 finally { RemoveIsBusy(); }
-                // Results are appended without clearing, so repeated refreshes for the same crew
-                // add duplicate entries.
+                // The list is cleared once a load completes, so each refresh shows only the
+                // current crew member's entries.
                 if (result != null && result.Any())
                 {
                     // Each item copies the team-structure flag at load time; later changes to the
