@@ -301,7 +301,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
             AddPropertyValidation(() => ReviewEnd, () =>
             !(IsSaveAsDraft || ReviewEnd.HasValue)
                 ? $"Review End Date cannot be blank."
-                : !ReviewStart.HasValue
+                : !ReviewStart.HasValue || !ReviewEnd.HasValue
                     ? string.Empty
                     : ReviewStart.Value.Date > ReviewEnd.Value.Date
                         ? $"Review End Date cannot be less than Start date."
@@ -442,10 +442,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 await base.RefreshAsync(parameter);
             }
 
-            // Every branch clears _isInitialLoad once more here, so property setters that fire
-            // later during loading do not mark the form dirty. RefreshDetails sets it back to true
+            // Each branch clears _isInitialLoad before loading, so property setters that fire
+            // during loading do not mark the form dirty. RefreshDetails sets it back to true
             // only after a details response has loaded.
-            _isInitialLoad = false;
 
         }
 
