@@ -145,8 +145,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
           this.AppraisalConfirmationType = crewAppraisalHeader.AppraisalConfirmationTypeId;
           // Send-to-appraisee is on when any of these holds: the confirmation type matches the
           // fixed id, any audit log value contains the "returned with comments" status text, or it
-          // is a self-appraisal. A null NewValue in the logs would throw here.
-          this.SendToAppraisee = crewAppraisalHeader != null && !string.IsNullOrWhiteSpace(crewAppraisalHeader.AppraisalConfirmationTypeId) && crewAppraisalHeader.AppraisalConfirmationTypeId == "GLAS00000056" || this.logDetails != null && this.logDetails.Any<PerformanceAppraisalLogDetailResponse>((System.Func<PerformanceAppraisalLogDetailResponse, bool>) (a => a.NewValue.Contains(EnumsHelper.GetDescription<CrewAppraisalFormStatus>(CrewAppraisalFormStatus.ReturnedWithComments)))) || crewAppraisalHeader.IsSelfAppraisal.GetValueOrDefault();
+          // is a self-appraisal. Log entries with a null NewValue are skipped.
+          this.SendToAppraisee = crewAppraisalHeader != null && !string.IsNullOrWhiteSpace(crewAppraisalHeader.AppraisalConfirmationTypeId) && crewAppraisalHeader.AppraisalConfirmationTypeId == "GLAS00000056" || this.logDetails != null && this.logDetails.Any<PerformanceAppraisalLogDetailResponse>((System.Func<PerformanceAppraisalLogDetailResponse, bool>) (a => a.NewValue != null && a.NewValue.Contains(EnumsHelper.GetDescription<CrewAppraisalFormStatus>(CrewAppraisalFormStatus.ReturnedWithComments)))) || crewAppraisalHeader.IsSelfAppraisal.GetValueOrDefault();
           this.SendToAppraiseeEnable = this.IsLoginByMaster && !this.IsLastAppraisal;
           // Appraisee comments can be edited only by a master, on an appraisal that is not the
           // last one, and only while the form has not been sent to the appraisee.
