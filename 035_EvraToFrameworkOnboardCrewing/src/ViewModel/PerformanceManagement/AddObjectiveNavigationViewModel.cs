@@ -148,9 +148,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                     }
                 }
 
-                // Only an objective that already has a CojId but no creator gets the current user
+                // Only a new objective, with no CojId yet and no creator, gets the current user
                 // and time.
-                if (string.IsNullOrWhiteSpace(ObjectiveDetails.CreatedBy) && !string.IsNullOrWhiteSpace(ObjectiveDetails.CojId) && CurrentUser != null)
+                if (string.IsNullOrWhiteSpace(ObjectiveDetails.CreatedBy) && string.IsNullOrWhiteSpace(ObjectiveDetails.CojId) && CurrentUser != null)
                 {
                     ObjectiveDetails.CreatedBy = CurrentUser.UserDisplayName;
                     ObjectiveDetails.CreatedOn = DateTime.Now;
@@ -234,7 +234,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 {
                     // A new review object is built, so the receiver gets a copy and not this
                     // dialog's view model.
-                    CrewObjectiveReviewViewModel AddObjectiveReviewDetail = new CrewObjectiveReviewViewModel(new CrewObjectiveReview { ObjectiveDescription = ObjectiveDetails.Description, ObjectiveDueDate = ObjectiveDetails.DueDate, IsAgreed = ObjectiveDetails.IsAgreed, CojId = ObjectiveDetails.CojId, StatusDescription = ObjectiveDetails.StatusDescription }, NavigationContext) { Id = ObjectiveDetails.Id, IsTeamStructureApplicable = IsTeamStructureApplicable };
+                    CrewObjectiveReviewViewModel AddObjectiveReviewDetail = new CrewObjectiveReviewViewModel(new CrewObjectiveReview { ObjectiveDescription = ObjectiveDetails.Description, ObjectiveDueDate = ObjectiveDetails.DueDate, IsAgreed = ObjectiveDetails.IsAgreed, CojId = ObjectiveDetails.CojId, StatusDescription = ObjectiveDetails.StatusDescription, CreatedBy = ObjectiveDetails.CreatedBy, CreatedOn = ObjectiveDetails.CreatedOn }, NavigationContext) { Id = ObjectiveDetails.Id, IsTeamStructureApplicable = IsTeamStructureApplicable };
                     // The token chooses the receiver: the review screen or the appraisal screen,
                     // each listening for its own key.
                     GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(AddObjectiveReviewDetail, _isReview == "ReviewObjectives" ? "ReviewObjectivesSaveReviewObjective" : "AddEditAppraisalSaveReviewObjective");
