@@ -187,7 +187,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
 
                 // Each rating is wrapped in a new item view model over the same entity. Ticking
                 // ratings on this screen therefore leaves the caller's collection items untouched.
-                var tmpList = _trainingNeeedParameter.SharedObject != null ? _trainingNeeedParameter.SharedObject as SpecialisedObservableCollection<AppraisalItemDetailsResponseViewModel> : null;
+                var tmpList = _trainingNeeedParameter != null && _trainingNeeedParameter.SharedObject != null ? _trainingNeeedParameter.SharedObject as SpecialisedObservableCollection<AppraisalItemDetailsResponseViewModel> : null;
                 TrainingAgainstRatingList = tmpList != null ? new SpecialisedObservableCollection<AppraisalItemDetailsResponseViewModel>(NavigationContext, tmpList.Select(x => new AppraisalItemDetailsResponseViewModel(x.Entity, NavigationContext)).ToList()) : null;
                 // The rating section is hidden when no ratings were passed in or the list is
                 // empty.
@@ -245,7 +245,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                     }
                     // SetId always comes from the start parameter, overriding whatever the loaded
                     // record held.
-                    TrainingNeedRecord.SetId = _trainingNeeedParameter.SetId;
+                    if (_trainingNeeedParameter != null)
+                    {
+                        TrainingNeedRecord.SetId = _trainingNeeedParameter.SetId;
+                    }
                     TrainingNeedRecord.IsAddedByVessel = IsVesselView;
                     // The dirty baseline is taken only after all prefill assignments, so loading
                     // alone does not enable Save.
@@ -275,10 +278,13 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 }
                 // The signed-off date is never earlier than today. For example, a crew member
                 // signed off last month gets today's date, while a future sign-off date is kept.
-                SignedOffDate = DateTime.Now.Date > _trainingNeeedParameter.SignedOffDate
-                    ? DateTime.Now.Date
-                    : _trainingNeeedParameter.SignedOffDate;
-                SignOnDate = _trainingNeeedParameter.SignOnDate;
+                if (_trainingNeeedParameter != null)
+                {
+                    SignedOffDate = DateTime.Now.Date > _trainingNeeedParameter.SignedOffDate
+                        ? DateTime.Now.Date
+                        : _trainingNeeedParameter.SignedOffDate;
+                    SignOnDate = _trainingNeeedParameter.SignOnDate;
+                }
 
             }
         }
