@@ -168,6 +168,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 VesselName = _parameter.VesselName;
                 // The per-vessel limit is fetched only when a last appraisal date exists, because
                 // the limit is counted from that date.
+                IsConfigurationAvailable = false;
+                ImportantNote = null;
                 if (_parameter.SelectedCrew?.LastAppraisalDate != null)
                 {
                     await GetConfigurationDetailsAsync();
