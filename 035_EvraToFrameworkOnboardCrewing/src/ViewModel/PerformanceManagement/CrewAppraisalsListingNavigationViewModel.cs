@@ -370,10 +370,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
             finally
             { RemoveIsBusy(); }
 
-            // An empty or failed result leaves the previous list in place, so a cancelled reload
+            // A failed result leaves the previous list in place, so a cancelled reload
             // never clears the rows already shown.
-            if (appraisallist != null && appraisallist.Any())
+            if (appraisallist != null)
             {
+                SelectedAppraisal = null;
                 AppraisalDetails = new SpecialisedObservableCollection<CrewPerformanceAppraisalDetailResponseViewModel>(NavigationContext,
                     appraisallist.Select(x => new CrewPerformanceAppraisalDetailResponseViewModel(x, NavigationContext, false)));
             }
