@@ -468,6 +468,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
             AddIsBusy();
             try
             {
+                _onboardRequest = null;
+                CrewObjectiveList = null;
+                OnshoreRequest = null;
+
                 if (joiningBriefingRequestList != null && joiningBriefingRequestList.Any())
                 {
                     // The onboard record is the first one the office did not add, and the onshore
