@@ -226,6 +226,12 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
         /// <returns>The task instance.</returns>
         private async Task GetRefreshDetailsAsync()
         {
+            if (this.MidTermReviewData != null)
+            {
+                this.MidTermReviewData.PropertyChanged -= this.MidTermReviewData_PropertyChanged;
+                this.MidTermReviewData = null;
+            }
+
             if (this._parameter?.SelectedCrew != null && this._parameter.SelectedCrew.IsMidTerm)
             {
                 CrewMidTermReviewRequest result = null;
