@@ -124,8 +124,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 this.RemoveIsBusy();
             }
 
-            // An empty or cancelled result keeps the existing list instead of clearing it.
-            if (result != null && result.Any())
+            // A cancelled result keeps the existing list; an empty result clears it.
+            if (result != null)
             {
                 // Newest review first, e.g. 24 Oct before 22 Oct; the collection is tied to this
                 // navigation context.
