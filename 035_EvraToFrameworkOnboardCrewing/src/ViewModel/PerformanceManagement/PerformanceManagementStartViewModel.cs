@@ -135,7 +135,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
             }
             // navigatedValue stays null when no crew is passed, so this call needs a selected
             // crew.
-            VMService.ModuleNavigationService.OnboardCrewing.NavigateToActiveTraining(NavigationContext, navigatedValue.Entity, VesselSummaryDetails?.VesselDetail != null ? VesselSummaryDetails.VesselDetail.Name : null);
+            if (navigatedValue != null)
+                VMService.ModuleNavigationService.OnboardCrewing.NavigateToActiveTraining(NavigationContext, navigatedValue.Entity, VesselSummaryDetails?.VesselDetail != null ? VesselSummaryDetails.VesselDetail.Name : null);
         }
 
         private void GetJoiningBriefing(AppraisalCrewDetailResponseViewModel appraisal)
@@ -1388,10 +1389,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                        // A missing MidTermReviewDate falls back to sign-on plus
                        // MidTermCalculationDays, or else half the service span in whole days.
                        // Signed on 1 Jan and off 31 Jan gives 30 days, half of which is 15, so the
-                       // date is 16 Jan. The fallback reads SignOnDate.Value and
-                       // SignOffDate.Value, so the row must carry both dates.
+                       // date is 16 Jan. When the dates the fallback needs are missing, the
+                       // value stays null.
                        x.MidTermReviewDate = x.MidTermReviewDate.HasValue ? x.MidTermReviewDate :
-                           x.SignOnDate.Value.Date.AddDays(MidTermCalculationDays ?? (x.SignOffDate.Value - x.SignOnDate.Value).Days / 2);
+                           x.SignOnDate.HasValue && (MidTermCalculationDays.HasValue || x.SignOffDate.HasValue)
+                           ? x.SignOnDate.Value.Date.AddDays(MidTermCalculationDays ?? (x.SignOffDate.Value - x.SignOnDate.Value).Days / 2) : x.MidTermReviewDate;
                        x.PriorityColor = GetPriorityColor(x.AppraisalDueDate, x.AppraisalStatus, x.AppraisalStatusId);
                        x.IsStatusComplete = x.IsCompletedOnOffice || x.IsCompletedOnVessel;
                        // A queued appraisal shows no last appraisal date.
@@ -1567,8 +1569,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 }
                 else
                 {
-                    // SignOnDate.Value and SignOffDate.Value are read inside this block, so both
-                    // dates must be present even when only CrewId is set.
+                    // A missing sign-on or sign-off date is passed as DateTime.MinValue, the
+                    // parameter's unset value.
                     if (selectedCrew.SignOnDate.HasValue || !string.IsNullOrWhiteSpace(selectedCrew.CrewId))
                     {
                         VMService.ModuleNavigationService.OnboardCrewing.CrewDetailsNavigation(new OnboardCrewingStartParameter
@@ -1576,8 +1578,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                             VesselId = _vesselId,
                             CrewId = selectedCrew.CrewId,
                             SetId = selectedCrew.SetId,
-                            SignOnDate = selectedCrew.SignOnDate.Value,
-                            SignedOffDate = selectedCrew.SignOffDate.Value,
+                            SignOnDate = selectedCrew.SignOnDate.GetValueOrDefault(),
+                            SignedOffDate = selectedCrew.SignOffDate.GetValueOrDefault(),
                             SvlId = selectedCrew.SvlId
                         });
                     }
