@@ -236,6 +236,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 StatusColor = _parameter.SelectedCrew?.SasId == (int)SignStatus.Onboard ? KPI.Green : KPI.Red;
                 SignOnDate = _parameter.SelectedCrew?.SignOnDate;
                 ObjectiveList = new SpecialisedObservableCollection<CrewObjectiveReviewViewModel>(NavigationContext);
+                _reviewObjectiveList.Clear();
                 VesselName = _parameter.VesselName;
                 IsViewMode = _parameter.IsViewMode;
                 // Cancels any load still running from an earlier refresh, so its results cannot
@@ -380,7 +381,14 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
 
             // Opening with the Open filter triggers OnStatusChanged, which fills ObjectiveList. If
             // IsOpen is already true, the setter does not fire.
-            IsOpen = true;
+            if (IsOpen)
+            {
+                OnStatusChanged();
+            }
+            else
+            {
+                IsOpen = true;
+            }
         }
 
         private void Objective_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
