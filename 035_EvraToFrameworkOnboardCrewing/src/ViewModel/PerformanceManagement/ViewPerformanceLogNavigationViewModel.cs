@@ -85,11 +85,14 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 RemoveIsBusy();
             }
 
-            // An empty or null result also leaves the existing list in place rather than clearing
-            // it.
+            // An empty or null result clears the existing list.
             if (result != null && result.Any())
             {
                 AuditLogs = new SpecialisedObservableCollection<EvraTo.Framework.Common.Module.ViewModelBase.PerformanceAppraisalLogDetailResponseViewModel>(NavigationContext, result.Select(x => new EvraTo.Framework.Common.Module.ViewModelBase.PerformanceAppraisalLogDetailResponseViewModel(x, NavigationContext)));
+            }
+            else
+            {
+                AuditLogs = null;
             }
         }
         #endregion
