@@ -562,13 +562,13 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                 // example "Onboard - " followed by the name. In edit mode the existing approver is
                 // kept.
                 DocumentDetails.Entity.ApprovedBy = _isInEditMode ? DocumentDetails.ApprovedBy : "Onboard - " + VesselSummaryDetails?.VesselName;
+                DocumentDetails.Entity.DocumentNumber = CertificateNumber;
                 if (DocumentDetails.Entity.CrewList == null)
                 {
                     DocumentDetails.Entity.CrewList = new List<OBCrewCertificateDetail>();
                 }
                 // The crew line is added only when CrewList is empty. In edit mode an existing
-                // entry is kept and is not updated with the current certificate number or issue
-                // date.
+                // entry is kept and updated with the current certificate number and issue date.
                 if (!DocumentDetails.Entity.CrewList.Any())
                 {
                     DocumentDetails.Entity.CrewList.Add(new OBCrewCertificateDetail
@@ -584,6 +584,14 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                         IssueDate = DocumentDetails.IssueDate,
                         CertificateNumber = CertificateNumber
                     });
+                }
+                else
+                {
+                    foreach (var crewLine in DocumentDetails.Entity.CrewList)
+                    {
+                        crewLine.IssueDate = DocumentDetails.IssueDate;
+                        crewLine.CertificateNumber = CertificateNumber;
+                    }
                 }
             }
         }
@@ -738,9 +746,9 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
         private void Cancel()
         {
             // Dirty flags are cleared before closing so that the close does not prompt about
-            // unsaved changes. DocumentDetails must be loaded here or this line throws.
+            // unsaved changes. DocumentDetails may not be loaded yet, so it is skipped when null.
             NavigationContext.ClearIsDirty();
-            DocumentDetails.ClearIsDirty();
+            DocumentDetails?.ClearIsDirty();
             IsNumberEntryEnabled = true;
             ClearIsDirty();
             CloseAfterSave();
