@@ -106,9 +106,11 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                 }
 
             }
-            // Runs even when no usable parameter arrived; a null parameter on first refresh makes
-            // PhysicalDetails null and this line throws.
-            SelectedBoilerSuite = PhysicalDetails.BoilerSuit;
+            // Runs even when no usable parameter arrived; PhysicalDetails may then still be null.
+            if (PhysicalDetails != null)
+            {
+                SelectedBoilerSuite = PhysicalDetails.BoilerSuit;
+            }
 
         }
 
