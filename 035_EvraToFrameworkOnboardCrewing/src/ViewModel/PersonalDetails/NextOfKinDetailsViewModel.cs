@@ -209,9 +209,15 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                     PrimaryEmail = null;
                 }
             }
+            else
+            {
+                PrimaryMobileNumber = null;
+                PrimaryMobileTelexPrefix = null;
+                PrimaryEmail = null;
+            }
 
-            // Colours are recomputed even when ContactDetails is null, using the values left from
-            // before.
+            // Colours are recomputed even when ContactDetails is null, using the cleared
+            // values.
             SetEmailForegroundColor();
             SetMobileForegroundColor();
         }
