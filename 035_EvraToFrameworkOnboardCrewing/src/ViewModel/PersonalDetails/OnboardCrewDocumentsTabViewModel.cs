@@ -233,6 +233,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                     {
                         VesselSpecificAttribute manageCrewCertificate = result.Where(x => x.VlkIdLookupCode == EnumsHelper.GetKeyValue(VesselSpecificAttributeType.IsCrewCertificateMaintained)).FirstOrDefault();
                         _isCrewCertificateAccessible = (manageCrewCertificate != null && manageCrewCertificate.AttributeDetail != null && manageCrewCertificate.AttributeDetail.AttributeBoolValue);
+                        _addDocumentCommand?.RaiseCanExecuteChanged();
+                        _editDocumentCommand?.RaiseCanExecuteChanged();
                     }
                 }
             }
