@@ -210,7 +210,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                 };
             }
 
-            if (PersonalDetails != null)
+            if (PersonalDetails != null && param != null)
             {
                 var crewDetail = new OnboardCrewSearchResponse
                 {
