@@ -678,6 +678,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                             NokContactList.RaiseCommandChanged += RaiseCommandChanged;
                         }
                     }
+                    else
+                    {
+                        NokContactList = new NextOfKinContactListViewModel(NavigationContext, new List<CrewContactDetailResponseViewModel>(), _crewId, null);
+                    }
                     if (NextOfKinDetail.AddressMaster == null)
                     {
                         NextOfKinDetail.AddressMaster = new CrewAddressDetailsViewModel(NextOfKinDetail.Entity.AddressMaster, NavigationContext);
@@ -740,8 +744,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PersonalDetails
                     NextOfKinDetail.AddressMaster.PropertyChanged += Entity_PropertyChanged;
                 }
 
-                // NokContactList is null here if the record was fetched without contact details or
-                // if it was not fetched at all, and this line would throw.
+                // NokContactList is null here if the record was not fetched at all, and this line
+                // would throw.
                 NokContactList.RaiseCommandChanged += RaiseCommandChanged;
                 NextOfKinDetail.SetStartMarkDirty();
             }
