@@ -417,25 +417,38 @@ namespace EvraTo.Framework.Shell.ViewModel
             var isVesselApplication = Convert.ToBoolean(ConfigurationManager.AppSettings["IsVesselApplication"]);
             List<UpdateDetails> updateItems = new List<UpdateDetails>();
 
-            if (isVesselApplication)
+            try
             {
-                // The vessel and office builds each read history from their own updater API, using
-                // the same app setting that picks the updater.
-                updateItems = await VMService.DataService.vesselUpdaterCoreAPI.GetUpdateHistory(currentToken);
+                if (isVesselApplication)
+                {
+                    // The vessel and office builds each read history from their own updater API, using
+                    // the same app setting that picks the updater.
+                    updateItems = await VMService.DataService.vesselUpdaterCoreAPI.GetUpdateHistory(currentToken);
+                }
+                else
+                {
+                    updateItems = await VMService.DataService.OfficeUpdaterCoreAPI.GetUpdateHistory(currentToken);
+                }
             }
-            else
+            catch (OperationCanceledException)
             {
-                updateItems = await VMService.DataService.OfficeUpdaterCoreAPI.GetUpdateHistory(currentToken);
+                return;
+            }
+            catch (Exception ex)
+            {
+                VMService.LoggerService.Error("A problem occurred loading the update history.", ex.Message, ex);
+                return;
             }
 
-            // Assigned before it is filled, so the setter raises change notification while the
-            // list is empty; later AddRange raises no notification of its own.
-            UpdateHistory = new List<UpdateDetailsViewModel>();
+            // Filled before it is assigned, so the setter raises change notification with the
+            // loaded entries.
+            var history = new List<UpdateDetailsViewModel>();
             if (updateItems != null && updateItems.Any())
             {
                 // Newest release first.
-                UpdateHistory.AddRange(updateItems.OrderByDescending(x => x.UpdateReleaseDate).Select(x => new UpdateDetailsViewModel(x, NavigationContext)));
+                history.AddRange(updateItems.OrderByDescending(x => x.UpdateReleaseDate).Select(x => new UpdateDetailsViewModel(x, NavigationContext)));
             }
+            UpdateHistory = history;
         }
         #endregion
 
