@@ -1650,7 +1650,9 @@ namespace EvraTo.Framework.Shell.ViewModel
                 }
             }
             catch (OperationCanceledException)
-            { }
+            {
+                return;
+            }
 
             // A record with a blank PciId matches neither branch, so no view opens.
             if (_detail != null && !string.IsNullOrWhiteSpace(_detail.PciId))
