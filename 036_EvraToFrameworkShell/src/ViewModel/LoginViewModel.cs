@@ -334,7 +334,7 @@ namespace EvraTo.Framework.Shell.ViewModel
         }
 
         /// <summary>
-        /// Only LoginChanged is detached here. Cleanup also clears the stored Windows error and
+        /// LoginChanged and ValidateLogedInUser are detached here. Cleanup also clears the stored Windows error and
         /// resets the relogin count so the next login screen starts fresh.
         /// </summary>
         public override void Cleanup()
@@ -345,6 +345,7 @@ namespace EvraTo.Framework.Shell.ViewModel
                 _userPassword = null;
             }
             VMService.SecurityService.LoginChanged -= SecurityServiceOnLoginChanged;
+            VMService.SecurityService.ValidateLogedInUser -= SecurityService_ValidateLogedInUser;
             VMService.SecurityService.ClearWindowLoginErrorMessage();
             VMService.SecurityService.ResetReloginCount();
             _helpGuideCommand = null;
