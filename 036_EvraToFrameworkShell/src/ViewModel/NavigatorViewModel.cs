@@ -117,8 +117,8 @@ namespace EvraTo.Framework.Shell.ViewModel
         }
         private static object _lock = new object();
         /// <summary>
-        /// async void, so exceptions other than cancellation are not returned to any caller. The
-        /// previous search entries and menu items are cleared before each rebuild.
+        /// async void, so no caller sees its exceptions: a failed navigator configuration load is
+        /// logged here. The previous search entries and menu items are cleared before each rebuild.
         /// </summary>
         private async void InitialiseModules(INavigationService moduleNavigationService)
         {
@@ -130,6 +130,8 @@ namespace EvraTo.Framework.Shell.ViewModel
             if (!IsDbMenu)
             {
                 AddIsBusy();
+                try
+                {
                 _menuItems.Clear();
                 var cts = new CancellationTokenSource();
                 var menus = await VMService.DataService.SecurityDataService.GetNavigatorConfig(cts.Token);
@@ -148,8 +150,15 @@ namespace EvraTo.Framework.Shell.ViewModel
                     }
                     _menuItems.Add(y);
                 }
-
-                RemoveIsBusy();
+                }
+                catch (Exception ex)
+                {
+                    VMService.LoggerService.ErrorWithoutAlert(ex.Message, ex);
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
             else
             {
@@ -351,7 +360,7 @@ namespace EvraTo.Framework.Shell.ViewModel
         public override void Cleanup()
         {
             base.Cleanup();
-            foreach (var cleanup in MenuItems.OfType<ICleanup>().ToList())
+            foreach (var cleanup in (MenuItems ?? Enumerable.Empty<MenuItem>()).OfType<ICleanup>().ToList())
                 cleanup?.Cleanup();
 
             _lock = null;
