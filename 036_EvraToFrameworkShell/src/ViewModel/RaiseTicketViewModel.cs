@@ -588,9 +588,14 @@ namespace EvraTo.Framework.Shell.ViewModel
                     message.Attachements.Add(att.FileName);
                 }
 
-                // Only Recipient goes in the To field; RecipientsList and CCRecipientsList are not
-                // copied into the message.
-                message.ToRecipients.Add(Recipient);
+                // Recipient, when set, and every collected To address go in the To field; the
+                // collected Cc addresses go in the Cc field.
+                if (!string.IsNullOrWhiteSpace(Recipient))
+                {
+                    message.ToRecipients.Add(Recipient);
+                }
+                message.ToRecipients.AddRange(RecipientsList);
+                message.CCRecipients.AddRange(CCRecipientsList);
                 return message;
             }
             return null;
