@@ -77,10 +77,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
                     // Each entity is cloned before it is wrapped, so edits here do not touch the
                     // parent's items until AddAttachment copies them back.
                     Attachments = new DocumentDetailCollectionViewModel(NavigationContext, _parentAttachmentCollection.Parameters);
-                    // GetDocumentDetailViewModelFromEntity can return null for an entity that has
-                    // neither cloud ids, a file path nor a web address, so such an item would be
-                    // added as null.
-                    Attachments.AddRange(_parentAttachmentCollection.ToList().Select(entity => GetCloneDocumentDetailsForEdit(entity.Entity)).Select(entity => GetDocumentDetailViewModelFromEntity(entity, NavigationContext)));
+                    // GetDocumentDetailViewModelFromEntity returns null for an entity without cloud
+                    // ids that has both or neither of a file path and a web address, so such an
+                    // entity is left out.
+                    Attachments.AddRange(_parentAttachmentCollection.ToList().Select(entity => GetCloneDocumentDetailsForEdit(entity.Entity)).Select(entity => GetDocumentDetailViewModelFromEntity(entity, NavigationContext)).Where(x => x != null));
                     if (Attachments != null && Attachments.Any())
                     {
                         Attachments.ToList().ForEach(x =>
