@@ -1,15 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.CrewOnBoard;
 using EvraTo.Contracts.Custom.Vessel;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
+using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Allotments;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using EvraTo.Tests.FrameworkCommon;
+using Microsoft.Practices.Unity;
+using Moq;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace EvraTo.Tests.OnboardCrewing
@@ -18,7 +26,10 @@ namespace EvraTo.Tests.OnboardCrewing
     /// The vessel's allotments for the account's month: the rows from the vessel onboard crew API
     /// are grouped by crew in rank order, crew excluded from the payroll are marked, and the first
     /// row is selected; an extra allotment added for a crew is saved through the vessel onboard
-    /// crew API with its amount as one transaction, and the screen closes.
+    /// crew API with its amount as one transaction, and the screen closes. On the details tab a
+    /// fixed allotment held back by a confirmed one stays pending, and allotments added to an
+    /// account are saved as one amount, and removing confirmed allotments lists a pending row's
+    /// missing data once; the crew picker shows only the chosen vessel's crew.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class CrewAllotmentTests
@@ -71,6 +82,129 @@ namespace EvraTo.Tests.OnboardCrewing
                 Assert.Contains("\"VesselId\":\"V1\"", sent);
                 Assert.Contains("\"Amount\":250", sent);
             }
+        }
+
+        [Fact]
+        public async Task AFixedAllotmentHeldBackByAConfirmedOneToTheSameAccount_StaysPending_WhenTheUserDoesNotGoOn()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewAllotmentDetail"
+                ? Tuple.Create(200, "[{\"CrewId\":\"C1\",\"AccountId\":\"A1\",\"AccountNumber\":\"1111\",\"AccountCurrency\":\"USD\",\"CountryId\":\"GB\",\"IsFixedAllotment\":true},{\"CrewId\":\"C1\",\"AccountId\":\"A2\",\"AccountNumber\":\"1111\",\"AccountCurrency\":\"USD\",\"CountryId\":\"GB\"}]")
+                : r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewConfirmAllotmentDetail" ? Tuple.Create(200, "[{\"ObaId\":\"O1\",\"CrewId\":\"C1\",\"AccountId\":\"A2\",\"Amount\":100,\"TransactionStatus\":\"Pending\"}]")
+                : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                var navigation = new Mock<INavigationService>();
+                program.Container.RegisterInstance<IModuleNavigationService>(new ModuleNavigationService(navigation.Object));
+                object heldBack = null;
+                navigation.Setup(n => n.NavigateDialog("OnboardCrewing", "InvalidAddAllotmentView", It.IsAny<INavigationContext>(), It.IsAny<object>()))
+                    .Callback<string, string, INavigationContext, object>((m, v, c, p) => heldBack = p);
+                var tab = new AllotmentsDetailsTabViewModel(NavigationContext.DesignContext(), null);
+                tab.Refresh(MarchOfVessel1());
+                Assert.True(await PartTestHost.Until(() => tab.ConfirmedList != null && tab.ConfirmedList.Count == 1));
+
+                var fixedAllotment = tab.AllotmentList.Single(a => a.AccountId == "A1");
+                fixedAllotment.Amount = 500m;
+                fixedAllotment.IsAllotmentSelected = true;
+                Assert.True(tab.AddAllotmentCommand.CanExecute(null));
+                tab.AddAllotmentCommand.Execute(null);
+
+                // The extra allotment already confirmed to the same bank account holds the fixed
+                // one back, and the user answers No in the warning.
+                Assert.NotNull(heldBack);
+                var warning = new InvalidAddAllotmentViewModel();
+                warning.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), heldBack);
+                warning.NoCommand.Execute(null);
+
+                Assert.Contains(fixedAllotment, tab.AllotmentList);
+                Assert.Equal(new[] { "A2" }, tab.ConfirmedList.Select(a => a.AccountId));
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task AllotmentsAddedToAnAccountAfterAnEarlierOne_AreSavedTogether_AndTheEarlierOneKeepsItsAmount()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewAllotmentDetail"
+                ? Tuple.Create(200, "[{\"CrewId\":\"C1\",\"AccountId\":\"A1\",\"AccountNumber\":\"1111\",\"AccountCurrency\":\"USD\",\"CountryId\":\"GB\"}]")
+                : r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewConfirmAllotmentDetail" ? Tuple.Create(200, "[{\"ObaId\":\"O1\",\"CrewId\":\"C1\",\"AccountId\":\"A1\",\"Amount\":100,\"TransactionStatus\":\"Pending\"},"
+                    + "{\"ObaId\":\"O2\",\"CrewId\":\"C1\",\"AccountId\":\"A1\",\"Amount\":50,\"TransactionStatus\":\"Added\"},{\"ObaId\":\"O3\",\"CrewId\":\"C1\",\"AccountId\":\"A1\",\"Amount\":30,\"TransactionStatus\":\"Added\"},"
+                    + "{\"ObaId\":\"O4\",\"CrewId\":\"C2\",\"AccountId\":\"A9\",\"Amount\":20,\"TransactionStatus\":\"Pending\"}]")
+                : r.Path.StartsWith("/api/v1/VesselOnboardCrewAPI/SaveCrewConfirmAllotment/") ? Tuple.Create(200, "{\"OperationSuccess\":true,\"RecordsAffected\":3}")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var tab = new AllotmentsDetailsTabViewModel(NavigationContext.DesignContext(), null);
+                tab.Refresh(MarchOfVessel1());
+                Assert.True(await PartTestHost.Until(() => tab.ConfirmedList != null && tab.ConfirmedList.Count == 3));
+
+                Assert.True(tab.SaveCommand.CanExecute(null));
+                tab.SaveCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.Contains("/SaveCrewConfirmAllotment/"))));
+                var sent = JArray.Parse(api.Requests.First(r => r.Path.Contains("/SaveCrewConfirmAllotment/")).Body).Where(a => (string)a["AccountId"] == "A1");
+                Assert.Equal(new[] { "O1:100", "O2:80" }, sent.Select(a => (string)a["ObaId"] + ":" + (int)a["Amount"]));
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ThePendingRowsMissingData_IsListedOnce_AfterConfirmedAllotmentsAreRemovedAgain()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewAllotmentDetail"
+                ? Tuple.Create(200, "[{\"CrewId\":\"C1\",\"AccountId\":\"A1\",\"AccountNumber\":\"1111\",\"AccountCurrency\":\"USD\",\"CountryId\":\"GB\"},{\"CrewId\":\"C1\",\"AccountId\":\"A2\",\"AccountNumber\":\"2222\",\"AccountCurrency\":\"USD\",\"CountryId\":\"GB\"}]")
+                : r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewConfirmAllotmentDetail" ? Tuple.Create(200, "[{\"ObaId\":\"O1\",\"CrewId\":\"C1\",\"AccountId\":\"A2\",\"Amount\":100,\"TransactionStatus\":\"Pending\"},{\"ObaId\":\"O2\",\"CrewId\":\"C1\",\"AccountId\":\"A2\",\"Amount\":50,\"TransactionStatus\":\"Pending\"}]")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var tab = new AllotmentsDetailsTabViewModel(NavigationContext.DesignContext(), null);
+                tab.Refresh(MarchOfVessel1());
+                Assert.True(await PartTestHost.Until(() => tab.ConfirmedList != null && tab.ConfirmedList.Count == 2));
+                var pending = tab.AllotmentList.Single(a => a.AccountId == "A1");
+
+                tab.ConfirmedList.Single(a => a.ObaId == "O1").IsConfirmAllotmentSelected = true;
+                tab.RemoveAllotmentCommand.Execute(null);
+                var listed = pending.MissingData;
+                tab.ConfirmedList.Single(a => a.ObaId == "O2").IsConfirmAllotmentSelected = true;
+                tab.RemoveAllotmentCommand.Execute(null);
+
+                Assert.Empty(tab.ConfirmedList);
+                Assert.False(string.IsNullOrEmpty(listed));
+                Assert.Equal(listed, pending.MissingData);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task CrewOfTheVesselLastShown_AreNotOfferedForAVesselWithNoCrewOnBoard()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselOnboardCrewAPI/GetObCrewListForExtraAllotment"
+                ? Tuple.Create(200, r.Body.Contains("\"VesselId\":\"V1\"") ? "[{\"CrewId\":\"C1\",\"AccountNumber\":\"1111\",\"ContractId\":\"K1\",\"PayCenterId\":\"PC1\"}]" : "[]")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var screen = new SelectCrewNavigationViewModel();
+                screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new OnboardCrewingStartParameter { VesselId = "V1", SelectedMonth = new DateTime(2026, 3, 1) });
+                Assert.True(await PartTestHost.Until(() => screen.CrewList != null && screen.CrewList.Any()));
+                Assert.Equal("C1", screen.CrewList.Single().CrewId);
+
+                screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new OnboardCrewingStartParameter { VesselId = "V2", SelectedMonth = new DateTime(2026, 3, 1) });
+                Assert.True(await PartTestHost.Until(() => api.Requests.Count(r => r.Path.EndsWith("/GetObCrewListForExtraAllotment")) == 2));
+                await PartTestHost.Settle(api);
+
+                Assert.True(screen.CrewList == null || !screen.CrewList.Any());
+                Assert.False(screen.NavigateAddExtraAllotmentCommand.CanExecute(null));
+            }
+        }
+
+        /// <summary>The open March account of vessel V1, as the allotments screen hands it to its details tab.</summary>
+        private static CrewOnboardParameters MarchOfVessel1()
+        {
+            var march = new AccountStatusDetail { AccountStatus = OBAccountStatus.Open, FromDate = new DateTime(2026, 3, 1), OahId = "H1", AccountCurrency = "USD" };
+            return new CrewOnboardParameters
+            {
+                VesselId = "V1", OahId = "H1", TransactionDate = march.FromDate, VesselCurrency = "USD", IsAccountopen = true,
+                SelectedAccountDetails = march, AccountDetails = new List<AccountStatusDetail> { march }
+            };
         }
     }
 }
