@@ -1,8 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.AppraisalManagement;
+using EvraTo.Contracts.Custom.Document;
+using EvraTo.Framework.Common.Module.ViewModel.Attachments;
+using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.ModuleNavigation.Common;
+using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.OnboardCrewing.ViewModel.Attachments;
 using EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
@@ -11,7 +18,8 @@ namespace EvraTo.Tests.OnboardCrewing
 {
     /// <summary>
     /// An appraisal opened from the performance screens (as the onboard crewing navigation hands
-    /// it the vessel and the crew member): a new one is made on the vessel's default form.
+    /// it the vessel and the crew member): a new one is made on the vessel's default form. Its
+    /// attachments open for editing even while a link added to them has no address yet.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class AddEditAppraisalTests
@@ -35,6 +43,21 @@ namespace EvraTo.Tests.OnboardCrewing
                 Assert.Equal("C1", screen.CrewDetails.CrewId);
                 await PartTestHost.Settle(api);
             }
+        }
+
+        [Fact]
+        public void TheAppraisalsAttachments_OpenForEditing_WhileALinkAddedToThemHasNoAddressYet()
+        {
+            PartTestHost.Program();
+            var context = NavigationContext.DesignContext();
+            var attachments = new DocumentDetailCollectionViewModel(context, new AttachmentParameters());
+            attachments.Add(new DocumentDetailViewModel(new DocumentDetail { DatId = "D1", Title = "Appraisal" }, context, attachments.Parameters, attachments.ID, false));
+            attachments.Add(new DocumentDetailViewModel(context, attachments.Parameters, attachments.ID, true));
+
+            var screen = new AppraisalAttachmentsViewModel();
+            screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new OnboardCrewingStartParameter { SharedObject = attachments, IsInEditMode = true });
+
+            Assert.Equal(new[] { "D1" }, screen.Attachments.Select(a => a.DatId));
         }
     }
 }
