@@ -87,8 +87,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew
 
             try
             {
-                // Sign-on and sign-off dates come from the synchronised record and use .Value, so
-                // both must be set or this throws.
+                // Sign-on and sign-off dates come from the synchronised record; a missing date is
+                // sent as null.
                 CombineUnsyncCrewDetail request = new CombineUnsyncCrewDetail
                 {
                     CrwIdTp = OldCrewDeatils.CrewIdTemp,
@@ -97,8 +97,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew
                     SyncCrewWrkId = NewCrewDeatils.WrkId,
                     VesselId = _vesselId,
                     RankId = NewCrewDeatils.RnkId,
-                    ActualSignOnDate = NewCrewDeatils.StartDate.Value.Date,
-                    ActualSignOffDate = NewCrewDeatils.EndDate.Value.Date,
+                    ActualSignOnDate = NewCrewDeatils.StartDate?.Date,
+                    ActualSignOffDate = NewCrewDeatils.EndDate?.Date,
                     IsUnsyncEmailUseForLogin = OldCrewDeatils.IsUnsyncEmailUseForLogin,
                     LoginEmailAddress = OldCrewDeatils.UnsyncEmailAddress,
                     SyncSetId = NewCrewDeatils.SyncSetId,
