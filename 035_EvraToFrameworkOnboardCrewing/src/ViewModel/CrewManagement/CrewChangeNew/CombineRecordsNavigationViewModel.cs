@@ -172,6 +172,10 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew
                 if (combineCrewList != null && combineCrewList.Any())
                 {
                     UpdateResponse<bool> combineCrew = await VMService.DataService.VesselOnboardCrewService.CombineMultipleSyncUnsyncCrewDetail(combineCrewList, false, token);
+                    if (combineCrew == null || !combineCrew.OperationSuccess)
+                    {
+                        return;
+                    }
                 }
 
             }
@@ -180,8 +184,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew
 
             }
 
-            // Shown after the loop and the service call, and also after a cancellation is caught.
-            // The returned UpdateResponse is not inspected before this message.
+            // Shown only after the service call reports success.
             VMService.DialogService.AlertOnUI(MessageType.OK, "Crew combined successfully.");
         }
 
