@@ -685,6 +685,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewChangeNew
                         DocumentTypeList.Add(new Lookup { Identifier = type.OblId, Description = type.OblName });
                     }
                 });
+                SupplierList = new List<Lookup>(SupplierList);
+                DocumentTypeList = new List<Lookup>(DocumentTypeList);
             }
         }
 
