@@ -268,6 +268,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.ManageCrew
                         DocumentTypeList.Add(new Lookup() { Identifier = type.OblId, Description = type.OblName });
                     }
                 });
+                DocumentTypeList = new List<Lookup>(DocumentTypeList);
             }
         }
 
