@@ -195,7 +195,15 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement
 
                 // The date is set after loading finishes so that its setter can copy it onto the
                 // crew rows that now exist; only the day part is kept.
-                Date = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+                DateTime today = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+                if (Date == today)
+                {
+                    SetDataForCrew();
+                }
+                else
+                {
+                    Date = today;
+                }
 
             }
         }
