@@ -39,5 +39,39 @@ namespace EvraTo.Tests.OnboardCrewing
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task PickingATeamWhileTheTeamsReload_KeepsTheTeamsShown()
+        {
+            var loads = 0;
+            using (var api = new LocalApi(r =>
+            {
+                if (r.Path.EndsWith("/GetVesselCrewTeamHierarchy"))
+                {
+                    if (++loads == 2)
+                    {
+                        System.Threading.Thread.Sleep(1500);
+                    }
+                    return Tuple.Create(200, "[{\"CthId\":\"T1\",\"TeamName\":\"Deck\"},{\"CthId\":\"T2\",\"TeamName\":\"Engine\"}]");
+                }
+                return r.Path.EndsWith("/GetTeamApproverDetail") ? Tuple.Create(200, "[]") : Tuple.Create(404, "");
+            }))
+            {
+                PartTestHost.Program();
+                var tab = new CrewTeamStructureTabViewModel(NavigationContext.DesignContext()) { VesselName = "Evra Star" };
+                tab.Refresh("V1");
+                Assert.True(await PartTestHost.Until(() => tab.SelectedTeam != null));
+                await PartTestHost.Settle(api);
+
+                var engine = tab.CrewTeamList.Single().Node.ChildDetails.Last();
+                tab.Refresh("V1");
+                Assert.True(await PartTestHost.Until(() => loads == 2));
+                tab.SelectedTeam = engine;
+                await PartTestHost.Settle(api);
+
+                Assert.NotNull(tab.CrewTeamList);
+                Assert.Equal(new[] { "Deck", "Engine" }, tab.CrewTeamList.Single().Node.ChildDetails.Select(t => t.Node.TeamName));
+            }
+        }
     }
 }
