@@ -155,7 +155,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
         {
             VMService.DialogService.Confirm("Do you want to delete the objective?", result =>
             {
-                if (result.Value)
+                if (result.HasValue && result.Value)
                 {
                     // Deletion only sets a flag. The item stays in the collection, and the owner
                     // decides what to do with it through ExternalChanges.
