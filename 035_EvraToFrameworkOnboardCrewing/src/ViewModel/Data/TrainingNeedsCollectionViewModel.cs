@@ -104,7 +104,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                 // returns before it completes.
                 VMService.DialogService.Confirm("Do you want to delete the training need ?", result =>
                 {
-                    if (result.Value)
+                    if (result.HasValue && result.Value)
                     {
                         // Fire-and-forget call; the returned task is not awaited.
                         DeleteTrainingNeed(item.TndId);
