@@ -62,7 +62,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
             // before the item is removed.
             VMService.DialogService.Confirm("Do you want to delete the objective?", (result) =>
             {
-                if (result.Value)
+                if (result.HasValue && result.Value)
                 {
                     Remove(item);
                     // Dirty is raised only once, on the first change in a clean context.
