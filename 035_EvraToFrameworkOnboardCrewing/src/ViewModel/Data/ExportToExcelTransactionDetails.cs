@@ -93,7 +93,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data
                     // milliseconds, e.g. March 2024 gives "..._Mar 2024_20240315023045123". The
                     // "hh" hour is 12-hour, so the stamp alone does not tell morning from
                     // afternoon.
-                    dialog.FileName = $"OnboardAccDetails_{this.VesselSummaryDetails.VesselDetail.Name}_{this.VesselSummaryDetails.VesselDetail.Imo}_{_selectedTransactionMonth:MMM} {_selectedTransactionMonth.Year}_{DateTime.Now.ToString("yyyyMMddhhmmssfff")}";
+                    dialog.FileName = $"OnboardAccDetails_{this.VesselSummaryDetails?.VesselDetail?.Name}_{this.VesselSummaryDetails?.VesselDetail?.Imo}_{_selectedTransactionMonth:MMM} {_selectedTransactionMonth.Year}_{DateTime.Now.ToString("yyyyMMddhhmmssfff")}";
                     // The first argument is null, so the filter label starts with a space, e.g. "
                     // Excel Files|*.xlsx".
                     dialog.Filter = String.Format("{0} Excel Files|*{1}", null, formatProvider.SupportedExtensions.First());
