@@ -61,9 +61,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data.Helper.Alias
 		/// <returns>True or else false.</returns>
 		public static bool operator !=(FileExtension first, FileExtension second)
 		{
-			// A null left operand throws a NullReferenceException, so compare with null using
-			// ReferenceEquals.
-			return !first.Equals(second);
+			// A null operand is compared by reference, so Equals is never called on null.
+			return !Equals(first, second);
 		}
 
 		/// <summary>
@@ -74,8 +73,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.Data.Helper.Alias
 		/// <returns>True or else false.</returns>
 		public static bool operator ==(FileExtension first, FileExtension second)
 		{
-			// This calls Equals on the left operand, so first == null throws when first is null.
-			return first.Equals(second);
+			// A null operand is compared by reference, so Equals is never called on null.
+			return Equals(first, second);
 		}
 
 		/// <summary>
