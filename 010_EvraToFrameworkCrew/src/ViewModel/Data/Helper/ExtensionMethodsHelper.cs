@@ -46,7 +46,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data.Helper
                     // The first attempt replaces the plain postFix plus extension. Later attempts
                     // replace the previous "(n)" segment.
                     if (i == 1)
-                        result = result.Replace(extension, newFilePath);
+                        result = extension.Length == 0 ? result + newFilePath : result.Replace(extension, newFilePath);
                     else
                         result = result.Replace(previousFilePath, newFilePath);
 
