@@ -52,5 +52,21 @@ namespace EvraTo.Tests.OnboardCrewing
                 program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Success, "Expenses Request updated successfully."));
             }
         }
+
+        [Fact]
+        public async Task ARequestPaidInCash_OpensWithThePaidInCashStatus()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewExpensesRequestDetail"
+                ? Tuple.Create(200, "[{\"ObaId\":\"E2\",\"CrewId\":\"C2\",\"TransactionDate\":\"2026-03-02T00:00:00\",\"TransactionAmount\":10,\"IsPaidInCash\":true,\"TransactionStatusId\":\"PaidInCash\"}]")
+                : Tuple.Create(200, "[]")))
+            {
+                PartTestHost.Program();
+                var screen = new ApproveExpensesRequestViewModel();
+                screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new OnboardCrewingStartParameter { VesselId = "V1", SelectableStartDate = new DateTime(2026, 3, 1) });
+                Assert.True(await PartTestHost.Until(() => screen.ExpensesRequests != null && screen.ExpensesRequests.Count == 1));
+
+                Assert.Equal(new[] { "PaidInCash" }, screen.ExpensesRequests.Single().StatusList.Select(s => s.Identifier));
+            }
+        }
     }
 }
