@@ -49,6 +49,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
                     result = await VMService.DataService.CrewingDataserviceAPI.GetCrewObjectivesListById(crewId,
                             null,
                             CreateCurrentCancelationToken());
+                    ObjectiveList.Clear();
 
                 }
                 catch (OperationCanceledException) { }
@@ -61,8 +62,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
 
                 if (result != null && result.Any())
                 {
-                    // Results are appended without clearing, so refreshing twice with the same id
-                    // shows entries twice.
+                    // The list was cleared once the load completed, so each refresh shows only
+                    // this crew member's entries.
                     ObjectiveList.AddRange(result.Where(y=> y.StatusId == EnumsHelper.GetKeyValue(ObjectiveReviewStatus.New)).Select(
                         x => new CrewObjectiveReviewViewModel(x, NavigationContext)));
                 }
