@@ -36,7 +36,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Timeline.GanttView
             var roundedRange = state.Rounder.Round(sourceItem);
 
             #region for month indicator
-            DateTime today = new DateTime(roundedRange.Start.Year, DateTime.Now.Month, DateTime.Now.Day);
+            DateTime today = DateTime.Today.AddYears(roundedRange.Start.Year - DateTime.Today.Year);
             while (DateTime.Now.AddMonths(1) > today)
             {
                 Range<long> range = new Range<long>(today.Ticks, today.Ticks);
