@@ -12,6 +12,7 @@ using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.OnboardCrewing;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Allotments;
 using EvraTo.Framework.OnboardCrewing.ViewModel.Data;
 using EvraTo.Tests.FrameworkCommon;
@@ -53,6 +54,48 @@ namespace EvraTo.Tests.OnboardCrewing
                 var request = api.Requests.Single(r => r.Path.EndsWith("/GetCrewAllotmentDetail")).Body;
                 Assert.Contains("\"HeaderId\":\"H1\"", request);
                 Assert.Contains("\"VesselId\":\"V1\"", request);
+            }
+        }
+
+        [Fact]
+        public async Task ARowWithNoSet_DoesNotStopTheExcludedCrewBeingMarked()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewAllotmentDetail"
+                ? Tuple.Create(200, "[{\"ObaId\":\"A1\",\"CrewId\":\"C1\",\"SetId\":\"S1\",\"RankSequenceNumber\":3},{\"ObaId\":\"A2\",\"CrewId\":\"C2\",\"RankSequenceNumber\":1}]")
+                : r.Path == "/api/v1/VesselOnboardCrewAPI/GetPayrollExcludedCrew/P1" ? Tuple.Create(200, "[{\"SetId\":\"S1\"}]")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var allotments = new OnboardCrewAllotmentCollectionViewModel(NavigationContext.DesignContext(), "V1", "P1", "USD", "H1", new DateTime(2026, 3, 1), null, null, null);
+
+                await allotments.RefreshItems(CancellationToken.None);
+
+                Assert.Equal(new[] { "A2", "A1" }, allotments.Select(a => a.Entity.ObaId));
+                Assert.Equal(new bool?[] { null, true }, allotments.Select(a => a.IsExcluded));
+            }
+        }
+
+        [Fact]
+        public async Task CopyingAnAllotment_TakesOnlyOnePendingRowOfItsAccount()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewConfirmAllotmentDetail"
+                ? Tuple.Create(200, "[{\"ObaId\":\"H1\",\"CrewId\":\"C1\",\"AccountId\":\"AC1\",\"Amount\":100}]")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var pending = new SpecialisedObservableCollection<OBCrewAllotmentDetailEntityViewModel>
+                {
+                    new OBCrewAllotmentDetailEntityViewModel(new OBCrewAllotmentDetailResponse { ObaId = "N1", CrewId = "C1", AccountId = "AC1" }, NavigationContext.DesignContext(), false),
+                    new OBCrewAllotmentDetailEntityViewModel(new OBCrewAllotmentDetailResponse { ObaId = "N2", CrewId = "C1", AccountId = "AC1" }, NavigationContext.DesignContext(), false),
+                };
+                var allotments = new OnboardCrewAllotmentCollectionViewModel(NavigationContext.DesignContext(), "V1", "P1", "USD", "H1", new DateTime(2026, 3, 1), null, pending, null);
+
+                allotments.GetConfirmAllotment(true);
+
+                Assert.True(await PartTestHost.Until(() => allotments.Count == 1));
+                await PartTestHost.Settle(api);
+                Assert.Equal(100m, allotments[0].Entity.Amount);
+                Assert.Equal(new[] { "N2" }, pending.Select(p => p.Entity.ObaId));
             }
         }
 
