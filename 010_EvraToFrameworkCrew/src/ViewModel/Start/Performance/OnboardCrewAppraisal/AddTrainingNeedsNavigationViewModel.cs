@@ -219,7 +219,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
                     {
                         TrainingNeedRecord.IsCourseFound = true;
                     }
-                    TrainingNeedRecord.SetId = _trainingNeeedParameter.SetId;
+                    if (Default.IfNotNull(()=> _trainingNeeedParameter))
+                        TrainingNeedRecord.SetId = _trainingNeeedParameter.SetId;
                     TrainingNeedRecord.IsAddedByVessel = IsVesselView;
                     // Sets the clean baseline, so CanSave stays false until the user changes
                     // something after loading.
@@ -240,8 +241,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
 
                 // The signed-off date is never earlier than today. For example, a parameter date
                 // two days in the past becomes today's date, and a date next week stays as it is.
-                SignedOffDate = DateTime.Now.Date > _trainingNeeedParameter.SignedOffDate ? DateTime.Now.Date : _trainingNeeedParameter.SignedOffDate;
-                SignOnDate = _trainingNeeedParameter.SignOnDate;
+                if (Default.IfNotNull(()=> _trainingNeeedParameter))
+                {
+                    SignedOffDate = DateTime.Now.Date > _trainingNeeedParameter.SignedOffDate ? DateTime.Now.Date : _trainingNeeedParameter.SignedOffDate;
+                    SignOnDate = _trainingNeeedParameter.SignOnDate;
+                }
             }
 
 
