@@ -18,8 +18,9 @@ namespace EvraTo.Tests.OnboardCrewing
 {
     /// <summary>
     /// An appraisal opened from the performance screens (as the onboard crewing navigation hands
-    /// it the vessel and the crew member): a new one is made on the vessel's default form. Its
-    /// attachments open for editing even while a link added to them has no address yet.
+    /// it the vessel and the crew member): a new one is made on the vessel's default form, and a
+    /// draft may leave the review end date blank. Its attachments open for editing even while a
+    /// link added to them has no address yet.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class AddEditAppraisalTests
@@ -58,6 +59,35 @@ namespace EvraTo.Tests.OnboardCrewing
             screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new OnboardCrewingStartParameter { SharedObject = attachments, IsInEditMode = true });
 
             Assert.Equal(new[] { "D1" }, screen.Attachments.Select(a => a.DatId));
+        }
+
+        [Fact]
+        public async Task ADraftWithABlankEndDate_IsValidatedWithoutAnError()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselOnboardCrewAPI/GetAppraisalFormType/V1"
+                ? Tuple.Create(200, "[{\"AfmId\":\"F1\",\"IsDefault\":true}]") : Tuple.Create(200, "null")))
+            {
+                PartTestHost.Program();
+                var screen = new AddEditAppraisalViewModel();
+                screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext()), new Dictionary<string, object>
+                {
+                    { "VesselId", "V1" }, { "IsFromPerformance", true }, { "CrewDetails", new AppraisalCrewDetailResponse { CrewId = "C1" } },
+                    { "IsSelfAppraisal", false }, { "IsLastAppraisal", false }, { "ParamterDetails", null }
+                });
+                Assert.True(await PartTestHost.Until(() => screen.SelectedForm != null));
+                await PartTestHost.Settle(api);
+
+                screen.ReportDate = DateTime.Today;
+                screen.ReviewStart = DateTime.Today.AddMonths(-6);
+                screen.SelectedRankId = "R1";
+                screen.NotRecommendedForPromotion = true;
+                Assert.True(screen.SaveAsDraftCommand.CanExecute(null));
+
+                Assert.Null(Record.Exception(() => screen.SaveAsDraftCommand.Execute(null)));
+                Assert.True(screen.IsSaveAsDraft);
+                Assert.Null(screen.ReviewEnd);
+                await PartTestHost.Settle(api);
+            }
         }
     }
 }
