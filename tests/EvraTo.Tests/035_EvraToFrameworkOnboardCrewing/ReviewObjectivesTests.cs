@@ -16,7 +16,8 @@ namespace EvraTo.Tests.OnboardCrewing
     /// <summary>
     /// Reviewing a crew member's objectives: the open objectives from the vessel onboard crew API
     /// are shown, a reviewed one is sent for the crew and its set (and none left as loaded), a
-    /// failed save is reported and keeps the screen open, a saved one closes it.
+    /// failed save is reported and keeps the screen open, a saved one closes it; the screen shown
+    /// again for another crew member shows that one's open objectives alone.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class ReviewObjectivesTests
@@ -54,6 +55,28 @@ namespace EvraTo.Tests.OnboardCrewing
                 Assert.Contains("On track", sent);
                 Assert.Contains("\"CojId\":\"O1\"", sent);
                 Assert.DoesNotContain("\"CojId\":\"O2\"", sent);
+            }
+        }
+
+        [Fact]
+        public async Task TheScreenShownForASecondCrew_ShowsThatCrewsOpenObjectivesAlone()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewObjectivesListById/C1" ? Tuple.Create(200, "[{\"CojId\":\"O1\",\"StatusId\":\"GLAS00000017\"}]")
+                : r.Path == "/api/v1/VesselOnboardCrewAPI/GetCrewObjectivesListById/C2" ? Tuple.Create(200, "[{\"CojId\":\"O3\",\"StatusId\":\"GLAS00000017\"}]")
+                : Tuple.Create(200, "[]")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var screen = new ReviewObjectivesNavigationViewModel();
+                var first = new AppraisalCrewDetailResponseViewModel(new AppraisalCrewDetailResponse { CrewId = "C1", SetId = "S1" }, context);
+                screen.NavigateTo(new NavigationInfo(context, true), new CrewOnboardParameters { VesselId = "V1", SelectedCrew = first });
+                Assert.True(await PartTestHost.Until(() => screen.ObjectiveList != null && screen.ObjectiveList.Count == 1));
+
+                var second = new AppraisalCrewDetailResponseViewModel(new AppraisalCrewDetailResponse { CrewId = "C2", SetId = "S2" }, context);
+                screen.NavigateTo(new NavigationInfo(context, true), new CrewOnboardParameters { VesselId = "V1", SelectedCrew = second });
+                Assert.True(await PartTestHost.Until(() => screen.ObjectiveList != null && screen.ObjectiveList.Any(o => o.CojId == "O3")));
+                Assert.Equal(new[] { "O3" }, screen.ObjectiveList.Select(o => o.CojId));
+                await PartTestHost.Settle(api);
             }
         }
     }
