@@ -12,7 +12,8 @@ namespace EvraTo.Tests.OnboardCrewing
 {
     /// <summary>
     /// Edit Physical Details: the height, weight and shoe size typed in are sent with the crew's id
-    /// to the vessel onboard crew API when saved, and the dialog closes.
+    /// to the vessel onboard crew API when saved, and the dialog closes; opened before the crew's
+    /// details have loaded, it opens empty.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class PhysicalDetailsTests
@@ -40,6 +41,17 @@ namespace EvraTo.Tests.OnboardCrewing
                 Assert.Contains("\"HeightCM\":181", sent);
                 Assert.Contains("\"WeightKG\":70", sent);
             }
+        }
+
+        [Fact]
+        public void TheDialogOpenedBeforeTheCrewsDetailsHaveLoaded_OpensEmpty()
+        {
+            PartTestHost.Program();
+            var dialog = new EditCrewPhysicalDetailsViewModel();
+            // The personal tab passes no details while the crew's personal details are not loaded.
+            dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), null);
+
+            Assert.Null(dialog.PhysicalDetails);
         }
     }
 }
