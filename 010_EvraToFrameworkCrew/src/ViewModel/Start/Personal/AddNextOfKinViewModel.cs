@@ -796,6 +796,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                             NokContactList.RaiseCommandChanged += RaiseCommandChanged;
                         }
                     }
+                    else
+                    {
+                        NokContactList = new NextOfKinContactListViewModel(NavigationContext, new List<CrewContactDetailResponseViewModel>(), _crewId, _nokId);
+                    }
                     if (NextOfKinDetail.AddressMaster == null)
                     {
                         NextOfKinDetail.AddressMaster = new CrewAddressDetailsViewModel(NextOfKinDetail.Entity.AddressMaster, NavigationContext, readOnly: false);
