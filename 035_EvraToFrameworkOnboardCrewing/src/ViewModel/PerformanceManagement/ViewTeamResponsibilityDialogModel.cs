@@ -101,7 +101,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
         {
             // Navigation happens only when the header has loaded both a vessel name and an id;
             // otherwise the command does nothing.
-            if (VesselHeaderDetail != null && !string.IsNullOrWhiteSpace(VesselHeaderDetail.VesselDetail.Name) && !string.IsNullOrWhiteSpace(VesselHeaderDetail.VesselDetail.Id))
+            if (VesselHeaderDetail?.VesselDetail != null && !string.IsNullOrWhiteSpace(VesselHeaderDetail.VesselDetail.Name) && !string.IsNullOrWhiteSpace(VesselHeaderDetail.VesselDetail.Id))
                 VMService.ModuleNavigationService.Vessel.VesselNavigationListingItem(VesselHeaderDetail.VesselDetail.Id);
         }
 
