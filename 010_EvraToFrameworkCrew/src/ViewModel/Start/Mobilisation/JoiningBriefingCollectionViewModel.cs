@@ -73,7 +73,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
             // is.
             this.VMService.DialogService.Confirm("Do you want to delete the objective?", result =>
             {
-                if (result.Value)
+                if (result.HasValue && result.Value)
                 {
 
                     this.Remove(item);
