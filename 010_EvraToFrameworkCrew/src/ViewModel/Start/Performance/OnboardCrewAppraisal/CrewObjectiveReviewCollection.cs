@@ -85,7 +85,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
             {
                 // The removal happens inside the dialog callback, so ExecuteDelete has already
                 // returned before the item is gone.
-                if (result.Value == true)
+                if (result == true)
                 {
                     Remove(item);                    
                     // The context is marked dirty only once; later deletions leave it as it is.
