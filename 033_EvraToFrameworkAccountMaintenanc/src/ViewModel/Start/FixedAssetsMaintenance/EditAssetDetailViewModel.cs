@@ -289,7 +289,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.FixedAssetsMainten
                             {
                                 VMService.DialogService.Confirm("Do you want to create sales invoice?", async createInvoice =>
                                 {
-                                    if (createInvoice.Value)
+                                    if (createInvoice.HasValue && createInvoice.Value)
                                     {
                                         var canceltoken = GetCurrentCancellationToken();
                                         await CheckHasSalesInvoiceRight(canceltoken);
