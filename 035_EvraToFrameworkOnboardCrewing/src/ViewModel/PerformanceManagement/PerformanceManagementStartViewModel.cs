@@ -745,8 +745,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
 
         /// <summary>
         /// The server's team list gets an extra "Unassigned Crew" entry with CthId "Unassigned",
-        /// which FetchData and OnCrewListLoaded look for. A cancelled call leaves teams null, which
-        /// gives an empty tree.
+        /// which FetchData and OnCrewListLoaded look for. A cancelled call leaves the tree as it is.
         /// </summary>
         private async Task GetCrewTeamHierarchy(CancellationToken cancelToken)
         {
@@ -761,6 +760,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.PerformanceManagement
                 if (_vesselId != null)
                 {
                     teams = await VMService.DataService.VesselOnboardCrewService.GetVesselCrewTeamHierarchy(request, cancelToken);
+                    if (cancelToken.IsCancellationRequested)
+                        return;
                     var item = new VesselCrewTeamHierarchyResponse
                     {
                         TeamName = "Unassigned Crew",
