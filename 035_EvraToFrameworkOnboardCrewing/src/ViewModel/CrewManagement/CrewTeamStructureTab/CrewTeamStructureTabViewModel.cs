@@ -557,8 +557,8 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewTeamStruc
         /// <summary>
         /// Builds a tree with one synthetic root named after VesselName. The root has
         /// IsSelectionEnable false, so it can never be chosen as the default selection. Every
-        /// returned team is placed directly under this root. When no teams come back, the tree and
-        /// the drag-drop manager are both set to null.
+        /// returned team is placed directly under this root. When no teams come back, the tree, the
+        /// drag-drop manager and the selected team are all set to null.
         /// </summary>
         private void SetTeamHierarchy(List<VesselCrewTeamHierarchyResponse> teams)
         {
@@ -598,6 +598,7 @@ namespace EvraTo.Framework.OnboardCrewing.ViewModel.CrewManagement.CrewTeamStruc
             {
                 CrewTeamList = null;
                 SectionsQuestionsTreeDragDropManager = null;
+                SelectedTeam = null;
             }
 
             // Selection runs only once the tree exists. ShowSelected is then forced on. If it was
