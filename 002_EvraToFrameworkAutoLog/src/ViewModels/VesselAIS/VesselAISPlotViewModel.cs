@@ -33,6 +33,7 @@ namespace EvraTo.Framework.AutoLog.ViewModels.VesselAIS
 		#region Properties
 
 		private Location? _lastMapPoint;
+		private readonly SemaphoreSlim _reloadLock = new SemaphoreSlim(1, 1);
 		private int _mapPinSpacing;
 		private string _vesselId;
 
@@ -132,8 +133,8 @@ namespace EvraTo.Framework.AutoLog.ViewModels.VesselAIS
 			// non-numeric value makes int.Parse throw during Initialise.
 			_mapPinSpacing = !String.IsNullOrWhiteSpace(mapPinSpacing) ? int.Parse(mapPinSpacing) : 10;
 
-			// Changing either date reloads the plot. Each change starts its own reload, and these
-			// are not awaited against each other.
+			// Changing either date reloads the plot. Each change starts its own reload, and
+			// reloads run one at a time.
 			PropertyChanged += OverviewViewModel_PropertyChanged;
 		}
 
@@ -213,25 +214,33 @@ namespace EvraTo.Framework.AutoLog.ViewModels.VesselAIS
 
 		private async Task UpdateAISPlot() 
 		{
-			AddIsBusy();
-			// Reset everything before fetching, so a failed or empty lookup leaves no data from
-			// the previous vessel or date range on screen.
-			ClearAISData();
-
-			var mmsi = await GetVesselCommunicationsAsync();
-
-			// An empty MMSI here covers a missing communication record, a cancelled lookup and a
-			// failed lookup alike.
-			if (String.IsNullOrWhiteSpace(mmsi))
+			await _reloadLock.WaitAsync();
+			try
 			{
-				VMService.DialogService.Alert("MMSI cannot be located for selected vessel. Please add a Vessel Communication of type MMSI Number to use this feature");
+				AddIsBusy();
+				// Reset everything before fetching, so a failed or empty lookup leaves no data from
+				// the previous vessel or date range on screen.
+				ClearAISData();
+
+				var mmsi = await GetVesselCommunicationsAsync();
+
+				// An empty MMSI here covers a missing communication record, a cancelled lookup and a
+				// failed lookup alike.
+				if (String.IsNullOrWhiteSpace(mmsi))
+				{
+					VMService.DialogService.Alert("MMSI cannot be located for selected vessel. Please add a Vessel Communication of type MMSI Number to use this feature");
+					RemoveIsBusy();
+					return;
+				}
+
+				await UpdateVesselAISPlot(mmsi);
+
 				RemoveIsBusy();
-				return;
 			}
-
-			await UpdateVesselAISPlot(mmsi);
-
-			RemoveIsBusy();
+			finally
+			{
+				_reloadLock.Release();
+			}
 		}
 
 		private void ClearAISData()
@@ -269,6 +278,11 @@ namespace EvraTo.Framework.AutoLog.ViewModels.VesselAIS
 			catch (OperationCanceledException)
 			{
 				VMService.DialogService.Alert("Service call cancelled when waiting for AIS data");
+				return;
+			}
+			catch (Exception)
+			{
+				VMService.DialogService.Alert("Service call failed when waiting for AIS data");
 				return;
 			}
 
@@ -309,8 +323,8 @@ namespace EvraTo.Framework.AutoLog.ViewModels.VesselAIS
 					LongitudeAsString = ConvertCoordinateToDegreeMinuteSecond(vesselAIS.Longitude, "Long"),
 					Latitude = vesselAIS.Latitude,
 					Longitude = vesselAIS.Longitude,
-					SpeedOverGround = (double)vesselAIS.AisSpeedOverGround.Value,
-					CourseOverGround = (double)vesselAIS.AisCourseOverGround.Value,
+					SpeedOverGround = (double)vesselAIS.AisSpeedOverGround.GetValueOrDefault(),
+					CourseOverGround = (double)vesselAIS.AisCourseOverGround.GetValueOrDefault(),
 					TrueHeading = vesselAIS.AisTrueHeading.GetValueOrDefault()
 				};
 
