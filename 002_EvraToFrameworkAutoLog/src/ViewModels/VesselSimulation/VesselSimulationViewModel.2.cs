@@ -140,9 +140,8 @@ namespace EvraTo.Framework.AutoLog.ViewModels.VesselSimulation
             PlaybackShadingTo = InemoExtremes[InemoIndex].ReceivedDateTime;
 
             // This shows the time left from the current record to the last one as h:m:s, unpadded.
-            // Only the Hours part is used, so days are dropped: a gap of 1 day and 2 hours shows
-            // as 2:0:0.
-            SliderPlaybackDuration = (InemoExtremes[InemoExtremes.Count - 1].ReceivedDateTime - InemoExtremes[InemoIndex].ReceivedDateTime).Hours.ToString() + ":" + (InemoExtremes[InemoExtremes.Count - 1].ReceivedDateTime - InemoExtremes[InemoIndex].ReceivedDateTime).Minutes.ToString() + ":" + (InemoExtremes[InemoExtremes.Count - 1].ReceivedDateTime - InemoExtremes[InemoIndex].ReceivedDateTime).Seconds.ToString();
+            // The whole hours include days: a gap of 1 day and 2 hours shows as 26:0:0.
+            SliderPlaybackDuration = ((int)(InemoExtremes[InemoExtremes.Count - 1].ReceivedDateTime - InemoExtremes[InemoIndex].ReceivedDateTime).TotalHours).ToString() + ":" + (InemoExtremes[InemoExtremes.Count - 1].ReceivedDateTime - InemoExtremes[InemoIndex].ReceivedDateTime).Minutes.ToString() + ":" + (InemoExtremes[InemoExtremes.Count - 1].ReceivedDateTime - InemoExtremes[InemoIndex].ReceivedDateTime).Seconds.ToString();
         }
         
         #endregion
@@ -270,16 +269,17 @@ namespace EvraTo.Framework.AutoLog.ViewModels.VesselSimulation
             UpdateVesselExtremes(latestVesselInemoExtremes);
 
             // When the current record is the last one, the previous pair is used so that index + 1
-            // stays in range. This still needs at least two records.
-            int inemoIndex = InemoIndex == InemoExtremes.Count - 1 ? InemoIndex - 1 : InemoIndex;
+            // stays in range. With a single record, both ends use that record.
+            int inemoIndex = Math.Max(0, InemoIndex == InemoExtremes.Count - 1 ? InemoIndex - 1 : InemoIndex);
+            int nextInemoIndex = Math.Min(inemoIndex + 1, InemoExtremes.Count - 1);
 
             RollAngleFrom = InemoExtremes[inemoIndex].Roll;
-            RollAngleTo = InemoExtremes[inemoIndex + 1].Roll;
+            RollAngleTo = InemoExtremes[nextInemoIndex].Roll;
 
             // Pitch is negated here, as in UpdateVesselAngle, so the animation range matches the
             // sign of PitchRotationAngle.
             PitchAngleFrom = -InemoExtremes[inemoIndex].Pitch;
-            PitchAngleTo = -InemoExtremes[inemoIndex + 1].Pitch;
+            PitchAngleTo = -InemoExtremes[nextInemoIndex].Pitch;
         }
 
         /// <summary>
