@@ -261,6 +261,10 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
 
         void SendCustomReminderEmail()
         {
+            // Without a selected count type no template can be chosen, so the command does nothing.
+            if (CourrentSelectedCountType == null || !CourrentSelectedCountType.SelectedCountType.HasValue)
+                return;
+
             SupportMailTemplates _supportMailTemplates = GetSupportMailTemplates();
 
             // The rows are copied into new lightweight view models holding only the site, the
