@@ -66,7 +66,7 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
 
                 // The top of the axis is set five above the highest released count, which leaves
                 // room above the tallest bar.
-                MaxYAxisForGraph = VesselRealeasedGraphList.Max(x => x.VesselCount) + 5;
+                MaxYAxisForGraph = VesselRealeasedGraphList.Select(x => x.VesselCount).DefaultIfEmpty().Max() + 5;
                 VesselGraphList = new SpecialisedObservableCollection<ReplicationRoomDetailGraphList>();
                 // Each bar here holds the space left above the released count, and ReportIndex is
                 // reused to carry the real count. With a maximum of 12, MaxYAxisForGraph is 17, so
