@@ -147,6 +147,7 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
                         SelectedFleet.TotalVesselArrowFlag = true;
                     }
                    List<ReplicationRoomFleetVesselList> result = new List<ReplicationRoomFleetVesselList>();
+                   bool liveVesselsOnly = SelectedFleet.LiveVesselArrowFlag;
                    this.AddIsBusy();
                     try
                     {
@@ -162,7 +163,7 @@ namespace EvraTo.Framework.Dashboard.Replication.ViewModel
                     {
                         this.RemoveIsBusy();
                     }
-                    ReplicationDashboardFleetVesselList.AddRange(result.Where(x => x.IsLiveVessel = true));
+                    ReplicationDashboardFleetVesselList.AddRange(result.Where(x => !liveVesselsOnly || x.IsLiveVessel == true));
                 }
                 else
                 {
