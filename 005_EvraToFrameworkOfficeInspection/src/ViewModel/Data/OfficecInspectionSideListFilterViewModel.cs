@@ -291,10 +291,10 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Data
                 if (SelectedVesselFilter is null)
                 {
                     // When nothing is selected, the first list entry is used as the default
-                    // selection. With an empty or missing list, ving is null and the next line
-                    // throws.
+                    // selection. With an empty or missing list, ving is null and no default is set.
                     var ving = Vessels != null && Vessels.Any() ? Vessels.FirstOrDefault() : null;
-                    UpdateSelectedVesselFilter(ving.Entity.UserMenuItemType, ving.Entity.DisplayText, ving.Entity.Identifier);
+                    if (ving != null)
+                        UpdateSelectedVesselFilter(ving.Entity.UserMenuItemType, ving.Entity.DisplayText, ving.Entity.Identifier);
                 }
 
                 IsVesselsOpen = false;
