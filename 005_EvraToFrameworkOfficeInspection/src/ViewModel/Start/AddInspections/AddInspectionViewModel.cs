@@ -912,7 +912,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
                                         UserId = _currentUser.UserId,
                                         UserName = _currentUser.UserDisplayName,
                                         UserForeName = inputStringArray[0],
-                                        UserSurName = inputStringArray[1],
+                                        UserSurName = inputStringArray.Length > 1 ? inputStringArray[1] : string.Empty,
                                         UserPrimaryRoleName = _currentUser.PrimaryRole.RoleDescription
                                     }
                                 };
@@ -952,9 +952,10 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
                         IsDepartMentEnabled = false;
                         IsDepartMentMemberEnabled = false;
                         // Third-party inspections have no department or internal inspector. The
-                        // prefilled current user is cleared. SetCurrentUser is then called, and it
-                        // acts only if a user is still cached.
+                        // prefilled current user is cleared and no longer cached, so SetCurrentUser
+                        // only reports the change.
                         ClearCurrentUser();
+                        _currentUser = null;
                         SetCurrentUser();
                     }
                     break;
@@ -1315,6 +1316,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
                 {
                     _entity.UsrIdInspector = selectedItem.Entity.UserId;
                 }
+                SelectedUser = selectedItem.Entity;
                 InspectorName = selectedItem.Entity.UserName;
                 InspectorForename = selectedItem.Entity.UserForeName;
                 InspectorSurname = selectedItem.Entity.UserSurName;
@@ -1377,7 +1379,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
             // 6-month interval gives 15 September. AddMonths clamps to the last day of a shorter
             // month, so 31 August plus 6 months gives 28 or 29 February. In every other case any
             // next due date already entered is wiped to null.
-            if (InspectionType != null && ToDate != null && ToDate > DateTime.MinValue && InspectionType.DefaultInterval != null && InspectionType.DefaultInterval > 0 && InspectionType.VRP_Abbr.ToUpper() == "YES")
+            if (InspectionType != null && ToDate != null && ToDate > DateTime.MinValue && InspectionType.DefaultInterval != null && InspectionType.DefaultInterval > 0 && InspectionType.VRP_Abbr != null && InspectionType.VRP_Abbr.ToUpper() == "YES")
             {
                 DateTime date = (DateTime)ToDate;
                 NextDueDate = date.AddMonths(InspectionType.DefaultInterval.Value);
@@ -1608,15 +1610,15 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
                 string wherePlace = SelectedPort != null ? SelectedPort.PortName : "";
                 if (SelectedToPort != null) wherePlace += " to " + SelectedToPort.PortName;
                 // Where is "From" for a port visit and "From to To" for a sea passage, for example
-                // "Rotterdam to Hamburg". It becomes null when no from port is chosen, even if
-                // free text was loaded into Where.
-                _entity.Where = SelectedPort != null ? wherePlace : null;
+                // "Rotterdam to Hamburg". When no from port is chosen, the free text loaded into
+                // Where is kept.
+                _entity.Where = SelectedPort != null ? wherePlace : Where;
                 _entity.PlaId = SelectedActivity != null ? SelectedActivity.Id : null;
                 _entity.FromDate = FromDate;
                 _entity.EndDate = ToDate;
                 // The next visit date is stored only for types whose VRP_Abbr is "YES". Otherwise
                 // a date left in the field is discarded.
-                _entity.NextVisit = InspectionType != null && InspectionType.VRP_Abbr.ToUpper() == "YES" ? NextDueDate : null;
+                _entity.NextVisit = InspectionType != null && InspectionType.VRP_Abbr != null && InspectionType.VRP_Abbr.ToUpper() == "YES" ? NextDueDate : null;
                 _entity.CompanyId = SelectedCompany != null ? SelectedCompany.CompanyId : null;
                 _entity.CountryId = SelectedCompany != null ? SelectedCompany.CountryId : null;
                 _entity.UserId = SelectedUser != null ? SelectedUser.UserId : null;
@@ -1745,6 +1747,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
             {
                 return;
             }
+            bool saved = false;
             AddIsBusy();
 
             try
@@ -1755,10 +1758,12 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
                     try
                     {
                         await CallInspectionSave();
+                        saved = true;
                     }
                     catch (Exception ex)
                     {
                         VMService.LoggerService.Error($"An error occurred calling SaveInspection", ex.Message, ex);
+                        VMService.DialogService.AlertOnUI(MessageType.Error, "Inspection Save Failed");
                     }
                 }
                 else
@@ -1772,9 +1777,8 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
                 RemoveIsBusy();
             }
 
-            // The dialog is closed and "saved" is announced even after a logged save error. Only
-            // the local mapping failure is reported as a failed save.
-            CloseDialog();
+            // The dialog is closed and "saved" is announced only after the service save succeeded.
+            if (saved) CloseDialog();
         }
 
         private string ValidateFromDateRange()
@@ -1889,13 +1893,11 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
 
         private void CreateValidation()
         {
-            // OMV validation is registered only if OMV was visible when the view model was built,
-            // which depends on the type passed in the parameters.
-            if (IsOMVVisible)
+            // OMV validation applies only while the OMV section is visible for the chosen type.
             {
                 AddPropertyValidation(() => CargoType, () =>
                 {
-                    if (CargoType == null)
+                    if (IsOMVVisible && CargoType == null)
                     {
                         return "Cargo type cannot be blank.";
                         
@@ -1904,7 +1906,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
                 });
                 AddPropertyValidation(() => InspectionStatus, () =>
                 {
-                    if (InspectionStatus == null)
+                    if (IsOMVVisible && InspectionStatus == null)
                     {
                         return "Inspection status cannot be blank.";
                         
@@ -2010,7 +2012,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
                 char stringSeparator = ' ';
                 var inputStringArray = _currentUser.UserDisplayName.Split(stringSeparator);
                 InspectorForename = inputStringArray[0];
-                InspectorSurname = inputStringArray[1];
+                InspectorSurname = inputStringArray.Length > 1 ? inputStringArray[1] : string.Empty;
                 InspectorTitle = _currentUser.PrimaryRole.RoleDescription;
                 Department = DepartmentList.Where(x => x.Identifier == _currentUser.DepartmentId).FirstOrDefault();
                 await CompanyList.UpdateSelectionFromName(_currentUser.UserCompany);
