@@ -297,7 +297,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.AddInspections
 
                                 // Each new selection resets the vessel type to the first loaded
                                 // entry.
-                                SireType =  SireTypes.First();
+                                SireType =  SireTypes?.FirstOrDefault();
 
                                 // Names from the imported record are trimmed before matching,
                                 // because surrounding spaces would stop the lookup from finding
