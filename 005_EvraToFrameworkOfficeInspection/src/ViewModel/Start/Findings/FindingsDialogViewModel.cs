@@ -549,7 +549,11 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Findings
         public IncidentStatusAnalysis ControlManagementFailure
         {
             get { return _controlManagementFailure; }
-            set { Set(() => ControlManagementFailure, ref _controlManagementFailure, value); }
+            set
+            {
+                Set(() => ControlManagementFailure, ref _controlManagementFailure, value);
+                AddConditionalIsDirty();
+            }
         }
         #endregion
 
@@ -903,7 +907,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Findings
                     SelectedJobFactors = null;
                     ControlManagementFailure = null;
                     SelectedControlManagementFailures = null;
-                    _isSaveAndContinueVisible = true;
+                    IsSaveAndContinueVisible = true;
                 }
                 // The continue flag is reset only after the fields have been cleared. While it is
                 // true, every validation returns no error, so blanked fields show no messages.
@@ -1652,13 +1656,15 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Findings
 
                 try
                 {
-                    // A failure here is logged only. Execution then carries on to the continue
-                    // step below.
+                    // A failure here is logged and reported, and the form is kept so the finding
+                    // can be saved again.
                     await CallInspectionFindingSave();
                 }
                 catch (Exception ex)
                 {
                     VMService.LoggerService.Error($"An error occurred calling SaveInspectionFinding", ex.Message, ex);
+                    VMService.DialogService.AlertOnUI(MessageType.Warning, "Finding Save Failed");
+                    _continue = false;
                 }
 
                 if (_continue)
@@ -1686,6 +1692,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Findings
                     ReasonForRiskChange = null;
                     SelectedQuestion = null;
                     SelectedRisk = null;
+                    SelectedRank = null;
                     SelectedInspectionChapterReference = null;
                     // This runs Initialise again with _continue still true. Lookups are skipped,
                     // the form is cleared for the next finding, and dirty state is reset.
