@@ -38,6 +38,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Findings
         private bool _triggerRefresh = false;
         private string _editedActionId;
         private string _selectedfindingId;
+        private string _pendingDefectFindingId;
 
         #endregion Private Variables
 
@@ -828,8 +829,8 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Findings
         }
 
         /// <summary>
-        /// Marks every action cleared in memory. Only the finding and the currently selected Action
-        /// are then saved, through ClearFindingAndRefresh.
+        /// Marks every action cleared in memory. The other actions are saved first, then the
+        /// finding and the currently selected Action through ClearFindingAndRefresh.
         /// </summary>
         public void ClearAllActions()
         {
@@ -837,7 +838,21 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Findings
             {
                 action.IsClear = 1;
             }
-            ClearFindingAndRefresh();
+            SaveOtherActionsAndRefresh();
+        }
+
+        private async Task SaveOtherActionsAndRefresh()
+        {
+            CancellationToken token = new CancellationToken();
+            foreach (FindingActionLite action in Actions.Where(x => x != _action).ToList())
+            {
+                var result = await VMService.DataService.OfficeInspectionService.SaveOfficeFindingAction(action, token);
+                if (result == null || result.RecordsAffected == 0)
+                {
+                    throw new Exception("Save Action operation failed.");
+                }
+            }
+            await ClearFindingAndRefresh();
         }
 
         public void ClearUnlcearSingleAction()
@@ -1503,18 +1518,20 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Findings
                     !string.IsNullOrWhiteSpace(_inspection.Entity.VesselId) && vesselTreeResponse != null && _finding != null)
                 {
                     VMService.ModuleNavigationService.DefectManager.NavigateAddEditDefectFromInspection(NavigationContext, vesselTreeResponse.CategoryId, vesselTreeResponse.ComponentId, _inspection.Entity.VesselId, _inspection.Entity.VesselName, null, DamageFormLabel, vesselTreeResponse.ParentComponentId, selectedComponentMandatory, _finding.Description, _finding.Rank, _finding.RankId, _finding.RiskAssessmentCategoryId,_finding.DateIssued, _finding.DateDue, _finding.DefId, ID);
+                    _pendingDefectFindingId = _finding.DefId;
                 }
             }
         }
 
         /// <summary>
-        /// Links the new defect id to the selected finding and saves it. A blank id or no selected
-        /// finding is ignored.
+        /// Links the new defect id to the selected finding and saves it. A blank id, no selected
+        /// finding, or a finding this tab did not open the defect form for is ignored.
         /// </summary>
         private async Task DefectAdded(string parameter)
         {
-            if (!string.IsNullOrWhiteSpace(parameter) && _finding != null)
+            if (!string.IsNullOrWhiteSpace(parameter) && _finding != null && _pendingDefectFindingId != null && _finding.DefId == _pendingDefectFindingId)
             {
+                _pendingDefectFindingId = null;
                 _finding.DwoId = parameter;
                 await CallInspectionFindingSave();
             }
