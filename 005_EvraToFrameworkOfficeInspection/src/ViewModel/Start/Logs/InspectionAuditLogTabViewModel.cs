@@ -73,8 +73,8 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Logs
 		#region Getting Logs
 
 		/// <summary>
-		/// async void: the caller does not wait, and non-cancellation exceptions escape to the
-		/// dispatcher and skip RemoveIsBusy.
+		/// async void: the caller does not wait; a failed load leaves the list empty and
+		/// RemoveIsBusy always runs.
 		/// </summary>
 		private async void CallGetAuditLogs(string inspectionId)
 		{
@@ -100,10 +100,11 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Logs
 				}
 			}
 			catch (OperationCanceledException) { }
-
-			// Not in a finally block; only cancellation is caught, so this line runs only on
-			// success or cancellation.
-			RemoveIsBusy();
+			finally
+			{
+				// In a finally block so the busy counter is released on every path.
+				RemoveIsBusy();
+			}
 		}
 
 		#endregion
