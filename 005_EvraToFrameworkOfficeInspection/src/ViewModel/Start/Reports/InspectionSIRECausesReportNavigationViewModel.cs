@@ -156,8 +156,8 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Reports
 							RemoveIsBusy();
 						}
 
-						// Findings are appended, not replaced, so a second refresh with the same
-						// inspection adds the rows again.
+						// Findings replace the rows of any earlier refresh.
+						InspectionFindingList.Clear();
 						if (findingsList != null && findingsList.Any())
 						{
 							InspectionFindingList.AddRange(findingsList.Select(x => new InspectionFindingLiteViewModel(x, NavigationContext)));
