@@ -180,7 +180,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Screenings
                 Status != null &&
                 CompanyList.SelectedItem != null;
         }
-        private void Save()
+        private async void Save()
         {
             try
             {
@@ -199,7 +199,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Screenings
                 // Call API to save details
                 try
                 {
-                    CallScreeningSave();
+                    await CallScreeningSave();
                 }
                 catch (Exception exDetailsSave)
                 {
@@ -224,6 +224,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Screenings
             catch (Exception exInspectionDetailsSave)
             {
                 VMService.LoggerService.Error($"An error occurred saving screening details.", exInspectionDetailsSave.Message, exInspectionDetailsSave, false);
+                _continue = false;
                 VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, "Screening Save Failed");
                 return;
             }
@@ -255,6 +256,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Screenings
 
                 if (result == null || result.RecordsAffected == 0)
                 {
+                    _continue = false;
                     VMService.DialogService.Alert("Save Screening operation failed.");
                 }
                 else
@@ -313,6 +315,8 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.Screenings
                     Title = "Edit Screening";
                     Description = "Edit Screening";
                 }
+                else
+                    IsSaveAndContinueVisible = true;
             }
             base.Initialise();
         }
