@@ -180,8 +180,14 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
         private async Task VesselTreeInitialisedAsync()
         {
             AddIsBusy();
-            await SharedFunctions.GetAdditionalVesselTreeNode(NavigationContext, Vessels);
-            RemoveIsBusy();
+            try
+            {
+                await SharedFunctions.GetAdditionalVesselTreeNode(NavigationContext, Vessels);
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         public void Refresh(OfficeInspectionsStartParameters filter)
