@@ -230,7 +230,7 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start
             // is a vessel, so a fleet filter leaves VesselId unset.
             if (SelectedItem != null)
                 inspection.VesselId = SelectedItem.Entity.VesselId;
-            else if (DashboardSideView != null)
+            else if (DashboardSideView != null && DashboardSideView.SelectedVesselFilter != null)
             {
                 if (DashboardSideView.SelectedVesselFilter.UserMenuItemType ==
                         UserMenuItemType.Vessel)
