@@ -825,10 +825,9 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.SubViewModels
             try
             {
                 var result = await VMService.DataService.OfficeInspectionService.SaveOfficeInspection(Inspection.Entity, token);
-                // A null result throws an ordinary exception, which is not caught here. Only
-                // cancellation yields false.
+                // A null result or cancellation yields false.
                 if (result == null || result.Result == null)
-                    throw new Exception("Save Inspection operation failed.");
+                    return false;
 
                 return true;
             }
@@ -876,6 +875,10 @@ namespace EvraTo.Framework.OfficeInspection.ViewModel.Start.SubViewModels
                     // Each question view model is built with the inspection's vessel and type. The
                     // trailing true is passed through unchanged.
                     QuestionsList = new List<VModels.MarineQuestionAnswerDetailResponseViewModel>( result.Select(x => new VModels.MarineQuestionAnswerDetailResponseViewModel(this.NavigationContext, x, Inspection.Entity.VesselId, Inspection.Entity.InspectionType, true)));
+                }
+                else
+                {
+                    QuestionsList = null;
                 }
             }
         }
