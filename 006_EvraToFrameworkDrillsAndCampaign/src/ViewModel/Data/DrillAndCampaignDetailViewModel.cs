@@ -19,7 +19,11 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
         , System.ComponentModel.INotifyPropertyChanged
     {
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        public new event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
+        {
+            add { base.PropertyChanged += value; }
+            remove { base.PropertyChanged -= value; }
+        }
 
         /// <summary>
         /// Invoked after every IsSelected assignment, even when the value is unchanged. It stays
@@ -190,10 +194,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
 
         private void NotifyPropertyChanged(string propertyName)
         {
-            if (PropertyChanged != null)
-            {
-                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
-            }
+            OnPropertyChanged(propertyName);
         }
 
         /// <summary>
