@@ -162,8 +162,9 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
         private void UpdateIsSelectAllInternally()
         {
             // Writes the field directly so the IsSelectAll setter does not reselect every row.
-            // Deleted rows are included, so they count here.
-            _isSelectAll = Count > 0 ? this.ToList().All((detail) => detail.IsSelected) : false;
+            // Deleted rows are skipped, so they do not count here.
+            var liveRows = this.Where((detail) => !detail.IsDeleted).ToList();
+            _isSelectAll = liveRows.Count > 0 ? liveRows.All((detail) => detail.IsSelected) : false;
             RaisePropertyChanged(() => IsSelectAll);
         }
 
