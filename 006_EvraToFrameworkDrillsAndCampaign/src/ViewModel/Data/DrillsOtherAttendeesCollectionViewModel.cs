@@ -244,7 +244,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
         /// </summary>
         private void UpdateIsSelectAllInternally()
         {
-            _isSelectAll = Count > 0 ? this.ToList().All(detail => detail.IsSelected) : false;
+            _isSelectAll = this.Any(detail => !detail.IsDeleted) ? this.Where(detail => !detail.IsDeleted).All(detail => detail.IsSelected) : false;
             RaisePropertyChanged(() => IsSelectAll);
         }
         #region Cleanup
