@@ -30,7 +30,8 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
         }
 
         /// <summary>
-        /// Keeps only the next due dates that lie between the reschedule date and the current due date.
+        /// Keeps only the next due dates that lie between an earlier reschedule date and the current
+        /// due date; a later reschedule date removes the next due dates from the current due date to it.
         /// </summary>
         /// <param name="drillDetails">DrillCampaignVesselSearchDetail object</param>
         private void RemoveDueDatesBetweenRescheduleAndCurrentDueDate(DrillCampaignVesselSearchDetail drillDetails)
@@ -40,8 +41,11 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Data
             if (drillDetails != null && drillDetails.NextDueDateList != null && drillDetails.NextDueDateList.Any() && drillDetails.ReqRescheduledDate.HasValue)
             {
                 // Both bounds are inclusive. Example: current due 10 Mar, reschedule 2 Mar keeps 2
-                // Mar to 10 Mar. If the reschedule is after the current due date, nothing is kept.
-                drillDetails.NextDueDateList = drillDetails.NextDueDateList.Where(obj => obj.DueDate <= drillDetails.CurrentdueDate && obj.DueDate >= drillDetails.ReqRescheduledDate).ToList();
+                // Mar to 10 Mar; current due 2 Mar, reschedule 10 Mar removes 2 Mar to 10 Mar.
+                if (drillDetails.ReqRescheduledDate > drillDetails.CurrentdueDate)
+                    drillDetails.NextDueDateList = drillDetails.NextDueDateList.Where(obj => !(obj.DueDate >= drillDetails.CurrentdueDate && obj.DueDate <= drillDetails.ReqRescheduledDate)).ToList();
+                else
+                    drillDetails.NextDueDateList = drillDetails.NextDueDateList.Where(obj => obj.DueDate <= drillDetails.CurrentdueDate && obj.DueDate >= drillDetails.ReqRescheduledDate).ToList();
             }
         }
 
