@@ -229,7 +229,10 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel
                     // Returns so that the full tree is never initialised on top of the user's own
                     // fleet node.
                     AddVesselOfficeUserFleetNode();
-                    return;
+                    if (_customVesselsTreeInitialised)
+                    {
+                        return;
+                    }
                 }
                 // The tree is loaded only once, on first opening, and only when no custom fleet
                 // node has already replaced it.
