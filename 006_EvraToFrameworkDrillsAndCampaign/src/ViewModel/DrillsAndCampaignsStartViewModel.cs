@@ -668,12 +668,18 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel
                 this.RemoveIsBusy();
             }
 
-            // The previous collection is cleaned up before it is replaced. It is only replaced
-            // when the response has rows, so an empty or cancelled response does not build a new
-            // list.
+            // A cancelled load leaves the list to the load that replaced it. Otherwise the
+            // previous collection is cleaned up and dropped; a new list is only built when the
+            // response has rows.
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
+
             if (this.DrillsAndCampaignsList != null)
             {
                 this.DrillsAndCampaignsList.Cleanup();
+                this.DrillsAndCampaignsList = null;
             }
             if (response != null && response.Any())
             {
