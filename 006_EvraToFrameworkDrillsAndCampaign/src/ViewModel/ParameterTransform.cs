@@ -26,7 +26,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel
 
                 if (findressParameter != null && findressParameter.ContainsKey("VdcId"))
                 {
-                    await Task.WhenAll(null);
+                    await Task.CompletedTask;
                 }
             }
             else if (parameter is DrillsAndCampaignsParameter)
