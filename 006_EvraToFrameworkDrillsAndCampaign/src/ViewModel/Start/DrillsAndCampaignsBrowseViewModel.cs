@@ -1367,6 +1367,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start
         private async Task InitialiseFiltersAsync(CancellationToken token)
         {
             await FetchFilterDataAsync(token);
+            if (token.IsCancellationRequested) return;
             InitAddMenus(_vesselGroupTypes);
             // This list is not used in this method.
             var allGroupIds = _allGroupTypes.Select(lookup => lookup.Identifier).ToList();
@@ -1375,15 +1376,12 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start
                 InitResponsibilityFilter();
             }
 
-            // The status menu is built before the IsFromDashboard flag below is recomputed, so its
-            // initial checks use the incoming parameter's flag.
+            // The status menu's initial checks use the incoming parameter's flag.
             statusFilter = GetMultiSelectionMenus("Status", _statusTypes, OnStatusFilterChanged, param.StatusIds);
             CreateFilters(DepartmentResponsibilityTree, GroupTree, statusFilter);
-            // IsFromDashboard is overwritten by whether the other-filter menu has already been
-            // built (it is created lazily by its getter). Dashboard Due and Overdue values are
-            // applied only in that case.
-            param.IsFromDashboard = _otherFiltersMenus != null && _otherFiltersMenus.Items != null;
-            if (param.IsFromDashboard)
+            // Dashboard Due and Overdue values are applied only when navigating from the
+            // dashboard. The other-filter menu is created through its getter if needed.
+            if (param.IsFromDashboard && OtherFiltersMenus != null && OtherFiltersMenus.Items != null)
             {
                 // FirstOrDefault is dereferenced directly; this relies on both toggles existing
                 // with exactly these labels.
@@ -1554,7 +1552,8 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start
             // _typeFiltersList is reset first because the group and type loads below append to it.
             await Task.WhenAll(SetAllGroupTypesAsync(token), SetVesselGroupTypesAsync(token),
                 SetMaintainerGroupTypesAsync(token), SetDrillCampaignVesselStatusAsync(token));
-            // This throws if the all-groups load was cancelled and left _allGroupTypes null.
+            // A cancelled load stops here, since it may have left _allGroupTypes null.
+            if (token.IsCancellationRequested) return;
             List<string> allGroupIds = _allGroupTypes.Select(lookup => lookup.Identifier).ToList();
             // Categories are requested for all groups, and types for all categories, so these
             // calls must run in this order.
