@@ -530,6 +530,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start
                 // The selection is cleared before the reload so the deleted item cannot be
                 // reselected.
                 SelectedDrill = null;
+                _localDrillCampaignDetails = new SpecialisedObservableCollection<RecurrenceDrillAndCampaignDetailViewModel>(NavigationContext);
                 RefreshDrillsAndCampaigns();
             }
             else
@@ -630,9 +631,9 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start
 
                     // Only the unfiltered server result is appended here; the statistics filter in
                     // RefreshDrillAndCampaignList rebuilds ScheduleDrillsList from this cache, so
-                    // skipping this step would leave every filter showing an empty list. The cache
-                    // is recreated only in Refresh, so this method alone would add the same items
-                    // again on each call.
+                    // skipping this step would leave every filter showing an empty list. Refresh and
+                    // the delete recreate the cache before they call this method, so this method alone
+                    // would add the same items again on each call.
                     _localDrillCampaignDetails.AddRange(ScheduleDrillsList);
 
                     // A VdcId remembered from an earlier selection is restored once after reload
