@@ -309,7 +309,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.AddEd
                 });
             }
 
-            return IsTabValid;
+            return isValid && IsTabValid;
         }
 
         private async Task InitialiseDataAsync()
@@ -507,6 +507,10 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.AddEd
                 if (_subCategoryByCatetgoryId != null && _subCategoryByCatetgoryId.ContainsKey(_drillDetails.DclIDGroup))
                 {
                     SubCategoryList = _subCategoryByCatetgoryId[_drillDetails.DclIDGroup];
+                }
+                else
+                {
+                    SubCategoryList = null;
                 }
             }
         }
