@@ -204,6 +204,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel
                     // afterwards.
                     await Task.WhenAll(SetCategoryListAsync(DrillDetails.DclIdCategory, token),
                         SetIntervalTypesAsync(token));
+                    if (token.IsCancellationRequested) return;
                     await SetDrillCampaignTypesAsync(CategoryList.Select(lookup => lookup.Identifier).ToList(), token);
                     // Raised by hand so an existing record's group fills SubCategoryList without
                     // waiting for a user change.
@@ -290,8 +291,15 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel
 
         private void InitialiseItems(string sourceId, SubModule subModule, DocumentCategory category, string etxId)
         {
-            // The collection and its two handlers are created once. Later refreshes only reload
-            // it, so the handlers are never attached twice.
+            // The collection is rebuilt on each refresh so it follows the current record and
+            // vessel. The previous one is unhooked first, so the handlers are never attached twice.
+            if (Items != null)
+            {
+                Items.OnPropertyValuesChanged -= RaiseCommandChanges;
+                Items.OnDocumentCollectionChanged -= RaiseCommandChanges;
+                Items.Cleanup();
+                Items = null;
+            }
             if (Items == null)
             {
                 Items = new DocumentDetailCollectionViewModel(NavigationContext, new AttachmentParameters
@@ -448,11 +456,10 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel
 
         private void OnCategoryChanged(object sender, EventArgs e)
         {
-            if (_drillDetails != null && !string.IsNullOrWhiteSpace(_drillDetails.DclIDGroup) &&
-                                          _subCategoryByCatetgoryId != null && _subCategoryByCatetgoryId.ContainsKey(
-                                          _drillDetails.DclIDGroup))
+            if (_drillDetails != null && !string.IsNullOrWhiteSpace(_drillDetails.DclIDGroup))
             {
-                SubCategoryList = _subCategoryByCatetgoryId[_drillDetails.DclIDGroup];
+                SubCategoryList = _subCategoryByCatetgoryId != null && _subCategoryByCatetgoryId.ContainsKey(
+                                          _drillDetails.DclIDGroup) ? _subCategoryByCatetgoryId[_drillDetails.DclIDGroup] : null;
             }
         }
 
