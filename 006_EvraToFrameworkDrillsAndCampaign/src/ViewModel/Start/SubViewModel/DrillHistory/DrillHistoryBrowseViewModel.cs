@@ -686,6 +686,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
         private async Task FetchFilterDataAsync(CancellationToken token)
         {
             await SetAllGroupTypesAsync(token);
+            _allGroupTypes = _allGroupTypes ?? new List<Lookup>();
 
             // Each fetch depends on the previous one: groups give the ids for categories, and
             // categories give the ids for types. They must therefore run in this order.
