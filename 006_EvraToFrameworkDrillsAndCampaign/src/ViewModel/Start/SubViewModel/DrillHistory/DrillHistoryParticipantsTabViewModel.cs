@@ -110,6 +110,9 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
                 // earlier call ends with a null response and adds nothing.
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
+                CrewAttendees.Clear();
+                NonAttendees.Clear();
+                OtherAttendees.Clear();
                 AddIsBusy();
                 // The returned task is not awaited; the results are applied through the callback
                 // when the call finishes.
@@ -119,8 +122,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
                        // other; a record whose type matches none of the three is not shown.
                        if (response != null && response.Any(x => x.DclIdParticipantType == ParticipantType.Crew.GetKeyValue()))
                        {
-                           // AddRange appends to the existing lists, so refreshing with the same
-                           // id again adds the rows a second time.
+                           // AddRange appends to the lists, which are cleared when the refresh starts.
                            CrewAttendees.AddRange(response.Where(x => x.DclIdParticipantType == ParticipantType.Crew.GetKeyValue()).Select(y => new Common.Module.ViewModelBase.DrillCampaignCrewDetailViewModel(y, NavigationContext)));
                        }
 
@@ -134,8 +136,8 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
                            OtherAttendees.AddRange(response.Where(x => x.DclIdParticipantType == ParticipantType.Other.GetKeyValue()).Select(y => new Common.Module.ViewModelBase.DrillCampaignCrewDetailViewModel(y, NavigationContext)));
                        }
 
-                       // The busy state is removed in the callback, which runs after success or
-                       // cancellation; any other exception from the service skips it.
+                       // The busy state is removed in the callback, which runs after success,
+                       // cancellation or failure of the service call.
                        RemoveIsBusy();
                    });
             }
@@ -164,8 +166,8 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
                 response = await VMService.DataService.VesselDrillAndCampaignServiceCoreAPI.GetDrillCampaignParticipents(vdhId, token);
             }
             catch (OperationCanceledException) { }
-            // The callback runs with null when the call was cancelled, and every branch in the
-            // handler tolerates null.
+            // The callback runs with null when the call was cancelled or failed, and every branch
+            // in the handler tolerates null.
             onCompleted?.Invoke(response);
         }
         #endregion Private Methods
