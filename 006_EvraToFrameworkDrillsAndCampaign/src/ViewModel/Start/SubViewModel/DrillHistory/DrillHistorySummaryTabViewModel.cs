@@ -223,12 +223,13 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
         /// <param name="vesselId">vesselId</param>
         private void InitialiseItems(string vdhId, string vesselId)
         {
-            // The attachment collection is built once, with the ids from the first refresh, and
-            // later refreshes reload that same source.
-            if (Items == null)
+            // The attachment collection is rebuilt on each refresh with the current ids, and
+            // the previous collection is cleaned up.
+            if (Items != null)
             {
-                Items = new DocumentDetailCollectionViewModel(this.NavigationContext, new AttachmentParameters() { SourceId = vdhId, IsFinalSave = false, VesselId = vesselId, DocumentSubModule = SubModule.DC_DrillCampaign, Category = DocumentCategory.DrillNTestCampaigns, EtxId = "GLAS00000109" });
+                Items.Cleanup();
             }
+            Items = new DocumentDetailCollectionViewModel(this.NavigationContext, new AttachmentParameters() { SourceId = vdhId, IsFinalSave = false, VesselId = vesselId, DocumentSubModule = SubModule.DC_DrillCampaign, Category = DocumentCategory.DrillNTestCampaigns, EtxId = "GLAS00000109" });
             Items.Refresh();
         }
 
