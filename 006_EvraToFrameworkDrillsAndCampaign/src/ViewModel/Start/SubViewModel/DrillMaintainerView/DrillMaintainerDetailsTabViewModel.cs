@@ -241,16 +241,16 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
             {
                 Items.ToList().ForEach(item => isValid = item.Validate() && isValid);
             }
-            return IsTabValid;
+            return isValid && IsTabValid;
         }
 
         private void OnCategoryChanged(object sender, EventArgs e)
         {
-            // The category must be non-blank and present in the map. Otherwise the current type
-            // list is left untouched.
-            if (_drillDetails != null && !string.IsNullOrWhiteSpace(_drillDetails.DclIdGroup) && _subCategoryByCatetgoryId != null && _subCategoryByCatetgoryId.ContainsKey(_drillDetails.DclIdGroup))
+            // The category must be non-blank. A category missing from the map has no types, so the
+            // previous category's type list is cleared.
+            if (_drillDetails != null && !string.IsNullOrWhiteSpace(_drillDetails.DclIdGroup))
             {
-                SubCategoryList = _subCategoryByCatetgoryId[_drillDetails.DclIdGroup];
+                SubCategoryList = _subCategoryByCatetgoryId != null && _subCategoryByCatetgoryId.ContainsKey(_drillDetails.DclIdGroup) ? _subCategoryByCatetgoryId[_drillDetails.DclIdGroup] : null;
             }
         }
 
