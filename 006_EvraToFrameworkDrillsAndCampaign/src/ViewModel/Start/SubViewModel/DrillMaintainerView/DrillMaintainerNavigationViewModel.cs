@@ -78,7 +78,7 @@ namespace EvraTo.Framework.DrillsAndCampaigns.ViewModel.Start.SubViewModel.Drill
                 await SetMaintainerGroupTypeAsync(token);
                 // Without a DrillCampaignId no record is loaded. DrillDetails then stays as it
                 // was, and on a first visit no tabs are built.
-                if (!string.IsNullOrWhiteSpace(RefreshParameter.DrillCampaignId))
+                if (RefreshParameter != null && !string.IsNullOrWhiteSpace(RefreshParameter.DrillCampaignId))
                 {
                     await SetDrillDetailsAsync(RefreshParameter.DrillCampaignId, token);
                 }
