@@ -325,8 +325,8 @@ namespace EvraTo.Framework.CompanyMaintainer.Model
         }
 
         /// <summary>
-        /// Errors are swallowed, and the busy flag is always released. _user must be set, or the
-        /// user id read below throws and the save silently does nothing.
+        /// Errors show a failure alert, and the busy flag is always released. _user must be set, or the
+        /// user id read below throws and the save fails with an alert.
         /// </summary>
         private async Task SaveNoteAsync()
         {
@@ -373,6 +373,7 @@ namespace EvraTo.Framework.CompanyMaintainer.Model
             }
             catch (Exception)
             {
+                VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Critical, "Failed to save notes.");
             }
             finally
             {
