@@ -472,6 +472,11 @@ namespace EvraTo.Framework.CompanyMaintainer.Model
             catch (OperationCanceledException)
             {
             }
+            finally
+            {
+                CleanupProgess();
+                RemoveIsBusy();
+            }
             if (!string.IsNullOrWhiteSpace(documentPath))
             {
                 if (File.Exists(documentPath))
@@ -484,8 +489,6 @@ namespace EvraTo.Framework.CompanyMaintainer.Model
                     VMService.DialogService.AlertOnUI(MessageType.Error, "Document path is not specified.");
                 }
             }
-            CleanupProgess();
-            RemoveIsBusy();
         }
 
         #endregion ViewFile
