@@ -158,12 +158,12 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
         }
 
         /// <summary>
-        /// This throws NullReferenceException if the command is queried before Refresh has set
+        /// This returns false if the command is queried before Refresh has set
         /// _currentParameter.
         /// </summary>
         private bool CanAddNotes()
         {
-            return !string.IsNullOrEmpty(NoteText) && !_currentParameter.IsReadOnly;
+            return !string.IsNullOrEmpty(NoteText) && _currentParameter != null && !_currentParameter.IsReadOnly;
         }
 
         /// <summary>
@@ -229,11 +229,11 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
         }
 
         /// <summary>
-        /// _isEdit is left unchanged here, so a later save still sends the selected note's
-        /// identifier until the next Refresh.
+        /// _isEdit is cleared here, so a later save is treated as a new note.
         /// </summary>
         private void CancelNote()
         {
+            _isEdit = false;
             NoteText = string.Empty;
             SaveNoteButtonContent = "Add";
         }
