@@ -507,7 +507,8 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
 			// left on screen. It stays null for non-bank request types, and also when the call is
 			// cancelled or returns nothing.
 			this.BankRequestedChanges = null;
-			if (this._currentParameter != null && this._currentParameter.Entity != null)
+			if (this._currentParameter != null && this._currentParameter.Entity != null
+				&& this.CompanyRequestHeader != null && this.CompanyRequestHeader.Entity != null)
 			{
 				// Only these two request type ids show bank detail changes. Every other type shows
 				// the list of services linked to the request instead.
