@@ -304,9 +304,9 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
             // to load, no status ids are sent.
             queryParameters.Filter.CompanyStatusIds =  (_companyStatusList != null && _companyStatusList.Any())? _companyStatusList.Where(x => this._selectedVettingStatus.Contains(x.Identifier)).Select(x => x.Identifier).ToList() : new List<string>() ;
 
-            // The callback passes new filter parameters back through Refresh, so changes made in
-            // the filter rebuild this whole view.
-            SideListFilter = new CompanyMaintainerSideListFilter(NavigationContext, queryParameters, p => Refresh(p), OnLocalFiltering, _categoryList, _companyTypeList, _companyStatusList, _selectedVettingStatus, _isCalledFromSignOffPage, IsCreditControl);
+            // The callback reloads only the items with the new filter parameters, so the mode and
+            // the selections made in the filter are kept.
+            SideListFilter = new CompanyMaintainerSideListFilter(NavigationContext, queryParameters, p => base.Refresh(p), OnLocalFiltering, _categoryList, _companyTypeList, _companyStatusList, _selectedVettingStatus, _isCalledFromSignOffPage, IsCreditControl);
 
             // The busy indicator is released before the item load, which raises its own indicator
             // in GetItems.
@@ -316,8 +316,8 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
         }
 
         /// <summary>
-        /// Re-queries the list with the current filter narrowed to one request id. It refreshes the
-        /// counts from that response and copies the returned fields onto the existing wrapper in
+        /// Re-queries the list with the current filter narrowed to one request id. It adjusts the
+        /// counts by the change of that row and copies the returned fields onto the existing wrapper in
         /// place, so the list keeps its order and selection. Nothing changes if the response lacks
         /// that id, for example when the request has left the filtered statuses.
         /// </summary>
@@ -347,21 +347,25 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
             {
                 if (StatusCountDetail != null)
                 {
+                    var previous = _localItems != null ? _localItems.FirstOrDefault(x => x.Entity != null && x.Entity.VettingRequestId == vettingRequestId) : null;
+                    var oldStatusId = previous != null ? previous.Entity.VettingStatusId : null;
+                    var oldFailed = previous != null && previous.Entity.IsVettingHasFailedTitle;
+                    var newItem = response.First(x => x.VettingRequestId == vettingRequestId);
                     if (!IsCalledFromSignOffPage)
                     {
-                        // These counts come from the narrowed response, so they reflect what the
-                        // server returns for that query.
-                        StatusCountDetail.VettingRequestedCount = response.Count(x => x.VettingStatusId == "GLAS00000008");
-                        StatusCountDetail.VettingInProgressCount = response.Count(x => x.VettingStatusId == "GLAS00000009");
+                        // These counts are adjusted by the change of the one returned row, so the
+                        // list totals are kept.
+                        StatusCountDetail.VettingRequestedCount += (newItem.VettingStatusId == "GLAS00000008" ? 1 : 0) - (oldStatusId == "GLAS00000008" ? 1 : 0);
+                        StatusCountDetail.VettingInProgressCount += (newItem.VettingStatusId == "GLAS00000009" ? 1 : 0) - (oldStatusId == "GLAS00000009" ? 1 : 0);
 
                         StatusCountDetail.TotalVettingCount = StatusCountDetail.VettingRequestedCount + StatusCountDetail.VettingInProgressCount;
                     }
                     else
                     {
-                        StatusCountDetail.VettingSignOffCount = response.Count(x => x.VettingStatusId == "GLAS00000010");
+                        StatusCountDetail.VettingSignOffCount += (newItem.VettingStatusId == "GLAS00000010" ? 1 : 0) - (oldStatusId == "GLAS00000010" ? 1 : 0);
                     }
 
-                    StatusCountDetail.VettingFailedCount = response.Count(x => x.IsVettingHasFailedTitle);
+                    StatusCountDetail.VettingFailedCount += (newItem.IsVettingHasFailedTitle ? 1 : 0) - (oldFailed ? 1 : 0);
                 }
 
                 var changeItem = response.FirstOrDefault(x => x.VettingRequestId == vettingRequestId);
@@ -660,9 +664,8 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
             {
                 if (SideListFilter == null)
                 {
-                    // This filter refreshes through base.Refresh. The filter built in Refresh
-                    // calls this.Refresh, which also reloads the lookups and recomputes the
-                    // default statuses.
+                    // This filter refreshes through base.Refresh, as the filter built in Refresh
+                    // does.
                     SideListFilter = new CompanyMaintainerSideListFilter(NavigationContext, queryParameters, p => base.Refresh(p), OnLocalFiltering, _categoryList, _companyTypeList, _companyStatusList, _selectedVettingStatus, _isCalledFromSignOffPage, IsCreditControl);
 
                 }
