@@ -42,9 +42,9 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         private async Task GetDocumentTypeAsync()
         {
             List<VettingDocumentTypeList> typeList = new List<VettingDocumentTypeList>();
-            // Mutates the list in place rather than reassigning DocumentType, so no property
+            // Reassigns DocumentType rather than mutating the list in place, so a property
             // change is raised for the new items.
-            DocumentType.Clear();
+            DocumentType = new List<VettingDocumentTypeList>();
             AddIsBusy();
             try
             {
@@ -58,7 +58,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
 
             if (typeList != null && typeList.Any())
             {
-                DocumentType.AddRange(typeList);
+                DocumentType = new List<VettingDocumentTypeList>(typeList);
             }
         }
 
