@@ -139,10 +139,13 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
             catch (OperationCanceledException) { }
             finally
             {
-                ArchivedAttachmentList.RemoveIsBusy();
+                if (ArchivedAttachmentList != null)
+                {
+                    ArchivedAttachmentList.RemoveIsBusy();
+                }
             }
 
-            if (documents != null && documents.Any())
+            if (ArchivedAttachmentList != null && documents != null && documents.Any())
             {
                 ArchivedAttachmentList.AddRange(documents);
             }
