@@ -373,9 +373,14 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
 
                 // Filters build from _vettingTitleList, never from the visible Items, so toggling
                 // a checkbox cannot lose rows hidden by an earlier filter. Each rebuilt wrapper is
-                // created with IsMyResponsbility as the wrapper computes it, so the override
-                // applied in Refresh is not carried over here.
-                var filteredList = titleApprover.Select(x => new CompanyMaintainerVettingQuestionsEntityWrapper(x, this._user, this._isCategoryMapped, false, false, RefreshOnNotesSaved, NavigationContext)); filteredList = filteredList.OrderByDescending(x => x.IsMyResponsbility).ThenBy(x => x.Entity.VettingQuestionId).ToList();
+                // created with IsMyResponsbility as the wrapper computes it, and the override
+                // applied in Refresh is applied again here for read-only requests.
+                var filteredList = titleApprover.Select(x => new CompanyMaintainerVettingQuestionsEntityWrapper(x, this._user, this._isCategoryMapped, false, false, RefreshOnNotesSaved, NavigationContext)).ToList();
+                if (IsReadOnlyRequest())
+                {
+                    filteredList.ForEach(x => x.IsMyResponsbility = false);
+                }
+                filteredList = filteredList.OrderByDescending(x => x.IsMyResponsbility).ThenBy(x => x.Entity.VettingQuestionId).ToList();
                 this.AddRange(filteredList);
                 RaisePassFailCommandChanges();
                 HighlightPassFailButton();
@@ -383,23 +388,28 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         }
 
         /// <summary>
-        /// Must run while Items holds the full list; if it ran after a filter, the badge counts
-        /// would shrink to the filtered subset.
+        /// Counts come from the cached full list, so an active filter does not shrink the badge
+        /// counts to the filtered subset.
         /// </summary>
         private void GetCounts()
         {
             if (this.ComplianceTabCount != null)
             {
-                // Counts are taken from Items right after a full load or a partial refresh, and
-                // these compare VettingTitleStatusId, whereas the checkbox filters compare
+                // Counts are taken from the cached full list right after a full load or a partial
+                // refresh, and these compare VettingTitleStatusId, whereas the checkbox filters compare
                 // VettingTitleStatusShortCode. A change to one status scheme must be mirrored in
                 // both places.
-                this.ComplianceTabCount.PendingCount = this.Items.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue<VettingTitleStatus>(VettingTitleStatus.Pending)).Count();
-                this.ComplianceTabCount.InProcessCount = this.Items.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue<VettingTitleStatus>(VettingTitleStatus.InProgress)).Count();
-                this.ComplianceTabCount.FailedCount = this.Items.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue<VettingTitleStatus>(VettingTitleStatus.Failed)).Count();
-                this.ComplianceTabCount.CompletedCount = this.Items.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue<VettingTitleStatus>(VettingTitleStatus.Completed)).Count();
-                this.ComplianceTabCount.MyResponsibilityCount = this.Items.Where(x => x.IsMyResponsbility).Count();
+                this.ComplianceTabCount.PendingCount = this._vettingTitleList.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue<VettingTitleStatus>(VettingTitleStatus.Pending)).Count();
+                this.ComplianceTabCount.InProcessCount = this._vettingTitleList.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue<VettingTitleStatus>(VettingTitleStatus.InProgress)).Count();
+                this.ComplianceTabCount.FailedCount = this._vettingTitleList.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue<VettingTitleStatus>(VettingTitleStatus.Failed)).Count();
+                this.ComplianceTabCount.CompletedCount = this._vettingTitleList.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue<VettingTitleStatus>(VettingTitleStatus.Completed)).Count();
+                this.ComplianceTabCount.MyResponsibilityCount = this._vettingTitleList.Where(x => x.IsMyResponsbility).Count();
             }
+        }
+
+        private bool IsReadOnlyRequest()
+        {
+            return (string.Equals(_vettingRequestStatusId, EnumsHelper.GetKeyValue<CompanyVettingStatusEnum>(CompanyVettingStatusEnum.PendingSignOff)) || string.Equals(_vettingRequestStatusId, EnumsHelper.GetKeyValue<CompanyVettingStatusEnum>(CompanyVettingStatusEnum.Rejected))) || IsCallFromViewPage;
         }
 
         private void RaiseCommandChanges()
@@ -593,17 +603,24 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
                         var index = this.IndexOf(title);
                         this.Remove(title);
                         CompanyMaintainerVettingQuestionsEntityWrapper itemToInsert = new CompanyMaintainerVettingQuestionsEntityWrapper(item, this._user, this._isCategoryMapped, false, false, RefreshOnNotesSaved, NavigationContext);
+                        if (IsReadOnlyRequest())
+                        {
+                            itemToInsert.IsMyResponsbility = false;
+                        }
                         // A new wrapper is built rather than updating the old one, so per-row
                         // state such as the highlight flags is recomputed by
                         // HighlightPassFailButton below.
                         this.Insert(index, itemToInsert);
+                        var cachedIndex = _vettingTitleList != null ? _vettingTitleList.FindIndex(x => string.Equals(x.Entity.VettingTitleId, item.VettingTitleId)) : -1;
+                        if (cachedIndex >= 0)
+                        {
+                            _vettingTitleList[cachedIndex] = itemToInsert;
+                        }
 
                     }
                 }
-                // The cached full list is replaced by the visible Items, so if a filter was active
-                // when this ran, titles hidden by that filter drop out of later filter results
-                // until the next Refresh.
-                _vettingTitleList = this.Items.ToList();
+                // The cached full list is updated row by row above, so titles hidden by an active
+                // filter stay in later filter results.
                 GetCounts();
                 HighlightPassFailButton();
                 // Restores the selection the notes or document dialog was opened from, then clears
