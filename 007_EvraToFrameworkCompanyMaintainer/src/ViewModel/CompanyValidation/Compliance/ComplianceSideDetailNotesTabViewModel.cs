@@ -418,7 +418,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
             }
             catch (Exception exp)
             {
-
+                this.VMService.DialogService.AlertOnUI(MessageType.Error, "Failed to save notes.");
             }
             finally
             {
@@ -508,7 +508,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
                 {
                     await this.GetCurrentUser();
                     var notes = await this.VMService.DataService.ShipsureMaintainerService.GetVettingTitleApproverNotes(parameter.VettingTitleId, null);
-                    if (notes != null)
+                    if (notes != null && this._title == parameter)
                     {
                         int counter = 1;
                         notes.ForEach(x =>
