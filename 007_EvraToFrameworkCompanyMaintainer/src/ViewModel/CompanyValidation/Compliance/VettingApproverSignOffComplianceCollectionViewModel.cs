@@ -229,6 +229,8 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
                 // New wrappers are built from the entities, so per-row state on the previous
                 // wrappers is not carried over.
                 var items = filteredItems.Select(x => new CompanyMaintainerVettingQuestionsEntityWrapper(x, _user, _isCategoryMapped, _isSignOffRoleAssigned, true, RefreshOnNotesSaved, NavigationContext)).ToList();
+                if (!String.Equals(_vettingRequestStatusId, EnumsHelper.GetKeyValue(CompanyVettingStatusEnum.PendingSignOff)) || IsCallFromViewPage)
+                    items.ForEach(x => { x.IsMyResponsbility = false; });
                 if (items != null && items.Any())
                 {
                     // When any row is not the user's responsibility, every row is marked as not
@@ -248,10 +250,9 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         {
             if (ComplianceTabCount != null)
             {
-                // Counts cover only the rows currently shown, so they change with the active
-                // filter.
-                ComplianceTabCount.FailedCount = Items.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue(Data.Enumerations.VettingTitleStatus.Failed)).Count();
-                ComplianceTabCount.CompletedCount = Items.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue(Data.Enumerations.VettingTitleStatus.Completed)).Count();
+                // Counts come from the cached full list, so an active filter does not shrink them.
+                ComplianceTabCount.FailedCount = _vettingTitleList.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue(Data.Enumerations.VettingTitleStatus.Failed)).Count();
+                ComplianceTabCount.CompletedCount = _vettingTitleList.Where(x => x.Entity.VettingTitleStatusId == EnumsHelper.GetKeyValue(Data.Enumerations.VettingTitleStatus.Completed)).Count();
             }
         }
         private void RaiseCommandChanges()
@@ -381,14 +382,16 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
                         var index = this.IndexOf(title);
                         this.Remove(title);
                         var itemToInsert = new CompanyMaintainerVettingQuestionsEntityWrapper(item, _user, _isCategoryMapped, _isSignOffRoleAssigned, true, RefreshOnNotesSaved, NavigationContext);
+                        if (!String.Equals(_vettingRequestStatusId, EnumsHelper.GetKeyValue(CompanyVettingStatusEnum.PendingSignOff)) || IsCallFromViewPage || this.Any(x => !x.IsMyResponsbility))
+                            itemToInsert.IsMyResponsbility = false;
                         this.Insert(index, itemToInsert);
                     }
                 }
                 if (Items != null && Items.Any())
                 {
-                    // The cached list is replaced from the visible items, so after a filtered
-                    // refresh it holds only the rows that were shown.
-                    _vettingTitleList = Items.ToList();
+                    // Cached rows that are visible are swapped for their current wrappers, so rows
+                    // hidden by a filter stay in the cache.
+                    _vettingTitleList = _vettingTitleList.Select(x => this.FirstOrDefault(y => String.Equals(y.Entity.VettingTitleId, x.Entity.VettingTitleId)) ?? x).ToList();
 
                     GetCounts();
                     HighlightFailButton();
