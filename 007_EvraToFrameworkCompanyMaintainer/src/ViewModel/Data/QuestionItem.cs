@@ -562,8 +562,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Data
         }
 
         /// <summary>
-        /// Removes rules by property name; ApproverLevelTwo is not in this list, so its rule stays
-        /// registered after this call.
+        /// Removes rules by property name, including the rule for ApproverLevelTwo.
         /// </summary>
         public void ClearValidationRules()
         {
@@ -572,6 +571,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Data
             RemovePropertyValidation(() => TitleType);
             RemovePropertyValidation(() => EvidenceType);
             RemovePropertyValidation(() => ApproverLevelOne);
+            RemovePropertyValidation(() => ApproverLevelTwo);
             RemovePropertyValidation(() => Validity);
             RemovePropertyValidation(() => RenewalDays);
         }
