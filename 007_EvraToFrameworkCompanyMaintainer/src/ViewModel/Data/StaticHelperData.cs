@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations;
@@ -14,6 +15,15 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Data
 {
     public class StaticHelperData
     {
+        // Dates in this class are written day/month/year.
+        private static class Convert
+        {
+            public static DateTime ToDateTime(string value)
+            {
+                return DateTime.ParseExact(value, "d/M/yyyy", CultureInfo.InvariantCulture);
+            }
+        }
+
         public List<Lookup> GetCompanyType()
         {
             List<Lookup> lookupList = new List<Lookup>();
