@@ -190,7 +190,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.Category
         {
             return NavigationContext != null && NavigationContext.IsDirty;
         }
-        void SaveAndContinue()
+        async void SaveAndContinue()
         {
             if (CategoryEntity.Validate())
             {
@@ -201,14 +201,19 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.Category
                     VMService.DialogService.AlertOnUI(MessageType.Warning, "Map at least one service.");
                     return;
                 }
-                // This stores the mapping on the entity only; no service call is made, so nothing
-                // reaches the server from this command.
+                // The mapping is stored on the entity and then sent to the server through the same
+                // request that SaveAndClose uses.
                 CategoryEntity.Services = MappedServiceList.Select(x => new Lookup
                 {
                     Identifier = x.Identifier,
                     Description = x.Description,
                     IsAccessible = x.IsAccessible
                 }).ToList();
+                if (!await SaveAndCloseAsync())
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Warning, "Unable to save the category details.");
+                    return;
+                }
                 if (_refreshList != null)
                 {
                     _refreshList();
@@ -487,6 +492,10 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.Category
                     // A failed lookup leaves the entity created in Initialise in place, so the
                     // screen then behaves like an add.
                     await GetCategoryDetails(category.CategoryId);
+                    if (isCopy && CategoryEntity != null)
+                    {
+                        CategoryEntity.CategoryId = null;
+                    }
 
                     // The three loads run in parallel only after GetCategoryDetails, because that
                     // call replaces CategoryEntity and GetTemplateListAsync writes its dropdown
