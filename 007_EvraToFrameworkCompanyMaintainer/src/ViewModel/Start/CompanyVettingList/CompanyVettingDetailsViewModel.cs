@@ -74,6 +74,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.CompanyVettingList
 						response = await VMService.DataService.ShipsureMaintainerService.GetCompanyRequestDetailsByIdAndStatus(item.Entity.VettingRequestId);
 				
 				// A cancelled load leaves the previous CompanyItem shown.
+				token.ThrowIfCancellationRequested();
 				CompanyItem = response;
 			}
 			catch (OperationCanceledException)
