@@ -1019,7 +1019,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.CompanyVettingList
         startRowIndex = 1;
       }
 
-      AddDataRows(workbook, worksheet, startRowIndex, 0, grid.Items, columns);
+      AddDataRows(workbook, worksheet, startRowIndex, grid.GroupDescriptors.Count, grid.Items, columns);
 
       return workbook;
     }
