@@ -62,7 +62,10 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.DocumentValidator
 			}
 
 			URL = _baseUrl + "homepage";
-			WebBrowser.Load(URL);
+			if (WebBrowser != null)
+			{
+				WebBrowser.Load(URL);
+			}
 		}
 
 		public override void Cleanup()
