@@ -108,6 +108,11 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Accoun
 
 				CompanyPaymentTerms = companyPayment;
 
+				if (DiscountCollection == null)
+				{
+					return;
+				}
+
 				var discountList = StaticHelperData.GetEarlyPaymentDiscountList();
 				if (discountList != null)
 				{
