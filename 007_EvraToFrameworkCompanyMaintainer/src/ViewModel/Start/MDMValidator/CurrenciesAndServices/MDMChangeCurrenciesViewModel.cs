@@ -156,8 +156,8 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Curren
                         Status = x.Status,
                         Category = _categoryList != null && _categoryList.Any() ? _categoryList.Where(y => string.Equals(y.CategoryId, x.Category)).FirstOrDefault() : new VettingCategoryDetails(),
                         Categories = mappedServices != null && mappedServices.Any() && x.IsVettingRequired ?
-                       (new SpecialisedObservableCollection<VettingCategoryDetails>(_categoryList.Where(y => !y.IsDeleted && mappedServices.Contains(y.CategoryId))).Any() ? new SpecialisedObservableCollection<VettingCategoryDetails>(_categoryList.Where(y => !y.IsDeleted && mappedServices.Contains(y.CategoryId))) : new SpecialisedObservableCollection<VettingCategoryDetails>(_categoryList.Where(y => !y.IsDeleted))) :
-                       new SpecialisedObservableCollection<VettingCategoryDetails>(_categoryList.Where(y => !y.IsDeleted)),
+                       (new SpecialisedObservableCollection<VettingCategoryDetails>((_categoryList ?? new List<VettingCategoryDetails>()).Where(y => !y.IsDeleted && mappedServices.Contains(y.CategoryId))).Any() ? new SpecialisedObservableCollection<VettingCategoryDetails>((_categoryList ?? new List<VettingCategoryDetails>()).Where(y => !y.IsDeleted && mappedServices.Contains(y.CategoryId))) : new SpecialisedObservableCollection<VettingCategoryDetails>((_categoryList ?? new List<VettingCategoryDetails>()).Where(y => !y.IsDeleted))) :
+                       new SpecialisedObservableCollection<VettingCategoryDetails>((_categoryList ?? new List<VettingCategoryDetails>()).Where(y => !y.IsDeleted)),
                     });
                 });
             }
