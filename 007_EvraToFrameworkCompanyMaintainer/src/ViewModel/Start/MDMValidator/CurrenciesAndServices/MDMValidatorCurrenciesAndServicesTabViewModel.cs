@@ -13,7 +13,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Curren
 {
     /// <summary>
     /// Tab showing the services, currencies, contracts and commodities of one vetting request;
-    /// Initialise must run before Refresh, since the loaders clear the lists without a null check.
+    /// Initialise must run before Refresh, since the loaders fill only the lists that exist.
     /// </summary>
     public class
         MDMValidatorCurrenciesAndServicesTabViewModel : TabItemViewModel<MDMValidatorCompanyEntityWrapper>
@@ -81,12 +81,12 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Curren
         {
             try
             {
-                // Throws if Cleanup has already set the list to null, so a Refresh still running
-                // after Cleanup ends here.
-                ServiceList.Clear();
+                // Skipped if Cleanup has already set the list to null, so a Refresh still running
+                // after Cleanup adds nothing.
+                if (vettingRequestId == _vettingRequestId) ServiceList?.Clear();
                 var serviceList =
                     await VMService.DataService.ShipsureMaintainerService.GetServicesForMDM(vettingRequestId);
-                if (serviceList != null && serviceList.Any())
+                if (serviceList != null && serviceList.Any() && ServiceList != null && vettingRequestId == _vettingRequestId)
                 {
                     ServiceList.AddRange(serviceList);
                 }
@@ -103,10 +103,10 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Curren
         {
             try
             {
-                CurrencyList.Clear();
+                if (vettingRequestId == _vettingRequestId) CurrencyList?.Clear();
                 var currencies =
                     await VMService.DataService.ShipsureMaintainerService.GetCurrenciesForMDM(vettingRequestId);
-                if (currencies != null && currencies.Any())
+                if (currencies != null && currencies.Any() && CurrencyList != null && vettingRequestId == _vettingRequestId)
                 {
                     CurrencyList.AddRange(currencies);
                 }
@@ -123,10 +123,10 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Curren
         {
             try
             {
-                ContractList.Clear();
+                if (vettingRequestId == _vettingRequestId) ContractList?.Clear();
                 var contract =
                     await VMService.DataService.ShipsureMaintainerService.GetContractsForMDM(vettingRequestId);
-                if (contract != null && contract.Any())
+                if (contract != null && contract.Any() && ContractList != null && vettingRequestId == _vettingRequestId)
                 {
                     ContractList.AddRange(contract);
                 }
@@ -143,10 +143,10 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Curren
         {
             try
             {
-                CommodityList.Clear();
+                if (vettingRequestId == _vettingRequestId) CommodityList?.Clear();
                 var commodities =
                     await VMService.DataService.ShipsureMaintainerService.GetCommoditiesForMDM(vettingRequestId);
-                if (commodities != null && commodities.Any())
+                if (commodities != null && commodities.Any() && CommodityList != null && vettingRequestId == _vettingRequestId)
                 {
                     CommodityList.AddRange(commodities);
                 }
