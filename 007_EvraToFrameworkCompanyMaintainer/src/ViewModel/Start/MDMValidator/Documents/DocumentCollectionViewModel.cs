@@ -244,6 +244,12 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Docume
                     documentPath = await VMService.DataService.DocumentService.DownloadCloudDocument(SelectedItem.EttId, string.Empty, docCat, Progress, cancelToken);
                 }
                 catch (OperationCanceledException) { }
+                catch (Exception)
+                {
+                    CleanupProgess();
+                    RemoveIsBusy();
+                    throw;
+                }
 
                 // An empty or whitespace path shows no alert; the alert below appears only for a
                 // non-empty path with no file on disk.
@@ -260,8 +266,8 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Docume
                     }
                 }
 
-                // Other exceptions from the download skip these two calls, leaving the busy count
-                // raised.
+                // Other exceptions from the download run these two calls in their catch before
+                // being rethrown.
                 CleanupProgess();
                 RemoveIsBusy();
             }
