@@ -80,8 +80,12 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Docume
 
         public override void Cleanup()
         {
-            // Only the reference is cleared; the field is set directly, so no property change is
-            // raised for WebBrowser.
+            // The browser is disposed and the reference cleared; the field is set directly, so no
+            // property change is raised for WebBrowser.
+            if (_webBrowser != null)
+            {
+                _webBrowser.Dispose();
+            }
             _webBrowser = null;
             base.Cleanup();
         }
