@@ -128,8 +128,8 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Log
             finally
             {
                 RemoveIsBusy();
-                // An empty or failed fetch clears the existing list in place rather than replacing
-                // it, so the export button turns off through RaiseCommandChange.
+                // An empty or failed fetch replaces the list with an empty one, so the grid is
+                // cleared and the export button turns off through RaiseCommandChange.
                 if (result != null && result.Any())
                 {
                     AuditLogList = new List<CompanyLogDetails>(result);
@@ -138,7 +138,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Log
                 {
                     if (AuditLogList != null && AuditLogList.Any())
                     {
-                        AuditLogList.Clear();
+                        AuditLogList = new List<CompanyLogDetails>();
                     }
                 }
                 RaiseCommandChange();
@@ -253,10 +253,9 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Log
                 // compared without regard to case.
                 if (string.Equals(Thread.CurrentThread.CurrentCulture.Name, gridCulture.Name, StringComparison.OrdinalIgnoreCase) == false)
                 {
+                    // The culture kept for restoring is the one the grid culture replaces.
+                    _cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = gridCulture;
-                    // The culture kept for restoring is the grid culture that was just applied,
-                    // not the one it replaced.
-                    _cultureToRestore = gridCulture;
                 }
             }
         }
@@ -275,7 +274,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Log
             int startRowIndex = 0;
             if (grid.ShowColumnHeaders)
             {
-                this.AddHeaderRow(workbook, worksheet, grid.GroupDescriptors.Count, columns);
+                this.AddHeaderRow(workbook, worksheet, 0, columns);
                 startRowIndex = 1;
             }
 
