@@ -124,7 +124,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator
                             break;
                     }
                 }
-                else
+                else if (Filter.Filter != null)
                 {
                     // Nothing checked ends up as an empty list, the same value Company Type uses
                     // for all.
