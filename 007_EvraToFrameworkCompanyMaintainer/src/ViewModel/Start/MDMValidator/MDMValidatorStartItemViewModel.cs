@@ -253,7 +253,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator
             // Clearing this first means a request that is not a bank one never shows the bank
             // changes left over from the previous request.
             BankRequestedChanges = null;
-            if (_currentParameter != null && _currentParameter.Entity != null)
+            if (_currentParameter != null && _currentParameter.Entity != null && CompanyHeaderDetails != null && CompanyHeaderDetails.Entity != null)
             {
                 // These two request type ids are the only ones that load bank validation details.
                 // Every other type loads service (company type) names instead.
