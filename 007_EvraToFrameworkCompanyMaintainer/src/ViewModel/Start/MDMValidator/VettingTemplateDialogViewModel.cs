@@ -308,7 +308,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator
             {
                 RemoveIsBusy();
             }
-            if (documentTemlateDetails != null)
+            if (documentTemlateDetails != null && request != null)
             {
                 List<CompanyKeyValue> tags = new List<CompanyKeyValue>();
                 // The tags are added only when both the id and the name are present. Otherwise the
@@ -374,6 +374,10 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator
                     {
                         document.tags.FirstOrDefault(x => x.key == "cmpId").value = _vettingApproverHeaderDetails.CmpId;
                     }
+                    else if (document.tags == null)
+                    {
+                        document.tags = companyList;
+                    }
                     else
                     {
                         document.tags.AddRange(companyList);
@@ -409,6 +413,10 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator
                         if (approvalDocument.tags != null && approvalDocument.tags.Any(x => x.key == "shipsureCompanyId"))
                         {
                             approvalDocument.tags.FirstOrDefault(x => x.key == "shipsureCompanyId").value = _vettingApproverHeaderDetails.CmpId;
+                        }
+                        else if (approvalDocument.tags == null)
+                        {
+                            approvalDocument.tags = approvalCompanyList;
                         }
                         else
                         {
