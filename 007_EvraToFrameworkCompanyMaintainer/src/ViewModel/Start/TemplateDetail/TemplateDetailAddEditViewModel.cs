@@ -501,9 +501,14 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.Start.TemplateDetail
             // does not mark the page dirty.
             _initialTitleLoad = true;
             // Built after the template header and categories are loaded, so it receives the
-            // template id and the titles already mapped to it. Refresh always dereferences
-            // _templateHeaderDetail here, so it must have been created above; a null parameter, or
-            // a template id that returns no rows, leaves it unset.
+            // template id and the titles already mapped to it. A null parameter, or a template id
+            // that returns no rows, leaves _templateHeaderDetail unset, so nothing is built.
+            if (_templateHeaderDetail is null)
+            {
+                base.Refresh(parameter);
+                return;
+            }
+
             VettingQuestionsList = new TemplateDetailAddEditCollectionModel(NavigationContext, _templateHeaderDetail.TemplateId, _selectedVettingTitles, _isPageReadOnly, OnQuestionListPropertyChanged);
 
             VettingQuestionsList.Refresh();
