@@ -9,6 +9,7 @@ namespace EvraTo.Framework.RiskManager.View.Start.DataTemplates
     {
         public StartDataTemplates()
         {
+            InitializeComponent();
         }
     }
 }
