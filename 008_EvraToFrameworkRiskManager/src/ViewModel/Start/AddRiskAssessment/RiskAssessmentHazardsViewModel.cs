@@ -624,7 +624,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.AddRiskAssessment
 											BklId = y.BklId,
 											BklNumber = y.BklNumber,
 											BklTitle = y.BklTitle,
-											BklType = y.BklTitle
+											BklType = y.BklType
 										}, this.NavigationContext)).ToList())));
 									}
 									if (this._hazard.Entity.VesselHazardBookmarkDetails.Any(x => x.BklType.Equals(EnumsHelper.GetKeyValue(BookmarkType.SafetyCards))))
@@ -640,7 +640,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.AddRiskAssessment
 											BklId = y.BklId,
 											BklNumber = y.BklNumber,
 											BklTitle = y.BklTitle,
-											BklType = y.BklTitle
+											BklType = y.BklType
 										}, this.NavigationContext)).ToList())));
 									}
 								}
@@ -709,7 +709,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.AddRiskAssessment
 											BklId = y.BklId,
 											BklNumber = y.BklNumber,
 											BklTitle = y.BklTitle,
-											BklType = y.BklTitle
+											BklType = y.BklType
 										}, this.NavigationContext)).ToList())));
 									}
 									if (this._hazard.Entity.VesselHazardBookmarkDetails.Any(x => x.BklType.Equals(EnumsHelper.GetKeyValue(BookmarkType.SafetyCards))))
@@ -725,7 +725,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.AddRiskAssessment
 											BklId = y.BklId,
 											BklNumber = y.BklNumber,
 											BklTitle = y.BklTitle,
-											BklType = y.BklTitle
+											BklType = y.BklType
 										}, this.NavigationContext)).ToList())));
 									}
 								}
@@ -776,7 +776,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.AddRiskAssessment
 										BklId = y.BklId,
 										BklNumber = y.BklNumber,
 										BklTitle = y.BklTitle,
-										BklType = y.BklTitle
+										BklType = y.BklType
 									}, this.NavigationContext)).ToList())));
 								}
 								if (this._hazard.Entity.VesselHazardBookmarkDetails.Any(x => x.BklType.Equals(EnumsHelper.GetKeyValue(BookmarkType.SafetyCards))))
@@ -792,7 +792,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.AddRiskAssessment
 										BklId = y.BklId,
 										BklNumber = y.BklNumber,
 										BklTitle = y.BklTitle,
-										BklType = y.BklTitle
+										BklType = y.BklType
 									}, this.NavigationContext)).ToList())));
 								}
 							}
@@ -908,8 +908,10 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.AddRiskAssessment
 
 					this.HazardList.Refresh();
 
-					// The handlers are subscribed again on every activity change without first
-					// being removed, so each change adds another subscription to the same list.
+					// The handlers are removed before being subscribed again, so each activity
+					// change keeps a single subscription on the list.
+					this.HazardList.SelectedItemChanged -= SelectedItemChanged;
+					this.HazardList.CollectionChanged -= HazardList_CollectionChanged;
 					this.HazardList.SelectedItemChanged += SelectedItemChanged;
 					this.HazardList.CollectionChanged += HazardList_CollectionChanged;
 				}
