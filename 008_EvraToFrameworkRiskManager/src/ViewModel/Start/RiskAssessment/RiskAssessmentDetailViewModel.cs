@@ -805,9 +805,10 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
 
                         if (SideView != null)
                         {
-                            // With nothing chosen in the vessel list, the request falls back to
-                            // the Responsibilities item, which has no identifier.
-                            if (SideView.Vessels != null && SideView.Vessels.SelectedItem == null)
+                            // With nothing chosen in the vessel list or the lookup, the request
+                            // falls back to the Responsibilities item, which has no identifier.
+                            if (SideView.Vessels != null && SideView.Vessels.SelectedItem == null &&
+                               (SideView.VesselLookup == null || SideView.VesselLookup.SelectedItem == null || SideView.VesselLookup.SelectedItem.Entity == null))
                             {
                                 SelectedVessel = new UserMenuItem()
                                 {
@@ -868,8 +869,8 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
                                 SideView.IsVesselsOpen = false;
 
                                 // The lookup vessel replaces SelectedVessel only when it differs
-                                // from the current vessel id; the summary is reloaded either way.
-                                if (SideView.VesselLookup.SelectedItem.Entity.VesselId != this._vesselId)
+                                // from the selected vessel's id; the summary is reloaded either way.
+                                if (SideView.VesselLookup.SelectedItem.Entity.VesselId != this.SelectedVessel?.Identifier)
                                 {
 
                                     if (!string.IsNullOrWhiteSpace(SideView.VesselLookup.SelectedItem.Entity.VesselId))
@@ -1133,8 +1134,8 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
                 this.RemoveIsBusy();
             }
 
-            // An empty or cancelled response leaves TotalOverdue and TotalVoid at their previous
-            // values but empties the grid, so VesselCount becomes zero.
+            // An empty or cancelled response resets TotalOverdue and TotalVoid and empties the
+            // grid, so VesselCount becomes zero.
             if (response != null && response.Any())
             {
                 this.VesselRiskAssessments = new SpecialisedObservableCollection<RiskAssessmentResponseViewModel>(NavigationContext, response.Select(x => new RiskAssessmentResponseViewModel(x, NavigationContext)
@@ -1155,6 +1156,8 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
             else
             {
                 this.VesselRiskAssessments = new SpecialisedObservableCollection<RiskAssessmentResponseViewModel>(NavigationContext);
+                this.TotalOverdue = 0;
+                this.TotalVoid = 0;
             }
 
             this.VesselCount = this.VesselRiskAssessments.Count();
@@ -1232,9 +1235,10 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
             }
 
             // When no position comes back, which includes a cancelled request, a placeholder is
-            // built from SelectedVesselRiskAssessment, and this assumes a row is selected by the
-            // time the call returns.
-            this.VesselNextPosition = vesselNextPosition != null ? new VesselPostionViewModel(vesselNextPosition, NavigationContext) : new VesselPostionViewModel(NavigationContext, SelectedVesselRiskAssessment.VesselId, SelectedVesselRiskAssessment.VesselName);
+            // built from SelectedVesselRiskAssessment if a row is selected when the call returns;
+            // otherwise no position is shown.
+            this.VesselNextPosition = vesselNextPosition != null ? new VesselPostionViewModel(vesselNextPosition, NavigationContext)
+                : SelectedVesselRiskAssessment != null ? new VesselPostionViewModel(NavigationContext, SelectedVesselRiskAssessment.VesselId, SelectedVesselRiskAssessment.VesselName) : null;
         }
 
         /// <summary>
