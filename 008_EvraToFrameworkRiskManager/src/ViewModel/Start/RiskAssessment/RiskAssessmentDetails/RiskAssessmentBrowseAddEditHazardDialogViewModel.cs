@@ -432,11 +432,12 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssess
                 else
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Warning, "Hazard details save failed.");
+                    return;
                 }
             }
 
             // Dirty flags are cleared and the dialog closes on every path through this method,
-            // including a failed or cancelled service call. Without this, CanSave would still
+            // except a failed or cancelled service call. Without this, CanSave would still
             // report changes.
             ClearAllIsDirty();
             CloseAfterSave();
