@@ -526,9 +526,9 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssess
         /// <param name="token">Cancellation Token</param>
         private async Task GetSystemAreas(CancellationToken token)
         {
-            // System areas are fetched only while the list is null, so they load once per tab
-            // instance and later refreshes reuse them until Cleanup sets the list back to null.
-            if (SystemAreaList == null)
+            // System areas are fetched only while the list is null or empty, so once loaded
+            // later refreshes reuse them until Cleanup sets the list back to null.
+            if (SystemAreaList == null || !SystemAreaList.Any())
             {
                 // If system list is null, show all system areas.
                 SystemAreaList = new SpecialisedObservableCollection<Lookup>();
@@ -548,7 +548,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssess
                 if (systemAreaList != null && systemAreaList.Any())
                 {
                     // Areas are added only when details were loaded. Otherwise the list stays
-                    // empty but non-null, and it is not fetched again on later refreshes.
+                    // empty, and it is fetched again on a later refresh.
                     if (SelectedRiskAssessmentDetails != null)
                     {
                         if (SystemAreaList != null)
