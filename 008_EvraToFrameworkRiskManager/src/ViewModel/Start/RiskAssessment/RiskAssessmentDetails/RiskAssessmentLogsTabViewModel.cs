@@ -171,10 +171,10 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment.RiskAssess
                 RemoveIsBusy();
             }
 
-            // An empty or null result leaves the current list in place rather than clearing it.
+            // A null result leaves the current list in place; an empty result clears it.
             // The list is replaced as a whole, so bindings see one property change instead of one
             // per row.
-            if (returnData != null && returnData.Any())
+            if (returnData != null)
             {
                 AuditLogsList = new SpecialisedObservableCollection<RiskManagerAuditLogDetailViewModel>(NavigationContext, returnData.Select(x => new RiskManagerAuditLogDetailViewModel(x, NavigationContext)));
             }
