@@ -431,7 +431,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
                 status = (item as RiskAssessmentFilter).Status;
 
             // IsOverdue filter current selection
-            var AllRA = _filter.Items.Where(x => x.IsChecked).FirstOrDefault();
+            var AllRA = _filter != null ? _filter.Items.Where(x => x.IsChecked).FirstOrDefault() : null;
             Boolean IsOverdue = false;
 
             if (AllRA is MenuItemToggleButton)
@@ -443,10 +443,10 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
             }
 
             // System area filter current selection
-            var list = _systemAreasList.Items.Where(x => x.IsChecked && x is MenuItemCheckbox<Lookup>).Select(x => ((MenuItemCheckbox<Lookup>)x).Entity.Identifier).ToList();
+            var list = _systemAreasList != null ? _systemAreasList.Items.Where(x => x.IsChecked && x is MenuItemCheckbox<Lookup>).Select(x => ((MenuItemCheckbox<Lookup>)x).Entity.Identifier).ToList() : null;
             // Identifiers are joined without spaces, e.g. areas "3" and "7" give "3,7". With no
             // area checked the report gets an empty string.
-            string data = string.Join(",", list);
+            string data = list != null ? string.Join(",", list) : string.Empty;
 
             AddIsBusy();
             ReleaseCurrentCancelationToken();
@@ -472,7 +472,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
                             reportParameter.ValueToSet = new List<object> { IsActivateRAVisible };
 
                         if (reportParameter.ParameterName.Contains("@RA_Filters"))
-                            reportParameter.ValueToSet = new List<object> { status == RiskAssessment.All ? null : EnumsHelper.GetKeyValue(status.Value) };
+                            reportParameter.ValueToSet = new List<object> { status == null || status == RiskAssessment.All ? null : EnumsHelper.GetKeyValue(status.Value) };
 
                         if (reportParameter.ParameterName.Contains("@IsOverdue"))
                             reportParameter.ValueToSet = new List<object> { IsOverdue };
@@ -839,8 +839,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
 
             await GetSystemAreaDetails();
 
-            // With no system areas, no multi-selection is built, and the null _systemAreasList is
-            // still added to the group.
+            // With no system areas, no multi-selection is built and none is added to the group.
             if (_systemAreas != null && _systemAreas.Any())
             {
                 _systemAreasList = new MenuItemMultiSelection("System Areas",
@@ -889,7 +888,8 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
 
             _filter.Items.Add(allRAFilter);
             _filter.Items.Add(showOverdue);
-            _filter.Items.Add(_systemAreasList);
+            if (_systemAreasList != null)
+                _filter.Items.Add(_systemAreasList);
             
             // "All RAs" is the default selection. It is set before SetupFilter, which may change
             // it.
