@@ -583,9 +583,9 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
         {
             if (_summary != null)
             {
-                // SideFilter must not be null here. The summary is only fetched once a vessel is
-                // set.
-                if (SideFilter.IsActive)
+                // Without a side filter the active tiles are shown, matching the active default
+                // used for the counts.
+                if (SideFilter == null || SideFilter.IsActive)
                 {
                     SetActiveFilterDetails(NavigationContext);
 
@@ -660,6 +660,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.RiskAssessment
                     }
                     SideFilter = new RiskAssessmentSideViewModel(NavigationContext, _vesselId, _startParameter, _vesselName);
                     SideFilter.ApplyFilterAction += () => { InitialiseFilters(); };
+                    _systemAreaIdList = null;
                 }
 
                 if (SideFilter != null)
