@@ -314,7 +314,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start
                                     IsVesselSelected = false;
                                 }
                             }
-                            Task.WhenAll(GetVesselRiskAssessments(cancelToken), GetVesselHeaderDetail(SelectedVessel.Identifier, cancelToken));
+                            Task.WhenAll(GetVesselRiskAssessments(cancelToken), SelectedVessel != null ? GetVesselHeaderDetail(SelectedVessel.Identifier, cancelToken) : Task.FromResult(0));
                         }
                         else if (SideView != null && !string.IsNullOrWhiteSpace(SideView.VesselId))
                         {
