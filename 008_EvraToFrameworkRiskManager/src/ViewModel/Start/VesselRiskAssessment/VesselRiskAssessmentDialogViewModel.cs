@@ -502,7 +502,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
                 SelectedHazard.Cleanup();
                 // The selected hazard is a member of HazardList, so Cleanup may run on it after
                 // CleanupItems has already done so.
-                SelectedHazard = null;
+                _selectedHazard = null;
             }
 
             if(MaxRisk != null)
