@@ -637,8 +637,8 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
       _filter = new MenuItemGroup("Filter");
          // System areas and the RA existence check run together on the same token.
          await Task.WhenAll(GetSystemAreaDetails(token), SetIsVesselRa(_vesselId, token));
-      // If the vessel has no system areas, _systemAreasList keeps the previous vessel's list, or
-      // null, and that is what gets added below.
+      // If the vessel has no system areas, no area list is built and none is added below.
+      _systemAreasList = null;
       if (_systemAreas != null && _systemAreas.Any())
       {
         _systemAreasList = new MenuItemMultiSelection("System Areas", item => { RaiseFilterChange(); }, CreateSystemArea())
@@ -684,7 +684,7 @@ namespace EvraTo.Framework.RiskManager.ViewModel.Start.VesselRiskAssessment
         }
       }
 
-      if (_filter != null && _filter.Items != null)
+      if (_filter != null && _filter.Items != null && _systemAreasList != null)
       {
         _filter.Items.Add(_systemAreasList);
         if (_filter.Items.FirstOrDefault() != null)
