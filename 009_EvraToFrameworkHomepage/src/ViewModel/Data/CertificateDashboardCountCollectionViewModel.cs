@@ -265,8 +265,9 @@ namespace EvraTo.Framework.Homepage.ViewModel.Data
                 StatusDeleted = GetLandingPageDetails(DeletedCertificateCount, CertificateDashboardType.DeletedCertificateCount);
                 AttachmentMissingCertificate = GetLandingPageDetails(AttachmentMissingCertificateCount, CertificateDashboardType.AttachmentMissingCertificatesCount);
 
-                // AddRange adds to the items already there, so refreshing again without clearing
-                // the collection first will show each row twice.
+                // AddRange adds to the items already there, so the collection is cleared first
+                // to avoid showing each row twice.
+                Clear();
                 if (this._certificate.CertificateDashboardCount != null && this._certificate.CertificateDashboardCount.Any())
                     AddRange(this._certificate.CertificateDashboardCount.Select(x => GetCertificateCountTypeViewModel(x.CountType, x.OverdueCount, x.DueInSevenDaysCount, x.DueInThirtyDaysCount, x.DueInSixtyDaysCount, x.DueInNinetyDaysCount)));
             }
