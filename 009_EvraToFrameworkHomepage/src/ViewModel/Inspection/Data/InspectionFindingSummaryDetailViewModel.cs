@@ -218,14 +218,13 @@ namespace EvraTo.Framework.Homepage.ViewModel.Inspection.Data
 
             if (entity != null && entity.InternalInspections != null)
             {
-                // Total counts urgency entries, not the sum of their values: for example, 3
-                // internal entries and 2 external entries give 5, whatever each Value holds.
-                _total += entity.InternalInspections.Count;
+                // Total is the sum of the Value of every internal and external urgency entry.
+                _total += entity.InternalInspections.Sum(x => x.Value);
             }
 
             if (entity != null && entity.ExternalInspections != null)
             {
-                _total += entity.ExternalInspections.Count;
+                _total += entity.ExternalInspections.Sum(x => x.Value);
             }
 
             // A null entity or a null list gives an empty collection here, unlike the earlier
