@@ -59,8 +59,11 @@ namespace EvraTo.Framework.Homepage.ViewModel.Inspection.Manager
                     await VMService.DataService.VesselServiceCoreAPI.GetInspectionFindingsOverview(token);
 
                 // A whole new summary object is assigned rather than updating the old one, so
-                // bindings see a single property change.
-                InspectionsSummary = new InspectionFindingSummaryDetailViewModel(items);
+                // bindings see a single property change. A failed load (null) leaves the old one.
+                if (items != null)
+                {
+                    InspectionsSummary = new InspectionFindingSummaryDetailViewModel(items);
+                }
             }
             catch (OperationCanceledException)
             {
