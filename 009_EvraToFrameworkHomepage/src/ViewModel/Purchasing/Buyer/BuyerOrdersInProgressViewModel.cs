@@ -171,9 +171,9 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer
             {
             }
 
-            // A null, empty or cancelled result leaves VesselOrders as it was, and the second
+            // A null or cancelled result leaves VesselOrders as it was, and the second
             // event is not published.
-            if (vesselOrderSummary != null && vesselOrderSummary.Any())
+            if (vesselOrderSummary != null)
             {
                 // The new collection is assigned first and then filled, so bound views receive
                 // per-item Add notifications.
