@@ -97,7 +97,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer
         }
         /// <summary>
         /// The buyer id is set before InitializeOrderType runs so that it skips its default
-        /// selection; the caller's order type is applied directly.
+        /// selection; the caller's order type is applied once it completes.
         /// </summary>
         public BuyerOutstandingOrdersViewModel(string buyerId, string buyerName,LookupViewModel selectedOrderType) : base("6736F132-C71F-47AD-8E66-064105EC9DA4", "Outstanding")
         {
@@ -106,7 +106,12 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer
             _summary = new SummaryMenuItem(PurchaseOrderStatusTypes.Outstanding);
             // Not awaited: OrderTypeList exists empty at this point and is replaced when the user
             // lookup completes.
-            var initializeTask = InitializeOrderType();
+            var initializeTask = ApplyOrderTypeAfter(InitializeOrderType(), selectedOrderType);
+        }
+
+        private async Task ApplyOrderTypeAfter(Task initializeTask, LookupViewModel selectedOrderType)
+        {
+            await initializeTask;
             SelectedOrderType = selectedOrderType;
         }
 
