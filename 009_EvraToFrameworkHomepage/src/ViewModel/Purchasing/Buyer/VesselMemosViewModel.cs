@@ -101,9 +101,11 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Buyer
                 {
 
                 }
-                // Outside the try but reached after cancellation too, because cancellation is
-                // caught above; any other exception leaves the busy count raised.
-                RemoveIsBusy();
+                finally
+                {
+                    // The busy count is lowered whatever the outcome of the fetch.
+                    RemoveIsBusy();
+                }
             }
             else Close();
         }
