@@ -71,8 +71,10 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Data
             }
             catch (OperationCanceledException) // thrown when cancelation token cancel operation
             { }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
     }
 }
