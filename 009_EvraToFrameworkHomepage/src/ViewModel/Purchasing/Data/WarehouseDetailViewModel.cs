@@ -227,10 +227,11 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Data
             catch (OperationCanceledException)
             {
             }
-
-            // Reached after both success and cancellation, keeping the busy count balanced for
-            // those paths.
-            RemoveIsBusy();
+            finally
+            {
+                // Reached on every path, keeping the busy count balanced.
+                RemoveIsBusy();
+            }
         }
 
         /// <summary>
