@@ -101,8 +101,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.ManifestReport
                 SelectedOrder = ExpectedOrderList.FirstOrDefault();
             }
 
-            // The subscription is never removed here, so the service keeps a reference to this
-            // view model after Cleanup.
+            // The subscription is removed in Cleanup.
             var notificationService = ServiceLocator.Current.GetInstance<INotificationService>();
             notificationService.OnQueueResponseReceived += ReportCreated;
         }
@@ -176,14 +175,17 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.ManifestReport
                 {
                     //Do nothing 
                 }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Error occurred while loading expected orders, please try again later.");
+                }
             }
             else
             {
                 ExpectedOrderList = new List<ExpectedOrderDetail>();
             }
 
-            // Reached after a normal or cancelled load; a failure other than cancellation skips
-            // this, leaving the panel busy.
+            // Reached after a normal, cancelled or failed load.
             RemoveIsBusy();
             // Busy state and list contents feed both commands' CanExecute, so they are
             // re-evaluated once loading ends.
@@ -247,6 +249,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.ManifestReport
             // still running, and vice versa.
             ReleaseCurrentCancelationToken();
             CancellationToken token = CreateCurrentCancelationToken();
+            this._reportRequestId = null;
             try
             {
                 ReportLight reportRequest = await VMService.DataService.ReportMaintainerService
@@ -283,8 +286,8 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.ManifestReport
                 RemoveIsBusy();
                 Close();
 
-                // The request id is never reset before a print, so after one successful request a
-                // later failed or empty lookup still finds the old id and sends it again.
+                // The request id is reset before each print, so only a request queued by this
+                // print is sent.
                 if (string.IsNullOrWhiteSpace(this._reportRequestId))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Error, "Error occurred while generating report, please try again later.");
@@ -349,6 +352,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.ManifestReport
 
             _navigateOrderCommand = null;
             _printCommand = null;
+            ServiceLocator.Current.GetInstance<INotificationService>().OnQueueResponseReceived -= ReportCreated;
             base.Cleanup();
         }
         #endregion Public Methods
