@@ -302,7 +302,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.PurchasingManager
         {
             if (!_isExpanded && SelectedBuyerOrder == null)
             {
-                Summary.UpdateAllBuyer(true);
+                Summary?.UpdateAllBuyer(true);
             }
             if (SelectedOrderType == null)
             {
