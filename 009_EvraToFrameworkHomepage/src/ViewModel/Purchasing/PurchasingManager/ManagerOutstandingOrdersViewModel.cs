@@ -261,11 +261,14 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.PurchasingManager
                     }, token);
                 }
 
-                // An empty or null result leaves the previous Items in place rather than clearing
-                // them.
+                // An empty or null result clears the previous Items.
                 if (orders != null && orders.Any())
                 {
                     Items = new ObservableCollection<BuyerOrdersSummaryViewModel>(orders.Select(x => new BuyerOrdersSummaryViewModel(x, _orderType, NavigateBuyer, NavigationContext)));
+                }
+                else
+                {
+                    Items = new ObservableCollection<BuyerOrdersSummaryViewModel>();
                 }
             }
 
@@ -340,6 +343,11 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.PurchasingManager
             if (SelectedBuyerOrder != null)
             {
                 SelectedBuyerOrder = null;
+
+                // Re-applying the current type reloads the buyer list for it.
+                var orderType = SelectedOrderType;
+                _selectedOrderType = null;
+                SelectedOrderType = orderType;
             }
         }
 
@@ -355,7 +363,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.PurchasingManager
         private void OnSelectedBuyerOrderChanged()
         {
             // In the collapsed widget, leaving a buyer switches the summary back to all buyers.
-            if (!_isExpanded && SelectedBuyerOrder == null)
+            if (!_isExpanded && SelectedBuyerOrder == null && Summary != null)
             {
                 Summary.UpdateAllBuyer(true);
             }
