@@ -176,8 +176,8 @@ namespace EvraTo.Framework.Homepage.ViewModel.UserFavourites
                     catch (OperationCanceledException)
                     { }
                     // A null result, including a cancelled request, leaves ExistingFleetDetail
-                    // null, and the SetFleetId call below then reads FleetIdentifier from a null
-                    // reference.
+                    // null, and the available list below is then refreshed without a fleet
+                    // identifier.
                     if (existingFleet != null)
                     {
                         // Each AddIsBusy here and before the available refresh is paired with the
@@ -192,7 +192,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.UserFavourites
                     }
                 }
                 AddIsBusy();
-                AvailableVesselList.SetFleetId(ExistingFleetDetail.FleetIdentifier);
+                AvailableVesselList.SetFleetId(ExistingFleetDetail?.FleetIdentifier);
                 AvailableVesselList.Refresh();
             }
         }
