@@ -315,9 +315,9 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 
         private void NavigateToBadWeather(BreaksAndBadWeatherDetailViewModel selectedItem)
         {
-            // Unlike the off-hire path, VoyageReporting is not checked here, so the date fields
-            // below read it directly.
-            if (selectedItem != null && !string.IsNullOrWhiteSpace(selectedItem.SpaId))
+            // Like the off-hire path, VoyageReporting is checked here before the date fields
+            // below read it.
+            if (selectedItem != null && !string.IsNullOrWhiteSpace(selectedItem.SpaId) && VoyageReporting != null)
             {
                 var navigatetoOffhiredData = VMService.ModuleNavigationService.VoyageReporting;
                 navigatetoOffhiredData.NavigateStart(new VoyageListParameter()
@@ -445,10 +445,10 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 
         private void NavigateToDigitalVerificationTab()
         {
-            if (!string.IsNullOrWhiteSpace(_vesselId))
+            if (!string.IsNullOrWhiteSpace(_vesselId) && VesselHeaderDetail != null)
             {
-                // VoyageReporting and VesselHeaderDetail are dereferenced without null checks; the
-                // CanExecute check above covers only VoyageReporting.
+                // VoyageReporting is dereferenced without a null check here; the CanExecute check
+                // above covers it, and VesselHeaderDetail is checked on entry.
                 var navigateToReport = new VoyageListParameter()
                 {
                     FilterStartDate = VoyageReporting.FromDate is null ? (DateTime?)null : VoyageReporting.FromDate.Value.Date.AddMonths(-1),
@@ -531,7 +531,7 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
 
         private void NavigateDrills()
         {
-            if (_selectedVessel != null)
+            if (_selectedVessel != null && _vesselHeaderDetail != null)
             {
                 var navigateToItem = VMService.ModuleNavigationService.DrillsAndCampaigns;
                 // Opens the browse page with a 180-day forward window counted from today, showing
