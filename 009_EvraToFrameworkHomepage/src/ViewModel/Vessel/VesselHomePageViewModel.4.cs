@@ -203,6 +203,10 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
                             GetVoyageDashboardExtraInfoDetails(cancelToken),
                             CheckForFutureConfirmedPortCallExists(cancelToken)
                         });
+
+                // A newer load has taken over; stop here so its token and dialog stay untouched.
+                if (cancelToken.IsCancellationRequested)
+                    return;
             }
 
             // This check makes a new cancellation token and releases the current one, so it must
