@@ -396,10 +396,9 @@ namespace EvraTo.Framework.Homepage.ViewModel.Vessel
             }
 
 
-            // The view model is built only once: a later refresh that returns new summaries leaves
-            // the existing HazzocSummary in place, unlike the other sections, which replace theirs
-            // on every load.
-            if (summaries != null && HazzocSummary == null)
+            // The view model is rebuilt on every load that returns summaries, like the other
+            // sections, which replace theirs on every load.
+            if (summaries != null)
             {
                 HazzocSummary = new DashboardHazzocSummaryViewModel(summaries, NavigationContext);
             }
