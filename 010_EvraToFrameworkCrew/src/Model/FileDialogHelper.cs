@@ -166,7 +166,7 @@ namespace EvraTo.Framework.Crew.Model
                 // unlisted type.
                 case DocumentFileType.Docx:
                 case DocumentFileType.Doc:
-                default: return "All File (*.)|*.";
+                default: return "All File (*.*)|*.*";
             }
         }
 
