@@ -51,14 +51,20 @@ namespace EvraTo.Framework.Crew.Model
 
                 CheckBox cb = (CheckBox)d;
                 // Any mouse button triggers it, including the right button.
-                cb.PreviewMouseDown += new MouseButtonEventHandler((s, arg) => {
-                    // IsChecked is bool?, so an indeterminate null stays null when negated.
-                    cb.IsChecked = !cb.IsChecked;
-                    // Marking the press handled stops the CheckBox's own click handling, which
-                    // would otherwise toggle it a second time.
-                    arg.Handled = true;
-                });
+                cb.PreviewMouseDown -= OnCheckBoxPreviewMouseDown;
+                if ((bool)e.NewValue)
+                    cb.PreviewMouseDown += OnCheckBoxPreviewMouseDown;
                 }
+        }
+
+        private static void OnCheckBoxPreviewMouseDown(object s, MouseButtonEventArgs arg)
+        {
+            CheckBox cb = (CheckBox)s;
+            // IsChecked is bool?, so an indeterminate null stays null when negated.
+            cb.IsChecked = !cb.IsChecked;
+            // Marking the press handled stops the CheckBox's own click handling, which
+            // would otherwise toggle it a second time.
+            arg.Handled = true;
         }
     }
 }
