@@ -727,11 +727,11 @@ namespace EvraTo.Framework.Crew.ViewModel
         public static void CopyToClipboard(CrewSummaryHeaderWrapper crewDetails,
          CrewAddressDetailsViewModel addressDetails)
         {
-            // Only crewDetails is checked here. The address details are used without a check in
+            // Both arguments are checked here. The address details are used without a check in
             // the method that builds the payload.
             var dataObject = new DataObject();
 
-            if (crewDetails != null)
+            if (crewDetails != null && addressDetails != null)
             {
                 dataObject = CreateDataObject(crewDetails, addressDetails);
             }
@@ -974,7 +974,7 @@ namespace EvraTo.Framework.Crew.ViewModel
         {
             var dataObject = new DataObject();
 
-            if (crewPersonalHeaderDetails != null)
+            if (crewPersonalHeaderDetails != null && addressDetails != null)
             {
                 dataObject = CreateDataObject(crewPersonalHeaderDetails, addressDetails);
             }
