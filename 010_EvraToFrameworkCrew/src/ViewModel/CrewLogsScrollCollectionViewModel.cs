@@ -49,7 +49,10 @@ namespace EvraTo.Framework.Crew.ViewModel
 				result = await VMService.DataService.CrewingDataserviceAPI.GetCrewLogsByCrewId(request, _crewId, token);
 			}
 			catch (System.OperationCanceledException) { }
-			RemoveIsBusy();
+			finally
+			{
+				RemoveIsBusy();
+			}
 
 			if (result != null && result.Result != null && result.Result.Any())
 			{
