@@ -18,8 +18,8 @@ using EvraTo.Framework.Crew.Module.ViewModel.Lookups;
 namespace EvraTo.Framework.Crew.ViewModel.Data
 {
     /// <summary>
-    /// Editable list of one crew member's scheduled follow-up contacts, with cancel and undo-cancel
-    /// commands acting on the selected item.
+    /// Editable list of one crew member's scheduled follow-up contacts, with a cancel command
+    /// acting on the flagged items and an undo-cancel command acting on the selected item.
     /// </summary>
     public class CrewContactsScheduledEditableCollectionViewModel : BaseEditableCollection<CrewScheduledContactResponseViewModel>
     {
@@ -278,16 +278,25 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         /// </summary>
         private void ClearScheduledContact()
         {
-            if (!string.IsNullOrWhiteSpace(SelectedItem.CckId))
+            bool removed = false;
+            foreach (var item in this.Where(x => x.IsSelected).ToList())
             {
-                SelectedItem.CckCancelled = true;
+                if (!string.IsNullOrWhiteSpace(item.CckId))
+                {
+                    item.CckCancelled = true;
+                }
+                else
+                {
+                    // The dirty flag is cleared before removal so the dropped item no longer counts as
+                    // pending.
+                    item.ClearIsDirty();
+                    this.Remove(item);
+                    removed = true;
+                }
             }
-            else
+
+            if (removed)
             {
-                // The dirty flag is cleared before removal so the dropped item no longer counts as
-                // pending.
-                SelectedItem.ClearIsDirty();
-                this.Remove(SelectedItem);
                 SelectedItem = this.FirstOrDefault();
             }
 
