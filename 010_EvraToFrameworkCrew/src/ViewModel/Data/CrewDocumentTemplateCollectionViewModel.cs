@@ -98,10 +98,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
 
         private async Task SetAvailableAndMappedDocumentDetailsAsync(CancellationToken token)
         {
-            // Clears the available list up front; if the call is cancelled or returns nothing,
-            // both lists stay as they were after this reset apart from the mapped list, which is
-            // reset only when data arrives.
+            // Clears the available and mapped lists up front; if the call is cancelled or returns
+            // nothing, both lists stay as they were after this reset.
             Reset();
+            if (MappedDocumentTemplateList != null)
+            {
+                MappedDocumentTemplateList.Reset();
+            }
 
             List<CrewFormTemplateSummary> response = null;
             AddIsBusy();
