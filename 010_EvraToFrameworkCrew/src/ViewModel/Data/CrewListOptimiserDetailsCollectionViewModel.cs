@@ -61,9 +61,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
             catch (OperationCanceledException)
             {
             }
-            // Runs after a cancellation too, so the busy count stays balanced; any other exception
-            // skips it.
-            RemoveIsBusy();
+            finally
+            {
+                // Runs after a cancellation or failure too, so the busy count stays balanced.
+                RemoveIsBusy();
+            }
             if (tempBudgatedlist != null && tempBudgatedlist.Any())
             {
                 // Old rows are cleared only once new data has arrived, so an empty response keeps
@@ -78,12 +80,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                 ActiveBudgetedCrewListDetails.AddRange(budgetedCrewListDetails);
                 if (ActiveBudgetedCrewListDetails != null && ActiveBudgetedCrewListDetails.Any())
                 {
+                    this.ToList().ForEach(x=> x.PropertyChanged -= X_PropertyChanged);
+                    this.Clear();
                     this.AddRange(ActiveBudgetedCrewListDetails);
                     // Marks the freshly loaded values as the clean baseline before change tracking
                     // starts.
                     this.ToList().ForEach(x=> x.SetStartMarkDirty());
-                    // Handlers are attached to every item in the collection, so items kept from an
-                    // earlier load get one more subscription on each load.
+                    // Handlers are attached to every item in the collection; items from an earlier
+                    // load were removed and unsubscribed above.
                     this.ToList().ForEach(x=> x.PropertyChanged += X_PropertyChanged);
                 }
             }
