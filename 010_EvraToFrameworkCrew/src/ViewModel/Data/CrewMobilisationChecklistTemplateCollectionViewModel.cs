@@ -148,6 +148,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         {
             // Clears the available list first, so reloading never duplicates templates.
             Reset();
+            if (MappedMobilisationCheckList != null)
+            {
+                MappedMobilisationCheckList.Reset();
+            }
 
             List<CrewMobilisationChecklistTemplate> response = null;
 
@@ -168,7 +172,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                 RemoveIsBusy();
             }
 
-            // An empty or missing response leaves the mapped list as it was and does not reset it.
+            // An empty or missing response leaves both lists cleared.
             if (response != null && response.Any())
             {
                 // The IsSelected flag from the service decides which side each template starts on:
@@ -242,7 +246,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         public void Drop(IEnumerable<IDragData> data)
         {
             // Cast throws if any dragged item is not a checklist template view model.
-            List<CrewMobilisationChecklistTemplateViewModel> checkListSelectedItems = data.Cast<CrewMobilisationChecklistTemplateViewModel>().ToList();
+            List<CrewMobilisationChecklistTemplateViewModel> checkListSelectedItems = data.Cast<CrewMobilisationChecklistTemplateViewModel>().Where(x => !Contains(x)).ToList();
             if (checkListSelectedItems != null && checkListSelectedItems.Any())
             {
                 // On the assigned list the source is the available parent; on the available list
