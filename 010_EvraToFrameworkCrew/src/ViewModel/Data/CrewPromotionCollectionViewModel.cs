@@ -165,8 +165,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
 			{
 				List<CrewPromotionSearchResponse> updatedPromotionDetail = null;
 				// The shared request is narrowed to this one id and its status filter is cleared,
-				// so the record is found whatever its status. The id is reset at the end so later
-				// page loads search the full list again.
+				// so the record is found whatever its status. The id and the status filter are
+				// restored at the end so later page loads search the full list again.
+				var previousStatusIds = _promotionRequest.PromotionStatusIds;
 				_promotionRequest.PromotionDetailId = promotionId;
 				_promotionRequest.PromotionStatusIds = null;
 				// If nothing has been loaded yet there is nothing to merge into, so a full refresh
@@ -203,6 +204,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
 				// Runs on both branches, after the awaited fetch or once the full refresh has been
 				// started, so the narrowed id never stays on the shared request.
 				_promotionRequest.PromotionDetailId = null;
+				_promotionRequest.PromotionStatusIds = previousStatusIds;
 			}
 		}
 
@@ -222,7 +224,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
 
 					if (prevSelectedPromotion != null)
 					{
-						var index = IndexOf(SelectedItem);
+						var index = IndexOf(prevSelectedPromotion);
 						this[index] = new CrewPromotionSearchResponseViewModel(updatedPromotionDetail.FirstOrDefault(), NavigationContext) { SerialNumber = prevSelectedPromotion.SerialNumber };
 					}
 					else
