@@ -362,8 +362,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
 
         private bool CanCopyEmailToClipboard()
         {
-            // Enablement checks CrewEmailId.
-            return this.Entity != null && !string.IsNullOrWhiteSpace(this.Entity.CrewEmailId);
+            // Enablement checks CrewPrimaryEmailId, the e-mail the crew views show.
+            return this.Entity != null && !string.IsNullOrWhiteSpace(this.Entity.CrewPrimaryEmailId);
         }
         private void CopyEmailToClipboard()
         {
@@ -371,8 +371,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
             //This way the data remains on the clipboard after window is closed
             //Without this, window needs to be left open for data to remain on clipboard
             var dataObject = new DataObject();
-            // The text copied is CrewPrimaryEmailId, which is a different property from the one
-            // checked above.
+            // The text copied is CrewPrimaryEmailId, the same property checked above.
             dataObject.SetData(DataFormats.Text, this.Entity.CrewPrimaryEmailId);
             Clipboard.SetDataObject(dataObject, true);
         }
