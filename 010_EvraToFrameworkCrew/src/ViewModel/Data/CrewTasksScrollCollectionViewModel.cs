@@ -64,7 +64,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         /// <summary>
         /// The list is cleared first and any earlier search is cancelled, so only the latest
         /// request's results are added. A cancelled search ends with an empty list and no error.
-        /// Any other exception propagates before RemoveIsBusy runs.
+        /// Any other exception propagates after RemoveIsBusy runs.
         /// </summary>
         public async Task GetUserTaskDetails()
         {
@@ -81,6 +81,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
             {
 
             }
+            finally
+            {
+                RemoveIsBusy();
+            }
             if (result != null && result.Any())
             {
                 List<UserTaskDetailsViewModel> userTasksList = new List<UserTaskDetailsViewModel>();
@@ -96,7 +100,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
               
 
             }
-            RemoveIsBusy();
         }
 
         /// <summary>
