@@ -14,6 +14,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
     /// </summary>
     public class CrewingLogDetailsCollectionViewModel : SpecialisedObservableCollection<CrewingLogDetailsResponseViewModel>
     {
+        private int _fetchVersion;
+
         #region Constructor
         public CrewingLogDetailsCollectionViewModel(INavigationContext navigationContext) : base(navigationContext)
         {
@@ -25,6 +27,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         {
             // Entries are cleared before the request, so a cancelled or empty result leaves the
             // list empty rather than showing stale entries.
+            int version = ++_fetchVersion;
             Reset();
             List<CrewingLogDetailsResponse> result = null;
             AddIsBusy();
@@ -40,6 +43,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                 // In finally so the busy count always drops, even when the request fails with an
                 // error other than cancellation.
                 RemoveIsBusy();
+            }
+
+            if (version != _fetchVersion)
+            {
+                return;
             }
 
             if (result != null && result.Any())
