@@ -415,8 +415,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                     }
                     else
                     {
-                        // A failed validation puts the bar back on its earlier resource.
+                        // A failed validation puts the bar back on its earlier resource and its
+                        // stored sign-on and due relief dates; a missing date keeps the current value.
                         draggedItem.ResetResources();
+                        draggedItem.Start = draggedItem.Entity.CrewSignOn.HasValue ? draggedItem.Entity.CrewSignOn.Value : draggedItem.Start;
+                        draggedItem.End = draggedItem.Entity.CrewDueRelief.HasValue ? draggedItem.Entity.CrewDueRelief.Value : draggedItem.End;
                     }
                 }
             }
