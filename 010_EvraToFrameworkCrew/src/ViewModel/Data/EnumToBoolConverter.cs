@@ -31,8 +31,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // Returns the parameter whether the box was checked or unchecked.
-            return parameter;
+            // Returns the parameter only when the box was checked; an unchecked box leaves the source alone.
+            if (value is bool && (bool)value)
+            {
+                return parameter;
+            }
+            return Binding.DoNothing;
         }
     }
 }
