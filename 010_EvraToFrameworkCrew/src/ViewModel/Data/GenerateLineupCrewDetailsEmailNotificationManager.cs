@@ -207,8 +207,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                         x.DocumentIssuePlace
                     }).Distinct().ToList();
                     // Joining crew: rows with IsCrewOnSigner true; rows without a first name are
-                    // dropped. A crew with several document rows appears once per row here.
-                    var crewWithSigner = crewDetails.Where(x => x.IsCrewOnSigner.GetValueOrDefault() && !string.IsNullOrWhiteSpace(x.CrewFirstName)).Select(x => new
+                    // dropped. A crew with several document rows appears once here.
+                    var crewWithSigner = crewDetails.Where(x => x.IsCrewOnSigner.GetValueOrDefault() && !string.IsNullOrWhiteSpace(x.CrewFirstName)).GroupBy(x => x.CrewId).Select(g => g.First()).Select(x => new
                     {
                         CrewName = x.CrewLastName + ", " + x.CrewFirstName + " " + x.CrewMiddleName,
                         Rank = x.Rank,
@@ -221,7 +221,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                     }).ToList();
                     // Same shape as the joining list for the remaining crew; a null IsCrewOnSigner
                     // counts as not signing on.
-                    var crewWithOutSigner = crewDetails.Where(x => !x.IsCrewOnSigner.GetValueOrDefault() && !string.IsNullOrWhiteSpace(x.CrewFirstName)).Select(x => new
+                    var crewWithOutSigner = crewDetails.Where(x => !x.IsCrewOnSigner.GetValueOrDefault() && !string.IsNullOrWhiteSpace(x.CrewFirstName)).GroupBy(x => x.CrewId).Select(g => g.First()).Select(x => new
                     {
                         CrewName = x.CrewLastName + ", " + x.CrewFirstName + " " + x.CrewMiddleName,
                         Rank = x.Rank,
