@@ -60,9 +60,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Data.Helper
 
                 var document = CreateDocument(pdfHeader, uiToExport, padding);
                 var provider = new PdfFormatProvider();
-                // OpenWrite does not truncate, so overwriting a larger existing file leaves its
-                // old trailing bytes behind the new content.
-                using (var output = File.OpenWrite(saveFilePath))
+                // Create truncates an existing file, so no old trailing bytes remain behind the
+                // new content.
+                using (var output = File.Create(saveFilePath))
                 {
                     provider.Export(document, output);
                 }
