@@ -74,6 +74,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Data.Helper
 
                     imagesFilePath.Add(filePath);
                 }
+
+                document.Close();
             }
 
 
