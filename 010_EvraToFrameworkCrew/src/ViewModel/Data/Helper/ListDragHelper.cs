@@ -56,8 +56,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Data.Helper
         }
 
         /// <summary>
-        /// Entering the list itself, not an item, clears the target and turns dropping off on the
-        /// list.
+        /// Entering the list itself, not an item, clears the target and refuses the drop on the
+        /// list area.
         /// </summary>
         private static void OnListDragEnter(object sender, DragEventArgs e)
         {
@@ -69,7 +69,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data.Helper
             }
 
             // Dropping is enabled only on the item under the cursor, never on the empty list area.
-            list.AllowDrop = false;
+            e.Effects = DragDropEffects.None;
             e.Handled = true;
         }
 
