@@ -70,8 +70,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Data.Helper
             {
                 foreach (var attachment in attachments)
                 {
-                    // The Attachment constructor opens the file at this path, so every listed path
-                    // must already exist.
+                    if (string.IsNullOrWhiteSpace(attachment))
+                    {
+                        continue;
+                    }
+                    // The Attachment constructor opens the file at this path, so every non-blank
+                    // listed path must already exist.
                     mail.Attachments.Add(new Attachment(attachment));
                 }
             }
