@@ -334,9 +334,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Data.Helper
             {
                 browser.FrameLoadEnd += OnFrameLoadEnd;
                 browser.JavascriptMessageReceived += OnJavascriptMessageReceived;
-                // Unloaded is hooked here too, so turning on height adjustment also disposes the
-                // browser on unload.
-                browser.Unloaded += OnBrowserUnloaded;
+                // Unloaded is hooked here only when DisposeCefsharpBrowserOnUnload is set, keeping a
+                // single subscription that follows that setting.
+                browser.Unloaded -= OnBrowserUnloaded;
+                if (GetDisposeCefsharpBrowserOnUnload(browser))
+                    browser.Unloaded += OnBrowserUnloaded;
             }
         }
 
