@@ -112,9 +112,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                         else
                         {
                             // Falls back to the first data type when the template's
-                            // ResponseDataTypeId has no match. This line assumes
-                            // UserTaskDataTypesList is not null.
-                            SelectedUserTaskDataTypes = UserTaskDataTypesList.FirstOrDefault();
+                            // ResponseDataTypeId has no match, or to none when
+                            // UserTaskDataTypesList is null.
+                            SelectedUserTaskDataTypes = UserTaskDataTypesList?.FirstOrDefault();
                         }
 
                         OutcomeType = SelectedUserTaskType.OutcomeType;
