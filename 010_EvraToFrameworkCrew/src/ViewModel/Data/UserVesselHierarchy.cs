@@ -142,7 +142,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
 
                 _filters = filters;
                 _isInitialised = true;
-                Initialised(this, EventArgs.Empty);
+                Initialised?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -470,11 +470,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
         /// </summary>
         private async void LoadItems()
         {
+            var isBusyAdded = false;
             try
             {
                 if (!IsBusy)
                 {
                     AddIsBusy();
+                    isBusyAdded = true;
                     if (Entity != null && Entity.HasChildren)
                     {
                         // Cancels any earlier fetch for this node before starting a new one.
@@ -497,14 +499,20 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                     RaisePropertyChanged(() => IsExpanded);
                     _isLoaded = true;
 
-                    // When the fetch is cancelled, control jumps to the catch. RemoveIsBusy is
-                    // skipped and the node stays busy and unloaded, so later expands do nothing.
-                    RemoveIsBusy();
+                    // When the fetch is cancelled, control jumps to the catch. The busy mark is
+                    // released in finally, so a later expand can load the node again.
                 }
             }
             catch (OperationCanceledException)
             {
                 //Do nothing - I am expecting this error to be thrown sometimes.
+            }
+            finally
+            {
+                if (isBusyAdded)
+                {
+                    RemoveIsBusy();
+                }
             }
         }
         protected override void OnIsSelectedChanged()
