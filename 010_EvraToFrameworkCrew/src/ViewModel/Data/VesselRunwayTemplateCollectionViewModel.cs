@@ -218,10 +218,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
             {
                 if (response != null && response.Any())
                 {
-                    // Available side: every template whose Id is not in the vessel response. A
+                    // Available side: every template whose Id is not selected in the vessel response. A
                     // non-numeric Id becomes 0 and is treated as template 0, so it is hidden
-                    // whenever the response holds a TemplateId of 0.
-                    AddRange(_allMobilisationRunwayTemplates.ToList().Where(x => !response.Select(y => y.TemplateId).Contains(x.Id.ToInt().GetValueOrDefault())).Select(x => new VesselRunwayTemplateDetailsResponseViewModel(new VesselRunwayTemplateDetailsResponse()
+                    // whenever the response holds a selected TemplateId of 0.
+                    AddRange(_allMobilisationRunwayTemplates.ToList().Where(x => !response.Where(y => y.IsSelected).Select(y => y.TemplateId).Contains(x.Id.ToInt().GetValueOrDefault())).Select(x => new VesselRunwayTemplateDetailsResponseViewModel(new VesselRunwayTemplateDetailsResponse()
                     {
                         TemplateId = x.Id.ToInt().GetValueOrDefault(),
                         TemplateName = x.Name,
@@ -262,14 +262,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                     });
 
                     // Only items flagged IsSelected become mapped, sorted by name. Unselected
-                    // response items appear in neither list, because the available list already
-                    // excluded every TemplateId in the response.
+                    // response items stay in the available list, which excluded only the
+                    // selected TemplateIds in the response.
                     MappedRunwayTemplates.AddRange(response.Where(x => x.IsSelected).OrderBy(x => x.TemplateName).Select(x => new VesselRunwayTemplateDetailsResponseViewModel(x, NavigationContext)));
                 }
                 else if ((response == null || !response.Any()))
                 {
                     // With no vessel mappings, every template becomes available and the mapped
-                    // list stays empty. If it already existed it is not Reset here, so it keeps
+                    // list stays empty. If it already existed it is Reset here, so it drops
                     // any items from an earlier load.
                     if (MappedRunwayTemplates == null)
                     {
@@ -279,6 +279,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                             OnSelectionChanged = RaiseExternalChanges,
                             OnSelectedItemsChanged = RaiseCommandChanges
                         };
+                    }
+                    else
+                    {
+                        MappedRunwayTemplates.Reset();
                     }
                     AddRange(_allMobilisationRunwayTemplates.ToList().Select(x => new VesselRunwayTemplateDetailsResponseViewModel(new VesselRunwayTemplateDetailsResponse()
                     {
@@ -330,7 +334,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
 
         public void Drop(IEnumerable<IDragData> data)
         {
-            var selection = data.Cast<VesselRunwayTemplateDetailsResponseViewModel>().ToList();
+            var selection = data.Cast<VesselRunwayTemplateDetailsResponseViewModel>().Where(x => !Contains(x)).ToList();
             if (selection != null && selection.Any())
             {
                 // The same class plays both roles. The instance with a parent is the mapped list,
