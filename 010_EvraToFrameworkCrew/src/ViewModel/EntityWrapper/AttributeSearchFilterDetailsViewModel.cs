@@ -388,6 +388,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
                 // they already come from the entity.
                 AttributeId = value?.AttributeTypeId;
                 AttributeDataType = value?.AttributeTypeDataTypeId ?? default(int);
+                SelectedAttributeLookupValue = null;
                 SelectedAttributeDataTypeOperator = null;
                 AttributeValue = null;
                 AttributeDateValue = null;
@@ -542,8 +543,8 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
                 try
                 {
                     var request = new AttributeTypeRequest { AttributeGroupId = attributeGroupId };
-                    // If the fetch is cancelled no entry is added, so the dictionary lookup after
-                    // the try block then throws for that group.
+                    // If the fetch is cancelled no entry is added, so the list is left null for
+                    // that group.
                     _persistentAttributeListByGroupId.Add(attributeGroupId, await VMService.DataService.SSCrewingAPI.GetAttributeTypes(request, GetCurrentCancellationToken()));
                 }
                 catch (OperationCanceledException) { }
@@ -555,7 +556,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 
             // Each row gets its own copy because Cleanup clears the row's list; handing out the
             // cached list would empty it for all rows.
-            TypeBasedAttributeList = _persistentAttributeListByGroupId[attributeGroupId].ToList();
+            TypeBasedAttributeList = _persistentAttributeListByGroupId.ContainsKey(attributeGroupId) ? _persistentAttributeListByGroupId[attributeGroupId].ToList() : null;
         }
 
         #endregion Public methods
