@@ -897,7 +897,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             // Inactive attributes are hidden, except the one this record already uses, so an
             // existing value still resolves. The result is cloned so edits in one row do not reach
             // the shared cache.
-            TypeBasedAttributeList = _persistentAttributeListByGroupId[attributeGroupId].Where(x => x.IsActive || (x.AttributeTypeId == AttributeId)).ToList().GetClone<List<AttributeTypeDetail>>();
+            TypeBasedAttributeList = _persistentAttributeListByGroupId.ContainsKey(attributeGroupId) ? _persistentAttributeListByGroupId[attributeGroupId].Where(x => x.IsActive || (x.AttributeTypeId == AttributeId)).ToList().GetClone<List<AttributeTypeDetail>>() : null;
         }
         #endregion
 
