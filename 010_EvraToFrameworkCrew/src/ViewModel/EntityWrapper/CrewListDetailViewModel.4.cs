@@ -318,12 +318,20 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             CrewPlanningPreviewList.AddIsBusy();
             try
             {
-                // Any exception other than cancellation skips RemoveIsBusy, because it is not
-                // called in a finally block.
+                // RemoveIsBusy is called in a finally block, so the busy indicator is always
+                // removed.
                 data = await VMService.DataService.CrewingDataserviceAPI.GetPlanningDetailsByCrewId(crewId, token);
             }
             catch (OperationCanceledException) { }
-            CrewPlanningPreviewList.RemoveIsBusy();
+            catch (Exception ex)
+            {
+                data = null;
+                VMService.DialogService.AlertOnUI(MessageType.Warning, ex.Message);
+            }
+            finally
+            {
+                CrewPlanningPreviewList?.RemoveIsBusy();
+            }
 
             if (data != null && data.Any())
             {
@@ -333,7 +341,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             else
             {
                 // An empty or null result leaves an empty list.
-                CrewPlanningPreviewList.Clear();
+                CrewPlanningPreviewList?.Clear();
             }
         }
 
