@@ -554,7 +554,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             }
             else
             {
-                this.CrewPlanningPreviewList.Reset();
+                this.CrewPlanningPreviewList?.Reset();
             }
         }
 
