@@ -47,10 +47,13 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             AddPropertyValidation(() => ContractLength, () =>
             {
                 string str = string.Empty;
-                // A null length is not reported here, because null never equals zero. Negative
-                // lengths also pass this check and produce an end date earlier than the start
-                // date.
-                if (ContractLength == 0)
+                // A null length is reported as blank, and zero or negative lengths are rejected so
+                // the end date cannot fall on or before the start date.
+                if (!ContractLength.HasValue)
+                {
+                    str = "Contract Length cannot be blank.";
+                }
+                else if (ContractLength <= 0)
                 {
                     str = "Contract Length cannot be zero.";
                 }
