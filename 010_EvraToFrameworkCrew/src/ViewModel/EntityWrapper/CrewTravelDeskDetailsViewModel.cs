@@ -133,10 +133,11 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
                 // decimal.ToString with no format, e.g. 1500.00 prints as "1500.00".
                 ActualCostExceedsTargetCostMessage = (TravelCost != null && travelTargetCost != null) && (TravelCost > travelTargetCost) ? "The Actual Cost of " + TravelCost.Value.ToString() + " " + Currency + " exceeds the target cost." : null;
             }
-            else if (!string.IsNullOrWhiteSpace(Currency))
+            else if (!string.IsNullOrWhiteSpace(Currency) && string.Equals(Currency, "USD"))
             {
-                // When the currencies differ or the travel currency is blank, TravelCostInUsd is
-                // compared with the target instead, and the text is labelled with the group
+                // When the currencies differ or the travel currency is blank, and the group
+                // currency is USD, TravelCostInUsd is compared with the target instead, and the
+                // text is labelled with the group
                 // currency. For example, TravelCostInUsd 2100 against a target of 2000 gives "The
                 // Actual Cost of 2100 USD exceeds the target cost." when the group currency is
                 // USD.
@@ -1107,7 +1108,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
 
         /// <summary>
         /// This is the amount compared with the target when the travel cost currency differs from
-        /// the group currency.
+        /// a USD group currency.
         /// </summary>
         public decimal? TravelCostInUsd
         {
