@@ -233,11 +233,10 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         /// </summary>
         private void OnInitialised()
         {
-            // TimeSpan.Days truncates toward zero, and Now keeps the time of day while the expiry
-            // is cut to midnight. So an expiry of tomorrow seen at 10:00 today gives 14 hours,
-            // which is 0 days. An expiry of yesterday seen at 10:00 gives -34 hours, which is -1.
+            // Both the expiry and today are cut to midnight, so the difference is whole days.
+            // An expiry of tomorrow gives 1 day. An expiry of yesterday gives -1.
             // A null expiry leaves DaysLeft null.
-            DaysLeft = Expiry == null ? default(int?) : (Expiry.Value.Date - DateTime.Now).Days;
+            DaysLeft = Expiry == null ? default(int?) : (Expiry.Value.Date - DateTime.Today).Days;
         }
     }
 }
