@@ -536,11 +536,12 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             }
             finally
             {
-                // This runs in finally, so the loading flag is cleared and bindings re-read the
-                // property even when the call is cancelled. After a cancellation the re-read finds
-                // null and starts a new load if the ids are still present.
+                // This runs in finally, so the loading flag is cleared even when the call is
+                // cancelled or fails. Bindings are told to re-read the property only when a value
+                // arrived, so a null result waits for a later read before a new load starts.
                 IsCrewExperienceLoading = false;
-                RaisePropertyChanged(() => CrewProcessedExperience);
+                if (_crewProcessedExperience != null)
+                    RaisePropertyChanged(() => CrewProcessedExperience);
             }
         }
 
