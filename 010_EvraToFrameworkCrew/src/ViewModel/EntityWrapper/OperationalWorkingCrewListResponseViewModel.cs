@@ -1021,7 +1021,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
                 }
                 finally
                 {
-                    CrewAvailabilityData.RemoveIsBusy();
+                    CrewAvailabilityData?.RemoveIsBusy();
                 }
 
                 // The placeholder is replaced only when data came back. The placeholder is not
@@ -1079,7 +1079,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             }
             else
             {
-                CrewPlanningPreviewList.Reset();
+                CrewPlanningPreviewList?.Reset();
             }
         }
 
