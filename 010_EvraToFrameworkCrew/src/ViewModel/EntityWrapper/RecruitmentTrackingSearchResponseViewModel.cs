@@ -1266,12 +1266,12 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 // Runs on success, on cancellation and on any other failure, so the busy marker is
                 // never left set.
-                AttributeValuesList.RemoveIsBusy();
+                AttributeValuesList?.RemoveIsBusy();
             }
 
             // A null result means the request was cancelled. An empty result adds nothing, so the
             // list stays cleared.
-            if (data != null && data.Any())
+            if (data != null && data.Any() && AttributeValuesList != null)
             {
                 //AttributeValueList does not locally contain the data that we are loading. 
                 //Therefore, in this case, we skip through the 'IsDirty' checking on each binded attribute value.
