@@ -214,6 +214,7 @@ namespace EvraTo.Framework.Crew.ViewModel.ImageEditorTool
 					catch (Exception ex)
 					{
 						VMService.LoggerService.DocumentLog(ex.ToString());
+						filePath = null;
 						// Every export failure shows this message, whatever the cause.
 						VMService.DialogService.Alert("The process cannot access the file because it is being used by another process.");
 					}
@@ -228,8 +229,16 @@ namespace EvraTo.Framework.Crew.ViewModel.ImageEditorTool
 						else
 						{
 							AddIsBusy();
-							returnFilePath = await FileProcessingHelper.GetPdfFileFromImageAsync(filePath);
-							RemoveIsBusy();
+							try
+							{
+								returnFilePath = await FileProcessingHelper.GetPdfFileFromImageAsync(filePath);
+							}
+							catch (Exception ex)
+							{
+								VMService.LoggerService.DocumentLog(ex.ToString());
+								returnFilePath = null;
+							}
+							finally { RemoveIsBusy(); }
 						}
 					}
 				}
