@@ -23,8 +23,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Lookups
 		#region Properties
 
 		/// <summary>
-		/// Free text matched against vessel names; Search trims it, so a null value here would
-		/// throw there.
+		/// Free text matched against vessel names; Search trims it, treating a null value as empty.
 		/// </summary>
 		private string _searchText;
 		/// <summary>
@@ -209,10 +208,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Lookups
 			}
 			catch (OperationCanceledException)
 			{/*Do nothing*/}
-
-			// Reached after both success and cancellation; any other exception skips it and leaves
-			// the busy count raised.
-			RemoveIsBusy();
+			finally
+			{
+				// Reached after success, cancellation and any other exception.
+				RemoveIsBusy();
+			}
 		}
 
 		public async Task GetCountries(CancellationToken token)
@@ -260,7 +260,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Lookups
 		{
 			// Copies the current inputs into the preview's own filter before refreshing; the
 			// preview reads only that filter.
-			VesselList.VesselFilter.VesName = SearchText.Trim();
+			VesselList.VesselFilter.VesName = (SearchText ?? string.Empty).Trim();
 			VesselList.VesselFilter.VtyId = SelectedVesselTypeId;
 			VesselList.VesselFilter.CountryId = SelectedCountryId;
 			VesselList.VesselFilter.VssId = SelectedVesselStatusId;
@@ -312,8 +312,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Lookups
 				BaseScrollItem<EvraTo.DataServices.Shared.Contracts.Vessel.VesselDetails> vessel = VesselList.SelectedItem;
 				if (vessel != null)
 				{
-					// Throws if no callback was passed in through RefreshAsync.
-					OnSelectedVesselChange.Invoke(vessel);
+					// Skipped if no callback was passed in through RefreshAsync.
+					OnSelectedVesselChange?.Invoke(vessel);
 				}
 			}
 			RaiseCommandChanges();
