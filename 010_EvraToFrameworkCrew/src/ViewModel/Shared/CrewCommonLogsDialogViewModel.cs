@@ -56,10 +56,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Shared
             if (fkMatchIds != null && fkMatchIds.Any() && fkMatchTypeIds != null && fkMatchTypeIds.Any())
             {
                 AddIsBusy();
-                // RemoveIsBusy is not in a finally, so a non-cancellation exception leaves the
-                // busy state set.
-                await GetCrewLogDetailsAsync(fkMatchTypeIds, fkMatchIds, GetCurrentCancellationToken());
-                RemoveIsBusy();
+                // RemoveIsBusy is in a finally, so the busy state is cleared on any exit.
+                try
+                {
+                    await GetCrewLogDetailsAsync(fkMatchTypeIds, fkMatchIds, GetCurrentCancellationToken());
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 
             }
         }
