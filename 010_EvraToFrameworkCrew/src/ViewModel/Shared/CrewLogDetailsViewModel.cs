@@ -44,8 +44,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Shared
                 if (param.ContainsKey("CrewLOGDetails"))
                 {
                     AddIsBusy();
-                    await CrewingLogs.FetchLogDetailsAsync((CrewingLogDetailsRequest)param["CrewLOGDetails"]);
-                    RemoveIsBusy();
+                    try
+                    {
+                        await CrewingLogs.FetchLogDetailsAsync((CrewingLogDetailsRequest)param["CrewLOGDetails"]);
+                    }
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
                 }
                 // The title is updated even when no fetch ran, so it shows the count already held,
                 // for example "Logs (0)".
