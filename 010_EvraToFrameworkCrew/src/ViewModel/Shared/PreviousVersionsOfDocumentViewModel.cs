@@ -87,8 +87,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Shared
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
                 var previousFileVersions = await GetFileVersionForSelectedDocumentAsync(param.FileName, param.CloudTableId, token);
-                // An empty or null result leaves PreviousDocuments unchanged rather than clearing
-                // it.
+                // An empty or null result clears PreviousDocuments unless this request was
+                // canceled.
                 if (previousFileVersions != null && previousFileVersions.Any())
                 {
                     // Rows are numbered from 1 in the order the service returns them; the counter
@@ -96,6 +96,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Shared
                     // 2 and 3.
                     var srNumb = 0;
                     PreviousDocuments = previousFileVersions.Select(data => new CloudFileVersionResponseViewModel(data, System.IO.Path.GetFileNameWithoutExtension(param.FileName), param.CloudTableId, NavigationContext) { SrNumber = ++srNumb }).ToList();
+                }
+                else if (!token.IsCancellationRequested)
+                {
+                    PreviousDocuments = new List<CloudFileVersionResponseViewModel>();
                 }
             }
         }
