@@ -327,8 +327,16 @@ namespace EvraTo.Framework.Crew.ViewModel.Shared
                     _parameter.ContractLength = ContractLength;
                     _parameter.ContractLengthUnit = ContractLengthUnit;
                     AddIsBusy();
-                    await _parameter.SaveAsync(_parameter);
-                    RemoveIsBusy();
+                    try
+                    {
+                        await _parameter.SaveAsync(_parameter);
+                    }
+                    catch (Exception ex)
+                    {
+                        VMService.DialogService.AlertOnUI(MessageType.Warning, ex.Message);
+                        return;
+                    }
+                    finally { RemoveIsBusy(); }
                 }
                 // Closes even when no SaveAsync callback was supplied.
                 CloseAfterSave();
