@@ -227,7 +227,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact
                 await Task.WhenAll(GetCountriesList(token), CheckPrimaryAddressExists(token));
             }
             catch (OperationCanceledException) { }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         /// <summary>
