@@ -29,6 +29,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact
 
         private string _crewId;
         private string _crewContactId;
+        private bool _isStoredPrimary;
         private List<CrewScreenFieldColumnDetail> _crewFieldColumnList;
         private List<Lookup> _contactTypeList;
         private Lookup _selectedContactType;
@@ -127,6 +128,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact
                 // code rule.
                 if (SelectedCrewContact != null)
                 {
+                    string previousCctId = SelectedCrewContact.CctId;
+
                     if (_selectedContactType != null)
                     {
                         SelectedCrewContact.CctId = _selectedContactType.Identifier;
@@ -141,7 +144,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact
                     // international code is required.
                     OnContactTypeChanged();
 
-                    if (IsRequiredInternationalCode)
+                    if (IsRequiredInternationalCode && previousCctId != SelectedCrewContact.CctId)
                     {
                         // A type that needs an international code starts with none chosen, so a
                         // code left over from the previous type is dropped. This runs after
@@ -279,6 +282,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact
                 {
                     SelectedCrewContact = new CrewContactDetailResponseViewModel(entity, NavigationContext);
                     _crewContactId = SelectedCrewContact.CcnId;
+                    _isStoredPrimary = SelectedCrewContact.CcnPrimary;
                     Title = IsInViewMode ? "View Contact" : "Edit Contact";
 
                     // Only StaffPhone, StaffFax and Email contacts may be marked primary. Every
@@ -427,8 +431,20 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact
         /// <summary>
         /// On ContactType Changed
         /// </summary>
-        private void OnContactTypeChanged()
+        private async void OnContactTypeChanged()
         {
+            // Email and StaffFax need no international code. All other types, including
+            // StaffPhone, require one.
+            if ((SelectedCrewContact.CctId == EnumsHelper.GetKeyValue(CrewContactCommunicationType.Email))
+                        || (SelectedCrewContact.CctId == EnumsHelper.GetKeyValue(CrewContactCommunicationType.StaffFax)))
+            {
+                IsRequiredInternationalCode = false;
+            }
+            else
+            {
+                IsRequiredInternationalCode = true;
+            }
+
             // For types that can be primary, the server is asked whether another primary of this
             // type already exists, and the country list is loaded if still empty. Earlier requests
             // are released first, so their replies no longer apply.
@@ -442,7 +458,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact
                 AddIsBusy();
                 try
                 {
-                    Task Result = Task.WhenAll(
+                    await Task.WhenAll(
                                           CheckPrimaryContactExists(token, SelectedCrewContact.CctId),
                                           GetCountryCode(token)
                                           );
@@ -460,18 +476,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact
                 {
                     SelectedCrewContact.CcnPrimary = false;
                 }
-            }
-
-            // Email and StaffFax need no international code. All other types, including
-            // StaffPhone, require one.
-            if ((SelectedCrewContact.CctId == EnumsHelper.GetKeyValue(CrewContactCommunicationType.Email))
-                        || (SelectedCrewContact.CctId == EnumsHelper.GetKeyValue(CrewContactCommunicationType.StaffFax)))
-            {
-                IsRequiredInternationalCode = false;
-            }
-            else
-            {
-                IsRequiredInternationalCode = true;
             }
         }
 
@@ -570,7 +574,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.AddressAndContact
             }
             else
             {
-                IsPrimaryContactExistsCheckBoxEnabled = true;
+                // A contact stored as primary, and still primary, keeps the box disabled, as in
+                // Refresh.
+                IsPrimaryContactExistsCheckBoxEnabled = !(_isStoredPrimary && SelectedCrewContact != null && SelectedCrewContact.CcnPrimary);
             }
 
             // An externally sourced, locked primary field wins over the server's answer.
