@@ -8,6 +8,7 @@ using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Dashboard.Replication.ViewModel;
 using EvraTo.Tests.FrameworkCommon;
 using Microsoft.Practices.Unity;
@@ -112,6 +113,23 @@ namespace EvraTo.Tests.DashboardReplication
                 await Until(() => _program.Dialogs.Invocations.Any());
 
                 _program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Warning, "Error in sending the mail"));
+            }
+        }
+
+        [Fact]
+        public async Task AFleetsTotalVessels_KeepTheLiveStatusTheServiceGives()
+        {
+            const string vessels = "[{\"VesselId\":\"V1\",\"IsLiveVessel\":false},{\"VesselId\":\"V2\",\"IsLiveVessel\":true}]";
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetReplRoomFleetVesselList") ? Tuple.Create(200, vessels) : Tuple.Create(404, "")))
+            {
+                var fleet = new ReplicationRoomFleetListViewModel(new ReplicationRoomFleetList());
+                var dashboard = new StartViewModel { ReplicationDashboardFleetList = new SpecialisedObservableCollection<ReplicationRoomFleetListViewModel> { fleet } };
+
+                dashboard.ShowVesselFleetsCommand.Execute(new List<object> { "TotalVessel", fleet });
+                await Until(() => dashboard.ReplicationDashboardFleetVesselList.Count == 2);
+
+                Assert.Equal(new[] { false, true }, dashboard.ReplicationDashboardFleetVesselList.Select(v => v.IsLiveVessel));
+                Assert.Contains(api.Requests, r => r.Query == "?isLiveVessel=False");
             }
         }
     }
