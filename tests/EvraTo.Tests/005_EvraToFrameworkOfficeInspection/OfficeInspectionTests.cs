@@ -156,6 +156,23 @@ namespace EvraTo.Tests.OfficeInspection
         }
 
         [Fact]
+        public async Task SireCausesReport_RefreshedAgain_ListsTheFindingsOnce()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/OfficeInspectionAPI/GetInspectionFindingsByInspectionId/INS1"
+                ? Tuple.Create(200, "[{\"DefId\":\"F1\",\"VesselReferenceNo\":\"V/1\"}]")
+                : Tuple.Create(404, "")))
+            {
+                OfficeInspectionTestHost.Program();
+                var parameter = new Dictionary<string, object> { { "VesselId", "VES1" }, { "InspectionId", "INS1" } };
+                var report = await Open(new InspectionSIRECausesReportNavigationViewModel(), parameter);
+
+                await report.RefreshAsync(parameter);
+
+                Assert.Equal(new[] { "V/1" }, report.InspectionFindingList.Select(f => f.VesselReferenceNo));
+            }
+        }
+
+        [Fact]
         public void AddInspection_OfAnOmvType_AsksForCargoTypeAndStatus_WhereAPscOneDoesNot()
         {
             OfficeInspectionTestHost.Program();
@@ -170,6 +187,23 @@ namespace EvraTo.Tests.OfficeInspection
             psc.Validate();
             Assert.Equal(string.Empty, psc["CargoType"]);
             Assert.Equal("Add Inspection", psc.Title);
+        }
+
+        [Fact]
+        public async Task AddInspection_WhenAnOmvTypeIsChosenLater_AsksForCargoTypeAndStatus()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                OfficeInspectionTestHost.Program();
+                var inspection = new AddInspectionViewModel(new AddInspectionParameters(new EvraTo.Contracts.DtoClasses.Inspection(), null));
+
+                inspection.InspectionType = new EvraTo.Contracts.DtoClasses.InspectionTypeLookup { InspectiontypeId = "17" };
+                Assert.True(await OfficeInspectionTestHost.Until(() => inspection.IsOMVVisible));
+
+                Assert.False(inspection.Validate());
+                Assert.Equal("Cargo type cannot be blank.", inspection["CargoType"]);
+                Assert.Equal("Inspection status cannot be blank.", inspection["InspectionStatus"]);
+            }
         }
 
 
@@ -246,6 +280,34 @@ namespace EvraTo.Tests.OfficeInspection
                 tab.Refresh(null);
                 Assert.Null(tab.Findings);
                 Assert.Equal(0, tab.FindingCount);
+            }
+        }
+
+        [Fact]
+        public async Task FindingsTab_ClearingTheWholeFinding_SavesEveryActionCleared()
+        {
+            using (var api = new LocalApi(r =>
+                r.Path == "/api/v1/OfficeInspectionAPI/GetInspectionFindingsByInspectionId/INS1" ? Tuple.Create(200, "[{\"DefId\":\"F1\",\"InspectionId\":\"INS1\"}]")
+                : r.Path == "/api/v1/OfficeInspectionAPI/GetFindingActionsByFindingId/F1" ? Tuple.Create(200, "[{\"DacId\":\"A1\",\"FindingId\":\"F1\"},{\"DacId\":\"A2\",\"FindingId\":\"F1\"}]")
+                : r.Path == "/api/v1/OfficeInspectionAPI/SaveOfficeFindingAction" ? Tuple.Create(200, "{\"OperationSuccess\":true,\"RecordsAffected\":1}")
+                : r.Path == "/api/v1/OfficeInspectionAPI/SaveOfficeInspectionFinding" ? Tuple.Create(200, "{\"OperationSuccess\":true,\"RecordsAffected\":1}")
+                : Tuple.Create(404, "")))
+            {
+                OfficeInspectionTestHost.Program();
+                var tab = new FindingsTabViewModel(NavigationContext.DesignContext());
+                tab.Initialise();
+                tab.Refresh(new OfficeInspectionItemViewModel(new OfficeInspectionMenuItem { InspectionId = "INS1", VesselId = "VES1" }, NavigationContext.DesignContext()));
+                Assert.True(await OfficeInspectionTestHost.Until(() => tab.Findings != null && tab.Findings.Count == 1));
+                tab.Finding = tab.Findings.Single();
+                Assert.True(await OfficeInspectionTestHost.Until(() => tab.Actions != null && tab.Actions.Count == 2));
+                tab.Action = tab.Actions.Last();
+
+                tab.ClearAllActions();
+
+                var saves = "/api/v1/OfficeInspectionAPI/SaveOfficeFindingAction";
+                Assert.True(await OfficeInspectionTestHost.Until(() => api.Requests.Count(r => r.Path == saves) == 2));
+                Assert.Contains(api.Requests, r => r.Path == saves && r.Body.Contains("\"DacId\":\"A1\"") && r.Body.Contains("\"IsClear\":1"));
+                Assert.Contains(api.Requests, r => r.Path == saves && r.Body.Contains("\"DacId\":\"A2\"") && r.Body.Contains("\"IsClear\":1"));
             }
         }
 
