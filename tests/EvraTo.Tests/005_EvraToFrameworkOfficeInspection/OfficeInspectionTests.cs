@@ -457,5 +457,30 @@ namespace EvraTo.Tests.OfficeInspection
                 Assert.False(reloaded);
             }
         }
+
+        [Fact]
+        public async Task ScreeningDialog_SaveAndContinue_WhenNothingIsSaved_KeepsWhatWasEntered()
+        {
+            using (var api = new LocalApi(r =>
+                r.Path == "/api/v1/OfficeInspectionAPI/GetInspectionOmvScreeningTypes" ? Tuple.Create(200, "[{\"ScreeningTypeId\":\"T1\"}]")
+                : r.Path == "/api/v1/OfficeInspectionAPI/SaveOfficeInspectionOmvScreening" ? Tuple.Create(200, "{\"OperationSuccess\":false,\"RecordsAffected\":0}")
+                : Tuple.Create(404, "")))
+            {
+                var program = OfficeInspectionTestHost.Program();
+                var dialog = await Open(new ScreeningsDialogViewModel(new ScreeningDialogParameters(() => { },
+                    new EvraTo.Contracts.DtoClasses.InspectionOmvScreeningLite { VesselId = "VES1", InspectionId = "INS1" })), null, isDialog: true);
+                Assert.True(await OfficeInspectionTestHost.Until(() => dialog.Statuses != null));
+                dialog.Date = new DateTime(2026, 2, 1);
+                dialog.Status = dialog.Statuses.Single();
+                dialog.CompanyList.SelectedItem = new EvraTo.Framework.Common.ViewModel.BaseScrollItem<EvraTo.DataServices.Shared.Contracts.Common.CompanySearchResponse>(
+                    new EvraTo.DataServices.Shared.Contracts.Common.CompanySearchResponse { CompanyId = "C1" }, NavigationContext.DesignContext());
+
+                dialog.SaveAndContinueCommand.Execute(null);
+
+                Assert.True(await OfficeInspectionTestHost.Until(() => program.Dialogs.Invocations.Any(i => i.Method.Name == "Alert")));
+                Assert.Equal(new DateTime(2026, 2, 1), dialog.Date);
+                Assert.Equal("T1", dialog.Status.ScreeningTypeId);
+            }
+        }
     }
 }
