@@ -64,5 +64,39 @@ namespace EvraTo.Tests.DrillsAndCampaigns
             Assert.Equal("CP", bars[1].StatusShortCode);
             Assert.Equal(new DateTime(2027, 3, 20, 23, 59, 0), row.End);
         }
+
+        [Fact]
+        public void RescheduleLater_DropsTheDueDatesUpToTheRequestedDay_AndKeepsTheLaterOnes()
+        {
+            var row = Row(new DrillCampaignVesselSearchDetail
+            {
+                CurrentdueDate = new DateTime(2027, 3, 2),
+                ReqRescheduledDate = new DateTime(2027, 3, 10),
+                NextDueDateList = new List<DrillCampaignNextDueDate>
+                {
+                    new DrillCampaignNextDueDate { DueDate = new DateTime(2027, 3, 2) },
+                    new DrillCampaignNextDueDate { DueDate = new DateTime(2027, 3, 16) },
+                    new DrillCampaignNextDueDate { DueDate = new DateTime(2027, 3, 30) },
+                },
+            });
+
+            var bars = row.Recurrences.Cast<DrillAndCampaignDetailViewModel>().ToList();
+
+            Assert.Equal(new[] { new DateTime(2027, 3, 3), new DateTime(2027, 3, 10), new DateTime(2027, 3, 16), new DateTime(2027, 3, 30) }, bars.Select(x => x.Start));
+        }
+
+        [Fact]
+        public void ABar_TellsItsBindingsWhenItsStateChanges()
+        {
+            var bar = new DrillAndCampaignDetailViewModel(NavigationContext.DesignContext(), new DrillCampaignVesselSearchDetail(), "Fire drill",
+                new DateTime(2027, 3, 1), new DateTime(2027, 3, 1), null);
+            var changed = new List<string>();
+            ((System.ComponentModel.INotifyPropertyChanged)bar).PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            bar.IsCompleted = true;
+
+            Assert.Contains("IsCompleted", changed);
+            Assert.Contains("StatusShortCode", changed);
+        }
     }
 }
