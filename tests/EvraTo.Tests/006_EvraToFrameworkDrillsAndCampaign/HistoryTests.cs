@@ -64,5 +64,31 @@ namespace EvraTo.Tests.DrillsAndCampaigns
                 Assert.Single(tab.OtherAttendees);
             }
         }
+
+        [Fact]
+        public async Task Participants_RefreshedAgain_AreListedOnce()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselDrillAndCampaignAPI/GetDrillCampaignParticipents"
+                ? Tuple.Create(200, "[{\"VclId\":\"C1\",\"CrewName\":\"A. Master\",\"DclIdParticipantType\":\"Crew\"}]")
+                : Tuple.Create(200, "null")))
+            {
+                var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
+                program.Security.Setup(s => s.GetOMNIAccessTokenAsync()).ReturnsAsync("omni-1");
+                var tab = new DrillHistoryParticipantsTabViewModel(NavigationContext.DesignContext());
+
+                for (var refresh = 0; refresh < 2; refresh++)
+                {
+                    tab.Refresh(new DrillsAndCampaignsParameter { VesselId = "VES01", VdhId = "VDH01" });
+                    var watch = Stopwatch.StartNew();
+                    while (tab.IsBusy && watch.Elapsed < TimeSpan.FromSeconds(10))
+                    {
+                        await Task.Delay(20);
+                    }
+                }
+
+                Assert.Equal(2, api.Requests.Count(r => r.Path == "/api/v1/VesselDrillAndCampaignAPI/GetDrillCampaignParticipents"));
+                Assert.Single(tab.CrewAttendees);
+            }
+        }
     }
 }
