@@ -304,10 +304,13 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
             catch (OperationCanceledException) { }
             finally
             {
-                ActiveAttachmentList.RemoveIsBusy();
+                if (ActiveAttachmentList != null)
+                {
+                    ActiveAttachmentList.RemoveIsBusy();
+                }
             }
 
-            if (documents != null && documents.Any())
+            if (ActiveAttachmentList != null && documents != null && documents.Any())
             {
                 documents.ForEach(x =>
                 {
