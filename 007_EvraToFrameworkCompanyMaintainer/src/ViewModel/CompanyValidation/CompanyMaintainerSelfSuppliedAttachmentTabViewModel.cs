@@ -144,7 +144,10 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
             catch (OperationCanceledException) { }
             finally
             {
-                this._selftSuppliedAttachmentList.RemoveIsBusy();
+                if (this._selftSuppliedAttachmentList != null)
+                {
+                    this._selftSuppliedAttachmentList.RemoveIsBusy();
+                }
             }
             // A document is dropped when its DocumentId is among the active ones. For example,
             // self-supplied {A,B,C} and active {B} show {A,C}.
@@ -153,7 +156,7 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation
                 documents.RemoveAll(x => activeDocuments.Select(y => y.DocumentId).ToList().Contains(x.DocumentId));
             }
             
-            if (documents != null && documents.Any())
+            if (this.SelfSuppliedAttachmentList != null && documents != null && documents.Any())
             {
                 this.SelfSuppliedAttachmentList.AddRange(documents);
             }
