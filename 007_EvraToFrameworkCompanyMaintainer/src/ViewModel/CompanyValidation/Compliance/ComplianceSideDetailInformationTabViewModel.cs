@@ -27,6 +27,8 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         /// </summary>
         private SpecialisedObservableCollection<VettingTitleUserApprovelDetails> _approverLevelList;
 
+        private VettingApproverDetails _title;
+
         #endregion
 
         #region Public Properties
@@ -107,12 +109,19 @@ namespace EvraTo.Framework.CompanyMaintainer.ViewModel.CompanyValidation.Complia
         {
             if (parameter != null)
             {
+                this._title = parameter;
                 this.AddIsBusy();
                 try
                 {
                     // The information is re-fetched on every Refresh. A null result leaves
                     // InformationDetail null and the level list empty.
-                    this.InformationDetail = await this.VMService.DataService.ShipsureMaintainerService.GetVettingTitleApproverInformationTabDetails(parameter.VettingTitleId);
+                    var informationDetail = await this.VMService.DataService.ShipsureMaintainerService.GetVettingTitleApproverInformationTabDetails(parameter.VettingTitleId);
+                    // A load that ends after another title was selected is dropped.
+                    if (this._title != parameter)
+                    {
+                        return;
+                    }
+                    this.InformationDetail = informationDetail;
                     // The old levels are cleared before the null checks, so a title with no
                     // approver details never shows the previous title's levels.
                     this.ApproverLevelList.ClearList();
