@@ -2,9 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.CompanyMaintainer.ViewModel.Data;
 using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator;
+using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.CurrenciesAndServices;
+using EvraTo.Framework.CompanyMaintainer.ViewModel.Start.MDMValidator.Log;
 using EvraTo.Tests.FrameworkCommon;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -13,7 +17,9 @@ namespace EvraTo.Tests.CompanyMaintainer
 {
     /// <summary>
     /// The MDM validator's "Return To VIX" dialog: the validator's comment goes back with the
-    /// vetting request to the company maintainer web API; a blank comment sends nothing.
+    /// vetting request to the company maintainer web API; a blank comment sends nothing. The change
+    /// category screen shows the request's services when the category list fails to load, and the
+    /// log tab drops the previous company's rows for a company with no log.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class MDMValidatorTests
@@ -66,6 +72,40 @@ namespace EvraTo.Tests.CompanyMaintainer
 
                 Assert.Empty(api.Requests);
                 Assert.Equal("Comment is Mandatory", dialog["Comment"]);
+            }
+        }
+
+        [Fact]
+        public async Task ChangeCategory_ShowsTheServices_WhenTheCategoryListFails()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/CompanyMaintainer/GetMDMCompanyServices/"
+                ? Tuple.Create(200, "[{\"CmtId\":\"CT1\",\"CompType\":\"Supplier\",\"IsVettingRequired\":true}]") : Tuple.Create(404, "")))
+            {
+                CompanyMaintainerTestHost.Program();
+                var screen = new MDMChangeCurrenciesViewModel();
+                screen.NavigateTo(new NavigationInfo(CompanyMaintainerTestHost.DialogContext(), true), new Dictionary<string, object> { { "VettingRequestId", "VR1" } });
+
+                Assert.True(await CompanyMaintainerTestHost.Until(() => screen.IsDataLoaded));
+                Assert.Equal("Supplier", screen.MappedServiceList.Single().Description);
+            }
+        }
+
+        [Fact]
+        public async Task TheLogTab_OfACompanyWithNoLog_DropsThePreviousCompanysRows()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/CompanyMaintainer/GetMDMAuditLogDetails/VR1" ? Tuple.Create(200, "[{}]") : Tuple.Create(404, "")))
+            {
+                CompanyMaintainerTestHost.Program();
+                var tab = new MDMValidatorLogDetailsTabViewModel(NavigationContext.DesignContext());
+                tab.Refresh(new MDMValidatorCompanyEntityWrapper(new MDMValidatorSummary { VettingRequestId = "VR1" }, NavigationContext.DesignContext()));
+                Assert.True(await CompanyMaintainerTestHost.Until(() => tab.AuditLogList != null && tab.AuditLogList.Any()));
+                var changed = new List<string>();
+                tab.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+
+                tab.Refresh(new MDMValidatorCompanyEntityWrapper(new MDMValidatorSummary { VettingRequestId = "VR2" }, NavigationContext.DesignContext()));
+
+                Assert.True(await CompanyMaintainerTestHost.Until(() => changed.Contains("AuditLogList")));
+                Assert.Empty(tab.AuditLogList);
             }
         }
     }
