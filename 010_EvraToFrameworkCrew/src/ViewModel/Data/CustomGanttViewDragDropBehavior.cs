@@ -343,8 +343,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                     // back after assignment ship planned and other updates as it changed because of it's update on resource assignment
                     selectedPlanningStatusId = draggedItem.Entity.PlanningStatusId;
 
-                    // The base drop is completed only after validation succeeds; otherwise the
-                    // item goes back to its earlier resources.
+                    // CorrectDateIfTimeAdded has already run the base drop, so a failed
+                    // validation puts the item back on its earlier resources and dates.
                     var canProceed = await draggedItem.ValidateUpdateCrewServiceRecordAsync(svlId);
                     if (canProceed)
                     {
@@ -401,7 +401,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                     }
                     else
                     {
+                        // A failed validation puts the bar back on its earlier resource and its
+                        // stored sign-on and due relief dates; a missing date keeps the current value.
                         draggedItem.ResetResources();
+                        draggedItem.Start = draggedItem.Entity.CrewSignOn.HasValue ? draggedItem.Entity.CrewSignOn.Value : draggedItem.Start;
+                        draggedItem.End = draggedItem.Entity.CrewDueRelief.HasValue ? draggedItem.Entity.CrewDueRelief.Value : draggedItem.End;
                     }
                 }
             }
