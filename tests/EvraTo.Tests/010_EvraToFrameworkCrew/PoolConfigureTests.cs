@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Messaging;
@@ -15,7 +16,9 @@ namespace EvraTo.Tests.Crew
 {
     /// <summary>
     /// A vessel's planning configuration saved on its configure tab: the crew list and the
-    /// planning schedule are told the vessel's configuration was updated, as they reload on it.
+    /// planning schedule are told the vessel's configuration was updated, as they reload on it;
+    /// the checklist templates reloaded for a vessel without any keep no earlier vessel's mapping;
+    /// a runway template the vessel has not selected stays available to pick.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class PoolConfigureTests
@@ -43,6 +46,43 @@ namespace EvraTo.Tests.Crew
                 Assert.True(await PartTestHost.Until(() => sent != null));
                 Messenger.Default.Unregister(this);
                 Assert.Equal(ChangeTypes.Updated, sent);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ChecklistTemplatesReloadedForAVesselWithoutAny_KeepNoEarlierMapping()
+        {
+            using (var api = new LocalApi(r => !r.Path.EndsWith("/GetCrewMobilisationChecklistTemplates") ? Tuple.Create(404, "")
+                : Tuple.Create(200, r.Body.Contains("\"V1\"") ? "[{\"MctId\":\"T1\",\"IsSelected\":true},{\"MctId\":\"T2\"}]" : "[]")))
+            {
+                PartTestHost.Program();
+                var templates = new CrewMobilisationChecklistTemplateCollectionViewModel(NavigationContext.DesignContext()) { VesselId = "V1" };
+                await templates.SetMappDetailsAsync(CancellationToken.None);
+                Assert.Equal(new[] { "T1" }, templates.GetFinalMobilisationChecklistMappingForSave());
+
+                templates.VesselId = "V2";
+                await templates.SetMappDetailsAsync(CancellationToken.None);
+
+                Assert.Empty(templates);
+                Assert.Empty(templates.GetFinalMobilisationChecklistMappingForSave());
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ARunwayTemplateTheVesselHasNotSelected_StaysAvailable()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/mobilisationrunway/templates") ? Tuple.Create(200, "[{\"Id\":\"1\",\"Name\":\"A\",\"IsActive\":true},{\"Id\":\"2\",\"Name\":\"B\",\"IsActive\":true}]")
+                : r.Path.Contains("/GetVesselRunwayTemplateDetails/V1/") ? Tuple.Create(200, "[{\"TemplateId\":1,\"IsSelected\":true},{\"TemplateId\":2,\"IsSelected\":false}]")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var templates = new VesselRunwayTemplateCollectionViewModel(NavigationContext.DesignContext()) { VesselId = "V1" };
+                await templates.SetMappDetailsAsync(CancellationToken.None);
+
+                Assert.Equal(new[] { 2 }, templates.Select(t => t.TemplateId));
+                Assert.Equal(new[] { 1 }, templates.GetVesselRunwayTemplateDetailsForSave().Select(t => t.TemplateId));
                 await PartTestHost.Settle(api);
             }
         }
