@@ -1172,9 +1172,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             {
                 try
                 {
-                    // File.OpenWrite does not truncate. Writing a smaller workbook over a larger
-                    // existing file can leave trailing bytes.
-                    using (Stream output = File.OpenWrite(customFilePath))
+                    using (Stream output = File.Create(customFilePath))
                     {
                         Workbook workbook = CreateWorkbook(crewList);
                         formatProvider.Export(workbook, output);
