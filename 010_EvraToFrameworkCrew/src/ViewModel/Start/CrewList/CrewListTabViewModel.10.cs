@@ -170,7 +170,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             {
                 try
                 {
-                    using (FileStream stream = File.OpenWrite(customFilePath))
+                    using (FileStream stream = File.Create(customFilePath))
                     {
                         // The workbook is built inside the using block, so the stream is closed
                         // after Export whether or not it succeeds.
