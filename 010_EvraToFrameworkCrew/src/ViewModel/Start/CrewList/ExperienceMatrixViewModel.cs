@@ -564,9 +564,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             {
                 try
                 {
-                    // File.OpenWrite does not truncate an existing file, so overwriting a longer
-                    // file can leave trailing bytes from the old content.
-                    using (System.IO.FileStream output = System.IO.File.OpenWrite(customFilePath))
+                    using (System.IO.FileStream output = System.IO.File.Create(customFilePath))
                     {
                         var workbook = CreateWorkbook(crewExperienceMatrixDetails);
                         provider.Export(workbook, output);
