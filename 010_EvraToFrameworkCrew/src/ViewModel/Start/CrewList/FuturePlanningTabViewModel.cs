@@ -1730,7 +1730,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             {
                 try
                 {
-                    using (FileStream output = File.OpenWrite(customFilePath))
+                    using (FileStream output = File.Create(customFilePath))
                     {
                         Telerik.Windows.Documents.Spreadsheet.Model.Workbook workbook = CreateWorkbook(futurePlanningList);
                         provider.Export(workbook, output);
