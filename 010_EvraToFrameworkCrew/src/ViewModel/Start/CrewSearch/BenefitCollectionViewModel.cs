@@ -346,7 +346,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             {
                 try
                 {
-                    using (FileStream file = File.OpenWrite(customFilePath))
+                    using (FileStream file = File.Create(customFilePath))
                     {
                         Workbook book = CreateWorkbook(benefits);
                         provider.Export(book, file);
