@@ -1306,7 +1306,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
             {
                 try
                 {
-                    using (var fileStream = System.IO.File.OpenWrite(customFilePath))
+                    using (var fileStream = System.IO.File.Create(customFilePath))
                     {
                         // Exports the view, so only rows that pass the current filter are written,
                         // in view order.
