@@ -1193,7 +1193,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
             {
                 try
                 {
-                    using (FileStream stream = File.OpenWrite(customFilePath))
+                    using (FileStream stream = File.Create(customFilePath))
                     {
                         // The export takes a snapshot of the grid rows in their current order, not
                         // the grouped view.
