@@ -634,9 +634,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SalaryTransferLetterMaintainer
             {
                 try
                 {
-                    // OpenWrite does not truncate, so exporting over a longer existing file can
-                    // leave old bytes at the end.
-                    using (FileStream output = File.OpenWrite(customFilePath))
+                    using (FileStream output = File.Create(customFilePath))
                     {
                         Workbook workbook = CreateWorkbook(crewSTLs);
                         provider.Export(workbook, output);
