@@ -576,9 +576,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                     AddIsBusy();
                     try
                     {
-                        // OpenWrite does not truncate the file. Overwriting a larger existing file
-                        // can leave its old bytes after the new workbook.
-                        using (var stream = System.IO.File.OpenWrite(customFilePath))
+                        using (var stream = System.IO.File.Create(customFilePath))
                         {
                             var workbook = CreateWorkbook(_leaveLedgerDetailsList);
                             formatProvider.Export(workbook, stream);
