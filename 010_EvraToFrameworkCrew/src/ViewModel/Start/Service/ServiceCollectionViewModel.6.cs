@@ -99,7 +99,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             {
                 try
                 {
-                    using (FileStream stream = File.OpenWrite(customFilePath))
+                    using (FileStream stream = File.Create(customFilePath))
                     {
                         // The workbook is built after the stream is open, so a file that cannot be
                         // opened fails before any cells are written.
