@@ -1106,9 +1106,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TrainingNeedsTracking
             {
                 try
                 {
-                    // File.OpenWrite does not truncate an existing file. Writing a shorter
-                    // workbook over a longer file can leave old bytes at the end.
-                    using (FileStream stream = File.OpenWrite(customFilePath))
+                    using (FileStream stream = File.Create(customFilePath))
                     {
                         var workbook = CreateWorkbook(trainingNeeds);
                         formatProvider.Export(workbook, stream);
