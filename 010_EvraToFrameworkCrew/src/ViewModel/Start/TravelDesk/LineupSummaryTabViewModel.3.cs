@@ -250,7 +250,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
                 {
                     try
                     {
-                        using (FileStream stream = File.OpenWrite(customFilePath))
+                        using (FileStream stream = File.Create(customFilePath))
                         {
                             // The workbook is built only after the stream opens. An IOException
                             // from opening the file therefore skips building it.
