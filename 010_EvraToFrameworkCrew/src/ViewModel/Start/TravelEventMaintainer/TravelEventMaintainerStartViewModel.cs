@@ -588,9 +588,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelEventMaintainer
             {
                 try
                 {
-                    // OpenWrite does not truncate an existing file. The workbook is built inside
-                    // the using block, so the stream is closed even if the export throws.
-                    using (var output = File.OpenWrite(customFilePath))
+                    // The workbook is built inside the using block, so the stream is closed even if
+                    // the export throws.
+                    using (var output = File.Create(customFilePath))
                     {
                         var workbook = CreateWorkbook(travelDetailList);
                         formatProvider.Export(workbook, output);
