@@ -83,6 +83,27 @@ namespace EvraTo.Tests.RiskManager
         }
 
         [Fact]
+        public async Task AFailedSave_KeepsTheDialogOpen_WithItsChanges()
+        {
+            using (var api = new LocalApi(r =>
+                r.Path == SavePath ? Tuple.Create(500, "{\"Message\":\"Server error\"}")
+                : r.Path == BookmarksPath ? Tuple.Create(200, "[]")
+                : Tuple.Create(404, "")))
+            {
+                var program = RiskManagerTestHost.Program();
+                var dialog = await OpenNewHazard(program);
+                var closed = false;
+                dialog.Closed += (s, e) => closed = true;
+
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await RiskManagerTestHost.Alerted(program, MessageType.Warning));
+                Assert.False(closed);
+                Assert.True(dialog.SaveCommand.CanExecute(null));
+            }
+        }
+
+        [Fact]
         public async Task AHighRiskWithoutFurtherControlMeasures_IsNotSaved()
         {
             using (var api = new LocalApi(r => r.Path == BookmarksPath ? Tuple.Create(200, "[]") : Tuple.Create(404, "")))
