@@ -67,6 +67,47 @@ namespace EvraTo.Tests.RiskManager
         }
 
         [Fact]
+        public async Task AnEmptyReload_AlsoClearsTheOverdueAndVoidTotals()
+        {
+            var vessels = Vessels;
+            using (var api = new LocalApi(r => r.Path == VesselsPath ? Tuple.Create(200, vessels) : Tuple.Create(404, "")))
+            {
+                RiskManagerTestHost.Program();
+                var overview = await OpenOverview();
+                Assert.Equal(1, overview.TotalOverdue);
+
+                vessels = "[]";
+                Messenger.Default.Send("RAV2", "NewRAAdded");
+
+                Assert.True(await RiskManagerTestHost.Until(() => overview.VesselRiskAssessments.Count == 0));
+                Assert.Equal(0, overview.TotalOverdue);
+                overview.Cleanup();
+            }
+        }
+
+        [Fact]
+        public async Task ARowCollapsedBeforeItsPositionArrives_DoesNotLeaveTheOverviewBusy()
+        {
+            using (var api = new LocalApi(r =>
+                r.Path == VesselsPath ? Tuple.Create(200, Vessels)
+                : r.Path == AssessmentsPath ? Tuple.Create(200, Assessments)
+                : r.Path == PositionsPath ? Tuple.Create(200, "[]")
+                : Tuple.Create(404, "")))
+            {
+                RiskManagerTestHost.Program();
+                var overview = await OpenOverview();
+                var total = overview.VesselRiskAssessments.First().TotalObj;
+
+                overview.TotalCommand.Execute(total);
+                overview.TotalCommand.Execute(total);
+
+                Assert.Null(overview.SelectedVesselRiskAssessment);
+                Assert.True(await RiskManagerTestHost.Until(() => api.Requests.Any(r => r.Path == PositionsPath) && !overview.IsBusy));
+                overview.Cleanup();
+            }
+        }
+
+        [Fact]
         public async Task AFailedLoadOfTheAssessments_LeavesTheListEmpty()
         {
             using (var api = new LocalApi(r =>
