@@ -252,7 +252,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 
             // The busy marker is removed before the result is applied, both on success and after a
             // cancellation.
-            CrewPlanningPreviewList.RemoveIsBusy();
+            CrewPlanningPreviewList?.RemoveIsBusy();
 
             if (data != null && data.Any())
             {
@@ -263,7 +263,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             }
             else
             {
-                CrewPlanningPreviewList.Clear();
+                CrewPlanningPreviewList?.Clear();
             }
         }
            
