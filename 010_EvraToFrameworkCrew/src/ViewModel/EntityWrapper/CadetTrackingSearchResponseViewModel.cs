@@ -282,7 +282,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 // Reset is called on the empty collection created above. A bound view is told to
                 // refresh even though the collection instance stayed the same.
-                CrewPlanningPreviewList.Reset();
+                CrewPlanningPreviewList?.Reset();
             }
 
         }
