@@ -181,12 +181,12 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
                 // the message. Equal or lower costs, or a missing value, clear it to null.
                 ActualCostExceedsTargetCostMessage = targetCost != null && TravelCost != null && TravelCost.Value > targetCost ? $"The Actual Cost of {TravelCost.Value} {groupCurrency} exceeds the target cost." : null;
             }
-            // If Actual cost currency different from group currency compare with TargetTravelCostInUSD
-            else if (!string.IsNullOrWhiteSpace(groupCurrency) && Entity != null && Entity.TravelCostInUsd.HasValue)
+            // If Actual cost currency different from a USD group currency compare with TargetTravelCostInUSD
+            else if (!string.IsNullOrWhiteSpace(groupCurrency) && string.Equals(groupCurrency, "USD") && Entity != null && Entity.TravelCostInUsd.HasValue)
             {
-                // This branch runs when the actual cost currency differs from the group currency,
-                // or is blank, and a USD amount exists. The USD amount is compared with the same
-                // target, and the message names the group currency.
+                // This branch runs when the actual cost currency differs from a USD group
+                // currency, or is blank, and a USD amount exists. The USD amount is compared with
+                // the same target, and the message names the group currency.
                 ActualCostExceedsTargetCostMessage = targetCost != null && Entity.TravelCostInUsd.Value > targetCost ? $"The Actual Cost of {Entity.TravelCostInUsd.Value} {groupCurrency} exceeds the target cost." : null;
             }
 
