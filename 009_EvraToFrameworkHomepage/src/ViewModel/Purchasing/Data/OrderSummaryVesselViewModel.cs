@@ -37,6 +37,8 @@ namespace EvraTo.Framework.Homepage.ViewModel.Purchasing.Data
                     if (!Equals(Entity.CountOfOrders, value))
                         Entity.CountOfOrders = value;
                     RaisePropertyChanged(() => CountOfOrders);
+                    RaisePropertyChanged(() => IsCountVisible);
+                    _navigateCommand?.RaiseCanExecuteChanged();
                 }
             }
         }
