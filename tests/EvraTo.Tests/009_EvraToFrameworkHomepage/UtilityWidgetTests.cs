@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Vessel;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Homepage.ViewModel.Finance;
 using EvraTo.Framework.Homepage.ViewModel.HazOcs;
+using EvraTo.Framework.Homepage.ViewModel.Inspection.Data;
 using EvraTo.Framework.Homepage.ViewModel.Inspection.Manager;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
@@ -123,6 +127,41 @@ namespace EvraTo.Tests.Homepage
                 Assert.Null(items.VesselInspectionSummaries);
                 Assert.Single(api.Requests);
                 items.Cleanup();
+            }
+        }
+
+        [Fact]
+        public void InspectionManager_AVesselsTotal_AddsUpItsFindings()
+        {
+            HomepageTestHost.Program();
+            var vessel = new VesselInspectionSummaryViewModel(new InspectionsSummary
+            {
+                InternalInspections = new List<InspectionUrgencyDetail>
+                {
+                    new InspectionUrgencyDetail { Urgency = InspectionUrgencyType.FirstUrgency, Value = 3 },
+                    new InspectionUrgencyDetail { Urgency = InspectionUrgencyType.Immaterial, Value = 2 }
+                },
+                ExternalInspections = new List<InspectionUrgencyDetail> { new InspectionUrgencyDetail { Urgency = InspectionUrgencyType.Other, Value = 4 } }
+            });
+
+            Assert.Equal(9, vessel.Total);
+        }
+
+        [Fact]
+        public async Task InspectionManagerDetails_AFailedLoad_ShowsNoSummary()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(500, "{\"Message\":\"Server error\"}")))
+            {
+                HomepageTestHost.Program();
+                var errors = new DashboardSSTechnicalManager.AsyncVoidErrors();
+                InspectionManagerDetailsViewModel details = null;
+                errors.Run(() => details = new InspectionManagerDetailsViewModel(NavigationContext.DesignContext()));
+
+                Assert.True(await HomepageTestHost.Until(() => api.Requests.Any()));
+                await Task.Delay(200);
+                Assert.Null(errors.Error);
+                Assert.Null(details.InspectionsSummary);
+                details.Cleanup();
             }
         }
     }
