@@ -6,12 +6,15 @@ using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Contracts.Purchasing;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Purchasing;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Homepage.ViewModel.Purchasing.Data;
+using EvraTo.Framework.Homepage.ViewModel.Purchasing.PurchasingManager;
 using EvraTo.Framework.Homepage.ViewModel.Purchasing.Shared;
 using EvraTo.Framework.Homepage.ViewModel.UserFavourites;
 using EvraTo.Tests.FrameworkCommon;
@@ -131,6 +134,50 @@ namespace EvraTo.Tests.Homepage
 
             Assert.False(favourites.Validate());
             program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Error, "At least one vessel should be mapped."));
+        }
+
+        [Fact]
+        public void AnOrderCountRisingFromZero_ShowsItsFigure_AndEnablesItsNavigation()
+        {
+            HomepageTestHost.Program();
+            var buyerCount = new BuyerOrdersCountsViewModel(new BuyerOrdersCounts { CountOfOrders = 0 }, null, "B1", null);
+            var vesselCount = new OrderSummaryVesselViewModel(new OrderSummaryVessel { CountOfOrders = 0 }, null, "B1", null);
+            var shown = new List<string>();
+            var enabled = 0;
+            buyerCount.PropertyChanged += (s, e) => shown.Add("buyer " + e.PropertyName);
+            vesselCount.PropertyChanged += (s, e) => shown.Add("vessel " + e.PropertyName);
+            buyerCount.NavigateCommand.CanExecuteChanged += (s, e) => enabled++;
+            vesselCount.NavigateCommand.CanExecuteChanged += (s, e) => enabled++;
+
+            buyerCount.CountOfOrders = 2;
+            vesselCount.CountOfOrders = 2;
+
+            Assert.Contains("buyer IsCountVisible", shown);
+            Assert.Contains("vessel IsCountVisible", shown);
+            Assert.Equal(2, enabled);
+        }
+
+        [Fact]
+        public void ClosingTheManagersOrderWidgets_WithABuyerOpen_CleansThemUp()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                var program = HomepageTestHost.Program();
+                var session = new Mock<IUserSession>();
+                session.Setup(s => s.GetCurrentUser()).ReturnsAsync(new User { UserId = "MGR1" });
+                program.Container.RegisterInstance(session.Object);
+                var inProgress = new ManagerOrderInProgressViewModel();
+                var outstanding = new ManagerOutstandingOrdersViewModel();
+                var context = NavigationContext.DesignContext();
+                inProgress.SelectedBuyerOrder = new BuyerOrdersSummaryViewModel(new BuyerOrdersSummary { UserId = "B1", Summary = new List<BuyerOrdersCounts>() }, null, null, context);
+                outstanding.SelectedBuyerOrder = new BuyerOrdersSummaryViewModel(new BuyerOrdersSummary { UserId = "B1", Summary = new List<BuyerOrdersCounts>() }, null, null, context);
+
+                inProgress.Cleanup();
+                outstanding.Cleanup();
+
+                Assert.Null(inProgress.SelectedBuyerOrder);
+                Assert.Null(outstanding.SelectedBuyerOrder);
+            }
         }
     }
 }
