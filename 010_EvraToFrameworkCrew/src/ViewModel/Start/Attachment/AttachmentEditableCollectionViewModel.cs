@@ -394,9 +394,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
             List<string> validFiles = DocumentUploadHelper.CanUploadFiles(files.Select(x => x.FileName).ToArray());
             if (validFiles != null && validFiles.Any())
             {
-                // Every dropped file is added once at least one passes the check, not only the
-                // files that passed.
-                foreach (var file in files)
+                // Only the dropped files that pass the check are added.
+                foreach (var file in files.Where(x => validFiles.Contains(x.FileName)))
                 {
                     AttachmentWrapper attachment = new AttachmentWrapper(NavigationContext, file.FileName, _attachmentParameter, false)
                     {
