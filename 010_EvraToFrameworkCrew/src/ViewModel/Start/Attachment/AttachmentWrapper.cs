@@ -847,6 +847,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
         {
             AddIsBusy();
             bool uploadSuccess = false;
+            try
+            {
 
             // In edit mode the existing cloud document is updated in place through its identifier.
             // New uploads need DocumentCategoryType; if it has no value, nothing is sent and the
@@ -907,10 +909,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
                 entity.CloudDocumentIdentifier = cloudResponse?.Identifier;
             }
 
-            // Progress and the busy count are released before the state changes, whatever the
-            // result. An exception from a helper other than cancellation skips this step.
-            CleanupProgess();
-            RemoveIsBusy();
+            }
+            finally
+            {
+                // Progress and the busy count are released before the state changes, whatever the
+                // result, including when a helper throws.
+                CleanupProgess();
+                RemoveIsBusy();
+            }
 
             if (uploadSuccess)
             {
@@ -1064,9 +1070,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Attachment
                 result.OperationSuccess = await VMService.DataService.CrewingDataserviceAPI.DeleteCrewDocumentScanned(
                     new DeleteCrewDocumentScannedRequest
                     {
-                        NewSystemDocumentId = null,
+                        NewSystemDocumentId = new List<string> { entity.CloudDocumentIdentifier },
                         OldSystemDocumentId = null
-                    }, GetCurrentCancellationToken()
+                    }, token
                 );
             }
             else
