@@ -1004,7 +1004,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
             if (AllotmentDetails != null && CrewBankValidationList != null && CrewBankValidationList.Any((x) => x.CNT_ID == AllotmentDetails.CountryId && x.BankCodeType == AllotmentDetails.BankCodeType1))
             {
                 Regex regx = new Regex(CrewBankValidationList.FirstOrDefault(x => x.CNT_ID == AllotmentDetails.CountryId && x.BankCodeType == AllotmentDetails.BankCodeType1).RegexValidation, RegexOptions.IgnoreCase);
-                bool isMatchesRegx = regx.IsMatch(AllotmentDetails.BankIBANCode);
+                bool isMatchesRegx = regx.IsMatch(AllotmentDetails.BankIBANCode ?? string.Empty);
                 // A failing code is blocked outright unless the rule allows skipping validation.
                 if (!CrewBankValidationList.FirstOrDefault(x => x.CNT_ID == AllotmentDetails.CountryId && x.BankCodeType == AllotmentDetails.BankCodeType1).SkipRegexValidation && !isMatchesRegx)
                 {
@@ -1053,7 +1053,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
                 if (AllotmentDetails.BankCodeType1 == 1 && !string.IsNullOrWhiteSpace(_allomentIBANValidationRegex) && !string.IsNullOrWhiteSpace(_allomentIBANValidationMessage))
                 {
                     Regex regx = new Regex(_allomentIBANValidationRegex, RegexOptions.IgnoreCase);
-                    bool isMatchesRegx = regx.IsMatch(AllotmentDetails.BankIBANCode);
+                    bool isMatchesRegx = regx.IsMatch(AllotmentDetails.BankIBANCode ?? string.Empty);
                     if (!isMatchesRegx)
                     {
                         VMService.DialogService.Alert(_allomentIBANValidationMessage);
