@@ -697,11 +697,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
                 // shows no alert.
                 if (response != null && response.IsCrewDetailsValid && string.IsNullOrWhiteSpace(response.ValidCrewDetailsMessage))
                 {
-                    // The save is started without being awaited. The refresh message is therefore
-                    // sent before the save finishes, and even if the save fails.
-                    _ = SaveCrewAPaymentCardDetailsAsnc();
-                    // for vNRL-2670
-                    Messenger.Default.Send<string>("RefreshPaymentCardStatus");
+                    // The refresh message is sent from the save handler once the save succeeds.
+                    await SaveCrewAPaymentCardDetailsAsnc();
                         
                 }
                 else if (response != null && !response.IsCrewDetailsValid && !string.IsNullOrWhiteSpace(response.ValidCrewDetailsMessage))
@@ -782,6 +779,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
             // the user can keep editing.
             if (e.Data == true)
             {
+                // for vNRL-2670
+                Messenger.Default.Send<string>("RefreshPaymentCardStatus");
+
+                _onCrewPaymentCardsSaved?.Invoke(PaymentCardDetails.CrewPaymentCardDetailsId);
+
                 Cancel();
             }
         }
