@@ -834,7 +834,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
                     Refresh();
                 }
             }
-            if (message.ChangeType == ChangeTypes.Save)
+            if (message != null && NavigationContext != null && message.ChangeType == ChangeTypes.Save && message.ContextId == NavigationContext.ID)
             {
                 if (AddEditAllotmentDialog != null)
                 {
