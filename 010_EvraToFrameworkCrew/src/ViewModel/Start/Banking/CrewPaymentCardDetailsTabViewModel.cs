@@ -17,6 +17,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
         /// <summary>_refreshParameter input parameter in Async Method</summary>
         private BaseScrollItem<CrewWorkingList> _refreshParameter;
 
+        /// <summary>Counts payment card selections so only the latest lookup fills the list.</summary>
+        private int _cardSelectionVersion;
+
 
         /// <summary>Gets or sets the CompanionCardDetails.</summary>
         private SpecialisedObservableCollection<ShipMoneyCompanionCardDetailsResponseViewModel> _companionCardDetails;
@@ -108,6 +111,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
         /// </summary>
         private async void OnPaymentCardSelectionChanged(string cpcId)
         {
+            var selectionVersion = ++_cardSelectionVersion;
             // Old details are cleared first, so an empty or null card id leaves the companion list
             // empty rather than showing the previous card's details.
             if (CompanionCardDetails != null && CompanionCardDetails.Any())
@@ -123,8 +127,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
                 try
                 {
                     // Uses the current token without releasing it first, so a new selection does
-                    // not cancel a lookup still in flight; the later result can land after an
-                    // earlier one.
+                    // not cancel a lookup still in flight; a superseded result is skipped below.
                     crewCompanionCardDetailsList = await VMService.DataService.CrewShipmoneyAPI.GetShipMoneyCompanionCardDetails(cpcId, GetCurrentCancellationToken());
                 }
                 catch (OperationCanceledException) { }
@@ -133,8 +136,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
                     RemoveIsBusy();
                 }
 
-                // A cancelled or empty lookup leaves the list as reset above.
-                if (crewCompanionCardDetailsList != null && crewCompanionCardDetailsList.Any())
+                // A cancelled, empty or superseded lookup leaves the list as reset above.
+                if (selectionVersion == _cardSelectionVersion && crewCompanionCardDetailsList != null && crewCompanionCardDetailsList.Any())
                 {
                     // Each response is wrapped in its own view model bound to this tab's
                     // navigation context before being added in one batch.
