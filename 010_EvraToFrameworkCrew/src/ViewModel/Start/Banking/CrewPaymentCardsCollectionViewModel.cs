@@ -541,7 +541,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Banking
         {
             // Unregisters the entity message handler so this instance stops receiving refresh
             // messages after cleanup.
-            Messenger.Default.Unregister<EntityChangedMessage<CrewPaymentsCardDetails>>(this, NavigationContext.ID, RefreshCrewPaymentCardDetails);
+            Messenger.Default.Unregister<EntityChangedMessage<CrewPaymentsCardDetails>>(this, RefreshCrewPaymentCardDetails);
             _confirmAmountCommand = null;
 
             // The dialog is cleaned up before its reference is dropped.
