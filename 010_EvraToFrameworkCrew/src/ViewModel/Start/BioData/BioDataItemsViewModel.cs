@@ -808,6 +808,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
             AddIsBusy();
+            var removed = false;
 
             try
             {
@@ -824,6 +825,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
                     crewToDeleteFromWorkingList = null;
                 }
                 var data = await VMService.DataService.CrewingDataserviceAPI.RemoveCrewFromWorkingList(crewToDeleteFromWorkingList, flag, token);
+                removed = data;
                 if (data)
                 {
                     // Done to remove a crew crew from current form's side list -- meaning list in the first page
@@ -835,8 +837,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             catch (OperationCanceledException)
             {
             }
-
-            RemoveIsBusy();
+            catch (Exception e)
+            {
+                ServiceLocator.Current.GetInstance<ILoggerService>().Error("A problem occurred while removing crew from Working List.", e.Message, e);
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
+            if (!removed)
+            {
+                return;
+            }
             if (!flag)
             {
                 var selectedIndex = 0;
