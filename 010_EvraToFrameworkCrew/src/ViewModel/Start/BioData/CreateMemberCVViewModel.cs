@@ -709,8 +709,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
         {
             // The notification service raises responses for every request, so only the one whose
             // ResponseId matches the current request is handled here. Any other response,
-            // including one meant for a different window, falls to the else branch and shows the
-            // failure alert.
+            // including one meant for a different window, is ignored. Only an empty response
+            // shows the failure alert.
             if (reportGenerationMessage != null && string.Equals(reportGenerationMessage.ResponseId, _reportRequestId))
             {
                 // Balances the busy count that Create leaves raised for AttachToEmail. For other
@@ -731,7 +731,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
                     }
                 }
             }
-            else
+            else if (reportGenerationMessage == null)
             {
                 VMService.DialogService.AlertOnUI(MessageType.RemoteError, "Sorry! Could not generate report.");
             }
