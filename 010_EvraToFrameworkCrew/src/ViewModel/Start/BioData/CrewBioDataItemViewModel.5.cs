@@ -329,6 +329,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
                     isAdded = await VMService.DataService.CrewingDataserviceAPI.AddCrewInWorkingList(crewWList, token);
                 }
                 catch (OperationCanceledException) { }
+                catch (Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Warning, "The request could not be completed. Please try again.");
+                }
                 finally
                 {
                     RemoveIsBusy();
@@ -357,8 +361,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
                     VMService.DialogService.AlertOnUI(MessageType.Information, "Success! Crew(s) added to the Working List.");
                 }
                 // These resets run on success, failure and cancellation alike, because every
-                // awaited call above catches OperationCanceledException. Any other exception skips
-                // them and leaves _isCrewAdding true.
+                // awaited call above catches OperationCanceledException, and any other exception
+                // from the add call is reported as a warning. Any other exception from the count
+                // refresh skips them and leaves _isCrewAdding true.
                 WorkingList.IsWorkingListButtonEnable = false;
                 _isCrewAdding = false;
                 // Only the standard list command is re-queried here; the mobilisation command
