@@ -232,9 +232,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
         /// <returns>true if this instance can add crew task.</returns>
         private bool CanAddCrewTask()
         {
-            // Unlike the other crew checks this one does not test Entity, so AddCrewTask throws if
-            // _crewDetails exists without an Entity.
-            return _crewDetails != null;
+            // Like the other crew checks this one also tests Entity, since AddCrewTask reads
+            // _crewDetails.Entity.
+            return _crewDetails != null && _crewDetails.Entity != null;
         }
 
         /// <summary>
