@@ -77,13 +77,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
 
             var token = CreateCurrentCancelationToken();
 
-            // Busy is raised here and cleared after the try. Only cancellation is caught, so any
-            // other exception leaves the busy state raised.
+            // Busy is raised here and cleared in the finally block. Only cancellation is caught;
+            // other exceptions still clear the busy state.
             AddIsBusy();
 
             try
             {
                 var data = await VMService.DataService.CrewingDataserviceAPI.GetCrewPotentialMatch(request, token);
+                // A failed call answers null and leaves the list as it is.
+                if (data == null)
+                {
+                    return;
+                }
                 // Every wrapper gets the same request, lookups and e-mail, because scoring
                 // compares each result with what was entered.
                 PotentialMatchList =
@@ -98,8 +103,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             catch (System.OperationCanceledException) //if search is cancelled
             {
             }
-
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         public override void Cleanup()
