@@ -1047,11 +1047,16 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             catch (OperationCanceledException)
             {
                 ////canceled
+                return;
             }
 
             // Preferred nationalities are inserted at the front in enum order, ahead of the server
-            // list, so they appear first in the drop-down. The loop runs after the try block, so
-            // it also runs when the fetch was cancelled.
+            // list, so they appear first in the drop-down. A cancelled or failed fetch returns
+            // before the loop.
+            if (this.NationalityList == null)
+            {
+                return;
+            }
             var count = 0;
             foreach (var x in EnumsHelper.GetValues<PreferredNationalities>())
             {
@@ -1155,6 +1160,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             catch (OperationCanceledException)
             {
                 ////canceled
+            }
+
+            // A cancelled or failed fetch answers null and leaves the list as it is.
+            if (countryData == null)
+            {
+                return;
             }
 
             // Each country whose id matches a preferred nationality is inserted again at position
