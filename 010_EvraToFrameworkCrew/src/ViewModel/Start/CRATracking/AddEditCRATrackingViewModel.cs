@@ -594,8 +594,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CRATracking
                 IsDocumentDetailsExpanded = false;
                 ReOpenShowDetailsPanel(true);
 
-                // After saving a COVID vaccination type, the vaccine dialog opens straight away in
-                // editable mode for the saved document.
+                // After saving a COVID vaccination type, the vaccine dialog opens straight away for
+                // the saved document, read-only unless the user holds the edit permission.
                 if (_covidVaccineationDocumentTypeList != null && _covidVaccineationDocumentTypeList.Any(x => x.AttributeName.Equals(DocumentDetails.Entity.DocId)))
                 {
                     var parameters = new Dictionary<string, object>()
@@ -603,7 +603,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CRATracking
                         { "ParentId", this.ID },
                         { "CrdId", DocumentDetails.Entity.CrdId },
                         { "CrewId", DocumentDetails.Entity.CrwId },
-                        {"IsViewMode",  false },
+                        {"IsViewMode",  GetAddEditOrViewModeForDocumentVaccineDialogView() },
                         { "CrewDocumentName", _crewDocumentName}
                     };
 
