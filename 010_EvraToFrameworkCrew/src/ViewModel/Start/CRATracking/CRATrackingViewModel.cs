@@ -347,10 +347,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CRATracking
                 RemoveIsBusy();
             }
             // On cancellation the result is null, so every cell list is cleared and not rebuilt.
-            SetPlanningCellsList(result);
-            // The planning list gets cells of all three requested pool types. The CMP and
-            // mobilisation lists are narrowed by comparing the pool type's string form with the
-            // enum key value.
+            SetPlanningCellsList(result?.Where(cell => object.Equals(cell.CrewPoolType.ToString(),
+                EnumsHelper.GetKeyValue(CrewPoolType.OperationalOffice))).ToList());
+            // The planning, CMP and mobilisation lists are each narrowed by comparing the pool
+            // type's string form with the enum key value.
             SetCMPCellsList(result?.Where(cell => object.Equals(cell.CrewPoolType.ToString(),
                 EnumsHelper.GetKeyValue(CrewPoolType.FleetManagementOffice))).ToList());
             SetMobilisationCellsList(result?.Where(cell => object.Equals(cell.CrewPoolType.ToString(),
@@ -1042,6 +1042,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CRATracking
                 // hide or show it.
                 DetailsView = new CRATrackingAttachmentsViewModel(NavigationContext, isVisible
                 , RefreshSelectedCRATrackingRecord);
+                _contextMenu = InitialiseContextMenu();
+                RaisePropertyChanged(() => ContextMenu);
             }
             // The editor is discarded only when it is expanded.
             if (AddEditCRA != null && AddEditCRA.IsDocumentDetailsExpanded)
@@ -1189,6 +1191,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CRATracking
                     CrdId = craId,
                     FtCrdId = ftCraId,
                     StatusIds = GetSelectedCRATrackingStatus(),
+                    ShowAllDocuments = ShowAllDocuments,
+                    IncludePlanningRecords = IncludePlanningRecords,
                     PageNumber = 1,
                     PageSize = 1
                 };
