@@ -294,7 +294,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                     data = await ApiLookupCache.Instance.CrewingServiceCore.PayscaleItemNames.GetAsync(GetCurrentCancellationToken());
                 }
                 catch (OperationCanceledException) { }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 if (data != null && data.Any())
                 {
                     // Only entries whose PayScalePayAttribute is 3 are kept.
