@@ -90,6 +90,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         }
 
         private string _crewId;
+        private int _allotmentLoadVersion;
         public override void Refresh(object parameter)
         {
             IsAllotmentDetailsVisible = true;
@@ -201,6 +202,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         private async Task GetAllotmentList(CancellationToken token)
         {
             List<CrewAllotmentPreview> data = null;
+            var loadVersion = ++_allotmentLoadVersion;
             #region GetData
             if (Allotment == null)
             {
@@ -222,6 +224,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                 Allotment.RemoveIsBusy();
             }
             #endregion
+            if (loadVersion != _allotmentLoadVersion)
+            {
+                return;
+            }
             if (data != null && data.Any())
             {
                 Allotment.AddRange(data.Select(x => new CrewAllotmentPreviewViewModel(x, NavigationContext, false)));
