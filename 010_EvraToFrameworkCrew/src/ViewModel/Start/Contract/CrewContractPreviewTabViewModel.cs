@@ -1,4 +1,4 @@
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using Telerik.Windows.Documents.Fixed;
 using EvraTo.Framework.Common.Messaging;
