@@ -294,8 +294,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
             if (relieversList != null && relieversList.Any())
             {
                 _singleReliever = relieversList.FirstOrDefault();
-                SetNavigationIdsForReliever(_singleReliever);
-                SetFullName(_singleReliever.CrewFirstName, _singleReliever.CrewMiddleName, _singleReliever.CrewLastName);
+                if (!_isOnboardSelected)
+                {
+                    SetNavigationIdsForReliever(_singleReliever);
+                    SetFullName(_singleReliever.CrewFirstName, _singleReliever.CrewMiddleName, _singleReliever.CrewLastName);
+                }
             }
 
             RaiseCommandChanges();
