@@ -1605,13 +1605,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
             }
             GetVesselPayrollClientDetailsForPayCentreValidation();
             string contractTypeId = null;
-            if (parameters.ContainsKey("ContractTypeId"))
+            if (parameters != null && parameters.ContainsKey("ContractTypeId"))
             {
                 contractTypeId = parameters["ContractTypeId"] as string;
             }
             await GetAllData(contractTypeId);
 
-            if (ContractDetails != null && string.IsNullOrWhiteSpace(ContractId))
+            if (parameters != null && ContractDetails != null && string.IsNullOrWhiteSpace(ContractId))
             {
                 // For a new contract, the seniority date is written back into the caller's
                 // dictionary so it is available to whoever shares the parameters.
