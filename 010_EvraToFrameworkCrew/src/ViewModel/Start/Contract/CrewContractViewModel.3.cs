@@ -178,10 +178,11 @@ public partial class CrewContractViewModel : BaseNavigationViewModel
         // Any earlier pending request is released before a new token is created, so only this save
         // can be cancelled through it.
         ReleaseCurrentCancelationToken();
+        _contractSaveResult = null;
         try
         {
-            // If the save is cancelled, _contractSaveResult keeps its previous value, so the
-            // success check below reads that older result.
+            // If the save is cancelled, _contractSaveResult stays empty, so the success check
+            // below fails.
             _contractSaveResult = await VMService.DataService.CrewingDataserviceAPI.SaveCrewContractDetails(
                 contractDetailsToSave, _isRevisedContract, CreateCurrentCancelationToken());
         }
