@@ -166,6 +166,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 				_wageTab.IsContractSigned = false;
 			}
 			
+			_poeaTab.IsContractSigned = false;
 			_contractFilipinoInfoSheetTab.IsContractSigned = false;
 			IsContractSigned = false;
 			// The revised flag marks the next save as a revision, and the status goes back to "To
