@@ -263,20 +263,17 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                 && _contractPreviewTab.IsSelected
                 && _isWageTabRefreshed && _isContractTabRefreshed)
             {
-                // The busy count is only raised when nothing else is busy, and only lowered if it
-                // is still busy afterwards. This keeps a refresh from adding a second count on top
-                // of another operation.
-                if (!IsBusy)
+                // The refresh raises its own busy count and always lowers it afterwards, so any
+                // count held by another operation is left untouched.
+                AddIsBusy();
+                try
                 {
-                    AddIsBusy();
+                    GetContractTemplateNamePrefix();
+                    await UpdateFormData();
+
+                    SetDocumentSourceForPdfViewer();
                 }
-
-                GetContractTemplateNamePrefix();
-                await UpdateFormData();
-
-                SetDocumentSourceForPdfViewer();
-
-                if (IsBusy)
+                finally
                 {
                     RemoveIsBusy();
                 }
