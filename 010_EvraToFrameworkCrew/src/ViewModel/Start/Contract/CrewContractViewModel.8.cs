@@ -390,8 +390,10 @@ public partial class CrewContractViewModel : BaseNavigationViewModel
       MemoryStream memoryStream = new MemoryStream();
       try
       {
-        // The document is written to Doc format in memory and loaded back from that same stream.
+        // The document is written to Doc format in memory and loaded back from that same stream,
+        // rewound first, since SaveToStream leaves it at its end.
         this._document.SaveToStream((Stream) memoryStream, Spire.Doc.FileFormat.Doc);
+        memoryStream.Seek(0L, SeekOrigin.Begin);
         this._document.LoadFromStream((Stream) memoryStream, Spire.Doc.FileFormat.Doc);
       }
       finally
