@@ -47,16 +47,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         /// </summary>
         private List<ContractFormFieldViewModel> UpdateContractDataUsingContractAndWageTabData(List<ContractFormFieldViewModel> contractDataListFromTable)
         {
-            // GetType is called before the null check on ContractDetails, so a null
-            // ContractDetails throws here and the check below never guards anything.
-            var contractModelType = _contractTab.ContractDetails.GetType();
+            // A null ContractDetails yields no properties; the check below skips that section.
+            var contractModelType = _contractTab.ContractDetails?.GetType();
             
-            var contractModelTypeProperties = contractModelType.GetProperties();
+            var contractModelTypeProperties = contractModelType?.GetProperties();
             
-            // VesselDetail is dereferenced here too, ahead of its own null check.
-            var vesselModelType = VesselDetail.GetType();
+            // A null VesselDetail likewise yields no properties and is skipped by its own check.
+            var vesselModelType = VesselDetail?.GetType();
             
-            var vesselModelTypeProperties = vesselModelType.GetProperties();
+            var vesselModelTypeProperties = vesselModelType?.GetProperties();
 
             #region Find value for each item in contractDataListFromTable - from ContractTab
 
@@ -321,15 +320,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 
         private void SetPayElementsAndContributionOfDocument()
         {
-            // Builds the pay table from the wage entry with the latest EffectiveFrom, while the
-            // "Total" and per-item form fields filled earlier use the earliest entry, so the two
-            // can differ when more than one wage period exists.
-            if (_crewContractWageDetails != null && _crewContractWageDetails.Any() && _crewContractWageDetails.OrderBy(x => x.EffectiveFrom).LastOrDefault()?.PayElementsAndContribution != null && _crewContractWageDetails.OrderBy(x => x.EffectiveFrom).LastOrDefault().PayElementsAndContribution.Any())
+            // Builds the pay table from the wage entry with the earliest EffectiveFrom, the same
+            // entry used for the "Total" and per-item form fields filled earlier.
+            if (_crewContractWageDetails != null && _crewContractWageDetails.Any() && _crewContractWageDetails.OrderBy(x => x.EffectiveFrom).FirstOrDefault()?.PayElementsAndContribution != null && _crewContractWageDetails.OrderBy(x => x.EffectiveFrom).FirstOrDefault().PayElementsAndContribution.Any())
             {
 
                 // Items with PayScalePayAttribute 3 are left out of the table, the same filter
                 // used when filling per-item form fields.
-                var payElementsAndContribution = _crewContractWageDetails.OrderBy(x => x.EffectiveFrom).LastOrDefault().PayElementsAndContribution.Where(x => x.PayScalePayAttribute != 3).ToList();
+                var payElementsAndContribution = _crewContractWageDetails.OrderBy(x => x.EffectiveFrom).FirstOrDefault().PayElementsAndContribution.Where(x => x.PayScalePayAttribute != 3).ToList();
                 
                 if (payElementsAndContribution != null && payElementsAndContribution.Any())
                 {
@@ -473,18 +471,21 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
             {
                 var documentStream = new MemoryStream();
 
-                // SaveToStream leaves the stream at its end. The preview source reads it, and the
-                // stream is closed right afterwards, so the viewer must have finished reading by
-                // then.
+                // SaveToStream leaves the stream at its end, so it is rewound before the preview
+                // source reads it. The stream stays open for the preview source, which may load
+                // it later; it is closed here only when there is no preview.
                 _document.SaveToStream(documentStream, FileFormat.PDF);
+                documentStream.Seek(0, SeekOrigin.Begin);
                 
                 if (_contractPreviewTab != null)
                 {
                     _contractPreviewTab.DocumentSource =
                         new Telerik.Windows.Documents.Fixed.PdfDocumentSource(documentStream);
                 }
-
-                documentStream.Close();
+                else
+                {
+                    documentStream.Close();
+                }
             }
         }
 
