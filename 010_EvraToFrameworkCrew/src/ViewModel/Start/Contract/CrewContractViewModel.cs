@@ -625,8 +625,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
             {
                 return true;
             }
-            else if (NavigationContext != null && !NavigationContext.IsBusy && _contractTab != null
-                && _wageTab != null && _wageTab.IsSeniorityPayItemsAdded || (_wageTabSplit != null && _wageTabSplit.IsSeniorityPayItemsAdded && _wageTabSplit.IsGroupBoxVisible))
+            else if (NavigationContext != null && !NavigationContext.IsBusy && ((_contractTab != null
+                && _wageTab != null && _wageTab.IsSeniorityPayItemsAdded) || (_wageTabSplit != null && _wageTabSplit.IsSeniorityPayItemsAdded && _wageTabSplit.IsGroupBoxVisible)))
             {
                 return true;
             }
