@@ -139,7 +139,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                                 currentPayscaleItem.IsCurrentSeniorityRecord = true;
                                 currentPayscaleItem.WageScaleStatus = "Current";
                                 currentPayscaleItem.ContractPayscaleMapRemarks = "At joining date.";
-                                currentPayscaleItem.ContractPayscaleMapRemarks = currentPayscaleItem.ContractPayscaleMapRemarks;
+                                currentPayscaleItem.ContractPayscaleMapRemarks = currentPayscale.ContractPayscaleMapRemarks;
                                 if (!currentPayscaleItem.ContractPayscaleMapStartDate.HasValue)
                                     currentPayscaleItem.ContractPayscaleMapStartDate = WageStartDate;
                             }
@@ -196,7 +196,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                                     currentPayscaleItem.IsCurrentSeniorityRecord = true;
                                     currentPayscaleItem.WageScaleStatus = "Current";
                                     currentPayscaleItem.ContractPayscaleMapRemarks = "At joining date.";
-                                    currentPayscaleItem.ContractPayscaleMapRemarks = currentPayscaleItem.ContractPayscaleMapRemarks;
+                                    currentPayscaleItem.ContractPayscaleMapRemarks = currentPayscale.ContractPayscaleMapRemarks;
                                     if (!currentPayscaleItem.ContractPayscaleMapStartDate.HasValue)
                                     {
                                         // This writes the start date onto the source record, not
