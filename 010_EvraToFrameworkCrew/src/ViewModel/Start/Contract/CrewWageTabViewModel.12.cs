@@ -237,15 +237,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 
                                     if (currentItem != null)
                                     {
-                                        // This lookup is by SeniorityYear, not by PayscaleItemId,
-                                        // so it updates the first row with that year, which may
-                                        // not be currentItem itself.
-                                        AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().WageScaleStatus = "Current";
-                                        AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapRemarks = "At joining date.";
-                                        AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().IsCurrentSeniorityRecord = true;
-                                        // Here the start date is always WageStartDate, even for a
-                                        // permanent contract.
-                                        AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapStartDate = WageStartDate;
+                                        // The remaining ticked row itself is updated.
+                                        currentItem.WageScaleStatus = "Current";
+                                        currentItem.ContractPayscaleMapRemarks = "At joining date.";
+                                        currentItem.IsCurrentSeniorityRecord = true;
+                                        // A permanent contract dates the current scale from the
+                                        // contract start. Any other contract dates it from the wage start.
+                                        currentItem.ContractPayscaleMapStartDate = IsPermanentContract == false ? WageStartDate : ContractStartDate;
                                     }
                                 }
 
