@@ -656,12 +656,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                                         var nextWageItem = AvailableWagePayScaleRanks.Where(x => x.WageScaleStatus == "Next" && x.IsPayscaleSelected).FirstOrDefault();
                                         if (nextWageItem != null)
                                         {
-                                            // The row is looked up again by seniority year, so
-                                            // when several rows share that year only the first one
-                                            // is cleared.
-                                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == nextWageItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapStartDate = null;
-                                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == nextWageItem.SeniorityYear).FirstOrDefault().IsPayscaleSelected = false;
-                                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == nextWageItem.SeniorityYear).FirstOrDefault().WageScaleStatus = null;
+                                            // The selected "Next" row itself is cleared.
+                                            nextWageItem.ContractPayscaleMapStartDate = null;
+                                            nextWageItem.IsPayscaleSelected = false;
+                                            nextWageItem.WageScaleStatus = null;
                                         }
                                     }
                                     else
@@ -671,9 +669,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                                         if (AvailableWagePayScaleRanks.Any() && AvailableWagePayScaleRanks.Count(x => x.IsPayscaleSelected) > 1)
                                         {
                                             var maxYear = AvailableWagePayScaleRanks.Where(y => y.IsPayscaleSelected).Max(x => x.SeniorityYear);
-                                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == maxYear).FirstOrDefault().ContractPayscaleMapStartDate = null;
-                                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == maxYear).FirstOrDefault().IsPayscaleSelected = false;
-                                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == maxYear).FirstOrDefault().WageScaleStatus = null;
+                                            var maxYearItem = AvailableWagePayScaleRanks.Where(x => x.IsPayscaleSelected && x.SeniorityYear == maxYear).FirstOrDefault();
+                                            maxYearItem.ContractPayscaleMapStartDate = null;
+                                            maxYearItem.IsPayscaleSelected = false;
+                                            maxYearItem.WageScaleStatus = null;
                                         }
                                     }
                                     // After clearing, the increment flags are switched off because
@@ -724,10 +723,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                 }
                 else if (value == null)
                 {
-                    // Clearing the date also clears both increment flags; the field itself is left
-                    // alone on this path.
+                    // Clearing the date also clears both increment flags and the stored date.
                     IsNextSeniorityIncrementEnable = false;
                     IsNextSeniorityIncrement = false;
+                    Set(() => NextSeniorityDate, ref _nextSeniorityDate, value);
                 }
 
                 // These run for every assignment, including one waiting on the dialog, so
