@@ -503,14 +503,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 
         }
         /// <summary>
-        /// The getter writes true into the field every time it is read, so the value returned is
-        /// always true, whatever the setter stored.
+        /// The getter returns the value the setter stored.
         /// </summary>
         public bool CanUserAccessWageScalePersonalisation
         {
             get
             {
-                return _canUserAccessWageScalePersonalisation = true;
+                return _canUserAccessWageScalePersonalisation;
 
             }
             set
