@@ -294,7 +294,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                 // year 3 is checked.
                 int maxYear = this.AvailableWagePayScaleRanks.Where(y => y.IsPayscaleSelected).Max(x => x.SeniorityYear);
                 int minYear = this.AvailableWagePayScaleRanks.Where(y => y.IsPayscaleSelected).Min(x => x.SeniorityYear);
-                var nextSeniorityDate = this.AvailableWagePayScaleRanks.Where(y => y.SeniorityYear == maxYear).FirstOrDefault()?.ContractPayscaleMapStartDate;
+                var nextSeniorityDate = this.AvailableWagePayScaleRanks.Where(y => y.IsPayscaleSelected && y.SeniorityYear == maxYear).FirstOrDefault()?.ContractPayscaleMapStartDate;
 
                 // Each branch shows at most one alert, in order: outside the contract period, not
                 // after the current wage start, then beyond the 30-day grace. It returns true only
@@ -309,7 +309,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                     {
                         this.VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Operation, "The effective date for next seniority wages scale cannot be less than current wage scale effective from date");
                     }
-                    else if (this.IsNextSeniorityIncrement && (this.NextSeniorityDate.HasValue && this.NextSeniorityDate.Value > this.ContractEndDate.Value.AddDays(30)))
+                    else if (this.IsNextSeniorityIncrement && (this.NextSeniorityDate.HasValue && this.ContractEndDate.HasValue && this.NextSeniorityDate.Value > this.ContractEndDate.Value.AddDays(30)))
                     {
                         this.VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Operation, "The next seniority is no more applicable for this service period. Please untick the next seniority incr. check box and next seniority wage scale from list.");
                     }
