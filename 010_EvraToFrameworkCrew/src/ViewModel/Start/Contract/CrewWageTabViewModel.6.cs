@@ -48,10 +48,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                     if (param.ContainsKey("RankId"))
                     {
                         _defaultRankId = param["RankId"] as string;
-                        // RankName is read whenever RankId is present, and an explicit cast would
-                        // throw if the key were missing. Here, though, "as" yields null only when
-                        // the value is not a string.
-                        _defaultRankName = param["RankName"] as string;
+                        // RankName is read alongside RankId and stays null when its key is
+                        // missing. Otherwise "as" yields null only when the value is not a
+                        // string.
+                        _defaultRankName = param.ContainsKey("RankName") ? param["RankName"] as string : null;
                     }
 
                     if (param.ContainsKey("CrewId"))
