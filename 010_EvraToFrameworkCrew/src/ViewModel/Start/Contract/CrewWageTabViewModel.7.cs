@@ -68,7 +68,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 
             // Both seniority items are already in the scale result. Their rows are refreshed from
             // the rank seniority rates instead of being added.
-            if (!isSeniorityPayItemMissing && canRankSeniorityRatesExists)
+            if (result != null && !isSeniorityPayItemMissing && canRankSeniorityRatesExists)
             {
                 _totalSeniorityRate = 0;
                 foreach (var item in result.Where(x =>
@@ -77,14 +77,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                 {
 
                     var payElement = GetSeniorityPayScaleItemDetails(item);
-                    // FindIndex returns -1 when no row holds this pay item. The check below still
-                    // reads PayElement[index] before any index test, so a missing row is not
-                    // guarded there.
+                    // FindIndex returns -1 when no row holds this pay item. The check below tests
+                    // the index before reading PayElement[index], so a missing row is skipped.
                     var index = Array.FindIndex(PayElement.ToArray(),
                         x => x.Entity.PayItemId == item.PayItemId);
                     // Only rows the user has not edited are swapped for the freshly calculated
                     // row. Edited values are kept.
-                    if (payElement != null && PayElement != null && !PayElement[index].IsPayElementVaueUpdated)
+                    if (payElement != null && PayElement != null && index >= 0 && !PayElement[index].IsPayElementVaueUpdated)
                     {
                         var editableCollectionViewModel =
                             PayElement.Where(x => x.PayItemId == item.PayItemId).First();
@@ -114,9 +113,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                         }
                     }
 
-                    // The rate read from the list is added on top of any value already added
-                    // above. For example, a calculated 50 plus an unchanged row of 50 totals 100.
-                    if (index >= 0 && PayElement.Count > index)
+                    // The rate read from the list is added only while the row at the index still
+                    // holds this pay item, so a removed row is not counted a second time.
+                    if (index >= 0 && PayElement.Count > index && PayElement[index].PayItemId == item.PayItemId)
                         _totalSeniorityRate += PayElement[index].PayItemValue;
 
                 }
