@@ -58,11 +58,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                 numberProgressionYears = Convert.ToInt32(Math.Truncate(toDate.Subtract(startDate.Value.Date).TotalDays * 0.0027379092633269355)) + 1;
             }
 
-            // Extra step for a toDate in the same month as the start but on an earlier day. It
-            // adds one more year on top of the truncated count.
-            if (numberProgressionYears != null && toDate.Day < startDate.Value.Day && toDate.Month == startDate.Value.Month)
+            // Extra step for a toDate on the anniversary day of the start. It sets the count from
+            // the calendar years, since the scaled day count can fall just short of a whole year.
+            if (numberProgressionYears != null && toDate.Day == startDate.Value.Day && toDate.Month == startDate.Value.Month)
             {
-                numberProgressionYears = numberProgressionYears + 1;
+                numberProgressionYears = toDate.Year - startDate.Value.Year + 1;
             }
 
             return numberProgressionYears;
@@ -96,12 +96,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                     try
                     {
                         AddIsBusy();
-                        // A cancelled request is swallowed, and rankSeniorityRates stays the empty
-                        // list created above.
+                        // A cancelled request is swallowed, and rankSeniorityRates is set to null so
+                        // that nothing is cached for it.
                         rankSeniorityRates = await VMService.DataService.SSCrewingAPI.GetRankSeniorityRates(seniorityRatesRequest, GetCurrentCancellationToken());
                     }
                     catch (OperationCanceledException)
                     {
+                        rankSeniorityRates = null;
                     }
                     finally
                     {
@@ -122,9 +123,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                 this.RankSeniorityRatesList.AddRange(rankSeniorityRates);
             }
             
-            // This runs on every path, including cache hits and empty results. The cache only adds
-            // keys it does not already hold.
-            this.RefreshRankSeniorityRatesListCache(selectedWageScale, rankSeniorityRates);
+            // This runs whenever there is a result, including cache hits and empty results. The
+            // cache only adds keys it does not already hold.
+            if (rankSeniorityRates != null)
+            {
+                this.RefreshRankSeniorityRatesListCache(selectedWageScale, rankSeniorityRates);
+            }
         }
 
         /// <summary>
