@@ -1276,9 +1276,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                     else
                     {
                         _crewContractWages.IsNextSeniorityIncrementEnable = false;
-                        // Reads .Value with no HasValue check, unlike the branches above, so a
-                        // null flag throws here.
-                        _crewContractWages.IsNextSeniorityIncrement = ContractDetails.IsNextSeniorityIncrement.Value;
+                        // As in the branches above, a null flag is read as false.
+                        _crewContractWages.IsNextSeniorityIncrement = ContractDetails.IsNextSeniorityIncrement.HasValue ? ContractDetails.IsNextSeniorityIncrement.Value : false;
                     }
                     if (string.IsNullOrWhiteSpace(_navParameter.CrewContractId))
                     {
