@@ -563,7 +563,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
         /// </summary>
         public bool CanUserAccessWageScalePersonalisation
         {
-            get => _canUserAccessWageScalePersonalisation = true;
+            get => _canUserAccessWageScalePersonalisation;
             set => Set(() => CanUserAccessWageScalePersonalisation, ref _canUserAccessWageScalePersonalisation, value);
         }
 
@@ -795,9 +795,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                     if (dictionaryParameters.ContainsKey("RankId"))
                     {
                         _defaultRankId = dictionaryParameters["RankId"] as string;
-                        // RankName is read whenever RankId is present, so a dictionary with RankId
-                        // but no RankName throws a KeyNotFoundException.
-                        _defaultRankName = dictionaryParameters["RankName"] as string;
+                        // RankName is read alongside RankId and stays null when its key is
+                        // missing.
+                        _defaultRankName = dictionaryParameters.ContainsKey("RankName") ? dictionaryParameters["RankName"] as string : null;
                     }
                     if (dictionaryParameters.ContainsKey("CrewId"))
                     {
@@ -1009,7 +1009,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                     {
                         ContributionAndRates.RemoveIsBusy();
                     }
-                    if (data != null && data.Any())
+                    if (data != null && data.Any() && PayElement != null && ContributionAndRates != null)
                     {
                         PayElement.Reset();
                         PayElement.IsPersonalize = false;
