@@ -80,7 +80,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                     Dictionary<string, object> seniortyConfig = new Dictionary<string, object>()
                     {
                         { "IsSeniorityUpdated",IsSeniortyUpdate},
-                        {"StartDate",StartDate.Value }
+                        {"StartDate",StartDate }
                     };
 
                     _seniortyUpdated(seniortyConfig);
