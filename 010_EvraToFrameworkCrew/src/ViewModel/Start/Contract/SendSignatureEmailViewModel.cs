@@ -681,7 +681,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 
         private string InsertSigningURLToMessage(string messageTemplate, string signingURL)
         {
-            if (messageTemplate.Contains("__signingURL"))
+            if (messageTemplate != null && messageTemplate.Contains("__signingURL"))
             {
                 var urlAnchor = string.Format("<a href='{0}'>Review and Sign</a>", signingURL);
                 messageTemplate = messageTemplate.Replace("__signingURL", urlAnchor);
