@@ -32,6 +32,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
         private async Task GetContractBasedSeniorityList(string payscaleHeaderId, string rankId)
         {
             List<SeniorityBandingDetails> contractBasedSeniorityList = new List<SeniorityBandingDetails>();
+            bool isCancelled = false;
 
             if (!string.IsNullOrWhiteSpace(payscaleHeaderId) && !string.IsNullOrWhiteSpace(rankId))
             {
@@ -59,6 +60,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                     }
                     catch (OperationCanceledException)
                     {
+                        isCancelled = true;
                     }
                     finally
                     {
@@ -78,10 +80,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                 this.ContractBasedSeniorityDetailsList.AddRange(contractBasedSeniorityList);
             }
 
-            // Runs even when the values came from the cache or the call was cancelled; the add is
+            // Runs when the values came from the cache but not when the call was cancelled; the add is
             // skipped for an existing key, so whatever is stored first for a key, including an
             // empty or null list, stays for the life of the cache.
-            RefreshContractBasedSeniorityListCache(payscaleHeaderId, rankId, contractBasedSeniorityList);
+            if (!isCancelled)
+            {
+                RefreshContractBasedSeniorityListCache(payscaleHeaderId, rankId, contractBasedSeniorityList);
+            }
         }
 
         /// <summary>
@@ -134,6 +139,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
         public async Task GetRankSeniorityRates(string payscaleHeaderId, string rankId)
         {
             List<RankSeniorityRatesResponse> rankSeniorityRates = new List<RankSeniorityRatesResponse>();
+            bool isCancelled = false;
 
             if (!string.IsNullOrWhiteSpace(payscaleHeaderId) && !string.IsNullOrWhiteSpace(rankId))
             {
@@ -158,6 +164,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                     }
                     catch (OperationCanceledException)
                     {
+                        isCancelled = true;
                     }
                     finally
                     {
@@ -178,7 +185,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
 
             // Same rule as the banding cache: the first result stored under a key is kept and
             // later calls never replace it.
-            RefreshRankSeniorityRatesListCache(payscaleHeaderId, rankId, rankSeniorityRates);
+            if (!isCancelled)
+            {
+                RefreshRankSeniorityRatesListCache(payscaleHeaderId, rankId, rankSeniorityRates);
+            }
         }
 
         private void RefreshRankSeniorityRatesListCache(string payscaleHeaderId, string rankId, List<RankSeniorityRatesResponse> rankSeniorityRates)
