@@ -204,19 +204,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                         var currentItem = AvailablePersonalizeWageScale.Where(x => x.IsPayscaleSelected).FirstOrDefault();
                         if (currentItem != null)
                         {
-                            // The band is looked up by seniority year, so the first band with that
-                            // year gets the marker, which may not be the ticked one.
-                            AvailablePersonalizeWageScale.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().WageScaleStatus = "Current";
-                            AvailablePersonalizeWageScale.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().IsCurrentSeniorityRecord = true;
+                            // The ticked band itself gets the marker.
+                            AvailablePersonalizeWageScale.Where(x => x == currentItem).FirstOrDefault().WageScaleStatus = "Current";
+                            AvailablePersonalizeWageScale.Where(x => x == currentItem).FirstOrDefault().IsCurrentSeniorityRecord = true;
                             // Permanent contracts use the contract start date, the same rule as in
                             // the preview load.
                             if (IsPermanentContract)
                             {
-                                AvailablePersonalizeWageScale.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapStartDate = ContractStartDate;
+                                AvailablePersonalizeWageScale.Where(x => x == currentItem).FirstOrDefault().ContractPayscaleMapStartDate = ContractStartDate;
                             }
                             else
                             {
-                                AvailablePersonalizeWageScale.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapStartDate = WageStartDate;
+                                AvailablePersonalizeWageScale.Where(x => x == currentItem).FirstOrDefault().ContractPayscaleMapStartDate = WageStartDate;
                             }
                         }
                     }
