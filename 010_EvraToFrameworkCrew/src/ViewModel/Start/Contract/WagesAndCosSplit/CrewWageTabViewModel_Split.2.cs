@@ -51,10 +51,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                     if (NextSeniorityDate == null && value != null && CurrentWageScaleYear != null)
                     {
                         IsNextSeniorityDateEnable = true;
-                        // This keeps the month and day of the seniority date and moves the year
-                        // forward by CurrentWageScaleYear. For example, scale year 5 gives the
+                        // This keeps the month and day of the seniority date (29 February becomes
+                        // 28 February in a non-leap year) and moves the year forward by
+                        // CurrentWageScaleYear. For example, scale year 5 gives the
                         // same day and month five years after the seniority date's year.
-                        NextSeniorityDate = new DateTime(_currentSeniorityDate.Value.AddYears(CurrentWageScaleYear.Value).Year, value.Value.Month, value.Value.Day);
+                        NextSeniorityDate = value.Value.Date.AddYears(CurrentWageScaleYear.Value);
 
                     }
 
