@@ -62,7 +62,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
         {
             get
             {
-                return _canUserAccessWageScalePersonalisation = true;
+                return _canUserAccessWageScalePersonalisation;
             }
             set
             {
