@@ -364,7 +364,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
 
         private bool CanAddPersonalizeWageScale()
         {
-            return AvailablePersonalizeWageScale != null && AvailablePersonalizeWageScale.Any() && SelectedPersonalizeWagePayScaleRank != null;
+            return AvailablePersonalizeWageScale != null && AvailablePersonalizeWageScale.Any() && SelectedPersonalizeWagePayScaleRank != null && IsContractSigned == false;
         }
 
         private async void AddPersonalizeWageScale()
