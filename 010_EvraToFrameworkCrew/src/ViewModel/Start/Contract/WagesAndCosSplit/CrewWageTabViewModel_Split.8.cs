@@ -292,8 +292,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                             // Derived next seniority date: the year of the current seniority date
                             // moved forward by the current wage-scale year plus 2, keeping its
                             // month and day. For example, 15 Mar 2020 with year 3 gives 15 Mar
-                            // 2025. A 29 Feb date throws when the target year is not a leap year.
-                            _nextSeniorityDate = new DateTime(_currentSeniorityDate.Value.AddYears(CurrentWageScaleYear.Value + 2).Year, _currentSeniorityDate.Value.Month, _currentSeniorityDate.Value.Day);
+                            // 2025. A 29 Feb date becomes 28 Feb when the target year is not a leap year.
+                            _nextSeniorityDate = _currentSeniorityDate.Value.AddYears(CurrentWageScaleYear.Value + 2).Date;
                         }
                         if (!IsContractSigned && _nextSeniorityDate.HasValue)
                         {
