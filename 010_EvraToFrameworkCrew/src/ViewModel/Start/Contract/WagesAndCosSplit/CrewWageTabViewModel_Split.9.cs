@@ -28,7 +28,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
         {
             // Either flag is true when its seniority item is absent from the result, so after the
             // OR the first pass runs if either item is missing. A null result makes both false and
-            // sends control to the second pass.
+            // neither pass runs.
             bool isSeniorityPayElement = result != null && !result.Any(x => x.PayItemId == PayScaleItems.SeniorityMonths.GetCachedKey());
             bool isSeniorityYrsPayElement = result != null && !result.Any(x => x.PayItemId == PayScaleItems.SeniorityYears.GetCachedKey());
             isSeniorityPayElement = isSeniorityPayElement || isSeniorityYrsPayElement;
@@ -80,7 +80,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                 }
             }
 
-            if (!isSeniorityPayElement && RankSeniorityRatesList != null && RankSeniorityRatesList.Any() &&
+            if (!isSeniorityPayElement && result != null && RankSeniorityRatesList != null && RankSeniorityRatesList.Any() &&
               SelectedWagePayScaleRank != null && (SelectedWagePayScaleRank.SeniorityType == WageScaleSeniorityType.Years.GetCachedKeyInt()) &&
              _payElementsForEarningsAndDeduction != null && _payElementsForEarningsAndDeduction.Any())
             {
@@ -91,18 +91,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                 {
                     PayRollPayScaleItemDetail cloneItem = GetSeniorityPayScaleItemDetails(item);
 
-                    // FindIndex returns -1 when no element matches. The index is used below
-                    // without a range check before the first two conditions.
+                    // FindIndex returns -1 when no element matches. The index is checked before
+                    // it is used below.
                     int? position = Array.FindIndex(PayElement.ToArray(), x => x.Entity.PayItemId == item.PayItemId);
 
                     PayRollPayScaleItemDetailViewModel payElementToUpdate = null;
                     // Elements whose value the user already changed (IsPayElementVaueUpdated) are
                     // left untouched.
-                    if (cloneItem != null && PayElement != null && !PayElement[(int)position].IsPayElementVaueUpdated)
+                    if (cloneItem != null && PayElement != null && position >= 0 && !PayElement[(int)position].IsPayElementVaueUpdated)
                     {
                         payElementToUpdate = PayElement.Where(x => x.PayItemId == item.PayItemId).FirstOrDefault();
                     }
-                    if (cloneItem != null && PayElement != null && cloneItem.PayItemValue != null && cloneItem.PayItemValue > 0 && !PayElement[(int)position].IsPayElementVaueUpdated)
+                    if (cloneItem != null && PayElement != null && position >= 0 && cloneItem.PayItemValue != null && cloneItem.PayItemValue > 0 && !PayElement[(int)position].IsPayElementVaueUpdated)
                     {
                         decimal ans = isContractRank && !isPayElementModified && payElementToUpdate != null && payElementToUpdate.PayItemValue != null ? (decimal)payElementToUpdate.PayItemValue : 0;
                         cloneItem.PayItemValue += ans;
