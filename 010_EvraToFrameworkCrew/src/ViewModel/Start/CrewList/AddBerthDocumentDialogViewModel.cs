@@ -221,7 +221,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 catch (OperationCanceledException)
                 {
                 }
-                this.RemoveIsBusy();
+                finally
+                {
+                    this.RemoveIsBusy();
+                }
                 // A cancelled request leaves data as an empty list, so nothing is added.
                 if (data != null && data.Any() && DocumentList != null)
                 {
