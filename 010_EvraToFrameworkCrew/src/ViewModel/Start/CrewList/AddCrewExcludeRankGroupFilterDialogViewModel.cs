@@ -105,7 +105,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
             if (_selectedRanks != null && _selectedRanks.Any())
             {
-                _selectedRanks.Clear();
+                _selectedRanks = new SpecialisedObservableCollection<string>();
             }
             if (parameter != null)
             {
