@@ -896,9 +896,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 }
             }
 
-            // allNationalities is still null if the fetch was cancelled, and this line then
-            // dereferences it.
-            NationalitySubTypeList.AddRange(allNationalities.Select(x => new LookUpWrapper { LookUp = x }).ToList());
+            // allNationalities is still null if the fetch was cancelled, and the sub-type list
+            // is then left empty.
+            if (allNationalities != null)
+            {
+                NationalitySubTypeList.AddRange(allNationalities.Select(x => new LookUpWrapper { LookUp = x }).ToList());
+            }
             NationalityList = allNationalities;
         }
 
