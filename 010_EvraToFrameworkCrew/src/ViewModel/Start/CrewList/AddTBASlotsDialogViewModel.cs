@@ -419,12 +419,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         /// <returns></returns>
         private bool CanApplyFiltersToBerthDetails()
         {
-            // Any non-null overlap-day count alone enables the command, even when the chosen
-            // mode's own inputs are still empty.
-            if (((IsNumberOfRotationSelected && AddNumberOfRoatations.HasValue)
+            // The chosen mode's own inputs must be filled; overlap days are optional and never
+            // enable the command on their own.
+            if ((IsNumberOfRotationSelected && AddNumberOfRoatations.HasValue)
                 || (IsPlanUntilSelected && AddPlanUntilDate.HasValue)
                 || (IsStartAndEndDateSelected && AddTBAStartDate.HasValue && AddTBAEndDate.HasValue))
-                || AddNumberOfOverlapDays.HasValue)
                 return true;
 
             return false;
