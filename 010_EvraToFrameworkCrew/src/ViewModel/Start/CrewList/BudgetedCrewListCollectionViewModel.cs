@@ -505,14 +505,16 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             if (result != null && result.IsSuccessful)
             {
                 VMService.DialogService.AlertOnUI(MessageType.Information, "Success! This budgeted berth has been deleted.");
-                // Every row for the berth is looked up by SvlId, but only the first matching row
-                // is removed here.
-                var berthToRemove = this.FirstOrDefault(x => x.SvlId == item.SvlId);
-                Remove(berthToRemove);
-                // Cleanup is called after removal, so the row is detached from the list before it
-                // is torn down.
-                berthToRemove.Cleanup();
-                berthToRemove = null;
+                // Every row for the berth is looked up by SvlId and removed here.
+                var berthsToRemove = this.Where(x => x.SvlId == item.SvlId).ToList();
+                foreach (var berthToRemove in berthsToRemove)
+                {
+                    Remove(berthToRemove);
+                    // Cleanup is called after removal, so the row is detached from the list before it
+                    // is torn down.
+                    berthToRemove.Cleanup();
+                }
+                berthsToRemove = null;
 
                 // SerialNumbers not refreshing after delete CD-11137
                 ProcessSerialNumbers();
@@ -898,6 +900,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     }
                     else
                     {
+                        var refreshedIds = result.Select(x => x.SvlId).ToList();
+                        foreach (var oldBerth in this.Where(x => refreshedIds.Contains(x.SvlId)).ToList())
+                        {
+                            this.Remove(oldBerth);
+                        }
+
                         foreach (var berth in result)
                         {
                             BudgetedCrewListDetailViewModel resultViewmodel = new BudgetedCrewListDetailViewModel(berth, NavigationContext);
