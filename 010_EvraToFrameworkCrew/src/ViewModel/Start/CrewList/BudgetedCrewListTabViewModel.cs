@@ -667,7 +667,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             }
             // Each collection is built for one vessel identifier. Switching vessels always creates
             // a new one.
-            BudgetedCrewListCollection = new BudgetedCrewListCollectionViewModel(NavigationContext, parameter.Entity.Identifier)
+            BudgetedCrewListCollection = new BudgetedCrewListCollectionViewModel(NavigationContext, _vesselId)
             {
                 IsOptimiserEnabledVessel = parameter.IsOptimiserEnable,
                 VesselOwnerId = parameter.VesselOwnerId,
