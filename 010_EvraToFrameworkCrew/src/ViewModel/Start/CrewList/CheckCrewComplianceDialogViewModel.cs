@@ -388,8 +388,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 		{
 			ReportLight reportRequest = await GetReportParameters();
 			// A null result, whether from cancellation or a missing report definition, ends
-			// silently with the busy state still raised by GetReportParameters.
-			if (reportRequest != null)
+			// silently after clearing the busy state raised by GetReportParameters.
+			if (reportRequest == null)
+			{
+				RemoveIsBusy();
+			}
+			else
 			{
 				// Initiating Report Request
 				_reportRequestId = await InitiateReportRequest(reportRequest);
@@ -400,8 +404,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 }
 				else
 				{
-					// Busy is removed only on this path. On success the dialog closes in
-					// SendRequestMessenger.
+					// Busy from GetReportParameters is removed here. On success the dialog closes
+					// in SendRequestMessenger.
 					VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
 					RemoveIsBusy();
 				}
@@ -492,6 +496,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 			}
 			catch (OperationCanceledException)
 			{
+			}
+			finally
+			{
+				RemoveIsBusy();
 			}
 
 			return reportId;
@@ -753,6 +761,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 				_contractLength = (CrewSignOff.Value - CrewSignOn.Value).Days + 1;
 
 				// Update Contract Length Unit
+				_contractLengthUnitStr = EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Crew.ContractLengthUnit.Day);
 				_contractLengthUnit = _contractLengthUnits.FirstOrDefault(unit =>
 					unit.Identifier == EnumsHelper.GetKeyValue(EvraTo.DataServices.Shared.Enumerations.Crew.ContractLengthUnit.Day));
 
