@@ -775,10 +775,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         {
             foreach (var overlapBerth in _selectedBerths.Where(x => !string.IsNullOrWhiteSpace(x.PlanningStatusId) && x.PlanningStatusId.Equals(EnumsHelper.GetKeyValue(CrewStatus.Occupied))))
             {
-                // OffSignerServiceId is compared with Equals, so a returned row with a null
-                // off-signer service id throws here.
-                var offSignerBerth = crewChangeDetailList.FirstOrDefault(x => x.BerthId.Equals(overlapBerth.SvlId) && x.OffSignerServiceId.Equals(overlapBerth.CrewServiceId));
-                var onSignerBerth = crewChangeDetailList.FirstOrDefault(x => x.BerthId.Equals(overlapBerth.SvlId) && !x.OffSignerServiceId.Equals(overlapBerth.CrewServiceId));
+                // OffSignerServiceId is compared with string.Equals, so a returned row with a null
+                // off-signer service id does not match the berth's service id.
+                var offSignerBerth = crewChangeDetailList.FirstOrDefault(x => x.BerthId.Equals(overlapBerth.SvlId) && string.Equals(x.OffSignerServiceId, overlapBerth.CrewServiceId));
+                var onSignerBerth = crewChangeDetailList.FirstOrDefault(x => x.BerthId.Equals(overlapBerth.SvlId) && !string.Equals(x.OffSignerServiceId, overlapBerth.CrewServiceId));
                 if (offSignerBerth != null && onSignerBerth != null)
                 {
                     MergeOverlappingRecordsForCrewChange(offSignerBerth, onSignerBerth);
@@ -791,7 +791,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             // sign-on is switched off.
             foreach (var onsignerOverlapBerth in _selectedBerths.Where(x => x.BerthType.Equals(EnumsHelper.GetKeyValue(CrewStatus.Occupied))))
             {
-                var offSignerBerth = crewChangeDetailList.FirstOrDefault(x => x.BerthId.Equals(onsignerOverlapBerth.SvlId) && x.OffSignerServiceId.Equals(onsignerOverlapBerth.CrewServiceId));
+                var offSignerBerth = crewChangeDetailList.FirstOrDefault(x => x.BerthId.Equals(onsignerOverlapBerth.SvlId) && string.Equals(x.OffSignerServiceId, onsignerOverlapBerth.CrewServiceId));
                 if (offSignerBerth != null)
                 {
                     offSignerBerth.OnSignerCountry = null;
@@ -1079,7 +1079,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         {
                             VMService.DialogService.Alert(new DialogParameters()
                             {
-                                Content = string.Format("Payroll for the month of {0} has already been processed and paid.\nThe {1} date cannot be applied in this case.", payPeriodDetails.PaidUptoDate.Value.ToString("MMMM yyyy"), "crew change"),
+                                Content = string.Format("Payroll for the month of {0} has already been processed and paid.\nThe {1} date cannot be applied in this case.", payPeriodDetails.PaidUptoDate?.ToString("MMMM yyyy"), "crew change"),
                                 OkButtonContent = "Ok",
                                 Header = "Alert"
                             });
@@ -1340,8 +1340,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             AddIsBusy();
             try
             {
-                // The button is disabled before the call and is never re-enabled in this method,
-                // even when the save fails.
+                // The button is disabled before the call and is re-enabled below when the save
+                // does not succeed.
                 IsDisableButtonAfterSave = false;
                 result = await VMService.DataService.CrewingDataserviceAPI.SaveCrewChangeServiceDetail(new CrewChangeServiceRequest { CrewChangeDetails = crewChangeDetailList, LineupId = _lineupId, IsCrewChangeForVesselOnborad = false, MarkLineupAsInactive = markLineupAsInactive.GetValueOrDefault(), VesselStatusId = _vesselStatus }, token);
                 if (result != null && result.DeletedSetIds!=null && result.DeletedSetIds.Any())
@@ -1389,6 +1389,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             }
             else
             {
+                IsDisableButtonAfterSave = true;
                 if (!isFromLineup)
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Warning, "Sorry! These crew change details have not been saved.");
@@ -1552,9 +1553,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         {
                             // The contract starts before sign-on by the on-signer's travel days.
                             // For example, a date of 10 March with 2 travel days gives a start of
-                            // 8 March. OnSignerTravelDays is read with .Value, so a row without
-                            // travel days throws here.
-                            crewChangeDetail.ContractStartDate = selectedSignOffDateValue.AddDays(-(crewChangeDetail.OnSignerTravelDays.Value));
+                            // 8 March. A row without travel days starts on the selected date.
+                            crewChangeDetail.ContractStartDate = selectedSignOffDateValue.AddDays(-(crewChangeDetail.OnSignerTravelDays ?? 0));
                         }
                     }
                     else
