@@ -43,7 +43,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             if (items != null)
             {
                 rowLevelSpaces = rowLevelSpaces ?? "";
-                int rowIndex = 0;
+                int rowIndex = startRowIndex;
                 var rowStyle = "GridDataRowStyle";
                 var groupedHeaderRowStyle = "groupedHeaderRowStyle";
                 var groupedHeaderRowStyleLeft = "groupedHeaderRowStyleLeft";
@@ -198,7 +198,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     }
                 }
                 // Handle Group
-                if (rowLevelSpaces != "")
+                if (rowLevelSpaces != "" && rowIndex >= startRowIndexForCurrentSection)
                 {
                     worksheet.Rows[startRowIndexForCurrentSection, rowIndex].Group();
                 }
@@ -243,9 +243,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                                 stream.Write(linkBuffer, 0, linkBuffer.Count());
                             }
                             var jsonString = JsonConvert.SerializeObject(_complianceDetails);
-                            // ASCII encoding turns any non-ASCII character in the serialized data
-                            // into '?'.
-                            byte[] jsonBuffer = Encoding.ASCII.GetBytes(jsonString);
+                            // UTF-8 encoding keeps every character of the serialized data.
+                            byte[] jsonBuffer = Encoding.UTF8.GetBytes(jsonString);
                             if (jsonBuffer != null)
                             {
                                 stream.Write(jsonBuffer, 0, jsonBuffer.Count());
