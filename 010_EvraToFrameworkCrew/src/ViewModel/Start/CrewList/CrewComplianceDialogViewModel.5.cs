@@ -189,7 +189,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         FetchGlobalSettingsAsync(token)
                         );
 
-                    if (CLDVM != null)
+                    if (VesselSummaryValue == null)
                     {
                         DateTime? signOn = CLDVM.CrewSignOn, signOff = CLDVM.CrewDueRelief;
                         // Dates are corrected before they reach the dialog. They are assigned only
