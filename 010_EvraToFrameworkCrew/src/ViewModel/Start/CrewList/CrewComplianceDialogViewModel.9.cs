@@ -406,13 +406,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
             var crewDispensationDetail = new CrewDispensationDetail()
             {
-                VesselName = IsCoreCertificateCheck ? null : UserVesselLookup.SelectedItem.Entity.VesselName,
+                VesselName = IsCoreCertificateCheck ? null : UserVesselLookup?.SelectedItem?.Entity?.VesselName,
                 SignOffDate = IsCoreCertificateCheck || string.IsNullOrWhiteSpace(_serviceId) ? null : CrewSignOff,
                 SignOnDate = IsCoreCertificateCheck || string.IsNullOrWhiteSpace(_serviceId) ? null : CrewSignOn,
                 DocumentId = documentId,
                 DocumentName = documentName,
                 ServiceId = IsCoreCertificateCheck ? null : _serviceId,
-                VesselIdInternal = IsCoreCertificateCheck ? null : UserVesselLookup.SelectedItem.Entity.VesselId
+                VesselIdInternal = IsCoreCertificateCheck ? null : UserVesselLookup?.SelectedItem?.Entity?.VesselId
             };
             var navigationCrewDetail = new CrewWorkingListViewModel(NavigationContext, forSeafarer: false)
             {
