@@ -227,7 +227,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 data = await VMService.DataService.ComplianceAPI.SearchTemplates(new SearchTemplatesRequest { TemplateName = SearchTemplateName, TemplateActiveStatus = true }, token);
             }
             catch (OperationCanceledException) { }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             if (data != null && data.Any() && TemplateList != null)
             { 
