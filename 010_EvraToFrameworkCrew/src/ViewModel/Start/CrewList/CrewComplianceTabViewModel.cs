@@ -510,7 +510,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             // Departments and rank categories load in parallel; neither reads the other's list.
             await Task.WhenAll(GetDepartmentsDetailsAsync(token), GetRankCategorysDetailsAsync(token)).ConfigureAwait(false);
 
-            if (onCompleted != null)
+            if (onCompleted != null && !token.IsCancellationRequested)
             {
                 onCompleted();
             }
@@ -556,6 +556,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             // Statutory flags can only be requested once the engine outcomes exist, since the
             // document type ids come from those outcomes.
             await GetStatutoryFlagForDocumentTypesAsync(token).ConfigureAwait(false);
+            // A newer refresh, search or clear has cancelled this load; its data is stale.
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
             
             // Statutory flags are written onto the engine outcomes before those outcomes are
             // copied into the crew rows, so the rows see the flags.
