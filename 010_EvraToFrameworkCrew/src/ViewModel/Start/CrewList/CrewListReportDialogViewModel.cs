@@ -522,7 +522,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 {
                     parameter.ValueToSet = new List<object> { PortOfJoining };
                 }
-                else if (parameter.ParameterName.Contains("@dDateOfJoining"))
+                else if (parameter.ParameterName.Contains("@dDateOfJoining") && JoiningDate.HasValue)
                 {
                     // The kind is reset to Unspecified so the joining date goes out as a plain
                     // calendar date, with no local or UTC marker that could shift it when
