@@ -87,8 +87,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         }
                     }
                     catch (OperationCanceledException) { }
-
-                    RemoveIsBusy();
+                    finally
+                    {
+                        RemoveIsBusy();
+                    }
                 }
                 else
                 {
