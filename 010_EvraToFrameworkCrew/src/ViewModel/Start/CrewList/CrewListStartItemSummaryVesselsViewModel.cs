@@ -204,6 +204,10 @@ CountryId = "PAN"
                         }
                     }
                     catch (OperationCanceledException) { }
+                    catch (Exception ex)
+                    {
+                        ServiceLocator.Current.GetInstance<ILoggerService>().Error("Failed to load vessels.", ex.Message, ex, false);
+                    }
                     // CanExportReportList depends on VesselList and is not re-queried
                     // automatically. It is re-raised after every load, including a cancelled one,
                     // so the export button tracks the current list.
