@@ -122,6 +122,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                             {
                                 CrewListStartItemTabs = new CrewListStartItemTabsViewModel(NavigationContext, OnTabSelectionChanged);
                                 CrewListStartItemTabs.Initialise();
+                                _vesselId = _selectedTreeItem.Entity.Identifier;
+                                _vesselName = _selectedTreeItem.Entity.DisplayText;
+                                _countryId = _selectedTreeItem.CountryId;
                             }
                             else
                             {
@@ -133,10 +136,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                                     CrewListStartItemTabs.Initialise();
                                 }
 
-                                // On the first vessel selection these fields are not set here,
-                                // because the freshly created tabs view receives the vessel
-                                // through Detail.Refresh below instead; later selections push the
-                                // vessel onto the existing tabs directly.
+                                // On the first vessel selection the freshly created tabs view
+                                // receives the vessel through Detail.Refresh below; later
+                                // selections push the vessel onto the existing tabs directly.
                                 _vesselId = _selectedTreeItem.Entity.Identifier;
                                 _vesselName = _selectedTreeItem.Entity.DisplayText;
                                 _countryId = _selectedTreeItem.CountryId;
