@@ -110,6 +110,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             {
                 var crewSelected = ((FuturePlanningTabViewModel)selectedView).SelectedItem;
 
+                if (crewSelected == null)
+                    return;
+
                 var parameters = new CrewWorkingListViewModel(NavigationContext, false)
                 {
                     CrewId = crewSelected.Entity.CrewId,
