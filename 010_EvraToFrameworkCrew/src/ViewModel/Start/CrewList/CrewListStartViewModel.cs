@@ -152,7 +152,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             var selectedItem = param as UserVesselHierarchyItem;
 
             //Make sure the vessel Id not empty
-            if (!string.IsNullOrWhiteSpace(selectedItem.Entity.Identifier))
+            if (selectedItem != null && selectedItem.Entity != null && !string.IsNullOrWhiteSpace(selectedItem.Entity.Identifier))
             {
                 if (this._parameter == null)
                 {
