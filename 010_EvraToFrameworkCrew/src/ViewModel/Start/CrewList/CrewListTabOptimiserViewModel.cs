@@ -385,7 +385,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             }
                 
             catch (OperationCanceledException opCancel) { }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // A null or empty lookup result, including after cancellation, leaves the previous
             // list and selection in place.
