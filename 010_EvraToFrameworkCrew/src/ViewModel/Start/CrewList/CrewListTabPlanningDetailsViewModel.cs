@@ -61,6 +61,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             }
             else
             {
+                this.ReleaseCurrentCancelationToken();
                 if (PlanningDetailsList != null)
                 {
                     PlanningDetailsList.Clear();
