@@ -401,8 +401,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         }
 
         /// <summary>
-        /// Property-changed callback for the attached grid. The grid is held in a static field, so
-        /// the latest grid to attach is the one the grouping handler adds descriptors to. A value
+        /// Property-changed callback for the attached grid. The grid is held in a static field, and
+        /// the grouping handler adds descriptors to the grid that raised the event. A value
         /// that is not a VGridView leaves the field null and attaches no handler.
         /// </summary>
         public static void OnDataGridChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
@@ -439,7 +439,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         jobCodeGroupDescriptor.SortDirection = e.GroupDescriptor.SortDirection;
                         jobCodeGroupDescriptor.DisplayContent = "Job Code";
                         GroupDescriptor<CrewListDetailViewModel, string, string> group = jobCodeGroupDescriptor;
-                        _dataGrid.GroupDescriptors.Add(group);
+                        ((GridViewDataControl)sender).GroupDescriptors.Add(group);
                     }
                     if (columnGroupDescriptor.Column.UniqueName == "CostCentreId")
                     {
@@ -453,7 +453,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         costCentreGroupDescriptor.SortDirection = e.GroupDescriptor.SortDirection;
                         costCentreGroupDescriptor.DisplayContent = "Cost Centre";
                         GroupDescriptor<CrewListDetailViewModel, string, string> group = costCentreGroupDescriptor;
-                        _dataGrid.GroupDescriptors.Add(group);
+                        ((GridViewDataControl)sender).GroupDescriptors.Add(group);
                     }
                 }
             }
