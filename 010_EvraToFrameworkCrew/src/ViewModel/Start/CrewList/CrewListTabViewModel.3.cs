@@ -367,8 +367,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                             foreach (CrewListDetailViewModel targetBerth in result.Where(x => x.SvlId == targetBerthId).ToList())
                             {
                                 targetBerth.SerialNumber = targetBerthListSerialNumber;
-                                // Rows for the target berth get no reliever-notes handler, unlike
+                                // Rows for the target berth get the reliever-notes handler, like
                                 // the rows for the source berth.
+                                targetBerth.OnSaveRelieverNotesRequested += SaveRelieverNotes;
                                 CrewListDetailsCollection.Insert(targetBerthListIndex++, targetBerth);
                             }
                         }
