@@ -60,7 +60,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         }
         private async Task DeleteTravelDetailAsync(string travelId, CancellationToken token)
         {
-            // The result is local, so a cancelled request leaves it at its initial value.
+            // The result is local; a cancelled request returns before it is reported.
             bool IsSuccessful = true;
             AddIsBusy();
             try
@@ -70,6 +70,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             catch (OperationCanceledException)
             {
                 //Task is cancelled due to other save action has been performed, automatically remove the isBusy flag because it will be replace by other task
+                return;
             }
             finally
             {
@@ -118,7 +119,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             // refusal.
             if (!(!IsUserTPAOrClient &&
                 !(IsViewMobCellRestrictedBerthNCrewsControl && IsRestrictMobOfficeToAssignedBudgetedBerths)
-                    && !CheckUserHasPlanRelieverAccess(CrewListDetailViewModelSelected.SvlId)) || CheckIfUserHaveAccessForMasterPlannerOrPlanningCell())
+                    && CrewListDetailViewModelSelected != null && !CheckUserHasPlanRelieverAccess(CrewListDetailViewModelSelected.SvlId)) || CheckIfUserHaveAccessForMasterPlannerOrPlanningCell())
             {
                 if (CrewListDetailViewModelSelected?.Entity != null)
                 {
