@@ -488,12 +488,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 && CrewListDetailViewModelSelected is not null
                 && !CrewListDetailViewModelSelected.IsCrewOnboardLockVisible
                 && ((CrewListDetailViewModelSelected.RelieverId is not null
-                     && !CrewListDetailViewModelSelected.PlanningStatusId.Equals(CrewPlanningStatus.Canceled
+                     && !string.Equals(CrewListDetailViewModelSelected.PlanningStatusId, CrewPlanningStatus.Canceled
                          .GetCachedKey()) &&
-                     (!CrewListDetailViewModelSelected.PlanningStatusId.Equals(CrewPlanningStatus.Cancelled
+                     (!string.Equals(CrewListDetailViewModelSelected.PlanningStatusId, CrewPlanningStatus.Cancelled
                          .GetCachedKey()))) ||
-                    CrewListDetailViewModelSelected.PlanningStatusId
-                        .Equals(CrewPlanningStatus.NotRequired.GetCachedKey()));
+                    string.Equals(CrewListDetailViewModelSelected.PlanningStatusId,
+                        CrewPlanningStatus.NotRequired.GetCachedKey()));
         }
     }
 }
