@@ -427,10 +427,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     )).ToList();
 
                 var firstSelected = selectedBerths.FirstOrDefault();
-                // firstSelected is null if no selected berth passes the filter above, so this line
-                // assumes at least one berth qualifies. Only the first berth's sign-on date is
-                // compared with today.
-                if (firstSelected.CrewSignOn.HasValue && DateTime.Today == firstSelected.CrewSignOn.Value.Date)
+                // firstSelected is null if no selected berth passes the filter above, in which case
+                // the user is alerted. Only the first berth's sign-on date is compared with today.
+                if (firstSelected == null)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Warning, "Please select a berth with crew on board or a planned reliever.");
+                }
+                else if (firstSelected.CrewSignOn.HasValue && DateTime.Today == firstSelected.CrewSignOn.Value.Date)
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Warning, "Crew cannot be transferred on the same day as their sign-on date.");
                 }
