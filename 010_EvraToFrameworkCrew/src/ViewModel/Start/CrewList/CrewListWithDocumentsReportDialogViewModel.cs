@@ -352,8 +352,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
             if (documentTemplateList != null && documentTemplateList.Any())
             {
-                // Appends to the list created in Initialise.
-                DocumentTemplatesList.AddRange(documentTemplateList.Select(x => new DocumentTemplateDetailsViewModel(x, NavigationContext)).ToList());
+                // Replaces the list created in Initialise.
+                DocumentTemplatesList = documentTemplateList.Select(x => new DocumentTemplateDetailsViewModel(x, NavigationContext)).ToList();
             }
 
             // Picks the first template flagged as default. With no default the current selection
