@@ -214,7 +214,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
                 // The header's saved airport is pushed into the lookup as its selected item so it
                 // shows without a search.
-                if (HeaderDetails != null && HeaderDetails.ChangeAirportLookup != null)
+                if (response != null && HeaderDetails != null && HeaderDetails.ChangeAirportLookup != null)
                 {
                     HeaderDetails.ChangeAirportLookup.SelectedItem = new AirportLookupWrapper(new SearchAirportResponse() { AirportCode = response.AirportId, AirportName = response.AirportName });
                 }
@@ -457,12 +457,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             AddIsBusy();
             try
             {
-                // If the call is cancelled the input object is returned unchanged, and the caller
-                // then treats it as a response without an error message.
+                // If the call is cancelled null is returned, and the caller then reports that
+                // generating bookings failed.
                 fly2CHeaderDetails = await VMService.DataService.CrewingDataserviceAPI.GenerateFly2cBookings(fly2CHeaderDetails, token);
             }
             catch (OperationCanceledException)
             {
+                fly2CHeaderDetails = null;
             }
             finally
             {
