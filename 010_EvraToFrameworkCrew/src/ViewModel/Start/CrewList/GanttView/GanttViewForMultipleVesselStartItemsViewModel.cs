@@ -1035,6 +1035,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.GanttView
             // A cancelled load leaves the list empty rather than failing.
             if (tempBerthTypeList != null && tempBerthTypeList.Any() && BerthTypeList != null)
             {
+                BerthTypeList.Clear();
                 BerthTypeList.AddRange(tempBerthTypeList.Select(x => new LookupViewModel(x, NavigationContext)));
             }
         }
@@ -1215,7 +1216,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.GanttView
                     this.ChangeIntervalType(vChatRequest.SelectedPeriodChange);
                 }
 
-                vChatRequest.IsDayTypeSelected = isDaysTypeSelected;
+                vChatRequest.IsDayTypeSelected = string.IsNullOrWhiteSpace(vChatRequest.SelectedPeriodChange) ? vChatRequest.IsDayTypeSelected : string.Equals(vChatRequest.SelectedPeriodChange, EnumsHelper.GetKeyValue(GanttViewPeriodsType.Day));
                 // A short delay before the view model is built; the following assignments run
                 // after it on the same context.
                 await Task.Delay(100);
