@@ -167,7 +167,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     }, cancellationToken);
                 }
                 catch (System.OperationCanceledException) { }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 // The dialog closes only when the service reports success; on failure it stays
                 // open and the rows stay selected.
                 if (response != null && response.OperationSuccess)
@@ -344,7 +347,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     data = await VMService.DataService.CrewingDataserviceAPI.GetActiveBudgetedListByVesId(vesselId, cancellationToken);
                 }
                 catch (System.OperationCanceledException) { }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 if (data != null && data.Any())
                 {
                     BudgetedCrewList.AddRange(data.Select(x =>
