@@ -1024,11 +1024,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                                    (main, crwPd) => new { main, crwPd })
                       .SelectMany(temp => _crewTravelDetailsResponse.Where(trvl => temp.main != null && trvl != null && temp.main.LineupId == trvl.LineupId && temp.main.ServiceId == trvl.CrewServiceId && temp.main.TravelTypeId == trvl.TravelTypeId).DefaultIfEmpty(),
                                    (temp, trvl) => new { temp, trvl })
-                      .SelectMany(temp => _crewRanksDetailsResponses.Where(rnk => temp.temp.main != null && temp.temp.main.RankIdBudgeted == rnk.RankId).DefaultIfEmpty(),
+                      .SelectMany(temp => (_crewRanksDetailsResponses ?? new List<CrewRanksDetailsResponse>()).Where(rnk => temp.temp.main != null && temp.temp.main.RankIdBudgeted == rnk.RankId).DefaultIfEmpty(),
                                   (temp, rnk) => new { temp, rnk })
-                      .SelectMany(temp => _crewRankCategoryResponses.Where(rankcat => temp.rnk != null && rankcat != null && temp.rnk.CcaId == rankcat.CcaId).DefaultIfEmpty(),
+                      .SelectMany(temp => (_crewRankCategoryResponses ?? new List<CrewRankCategoryResponse>()).Where(rankcat => temp.rnk != null && rankcat != null && temp.rnk.CcaId == rankcat.CcaId).DefaultIfEmpty(),
                                   (temp, rankcat) => new { temp, rankcat })
-                      .SelectMany(temp => _nationalityDetailsResponses.Where(nat => temp.temp.temp.temp.crwPd != null && nat.NationalityId == temp.temp.temp.temp.crwPd.NatId).DefaultIfEmpty(),
+                      .SelectMany(temp => (_nationalityDetailsResponses ?? new List<NationalityDetailsResponse>()).Where(nat => temp.temp.temp.temp.crwPd != null && nat.NationalityId == temp.temp.temp.temp.crwPd.NatId).DefaultIfEmpty(),
                                   (temp, nat) => new { temp, nat })
                  .SelectMany(temp => _crewAirportDetailsResponses.Where(air => temp.temp.temp.temp.temp.crwPd != null && air.CrewId == temp.temp.temp.temp.temp.crwPd.CrewId).DefaultIfEmpty(),
                                   (temp, air) => new
