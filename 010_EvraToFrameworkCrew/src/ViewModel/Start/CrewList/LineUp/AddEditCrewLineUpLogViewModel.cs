@@ -212,9 +212,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                 }
             }
             // This runs for every event, including ones that matched no request. It fires only
-            // when every selected row has a status and no queued result is still outstanding.
+            // while a run is outstanding, when every selected row has a status and no queued
+            // result is still outstanding.
             // _success is reset so the generate command becomes available again.
-            if (LineupCrewRecords != null && LineupCrewRecords.SelectedItems.ToList().TrueForAll(lc => lc.ProcessStatus != null) && _crewsToProcessCount == 0)
+            if (!_success && LineupCrewRecords != null && LineupCrewRecords.SelectedItems.ToList().TrueForAll(lc => lc.ProcessStatus != null) && _crewsToProcessCount == 0)
             {
                 if (LineupCrewRecords.SelectedItems.ToList().Any(lc => lc.ProcessStatus == GeneratedFileProcessStatus.Failure))
                 {
@@ -363,7 +364,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             {
                 // With mail and notify on, only crew with a primary email are sent. Crew without
                 // one get a Warning status and are left out of CrewDetails. If none qualify,
-                // CrewDetails keeps its previous value.
+                // CrewDetails is emptied so nothing is queued.
                 if (GenerateLogRequest.Entity != null && GenerateLogRequest.Entity.SendMailAndNotify)
                 {
                     crewsToProcess = ValidateEmailnDigitized(LineupCrewRecords.SelectedItems.ToList());
@@ -377,6 +378,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                                 IsDigitized = x.IsCrewDigitalPresent,
                                 CrewPCN = x.PersonalCompanyNumber,
                             }).ToList();
+                    }
+                    else
+                    {
+                        GenerateLogRequest.Entity.CrewDetails = new List<FormTemplateCrewDetails>();
                     }
                 }
                 else if (GenerateLogRequest.Entity != null && !GenerateLogRequest.Entity.SendMailAndNotify)
@@ -483,8 +488,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             GenerateLetterTemplateResponse response = null;
             if (GenerateLogRequest != null && GenerateLogRequest.Entity != null && GenerateLogRequest.Entity.CrewDetails != null && GenerateLogRequest.Entity.CrewDetails.Any())
             {
-                // From here the generate command stays disabled. Only the error branch below, the
-                // queue handler or CallRefresh sets _success back to true.
+                // From here the generate command stays disabled. Only the error and failed
+                // initialisation branches below, the queue handler or CallRefresh set _success
+                // back to true.
                 _success = false;
                 AddIsBusy();
                 try
@@ -534,6 +540,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                 }
                 else
                 {
+                    _success = true;
+                    RaiseCommandChanges();
                     VMService.DialogService.AlertOnUI(MessageType.Error, string.Format("Generate {0} process request initialization failed.", _parameter != null && !string.IsNullOrWhiteSpace(_parameter.Title) ? _parameter.Title : "File"));
                 }
             }
@@ -780,9 +788,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                         _lineupRecords.Where(x => setIds.Any(y => y == x.CrewServiceId)).ToList().ForEach(x => x.IsCrewSelected = true);
                         if (LineupCrewRecords != null)
                         {
-                            // AddRange runs on every refresh, even though the records are fetched
+                            // Only rows not already listed are added, since the records are fetched
                             // only once.
-                            LineupCrewRecords.AddRange(_lineupRecords.OrderByDescending(x => x.IsCrewSelected));
+                            LineupCrewRecords.AddRange(_lineupRecords.Where(x => !LineupCrewRecords.Contains(x)).OrderByDescending(x => x.IsCrewSelected));
                             LineupCrewRecords.MarkSelectedItems(new ObservableCollection<OnsignerDetailsForLetterTemplateResponseViewModel>((LineupCrewRecords.Where(x => setIds.Any(y => y == x.CrewServiceId)))));
                         }
                     }
