@@ -383,6 +383,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                 //Binding Remove Command
                 memoResult.Where(x => string.IsNullOrWhiteSpace(x.LmmId)).ToList().ForEach(x => x.RemoveNotesRequested = OnRemoveNotesRequested);
 
+                Memos.Reset();
                 Memos.AddRange(memoResult);
             }
         }
