@@ -87,6 +87,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
         {
             this.ReleaseCurrentCancelationToken();
             CancellationToken token = this.GetCurrentCancellationToken();
+            _currentSelectedIndex = -1;
+            _generatedFileCache = new Dictionary<string, string>();
             _parameter = parameter as LineupGenerateDocumentParameter;
             if (_parameter != null)
             {
@@ -120,6 +122,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                                     this.DownloadTemplateAsync(_parameter.DocumentFileName, token)
                             };
                 await Task.WhenAll(taskList);
+                if (token.IsCancellationRequested)
+                {
+                    return;
+                }
                 // The index starts at -1, so the first Next selects the first member and renders
                 // its PDF.
                 if (this.CanNext())
