@@ -344,8 +344,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                 RemoveIsBusy();
             }
 
-            // Empty or cancelled results leave the previous _localCrewDetailsList in place.
-            if (data != null && data.Any())
+            // Cancelled results leave the previous _localCrewDetailsList in place.
+            if (data != null && !data.Any())
+            {
+                _localCrewDetailsList = new List<CrewDetailsForLineupResponseViewModel>();
+                CrewDetailsList = new List<CrewDetailsForLineupResponseViewModel>();
+            }
+            else if (data != null)
             {
                 _localCrewDetailsList = new List<CrewDetailsForLineupResponseViewModel>(data.Select(x => new CrewDetailsForLineupResponseViewModel(x, NavigationContext)).ToList());
 
@@ -391,10 +396,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                     await GetCrewDetails(_vesselId, _lineupId);
                 }
                 // Set after loading so that the three-month filter runs on the new data. If the
-                // flag is already true, the setter does not refilter.
+                // flag is already true, the setter does not refilter, so the filter runs here.
+                bool wasThreeMonths = IsThreeMonths;
                 IsThreeMonths = true;
                 IsSixMonths = false;
                 IsNineMonths = false;
+                if (wasThreeMonths)
+                {
+                    FilterCrewDetailsList();
+                }
             }
         }
 
