@@ -157,6 +157,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
         {
             UpdateAndNotifyResult travelDetails = null;
             CancellationToken token = GetCurrentCancellationToken();
+            var previousLineupId = CrewLineupDetails.LineupId;
+            var previousLineupCancelled = CrewLineupDetails.LineupCancelled;
+            var offsigners = CrewLineupDetails.OffsignerList.ToList();
+            var offsignerLineupIds = offsigners.Select(x => x.LineupId).ToList();
+            var onsigners = CrewLineupDetails.OnsignerList.ToList();
+            var onsignerLineupIds = onsigners.Select(x => x.LineupId).ToList();
             // Restores the line-up id from _lineupId before saving, so the cancel request targets
             // the stored line-up even if CrewLineupDetails.LineupId has been changed.
             CrewLineupDetails.LineupId = _lineupId;
@@ -185,6 +191,19 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             finally
             {
                 RemoveIsBusy();
+                if (travelDetails == null || !travelDetails.IsDataSaved)
+                {
+                    CrewLineupDetails.LineupId = previousLineupId;
+                    CrewLineupDetails.LineupCancelled = previousLineupCancelled;
+                    for (int i = 0; i < offsigners.Count; i++)
+                    {
+                        offsigners[i].LineupId = offsignerLineupIds[i];
+                    }
+                    for (int i = 0; i < onsigners.Count; i++)
+                    {
+                        onsigners[i].LineupId = onsignerLineupIds[i];
+                    }
+                }
             }
             // A cancelled request leaves travelDetails null, so none of the clean-up below runs
             // and the screen keeps its dirty state.
