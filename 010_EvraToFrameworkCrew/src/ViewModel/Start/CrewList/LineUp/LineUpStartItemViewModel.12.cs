@@ -305,10 +305,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             if (dateToUpdate.HasValue)
             {
                 // Only onsigners not yet Joined, still tied to a lineup and whose sign-on falls
-                // outside the arrival..departure window are moved; the .Value calls assume
-                // CrewSignOn, ArrivalDate and DepartureDate are all set for every such entry.
+                // outside the arrival..departure window are moved; an entry is left as it is when
+                // CrewSignOn, or the needed ArrivalDate or DepartureDate, is not set.
                 foreach (var crew in CrewLineupDetails.OnsignerList.Where(x => !string.Equals(x.PlanningStatusId, EnumsHelper.GetKeyValue(CrewAssignmentStatus.Joined)) && !string.IsNullOrWhiteSpace(x.LineupId)
-                    && (x.CrewSignOn.Value.Date < CrewLineupDetails.ArrivalDate.Value.Date || x.CrewSignOn.Value.Date > CrewLineupDetails.DepartureDate.Value.Date)))
+                    && (x.CrewSignOn?.Date < CrewLineupDetails.ArrivalDate?.Date || x.CrewSignOn?.Date > CrewLineupDetails.DepartureDate?.Date)))
                 {
                     // Sign On Date
                     crew.CrewSignOn = dateToUpdate.Value.Date;
@@ -519,32 +519,44 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                 : new List<string>();
 
             // Set before the awaited call and cleared after it, refreshing CanExecute each time;
-            // an exception from the download leaves the flag set and export stays disabled.
+            // the flag is cleared even when the download throws or is cancelled.
             UpdateIsExportingFlag(true);
 
-            // The returned id is kept in a field so ReportCreated can match the later queue
-            // response to this request.
-            _reportCrewLineUpDetailsReport = await this.VMService.DataService.CrewingDataserviceAPI.DownloadLineupReport(
-                new DownloadLineupReportRequest()
-                {
-                    LineupId = _lineupId,
-                    OnSignerCrewIds = onSignerCrewIds,
-                    OffSignerCrewIds = offSignerCrewIds,
-                    LineupItravelApiDetailsInXMd = GetTravelApiDetailsInXMLString()
-                },
-                GetCurrentCancellationToken());
-
-            if (!string.IsNullOrWhiteSpace(_reportCrewLineUpDetailsReport))
+            try
             {
-                SendRequestMessengerForCrewLineupDetailsReport();
-                this.VMService.DialogService.AlertOnUI(MessageType.Success, "Report will be downloaded shortly.");
+                // The returned id is kept in a field so ReportCreated can match the later queue
+                // response to this request.
+                _reportCrewLineUpDetailsReport = await this.VMService.DataService.CrewingDataserviceAPI.DownloadLineupReport(
+                    new DownloadLineupReportRequest()
+                    {
+                        LineupId = _lineupId,
+                        OnSignerCrewIds = onSignerCrewIds,
+                        OffSignerCrewIds = offSignerCrewIds,
+                        LineupItravelApiDetailsInXMd = GetTravelApiDetailsInXMLString()
+                    },
+                    GetCurrentCancellationToken());
+
+                if (!string.IsNullOrWhiteSpace(_reportCrewLineUpDetailsReport))
+                {
+                    SendRequestMessengerForCrewLineupDetailsReport();
+                    this.VMService.DialogService.AlertOnUI(MessageType.Success, "Report will be downloaded shortly.");
+                }
+                else
+                {
+                    this.VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
+                }
             }
-            else
+            catch (OperationCanceledException oce)
+            {
+            }
+            catch (Exception)
             {
                 this.VMService.DialogService.AlertOnUI(MessageType.Error, "The request could not be completed. Please try again.");
             }
-
-            UpdateIsExportingFlag(false);
+            finally
+            {
+                UpdateIsExportingFlag(false);
+            }
         }
 
         void UpdateIsExportingFlag(bool flag)
