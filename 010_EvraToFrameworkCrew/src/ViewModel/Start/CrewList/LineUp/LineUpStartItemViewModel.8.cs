@@ -192,9 +192,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                 }
                 if (_specificsList != null && _specificsList.Any())
                 {
-                    // Takes the attribute detail of the first row for this vessel, whichever
-                    // attribute type that row carries.
-                    var tempSpecificList = _specificsList.Where(x => x.VesId == vesselId)
+                    // Takes the attribute detail of the first site prefix row for this vessel.
+                    var tempSpecificList = _specificsList.Where(x => x.VesId == vesselId && x.VlkIdLookupCode == VesselSpecificAttributeType.SITE_PREFIX.GetKeyValue())
                             .Select(y => y.AttributeDetail)?.FirstOrDefault();
 
                     var isOverrideAtOffice = _specificsList.Any(x => x.VesId == vesselId && x.VlkIdLookupCode == VesselSpecificAttributeType.OVERRIDE_AT_THE_OFFICE.GetKeyValue() && x.ValueBit.GetValueOrDefault());
