@@ -665,11 +665,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
                             if (lineUpDetail.MobilisationCell != null)
                             {
                                 _isNavigatedFromMobilisation = true;
-                                // SelectedCrewPool and SelectedLineupType are changed in place
-                                // here, not replaced, so it is assumed both are already set when
-                                // this route arrives.
-                                SelectedCrewPool.CrewPoolId = lineUpDetail.MobilisationCell.Identifier;
-                                SelectedCrewPool.CrewPoolDescription = lineUpDetail.MobilisationCell.Description;
+                                // SelectedCrewPool gets a new object here, while SelectedLineupType
+                                // is changed in place, so it is assumed the lineup type is already
+                                // set when this route arrives.
+                                _selectedCrewPool = new CrewPoolDetailsAPI()
+                                {
+                                    CrewPoolId = lineUpDetail.MobilisationCell.Identifier,
+                                    CrewPoolDescription = lineUpDetail.MobilisationCell.Description
+                                };
                                 // In-place edits raise no property change, so no Refresh runs from
                                 // here.
                                 SelectedLineupType.Identifier = StatusFilter.ActiveLineup.ToString();
@@ -952,9 +955,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 				// description.
 				technicalFleets.AddRange(result.GroupBy(x => x.FleetId).Select(g => g.First()).OrderBy(x => x.FleetDescription).ToList());
 				TechnicalFleetList.AddRange(technicalFleets.Select(x => new CMPTechnicalOfficeFleetDetailViewModel(x, NavigationContext)));
-				// Index 1 is selected, so this needs at least two distinct fleets. With a single
-				// fleet it throws ArgumentOutOfRangeException. The setter then triggers Refresh.
-				SelectedTechnicalFleet = TechnicalFleetList[1];
+				// Index 1 is selected when there are at least two distinct fleets, otherwise
+				// index 0. The setter then triggers Refresh.
+				SelectedTechnicalFleet = TechnicalFleetList[TechnicalFleetList.Count > 1 ? 1 : 0];
 			}
 		}
 
@@ -982,6 +985,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 		{
 			if (value.HasValue && value.Value)
 			{
+				_isNavigatedFromMobilisation = false;
 				if (!skipRefresh)
 				{
 					IsCMPCellSelected = false;
@@ -1065,6 +1069,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 			Set(() => IsCMPCellSelected, ref _isCMPCellSelected, value);
 			if (value.HasValue && value.Value)
 			{
+				_isNavigatedFromMobilisation = false;
 				if (!skipRefresh)
 				{
 					IsMobilisationCellSelected = false;
