@@ -94,10 +94,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 
             bool isValid = CrewSeafarerNotificationDetails != null && CrewSeafarerNotificationDetails.Validate();
 
-            // A null type list does not count as "none selected", so an unloaded list never
+            // A null type list counts as "none selected", so an unloaded list also
             // triggers this warning. An invalid form returns silently, leaving validation feedback
             // to the notification model.
-            bool noNotificationTypeSelected = NotificationTypeList != null && NotificationTypeList.All(x => !x.IsSelected);
+            bool noNotificationTypeSelected = NotificationTypeList == null || NotificationTypeList.All(x => !x.IsSelected);
             if (!isValid || noNotificationTypeSelected)
             {
                 if (noNotificationTypeSelected)
