@@ -346,6 +346,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
             if (vesselTypes != null && vesselTypes.Any())
             {
+                LOIStatusSearchList.Clear();
                 LOIStatusSearchList.Add(new SearchableDropDownItem(() => SetNumberOfSelectedStatusList("All")) { Identifier = "All", Description = "All", LongDescription = "All" });
                 LOIStatusSearchList.AddRange(vesselTypes.Select(x => new SearchableDropDownItem(() => SetNumberOfSelectedStatusList(x.Identifier)) { Identifier = x.Identifier, Description = x.Description, LongDescription = x.LongDescription }).ToList());
                 // A null description takes the single-status branch. With nothing ticked, the
@@ -1165,9 +1166,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 WorkingList.Cleanup();
                 WorkingList = null;
             }
-            if(ManageActions!=null)
+            if(_manageActions!=null)
             {
-                ManageActions.Cleanup();
+                _manageActions.Cleanup();
             }
             if (CrewActions != null)
             {
