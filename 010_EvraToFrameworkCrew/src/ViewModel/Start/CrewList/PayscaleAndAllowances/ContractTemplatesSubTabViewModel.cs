@@ -101,8 +101,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.PayscaleAndAllowances
         ReleaseCurrentCancelationToken();
         // Mapped templates must load before the full template list, because that list is then
         // filtered against them.
-        await Task.WhenAll(new Task[] { SetVesselMappedContractTemplatesAsync(CreateCurrentCancelationToken()) });
-        await GetCrewContractTemplates(GetCurrentCancellationToken());
+        var token = CreateCurrentCancelationToken();
+        await Task.WhenAll(new Task[] { SetVesselMappedContractTemplatesAsync(token) });
+        if (!token.IsCancellationRequested)
+        {
+          await GetCrewContractTemplates(token);
+        }
       }
       RaiseCommandChanges();
     }
