@@ -275,7 +275,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.PayscaleAndAllowances.D
                 var exitingMenuItem = previousList.FirstOrDefault(entity => object.Equals(entity.RnkId, item.RnkId));
                 if (exitingMenuItem != null)
                 {
-                    item.IsActive = true;
+                    exitingMenuItem.IsActive = true;
                 }
                 if (exitingMenuItem == null)
                 {
@@ -328,7 +328,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.PayscaleAndAllowances.D
                 var exitingMenuItem = previousList.FirstOrDefault(entity => object.Equals(entity.SvlId, item.SvlId));
                 if (exitingMenuItem != null)
                 {
-                    item.IsActive = true;
+                    exitingMenuItem.IsActive = true;
                 }
                 if (exitingMenuItem == null)
                 {
