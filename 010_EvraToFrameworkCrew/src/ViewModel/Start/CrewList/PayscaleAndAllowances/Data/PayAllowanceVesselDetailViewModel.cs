@@ -117,7 +117,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.PayscaleAndAllowances.D
 
                 // Copies of BerthTypes and RankTypes are made with ToList, so both lookup lists
                 // must be non-null before this runs.
-                RankBerthMappings = new VesselAllowancesRankBerthMappingCollection(NavigationContext, this, OnRaiseCommandChanges)
+                var mappings = RankBerthMappings = new VesselAllowancesRankBerthMappingCollection(NavigationContext, this, OnRaiseCommandChanges)
                                     {
                                             CanEditRanks = !UseDefaultRank,
                                             BerthTypes = BerthTypes.ToList(),
@@ -131,9 +131,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.PayscaleAndAllowances.D
                 var response = await AllowanceDetailRequested(AlhId, CreateCurrentCancelationToken());
                 
                 // If the response is null or empty, the freshly created collection is left empty.
-                // RankBerthMappings is checked again because Cleanup can null it while the await
-                // is pending.
-                if (RankBerthMappings != null && response != null && response.Any())
+                // RankBerthMappings is checked again because Cleanup can null it, or a later load
+                // replace it, while the await is pending.
+                if (RankBerthMappings != null && ReferenceEquals(RankBerthMappings, mappings) && response != null && response.Any())
                 {
                     // UseDefaultRank may have changed during the await, so CanEditRanks is applied
                     // again before the details are loaded.
