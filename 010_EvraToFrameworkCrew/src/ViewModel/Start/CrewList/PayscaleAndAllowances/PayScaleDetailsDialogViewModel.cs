@@ -278,10 +278,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.PayscaleAndAllowances
                 DynamicColumnList = new ObservableCollection<IDataColumn<Lookup>>();
             }
 
+            DynamicColumnList.Clear();
+
             if (dynamicList != null && dynamicList.Any())
             {
-                // Columns are appended to any existing ones and are never cleared here, so a
-                // second RefreshAsync on the same instance repeats every column.
+                // Earlier columns are cleared above, so a second RefreshAsync on the same
+                // instance does not repeat any column.
                 CollectionExtensions.AddRange(DynamicColumnList, dynamicList.Select((item) => GetColumnObj(item)).ToList());
             }
 
