@@ -434,7 +434,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                                 // Slot clashes use strict comparisons and only slots with both
                                 // sign-on and relief dates, unlike the inclusive window check
                                 // above, so a slot that merely touches a booking is not listed.
-                                var slot = SlotsList.Where(x => x.CrewSignOn.HasValue && x.CrewDueRelief.HasValue && trainingRecordInBetween.Any(record => x.CrewSignOn.Value < record.EndDateTime && x.CrewDueRelief.Value > record.StartDateTime)).Select(x => $"({x.CrewSignOn.Value:dd MMM yyyy} - {x.CrewDueRelief.Value:dd MMM yyyy})").ToList();
+                                var slot = SlotsList?.Where(x => x.CrewSignOn.HasValue && x.CrewDueRelief.HasValue && trainingRecordInBetween.Any(record => x.CrewSignOn.Value < record.EndDateTime && x.CrewDueRelief.Value > record.StartDateTime)).Select(x => $"({x.CrewSignOn.Value:dd MMM yyyy} - {x.CrewDueRelief.Value:dd MMM yyyy})").ToList() ?? new List<string>();
                                 // The slot text is recomputed identically for each booking in the
                                 // loop, so the last assignment holds the full list.
                                 crew.IncompatibleSlots = string.Join(", ", slot);
@@ -494,7 +494,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 isValid = Validate();
                 if (isValid)
                 {
-                    localSlotsList.ForEach(item =>
+                    localSlotsList?.ForEach(item =>
                     {
                         item.CrewSignOn = StartDate;
                         item.ContractLengthUnits = ContractLengthUnit;
@@ -515,7 +515,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
                 if (trainingRecordInBetween != null && trainingRecordInBetween.Any())
                 {
-                    var filteredlocalSlotsList = SlotsList.Where(slot =>
+                    var filteredlocalSlotsList = SlotsList?.Where(slot =>
                         !trainingRecordInBetween.Any(record =>
                             slot.CrewSignOn.HasValue && slot.CrewDueRelief.HasValue &&
                             slot.CrewSignOn.Value < record.EndDateTime && slot.CrewDueRelief.Value > record.StartDateTime
