@@ -301,7 +301,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             // Boundaries are inclusive here: a booking that ends on the sign-on instant still
             // counts as inside the window.
             bool isTrainingInBetween = _trainingRecords.Any(x => _serviceStartDate <= x.EndDateTime && _serviceEndDate >= x.StartDateTime);
-            if (isTrainingInBetween)
+            // The rows are visited even without an overlap, so markers from an earlier window are cleared.
+            if (isTrainingInBetween || PreviouslyOnBoardCrewList != null)
             {
                 if (PreviouslyOnBoardCrewList != null && PreviouslyOnBoardCrewList.Any())
                 {
@@ -314,6 +315,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         // The list is rebuilt on every call. A crew with no overlapping booking
                         // gets null, so markers left by an earlier window are cleared.
                         crew.TrainingBookingList = ((trainingRecordInBetween != null) && (trainingRecordInBetween.Any())) ? new List<CrewTraingBookingDetails>() : null;
+                        if (crew.TrainingBookingList == null)
+                        {
+                            crew.IncompatibleSlots = null;
+                        }
 
                         if (trainingRecordInBetween != null && trainingRecordInBetween.Any())
                         {
