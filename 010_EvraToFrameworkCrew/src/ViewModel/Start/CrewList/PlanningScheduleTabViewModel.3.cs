@@ -83,6 +83,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         {
                             // Statuses not listed in this chain, such as any new enum value, keep
                             // the previously selected status id but are still saved below.
+                            var previousStatusId = SelectedItemAppointment.SelectedPlanningStatusId;
                             if (selectedStatus == CrewPlanningStatus.Confirmed)
                             {
                                 SelectedItemAppointment.SelectedPlanningStatusId = EnumsHelper.GetKeyValue(CrewPlanningStatus.Confirmed);
@@ -109,13 +110,16 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                             }
 
                             // The server permission check applies only to Approved and Rejected
-                            // for users who are not TPA. A failed check returns before saving, but
-                            // SelectedPlanningStatusId has already been changed.
+                            // for users who are not TPA. A failed check restores the previous
+                            // SelectedPlanningStatusId and returns before saving.
                             if ((selectedStatus.Equals(CrewPlanningStatus.Approved) || selectedStatus.Equals(CrewPlanningStatus.Rejected))
                                  && SelectedItemAppointment.Entity != null && !SelectedItemAppointment.Entity.IsUserTPA)
                             {
                                 if (!await CheckCrewApprovalPermissionsAsync(GetCurrentCancellationToken()))
+                                {
+                                    SelectedItemAppointment.SelectedPlanningStatusId = previousStatusId;
                                     return;
+                                }
                             }
 
                             await SelectedItemAppointment.UpdateCrewServiceRecordAsync(true);
