@@ -172,7 +172,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             crewListRequest.PageSize = 2000;
             try
             {
-                data = await SharedFunctions.GetTotalItemsFromPagedAPIAsync<CrewGanttViewSearchRequest, GanttViewCrewDetails>(crewListRequest, (request) => VMService.DataService.SSCrewingAPI.GetCrewListDetailsForGanttView(crewListRequest, token)).ConfigureAwait(false);
+                data = await SharedFunctions.GetTotalItemsFromPagedAPIAsync<CrewGanttViewSearchRequest, GanttViewCrewDetails>(crewListRequest, (request) => VMService.DataService.SSCrewingAPI.GetCrewListDetailsForGanttView(crewListRequest, token));
             }
             catch (OperationCanceledException) { }
             // Copies the results into a new list so RemoveAll below does not change the list the
@@ -247,7 +247,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     {
                         Subject = string.Format("{0}, {1}", x.CrewLastName, x.CrewFirstName),
                         Body = x.Rank,
-                        Resources = { _viewByBerthResourceTypes[0].Resources.First(res => res.ResourceName.Equals(x.SvlId)) },
+                        Resources = { _viewByBerthResourceTypes[0].Resources.First(res => string.Equals(res.ResourceName, x.SvlId)) },
                         BerthType = x.BerthType,
                         BerthTypeDescription = x.BerthTypeDescription,
                         IsFullViewSelected = IsFullViewSelected,
