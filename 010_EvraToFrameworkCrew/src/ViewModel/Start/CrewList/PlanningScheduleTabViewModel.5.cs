@@ -125,7 +125,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             {
                 result = await SharedFunctions.GetTotalItemsFromPagedAPIAsync(
                 crewListRequest,
-                request => VMService.DataService.SSCrewingAPI.GetCrewListDetailsForGanttView(crewListRequest, token)).ConfigureAwait(false);
+                request => VMService.DataService.SSCrewingAPI.GetCrewListDetailsForGanttView(crewListRequest, token));
             }
             catch (OperationCanceledException)
             {
@@ -221,7 +221,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
                 UpdateOverlappingRecordsForViewByCrew(viewByCrewRecordsWithAdditionalData);
 
-                var vieByCrewWrapperList = viewByCrewRecordsWithAdditionalData.Where(crew => !string.IsNullOrWhiteSpace(crew.CrewId)).Select(x =>
+                var vieByCrewWrapperList = viewByCrewRecordsWithAdditionalData.Where(crew => !string.IsNullOrWhiteSpace(crew.CrewId) && crew.SvlId != null).Select(x =>
                 {
                     var appointment = new CrewListPlanningScheduleDetailViewModel(x.CrewId,
                         x.Entity,
@@ -232,7 +232,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
                     // Each appointment is tied to the resource built for its crew and berth pair;
                     // First throws if no resource was added, which the loop above avoids for every
-                    // non-empty crew id.
+                    // non-empty crew id with a berth id.
                     appointment.Resources.Add(_viewByCrewResourceTypes[0].Resources.First(res => string.Equals(res.ResourceName, x.CrewId + x.SvlId)));
                     appointment.BerthType = x.BerthType;
                     appointment.BerthTypeDescription = x.BerthTypeDescription;
