@@ -49,7 +49,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     // Keeps the first record for each SvlId and CrewServiceId pair. Records
                     // already kept with a blank CrewServiceId never match, so an entry with no
                     // service id is never dropped as a duplicate.
-                    if (!processedRecords.Any(x => x.SvlId.Equals(viewByCrewDetail.SvlId) && !string.IsNullOrWhiteSpace(x.CrewServiceId) && x.CrewServiceId.Equals(viewByCrewDetail.CrewServiceId)))
+                    if (!processedRecords.Any(x => string.Equals(x.SvlId, viewByCrewDetail.SvlId) && !string.IsNullOrWhiteSpace(x.CrewServiceId) && x.CrewServiceId.Equals(viewByCrewDetail.CrewServiceId)))
                     {
                         processedRecords.Add(  viewByCrewDetail);
                     }
@@ -163,7 +163,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 crewWList.Add(crew);
                 bool isAdded = false;
                 // If the call is cancelled, isAdded stays false, so no message or alert is sent.
-                // The flag is still reset below.
+                // The flag is still reset in the finally block.
                 try
                 {
                     isAdded = await VMService.DataService.CrewingDataserviceAPI.AddCrewInWorkingList(crewWList, token);
@@ -171,6 +171,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 catch (OperationCanceledException)
                 {
                     // Operation Cancelled Exception Handling
+                }
+                finally
+                {
+                    // The flag is cleared and the command re-queried on every path, so the add
+                    // action becomes available again.
+                    _isCrewAdding = false;
+                    AddToStandardWorkingListCommand.RaiseCanExecuteChanged();
                 }
 
                 if (isAdded)
@@ -180,10 +187,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     Messenger.Default.Send(new EntityChangedMessage<CrewWorkingList>(null, ChangeTypes.Add, NavigationContext != null ? this.NavigationContext.ID : string.Empty));
                     VMService.DialogService.AlertOnUI(MessageType.Success, "Success! Crew(s) added to the Working List.");
                 }
-                // The flag is cleared and the command re-queried on every path that did not throw,
-                // so the add action becomes available again.
-                _isCrewAdding = false;
-                AddToStandardWorkingListCommand.RaiseCanExecuteChanged();
             }
         }
 
