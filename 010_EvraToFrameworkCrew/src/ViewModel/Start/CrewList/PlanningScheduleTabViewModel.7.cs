@@ -105,9 +105,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 isSlotDeleted = await VMService.DataService.CrewingDataserviceAPI.DeleteTBASlotsByServiceId(crewServiceIds, GetCurrentCancellationToken());
             }
             catch (OperationCanceledException) { }
-            // The busy count is released after the try; any exception other than cancellation
-            // skips it and the busy count stays raised.
-            RemoveIsBusy();
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+            }
+            finally
+            {
+                // The busy count is released whether the call succeeds, is cancelled or fails.
+                RemoveIsBusy();
+            }
 
             if (isSlotDeleted)
             {
@@ -361,7 +367,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 categoryListTemp = await VMService.DataService.CrewingDataserviceAPI.GetRankCategory(token);
             }
             catch (OperationCanceledException) { }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             // Rank categories are appended to the existing list and it is not reset first, so
             // calling this twice would duplicate entries.
