@@ -581,11 +581,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 this.VMService.DialogService.Alert("Sorry! You do not have permission to plan reliever on this berth. Kindly contact your administrator for the permissions.");
                 return;
             }
-            // Expiry only shows a message and does not return, so planning still goes on
-            // afterwards.
+            // Expiry shows a message and stops the flow, so no planning follows.
             if (isBerthExpired)
             {
                 this.VMService.DialogService.AlertOnUI(MessageType.Information, "A crew cannot be planned for an expired berth.");
+                return;
             }
             if (IsUserTPAOrClient || hasVesselPermission)
             {
