@@ -510,13 +510,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             {
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
-                // These four loads do not depend on each other, so they run together. The ones
+                // These three loads do not depend on each other, so they run together. The mapped OM
+                // templates are ticked in the template list, so they wait for it. The ones
                 // below must wait: the TORVALIX approvers and the planning configuration come next, and
                 // the CMP cell list is built from the loaded configuration's mapping id.
                 await Task.WhenAll(SetPlanningPoolTypeListAsync(token),
                               GetValuesFromAttributeDef(token),
-                              GetVesselMappedTemplates(token),
                               SetCrewVesselCostCentreListAsync(token));
+                await GetVesselMappedTemplates(token);
                 await SetVesselTORVALIXApprovalDetailsAsync(token);
                 await SetPlanningHorizonNANDetailsAsync(token);
                 await GetCMPCellsAsync(token);
@@ -935,7 +936,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                                                                             MobilisationCheckListTypeList.Where(x => x.IsSelected).Select(x => x.Identifier).ToList() : null;
                     }
 
-                    SaveVesselPlanningConfigurationAsync(PlanningHorizonAndNANDetails.Entity);
+                    await SaveVesselPlanningConfigurationAsync(PlanningHorizonAndNANDetails.Entity);
                 }
             }
             else
@@ -1268,6 +1269,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             if (OMRequirementTemplateList != null && OMRequirementTemplateList.Any())
             {
                 _isDataLoading = true;
+                foreach (var item in OMRequirementTemplateList)
+                {
+                    item.IsSelected = false;
+                }
                 foreach (var item in templates)
                 {
                     if (OMRequirementTemplateList.Select(x => x.BitValue).ToList().Contains(item.BitValue))
