@@ -313,15 +313,16 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 catch (OperationCanceledException)
                 {
                 }
+                finally
+                {
+                    // Cleared on every exit, so a failed lookup does not leave the list busy.
+                    IsAgentsListBusy = false;
+                }
 
                 if (AgentList != null)
                 {
                     SelectedAgent = AgentList.FirstOrDefault();
                 }
-
-                // Not in a finally block, so a failure other than cancellation leaves the busy
-                // flag set.
-                IsAgentsListBusy = false;
             }
         }
 
