@@ -831,8 +831,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         {
                             // The reliever's contract starts earlier by its travel days, counted
                             // back from the transfer date. For example, 10 March with 2 travel
-                            // days gives 8 March. This throws if OnSignerTravelDays is null.
-                            item.ContractStartDate = signOnDate.AddDays(-item.OnSignerTravelDays.Value);
+                            // days gives 8 March. A null OnSignerTravelDays counts as zero days.
+                            item.ContractStartDate = signOnDate.AddDays(-item.OnSignerTravelDays.GetValueOrDefault());
                         }
                     }
                     else
@@ -1563,10 +1563,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             bool showReuseAlert = false;
             bool canReuseWageScale = false;
 
-            // _vesselConfigDetail is dereferenced here without a null check. It stays null if the
-            // source vessel id was blank or the config call was cancelled. Wage reuse is only
-            // offered when the source and target ranks match.
-            if (_vesselConfigDetail.IsReusePersonalisedWageScaleEnabled && !IsRankMismatch)
+            // _vesselConfigDetail stays null if the source vessel id was blank or the config call
+            // was cancelled, and then wage reuse is not offered. Wage reuse is only offered when
+            // the source and target ranks match.
+            if (_vesselConfigDetail != null && _vesselConfigDetail.IsReusePersonalisedWageScaleEnabled && !IsRankMismatch)
             {
                 if (_selectedBerths != null && _selectedBerths.Any())
                 {
