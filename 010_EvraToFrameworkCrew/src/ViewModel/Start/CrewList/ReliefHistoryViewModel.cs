@@ -61,9 +61,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             }
             catch (OperationCanceledException)
             { }
-            // An empty or cancelled result leaves the previous list in place rather than clearing
-            // it.
-            if (data != null && data.Any())
+            // A cancelled result leaves the previous list in place; an empty one clears it.
+            if (data != null)
             {
                 ReliefHistoryDetails = data.Select(x => new PlanningHistoryDetailViewModel(x, NavigationContext)).ToList();
             }
@@ -78,7 +77,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             }
             catch (OperationCanceledException)
             { }
-            if (data != null && data.Any())
+            if (data != null)
             {
                 LOIHistoryDetails = data.Select(x => new CrewLOIDetailViewModel( x, NavigationContext, false)).ToList();
             }
