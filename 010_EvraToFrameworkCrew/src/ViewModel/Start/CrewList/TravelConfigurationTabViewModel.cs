@@ -56,6 +56,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         private string _vesselId;
 
         private string _chartHeaderId;
+        private int _mappedUserRequestId;
 
         private SpecialisedObservableCollection<ITreeNode<OperatingCostBarChartResponseViewModel>> _drillDownList;
         public SpecialisedObservableCollection<ITreeNode<OperatingCostBarChartResponseViewModel>> DrillDownList
@@ -381,6 +382,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             };
 
             // The lookup needs both a company and a chart header. Without them no call is made.
+            _parentAccountDetails = null;
             if (request != null && !string.IsNullOrWhiteSpace(request.CoyId) && !string.IsNullOrWhiteSpace(request.ChhId))
             {
                 AddIsBusy();
@@ -404,7 +406,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         {
             // Builds a label like "YTD Mar" followed by the four-digit year, using the first three
             // letters of the month name for the current culture.
-            DisplayDate = "YTD " + ToDate.ToString("MMMM").Substring(0, 3) + " " + ToDate.ToString("yyyy");
+            DisplayDate = "YTD " + ToDate.ToString("MMMM").Substring(0, Math.Min(3, ToDate.ToString("MMMM").Length)) + " " + ToDate.ToString("yyyy");
         }
 
         private bool CanBackMonth()
@@ -440,6 +442,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             // Reset first, so a vessel without a company never inherits the previous company's
             // flag.
             IsPOReceivedOnly = false;
+            _chartHeaderId = null;
             if (!string.IsNullOrWhiteSpace(coyId))
             {
                 EvraTo.Contracts.Custom.Accounts.AccCompanyDetail response = null;
@@ -761,6 +764,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         {
             // The person in charge is cleared before the list is rebuilt, so it can never point at
             // a user from the previous cell.
+            var requestId = ++_mappedUserRequestId;
             SetSelectedTravelCellMappedUser(null);
             if (TravelCellMappedUsersList != null && TravelCellMappedUsersList.Any())
             {
@@ -777,6 +781,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 }
                 catch (OperationCanceledException) { } // canceled
                 finally { RemoveIsBusy(); }
+
+                if (requestId != _mappedUserRequestId)
+                {
+                    return;
+                }
 
                 if (result != null && result.CrewPoolUsers != null && result.CrewPoolUsers.Any() && TravelCellMappedUsersList != null)
                 {
@@ -807,11 +816,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             }
             else if (TravelCellList != null && TravelCellList.Any())
             {
-                TravelCellList.Clear();
+                TravelCellList = new List<CrewPoolDetailsAPI>();
             }
 
-            // The list is always empty at this point, because it was either just created or just
-            // cleared.
+            // The list is always empty at this point: it was just created or was already empty.
             if (!TravelCellList.Any())
             {
                 List<CrewPoolDetailsAPI> data = null;
@@ -831,7 +839,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 finally { RemoveIsBusy(); }
                 if (data != null && data.Any())
                 {
-                    TravelCellList.AddRange(data);
+                    TravelCellList = new List<CrewPoolDetailsAPI>(data);
                 }
             }
         }
