@@ -748,10 +748,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 RemoveIsBusy();
             }
             // A null list, from a cancelled or failed call, also puts the dialog in view mode.
-            // Only an empty list from the service leaves an external record editable.
-            this.IsViewMode = crewScreenColumn == null || crewScreenColumn.Any();
-            if (this.IsViewMode == true)
+            // An empty list from the service leaves any view mode set by the leave check.
+            if (crewScreenColumn == null || crewScreenColumn.Any())
             {
+                this.IsViewMode = true;
                 this.ExternalSourceRecordMessage = "This service record originates from an external source and cannot be modified.";
             }
         }
@@ -1604,11 +1604,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 this.LeaveManagmentProcessMessage = string.Format("Crew is in leave management process, change in active service details will affect the leave calculation.", crewEmploymentDetail.LeaveStartDate.Value.Date.ToString("dd MMM yyyy"));
                 this.LeaveStartDate = crewEmploymentDetail.LeaveStartDate;
 
-                // The assignment inside the condition stores the combined result in IsViewMode.
-                // The dialog is view-only only when the crew is in leave management and the user
-                // lacks the key. The alert is shown only in that case.
-                if (this.IsViewMode = this.IsInLeaveManagementProcess && !VMService.ModuleService.GetSecurityKey("Crew", "FBE21EFA-B5B1-4650-A3E5-CF44FC1ED8C1").Permission)
+                // When the crew is in leave management and the user lacks the key, IsViewMode is
+                // set to true; otherwise it keeps any value set by the external record check.
+                // The alert is shown only in that case.
+                if (this.IsInLeaveManagementProcess && !VMService.ModuleService.GetSecurityKey("Crew", "FBE21EFA-B5B1-4650-A3E5-CF44FC1ED8C1").Permission)
                 {
+                    this.IsViewMode = true;
                     VMService.DialogService.Alert(new DialogParameters()
                     {
                         Content = "You do not have access to update service details of the active seafarer in leave management.",
