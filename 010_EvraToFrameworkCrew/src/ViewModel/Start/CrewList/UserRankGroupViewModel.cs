@@ -209,9 +209,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             }
 
             // The "Add New Group" placeholder is added, as the first entry, only when the service
-            // returns at least one group. Every call appends to RankGroupList.
+            // returns at least one group. Every call replaces the contents of RankGroupList.
             if (crewRankGroupList != null && crewRankGroupList.Any() && RankGroupList != null)
             {
+                RankGroupList.Clear();
                 // Add the "Add New Group" option locally.
                 RankGroupList.Add(new CrewRankGroupsViewModel(NavigationContext, false)
                 {
@@ -415,6 +416,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         {
                             _afterSaveAction(response.savedEntity.Result);
                             CloseAfterSave();
+                        }
+                        else
+                        {
+                            RankGrouptoBeSaved.ClearIsDirty();
+                            await GetRankGroups(CreateCurrentCancelationToken());
                         }
                     }
                     else if (response != null && !string.IsNullOrWhiteSpace(response.ErrorMessage))
