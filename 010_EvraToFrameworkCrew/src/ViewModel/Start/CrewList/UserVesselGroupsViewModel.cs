@@ -258,10 +258,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     // their FlvId values go out as FleetVesselId.
                     vesselsToRemove.RemoveAll(x => commonExistingVessels.Where(y => y.FlvId == x.FlvId).Any());
 
-                    // Same object as UserVesselGroups, so RemoveRange takes the unchanged vessels
-                    // off the visible group list as well.
-                    VesselCollectionsViewModel vesselsToAdd = this.UserVesselGroups;
-                    vesselsToAdd.RemoveRange(commonUserVessels);
+                    // A separate list of the vessels on screen that are not yet in the stored
+                    // group; the visible group list is left as it is.
+                    List<MyGroupVesselViewModel> vesselsToAdd = this.UserVesselGroups.Where(x => !commonUserVessels.Contains(x)).ToList();
                     // FleetVessels is replaced only when there are new vessels. With none to add,
                     // it keeps the stored entries that were dropped, so removals are sent both as
                     // the vessel list and as FleetVesselId.
