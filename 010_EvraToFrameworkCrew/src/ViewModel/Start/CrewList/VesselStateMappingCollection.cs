@@ -236,10 +236,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         {
             var isOverlapping = this.Any(g =>
             {
-                for (int i = 1; i < Count; i++)
+                var orderedList = this
+                    .Where(x => x.IsActive && x.EffectiveFrom.HasValue && x.EffectiveTo.HasValue)
+                    .OrderBy(x => x.EffectiveFrom).ToList();
+                for (int i = 1; i < orderedList.Count; i++)
                 {
-                    DateTime? EffectiveFrom = this[i].EffectiveFrom;
-                    DateTime? EffectiveTo = this[i - 1].EffectiveTo;
+                    DateTime? EffectiveFrom = orderedList[i].EffectiveFrom;
+                    DateTime? EffectiveTo = orderedList[i - 1].EffectiveTo;
 
                     if (EffectiveFrom <= EffectiveTo)
                     {
@@ -306,6 +309,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         private void DetachEventsFromItem(CrewVesselStateMappingDetailsViewModel item)
         {
             item.PropertyChanged -= OnItemPropertyChanged;
+            item.PropertyChanged -= OnEntityPropertyChanged;
         }
 
         /// <summary>
@@ -333,8 +337,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 vm.SetStartMarkDirty();
             }
             // These handlers are attached here. DetachEventsFromItem removes only the
-            // PropertyChanged handler.
+            // PropertyChanged handlers.
             vm.PropertyChanged += OnItemPropertyChanged;
+            vm.PropertyChanged += OnEntityPropertyChanged;
             vm.IsSelectedChanged += OnItemIsSelectedChanged;
             vm.VesselStateValidating += OnVesselStateValidating;
             vm.VesselStateDescByIdRequested += OnVesselStateDescByIdRequested;
