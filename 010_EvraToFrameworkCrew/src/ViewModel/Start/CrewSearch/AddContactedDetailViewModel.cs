@@ -1234,7 +1234,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 {
                     // Only cancelled scheduled contacts go on the contact entity. Active dirty
                     // ones are sent separately by GetDirtyActiveScheduledContacts.
-                    CrewContactedDetail.Entity.CrewContactsScheduleds.AddRange(selectedContacts.Where(x => x.CckCancelled).ToList());
+                    CrewContactedDetail.Entity.CrewContactsScheduleds.AddRange(selectedContacts.Where(x => x.CckCancelled && !CrewContactedDetail.Entity.CrewContactsScheduleds.Contains(x)).ToList());
                 }
             }
             SetStatusListForSave();
@@ -1305,7 +1305,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             // A new status of the same type that starts the day after the active one ends extends
             // the active record instead of adding a row. For example, active 1–10 May and new
             // 11–20 May give an active record of 1–20 May.
-            if (ActiveStatusDetail != null && NewStatusDetail.StatusId.Equals(ActiveStatusDetail.StatusId) &&
+            if (ActiveStatusDetail != null && NewStatusDetail.StatusId.Equals(ActiveStatusDetail.StatusId) && ActiveStatusDetail.ToDate.HasValue &&
                 NewStatusDetail.FromDate.Value.Date == ActiveStatusDetail.ToDate.Value.Date.AddDays(1))
             {
                 ActiveStatusDetail.FromDate = ActiveStatusDetail.FromDate > NewStatusDetail.FromDate
@@ -1313,14 +1313,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 ActiveStatusDetail.ToDate = ActiveStatusDetail.ToDate < NewStatusDetail.ToDate
                     ? NewStatusDetail.ToDate : ActiveStatusDetail.ToDate;
             }
-            else
+            else if (_statusHistoryList != null && !_statusHistoryList.Contains(NewStatusDetail))
             {
-                _statusHistoryList?.Add(NewStatusDetail);
+                _statusHistoryList.Add(NewStatusDetail);
             }
 
             // The active record was built outside the first ten rows, so it is added here to be
             // included in the dirty statuses that get saved.
-            if (_isActiveRecordNotInTopTen && _statusHistoryList != null)
+            if (_isActiveRecordNotInTopTen && _statusHistoryList != null && !_statusHistoryList.Contains(ActiveStatusDetail))
             {
                 _statusHistoryList.Add(ActiveStatusDetail);
             }
