@@ -272,7 +272,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             // though the entry is added first.
             _selectedDocumentsLOC = new Dictionary<string, object>
                 {
-                    { "SelectedDocuments", _selectedDocuments },
+                    { "SelectedDocuments", _selectedDocuments ?? (_selectedDocuments = new List<string>()) },
                     { "LOC", LengthOfContractDays },
                     { "LOCUnit", SelectedLengthOfContractUnit },
                 };
@@ -327,7 +327,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             // seeds nothing.
             if (SelectedDocumentList.Count() == 0)
             {
-                _selectedDocuments.Clear();
+                _selectedDocuments?.Clear();
             }
         }
 
