@@ -147,7 +147,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             }
             if (_selectedRanks != null && _selectedRanks.Any())
             {
-                _selectedRanks.Clear();
+                _selectedRanks = new SpecialisedObservableCollection<string>();
             }
 
             if (parameter != null)
@@ -257,7 +257,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 {
                     foreach (var item in _selectedRanks)
                     {
-                        SelectedRankList.Add(new SearchCrewRankResponseViewModel(AllRankList.Where(x => x.RankId == item).FirstOrDefault().Entity, NavigationContext, SelectedRankList.SelectionActionChange));
+                        var match = AllRankList.Where(x => x.RankId == item).FirstOrDefault();
+                        if (match != null)
+                        {
+                            SelectedRankList.Add(new SearchCrewRankResponseViewModel(match.Entity, NavigationContext, SelectedRankList.SelectionActionChange));
+                        }
                     }
                 }
             }
