@@ -376,6 +376,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 
                 if (BenefitsList != null && result != null && result.Any())
                 {
+                    BenefitsList.Reset();
                     BenefitsList.AddRange(result.Select(x => new LookupViewModel(x, NavigationContext, OnBenefitsListSelectionChanged)).ToList());
                 }
             }
