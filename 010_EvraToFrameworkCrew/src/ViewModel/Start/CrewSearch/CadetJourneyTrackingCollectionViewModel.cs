@@ -275,14 +275,19 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
         }
 
         /// <summary>
-        /// If the fetch is cancelled, avlData is null and reading its members throws. SelectedItem
-        /// is read again after the await, so a change of selection in between mixes rows.
+        /// If the fetch is cancelled or returns no data, no dialog opens. The row is captured
+        /// before the await, so a change of selection in between does not mix rows.
         /// </summary>
         async void EditCrewAvailability()
         {
-            var avlData = await GetAvailabilityDataAsync(SelectedItem.CrewId);
+            var selectedItem = SelectedItem;
+            if (selectedItem == null)
+                return;
+            var avlData = await GetAvailabilityDataAsync(selectedItem.CrewId);
+            if (avlData == null)
+                return;
 
-            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewAvailabilityDialogView(NavigationContext, SelectedItem.CrewId,
+            VMService.ModuleNavigationService.Crew.CrewingNavigateAddEditCrewAvailabilityDialogView(NavigationContext, selectedItem.CrewId,
                 new CrewAvailabilityNotificationMainViewModel(
                     new CrewAvailabilityNotificationMain()
                     {
@@ -291,7 +296,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                         ContractLengthUnit = avlData.ContractLengthUnit,
                         IsAvailable = avlData.IsAvailable,
                         PreferredOnBoardDate = avlData.PreferredOnBoardDate,
-                        CrewId = SelectedItem.CrewId,
+                        CrewId = selectedItem.CrewId,
                         CrewAvailabilityNotificationId = avlData.CrewAvailabilityNotificationId,
                         CanIsEstimated = avlData.CanIsEstimated
 
