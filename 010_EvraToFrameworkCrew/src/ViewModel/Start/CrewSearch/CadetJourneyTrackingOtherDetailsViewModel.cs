@@ -711,6 +711,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             if (this._crewSearchResult != null)
             {
                 this.ReleaseCurrentCancelationToken();
+                this.ContactHistoryList?.ForEach(chl => chl.Cleanup());
+                this.ContactHistoryList = null;
                 var source = CreateCurrentCancelationToken();
                 var task = this.GetContactHistoryDetails(this._crewSearchResult, source);
             }
