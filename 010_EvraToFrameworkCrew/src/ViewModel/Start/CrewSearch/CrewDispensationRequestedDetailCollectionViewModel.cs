@@ -167,10 +167,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             // a row that is about to be replaced.
             CleanupAddEditView();
 
-            // The dispensation fetch and the current-user fetch run at the same time, and each one
+            // The current-user fetch completes before the dispensation fetch starts, and each one
             // adds and removes its own busy count. The command states are raised only after both
             // have finished.
-            await Task.WhenAll(GetDispensations(token) ,GetCurrentUser());
+            await GetCurrentUser();
+
+            await GetDispensations(token);
 
             RaiseCommandChanges();
 
