@@ -164,7 +164,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             var documentsStatus = new List<Lookup>(Enum.GetValues(typeof(DocumentsStatus)).OfType<DocumentsStatus>().ToList()
                                                           .Select(x => new Lookup
                                                           {
-                                                              Identifier = x.GetCachedDescription(),
+                                                              Identifier = x.GetCachedKey(),
                                                               Description = x.GetCachedDescription()
                                                           }));
             // The catch-all entry has no Identifier. The selection handler relies on that blank
