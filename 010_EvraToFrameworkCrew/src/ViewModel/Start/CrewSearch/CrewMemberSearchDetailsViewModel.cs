@@ -599,6 +599,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             // The old token is released before a new one is created, so this reload runs under the
             // new token.
             ReleaseCurrentCancelationToken();
+            if (ContactHistoryList != null)
+            {
+                ContactHistoryList.ForEach(chl => chl.Cleanup());
+                ContactHistoryList = null;
+            }
             // The task is discarded on purpose, so this callback returns at once. The reload only
             // fetches when ContactHistoryList is null.
             var dummy = GetContactHistoryDetails(SelectedCrew, CreateCurrentCancelationToken());
@@ -655,7 +660,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 ComplianceCount =
                     await
                         ComplianceApiRouter.GetComplianceSummaryAsync(
-                                                                      Entity.OnBoardOrPlannedServiceId ?? _crewOnBoardOrPlannedServiceId, token);
+                                                                      !string.IsNullOrWhiteSpace(Entity.OnBoardOrPlannedServiceId) ? Entity.OnBoardOrPlannedServiceId : _crewOnBoardOrPlannedServiceId, token);
             }
             catch (OperationCanceledException)
             {
