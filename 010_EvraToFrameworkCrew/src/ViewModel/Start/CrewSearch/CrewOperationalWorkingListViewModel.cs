@@ -588,6 +588,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                             newItem.SkipSaveCrewColorCodeInJson = true;
                             newItem.SelectedStandardColorCodeDetails = existingItem.SelectedStandardColorCodeDetails;
                             newItem.SkipSaveCrewColorCodeInJson = false;
+                            newItem.UpdateCrewColorCodeRequested += SaveCrewColorCode;
                             // The old row is cleaned up before it is swapped out, so it releases
                             // whatever it holds.
                             existingItem.Cleanup();
