@@ -827,9 +827,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                     }
                 });
 
-                engineType.ExperienceDesc = engineType.ExperienceDesc.Remove(engineType.ExperienceDesc.Length - 1, 1);
-                engineType.ExperienceId = engineType.ExperienceId.Remove(engineType.ExperienceId.Length - 1, 1);
-                CrewSearchExperienceFilter.Add(engineType);
+                if (engineType.ExperienceDesc != null && engineType.ExperienceId != null)
+                {
+                    engineType.ExperienceDesc = engineType.ExperienceDesc.Remove(engineType.ExperienceDesc.Length - 1, 1);
+                    engineType.ExperienceId = engineType.ExperienceId.Remove(engineType.ExperienceId.Length - 1, 1);
+                    CrewSearchExperienceFilter.Add(engineType);
+                }
             }
 
             if (IsEngineCategory && EngineCategoryDetailsList != null && SelectedEngineCategory != null && SelectedEngineCategory.Any())
