@@ -77,19 +77,20 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             }
             else if (CrewFilter.PreferredOnboard.HasValue && !CrewFilter.AvailableFrom.HasValue)
             {
-                // In this branch only PreferredOnboard is set, yet the comparison below uses the
-                // member's own PreferredOnboardDate, never CrewFilter.PreferredOnboard's value. A
-                // member without a recorded preferred onboard date always fails here.
+                // In this branch only PreferredOnboard is set, and the comparison below uses
+                // CrewFilter.PreferredOnboard's value. A member without a recorded preferred
+                // onboard date always fails here.
                 if (avl.PreferredOnboardDate is null)
                     return false;
                 else
                 {
 
-                    // Unlike the AvailableFrom branch, any status outside the five service
-                    // statuses passes without a date comparison. WORKING and RELIEVING members
-                    // pass only if their service ends before their own preferred onboard date and
-                    // not before today.
-                    if (!allStatusList.Contains(srv.StsId) || (localStatusList.Contains(srv.StsId) && (srv.ServiceEndDate < avl.PreferredOnboardDate.Value && srv.ServiceEndDate >= DateTime.Today)))
+                    // As in the AvailableFrom branch, a status outside the five service statuses
+                    // passes when the member's preferred onboard date is on or before
+                    // PreferredOnboard. WORKING and RELIEVING members pass only if their service
+                    // ends before PreferredOnboard and not before today.
+                    if ((!allStatusList.Contains(srv.StsId) && avl.PreferredOnboardDate.Value <= CrewFilter.PreferredOnboard.Value) ||
+                        (localStatusList.Contains(srv.StsId) && (srv.ServiceEndDate < CrewFilter.PreferredOnboard.Value && srv.ServiceEndDate >= DateTime.Today)))
                         return true;
                     else
                         return false;
