@@ -106,14 +106,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             List<Lookup> offices = null;
             if (this._allOfficesList != null && this._allOfficesList.Any())
             {
-                // Because && binds tighter than ||, a row passes when its company type is one of
-                // the four listed types, or when its site type is one of the three listed and it
-                // is not CMS blocked. The blocked check does not apply to the company-type branch.
+                // A row passes when its company type is one of the four listed types, its site
+                // type is one of the three listed, and it is not CMS blocked.
                 offices = this._allOfficesList
                             .Where(x => !(x.CompanyType != CompanyTypeEnum.TechnicalOffice.GetCachedKey() &&
                                           x.CompanyType != CompanyTypeEnum.TechnicalOfficeAndPortageBillIssuer.GetCachedKey() &&
                                           x.CompanyType != "SFC" &&
-                                          x.CompanyType != "CSRC") ||
+                                          x.CompanyType != "CSRC") &&
                                         (x.SiteType == GlobalSiteCompanyType.MainOffice.GetCachedKey() ||
                                          x.SiteType == GlobalSiteCompanyType.GlobalSite.GetCachedKey() ||
                                          x.SiteType == GlobalSiteCompanyType.Site.GetCachedKey()) &&
