@@ -74,9 +74,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                         }
                         else
                         {
-                            // Any other status key is turned back into its enum item before going
-                            // into StatusIds, while the list is still ticked by the raw key.
-                            this.CrewFilter.StatusIds = new List<string>() { EnumsHelper.GetEnumItemFromKeyValue(typeof(CrewStatus), parameters.CrewOnShoreStatus) };
+                            // Any other status key goes into StatusIds as it is, and the list is
+                            // ticked by the same key.
+                            this.CrewFilter.StatusIds = new List<string>() { parameters.CrewOnShoreStatus };
 
                             this.CrewMovementTypes.ToList().Where(x => x.LookUp.Identifier == parameters.CrewOnShoreStatus).ToList().ForEach(x => x.IsSelected = true);
                         }
