@@ -42,10 +42,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                     this.AllVesselLookup.SelectedItem = new EvraTo.Framework.Common.ViewModel.BaseScrollItem<VesselDetails>(new VesselDetails { VesselId = crewSearchRequest.VesselId, VesselName = crewSearchRequest.VesselName }, this.NavigationContext);
                 }
 
-                else
+                else if (this.AllVesselLookup != null)
                 {
-                    // This branch also runs when the lookup itself is null, so it relies on the
-                    // lookup being present whenever the request has no vessel id.
+                    // This branch runs only when the lookup is present and the request has no
+                    // vessel id.
                     this.AllVesselLookup.SelectedItem = null;
                 }
 
