@@ -226,10 +226,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             // The command is only enabled for exactly one selection, so the first selected item is
             // the seafarer being checked.
             var selectedItem = CrewSearchList != null && CrewSearchList != null ? CrewSearchList.SelectedItems.FirstOrDefault() : null;
-            bool CheckComplianceOnShoreCrew = string.IsNullOrWhiteSpace(selectedItem.Entity.CurrentVesselName) && !string.IsNullOrWhiteSpace(selectedItem.Entity.PlannedVesselName);
+            bool CheckComplianceOnShoreCrew = string.IsNullOrWhiteSpace(selectedItem?.Entity?.CurrentVesselName) && !string.IsNullOrWhiteSpace(selectedItem?.Entity?.PlannedVesselName);
             // The two flags are mutually exclusive: a crew member with a current vessel is always
             // treated as onboard, even if a planned vessel also exists.
-            bool CheckComplianceOnBoardCrew = !string.IsNullOrWhiteSpace(selectedItem.Entity.CurrentVesselName) && CheckComplianceOnShoreCrew == false;
+            bool CheckComplianceOnBoardCrew = !string.IsNullOrWhiteSpace(selectedItem?.Entity?.CurrentVesselName) && CheckComplianceOnShoreCrew == false;
 
             if (CheckComplianceOnShoreCrew)
             {
