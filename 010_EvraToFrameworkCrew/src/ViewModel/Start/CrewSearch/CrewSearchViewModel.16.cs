@@ -130,13 +130,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 
         private bool CanReassignRecruitmentCell()
         {
-            return CrewSearchList != null && CrewSearchList.Any() && CrewSearchList.SelectedItems != null && CrewSearchList.SelectedItems.Any();
+            return CrewSearchList != null && CrewSearchList.Any() && CrewSearchList.SelectedItems != null && CrewSearchList.SelectedItems.Any(x => x != null && x.Entity != null);
         }
         private void ReassignRecruitmentCell()
         {
             if (CanReassignRecruitmentCell())
             {
-                VMService.ModuleNavigationService.Crew.NavigateReassignCrewRecruitmentDetailsDialogView(NavigationContext, CrewSearchList.SelectedItems.Select(y => y.Entity.CrewId).ToList(), OnReassignCrewRecruitmentDetailsSave);
+                VMService.ModuleNavigationService.Crew.NavigateReassignCrewRecruitmentDetailsDialogView(NavigationContext, CrewSearchList.SelectedItems.Where(y => y != null && y.Entity != null).Select(y => y.Entity.CrewId).ToList(), OnReassignCrewRecruitmentDetailsSave);
             }
         }
         private void OnReassignCrewRecruitmentDetailsSave(bool success, string recruitmentCellId, string recruitmentCellDescription, string recruiterName)
