@@ -1070,8 +1070,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
                 }
             }
             NationalityList.Add(new SearchableDropDownItem(() => OnNationalitySelectionChanged("All Nationality")) { Identifier = "All Nationality", Description = "All Nationality", LongDescription = "All Nationality" });
-            // allNationalities is null when the load was cancelled.
-            NationalityList.AddRange(allNationalities.Select(x => new SearchableDropDownItem(() => OnNationalitySelectionChanged(x.Identifier)) { Identifier = x.Identifier, Description = x.Description }).ToList());
+            // allNationalities is null when the load was cancelled or failed; then only "All
+            // Nationality" is listed.
+            NationalityList.AddRange(allNationalities?.Select(x => new SearchableDropDownItem(() => OnNationalitySelectionChanged(x.Identifier)) { Identifier = x.Identifier, Description = x.Description }).ToList());
         }
 
         private void OnNationalitySelectionChanged(string description)
