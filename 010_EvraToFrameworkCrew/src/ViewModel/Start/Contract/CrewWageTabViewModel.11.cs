@@ -50,30 +50,28 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                             OrderByDescending(x => x.SeniorityYear).FirstOrDefault();
                         if (nextItem != null)
                         {
-                            // Each assignment looks the row up again by seniority year and takes
-                            // the first match, so if two rows shared a year, the first of them
-                            // would be updated rather than the ticked one.
-                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == nextItem.SeniorityYear).FirstOrDefault().WageScaleStatus = "Next";
-                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == nextItem.SeniorityYear).FirstOrDefault().IsCurrentSeniorityRecord = false;
-                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == nextItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapRemarks = null;
+                            // The ticked rows themselves are updated.
+                            nextItem.WageScaleStatus = "Next";
+                            nextItem.IsCurrentSeniorityRecord = false;
+                            nextItem.ContractPayscaleMapRemarks = null;
                             // The next increment rate starts on NextSeniorityDate and never counts
                             // as the current seniority record.
-                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == nextItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapStartDate = NextSeniorityDate;
+                            nextItem.ContractPayscaleMapStartDate = NextSeniorityDate;
                         }
                         if (currentItem != null)
                         {
-                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().WageScaleStatus = "Current";
-                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapRemarks = "At joining date.";
-                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().IsCurrentSeniorityRecord = true;
+                            currentItem.WageScaleStatus = "Current";
+                            currentItem.ContractPayscaleMapRemarks = "At joining date.";
+                            currentItem.IsCurrentSeniorityRecord = true;
                             // A permanent contract dates the current rate from the contract start;
                             // any other contract dates it from the wage start.
                             if (IsPermanentContract)
                             {
-                                AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapStartDate = ContractStartDate;
+                                currentItem.ContractPayscaleMapStartDate = ContractStartDate;
                             }
                             else
                             {
-                                AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapStartDate = WageStartDate;
+                                currentItem.ContractPayscaleMapStartDate = WageStartDate;
                             }
                             
                         }
@@ -88,16 +86,16 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 
                         if (currentItem != null)
                         {
-                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().WageScaleStatus = "Current";
-                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapRemarks = "At joining date.";
-                            AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().IsCurrentSeniorityRecord = true;
+                            currentItem.WageScaleStatus = "Current";
+                            currentItem.ContractPayscaleMapRemarks = "At joining date.";
+                            currentItem.IsCurrentSeniorityRecord = true;
                             if (IsPermanentContract)
                             {
-                                AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapStartDate = ContractStartDate;
+                                currentItem.ContractPayscaleMapStartDate = ContractStartDate;
                             }
                             else
                             {
-                                AvailableWagePayScaleRanks.Where(x => x.SeniorityYear == currentItem.SeniorityYear).FirstOrDefault().ContractPayscaleMapStartDate = WageStartDate;
+                                currentItem.ContractPayscaleMapStartDate = WageStartDate;
                             }
                         }
 
