@@ -125,15 +125,16 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                             MissingVissible = false;
                             IsMultiWageScale = false;
                             // After "No", the scale that is still selected becomes the current
-                            // one, starting at WageStartDate with the joining-date remark. With
-                            // nothing left selected, nothing is marked current.
+                            // one, starting at WageStartDate (ContractStartDate for a permanent
+                            // contract) with the joining-date remark. With nothing left selected,
+                            // nothing is marked current.
                             PayrollPayscaleRankViewModel currentItem = AvailableWagePayScaleRanks.Where(y => y.IsPayscaleSelected == true).FirstOrDefault();
                             if (currentItem != null)
                             {
                                 AvailableWagePayScaleRanks.Where(x => x.PayscaleItemId == currentItem.PayscaleItemId).FirstOrDefault().WageScaleStatus = "Current";
                                 AvailableWagePayScaleRanks.Where(x => x.PayscaleItemId == currentItem.PayscaleItemId).FirstOrDefault().ContractPayscaleMapRemarks = "At joining date.";
                                 AvailableWagePayScaleRanks.Where(x => x.PayscaleItemId == currentItem.PayscaleItemId).FirstOrDefault().IsCurrentSeniorityRecord = true;
-                                AvailableWagePayScaleRanks.Where(x => x.PayscaleItemId == currentItem.PayscaleItemId).FirstOrDefault().ContractPayscaleMapStartDate = WageStartDate;
+                                AvailableWagePayScaleRanks.Where(x => x.PayscaleItemId == currentItem.PayscaleItemId).FirstOrDefault().ContractPayscaleMapStartDate = IsPermanentContract == false ? WageStartDate : ContractStartDate;
                             }
                         }
                         UpdateErrorList();
