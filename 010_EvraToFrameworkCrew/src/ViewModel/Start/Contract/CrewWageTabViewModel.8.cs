@@ -60,7 +60,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
                         ContributionAndRates?.RemoveIsBusy();
                     }
 
-                    if (data != null && data.Any())
+                    if (data != null && data.Any() && PayElement != null && ContributionAndRates != null)
                     {
                         PayElement.Reset();
                         PayElement.IsPersonalize = false;
