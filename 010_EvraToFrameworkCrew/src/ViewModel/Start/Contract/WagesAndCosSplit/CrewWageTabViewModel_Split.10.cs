@@ -61,7 +61,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                         ContributionAndRates?.RemoveIsBusy();
                     }
 
-                    if (data != null && data.Any())
+                    if (data != null && data.Any() && PayElement != null && ContributionAndRates != null)
                     {
                         PayElement.Reset();
                         PayElement.IsPersonalize = false;
@@ -278,6 +278,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
         {
 
               var seniorityBandingsDetails = new List<SeniorityBandingDetails>();
+              bool isCancelled = false;
               if (!string.IsNullOrWhiteSpace(payscaleHeaderId) && !string.IsNullOrWhiteSpace(rankId))
               {
                   // The cache key is the plain concatenation of the two ids.
@@ -299,12 +300,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                       try
                       {
                           AddIsBusy();
-                          // A cancelled call is swallowed and leaves seniorityBandingsDetails
-                          // null.
+                          // A cancelled call is swallowed, and its empty list is not cached.
                           seniorityBandingsDetails = await VMService.DataService.CrewingDataserviceAPI.GetSeniorityBandingsDetails(request, GetCurrentCancellationToken());
                       }
                       catch (OperationCanceledException)
-                      {  }
+                      {
+                          isCancelled = true;
+                      }
                       finally
                       {
                           RemoveIsBusy();
@@ -325,8 +327,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                   SeniorityBandingDetailsList.AddRange(seniorityBandingsDetails);
               }
               
-              // The result is passed on even when it is empty or null.
-              RefreshSeniorityBandingsListCache(payscaleHeaderId, rankId, seniorityBandingsDetails);
+              // The result is passed on even when it is empty or null, but not after a cancelled
+              // call.
+              if (!isCancelled)
+              {
+                  RefreshSeniorityBandingsListCache(payscaleHeaderId, rankId, seniorityBandingsDetails);
+              }
 
         }
 
