@@ -31,5 +31,19 @@ namespace EvraTo.Tests.Crew
             Assert.Equal(true, confirmed["IsSeniorityUpdated"]);
             Assert.Equal(new DateTime(2026, 12, 1), confirmed["StartDate"]);
         }
+
+        [Fact]
+        public void ARevisionWithoutSeniorityUpdate_IsConfirmedWithoutAStartDate()
+        {
+            PartTestHost.Program();
+            Dictionary<string, object> confirmed = null;
+            var dialog = new ReviseContractConfirmationViewModel();
+            dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "Action", new Action<Dictionary<string, object>>(c => confirmed = c) } });
+
+            dialog.ConfirmCommand.Execute(null);
+
+            Assert.Equal(false, confirmed["IsSeniorityUpdated"]);
+            Assert.Null(confirmed["StartDate"]);
+        }
     }
 }
