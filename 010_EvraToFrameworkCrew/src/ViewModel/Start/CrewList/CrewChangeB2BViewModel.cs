@@ -1405,7 +1405,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 {
                     VMService.DialogService.Alert(new DialogParameters()
                     {
-                        Content = $"Payroll for the month of {payPeriod.PaidUptoDate!.Value.ToString("MMMM yyyy")} has already been processed and paid.\nThe crew change date cannot be applied in this case.",
+                        Content = $"Payroll for the month of {payPeriod.PaidUptoDate?.ToString("MMMM yyyy")} has already been processed and paid.\nThe crew change date cannot be applied in this case.",
                         OkButtonContent = "Ok",
                         Header = "Alert"
                     });
