@@ -117,7 +117,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                     }
                     else
                     {
-                       
+                        var refreshedIds = result.Select(x => x.SvlId).ToList();
+                        foreach (var oldBerth in CrewListDetailsCollection.Where(x => refreshedIds.Contains(x.SvlId)).ToList())
+                        {
+                            CrewListDetailsCollection.Remove(oldBerth);
+                        }
+
                         foreach (var berth in result)
                         {
                             //Adding reference to save Reliever Notes 
