@@ -564,7 +564,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         SortDirection = e.GroupDescriptor.SortDirection,
                         DisplayContent = "Rank"
                     };
-                    _dataGrid.GroupDescriptors.Add(descriptor);
+                    ((GridViewDataControl)sender).GroupDescriptors.Add(descriptor);
                 }
             }
         }
@@ -1491,8 +1491,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             }
 
             _userMenuItem = null;
-            // The static grid reference is cleared here, so any other instance loses custom rank
-            // grouping until a grid is attached again.
+            // The static grid reference is cleared here. Rank grouping uses the grid that raised
+            // the event, so other instances keep it.
             _dataGrid = null;
             _exportReportListCommand = null;
             _searchCommand = null;
