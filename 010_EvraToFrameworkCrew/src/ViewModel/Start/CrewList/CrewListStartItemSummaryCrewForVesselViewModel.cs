@@ -585,14 +585,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
         private async void Search()
         {
+            // Search does nothing until Refresh has stored a menu item, for example when a
+            // message arrives first. _userMenuItem is set only in Refresh.
+            if (this._userMenuItem == null)
+            {
+                return;
+            }
             CrewForVesselFleetRequest CrewVesselFleetRequest = new CrewForVesselFleetRequest
             {
                 FleetId = FleetId,
                 FromDate = FromDate,
                 ToDate = ToDate
             };
-            // This throws if Search runs before Refresh has stored a menu item, for example when a
-            // message arrives first. _userMenuItem is set only in Refresh.
             if (this._userMenuItem.UserMenuItemType == UserMenuItemType.Provider)
             {
                 CrewVesselFleetRequest.CompanyId = this._userMenuItem.Identifier;
