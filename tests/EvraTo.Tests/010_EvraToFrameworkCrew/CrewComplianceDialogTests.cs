@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Crew;
+using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Common.Helpers;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
@@ -71,6 +72,23 @@ namespace EvraTo.Tests.Crew
             Assert.Equal(DateTime.Today, CrewComplianceDialogViewModel.GetSignOffDateIfNotUpdatedInSystem(DateTime.Today.AddDays(-3), 1));
             Assert.Equal(DateTime.Today, CrewComplianceDialogViewModel.GetSignOffDateIfNotUpdatedInSystem(null, 1));
             Assert.Equal(DateTime.Today.AddDays(-3), CrewComplianceDialogViewModel.GetSignOffDateIfNotUpdatedInSystem(DateTime.Today.AddDays(-3), 3));
+        }
+
+        [Fact]
+        public async Task OpenedFromAVesselSummary_TheDialogChecksThatVessel_FromToday()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                PartTestHost.Program().Container.RegisterInstance(new Mock<IUserSession>().Object);
+                var dialog = new CrewComplianceDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new VesselSummary { VesselId = "V1", VesselName = "PHOENIX" });
+
+                Assert.True(await PartTestHost.Until(() => dialog.UserVesselLookup?.SelectedItem != null));
+                Assert.Equal("V1", dialog.UserVesselLookup.SelectedItem.Entity.VesselId);
+                Assert.Equal("PHOENIX", dialog.UserVesselLookup.SelectedItem.Entity.VesselName);
+                Assert.Equal(DateTime.Today, dialog.CrewSignOn?.Date);
+                await PartTestHost.Settle(api);
+            }
         }
     }
 }
