@@ -762,7 +762,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         DisplayContent = "Rank"
                     };
 
-                    _dataGrid.GroupDescriptors.Add(collection);
+                    ((VGridView)sender).GroupDescriptors.Add(collection);
                 }
 
                 if (columnGroup != null && columnGroup.Column != null && columnGroup.Column.UniqueName == "JobCode")
@@ -776,7 +776,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         DisplayContent = "Job Code"
                     };
 
-                    _dataGrid.GroupDescriptors.Add(collection);
+                    ((VGridView)sender).GroupDescriptors.Add(collection);
                 }
 
                 if (columnGroup != null && columnGroup.Column != null && columnGroup.Column.UniqueName == "CostCentreId")
@@ -791,7 +791,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                         DisplayContent = "Cost Centre"
                     };
 
-                    _dataGrid.GroupDescriptors.Add(collection);
+                    ((VGridView)sender).GroupDescriptors.Add(collection);
                 }
             }
         }
