@@ -1424,17 +1424,19 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 updatedFuturePlanningList.ToList().ForEach(x => x.ClearIsDirty());
 
                 // Rows are replaced in place to keep their position in the grid. The new view
-                // models come from the raw details, not from the processed list, so computed
-                // fields such as BerthCount and the status overrides are missing on them.
+                // models come from the processed list, so they carry the computed fields such as
+                // BerthCount and the status overrides.
                 this.FuturePlanningList.Where(y => updatedSetIds.Contains(y.CrewServiceId)).ToList().ForEach(existingItem =>
                 {
                     var confirmIndex = this.FuturePlanningList.IndexOf(existingItem);
-                    existingItem.Cleanup();
 
-                    // If the response has no record for a service id, FirstOrDefault returns null
-                    // and null is passed to the constructor.
-                    var itemExpression = crewListDetails.FirstOrDefault(z => z.CrewServiceId == existingItem.CrewServiceId);
-                    this.FuturePlanningList[confirmIndex] = new CrewListDetailViewModel(itemExpression, this.NavigationContext);
+                    // If the response has no record for a service id, the existing row is kept.
+                    var itemExpression = updatedFuturePlanningList.FirstOrDefault(z => z.CrewServiceId == existingItem.CrewServiceId);
+                    if (itemExpression != null)
+                    {
+                        existingItem.Cleanup();
+                        this.FuturePlanningList[confirmIndex] = itemExpression;
+                    }
                 });
             }
         }
