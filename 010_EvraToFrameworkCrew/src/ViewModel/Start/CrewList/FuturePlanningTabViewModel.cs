@@ -1771,8 +1771,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, culture.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    this._cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = culture;
-                    this._cultureToRestore = culture;
                 }
             }
         }
