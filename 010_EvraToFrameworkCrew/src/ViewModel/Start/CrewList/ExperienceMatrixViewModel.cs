@@ -1026,8 +1026,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
         /// </summary>
         private void OnSelectedVesselChanged(BaseScrollItem<VesselDetails> selectedItem)
         {
-            // The vessel header reload is started without awaiting it. It reads _vesselId, not the
-            // vessel just selected.
+            // The vessel header reload is started without awaiting it. It reads the vessel just
+            // selected.
             SelectedVessel = selectedItem?.Entity;
             _ = SetVesselHeaderDetailAsync(GetCurrentCancellationToken());
         }
@@ -2256,7 +2256,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 
             try
             {
-                _vesselGenType = await VMService.DataService.VesselServiceCoreAPI.GetVesselPreviewById(_vesselId, token);
+                _vesselGenType = await VMService.DataService.VesselServiceCoreAPI.GetVesselPreviewById(SelectedVessel?.VesselId ?? _vesselId, token);
             }
             catch (OperationCanceledException)
             {
