@@ -1233,10 +1233,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 CrewExperienceMatrixSearchResponse.Clear();
                 CrewExperienceMatrixSearchResponse.AddRange(tempCrewExperienceMatrixResponse.Select(x => new CrewExperienceMatrixResponseViewModel(x, NavigationContext, false)).ToList());
                 SelectCrewsOnInitialize(CrewExperienceMatrixSearchResponse.ToList());
-                // The totals are recalculated on every selection change, but only from this point
-                // on. The rows chosen by SelectCrewsOnInitialize just above are selected before
-                // the handler is attached.
+                // The totals are recalculated on every selection change from this point on. The
+                // rows chosen by SelectCrewsOnInitialize just above are selected before the
+                // handler is attached, so the totals are calculated once here.
                 CrewExperienceMatrixSearchResponse.OnSelectedItemsChanged = CalculateSum;
+                CalculateSum();
 
                 // The minimum-requirement list is emptied before it is refilled.
                 // GetCrewExperienceMinimumRequirement only adds rows, so without this a second
