@@ -488,8 +488,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name,
                             cultureToSet.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    _cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = cultureToSet;
-                    _cultureToRestore = cultureToSet;
                 }
             }
         }
