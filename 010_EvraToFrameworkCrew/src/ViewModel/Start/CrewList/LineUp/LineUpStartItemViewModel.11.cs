@@ -424,12 +424,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             // Before saving, any onsigner that has a LineupId and a sign-on date before arrival or
             // after departure sends the user to the plan-to-join dialog instead. Date parts only
             // are compared, so sign-on 10th 23:00 with arrival 10th 08:00 counts as inside.
-            // CrewSignOn is read with .Value, so such onsigners are expected to carry a sign-on
-            // date.
+            // An onsigner without a sign-on date does not count here.
             if (CrewLineupDetails != null && CrewLineupDetails.ArrivalDate != null && CrewLineupDetails.DepartureDate != null &&
                 CrewLineupDetails.OnsignerList != null && CrewLineupDetails.OnsignerList.Any() &&
                  CrewLineupDetails.OnsignerList.Any(x => !string.IsNullOrWhiteSpace(x.LineupId) &&
-                (x.CrewSignOn.Value.Date < CrewLineupDetails.ArrivalDate.Value.Date || x.CrewSignOn.Value.Date > CrewLineupDetails.DepartureDate.Value.Date)))
+                (x.CrewSignOn?.Date < CrewLineupDetails.ArrivalDate.Value.Date || x.CrewSignOn?.Date > CrewLineupDetails.DepartureDate.Value.Date)))
             {
                 // When validation fails, no dialog opens, yet the method still returns without
                 // saving.
