@@ -141,9 +141,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 
             // Stops on a failed validation, or when no delivery type is ticked. The warning is
             // shown only for the delivery case; validation messages are left to the model.
-            if (!isValid || (NotificationTypeList != null && NotificationTypeList.All(x => !x.IsSelected)))
+            if (!isValid || (NotificationTypeList == null || NotificationTypeList.All(x => !x.IsSelected)))
             {
-                if (NotificationTypeList != null && NotificationTypeList.All(x => !x.IsSelected))
+                if (NotificationTypeList == null || NotificationTypeList.All(x => !x.IsSelected))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Warning, "Please select Delivery type.");
                 }
