@@ -86,5 +86,29 @@ namespace EvraTo.Tests.Crew
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task OMRequirementsMappedToOneVessel_AreNotTickedForTheNext()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(200, r.Path.EndsWith("/GetTableAttributesForTableList") ? "[{\"TableName\":\"OMRequirement\",\"BitValue\":1,\"AttributeDescription\":\"Ice class\"},{\"TableName\":\"OMRequirement\",\"BitValue\":2,\"AttributeDescription\":\"Tanker\"}]"
+                : r.Path.EndsWith("/GetVesselMappedOMTemplates/V1") ? "[{\"TableName\":\"OMRequirement\",\"BitValue\":1,\"AttributeDescription\":\"Ice class\"}]"
+                : r.Path.EndsWith("/GetVesselMappedOMTemplates/V2") ? "[]" : "null")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var tab = new PoolConfigureTabViewModel(context);
+                tab.NavigateRefresh(new UserVesselHierarchyItem(context, null, new UserMenuItem { Identifier = "V1", DisplayText = "Evra Star" }));
+                tab.IsSelected = true;
+                Assert.True(await PartTestHost.Until(() => tab.OMRequirementTemplateList?.Any(t => t.IsSelected) == true));
+                await PartTestHost.Settle(api);
+
+                tab.NavigateRefresh(new UserVesselHierarchyItem(context, null, new UserMenuItem { Identifier = "V2", DisplayText = "Evra Moon" }));
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/GetVesselMappedOMTemplates/V2"))));
+                await PartTestHost.Settle(api);
+
+                Assert.Equal(2, tab.OMRequirementTemplateList.Count);
+                Assert.DoesNotContain(tab.OMRequirementTemplateList, t => t.IsSelected);
+            }
+        }
     }
 }
