@@ -404,9 +404,9 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         {
             // Each operator's AttributeDesc holds a JSON payload whose CrewAttributeDataTypes
             // array lists the data type ids it applies to, so only conditions valid for the chosen
-            // attribute's type are offered. It needs FetchAllAttributeDataTypeOperator to have
-            // filled the shared operator cache first whenever an attribute is set.
-            AttributeDataTypeOperatorList = attribute != null ? _persistentDataTypeOperatorList.Where(x => GetValidAttributeDataTypeIDs(x.AttributeDesc).Contains(attribute.AttributeTypeDataTypeId)).ToList() : null;
+            // attribute's type are offered. When FetchAllAttributeDataTypeOperator has not filled
+            // the shared operator cache (a failed or cancelled load), no condition is offered.
+            AttributeDataTypeOperatorList = attribute != null ? _persistentDataTypeOperatorList?.Where(x => GetValidAttributeDataTypeIDs(x.AttributeDesc).Contains(attribute.AttributeTypeDataTypeId)).ToList() : null;
 
             // A stored operator of zero means none was chosen yet, so the condition with bit value
             // 1 is preselected. A row loaded with a saved operator keeps it, because
@@ -928,10 +928,9 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
         private void OnInitialised()
         {
             // Copies the shared attribute-group cache so this row owns its list; Cleanup clears
-            // the row's list and must not empty the cache. It needs LoadAttributeTypes to have
-            // filled the cache before any row is built, otherwise ToList is called on null and
-            // construction throws.
-            AttributeTypeList = _persistentAttributeTypeList.ToList();
+            // the row's list and must not empty the cache. When LoadAttributeTypes has not filled
+            // the cache (a failed or cancelled load), the row gets no attribute groups.
+            AttributeTypeList = _persistentAttributeTypeList?.ToList();
             CreateValidationRules();
         }
 
