@@ -1152,8 +1152,8 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                 info = _dataGrid.Language.GetSpecificCulture();
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, info.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    _cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = info;
-                    _cultureToRestore = info;
                 }
             }
         }
