@@ -715,8 +715,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 				var cultureInfo = dataGrid.Language.GetSpecificCulture();
 				if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, cultureInfo.Name, StringComparison.OrdinalIgnoreCase))
 				{
+					this._cultureToRestore = Thread.CurrentThread.CurrentCulture;
 					Thread.CurrentThread.CurrentCulture = cultureInfo;
-					this._cultureToRestore = cultureInfo;
 				}
 			}
 		}
