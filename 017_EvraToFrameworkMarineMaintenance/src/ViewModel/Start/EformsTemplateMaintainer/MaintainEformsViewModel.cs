@@ -1483,8 +1483,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
 
                 if (!string.Equals(System.Threading.Thread.CurrentThread.CurrentCulture.Name, actualCulture.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    this._cultureToRestore = System.Threading.Thread.CurrentThread.CurrentCulture;
                     System.Threading.Thread.CurrentThread.CurrentCulture = actualCulture;
-                    this._cultureToRestore = actualCulture;
                 }
             }
         }
