@@ -484,8 +484,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
 
                 if (!System.String.Equals(Thread.CurrentThread.CurrentCulture.Name, gridCulture.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    this._cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = gridCulture;
-                    this._cultureToRestore = gridCulture;
                 }
             }
         }
