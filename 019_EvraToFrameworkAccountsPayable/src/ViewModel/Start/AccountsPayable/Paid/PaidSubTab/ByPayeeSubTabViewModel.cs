@@ -697,10 +697,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
                 culture = ((FrameworkElement)_dataGrid).Language.GetSpecificCulture();
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, culture.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    _cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = culture;
-                    // This stores the culture that was just applied, not the one it replaced, so
-                    // RestoreCulture sets the same culture again.
-                    _cultureToRestore = culture;
                 }
             }
         }
