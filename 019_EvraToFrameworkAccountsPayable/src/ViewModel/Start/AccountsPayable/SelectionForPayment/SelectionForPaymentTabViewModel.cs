@@ -1002,8 +1002,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
                 // number and date text in the export follows the grid's language.
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, culture.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    _cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = culture;
-                    _cultureToRestore = culture;
                 }
             }
         }
