@@ -578,13 +578,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
             {
                 CultureInfo newCulture = null;
                 newCulture = _dataGrid.Language.GetSpecificCulture();
-                // _cultureToRestore is given the new culture, not the one it replaces. So
-                // RestoreCulture sets the grid culture again rather than putting back the earlier
-                // one.
+                // _cultureToRestore is given the culture that the grid culture replaces, so
+                // RestoreCulture puts back the earlier one.
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, newCulture.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    _cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = newCulture;
-                    _cultureToRestore = newCulture;
                 }
             }
         }
