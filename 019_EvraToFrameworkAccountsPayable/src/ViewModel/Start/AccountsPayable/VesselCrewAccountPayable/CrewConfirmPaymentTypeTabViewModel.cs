@@ -1044,8 +1044,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
 
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, cultureToUse.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    this._cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = cultureToUse;
-                    this._cultureToRestore = cultureToUse;
                 }
             }
         }
@@ -1058,8 +1058,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
 
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, cultureToUse.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    this._cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = cultureToUse;
-                    this._cultureToRestore = cultureToUse;
                 }
             }
         }
