@@ -840,8 +840,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
 
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, currentCulture.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    _cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = currentCulture;
-                    _cultureToRestore = currentCulture;
                 }
             }
         }
