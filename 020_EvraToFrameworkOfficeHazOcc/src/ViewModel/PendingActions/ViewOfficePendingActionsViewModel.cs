@@ -215,8 +215,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.PendingActions
                 // RestoreCulture does nothing otherwise.
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, initiatedCulture.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    this._cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = initiatedCulture;
-                    this._cultureToRestore = initiatedCulture;
                 }
             }
         }
