@@ -524,8 +524,8 @@ namespace EvraTo.Framework.Purchasing.ViewModel.Data
 
                 if (!string.Equals(System.Threading.Thread.CurrentThread.CurrentCulture.Name, currentLanguage.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    _cultureToRestore = System.Threading.Thread.CurrentThread.CurrentCulture;
                     System.Threading.Thread.CurrentThread.CurrentCulture = currentLanguage;
-                    _cultureToRestore = currentLanguage;
                 }
             }
         }
