@@ -487,8 +487,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.Analysis
                 cultureToSet = _dataGrid.Language.GetSpecificCulture();
                 if (!string.Equals(Thread.CurrentThread.CurrentCulture.Name, cultureToSet.Name, StringComparison.OrdinalIgnoreCase))
                 {
+                    _cultureToRestore = Thread.CurrentThread.CurrentCulture;
                     Thread.CurrentThread.CurrentCulture = cultureToSet;
-                    _cultureToRestore = cultureToSet;
                 }
             }
         }
