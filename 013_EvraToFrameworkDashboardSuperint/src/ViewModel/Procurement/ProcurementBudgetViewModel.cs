@@ -672,7 +672,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement
         {
             // Keeps the first three letters of the month name for the current culture. For
             // example, March 2024 gives "YTD Mar 2024".
-            DisplayDate = "YTD " + ToDate.ToString("MMMM").Substring(0, 3) + " " + this.ToDate.ToString("yyyy");
+            DisplayDate = "YTD " + ToDate.ToString("MMMM").Substring(0, Math.Min(3, ToDate.ToString("MMMM").Length)) + " " + this.ToDate.ToString("yyyy");
         }
 
         /// <summary>
