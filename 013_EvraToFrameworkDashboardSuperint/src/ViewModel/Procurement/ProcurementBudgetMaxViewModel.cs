@@ -531,7 +531,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement
         {
             // This produces a label such as "YTD Mar 2024". Substring(0, 3) assumes the culture's
             // month name is at least three characters long.
-            DisplayDate = "YTD " + ToDate.ToString("MMMM").Substring(0, 3) + " " + ToDate.ToString("yyyy");
+            DisplayDate = "YTD " + ToDate.ToString("MMMM").Substring(0, Math.Min(3, ToDate.ToString("MMMM").Length)) + " " + ToDate.ToString("yyyy");
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement
             if (SelectedVessel != null && !string.IsNullOrWhiteSpace(SelectedVessel.CoyId))
             {
                 RunningCostRecalReportHeaderDetails header = null;
-                DisplayDate = "YTD " + ToDate.ToString("MMMM").Substring(0, 3) + " " + ToDate.ToString("yyyy");
+                DisplayDate = "YTD " + ToDate.ToString("MMMM").Substring(0, Math.Min(3, ToDate.ToString("MMMM").Length)) + " " + ToDate.ToString("yyyy");
                 AddIsBusy();
                 try
                 {
