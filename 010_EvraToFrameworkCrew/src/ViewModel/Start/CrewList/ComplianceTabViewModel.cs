@@ -356,6 +356,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             await GetVesselCrews(token);
             await GetVesselDetails(token);
             await GetStatutoryFlagForDocumentTypesAsync(token);
+            // A newer refresh, search or clear has cancelled this load; its data is stale.
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
 
             UpdateIsStatutoryFlag();
             // Runs after UpdateIsStatutoryFlag so the outcomes handed to each crew entry already
