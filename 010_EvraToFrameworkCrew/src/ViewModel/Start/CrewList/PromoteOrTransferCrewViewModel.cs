@@ -1896,7 +1896,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
             // signed on for them.
             foreach (var onsignerOverlapBerth in _selectedBerths.Where(x => x.BerthType.Equals(EnumsHelper.GetKeyValue(CrewStatus.OnBoardService))))
             {
-                var crewChangeDetail = crewChangeDetailList.FirstOrDefault(x => x.BerthId.Equals(onsignerOverlapBerth.SvlId) && x.OffSignerServiceId.Equals(onsignerOverlapBerth.CrewServiceId));
+                var crewChangeDetail = crewChangeDetailList.FirstOrDefault(x => x.BerthId.Equals(onsignerOverlapBerth.SvlId) && string.Equals(x.OffSignerServiceId, onsignerOverlapBerth.CrewServiceId));
 
                 if (crewChangeDetail != null)
                 {
