@@ -154,8 +154,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
             get { return _nextSeniorityDate; }
             set
             {
-                // A null value leaves the stored date as it is and only switches the increment
-                // off.
+                // A null value clears the stored date and switches the increment off.
                 if (value != null)
                 {
                     Set(() => this.NextSeniorityDate, ref _nextSeniorityDate, value);
@@ -182,6 +181,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                 {
                     IsNextSeniorityIncrementEnable = false;
                     IsNextSeniorityIncrement = false;
+                    Set(() => this.NextSeniorityDate, ref _nextSeniorityDate, value);
                 }
                 AddCustomDirtyMark();
                 UpdateErrorList();
