@@ -103,12 +103,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract.WagesAndCosSplit
                     {
                         _defaultWageType = param["WageGroupTypeId"] as string;
                     }
-                    // RankName is read only when RankId is present. If the key is missing the
-                    // indexer throws, and a missing RankId leaves both unchanged.
+                    // RankName is read only when RankId is present, and stays null when its key
+                    // is missing. A missing RankId leaves both unchanged.
                     if (param.ContainsKey("RankId"))
                     {
                         _defaultRankId = param["RankId"] as string;
-                        _defaultRankName = param["RankName"] as string;
+                        _defaultRankName = param.ContainsKey("RankName") ? param["RankName"] as string : null;
                     }
 
                     if (param.ContainsKey("BudgetedRankId"))
