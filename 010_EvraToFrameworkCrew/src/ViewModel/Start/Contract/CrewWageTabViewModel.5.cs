@@ -304,8 +304,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
 
             AddPropertyValidation(() => SelectedCurrency, () =>
             {
-                // Currency is not required while the group box is hidden, which happens for
-                // personalised wages without a header.
+                // Currency is required only while the group box is hidden, which happens for
+                // personalised wages without a header; only then is the selected currency stored.
                 if (String.IsNullOrWhiteSpace(SelectedCurrency) && !IsGroupBoxVisible)
                 {
                     return "Currency cannot be blank.";
