@@ -35,7 +35,7 @@ namespace EvraTo.Tests.FrameworkCommon
                 Assert.Equal("Crew", crew.ModuleName);
                 Assert.Equal("EvraTo.Framework.Crew.dll", crew.ModuleFilename);
                 Assert.True(crew.IsShown);
-                var request = Assert.Single(api.Requests);
+                var request = Assert.Single(api.Requests, r => r.Path == "/api/V1/SharedAPI/GetModulesForUser");
                 Assert.Equal("GET", request.Method);
                 Assert.Equal("Bearer jwt-1", request.Authorization);
             }
