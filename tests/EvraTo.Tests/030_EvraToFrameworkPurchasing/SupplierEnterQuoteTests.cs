@@ -18,6 +18,7 @@ namespace EvraTo.Tests.Purchasing
     [Collection(FrameworkCommonCollection.Name)]
     public class SupplierEnterQuoteTests
     {
+        // The steps are added off the test's thread, so each poll looks at a copy of the list.
         [Fact]
         public async Task AServiceQuoteAtAFullDiscount_GetsItsCostStep_WithItsStoredSubtotal()
         {
@@ -27,7 +28,7 @@ namespace EvraTo.Tests.Purchasing
                 PartTestHost.Program();
                 var wizard = new SupplierEnterQuoteWizardViewModel();
                 wizard.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "SupplierOrderId", "SO1" }, { "OrderStatus", PurchaseOrderStatus.Quote }, { "VesselId", "V1" } });
-                Assert.True(await PartTestHost.Until(() => wizard.Steps.OfType<SupplierEnterQuoteNotesViewModel>().Any()));
+                Assert.True(await PartTestHost.Until(() => wizard.Steps.ToArray().OfType<SupplierEnterQuoteNotesViewModel>().Any()));
 
                 Assert.Single(wizard.Steps.OfType<SupplierEnterQuoteCostForServiceViewModel>());
                 Assert.Equal(250, wizard.SharedData.SubTotal);
