@@ -184,8 +184,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 				if (!string.IsNullOrWhiteSpace(SelectedVesselStatusForCrewId))
 				{
 					// The selected id is matched against each enum's cached key. An id that
-					// matches none sets the status to null. A blank id leaves any earlier status
-					// in place.
+					// matches none sets the status to null. A blank id also sets the status to
+					// null.
 					if (SelectedVesselStatusForCrewId.Equals(CrewSearchServiceStatus.AUTO_PILOTING.GetCachedKey<CrewSearchServiceStatus>()))
 					{
 						CrewFilter.CrewSearchServiceStatus = CrewSearchServiceStatus.AUTO_PILOTING;
@@ -207,6 +207,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 					{
 						CrewFilter.CrewSearchServiceStatus = null;
 					}
+				}
+				else
+				{
+					CrewFilter.CrewSearchServiceStatus = null;
 				}
 
 				// The experience rows are copied into new parameter objects, so later edits to the
