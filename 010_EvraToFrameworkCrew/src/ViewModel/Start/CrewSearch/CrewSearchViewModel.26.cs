@@ -127,10 +127,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 {
                     _engineMakerIds = engineMakerExperience.ExperienceId.Split(',').ToList();
                     // Maker, model and category share _engineCategoryExperience and
-                    // _engineExperienceRange. The later blocks overwrite the earlier ones, so
-                    // model wins over maker, and category is set before both.
-                    _engineCategoryExperience = engineMakerExperience.ExperienceMonths ?? 0;
-                    _engineExperienceRange = engineMakerExperience.ExperienceRange;
+                    // _engineExperienceRange. Model overwrites maker, and a chosen category
+                    // keeps its own months over both, matching the row shown in the preview.
+                    if (_engineCategory == null || !_engineCategory.Any())
+                    {
+                        _engineCategoryExperience = engineMakerExperience.ExperienceMonths ?? 0;
+                        _engineExperienceRange = engineMakerExperience.ExperienceRange;
+                    }
                 }
 
                 CrewSearchExperienceType engineModelExperience =
@@ -138,8 +141,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 if (engineModelExperience != null)
                 {
                     _engineModelIds = engineModelExperience.ExperienceId.Split(',').ToList();
-                    _engineCategoryExperience = engineModelExperience.ExperienceMonths ?? 0;
-                    _engineExperienceRange = engineModelExperience.ExperienceRange;
+                    if (_engineCategory == null || !_engineCategory.Any())
+                    {
+                        _engineCategoryExperience = engineModelExperience.ExperienceMonths ?? 0;
+                        _engineExperienceRange = engineModelExperience.ExperienceRange;
+                    }
                 }
 
                 // When a model or category is also chosen, the maker row's months are blanked in
