@@ -121,9 +121,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                     response = await VMService.DataService.CrewPlanningAPI.GetCrewServiceDetails(request, token).ConfigureAwait(false);
                 }
 
-                // An empty or null response leaves the previous crew ids untouched, so a vessel
-                // with no matches does not narrow the list.
-                if (response != null && response.Any())
+                // A null response leaves the previous crew ids untouched; an empty one narrows the
+                // list to no crews, so a vessel with no matches shows nothing.
+                if (response != null)
                 {
                     if (_filteredCrewIds == null)
                     {
@@ -161,7 +161,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 // are not on board are not returned.
                 var plannedService = await VMService.DataService.CrewPlanningAPI.GetCrewServiceDetails(request, token).ConfigureAwait(false);
 
-                if (plannedService != null && plannedService.Any())
+                if (plannedService != null)
                 {
                     if (_filteredCrewIds == null)
                     {
@@ -202,7 +202,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
 
                 var plannedService = await VMService.DataService.CrewPlanningAPI.GetCrewServiceDetails(request, token).ConfigureAwait(false);
 
-                if (plannedService != null && plannedService.Any())
+                if (plannedService != null)
                 {
                     if (_filteredCrewIds == null)
                     {
@@ -254,7 +254,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 };
 
                 service = await VMService.DataService.CrewPlanningAPI.GetCrewServiceDetails(request, token).ConfigureAwait(false);
-                if (service != null && service.Any() && _crewPersonalDetailsResponses != null)
+                if (service != null && _crewPersonalDetailsResponses != null)
                 {
                     // A crew is kept if none of its upcoming services has a CsaId, or if one
                     // service's CsaId is in the remaining selection. For example, with the
@@ -269,7 +269,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 }
                 else
                 {
-                    // When the query returns no services, or no personal details are held, the
+                    // When the query returns no result, or no personal details are held, the
                     // crew result is reset rather than left unfiltered.
                     ResetCrewResult();
                 }
