@@ -112,7 +112,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
             // A null request falls back to the current filtered crew ids and third-party agent
             // only, with no other personal-detail filters.
             request = request ?? new CrewPersonalDetailsRequest { CrewIDs = GetFilteredCrewIds(), ThirdPartyAgentId = CrewFilter?.ThirdPartyAgentId, IsValidSupn = false };
-            _crewPersonalDetailsResponses = await VMService.DataService.CrewAPI.GetCrewPersonalDetails(request, token);
+            // A null answer becomes an empty list, so the filters and joins after it never read null.
+            _crewPersonalDetailsResponses = await VMService.DataService.CrewAPI.GetCrewPersonalDetails(request, token) ?? new List<CrewPersonalDetailsResponse>();
             if (_crewPersonalDetailsResponses != null && _crewPersonalDetailsResponses.Any())
             {
                 // Crew the user may not view are removed here, so every later lookup only sees
