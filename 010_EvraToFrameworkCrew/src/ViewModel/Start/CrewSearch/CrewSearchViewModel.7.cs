@@ -108,11 +108,11 @@ public partial class CrewSearchViewModel : DetailViewModel
                             {
                                 new CrewNumberFilterItem
                                 {
-                                    // The service is asked for strictly more cumulative months.
+                                    // The service is asked for at least the required cumulative months.
                                     // The local check below uses >= on OverAllExpMonths, so it
                                     // runs on whatever the service returns.
                                     NumberValue = (int)CrewFilter.VesselTypeGroupExperienceRequired,
-                                    Operator = ">"
+                                    Operator = ">="
                                 }
                             }
                         }
@@ -182,6 +182,7 @@ public partial class CrewSearchViewModel : DetailViewModel
                 var filteredRankTypes = _crewExperienceResponses.Where(x =>
                     x.CxtId == CrewExperienceTypes.Rank.GetCachedKey()).ToList() ?? [];
                 var filteredExpCrewIds = new List<string>();
+                var hasExpFilter = false;
 
                 var crwIdsRnk = new List<string>();
                 if (CrewFilter?.RankExperienceRequired is > 0)
@@ -197,6 +198,7 @@ public partial class CrewSearchViewModel : DetailViewModel
                               a.exp.MonthExperience >= CrewFilter.RankExperienceRequired // Filter on MonthExperience
                     ).Select(a => a.pd.CrewId).ToList() ?? [];
                     filteredExpCrewIds.AddRange(crwIdsRnk);
+                    hasExpFilter = true;
                 }
 
                 var crwIdsVMS = new List<string>();
@@ -208,11 +210,12 @@ public partial class CrewSearchViewModel : DetailViewModel
                         exp.MonthExperience >= CrewFilter.VMSExperienceRequired
                     ).Select(exp => exp.CrwId).ToList();
                     // The requirements are combined by intersection. For example, rank ids {A,B}
-                    // and VMS ids {B,C} leave {B}. If the running list is empty at this point, it
-                    // is replaced by the VMS ids rather than intersected.
-                    filteredExpCrewIds = filteredExpCrewIds.Any()
+                    // and VMS ids {B,C} leave {B}. If no earlier requirement applied, the running
+                    // list is replaced by the VMS ids rather than intersected.
+                    filteredExpCrewIds = hasExpFilter
                         ? filteredExpCrewIds.Intersect(crwIdsVMS).ToList()
                         : crwIdsVMS;
+                    hasExpFilter = true;
                 }
 
                 var crwIdsVGT = new List<string>();
@@ -226,9 +229,10 @@ public partial class CrewSearchViewModel : DetailViewModel
                                 (exp.LastXMonthsExp >= CrewFilter.VesselTypeGroupExperienceRequired)) || (CrewFilter.VesGenTypeExperienceRange?.GetCachedKeyInt() == (int)CrewExperienceRange.Cumulative &&
                                  (exp.OverAllExpMonths >= CrewFilter.VesselTypeGroupExperienceRequired))))
                         .Select(exp => exp.CrwId).ToList();
-                    filteredExpCrewIds = filteredExpCrewIds.Any()
+                    filteredExpCrewIds = hasExpFilter
                         ? filteredExpCrewIds.Intersect(crwIdsVGT).ToList()
                         : crwIdsVGT;
+                    hasExpFilter = true;
                 }
 
                 var crwIdsVTY = new List<string>();
@@ -240,10 +244,11 @@ public partial class CrewSearchViewModel : DetailViewModel
                             exp.CxtId == CrewExperienceTypes.VesselType.GetCachedKey() && CrewFilter.VesselTypeIdList != null && CrewFilter.VesselTypeIdList.Contains(exp.CpxFkMatchedId) && ((CrewFilter.VesselTypeExperienceRange?.GetCachedKeyInt() == (int)CrewExperienceRange.LastMonths &&
                                  (exp.MonthExperience >= CrewFilter.VesselTypeExperienceRequired)) || (CrewFilter.VesselTypeExperienceRange?.GetCachedKeyInt() == (int)CrewExperienceRange.Cumulative &&
                                  (exp.OverAllExpMonths >= CrewFilter.VesselTypeExperienceRequired))))
-                        .Select(exp => exp.CrwId).ToList();
-                    filteredExpCrewIds = filteredExpCrewIds.Any()
+                        .Select(exp => exp.CrwId).Distinct().ToList();
+                    filteredExpCrewIds = hasExpFilter
                         ? filteredExpCrewIds.Intersect(crwIdsVTY).ToList()
                         : crwIdsVTY;
+                    hasExpFilter = true;
                 }
 
                 // An empty combined result resets the crew result instead of showing an empty
