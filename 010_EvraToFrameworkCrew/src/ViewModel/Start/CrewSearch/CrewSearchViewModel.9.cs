@@ -12,13 +12,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
         private void ProcessDocumentDetailsNodeResponse()
         {
             // Duplicates are removed so that each document type produces one column of rows per
-            // crew member. If CrewFilter or its list is null, docIds is null, and the SelectMany
-            // below throws as soon as any document detail response exists.
+            // crew member. If CrewFilter or its list is null, docIds is null, and no document
+            // details are selected.
             var docIds = CrewFilter?.DocumentIdList?.Distinct();
 
             // Keeps only the master document details whose DocId was selected in the filter. Only
             // the id, description and warning days are copied.
             var docDetails = _crewMasterDocumentDetailResponses
+                .Where(docDesc => docIds != null)
                 .SelectMany(docDesc => docIds
                     .Where(docId => docDesc != null && docId != null && docDesc.DocId == docId),
                     (docDesc, docId) => new CrewMasterDocumentDetailResponse
