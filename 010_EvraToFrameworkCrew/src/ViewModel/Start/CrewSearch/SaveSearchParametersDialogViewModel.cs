@@ -139,13 +139,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewSearch
                 var json = Newtonsoft.Json.JsonConvert.SerializeObject(_searchRequest);
                 try
                 {
-                    // A write failure is only logged; the success alert, the callback and the
-                    // close below still run.
+                    // A write failure is logged and reported, and the dialog stays open; the success
+                    // alert, the callback and the close below are skipped.
                     File.WriteAllText(savedSearchSummaryFilePath, json);
                 }
                 catch (Exception ex)
                 {
                     ServiceLocator.Current.GetInstance<ILoggerService>().Error("A problem occurred while saving crew search parameters in json file.", ex.Message, ex);
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Failed to save Crew Search Parameters.");
+                    return;
                 }
 
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Crew Search Parameters saved successfully.");
