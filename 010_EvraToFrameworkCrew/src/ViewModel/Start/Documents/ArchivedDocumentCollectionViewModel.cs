@@ -524,7 +524,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
             {
                 // Grouping uses the description of the document type group, and items with a null
                 // path in this chain fall into a null group.
-                this.View.GroupDescriptions.Add(new PropertyGroupDescription("CrewDocumentType.CrewDocumentTypeGroup.CdtDescription"));
+                if (!this.View.GroupDescriptions.OfType<PropertyGroupDescription>().Any(g => g.PropertyName == "CrewDocumentType.CrewDocumentTypeGroup.CdtDescription"))
+                {
+                    this.View.GroupDescriptions.Add(new PropertyGroupDescription("CrewDocumentType.CrewDocumentTypeGroup.CdtDescription"));
+                }
             }
             else
             {
