@@ -387,7 +387,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
         {
             AddIsBusy();
 
-            var isAllPolicyAgreed = AssignedPolicies != null && AssignedPolicies.All(x => x.IsPolicyAgreed.GetValueOrDefault());
+            var isAllPolicyAgreed = AssignedPolicies != null && AssignedPolicies.Any() && AssignedPolicies.All(x => x.IsPolicyAgreed.GetValueOrDefault());
             // If all assigned policies are agreed, the agreed/submitted template is used.
             // Otherwise a new assignment gets the first-time template and an existing one gets the
             // reassignment template.
@@ -1316,6 +1316,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                 {
                     AvailablePolicies.AddRange(
                         _defaultCrewPolicies.Where(defaultPolicy => !assignedPolicyIds.Contains(defaultPolicy.PolicyHeaderId) && defaultPolicy.IsPolicyHeaderActive == true)
+                            .GroupBy(defaultPolicy => defaultPolicy.PolicyHeaderId)
+                            .Select(defaultPolicy => defaultPolicy.FirstOrDefault())
                             .Select(defaultPolicy => new CrewPolicyDetailViewModel(defaultPolicy, NavigationContext, isHeaderSelected: false) { IsPolicyAgreed = false }));
                 }
             }
@@ -1360,6 +1362,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
             if (shouldChange == true)
             {
                 AddIsDirty();
+                _previousSelectedTemplate = null;
+                _previousSelectedSFCType = null;
                 _ = SetPoliciesOnTemplateId();
                 RaiseCommandChanges();
             }
