@@ -1035,10 +1035,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
 
         private bool CanEditAttachment()
         {
-            // && binds tighter than ||, so any checked row enables Edit without a permission
-            // check. Otherwise a focused row needs the edit key, or in send-to-seafarer mode the
+            // A checked or focused row needs the edit key, or in send-to-seafarer mode the
             // separate key. With no parent, the command is disabled.
-            return CheckIsAnyItemSelected() || SelectedItem != null && ((_parent != null && !_parent.IsSendToSeafarer && VMService.ModuleService.GetSecurityKey("Crew", "0936582D-AD6F-4866-AA84-C0E741ED48DD").Permission) || (_parent != null && _parent.IsSendToSeafarer && VMService.ModuleService.GetSecurityKey("Crew", "CA33E73B-DB6F-46C3-9184-3FA83387BEB3").Permission));
+            return (CheckIsAnyItemSelected() || SelectedItem != null) && ((_parent != null && !_parent.IsSendToSeafarer && VMService.ModuleService.GetSecurityKey("Crew", "0936582D-AD6F-4866-AA84-C0E741ED48DD").Permission) || (_parent != null && _parent.IsSendToSeafarer && VMService.ModuleService.GetSecurityKey("Crew", "CA33E73B-DB6F-46C3-9184-3FA83387BEB3").Permission));
         }
 
         /// <summary>
@@ -1154,12 +1153,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                                       ?? scannedDoc.Entity.DocumentScannedGroupId;
                 }
 
-                // Pay-slip mode shows everything except pay-off and tax groups. The pay-receipts
-                // clause adds nothing, since pay receipts are already neither of those. Attachment
-                // mode also excludes pay receipts. A row with no group id shows in both modes.
+                // Pay-slip mode shows only pay-off, tax and pay-receipts groups. Attachment mode
+                // excludes those three. A row with no group id shows in attachment mode.
                 var isDocumentAttachment = _parent.IsShowPaySlips
-                    ? (!Equals(documentGroupId, CrewDocumentScannedGroup.PayOff.GetKeyValue())
-                       && !Equals(documentGroupId, CrewDocumentScannedGroup.Tax.GetKeyValue()))
+                    ? Equals(documentGroupId, CrewDocumentScannedGroup.PayOff.GetKeyValue())
+                      || Equals(documentGroupId, CrewDocumentScannedGroup.Tax.GetKeyValue())
                       || Equals(documentGroupId, CrewDocumentScannedGroup.PayReceipts.GetKeyValue())
                     : (!Equals(documentGroupId, CrewDocumentScannedGroup.PayOff.GetKeyValue())
                        && !Equals(documentGroupId, CrewDocumentScannedGroup.Tax.GetKeyValue())
