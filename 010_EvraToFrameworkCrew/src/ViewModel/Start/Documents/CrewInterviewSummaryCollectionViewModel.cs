@@ -390,13 +390,19 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                 if (crewInterview != null)
                 {
                     // The index is read after the await, so it reflects the list as it is then. A
-                    // result of -1 would mean SelectedItem is no longer in the list.
-                    int index = IndexOf(SelectedItem);
-                    CrewInterviewPreviewDetailViewModel newItem = new CrewInterviewPreviewDetailViewModel(
-                        crewInterview, this.NavigationContext);
-                    InsertItem(index, newItem);
-                    SelectedItem = newItem;
-                    Remove(oldItem);
+                    // result of -1 would mean the old row is no longer in the list.
+                    int index = IndexOf(oldItem);
+                    if (index >= 0)
+                    {
+                        CrewInterviewPreviewDetailViewModel newItem = new CrewInterviewPreviewDetailViewModel(
+                            crewInterview, this.NavigationContext);
+                        InsertItem(index, newItem);
+                        if (SelectedItem == oldItem)
+                        {
+                            SelectedItem = newItem;
+                        }
+                        Remove(oldItem);
+                    }
                 }
             }
         }
