@@ -364,7 +364,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                 id = obj["CrewId"] as String;
             }
 
-            if (id == Parameter.Entity.CrewId)
+            if (Parameter != null && Parameter.Entity != null && id == Parameter.Entity.CrewId)
             {
                 _activeDocumentsViewModel.ActiveDocumentList.Refresh();
             }
@@ -443,9 +443,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
             {
                 AddIsBusy();
 
-                await DocumentNameLookupControlViewModel.LoadPersitentCacheAsync(token);
-
-                RemoveIsBusy();
+                try
+                {
+                    await DocumentNameLookupControlViewModel.LoadPersitentCacheAsync(token);
+                }
+                catch (OperationCanceledException)
+                {
+                    return;
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
             else
             {
