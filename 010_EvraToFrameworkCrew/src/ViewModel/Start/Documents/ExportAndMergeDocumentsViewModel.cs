@@ -266,7 +266,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                         // When every remaining file is an excluded type, nothing can be merged, so
                         // the user is only told to use original files.
                         if (docsToDownloadLoop.TrueForAll(
-                            x => _invalidFileFormat.Any(y => EnumsHelper.GetKeyValue(y) == Path.GetExtension(x.FileName))))
+                            x => _invalidFileFormat.Any(y => EnumsHelper.GetKeyValue(y).ToLower() == Path.GetExtension(x.FileName).ToLower())))
                         {
                             VMService.DialogService.AlertOnUI(MessageType.Error,
                                 "The system has found the selected file(s) are of type excel or word document which cannot be merged at the moment. Kindly select \"Use original file\" option to download it individually.");
@@ -438,7 +438,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                 AddIsBusy();
 
                 _docsToDownload.RemoveAll(docToDownload =>
-                   _invalidFileFormat.Any(x => EnumsHelper.GetKeyValue(x) == Path.GetExtension(docToDownload.FileName)));
+                   _invalidFileFormat.Any(x => EnumsHelper.GetKeyValue(x).ToLower() == Path.GetExtension(docToDownload.FileName).ToLower()));
 
                 // With only one file left there is nothing to merge, so it is downloaded directly.
                 // That path handles closing.
@@ -461,8 +461,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                 { }
 
                 // For email, the dialog stays open and busy until ReportCreated receives the
-                // merged file and attaches it.
-                canCloseDialogBox = !IsEmailFile;
+                // merged file and attaches it; a request that got no id closes it with an error.
+                canCloseDialogBox = !IsEmailFile || string.IsNullOrWhiteSpace(_reportRequestId);
 
                 SendRequestMessenger();
 
