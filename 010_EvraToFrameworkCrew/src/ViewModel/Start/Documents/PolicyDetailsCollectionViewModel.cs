@@ -74,8 +74,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
         {
             if (NavigationContext != null && !NavigationContext.IsDirty)
             {
-                // A grouping is added on every refresh that passes this check and is never removed
-                // here.
+                // The grouping is replaced on every refresh that passes this check.
+                View.GroupDescriptions.Clear();
                 View.GroupDescriptions.Add(new PropertyGroupDescription(nameof(CrewPolicyDetailViewModel.PolicyCategoryName)));
             }
         }
