@@ -145,6 +145,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents.RecruitmentSubViewMode
         private async Task<bool> CheckIfTestExist()
         {
             bool response = false;
+            AddIsBusy();
             try
             {
                 if (_predictiveIndexTest != null)
@@ -158,8 +159,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents.RecruitmentSubViewMode
             catch (OperationCanceledException) { }
             finally
             {
-                // RemoveIsBusy runs here without a matching AddIsBusy in this method, so the busy
-                // count drops once per check.
+                // RemoveIsBusy runs here to match the AddIsBusy above, so the busy count is
+                // restored once per check.
                 RemoveIsBusy();
             }
             return response;
