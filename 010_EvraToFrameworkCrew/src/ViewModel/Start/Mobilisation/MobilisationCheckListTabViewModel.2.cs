@@ -99,9 +99,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
         private async Task RefreshTemplate(CancellationToken token)
         {
             _isInitialLoad = true;
-            // This line reads SelectedAssignment before the null check on NextAssignment below, so
-            // NextAssignment must be non-null when this method is called.
-            this.IsServiceRecordAvailable = NextAssignment.SelectedAssignment != null;
+            // This line checks NextAssignment itself, so the method may be called while no next
+            // assignment is set.
+            this.IsServiceRecordAvailable = NextAssignment != null && NextAssignment.SelectedAssignment != null;
             ClearIsDirty();
             if (NextAssignment != null && NextAssignment.SelectedAssignment != null)
             {
