@@ -161,11 +161,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
         private string GetCrewName()
         {
             bool isValid = Parameter != null && Parameter.Entity != null;
-            // The fallback branch reads Parameter.Entity without checking isValid. A null
-            // Parameter or Entity therefore throws here instead of returning "null".
+            // The fallback branch checks isValid before reading Parameter.Entity. A null
+            // Parameter or Entity therefore returns "null" here.
             return isValid && !string.IsNullOrWhiteSpace(Parameter.Entity.CrewForeName) && !string.IsNullOrWhiteSpace(Parameter.Entity.CrewSurName)
                        ? $"{Parameter.Entity.CrewSurName}, {Parameter.Entity.CrewForeName}"
-                       : Parameter.Entity.CrewForeName ?? Parameter.Entity.CrewSurName ?? "null";
+                       : isValid ? (Parameter.Entity.CrewForeName ?? Parameter.Entity.CrewSurName ?? "null") : "null";
         }
 
         /// <summary>
