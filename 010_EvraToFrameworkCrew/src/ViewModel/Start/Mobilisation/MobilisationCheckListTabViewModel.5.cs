@@ -21,6 +21,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 {
     public partial class MobilisationCheckListTabViewModel : Common.Module.Patterns.Tabs.TabItemViewModel<BaseScrollItem<CrewWorkingList>>
     {
+        /// <summary>
+        /// Template ids whose questions were requested but not yet loaded.
+        /// </summary>
+        private List<string> _pendingTemplateIds = new List<string>();
+
         #region Implementations
 
         /// <summary>
@@ -28,6 +33,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
         /// </summary>
         private void FillQuestionsInTemplates()
         {
+            // This runs after the templates are rebuilt, so no earlier question fetch is pending.
+            _pendingTemplateIds = new List<string>();
             // Does nothing when either collection is null or empty, so templates keep whatever
             // questions they already hold if TemplateQuestions has not loaded.
             if (DisplayTemplates != null && DisplayTemplates.Any()
@@ -179,8 +186,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                 // removed, while B and its answers stay as they are.
                 List<string> addedTemplateIds = currentTemplateIds.Where(mctid => !prevTemplateIds.Contains(mctid)).ToList();
                 List<string> removedTemplateIds = prevTemplateIds.Where(mctid => !currentTemplateIds.Contains(mctid)).ToList();
+                List<string> fetchTemplateIds = addedTemplateIds.Concat(_pendingTemplateIds.Where(mctid => prevTemplateIds.Contains(mctid) && currentTemplateIds.Contains(mctid))).ToList();
 
-                if (addedTemplateIds.Any() || removedTemplateIds.Any())
+                if (addedTemplateIds.Any() || removedTemplateIds.Any() || fetchTemplateIds.Any())
                 {
                     if (removedTemplateIds.Any())
                     {
@@ -191,11 +199,20 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                     if (addedTemplateIds.Any())
                     {
                         DisplayTemplates.AddRange(SelectedTemplates.Where(s => addedTemplateIds.Contains(s.MctId)));
-                        await FillQuestionsInTemplatesByTemplateId(addedTemplateIds, token);
+                    }
+                    if (fetchTemplateIds.Any())
+                    {
+                        _pendingTemplateIds = fetchTemplateIds;
+                        await FillQuestionsInTemplatesByTemplateId(fetchTemplateIds, token);
+                        if (!token.IsCancellationRequested)
+                        {
+                            _pendingTemplateIds = new List<string>();
+                        }
                     }
 
-                    // The tab is marked dirty only when the displayed set actually changes;
-                    // selecting the same templates again leaves it clean.
+                    // The tab is marked dirty only when the displayed set changes or a question
+                    // fetch cut short earlier is retried; otherwise selecting the same templates
+                    // again leaves it clean.
                     if (!IsDirty)
                     {
                         AddIsDirty();
