@@ -40,10 +40,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
             CrewMobChecklistHeaderDetails crewMobChecklistHeaderDetails = null;
             string netIp = null;
 
-            // Each save attempt drops the previous cancel snapshot. A new one is taken only on a
-            // non-reopen save that has checklist items, so Cancel afterwards restores from the
-            // last save that took one.
-            if (_checkListItemsForCancel != null)
+            // A reopen drops the previous cancel snapshot here; a non-reopen save drops it only
+            // once validation passes. A new one is taken only on a non-reopen save that has
+            // checklist items, so Cancel afterwards restores from the last save that took one.
+            if (isReopened && _checkListItemsForCancel != null)
             {
                 _checkListItemsForCancel.Clear();
                 _checkListItemsForCancel = null;
@@ -112,10 +112,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                 {
                     // NEXT_Assignment items are left out of the snapshot sent to the server.
                     mobilisationCheckListResponse = CheckListItems.Where(x => x.Item.ChecklistTypeId != EnumsHelper.GetKeyValue(MobilisationChecklistType.NEXT_Assignment)).Select(x => x.Item.Entity).ToList();
-                    // Unlike the response list above, this clone keeps the NEXT_Assignment items,
-                    // so Cancel can rebuild the full list. It is cloned so later edits to the live
-                    // items do not change the snapshot.
-                    _checkListItemsForCancel = CheckListItems.Select(x => x.Item.Entity).ToList().GetClone();
                 }
 
                 // Invalid answers block only Submitted and Completed. Any other status saves with
@@ -134,6 +130,20 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                         // when they get null.
                         return null;
                     }
+                }
+
+                if (_checkListItemsForCancel != null)
+                {
+                    _checkListItemsForCancel.Clear();
+                    _checkListItemsForCancel = null;
+                }
+
+                if (CheckListItems != null && CheckListItems.Any())
+                {
+                    // Unlike the response list above, this clone keeps the NEXT_Assignment items,
+                    // so Cancel can rebuild the full list. It is cloned so later edits to the live
+                    // items do not change the snapshot.
+                    _checkListItemsForCancel = CheckListItems.Select(x => x.Item.Entity).ToList().GetClone();
                 }
 
                 // When SelectedTemplates is null, both templates and questions stay null in the
