@@ -379,11 +379,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                 {
                     await SaveHeader(EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Completed), InitiateAndNotifyGangwayAsync);
                 }
-                else if (NextAssignment.SelectedAssignment != null && NextAssignment.SelectedAssignment.HeaderStatusId == EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Completed))
+                else if (NextAssignment != null && NextAssignment.SelectedAssignment != null && NextAssignment.SelectedAssignment.HeaderStatusId == EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Completed))
                 {
                     await SaveHeader(EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Completed), InitiateAndNotifyGangwayAsync);
                 }
-                else if (NextAssignment.SelectedAssignment != null && NextAssignment.SelectedAssignment.HeaderStatusId != EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Approved))
+                else if (NextAssignment != null && NextAssignment.SelectedAssignment != null && NextAssignment.SelectedAssignment.HeaderStatusId != EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Approved))
                 {
                     await SaveHeader(EnumsHelper.GetKeyValue(MobilisationChecklistStatus.InProgress), InitiateAndNotifyGangwayAsync);
                 }
