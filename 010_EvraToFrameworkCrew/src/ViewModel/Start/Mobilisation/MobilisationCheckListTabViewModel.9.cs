@@ -77,8 +77,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                 }
             }
 
-            // The set id is added on every call and is never part of the cached value. That way
+            // The set id is added to every returned link and is never part of the cached value. That way
             // one cached link per crew still follows whichever assignment is selected now.
+            if (string.IsNullOrWhiteSpace(notificationURL))
+                return null;
             return $"{notificationURL}&setId={GetSelectedSetId()}";
         }
 
