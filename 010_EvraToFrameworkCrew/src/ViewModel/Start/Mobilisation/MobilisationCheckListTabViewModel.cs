@@ -541,7 +541,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
             {
                 // The initial-load flag is raised again for every refresh, so setters fired while
                 // data loads do not mark the tab dirty or show permission alerts. It is cleared
-                // only after all loads finish.
+                // once all loads finish or one of them fails.
                 _isInitialLoad = true;
                 _complianceSnapshotDetails = null;
                 _natId = parameter.Entity?.CrewNationalityId;
@@ -594,14 +594,25 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                     RaisePropertyChanged(() => IsCompleteCheckboxEnabled);
                     RaisePropertyChanged(() => IsSignedOffCheckboxEnabled);
                 }
+                else
+                {
+                    CanShowReopenButton = false;
+                    CanUserSignOff = false;
+                }
                 // These loads run one after another because later steps may use what earlier ones
                 // set. Only the results fetch and the template refresh run in parallel.
-                await SetIsCrewUsingMobileAppAsync(token);
-                await GetMobilisationrunwaytemplatesAsync(token);
-                await Task.WhenAll(
-                FetchCrewMobilisationCheckListResultsAsync(token),
-                RefreshTemplate(token));
-                _isInitialLoad = false;
+                try
+                {
+                    await SetIsCrewUsingMobileAppAsync(token);
+                    await GetMobilisationrunwaytemplatesAsync(token);
+                    await Task.WhenAll(
+                    FetchCrewMobilisationCheckListResultsAsync(token),
+                    RefreshTemplate(token));
+                }
+                finally
+                {
+                    _isInitialLoad = false;
+                }
             }
         }
 
