@@ -277,11 +277,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 
                     // Selection order: the requested NewId first, then the entry flagged
                     // IsCurrentActive, then the first entry. A SelectedAssignment carried over
-                    // from before the load is kept if the NewId lookup is skipped.
+                    // from before the load is kept if the NewId lookup is skipped and it is
+                    // still in the list.
                     if (setId != null && !string.IsNullOrWhiteSpace(setId.NewId))
                         SelectedAssignment = NextAssignmentDetails.FirstOrDefault(x => x.SetId == setId.NewId);
 
-                    if (SelectedAssignment == null)
+                    if (SelectedAssignment == null || !NextAssignmentDetails.Contains(SelectedAssignment))
                         SelectedAssignment = NextAssignmentDetails.FirstOrDefault(x => x.IsCurrentActive.GetValueOrDefault());
                     if (SelectedAssignment == null)
                         SelectedAssignment = NextAssignmentDetails.FirstOrDefault();
@@ -453,6 +454,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
 
         private void AddAttachments()
         {
+            if (SelectedAssignment == null)
+                return;
             if (_attachmentParameter == null)
             {
                 _attachmentParameter = new Common.ModuleNavigation.Crew.AttachmentParameter();
