@@ -133,6 +133,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
             // The email is looked up before the assignments are built, so IsCrewUsingMobileApp is
             // already answerable when the user opens the portal.
             await SetIsCrewUsingMobileAppAsync(token);
+            if (token.IsCancellationRequested)
+            {
+                return;
+            }
 
             if (ServiceDetails != null)
             {
@@ -317,6 +321,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
             if (!string.IsNullOrWhiteSpace(this._crewId) && !_crewEmailId.ContainsKey(this._crewId))
             {
                 CrewMobileDetail crewMobileDetails = null;
+                var crewId = this._crewId;
                 AddIsBusy();
                 try
                 {
@@ -334,7 +339,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                 if (crewMobileDetails != null && !string.IsNullOrWhiteSpace(crewMobileDetails.UserEmail) &&
                     !string.IsNullOrWhiteSpace(this._crewId) && _crewEmailId != null)
                 {
-                    _crewEmailId[this._crewId] = crewMobileDetails.UserEmail;
+                    _crewEmailId[crewId] = crewMobileDetails.UserEmail;
                 }
             }
         }
@@ -386,14 +391,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
             }
             else if (IsCrewUsingMobileApp() && _user != null && !string.IsNullOrWhiteSpace(_user.Email))
             {
+                var crewId = this._crewId;
                 AddIsBusy();
                 try
                 {
                     encryptedCrewRunwayDetailsForAdmin = await VMService.DataService.SSCrewingAPI.GetEncryptedCrewRunwayDetails(
-                        this._crewId, _crewEmailId[this._crewId], _user.Email, CreateCurrentCancelationToken());
-                    // Add throws if the key already exists. That cannot happen here, because this
-                    // branch runs only when the key is absent.
-                    _encryptedCrewRunwayDetailsForAdmin.Add(this._crewId, encryptedCrewRunwayDetailsForAdmin);
+                        crewId, _crewEmailId[crewId], _user.Email, CreateCurrentCancelationToken());
+                    // Stored under the crew id read before the call; an existing entry for that
+                    // crew id is replaced.
+                    _encryptedCrewRunwayDetailsForAdmin[crewId] = encryptedCrewRunwayDetailsForAdmin;
                 }
                 catch (OperationCanceledException) { }
                 finally { RemoveIsBusy(); }
