@@ -116,7 +116,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Other
 
                     // Records are added only after the request completes. A cancelled request adds
                     // nothing.
-                    if (data != null && data.Any())
+                    if (data != null && data.Any() && CrewHazoccRecords != null)
                     {
                         CrewHazoccRecords.AddRange(data);
                     }
@@ -178,6 +178,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Other
             }
 
             _setCrewHazoccDetail = null;
+
+            base.Cleanup();
         }
         #endregion
     }
