@@ -455,7 +455,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         private async void SetOnBoardDetails(object onBoardDetails)
         {
             // Any other callback value is ignored, and the current service period stays unchanged.
-            if (onBoardDetails is CrewServiceHistory)
+            if (onBoardDetails is CrewServiceHistory && SelectedFormalWarning != null)
             {
                 CrewServiceHistory onboardHistory = (CrewServiceHistory)onBoardDetails;
 
