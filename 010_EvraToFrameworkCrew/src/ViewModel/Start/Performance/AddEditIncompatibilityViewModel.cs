@@ -287,15 +287,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
             // The enum is derived from the selection made while loading types; with no selection
             // it keeps its previous value.
             SetCrewIncompatibilityTypeEnum();
-            SetCrewIncompatibilityWith(CrewIncompatibilityTypeEnum);
+            if (CrewCompatibilityItem != null)
+            {
+                SetCrewIncompatibilityWith(CrewIncompatibilityTypeEnum);
 
-            // Dirty tracking starts only after the loaded values are in place, so loading alone
-            // does not enable Save.
-            CrewCompatibilityItem.SetStartMarkDirty();
-            // Unsubscribing first keeps the handler attached once even if initialisation runs
-            // again on the same item.
-            CrewCompatibilityItem.PropertyChanged -= CrewCompatibilityItem_PropertyChanged;
-            CrewCompatibilityItem.PropertyChanged += CrewCompatibilityItem_PropertyChanged;
+                // Dirty tracking starts only after the loaded values are in place, so loading alone
+                // does not enable Save.
+                CrewCompatibilityItem.SetStartMarkDirty();
+                // Unsubscribing first keeps the handler attached once even if initialisation runs
+                // again on the same item.
+                CrewCompatibilityItem.PropertyChanged -= CrewCompatibilityItem_PropertyChanged;
+                CrewCompatibilityItem.PropertyChanged += CrewCompatibilityItem_PropertyChanged;
+            }
             RaiseCommandChanges();
             _isInitialLoad = false;
         }
@@ -317,7 +320,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         private async Task SetCompatibilityDetailsById(CancellationToken token)
         {
             // Cleared first so a failed or empty fetch leaves no stale item; callers later
-            // dereference it, so an empty result here leaves it null.
+            // check it, so an empty result here leaves it null.
             CrewCompatibilityItem = null;
             List<CrewCompatibilityDetail> incompatibilityDetailTemp = null;
             AddIsBusy();
@@ -449,7 +452,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                     // A new record defaults to the first type and writes it to the item; an empty
                     // type list makes FirstOrDefault return null here.
                     _selectedCrewIncompatibilityType = CrewIncompatibilityTypes.FirstOrDefault();
-                    CrewCompatibilityItem.CompatibilityTypeId = CrewIncompatibilityTypes.FirstOrDefault().Identifier;
+                    if (CrewCompatibilityItem != null && _selectedCrewIncompatibilityType != null)
+                    {
+                        CrewCompatibilityItem.CompatibilityTypeId = _selectedCrewIncompatibilityType.Identifier;
+                    }
                 }
                 RaisePropertyChanged(() => SelectedCrewIncompatibilityType);
             }
