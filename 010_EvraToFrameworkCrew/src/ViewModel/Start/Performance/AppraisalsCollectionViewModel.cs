@@ -298,6 +298,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
 
                 appraisalList = allAppraisals.Select(x => new CrewAppraisalPreviewViewModel(x, NavigationContext, false)).ToList();
                 _unFilteredAppraisalDetails = appraisalList;
+
+                if (AppraisalType.HasValue)
+                {
+                    appraisalList = appraisalList.Where(x => x.AppraisalType == AppraisalType.ToString()).ToList();
+                }
             }
 
             AddRange(appraisalList);
@@ -531,6 +536,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                         Process.Start(reportGenerationMessage.FilePath);
                     }
                     catch (System.OperationCanceledException) { }
+                    catch (System.ComponentModel.Win32Exception) { }
                 }
             }
         }
