@@ -305,8 +305,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         {
           RemoveIsBusy();
         }
-        // A null result, from a failure or a cancellation, clears the selection and tears this
-        // collection down, including its message registration.
+        // A null result, from a failure or a cancellation, clears the selection and releases the
+        // items, leaving the collection usable for later reloads.
         if (_tempCompatibilityList != null)
         {
           AddRange(_tempCompatibilityList.Select(x => new CrewCompatibilityDetailViewModel(x, NavigationContext, false)));
@@ -316,7 +316,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
         else
         {
           SelectedItem = null;
-          Cleanup();
+          CleanupItems();
+          Clear();
         }
       }
     }
