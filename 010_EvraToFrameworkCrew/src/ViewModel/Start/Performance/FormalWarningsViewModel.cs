@@ -109,6 +109,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                 _refreshParameter = parameter;
                 SetUrlInternally(_refreshParameter);
 
+                if (_formalWarningsCollection != null)
+                {
+                    _formalWarningsCollection.CleanupItems();
+                    _formalWarningsCollection.Cleanup();
+                }
                 FormalWarningsCollection = new FormalWarningsCollectionViewModel(NavigationContext,
                     parameter.Entity.CrewId);
                 // The selection is set before Refresh so the loaded list can select the remembered
