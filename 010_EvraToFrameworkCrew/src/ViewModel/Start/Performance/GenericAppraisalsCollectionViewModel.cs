@@ -503,7 +503,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                             // Opens the file with the shell's default handler for its type.
                             Process.Start(reportGenerationMessage.FilePath);
                         }
-                        catch (OperationCanceledException)
+                        catch (Exception)
                         {
                         }
                     }
@@ -542,9 +542,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                 var crewAppraisal = await GetAppraisalDetailsAsync(_crewId, appId, token);
                 if (crewAppraisal != null)
                 {
-                    // Looks up the index after the await, using the current SelectedItem. A
-                    // selection change in between moves where the new row is inserted.
-                    int index = IndexOf(SelectedItem);
+                    // Looks up the index of the old row after the await, so a selection change in
+                    // between does not move where the new row is inserted.
+                    int index = IndexOf(oldItem);
+                    if (index < 0)
+                        return;
                     var newItem = new GenericCrewAppraisalPreviewViewModel(crewAppraisal, NavigationContext);
 
                     // The new row is inserted and selected before the old one is removed, so the
