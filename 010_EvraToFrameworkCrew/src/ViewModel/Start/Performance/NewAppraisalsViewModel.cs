@@ -234,7 +234,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
             }
             // The selection is recomputed after the bulk change so the commands' CanExecute
             // reflects it.
-            _selectedItems = GetSelectedItems();
+            _selectedItems = CrewOnboardAppraisals != null ? GetSelectedItems() : new List<CrewOnboardAppraisalDetailViewModel>();
             RaiseCommandChanges();
         }
 
