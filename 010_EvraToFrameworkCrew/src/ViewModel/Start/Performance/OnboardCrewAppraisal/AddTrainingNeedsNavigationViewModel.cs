@@ -56,7 +56,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance.OnboardCrewAppraisal
                 // Only a non-null selection is copied to the record, so clearing the selection
                 // leaves the previous TstId in place.
                 if (Set(() => SelectedStatus, ref _selectedStatus, value) && Default.IfNotNull(()=> SelectedStatus))
+                {
                   TrainingNeedRecord.TstId = SelectedStatus.Identifier;
+                  TrainingNeedRecord.TrainingStatus = SelectedStatus.Description;
+                }
             }
         }
 
