@@ -248,14 +248,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 			}
 			catch (OperationCanceledException) { }
 
-			// Defaults an empty note type to Other. FirstOrDefault throws if the list has no Other
-			// entry.
+			// Defaults an empty note type to Other. If the list has no Other entry, the note type
+			// stays empty.
 			if (this.NoteTypes != null
 				&& string.IsNullOrWhiteSpace(this.NotesDetails.NoteType))
 			{
 				this.NotesDetails.NoteType = this.NoteTypes
 					.Where(x => x.Identifier == EnumsHelper.GetKeyValue(PersonalNoteType.Other))
-					.FirstOrDefault().Identifier;
+					.Select(x => x.Identifier)
+					.FirstOrDefault();
 				// Reset again because this load may finish after GetCurrentUser's reset.
 				this.NotesDetails.ClearIsDirty();
 			}
