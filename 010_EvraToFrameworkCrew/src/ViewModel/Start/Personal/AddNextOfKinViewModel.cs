@@ -915,7 +915,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
             {
 
             }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
         async Task GetNextOfKinDOBMandatoryAsync(CancellationToken cancellationToken)
         {
