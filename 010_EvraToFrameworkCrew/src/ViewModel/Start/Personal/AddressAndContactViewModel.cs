@@ -45,8 +45,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                 _refreshParameter = parameter;
                 SetUrlInternally(_refreshParameter);
                 // Both collections are rebuilt for every refresh. The previous instances are
-                // replaced without being cleaned up here, so their message registrations stay
-                // active.
+                // cleaned up before being replaced, so their message registrations do not
+                // accumulate.
+                if (_addressCollection != null)
+                {
+                    _addressCollection.CleanupItems();
+                    _addressCollection.Cleanup();
+                }
+                if (_contactCollection != null)
+                {
+                    _contactCollection.CleanupItems();
+                    _contactCollection.Cleanup();
+                }
                 AddressCollection = new AddressCollectionViewModel(NavigationContext, parameter.Entity.CrewId);
                 AddressCollection.Refresh();
                 ContactCollection = new ContactCollectionViewModel(NavigationContext, parameter.Entity.CrewId);
