@@ -496,6 +496,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                     {
                         this.AttributeDetails.AttributeValue = null;
                         this.AttributeDetails.AttributeValueBoolean = null;
+                        this.AttributeDetails.AttributeValueDate = null;
                         if (!this.AttributeDetails.AtbValueNumeric.HasValue)
                         {
                             // Convert.ToDecimal returns 0 for a null default and throws
@@ -509,6 +510,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                     {
                         this.AttributeDetails.AttributeValue = null;
                         this.AttributeDetails.AttributeValueBoolean = null;
+                        this.AttributeDetails.AttributeValueDate = null;
                         // Integer values share AtbValueNumeric with decimals, so an Int32 default
                         // such as 5 is stored as decimal 5.
                         if (!this.AttributeDetails.AtbValueNumeric.HasValue)
