@@ -43,6 +43,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
         {
             // Setting null first raises a change, so the view drops the old attachment panel
             // before the new one is bound.
+            if (BenefitsAttachment != null) BenefitsAttachment.Cleanup();
             BenefitsAttachment = null;
             BenefitsAttachment = new AttachmentViewModel(NavigationContext, _refreshBenefits);
 
