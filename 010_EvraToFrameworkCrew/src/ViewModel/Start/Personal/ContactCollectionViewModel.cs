@@ -128,7 +128,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 
         protected override bool CanDelete()
         {
-            return SelectedItem != null;
+            return (SelectedItem != null) && VMService.ModuleService.GetSecurityKey("Crew", "FBBD1F48-EE5A-46D5-95BC-DEF8CB1663C9").Permission;
         }
 
         /// <summary>
