@@ -310,8 +310,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                 };
                 VMService.ModuleNavigationService.Crew.NavigateToAddEditDeBriefingView(parm, NavigationContext);
             }
-            else
+            else if (selectedCrew != null && Parameter != null && Parameter.Entity != null)
             {
+                try
+                {
                 var crewBriefingDetails = await VMService.DataService.CrewingDataserviceAPI.GetJoiningBriefingListByCrewId(new EvraTo.Contracts.Custom.Crew.CrewJoiningBriefingPreviewResult
                 {
                     CrewId = Parameter.Entity.CrewId,
@@ -334,6 +336,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                         SelectableEndDate = crewBriefingDetails.Select(x => x.SignOffDate).FirstOrDefault(),
                     });
                 }
+                }
+                catch (OperationCanceledException) { /* Do nothing */ }
             }
         }
         void ScheduledConatctUpdated(EntityCollectionChangedMessage<CrewScheduledContactResponse> scheduledContacts)
