@@ -239,9 +239,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                 _selectedItemCrnId = message.Entity != null ? message.Entity.CrnId : null;
                 this.Refresh();
             }
-            // This branch runs for deletions from any context, not just this one, and also
-            // dereferences message without the null check above.
-            if (message.ChangeType == ChangeTypes.Deleted)
+            // This branch runs only for deletions from this context.
+            if (NavigationContext != null && message != null && message.ContextId == NavigationContext.ID && message.ChangeType == ChangeTypes.Deleted)
             {
                 _selectedItemCrnId = null;
                 if (AddEditNoteDialog != null)
