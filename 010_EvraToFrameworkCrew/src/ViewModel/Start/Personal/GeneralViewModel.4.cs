@@ -228,8 +228,14 @@ public partial class GeneralViewModel : TabItemViewModel<BaseScrollItem<DataServ
         {
             this.AirportDetails = new CrewAirportDetailCollection(this.Parameter.Entity.CrewId, this.RaiseCommandChanges, this.NavigationContext);
             this.AddIsBusy();
-            await this.AirportDetails.RefreshItems(token);
-            this.RemoveIsBusy();
+            try
+            {
+                await this.AirportDetails.RefreshItems(token);
+            }
+            finally
+            {
+                this.RemoveIsBusy();
+            }
         }
     }
     private void OnSelectedRankItemChanged()
