@@ -262,6 +262,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
         {
             await SetCrewServiceDetails(serviceId, token);
 
+            if (_crewServiceDetail is null)
+                return;
+
             // A new handler is attached each time this runs; the handler belongs to the view model
             // instance built by SetCrewServiceDetails.
             _crewServiceDetail.SaveExecuted += (sender, e) => RemoveIsBusy();
@@ -273,8 +276,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 
         /// <summary>
         /// Copies the new employment type and entity onto the onboard record as contract type and
-        /// contract company. If the fetch is cancelled, the fresh empty record created above is
-        /// used instead.
+        /// contract company. If the fetch is cancelled, no view model is kept and nothing is saved.
         /// </summary>
         private async Task SetCrewServiceDetails(string serviceId, CancellationToken token)
         {
@@ -286,6 +288,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
             }
             catch (OperationCanceledException)
             {
+                _crewServiceDetail = null;
+                return;
             }
 
             if (crewServiceDetail is not null && CrewPersonalDetails is not null)
