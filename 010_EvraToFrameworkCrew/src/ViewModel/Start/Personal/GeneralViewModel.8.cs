@@ -177,9 +177,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
             {
                 CrewingOfficeList = crewingOffices;
                 // Reassigns the same id after the list is replaced, presumably so the bound
-                // selection is re-applied against the new items. This dereferences
-                // CrewPersonalDetails without a null check, unlike the request setup.
-                CrewPersonalDetails.CrwCrewManagementOff = data.RequiredCompanyId;
+                // selection is re-applied against the new items. Like the request setup, it is
+                // skipped when CrewPersonalDetails is null.
+                if (CrewPersonalDetails != null)
+                    CrewPersonalDetails.CrwCrewManagementOff = data.RequiredCompanyId;
             }
         }
         public async Task GetTechnicalOffices(CancellationToken token)
