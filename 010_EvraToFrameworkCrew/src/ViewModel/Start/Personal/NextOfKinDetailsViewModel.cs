@@ -222,6 +222,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                                                                         };
                                                                     }).ToList();
                         }
+                        else
+                        {
+                            PrimaryMobileNumber = null;
+                            PrimaryMobileTelexPrefix = null;
+                            PrimaryEmail = null;
+                            ContactRecords = null;
+                        }
                         // An empty list is turned into null so the view can treat "no other
                         // contacts" the same as "no contact data".
                         if (ContactRecords != null && !ContactRecords.Any())
@@ -251,8 +258,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
             catch (OperationCanceledException)
             {
             }
-            // Busy is removed on success and on cancellation; any other exception skips it.
-            RemoveIsBusy();
+            finally
+            {
+                // Busy is removed on every exit, including cancellation and other exceptions.
+                RemoveIsBusy();
+            }
             base.Refresh(parameter);
         }
 
