@@ -23,6 +23,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
         private string _crewId;
         private ForeignDetailsCollectionViewModel _foreignDetails;
         private ForeignAddressCollectionViewModel _foreignAddresses;
+        private string _collectionsCrewId;
         #endregion
 
         #region properties
@@ -84,11 +85,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
                 SetUrlInternally(_refreshParameter);
             }
             // The crew id must be set before InitialiseCollections. The collections get it only
-            // when they are first created.
+            // when they are created.
             ExtractParameters(parameter);
             ClearCollections();
-            // Each collection is created only once, on the first refresh. Later refreshes clear
-            // and reuse it, so they keep the crew id they were built with.
+            // Each collection is created on the first refresh. Later refreshes for the same crew
+            // clear and reuse it; a different crew gets new collections.
             InitialiseCollections();
             RefreshCollections();
         }
@@ -167,6 +168,20 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
 
         private void InitialiseCollections()
         {
+            if (_collectionsCrewId != _crewId)
+            {
+                if (_foreignAddresses != null)
+                {
+                    _foreignAddresses.Cleanup();
+                    _foreignAddresses = null;
+                }
+                if (_foreignDetails != null)
+                {
+                    _foreignDetails.Cleanup();
+                    _foreignDetails = null;
+                }
+                _collectionsCrewId = _crewId;
+            }
             InitialiseForeignAddresses();
             InitialiseForeignDetails();
         }
