@@ -1356,12 +1356,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.PromotionManagement
                 {
                     var defaultPromotionDialogStatus = allTableAttributesData.Where(x => x.TableName == "DefaultPromotionDialogStatus").ToList();
                     // The default is applied only when its BitValue is one of the loaded statuses.
-                    // The status is then picked by matching descriptions, so if the names differ,
-                    // FirstOrDefault returns null and the next line throws.
+                    // The status is then picked by matching that identifier.
                     if (Promotion != null && defaultPromotionDialogStatus != null && defaultPromotionDialogStatus.Any() && PromotionStatusList != null &&
                         PromotionStatusList.Any(x => Convert.ToInt32(x.Identifier) == defaultPromotionDialogStatus.FirstOrDefault().BitValue))
                     {
-                        Promotion.PromotionStatusId = Convert.ToInt32(PromotionStatusList.FirstOrDefault(x => x.Description == defaultPromotionDialogStatus.FirstOrDefault().AttributeName).Identifier);
+                        Promotion.PromotionStatusId = Convert.ToInt32(PromotionStatusList.FirstOrDefault(x => Convert.ToInt32(x.Identifier) == defaultPromotionDialogStatus.FirstOrDefault().BitValue).Identifier);
                     }
                 }
             }
@@ -1656,8 +1655,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.PromotionManagement
             base.RaiseCommandChanges();
         }
         /// <summary>
-        /// Promotion errors are overwritten by the interview result when an interview is being
-        /// added, so Promotion.Validate failing can be hidden by a valid interview.
+        /// Promotion errors are combined with the interview result when an interview is being
+        /// added, so both must be valid.
         /// </summary>
         public override bool Validate()
         {
@@ -1674,7 +1673,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.PromotionManagement
                    && !string.IsNullOrWhiteSpace(RankList.SelectedItem.Entity.RankId)
                 && IsCrewInterViewDetailsAdded && CrewInterviewDetail != null)
             {
-                result = CrewInterviewDetail.Validate();
+                result = CrewInterviewDetail.Validate() && result;
             }
             return base.Validate() && result;
         }
