@@ -133,7 +133,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.PromotionManagement
 
                 // Builds "Last, First". For example, LastName "Doe" and FirstName "Jan" give "Doe,
                 // Jan".
-                CrewFullName = this.PromotionDetails.CrewLastName + ", " + this.PromotionDetails.CrewFirstName;
+                CrewFullName = this.PromotionDetails == null ? null : this.PromotionDetails.CrewLastName + ", " + this.PromotionDetails.CrewFirstName;
             }
 
             // Releases the previous cancellation token before the memo list is reloaded under a
