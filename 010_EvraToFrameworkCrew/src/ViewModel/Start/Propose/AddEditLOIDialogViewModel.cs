@@ -841,9 +841,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
             }
             if (data != null)
             {
-                // A notice is treated as new whenever there is no notification id or this is not a
-                // resend. Only a resend of an existing notice yields false.
-                bool isNewLOI = string.IsNullOrWhiteSpace(_assignmentNotificationId) || !IsResend;
+                // A notice is treated as new whenever there is no notification id or this is a
+                // resend. Only editing an existing notice yields false.
+                bool isNewLOI = string.IsNullOrWhiteSpace(_assignmentNotificationId) || IsResend;
                 LOIDetail = new CrewLOIDetailViewModel(data, NavigationContext, isNewLOI: isNewLOI);
 
                 if (!string.IsNullOrWhiteSpace(LOIDetail.SetExternalRecordId))
