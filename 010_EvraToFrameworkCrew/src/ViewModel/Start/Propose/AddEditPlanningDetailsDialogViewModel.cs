@@ -57,6 +57,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
         private string _budgetedContractLengthUnits;
         private List<Lookup> _contractLengthUnits;
         private NextPlanType _nextPlanType;
+        private CrewServicePlannedDetailViewModel _saveHandlerTarget;
 
         // Other Fields
         private OptimisedRecordLockResponse _optimisedRecordLockResponse = null;
@@ -391,14 +392,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
         /// </summary>
         private async void SelectedVesselChanged(BaseScrollItem<VesselDetails> vesselDetails)
         {
-            if (vesselDetails != null && vesselDetails.Entity != null)
+            if (vesselDetails != null && vesselDetails.Entity != null && PlanningDetails != null)
             {
-                // PlanningDetails is used without a null check, so a vessel must not be picked
-                // before Refresh has created the plan.
+                // Nothing is set on the plan when Refresh has not created one.
                 PlanningDetails.VesselId = vesselDetails.Entity.VesselId;
                 await FetchVacancyDetailsAsync(PlanningDetails.VesselId);
             }
-            else
+            else if (PlanningDetails != null)
             {
                 PlanningDetails.VesselId = null;
             }
@@ -961,15 +961,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
         }
 
         /// <summary>
-        /// async void: exceptions thrown here are not returned to any caller. Each call adds
-        /// another SaveExecuted handler to the same PlanningDetails, so calling it more than once
-        /// on one instance runs the navigation and close code once per handler.
+        /// async void: exceptions thrown here are not returned to any caller. The SaveExecuted
+        /// handler is added once per PlanningDetails instance, so calling it more than once on
+        /// one instance runs the navigation and close code only once per successful save.
         /// </summary>
         private async void ExecuteSave()
         {
             // A fresh token here cancels any request still running under the previous token.
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
+            var isSaveHandlerAttached = _saveHandlerTarget == PlanningDetails;
+            _saveHandlerTarget = PlanningDetails;
+            if (!isSaveHandlerAttached)
             PlanningDetails.SaveExecuted += (sender, e) =>
             {
                 // ReSharper disable once InvertIf
@@ -1434,8 +1437,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                 if (value)
                 {
                     NextPlanType = NextPlanType.Slot;
+                    SelectedTBASlot = TBASlotDetails != null ? TBASlotDetails.FirstOrDefault() : null;
                 }
-                SelectedTBASlot = TBASlotDetails != null ? TBASlotDetails.FirstOrDefault() : null;
+                else
+                {
+                    IsDateForNextReliever = true;
+                }
             }
         }
 
