@@ -123,8 +123,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                 catch (OperationCanceledException)
                 {
                 }
-                // If the crew record cannot be loaded or the load is cancelled, busy is never
-                // removed and the dialog stays open.
+                // If the crew record cannot be loaded or the load is cancelled, busy is removed and
+                // the dialog stays open, so the user can add again or cancel.
                 if (crewPersonalDetailEntity != null)
                 {
                     if (MobilisationCellLookup != null && MobilisationCellLookup.SelectedItem != null)
@@ -184,6 +184,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                     // nothing was saved.
                     RemoveIsBusy();
                     CloseAfterSave();
+                }
+                else
+                {
+                    RemoveIsBusy();
                 }
             }
             else if (Validate() && _isLocalSave)
