@@ -130,11 +130,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                 }
 
                 // The save is blocked when any dirty record is not cancelled, delegated or
-                // reserved and any record in the list has training bookings. The two conditions
-                // may be met by different records.
+                // reserved and has training bookings. Both conditions must be met by the same
+                // record.
                 if (isapprovedOverlapListEmpty
-                    && PlannedCrewList.Any(x => x.IsDirty && (x.PlanningStatusId != EnumMetadataExtensions.GetCachedKey<CrewPlanningStatus>(CrewPlanningStatus.Cancelled) && x.PlanningStatusId != EnumMetadataExtensions.GetCachedKey<CrewPlanningStatus>(CrewPlanningStatus.Delegated) && x.PlanningStatusId != EnumMetadataExtensions.GetCachedKey<CrewPlanningStatus>(CrewPlanningStatus.Reservation)))
-                    && PlannedCrewList.Any(x => x.TrainingBookingList != null && x.TrainingBookingList.Any()))
+                    && PlannedCrewList.Any(x => x.IsDirty && (x.PlanningStatusId != EnumMetadataExtensions.GetCachedKey<CrewPlanningStatus>(CrewPlanningStatus.Cancelled) && x.PlanningStatusId != EnumMetadataExtensions.GetCachedKey<CrewPlanningStatus>(CrewPlanningStatus.Delegated) && x.PlanningStatusId != EnumMetadataExtensions.GetCachedKey<CrewPlanningStatus>(CrewPlanningStatus.Reservation))
+                        && x.TrainingBookingList != null && x.TrainingBookingList.Any()))
                 {
                     // Only dirty Approved or Ready records are validated for highlighting. The
                     // inner Any is the same for every record, so it works as a list-wide
