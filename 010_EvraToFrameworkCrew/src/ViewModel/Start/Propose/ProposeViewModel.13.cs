@@ -87,7 +87,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                     x.CrewRelievingDetails.AddRange(relievingDetails.Where(y => y.ServiceId != x.ServiceId).ToList());
                     // An explicit reliever is preselected when set; otherwise the current vacancy
                     // holder is preselected. When neither matches, nothing is selected.
-                    x.CrewRelievingDetails.SelectedItem = x.CrewRelievingDetails.Where(y => x.RelieverServiceId is not null ? y.ServiceId == x.RelieverServiceId : y.ServiceId == SelectedVacancy.CrewServiceId).FirstOrDefault();
+                    x.CrewRelievingDetails.SelectedItem = x.CrewRelievingDetails.Where(y => x.RelieverServiceId is not null ? y.ServiceId == x.RelieverServiceId : SelectedVacancy != null && y.ServiceId == SelectedVacancy.CrewServiceId).FirstOrDefault();
                     x.CanEditRecordDetailAllowed(crewDcreenFields); 
                     });
                 // Mark the start state only after all option lists and selections are filled, so
