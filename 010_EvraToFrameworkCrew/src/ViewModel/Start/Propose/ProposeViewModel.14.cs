@@ -89,9 +89,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
             };
 
             // Dispute status is resolved only when the user may access disputes or is a cell
-            // manager. IsUserIsCellManager is cast to bool here, so a null value throws when
-            // CanAccessDisputeStatus is not true.
-            if (SelectedVacancy != null && (SelectedVacancy.CanAccessDisputeStatus == true || (bool)SelectedVacancy.IsUserIsCellManager))
+            // manager. A null IsUserIsCellManager is treated as false.
+            if (SelectedVacancy != null && (SelectedVacancy.CanAccessDisputeStatus == true || SelectedVacancy.IsUserIsCellManager == true))
             {
                 vm.CanAccessDisputeStatus = SelectedVacancy.CanAccessDisputeStatus;
                 vm.IsUserIsCellManager = SelectedVacancy.IsUserIsCellManager;
