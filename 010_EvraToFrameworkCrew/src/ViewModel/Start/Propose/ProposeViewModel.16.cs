@@ -323,7 +323,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                 // The fallback is a length of 6 with the unit described as "M". First requires
                 // such a unit to exist in ContractLengthUnits.
                 this.CrewLOC = 6;
-                this.SelectedLengthOfContractUnit = this.ContractLengthUnits.First(clu => clu.Description == "M");
+                if (this.ContractLengthUnits != null)
+                {
+                    this.SelectedLengthOfContractUnit = this.ContractLengthUnits.First(clu => clu.Description == "M");
+                }
             }
         }
         #endregion
