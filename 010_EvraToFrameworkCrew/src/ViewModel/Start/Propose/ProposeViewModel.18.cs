@@ -278,16 +278,22 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 
         #region Experience Matrix
         /// <summary>
-        /// Only the search selection is read here, even though the can-execute check also allows a
-        /// planned crew.
+        /// Reads the search selection on the search tab and the selected planned crew otherwise.
         /// </summary>
         private void AddToExperienceMatrix()
         {
-            if (SelectedCrewSearchResultWithPlanning != null && SelectedCrewSearchResultWithPlanning.Entity != null)
+            if (IsSearchTabSelected)
             {
-                // Stores the crew id in the shared identifier cache that the experience matrix
-                // reads from.
-                CrewIdentifierCache.AddCrewIdentifier(SelectedCrewSearchResultWithPlanning.Entity.CrewId);
+                if (SelectedCrewSearchResultWithPlanning != null && SelectedCrewSearchResultWithPlanning.Entity != null)
+                {
+                    // Stores the crew id in the shared identifier cache that the experience matrix
+                    // reads from.
+                    CrewIdentifierCache.AddCrewIdentifier(SelectedCrewSearchResultWithPlanning.Entity.CrewId);
+                }
+            }
+            else if (SelectedPlannedCrew != null)
+            {
+                CrewIdentifierCache.AddCrewIdentifier(SelectedPlannedCrew.CrewId);
             }
         }
         /// <summary>
