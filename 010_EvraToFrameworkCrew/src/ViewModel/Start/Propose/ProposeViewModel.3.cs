@@ -213,10 +213,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                             crewPlanDetails);
                     }
                 }
-                else
+                else if (SelectedPlannedCrew != null && SelectedPlannedCrew.Entity != null)
                 {
-                    // This branch also runs when SelectedPlannedCrew or its Entity is null, so
-                    // those cases reach this dereference.
+                    // This branch is skipped when SelectedPlannedCrew or its Entity is null.
                     SelectedPlannedCrew.SelectedReleasedSubStatus = null;
                     SelectedPlannedCrew.RejectionReason = null;
                 }
