@@ -43,17 +43,17 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 
             // Previously-onboard and suggested-reliever searches need both a vessel and a rank;
             // the rank check is separate so each missing value gets its own warning.
-            if ((SearchFilter.IsPreviouslyOnBoard || SearchFilter.GetSuggestedReliever) && string.IsNullOrWhiteSpace(SearchFilter.VesselId))
+            if ((SearchRequest.IsPreviouslyOnBoard || SearchRequest.GetSuggestedReliever) && string.IsNullOrWhiteSpace(SearchRequest.VesselId))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Warning, "Please select the vessel.");
                 isErrorMsgDisplay = true;
             }
-            if ((SearchFilter.IsPreviouslyOnBoard || SearchFilter.GetSuggestedReliever) && string.IsNullOrWhiteSpace(SearchFilter.RankId))
+            if ((SearchRequest.IsPreviouslyOnBoard || SearchRequest.GetSuggestedReliever) && string.IsNullOrWhiteSpace(SearchRequest.RankId))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Warning, "Please select the rank.");
                 isErrorMsgDisplay = true;
             }
-            if ((SearchFilter.IsMatchRank || SearchFilter.ReadyForPromotion == true) && string.IsNullOrWhiteSpace(SearchFilter.RankId))
+            if ((SearchRequest.IsMatchRank || SearchRequest.ReadyForPromotion == true) && string.IsNullOrWhiteSpace(SearchRequest.RankId))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Warning, "Please select the rank.");
                 isErrorMsgDisplay = true;
@@ -146,7 +146,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
                         PersonalCompanyNumber = SearchRequest.PersonalCompanyNumber,
                         VesselId = SearchRequest.VesselId,
                         RankId = SelectedVacancy?.RankId,
-                        IsMatchRank = string.IsNullOrWhiteSpace(SelectedVacancy?.RankId) ? true : false,
+                        IsMatchRank = string.IsNullOrWhiteSpace(SelectedVacancy?.RankId) ? false : true,
                         IsCrewInWorkingList = SearchRequest.IsCrewInWorkingList,
                         IsInActive = SearchRequest.IsInActive || IsIncludeInActiveCrews,
                         ThirdPartyAgentId = IsUserHasClientAccess ? null : GetThirdPartyAgentId()
