@@ -41,14 +41,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
 
             // Validation runs only on the date-based path before the lookup. A failed validation
             // stops planning entirely, before any of the conflict checks below.
-            if (NextPlanType == NextPlanType.Date && isConsiderContractLoc)
+            if (NextPlanType == NextPlanType.Date)
             {
                 AddValidations();
                 bool isValid = Validate();
 
                 if (!isValid)
                     return;
-                crewsPermanentContractLOCResponse = await GetCrewsPermanentContractLOCAsync(SelectedCrewSearchResultWithPlanning.CrewId, NextRelieverJoinDate, token);
+                if (isConsiderContractLoc)
+                    crewsPermanentContractLOCResponse = await GetCrewsPermanentContractLOCAsync(SelectedCrewSearchResultWithPlanning.CrewId, NextRelieverJoinDate, token);
             }
 
 
