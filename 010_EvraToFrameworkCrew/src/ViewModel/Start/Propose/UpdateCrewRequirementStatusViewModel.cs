@@ -273,10 +273,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Propose
             {
                 CrewList.ToList().ForEach(x =>
                 {
-                    // Any row whose selected status is set and is not Accepted loses its rejection
+                    // Any row whose selected status is set and is not Rejected loses its rejection
                     // reason before the request is built. Rows with no selected status keep
                     // theirs.
-                    if (x.SelectedRecruitmentStatus != null && x.SelectedRecruitmentStatus.Identifier != EnumsHelper.GetKeyValue(CrewRequirementStatus.Accepted))
+                    if (x.SelectedRecruitmentStatus != null && x.SelectedRecruitmentStatus.Identifier != RejectedRecruitmentStatusId)
                     {
                         x.SelectedRejectionReason = null;
                         x.RccRejectionReasonId = null;
