@@ -44,6 +44,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
         private object _parameter = null;
 
         /// <summary>
+        /// The full input parameter of the last refresh, replayed by RefreshRecruitment
+        /// </summary>
+        private object _refreshParameter = null;
+
+        /// <summary>
         /// Backing field flag to control event raiser.
         /// </summary>
         private bool _suppressVesselChangeEvent;
@@ -644,7 +649,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
                         // start unselected.
                         this.SecondarySRMUserList.AddRange(this.SelectedPrimarySRM != null ? this._allSRMUsersList.Where(y => y.UserId != this.SelectedPrimarySRM.UserId).Select(x => CreateSecondarySRMUserListLookup(x)).ToList() : this._allSRMUsersList.Select(x => CreateSecondarySRMUserListLookup(x)).ToList());
 
-                        if (selectedSRMUsers != null && selectedSRMUsers.Any(x => !this.SecondarySRMUserList.Select(s => s.Identifier).ToList().Contains(x)))
+                        if (selectedSRMUsers != null && selectedSRMUsers.Any())
                         {
                             foreach (string secondarySRMUser in selectedSRMUsers)
                             {
@@ -1155,6 +1160,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
                     // Once a client is chosen, a request with no vessel is allowed, so the vessel
                     // rule is dropped.
                     this.RecruitmentDetail.RemovePropertyValidation(() => this.RecruitmentDetail.VesselId);
+                    this.ValidationRules.Remove("RecruitmentDetail.VesselId");
                     this.IsVesselMandatory = false;
                 }
 
@@ -1204,7 +1210,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
         private void RefreshRecruitment()
         {
             this.Initialise();
-            this.Refresh(this._parameter);
+            this.Refresh(this._refreshParameter);
         }
 
         private void SelectedVesselChanged(BaseScrollItem<VesselDetails> vesselDetails)
@@ -1525,9 +1531,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
                 }
             }
 
-            if (this.RecruitmentDetail != null)
+            if (this.RecruitmentDetail != null && !this._isInitialLoad)
             {
-                // Operation area and charter are cleared on every vessel change, found or not.
+                // Operation area and charter are cleared on every vessel change made after
+                // loading, found or not.
                 this.RecruitmentDetail.OperationArea = null;
                 this.RecruitmentDetail.Charter = null;
             }
@@ -2075,6 +2082,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
         {
             if (parameter != null && parameter is Dictionary<string, object>)
             {
+                this._refreshParameter = parameter;
                 Dictionary<string, object> inputParameters = parameter as Dictionary<string, object>;
                 if (inputParameters.ContainsKey("Entity"))
                 {
@@ -2092,8 +2100,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
                     }
                     else
                     {
-                        // Without nested data, the whole input dictionary is kept so that
-                        // RefreshRecruitment can replay it.
+                        // Without nested data, the whole input dictionary is kept.
                         this._parameter = inputParameters;
                     }
                 }
@@ -2280,12 +2287,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
                                 {
                                     // Same pattern as for a new request. The lookup is filled from
                                     // the stored vessel without the callback reloading it, and the
-                                    // load then runs through the WhenAll below.
+                                    // load then runs through the awaited call below.
                                     this._suppressVesselChangeEvent = true;
                                     this.VesselDetailLookup.SelectedItem = new BaseScrollItem<VesselDetails>(new VesselDetails { VesselId = this.RecruitmentDetail.VesselId, VesselName = this.RecruitmentDetail.VesselName });
                                     this._suppressVesselChangeEvent = false;
 
-                                    await Task.WhenAll(new List<Task> { this.SetClientDetailsByVesselId(this.RecruitmentDetail.VesselId, token), this.SelectedVesselChangedAsync(this.VesselDetailLookup.SelectedItem), this.FetchRankDetailsAsync(this.RecruitmentDetail.VesselId, token) });
+                                    await this.SelectedVesselChangedAsync(this.VesselDetailLookup.SelectedItem);
                                 }
                                 else
                                 {
