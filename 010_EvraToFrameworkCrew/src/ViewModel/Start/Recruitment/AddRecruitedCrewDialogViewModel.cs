@@ -277,12 +277,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
             {
                 response = await VMService.DataService.CrewingDataserviceAPI.AddRecruitedCandidateDetails(_request, GetCurrentCancellationToken());
                 // A failure without a message goes to the generic error branch below; a null
-                // response fails at the Success check.
+                // response goes there too.
                 if(response != null && !response.Success && !string.IsNullOrWhiteSpace(response.ErrorMessage))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Error, response.ErrorMessage);
                 }
-                else if (response.Success)
+                else if (response != null && response.Success)
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Info, "Selected Candidate added successfully to the Recruitment Request.");
                     var parameters = new Dictionary<string, object>();
@@ -304,7 +304,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
             {
                 RemoveIsBusy();
             }
-            return response.Success;
+            return response != null && response.Success;
         }
 
         /// <summary>
