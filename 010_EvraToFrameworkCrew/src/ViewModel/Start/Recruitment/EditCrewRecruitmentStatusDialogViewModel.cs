@@ -97,12 +97,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
                 _crewRecruitment = ((CrewRecruitmentDetailsViewModel)inputParameters["RecruitmentCrewList"]);
                 _reqId = (string)inputParameters["RecruitmentId"]; 
                 CrewDetails = new CrewRecruitmentDetailsWrapper(_crewRecruitment.Entity, NavigationContext) { IsRecruitmentStatusUpdatedFromPlanReliever = _crewRecruitment.IsRecruitmentStatusUpdatedFromPlanReliever };
-                // When the list failed to load it stays null and this line throws; an unmatched id
+                // When the list failed to load it stays null and the selection stays null; an unmatched id
                 // leaves the selection null.
-                CrewDetails.SelectedRecruitmentStatus = CrewRecruitmentStatusList.Where(x => x.Identifier == _crewRecruitment.Entity.RecruitmentStatusId).FirstOrDefault();
+                CrewDetails.SelectedRecruitmentStatus = CrewRecruitmentStatusList?.Where(x => x.Identifier == _crewRecruitment.Entity.RecruitmentStatusId).FirstOrDefault();
                 // Rejection reasons are keyed by the string form of the id, so the numeric id is
                 // converted to a string before comparing.
-                CrewDetails.SelectedRejectionReason = RejectionReasonList.Where(x => x.Identifier == Convert.ToString(_crewRecruitment.Entity.RccRejectionReasonId)).FirstOrDefault();
+                CrewDetails.SelectedRejectionReason = RejectionReasonList?.Where(x => x.Identifier == Convert.ToString(_crewRecruitment.Entity.RccRejectionReasonId)).FirstOrDefault();
                 CrewDetails.PropertyChanged += OnCrewDetailsChanged;
                 // The dirty baseline is taken after the initial selections are set, so loading
                 // alone does not enable Save.
