@@ -808,7 +808,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
                 ClearIsDirty();
 
                 RecruitmentTracking.ClearIsDirty();               
-                CrewServiceRecord.ClearIsDirty();
+                CrewServiceRecord?.ClearIsDirty();
                 Memo.ClearIsDirty();
 
                 if (_attachmentCollection != null && _attachmentCollection.Any())
@@ -905,7 +905,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
                     {
                         RecruitmentTrackingId = _trackingId,
                         CrewId = _crewId,
-                        ServiceId = CrewServiceRecord.ServiceId,
+                        ServiceId = CrewServiceRecord != null ? CrewServiceRecord.ServiceId : null,
                         StatusId = SelectedStatus != null ? Convert.ToInt32(SelectedStatus.StatusId) : 0,
                         StartDate = (DateTime)RecruitmentTracking.RecruitmentStartDate,
                         EndDate = RecruitmentTracking.RecruitmentEndDate,
@@ -980,6 +980,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
         {
             CrewServiceHistory onboardHistory = serviceDetails as CrewServiceHistory;
 
+            if (CrewServiceRecord == null && onboardHistory != null)
+            {
+                CrewServiceRecord = new CrewServiceRecordViewModel(NavigationContext);
+            }
+
             if (CrewServiceRecord != null && onboardHistory != null)
             {
                 CrewServiceRecord.CrewId = onboardHistory.CRWId;
@@ -994,7 +999,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
                 CrewServiceRecord.RankId = onboardHistory.RankId;
             }
 
-            if (CrewServiceRecord.ServiceId != null)
+            if (CrewServiceRecord != null && CrewServiceRecord.ServiceId != null)
             {
                 await GetServiceDetails(CrewServiceRecord.ServiceId, true, GetCurrentCancellationToken());
             }
