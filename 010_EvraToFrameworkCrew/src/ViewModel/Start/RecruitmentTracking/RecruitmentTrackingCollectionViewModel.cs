@@ -287,7 +287,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
         /// </summary>
         private bool CanEditCrewAttributes()
         {
-            return SelectedItem != null
+            return GetSelectedItem() != null
+                && SelectedItem != null
                 && SelectedItem.Entity != null
                 && !string.IsNullOrWhiteSpace(SelectedItem.Entity.CrewId)
                 && SelectedItem.Entity.AttributeIDs != null
@@ -761,7 +762,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
                 {
                     nextSelectedItemIndex = IndexOf(SelectedItems.First());
                 }
-                var nextSelectedItem = this.Count > 1 ? ((nextSelectedItemIndex + 1) < this.Count ? this[nextSelectedItemIndex + 1] : this[nextSelectedItemIndex - 1]) : null;
+                var nextSelectedItem = this.Skip(nextSelectedItemIndex + 1).FirstOrDefault(x => !SelectedItems.Contains(x)) ?? this.Take(nextSelectedItemIndex).LastOrDefault(x => !SelectedItems.Contains(x));
                 this.VMService.DialogService.AlertOnUI(MessageType.Success, "Cancelled Recruitment for crew successfully.");
                 // The local rows are removed directly, without a reload.
                 this.RemoveRange(SelectedItems);
