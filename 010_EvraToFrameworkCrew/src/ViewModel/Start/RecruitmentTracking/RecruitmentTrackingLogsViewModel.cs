@@ -27,6 +27,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
         {
         }
 
+        private string _requestedTrackingId;
         private List<CrewDetailsChangeLogsResponseViewModel> _crewRecruitmentLogs;
         public List<CrewDetailsChangeLogsResponseViewModel> CrewRecruitmentLogs
         {
@@ -40,14 +41,16 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
             // new fetch runs.
             if (CrewRecruitmentLogs != null)
             {
-                CrewRecruitmentLogs.Clear();
+                CrewRecruitmentLogs = new List<CrewDetailsChangeLogsResponseViewModel>();
             }
+            _requestedTrackingId = null;
             // Logs are fetched only when the record has a tracking id; otherwise the list stays
             // empty.
             if (parameter != null && parameter.Entity != null && !string.IsNullOrWhiteSpace(parameter.Entity.RecruitmentTrackingId))
             {
                 // WhenAll is not awaited, so base.Refresh runs before the logs arrive and
                 // CrewRecruitmentLogs is replaced later.
+                _requestedTrackingId = parameter.Entity.RecruitmentTrackingId;
                 Task.WhenAll(FetchRecruitmentLogs(parameter.Entity.RecruitmentTrackingId));
             }
             base.Refresh(parameter);
@@ -69,7 +72,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
             }
             // On cancellation or an empty result the property is left as is, which after Refresh
             // is the cleared list.
-            if (result != null && result.Any())
+            if (result != null && result.Any() && recruitmentTrackingId == _requestedTrackingId)
             {
                 // A new list is assigned instead of filling the old one, because List raises no
                 // change notice and only the setter tells the view.
