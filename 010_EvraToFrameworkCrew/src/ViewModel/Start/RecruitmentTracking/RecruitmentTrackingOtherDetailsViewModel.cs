@@ -138,11 +138,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.RecruitmentTracking
 
         private async Task GetNextAssignmentAsync(string crewId,string serviceId,DateTime? recruitmentStartDate,CancellationToken token)
         {
-            // List does not notify, so this Clear shows on screen only when the property is
-            // assigned again below.
+            // List does not notify, so a new empty list is assigned to show the emptied list on
+            // screen.
             if(CrewPlanningDetails!=null && CrewPlanningDetails.Any())
             {
-                CrewPlanningDetails.Clear();
+                CrewPlanningDetails = new List<CrewPlanningPreviewViewModel>();
             }
             if(!string.IsNullOrWhiteSpace(crewId))
             {
