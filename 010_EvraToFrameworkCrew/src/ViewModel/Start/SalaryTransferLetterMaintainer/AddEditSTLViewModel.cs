@@ -113,6 +113,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SalaryTransferLetterMaintainer
                 finally { RemoveIsBusy(); }
             }
 
+            if (token.IsCancellationRequested) { return; }
+
             // InitStatus is async void and is not awaited, so StatusList may still be empty while
             // the detail view model is built.
             InitStatus(token);
@@ -148,6 +150,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SalaryTransferLetterMaintainer
                 if (!string.IsNullOrWhiteSpace(crewSTLDetail.CrewId))
                 {
                     await InitialiseAllotments(crewSTLDetail.CrewId, token);
+                    if (token.IsCancellationRequested) { return; }
                 }
 
                 CrewSTLDetail = new CrewSalaryTransferLetterDetailViewModel(crewSTLDetail, NavigationContext);
@@ -173,6 +176,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SalaryTransferLetterMaintainer
                 }
                 catch (OperationCanceledException) { /*ignore operation canceled*/}
                 finally { RemoveIsBusy(); }
+                if (token.IsCancellationRequested) { return; }
                 // If GetCurrentUser is cancelled, the blank User created above is used, so the
                 // issuer is looked up with that object's UserId.
                 await UserLookup.UpdateSelectionFromId(user.UserId);
@@ -258,14 +262,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SalaryTransferLetterMaintainer
         }
 
         /// <summary>
-        /// The busy count is not released in a finally block, so it is only decremented when Save
+        /// The busy count is released in a finally block, so it is decremented whether or not Save
         /// completes without an exception.
         /// </summary>
         private async void Save()
         {
             AddIsBusy();
-            await CrewSTLDetail.Save();
-            RemoveIsBusy();
+            try
+            {
+                await CrewSTLDetail.Save();
+            }
+            catch (OperationCanceledException) { /*ignore operation canceled*/}
+            finally { RemoveIsBusy(); }
         }
 
         private bool CanSave()
@@ -293,6 +301,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SalaryTransferLetterMaintainer
 
         public override void Cleanup()
         {
+            ReleaseCurrentCancelationToken();
             CrewSTLDetail = null;
             RaiseSearchCommandChanges = null;
 
