@@ -55,6 +55,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
         private string _wagescaleDescriptions;
         private SpecialisedObservableCollection<PayscaleWageDetailsViewModel> _wageDetailsUnderContractList;
         private PayscaleWageDetailsViewModel _selectedWageScale;
+        private CancellationTokenSource _wageScaleTokenSource;
         private SpecialisedObservableCollection<CrewServiceHistoryWrapper> _serviceUnderContractList;
         private SpecialisedObservableCollection<PayrollDetailResponseWrapper> _contractPayrollList;
         private SpecialisedObservableCollection<PayRollPayScaleItemDetailViewModel> _payItemForEarningDeductions;
@@ -135,13 +136,20 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                     // Clears the previous scale's items, so the lists never mix rows from two
                     // scales.
                     ClearEarningsAndContributions();
+                    if (_wageScaleTokenSource != null)
+                    {
+                        _wageScaleTokenSource.Cancel();
+                        _wageScaleTokenSource.Dispose();
+                        _wageScaleTokenSource = null;
+                    }
                     // A scale without a PayscaleWageId has no pay items to fetch, so the lists
                     // stay empty.
                     if (SelectedWageScale != null && !string.IsNullOrWhiteSpace(SelectedWageScale.PayscaleWageId))
                     {
-                        // Uses the current token rather than creating one, so a newer GetAllData
+                        // Linked to the current token, so a newer scale selection, GetAllData
                         // or UpdateContract cancels this load too.
-                        var t = GetEarningsAndContribution(base.GetCurrentCancellationToken());
+                        _wageScaleTokenSource = CancellationTokenSource.CreateLinkedTokenSource(base.GetCurrentCancellationToken());
+                        var t = GetEarningsAndContribution(_wageScaleTokenSource.Token);
                     }
                 }
             }
@@ -622,7 +630,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                 }
             }
 
-            if (data != null && data.Any())
+            if (data != null && data.Any() && !token.IsCancellationRequested)
             {
                 // Items with PayScalePayAttribute 3 go only to the contribution list. All other
                 // items go to the earnings and deductions list.
@@ -1288,7 +1296,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             {
                 this.Refresh(this.Parameter);
             }
-            else
+            else if (message != null && this.NavigationContext != null && message.ContextId == this.NavigationContext.ID)
             {
                 if(this.SelectedContract!=null)
                 this.SelectedContract.IsContractActive = _isMarkActive;
@@ -1346,6 +1354,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             this.PayItemForContribution = new SpecialisedObservableCollection<PayRollPayScaleItemDetailViewModel>();
             this.ContractsList = new SpecialisedObservableCollection<CrewContractSummaryViewModel>();
             this.ServiceUnderContractList = new SpecialisedObservableCollection<CrewServiceHistoryWrapper>();
+            this.ContractPayrollList = new SpecialisedObservableCollection<PayrollDetailResponseWrapper>();
             this.WageDetailsUnderContractList = new SpecialisedObservableCollection<PayscaleWageDetailsViewModel>();
             this.ConditionofServiceList = new SpecialisedObservableCollection<PayrollContractDetailsViewModel>();
             base.Initialise();
