@@ -2016,6 +2016,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                             {
                                 // do nothing
                             }
+                            catch (Win32Exception)
+                            {
+                                this.VMService.DialogService.AlertOnUI(MessageType.Error, "Sorry! The report could not be opened.");
+                            }
                         }
                     }
                 }
