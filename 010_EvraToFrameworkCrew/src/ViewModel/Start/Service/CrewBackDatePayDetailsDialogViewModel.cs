@@ -105,19 +105,21 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
         /// </summary>
         private async void Save()
         {
-            // When every line carries a warning, only the service record is saved and the dialog
-            // closes with no alert. On an empty list All returns true, but CanSave keeps Save from
+            // When every line carries a warning, only the service record is saved and, if that
+            // succeeds, the dialog closes with no alert. On an empty list All returns true, but CanSave keeps Save from
             // running then.
             if (BackDatePayDetailsList.All(x => !string.IsNullOrWhiteSpace(x.ErrorMessage)))
             {
                 if (_onServiceSave != null)
                 {
+                    bool isServiceSaveFailed = false;
                     AddIsBusy();
                     try
                     {
-                        // The response is ignored here, because there are no valid lines to link
-                        // to the service record.
-                        await _onServiceSave();
+                        // Only the outcome of the response is checked here, because there are no
+                        // valid lines to link to the service record.
+                        var serviceResp = await _onServiceSave();
+                        isServiceSaveFailed = serviceResp == null || !serviceResp.OperationSuccess;
                     }
                     catch (OperationCanceledException)
                     {
@@ -125,6 +127,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                     finally
                     {
                         RemoveIsBusy();
+                    }
+
+                    if (isServiceSaveFailed)
+                    {
+                        VMService.DialogService.AlertOnUI(Common.Model.MessageType.error, "Failed to save backdate pay details.");
+                        return;
                     }
                 }
 
