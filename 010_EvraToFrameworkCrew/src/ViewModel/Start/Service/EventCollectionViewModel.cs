@@ -212,9 +212,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 				Refresh();
 			}
 
-			// This check does not look at the context id, so a delete from any context closes this
-			// dialog and clears the dirty flag here.
-			if (message.ChangeType == ChangeTypes.Delete)
+			// Only a delete from this navigation context closes this dialog and clears the dirty
+			// flag here.
+			if (NavigationContext != null && message != null
+				&& message.ContextId == NavigationContext.ID
+				&& message.ChangeType == ChangeTypes.Delete)
 			{
 				if (AddEditEventsDialog != null)
 					AddEditEventsDialog.IsExpanded = false;
