@@ -206,7 +206,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             // Going through the setter would overwrite the loaded entry's LeaveTypeId and
             // IsAllowNegative with the list item's values. The UI is told about the change at the
             // end of this method.
-            _selectedLeaveType = LeaveTypeList != null && LeaveTypeList.Any(x => x.LtmId == CrewPersonalLeavesDetails.LeaveTypeId) ? LeaveTypeList.FirstOrDefault(x => x.LtmId == CrewPersonalLeavesDetails.LeaveTypeId) : null;
+            _selectedLeaveType = LeaveTypeList != null && CrewPersonalLeavesDetails != null && LeaveTypeList.Any(x => x.LtmId == CrewPersonalLeavesDetails.LeaveTypeId) ? LeaveTypeList.FirstOrDefault(x => x.LtmId == CrewPersonalLeavesDetails.LeaveTypeId) : null;
 
             if (CrewPersonalLeavesDetails != null && !string.IsNullOrWhiteSpace(CrewPersonalLeavesDetails.VesselId))
             {
