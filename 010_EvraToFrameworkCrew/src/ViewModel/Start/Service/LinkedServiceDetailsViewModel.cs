@@ -177,10 +177,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             // All five loads run in parallel under one cancellation token; appraisal rows are
             // merged only after all have finished, since both appraisal sources are needed.
             await Task.WhenAll(GetCrewDetails(token), GetCrewAppraisalDetails(token), GetCrewNewAppraisalDetails(token), GetPayrollDetailsBySetId(token), GetTorvalixSummaryDetailsBySetId(token));
+            LinkServiceCrewAppraisalList.Clear();
             if (_oldAppraisals != null && _oldAppraisals.Any())
             {
-                // Older appraisals come first, then onboard ones; the list is never cleared here,
-                // so a repeated refresh appends duplicates.
+                // Older appraisals come first, then onboard ones; the list is cleared first, so a
+                // repeated refresh replaces the rows.
                 LinkServiceCrewAppraisalList.AddRange(_oldAppraisals.Select(x => new LinkServiceCrewAppraisalViewModel
                 {
                     AppraisalReportDate = x.AppraisalReportDate,
@@ -371,10 +372,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             {
                 RemoveIsBusy();
             }
-            // Results are appended to the existing rows; an empty or failed load clears the list
+            // Results replace the existing rows; an empty or failed load clears the list
             // instead.
             if (payrollDetails != null && payrollDetails.Any())
             {
+                LinkedPayrollList.Clear();
                 LinkedPayrollList.AddRange(payrollDetails.Select(x => new PayrollDetailResponseWrapper(x, NavigationContext)));
             }
             else
@@ -399,10 +401,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             {
                 RemoveIsBusy();
             }
-            // As with payroll, rows are appended, and an empty or cancelled result clears the
+            // As with payroll, rows are replaced, and an empty or cancelled result clears the
             // list.
             if (torvalixSummaryDetails != null && torvalixSummaryDetails.Any())
             {
+                TorvalixSummaryDetailsList.Clear();
                 TorvalixSummaryDetailsList.AddRange(torvalixSummaryDetails.Select(x => new VesselTorvalixSummaryDetailsViewModel(x, NavigationContext)));
             }
             else
