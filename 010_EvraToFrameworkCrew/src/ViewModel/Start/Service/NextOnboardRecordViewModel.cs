@@ -127,6 +127,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 
             if (data != null && data.Any())
             {
+                IsNextPreviousInvisible = false;
                 // Sorted by start date so Next moves to a later record and Previous to an earlier
                 // one.
                 NextOnboardRecordDetails = data
@@ -210,7 +211,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
         private void Previous()
         {
 
-            if (_onboardRecordIndex > 0)
+            if (NextOnboardRecordDetails != null && _onboardRecordIndex > 0)
             {
                 _onboardRecordIndex--;
 
