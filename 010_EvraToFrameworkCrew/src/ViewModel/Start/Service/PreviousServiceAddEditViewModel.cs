@@ -80,6 +80,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
         private SpecialisedObservableCollection<CrewStatusSubTypeViewModel> _subStatusList;
         private CrewStatusSubTypeViewModel _selectedSubStatus;
         private DataServices.Shared.Contracts.Common.Lookup _historicalVesselType;
+        private CrewPreviousExperienceServiceDetailsViewModel _saveExecutedAttachedTo;
         #endregion
 
         #region Commands
@@ -821,10 +822,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             // Two ranges overlap when each starts on or before the other ends; dates are compared
             // by day, so a record ending on 10 March and this one starting on 10 March count as
             // overlapping. The record being edited is left out by matching its service id against
-            // PreId. This throws if either list record or this record lacks a start or end date.
+            // PreId. A list record with no end date is treated as ongoing. This throws if a list
+            // record lacks a start date or this record lacks a start or end date.
             _overlappingRecords = allServiceRecords.Where(x => !x.CrewServiceId.Equals(this.ServiceDetails.PreId) &&
                                                                ((x.ServiceStartDate.Value.Date <= this.ServiceDetails.SignoffDate.Value.Date) &&
-                                                                (this.ServiceDetails.SignonDate.Value.Date <= x.ServiceEndDate.Value.Date))).ToList();
+                                                                (!x.ServiceEndDate.HasValue || this.ServiceDetails.SignonDate.Value.Date <= x.ServiceEndDate.Value.Date))).ToList();
 
             if (_overlappingRecords != null && _overlappingRecords.Any())
             {
@@ -849,7 +851,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                     if (!isAnyTraining)
                     {
                         var existingStart = record.ServiceStartDate.Value.Date;
-                        var existingEnd = record.ServiceEndDate.Value.Date;
+                        var existingEnd = record.ServiceEndDate.HasValue ? record.ServiceEndDate.Value.Date : DateTime.MaxValue.Date;
 
                         bool newWithinExisting = signonDate >= existingStart && signoffDate <= existingEnd;
                         bool existingWithinNew = existingStart >= signonDate && existingEnd <= signoffDate;
@@ -994,8 +996,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             // the active service start. Any other status passes.
             if (validate && ValidateForStartDateBeforeOnboardStart())
             {
-                // A new handler is attached on every save attempt and none are removed, so
-                // repeated saves on the same view model run earlier handlers as well.
+                // The handler is attached once per record view model and is reused by later
+                // saves on the same view model.
+                if (!ReferenceEquals(_saveExecutedAttachedTo, this.ServiceDetails))
+                {
+                _saveExecutedAttachedTo = this.ServiceDetails;
                 this.ServiceDetails.SaveExecuted += (s, e) =>
                 {
                     if (e.Data)
@@ -1019,6 +1024,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                         }
                     }
                 };
+                }
                 if (this.ServiceDetails.SignonDate.HasValue)
                 {
                     this.ServiceDetails.PreStartDate = this.ServiceDetails.SignonDate.Value.Date;
