@@ -332,9 +332,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             catch (OperationCanceledException)
             {
             }
-            // Outside a finally block, so an exception other than cancellation leaves the busy
-            // counter incremented.
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private async Task GetModulesListAsync(CancellationToken token)
