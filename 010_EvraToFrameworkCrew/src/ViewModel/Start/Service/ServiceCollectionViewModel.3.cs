@@ -651,10 +651,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             }
             if (payPeriodDetails != null)
             {
-                // isExcluded describes the record's current state, so false here means the user is
+                // isExcluded describes the record's current state, so true here means the user is
                 // asking to include it. Inclusion is refused only when nothing has been paid on
                 // the service and its pay period is already closed.
-                if (!isExcluded && !payPeriodDetails.PaidUptoDate.HasValue && PayrollStatus.Closed.GetCachedKey().Equals(payPeriodDetails.PayPeriodStatusId))
+                if (isExcluded && !payPeriodDetails.PaidUptoDate.HasValue && PayrollStatus.Closed.GetCachedKey().Equals(payPeriodDetails.PayPeriodStatusId))
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Warning, "Sorry! The crew service record cannot be included as payroll is already closed.");
                     return;
