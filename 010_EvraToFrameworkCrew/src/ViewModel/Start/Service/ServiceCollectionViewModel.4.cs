@@ -285,9 +285,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
 
                     ExperienceDetail = vesselExperience;
                 }
+                else
+                {
+                    ExperienceDetail = null;
+                }
             }
             // An empty result is stored as null rather than as an empty list.
-            if (!ExperienceDetail.Any())
+            if (ExperienceDetail != null && !ExperienceDetail.Any())
             {
                 ExperienceDetail = null;
             }
