@@ -73,10 +73,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             {
 
             }
-
-            // Busy is removed after the catch, because only cancellation is caught. Any other
-            // exception propagates and leaves the busy counter raised.
-            this.RemoveIsBusy();
+            finally
+            {
+                // Busy is removed whether the call succeeds, is cancelled or fails.
+                this.RemoveIsBusy();
+            }
             if (crewServiceHistories != null && crewServiceHistories.Any())
             {
                 itemsToAdd = crewServiceHistories.Select(x => new CrewServiceHistoryWrapper(x, NavigationContext)).ToList();
