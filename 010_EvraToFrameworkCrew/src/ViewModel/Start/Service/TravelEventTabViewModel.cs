@@ -142,7 +142,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
         /// </summary>
         private async Task GetCrewTravelEvens(string crewId)
         {
-            TravelDetailList.Reset();
+            var travelDetailList = TravelDetailList;
+            travelDetailList.Reset();
 
             var response = await GetCrewTravelEvens(new CrewTravelSearchRequest
             {
@@ -150,9 +151,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             });
 
             // A null response, from cancellation, adds nothing and the list stays empty.
-            if (response != null)
+            if (response != null && ReferenceEquals(travelDetailList, TravelDetailList))
             {
-                TravelDetailList.AddRange(response.Select(x => new CrewTravelDetailResponseViewModel(x, NavigationContext)));
+                travelDetailList.AddRange(response.Select(x => new CrewTravelDetailResponseViewModel(x, NavigationContext)));
             }
         }
 
