@@ -619,13 +619,18 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
             else
             {
                 CrewEmploymentDetail = new CrewEmploymentDetailViewModel(NavigationContext, false);
+                SelectedSSNOrigin = null;
+                SelectedTaxNumberOrigin = null;
+                SocialSecurityDetails = null;
+                TaxNumber = null;
+                HideTaxNumber();
+                HideSocialSecNumber();
 
                 //To set the default value as per crew nationality.
                 if (Countries != null && Countries.Any())
                 {
-                    // SelectedSSNOrigin may still hold the previous crew's value here, because it
-                    // is not cleared between refreshes. In that case the nationality default is
-                    // skipped.
+                    // The origins were cleared above, so the nationality default is written into
+                    // the new detail.
                     if (SelectedSSNOrigin == null
                             && !string.IsNullOrWhiteSpace(_crewNationalityId))
                     {
@@ -762,7 +767,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
                         result = await VMService.DataService.CrewingDataserviceAPI.SaveCrewEmploymentDetail(CrewEmploymentDetail.Entity, CreateCurrentCancelationToken());
                     }
                     catch (OperationCanceledException) { }
-                    RemoveIsBusy();
+                    finally { RemoveIsBusy(); }
 
                     if (result)
                     {
@@ -1244,15 +1249,17 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
         /// </summary>
         private async Task GetRegexValidationRule(CancellationToken token)
         {
-            if (_regexValidationRuleForCrewDetails != null) return;
-            AddIsBusy();
-
-            try
+            if (_regexValidationRuleForCrewDetails == null)
             {
-                _regexValidationRuleForCrewDetails = await VMService.DataService.SSSharedAPI.GetTableAttributesByName("RegexValidationRuleForCrewDetails", token);
+                AddIsBusy();
+
+                try
+                {
+                    _regexValidationRuleForCrewDetails = await VMService.DataService.SSSharedAPI.GetTableAttributesByName("RegexValidationRuleForCrewDetails", token);
+                }
+                catch (OperationCanceledException) { }
+                finally { RemoveIsBusy(); }
             }
-            catch (OperationCanceledException) { }
-            finally { RemoveIsBusy(); }
             if (_regexValidationRuleForCrewDetails != null)
             {
                 var socialNumberRule = _regexValidationRuleForCrewDetails.FirstOrDefault(x => x.AttributeName == "SocialNumber");
@@ -1277,11 +1284,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
                 // A rule with an empty CountriesList acts as a catch-all. Because only the first
                 // match is taken, list order decides which rule wins.
                 _currentRule = _socialNumber.FirstOrDefault(x => !x.CountriesList.Any() || x.CountriesList.Contains(SelectedSSNOrigin.Identifier));
-                // When the matched rule has no expression, the previous _numberValidator is kept.
+                // When the matched rule has no expression, the validator is cleared.
                 // The SSN check then only applies once both _currentRule and a validator are set.
                 if (_currentRule != null && !string.IsNullOrWhiteSpace(_currentRule.RegexExpression))
                 {
                     _numberValidator = new Regex(_currentRule.RegexExpression, RegexOptions.Compiled) ;
+                }
+                else
+                {
+                    _numberValidator = null;
                 }
                 RaisePropertyChanged(() => SocialSecurityDetails);
             }
