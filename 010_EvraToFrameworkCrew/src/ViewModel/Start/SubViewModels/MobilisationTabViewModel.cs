@@ -270,13 +270,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels {
             _setId = crewMobChecklistNextAssignmentDetails?.SetId;
 
             ReportLight reportRequest = await GetReportParametersAsync();
+            _reportRequestId = null;
             if (reportRequest != null)
             {
                 _reportRequestId = await GetReportRequestIdAsync(reportRequest, fetchChecklistHistory);
             }
             // A failed request, or a cancelled one, leaves the request id blank and shows the
-            // error alert. The request id field is only reassigned when report parameters were
-            // returned, so a failed lookup keeps the id from an earlier run.
+            // error alert. The request id field is cleared before each run, so a failed lookup
+            // does not keep the id from an earlier run.
             if (!string.IsNullOrWhiteSpace(_reportRequestId))
             {
                 SendRequestMessengerReport();
