@@ -172,6 +172,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
             catch (OperationCanceledException)
             {
             }
+            finally
+            {
+                this.RemoveIsBusy();
+            }
             // A non-null response counts as success whatever its contents. The callback receives
             // true, the cell id, its description (null if the id is not in the list) and the crew
             // ids.
