@@ -244,13 +244,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
                 List<Lookup> anyCellExists = PlanningCellList.Where(x => cellList.Contains(x.Identifier)).ToList();
                 if (anyCellExists != null && anyCellExists.Any())
                 {
-                    // A user cell whose LongDescription is "1" is preferred; among those the first
-                    // by Description wins, even if that cell is not in PlanningCellList.
-                    if (_loginUserPlanningCellList.Any(x => x.LongDescription == "1"))
+                    // A user cell whose LongDescription is "1" is preferred; among those in
+                    // PlanningCellList the first by Description wins.
+                    if (_loginUserPlanningCellList.Any(x => x.LongDescription == "1" && anyCellExists.Any(c => c.Identifier == x.Identifier)))
                     {
                         // The backing field is set directly, so this preselection does not mark
                         // the dialog dirty; the change is raised by hand below.
-                        _selectedPlanningCell = _loginUserPlanningCellList.Where(x => x.LongDescription == "1").OrderBy(y => y.Description).FirstOrDefault().Identifier;
+                        _selectedPlanningCell = _loginUserPlanningCellList.Where(x => x.LongDescription == "1" && anyCellExists.Any(c => c.Identifier == x.Identifier)).OrderBy(y => y.Description).FirstOrDefault().Identifier;
                     }
                     else
                     {
