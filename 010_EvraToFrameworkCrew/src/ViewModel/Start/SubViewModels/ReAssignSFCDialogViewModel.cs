@@ -199,7 +199,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
                 {
                     // Passes the description, not the identifier, to the caller; it is null when
                     // the chosen id is not in the list.
-                    var selectedSFC = this.RegionalOfficeList.FirstOrDefault(x => x.Identifier == this.SelectedSFC);
+                    var selectedSFC = this.RegionalOfficeList != null ? this.RegionalOfficeList.FirstOrDefault(x => x.Identifier == this.SelectedSFC) : null;
                     var sfcDesc = selectedSFC != null ? selectedSFC.Description : null;
                     _updateSelectedCrewDetails(true, sfcDesc);
                 }
