@@ -180,7 +180,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
                 {
                     // Looked up by the fleet id captured before the await, so a selection changed
                     // during the call does not affect which description is reported.
-                    var selectedFleetDetails = this.TechnicalFleetDetails.FirstOrDefault(x => x.FleetId == selectedFleetId);
+                    var selectedFleetDetails = this.TechnicalFleetDetails != null ? this.TechnicalFleetDetails.FirstOrDefault(x => x.FleetId == selectedFleetId) : null;
                     var sfcDesc = selectedFleetDetails != null ? selectedFleetDetails.FleetDescription : null;
                     _updateSelectedCrewDetails(true, sfcDesc);
                 }
