@@ -488,7 +488,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
                 catch (OperationCanceledException)
                 {
                 }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 if (result)
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Information, "Service detail saved successfully.");
@@ -498,7 +501,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
                     // (empty when there is none).
                     if (saveHistoricalChecklistAction != null)
                     {
-                        SelectedCrewServicePlan.CrewCoordinatorName = CrewPoolMemberList.FirstOrDefault(x => x.LongDescription == SelectedCrewCoordinator).Description;
+                        SelectedCrewServicePlan.CrewCoordinatorName = CrewPoolMemberList?.FirstOrDefault(x => x.LongDescription == SelectedCrewCoordinator)?.Description;
                         saveHistoricalChecklistAction(SelectedCrewServicePlan.Entity);
                     }
                     else
@@ -652,7 +655,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
         {
             if (ServiceLOCDetail != null && PlannedCrewList != null && PlannedCrewList != null)
             {
-                var selectedServiceRecord = PlannedCrewList.Where(x => x.ServiceId == ServiceLOCDetail.ServiceId).First();
+                var selectedServiceRecord = PlannedCrewList.Where(x => x.ServiceId == ServiceLOCDetail.ServiceId).FirstOrDefault();
+                if (selectedServiceRecord == null)
+                {
+                    return;
+                }
                 selectedServiceRecord.StartDate = ServiceLOCDetail.ServiceStartDate;
                 selectedServiceRecord.EndDate = ServiceLOCDetail.ServiceEndDate;
                 // A missing contract length is stored as 1.
