@@ -226,10 +226,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
         }
 
         /// <summary>
-        /// This overload does not pass the context to the base constructor, so it is not clear that
-        /// NavigationContext is set for message filtering and dialog calls.
+        /// This overload passes the context to the base constructor, so NavigationContext is set
+        /// for message filtering and dialog calls.
         /// </summary>
-        public NextVesselViewModel(INavigationContext context, string crewId, string initialServiceId, bool isForEdit, Action onSelectedCrewPlanChange)
+        public NextVesselViewModel(INavigationContext context, string crewId, string initialServiceId, bool isForEdit, Action onSelectedCrewPlanChange) : base(context)
         {
             _onSelectedCrewPlanChange = onSelectedCrewPlanChange;
             // Must be stored before loading, because the request and the later preselection both
@@ -327,6 +327,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
             if (data != null && data.Any())
             {
                 NextVesselDetails = data.Select(x => new CrewPlanningPreviewViewModel(x, NavigationContext, false)).ToList();
+                IsNextPreviousInvisible = false;
                 // Path navigation is only shown when there are at least two assignments.
                 IsPathButtonVisible = NextVesselDetails != null && NextVesselDetails.Any() && NextVesselDetails.Count > 1;
                 // save mob notes
