@@ -107,10 +107,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
             {
 
             }
-
-            // Outside a finally block, so an exception other than cancellation leaves the busy
-            // count raised.
-            RemoveIsBusy();
+            finally
+            {
+                // Inside a finally block, so the busy count is lowered on any outcome.
+                RemoveIsBusy();
+            }
         }
 
         private async Task GetCrewNotificationDetailsAsync(string crewId, CancellationToken token)
@@ -125,14 +126,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
             catch (OperationCanceledException)
             {
             }
-            finally { }
-            RemoveIsBusy();
-            // An empty result leaves the existing list untouched. Items are added in place without
-            // replacing the list, so no property change is raised.
+            finally { RemoveIsBusy(); }
+            // An empty result leaves the existing list untouched. The loaded items replace the list,
+            // so a property change is raised.
             if (crewNotifications != null && crewNotifications.Any() && NotificationList != null)
             {
-                NotificationList.Clear();
-                NotificationList.AddRange(crewNotifications);
+                NotificationList = new List<CrewSeafarerNotification>(crewNotifications);
                 foreach (var i in NotificationList)
                 {
                     // Matches by the status name against the colour code description;
