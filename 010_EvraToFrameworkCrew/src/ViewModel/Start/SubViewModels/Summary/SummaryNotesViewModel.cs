@@ -220,6 +220,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
             // validation rules.
             psvm.IsOverrideValidationFromSummary = true;
             await Save(psvm);
+            // A saved note is no longer new; only then is the editor closed and emptied, so a
+            // failed save keeps the text for another try.
+            if (!psvm.IsNew)
+            {
+                IsNoteInEditMode = false;
+                NewNoteText = string.Empty;
+            }
         }
 
         async void SaveNote(CrewPersonalNoteMainViewModel note)
