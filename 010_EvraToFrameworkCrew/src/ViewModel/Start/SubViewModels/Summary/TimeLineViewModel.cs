@@ -184,7 +184,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
 
         private async Task GetAttributeValue(CancellationToken token)
         {
-            _attributeList = await VMService.DataService.SSSharedAPI.GetTableAttributesByName("TrainingBookingStatus", token);
+            try
+            {
+                _attributeList = await VMService.DataService.SSSharedAPI.GetTableAttributesByName("TrainingBookingStatus", token);
+            }
+            catch (OperationCanceledException)
+            {
+            }
         }
 
         private void CreateMonthList()
@@ -367,6 +373,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
             var token = CreateCurrentCancelationToken();
 
             AddIsBusy();
+            try
+            {
 
             // Colour codes are fetched only on the first load from the constructor. Later
             // refreshes reuse the cached legends and event colours.
@@ -390,8 +398,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels.Summary
             await Task.WhenAll(tasks);
 
             await GetCrewTrainingBookingDetailsAsync(token, crewId);
-
-            RemoveIsBusy();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
 
             List<CrewServiceRecordViewModel> dataWithOverdueRecord = new List<CrewServiceRecordViewModel>();
 
