@@ -1071,6 +1071,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
                 this.RemoveIsBusy();
             }
 
+            if (result == null)
+            {
+                return;
+            }
+
             // Pool types are compared by their string form against the enum key values.
             if (result.Any(x => x.CrewPoolType.ToString() == EnumsHelper.GetKeyValue(CrewPoolType.General)))
             {
