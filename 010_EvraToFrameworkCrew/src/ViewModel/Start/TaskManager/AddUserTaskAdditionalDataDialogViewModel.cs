@@ -796,6 +796,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
             }
             else
             {
+                if (value && TaskAdditionalDataList != null)
+                {
+                    TaskAdditionalDataList.Where(x => x.AdditionalDataTypeId == (int)additionalDataType && x.IsForDelete).ToList().ForEach(x => x.IsForDelete = false);
+                }
                 SetAdditionalDataFlagValue(value, additionalDataType);
             }
         }
