@@ -662,7 +662,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
 				this.AddIsBusy();
 				try
 				{
-					isSameExpireDocExist = await this.VMService.DataService.CrewingDataserviceAPI.IsExpiredCrewDocumentExist(new ExpiredCrewDocumentExistRequest { CrewId = this.DocumentDetails.CrewId, DocumentTypeId = this.DocumentDetails.CrewDocumentID, DocumentId = this.DocumentDetails.DocumentId, CountryId = this.DocumentDetails.CountryId }, token);
+					isSameExpireDocExist = await this.VMService.DataService.CrewingDataserviceAPI.IsExpiredCrewDocumentExist(new ExpiredCrewDocumentExistRequest { CrewId = this.DocumentDetails.CrewId, DocumentTypeId = this.DocumentDetails.DocumentId, DocumentId = this.DocumentDetails.CrewDocumentID, CountryId = this.DocumentDetails.CountryId }, token);
 				}
 				catch (OperationCanceledException) { }
 				finally
