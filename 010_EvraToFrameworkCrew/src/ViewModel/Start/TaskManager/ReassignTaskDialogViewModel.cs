@@ -53,8 +53,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
                     if (SelectedMyTeam != null)
                     {
                         // Fire-and-forget: the member list loads asynchronously and the setter
-                        // does not wait for it. SelectedMyTeamMember is not reset here, so a
-                        // member from the previous team stays selected until the user changes it.
+                        // does not wait for it. SelectedMyTeamMember is cleared here, so no
+                        // member from the previous team stays selected.
+                        SelectedMyTeamMember = null;
                         var task = GetMyTeamMembers(SelectedMyTeam.Identifier);
                     }
                     else
@@ -367,9 +368,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
                     result = await VMService.DataService.CrewingDataserviceAPI.UpdateUTRecipientDetails(recipentDetailList, token);
                 }
                 catch (OperationCanceledException) { }
-                // This is not in a finally block, so an exception other than cancellation leaves
-                // the busy state raised.
-                RemoveIsBusy();
+                // The busy state is always lowered, whatever the outcome of the call.
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 if (result)
                 {
                     if (IsChangeOwner)
