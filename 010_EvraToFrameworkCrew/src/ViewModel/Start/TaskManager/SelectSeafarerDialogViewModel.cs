@@ -77,9 +77,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
             }
             else
             {
-                // Clearing CrewId instead of the object keeps the add command disabled while
+                // A fresh placeholder with no CrewId keeps the add command disabled while
                 // leaving _crewDetails usable.
-                _crewDetails.CrewId = null;
+                _crewDetails = new CrewSearchResultViewModel(this.NavigationContext, false);
             }
 
             _crewDetails.ClearIsDirty();
