@@ -46,13 +46,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager {
             List<UserTaskEvent> data = null;
             ReleaseCurrentCancelationToken();
             var cancelToken = CreateCurrentCancelationToken();
+            TaskEventList = new List<UserTaskEventViewModel>();
             try {
                 data = await this.VMService.DataService.CrewingDataserviceAPI.GetUserTaskHistory(_taskId, cancelToken);
             }
             catch (OperationCanceledException) {
             }
-            // An empty or cancelled result leaves the previous TaskEventList in place, so a reload
-            // can show stale history.
+            // TaskEventList is cleared before each request, so an empty or cancelled result
+            // leaves no earlier task's history in place.
             if (data != null && data.Any()) {
                 TaskEventList = data.Select(x => new UserTaskEventViewModel(x, this.NavigationContext)).ToList();
                 // Only the final entry is flagged, letting the view style the end of the timeline;
