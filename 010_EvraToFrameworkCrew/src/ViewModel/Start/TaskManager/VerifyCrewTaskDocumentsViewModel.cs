@@ -567,7 +567,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
             UpdateIsUserTPA();
             if (!IsUserTPA)
             {
-                UpdateIsUserClient();
+                await UpdateIsUserClientAsync();
             }
         }
 
@@ -589,10 +589,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
         }
 
         /// <summary>
-        /// async void: callers cannot await it, so IsUserClient and _userTypeResponses may still be
-        /// unset when the caller carries on.
+        /// Awaitable form, so IsUserClient and _userTypeResponses are set before the caller carries on.
         /// </summary>
-        private async void UpdateIsUserClient()
+        private async Task UpdateIsUserClientAsync()
         {
             if (_user != null)
             {
@@ -828,7 +827,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TaskManager
                 };
                 SelectedOffice = Offices.FirstOrDefault();
             }
-            else if(_isUserClient)
+            else if(_isUserClient && _userTypeResponses != null)
             {
                 ClientOffices = _userTypeResponses.Select(x => new CompanySearchResponse
                 {
