@@ -573,7 +573,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
         {
             if (CrewTrainingBooking != null)
             {
+                string previousCrewId = CrewTrainingBooking.CrewId;
                 CrewTrainingBooking.CrewId = selectedCrew != null && selectedCrew.Entity != null ? selectedCrew.Entity.CrewId : null;
+                // Service records held for another crew no longer apply; they are fetched again at save.
+                if (previousCrewId != CrewTrainingBooking.CrewId)
+                {
+                    _crewServiceRecords = null;
+                }
                 // Fire-and-forget, so the office fields are set after the lookup returns, or
                 // cleared on null or an empty result.
                 _ = CrewMobOfficeDetailsAsync(CrewTrainingBooking.CrewId);
@@ -742,9 +748,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
             SelectedCourse = TrainingCourseList != null && TrainingCourseList.Any(x => x.CourseId == CrewTrainingBooking.CourseId) ?
                 TrainingCourseList.FirstOrDefault(x => x.CourseId == CrewTrainingBooking.CourseId) : null;
 
-            // '&&' binds tighter than '||', so edit mode enters even with a null provider list and
-            // will throw on it. A new booking defaults to the internal provider.
-            if (IsInEditMode || IsInViewMode && _trainingBookingProviderAttributeList != null && _trainingBookingProviderAttributeList.Any())
+            // Edit and view modes restore the provider from the list when one is given. A new
+            // booking defaults to the internal provider.
+            if ((IsInEditMode || IsInViewMode) && _trainingBookingProviderAttributeList != null && _trainingBookingProviderAttributeList.Any())
             {
 
                 if (_trainingBookingProviderAttributeList.Any(x => x.BitValue == CrewTrainingBooking.TrainingProvider.GetValueOrDefault()))
@@ -876,7 +882,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
                 if (IsRequestedStatusSelected)
                 {
                     CrewTrainingBooking.AddValidationRulesForRequestedStatus();
-                    if (RequestedByLookup != null)
+                    if (RequestedByLookup != null && !_isFirstTimeLoad)
                     {
                         // Requires the current user. _user is null when the user lookup was
                         // cancelled, and this throws.
@@ -889,7 +895,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
                             }
                         };
                     }
-                    CrewTrainingBooking.RequestedOn = DateTime.Now.Date;
+                    if (!_isFirstTimeLoad)
+                    {
+                        CrewTrainingBooking.RequestedOn = DateTime.Now.Date;
+                    }
                 }
                 else
                 {
@@ -1117,8 +1126,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
 
             // Same-status overlaps are kept apart so that a later step can merge into or link to
             // one of them instead of creating a duplicate. This reads
-            // SelectedCrewMovementType.StsId, which needs a selected movement type.
-            response.OverlapTrainingServiceDetails = _crewServiceRecords.Where(record => record.StsId == SelectedCrewMovementType.StsId &&
+            // SelectedCrewMovementType.StsId and is empty when no movement type is selected.
+            response.OverlapTrainingServiceDetails = _crewServiceRecords.Where(record => SelectedCrewMovementType != null && record.StsId == SelectedCrewMovementType.StsId &&
                 record.ServiceStartDate <= trainingRequest.EndDateTime && record.ServiceEndDate >= trainingRequest.StartDateTime).ToList();
             // To take case of existing addEditServiceRecord in context of 'linking' not owned by same planning sts id
             // then not ignorant this existing service record as it Has to be 'modified' or taken on behalf of overlap service detail
@@ -1163,7 +1172,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
                     {
                         response.OverlapServiceDetails = new List<TrainingOverlapServiceDetail>();
                     }
-                    var movementTypesServiceNew = _crewMovementTypesResponses?.FirstOrDefault(x => x.StsId == SelectedCrewMovementType.StsId);
+                    var movementTypesServiceNew = _crewMovementTypesResponses?.FirstOrDefault(x => SelectedCrewMovementType != null && x.StsId == SelectedCrewMovementType.StsId);
                     var movementTypesServiceExisting = _crewMovementTypesResponses?.FirstOrDefault(x => x.StsId == serviceExisting.StsId);
 
                     // The same status on both sides is always allowed. Otherwise the pair is
@@ -1217,9 +1226,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
             // own.
             var isAddEditServiceRecord = IsTrainingDatesOrServiceStatusChanged() && SelectedSeafarerEventType != null &&
                 !string.IsNullOrWhiteSpace(SelectedSeafarerEventType.StsId);
-            // Crew details are required. RnkId reads crewDetails without a null check, so a failed
-            // or cancelled lookup throws here.
+            // Crew details may be missing when the lookup fails or is cancelled; the save then
+            // stops, so no service record is written without the crew's rank.
             var crewDetails = await GetCrewPersonalDetailsByCrewId(CrewTrainingBooking.Entity.CrewId, token);
+            if (crewDetails == null)
+            {
+                return;
+            }
             CrewServiceDetailsEntity request = new CrewServiceDetailsEntity
             {
                 CrwId = CrewTrainingBooking.Entity.CrewId,
