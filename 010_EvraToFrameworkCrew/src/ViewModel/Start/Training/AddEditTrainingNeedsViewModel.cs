@@ -218,11 +218,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
         {
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
-            // The record, statuses, delivery modes and offices load in parallel. The course list
-            // waits until they finish because its query uses TrainingNeedRecord.CourseId, which is
+            // The record loads first; statuses, delivery modes and offices then load in parallel,
+            // since their queries use the record's status and company. The course list waits
+            // until they finish because its query uses TrainingNeedRecord.CourseId, which is
             // only known once the record is loaded.
-            await Task.WhenAll(FetchTrainingNeedRecordDetailsAsync(token)
-                , FetchStatusListAsync(token)
+            await FetchTrainingNeedRecordDetailsAsync(token);
+            await Task.WhenAll(FetchStatusListAsync(token)
                 , FetchDeliveryModesAsync(token)
                 , FetchCrewingOfficeListAsync(token));
 
