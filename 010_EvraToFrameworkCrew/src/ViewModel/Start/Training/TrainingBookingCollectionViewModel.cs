@@ -497,12 +497,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
                         {
                             if (!string.IsNullOrWhiteSpace(crewTraining.BookedBy))
                             {
-                                crewTraining.BookedByDisplayName = seafarerTrainingBookingEvent.UserList.FirstOrDefault(x => x.Id == crewTraining.BookedBy).DisplayName;
+                                crewTraining.BookedByDisplayName = seafarerTrainingBookingEvent.UserList.FirstOrDefault(x => x.Id == crewTraining.BookedBy)?.DisplayName;
                             }
 
                             if (!string.IsNullOrWhiteSpace(crewTraining.RequestedBy))
                             {
-                                crewTraining.RequestedByDisplayName = seafarerTrainingBookingEvent.UserList.FirstOrDefault(x => x.Id == crewTraining.RequestedBy).DisplayName;
+                                crewTraining.RequestedByDisplayName = seafarerTrainingBookingEvent.UserList.FirstOrDefault(x => x.Id == crewTraining.RequestedBy)?.DisplayName;
                             }
                         }
 
@@ -581,6 +581,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Training
                     CrewIdList = new List<string> { crewId }
                 };
 
+                AddIsBusy();
                 try
                 {
                     _crewMobOfficeDetails = await VMService.DataService.CrewingDataserviceAPI.GetCrewMobOfficeDetails(request, GetCurrentCancellationToken());
