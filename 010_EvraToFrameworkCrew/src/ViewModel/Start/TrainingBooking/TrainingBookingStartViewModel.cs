@@ -679,6 +679,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TrainingBooking
                 catch (OperationCanceledException) { }
                 finally { RemoveIsBusy(); }
 
+                if (!response) { CloseAddEditForm(); return; }
+
                 CloseAddEditForm();
 
                 // The deleted rows are removed from the grid here instead of searching again. The
@@ -913,7 +915,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TrainingBooking
             {
                 // Management office details are fetched once for all distinct crews. They are
                 // joined to each row below by CrewId.
-                var crewIdList = _seafarerTrainingBookingEventDetails.Select(x => x.CrewDetail.CrewId).Distinct().ToList();
+                var crewIdList = _seafarerTrainingBookingEventDetails.Where(x => x.CrewDetail != null).Select(x => x.CrewDetail.CrewId).Distinct().ToList();
                 await CrewMobOfficeDetailsAsync(crewIdList);
 
                 foreach (var seafarerTrainingBookingEvent in _seafarerTrainingBookingEventDetails)
@@ -1011,11 +1013,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TrainingBooking
 
                         if (!string.IsNullOrWhiteSpace(crewTraining.BookedBy))
                         {
-                            crewTraining.BookedByDisplayName = seafarerTrainingBookingEvent.UserList.FirstOrDefault(x => x != null && x.Id == crewTraining.BookedBy).DisplayName;
+                            crewTraining.BookedByDisplayName = seafarerTrainingBookingEvent.UserList.FirstOrDefault(x => x != null && x.Id == crewTraining.BookedBy)?.DisplayName;
                         }
                         if (!string.IsNullOrWhiteSpace(crewTraining.RequestedBy))
                         {
-                            crewTraining.RequestedByDisplayName = seafarerTrainingBookingEvent.UserList.FirstOrDefault(x => x != null && x.Id == crewTraining.RequestedBy).DisplayName;
+                            crewTraining.RequestedByDisplayName = seafarerTrainingBookingEvent.UserList.FirstOrDefault(x => x != null && x.Id == crewTraining.RequestedBy)?.DisplayName;
                         }
                     }
                     if (_crewMobOfficeDetails != null && _crewMobOfficeDetails.Any(x => x.CrewId == crewTraining.CrewId))
