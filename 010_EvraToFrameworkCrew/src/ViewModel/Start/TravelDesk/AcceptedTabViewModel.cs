@@ -507,7 +507,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
 
                 // Export becomes available only after rows have been added. An empty fetch leaves
                 // the grid empty and export disabled.
-                _exportAcceptedTravelDetailsCommand.RaiseCanExecuteChanged();                
+                if (_exportAcceptedTravelDetailsCommand != null)
+                {
+                    _exportAcceptedTravelDetailsCommand.RaiseCanExecuteChanged();
+                }
             }
         }
 
