@@ -136,10 +136,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
                 // The vessel configuration decides between the back-to-back and the standard crew
                 // change screens. With no configuration entry, the standard screen is used.
                 VesselConfigurationDetailsResponse vessel = null;
-                if (_vesselConfigItems != null)
+                if (_vesselConfigItems != null && vesId != null)
                 {
-                    // TryGetValue on a Dictionary throws when the key is null, so a null vesId
-                    // reaches this call whenever the config map exists.
+                    // TryGetValue on a Dictionary throws when the key is null, so the lookup runs
+                    // only when a vessel id was found.
                     _vesselConfigItems.TryGetValue(vesId, out vessel);
                 }
                 if (vessel != null && vessel.ShowBackToBackCrew)
