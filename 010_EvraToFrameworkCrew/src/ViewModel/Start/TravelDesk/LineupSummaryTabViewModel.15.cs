@@ -293,8 +293,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
                                 if (chkdet != null)
                                 {
                                     // The circle is only set when the colour call returned a
-                                    // response.
-                                    if (chkdatas != null)
+                                    // response with records.
+                                    if (chkdatas != null && chkdatas.Records != null)
                                     {
                                         ChkColorStatus ChkColrCircle = new ChkColorStatus();
 
