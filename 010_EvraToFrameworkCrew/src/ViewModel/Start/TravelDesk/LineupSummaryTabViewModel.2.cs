@@ -219,6 +219,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
             _addTravelRequestCommand?.RaiseCanExecuteChanged();
             _showLineupLogsCommand?.RaiseCanExecuteChanged();
             _exportLineupCommand?.RaiseCanExecuteChanged();
+            // The Forms menu items are enabled from IsReportEnable, which follows the selection.
+            _parentMenuItem?.ForEach(x => x.RaiseCommandChanges());
         }
 
         /// <summary>

@@ -210,7 +210,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
                     {
                         return CanCreateReport(item);
                     };
-                    MenuItem menuItem = new MenuItem { Command = new RelayCommand(action), ToolTip = item.Description, Label = item.Description };
+                    MenuItem menuItem = new MenuItem { Command = new RelayCommand(action, func), ToolTip = item.Description, Label = item.Description };
                     _parentMenuItem.Add(menuItem);
                 }
                 RaisePropertyChanged(() => ParentMenuItem);
@@ -226,6 +226,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
         {
 
             var parameter = new LineupGenerateDocumentParameter();
+            if (CrewListDetailsCollection?.SelectedItems?.FirstOrDefault() == null)
+            {
+                return;
+            }
             await SetIsCrewUsingMobileAppAsync(CrewListDetailsCollection.SelectedItems.FirstOrDefault().CrewId, CreateCurrentCancelationToken());
             parameter.LineUpCrewDetails = new List<Contracts.Custom.Crew.FormTemplateCrewDetails>()
                 {
