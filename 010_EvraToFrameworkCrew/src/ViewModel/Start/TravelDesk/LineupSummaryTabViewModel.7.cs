@@ -229,15 +229,16 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
             }
             catch (OperationCanceledException)
             {
+                return;
             }
             finally
             {
                 base.RemoveIsBusy();
             }
 
-            // isSuccessful starts true, so a cancelled delete (OperationCanceledException
-            // swallowed) still refreshes and shows the success message; only an explicit false
-            // from the service reaches the error branch.
+            // A cancelled delete (OperationCanceledException) returns early without refreshing
+            // or showing a message; only an explicit false from the service reaches the error
+            // branch.
             if (isSuccessful)
             {
                 SingleRefreshAfterSave();
