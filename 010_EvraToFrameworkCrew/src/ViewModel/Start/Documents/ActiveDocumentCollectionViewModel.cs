@@ -759,6 +759,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
             {
                 if (viewByGroupValue)
                 {
+                    View.GroupDescriptions.Clear();
                     View.GroupDescriptions.Add(new PropertyGroupDescription("CrewDocumentType.CrewDocumentTypeGroup.CdtDescription"));
                 }
                 else
@@ -845,9 +846,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
             var item = objectToFilter as CrewDocumentEntityResponseViewModel;
             if (item != null)
             {
-                // This dereferences CrewDocumentType with no null check. Refresh drops documents
-                // without a type, so every row loaded there has one.
-                bool flagStateMatchRequired = item.CrewDocumentType.DocFlagStateMatchRequired == true;
+                // A row without a document type does not require a flag-state match. Refresh drops
+                // documents without a type, but the attachment-changed path can add one.
+                bool flagStateMatchRequired = item.CrewDocumentType?.DocFlagStateMatchRequired == true;
 
                 var DocWarningDaysInNumber = item.CrewDocumentType?.DocWarningDaysInNumber;
 
@@ -1124,7 +1125,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
         }
         /// <summary>
         /// With several rows selected the expanded panel collapses; with one, it is rebuilt for
-        /// that row in edit mode.
+        /// that row in edit mode, or in view mode without the edit permission.
         /// </summary>
         private void UpdateActiveDocumentDetails()
         {
@@ -1138,7 +1139,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                 }
                 else if (activeDocItem != null)
                 {
-                    ExecuteEdit(activeDocItem);
+                    ExcecuteViewOrEdit(isInViewMode: GetAddEditOrViewModeForDocumentVaccineDialogView());
                 }
             }
 
