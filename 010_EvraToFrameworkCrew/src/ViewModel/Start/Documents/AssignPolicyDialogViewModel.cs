@@ -1339,6 +1339,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
             }
             else
             {
+                _previousSelectedTemplate = null;
+                _previousSelectedSFCType = null;
                 _ = SetPoliciesOnTemplateId();
                 RaiseCommandChanges();
             }
