@@ -17,7 +17,8 @@ namespace EvraTo.Tests.Crew
     /// <summary>
     /// Assigning policies to a crew member: with the default template the crew's open policies are
     /// assigned and the active unassigned ones available; ticking a category selects its rows, and
-    /// saving sends the assigned policies with an access code made from the settings.
+    /// saving sends the assigned policies with an access code made from the settings. A new
+    /// assignment with nothing assigned yet asks for the first-time email.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class AssignPolicyTests
@@ -59,6 +60,26 @@ namespace EvraTo.Tests.Crew
                 Assert.StartsWith("{\"CrewId\":\"C1\"", body);
                 Assert.Contains("\"AccessCode\":\"QQQQ\"", body);
                 Assert.True(await PartTestHost.Until(() => program.Dialogs.Invocations.Any(i => i.Arguments.Contains("Assigned policies saved successfully."))));
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ANewAssignmentWithNothingAssignedYet_AsksForTheFirstTimeEmail()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("GetCrewListOfPolicies") || r.Path.EndsWith("GetCrewPolicyTemplates") || r.Path.EndsWith("GetCrewNextVesselDetails") ? Tuple.Create(200, "[]")
+                : r.Path.Contains("GetTableAttributesByName") ? Tuple.Create(200, "[{\"BitValue\":4,\"AttributeName\":\"Managed\"}]")
+                : r.Path.StartsWith("/api/v1/CrewingAPI/GetCrew") ? Tuple.Create(200, "null") : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                var session = new Mock<IUserSession>();
+                session.Setup(s => s.GetGlobalSettings()).ReturnsAsync(new GlobalSettings { PolicyAssignmentAccessCodeCharacters = "Q", PolicyAssignmentAccessCodeLength = 4 });
+                program.Container.RegisterInstance(session.Object);
+                var dialog = new AssignPolicyDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "CrewId", "C1" }, { "DueDate", DateTime.Today.AddDays(7) } });
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.ToArray().Any(r => r.Path.Contains("/GetEmailTemplateById/"))));
+                Assert.EndsWith("/GetEmailTemplateById/AssignedPolicyNotification", api.Requests.ToArray().Single(r => r.Path.Contains("/GetEmailTemplateById/")).Path);
                 await PartTestHost.Settle(api);
             }
         }
