@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
@@ -14,7 +15,8 @@ namespace EvraTo.Tests.Crew
     /// <summary>
     /// Saving the crew search's parameters: a new file's name must be a valid file name that no
     /// saved search has; saving writes the search as it was when the dialog opened (a later edit
-    /// on the search screen is not saved) and hands the caller the file's name.
+    /// on the search screen is not saved) and hands the caller the file's name; a file that
+    /// cannot be written is not reported as saved.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class SaveCrewSearchParametersTests
@@ -47,6 +49,30 @@ namespace EvraTo.Tests.Crew
             var file = Path.Combine(SharedFunctions.GetSavedCrewSearchParameterPath(), name + ".json");
             Assert.Contains("\"LastName\":\"Olsen\"", File.ReadAllText(file));
             File.Delete(file);
+        }
+
+        [Fact]
+        public void AFileThatCannotBeWritten_IsNotReportedAsSaved()
+        {
+            var program = PartTestHost.Program();
+            string saved = null;
+            var dialog = new SaveSearchParametersDialogViewModel();
+            dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object>
+            {
+                { "SavedCrewSearchFilesNavigationParameters", new List<Lookup>() },
+                { "CrewSearchRequestParameter", new CrewSearchRequest { LastName = "Olsen" } },
+                { "Action", new Action<string>(name => saved = name) },
+            });
+            var name = "Test" + Guid.NewGuid().ToString("N");
+            // A folder of the file's name stands in for a write that fails.
+            var taken = Directory.CreateDirectory(Path.Combine(SharedFunctions.GetSavedCrewSearchParameterPath(), name + ".json"));
+
+            dialog.FileName = name;
+            dialog.SaveCommand.Execute(null);
+            taken.Delete();
+
+            Assert.Null(saved);
+            Assert.DoesNotContain(program.Dialogs.Invocations, i => i.Arguments.Contains("Crew Search Parameters saved successfully."));
         }
     }
 }
