@@ -1045,7 +1045,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                     {
                         ActiveDocumentDetails.IsDocumentDetailsExpanded = false;
                     }
-                    else
+                    else if (isItemSelected)
                     {
                         // The new row opens in the same view or edit mode as before.
                         InitialiseAddEditView(ActiveDocumentDetails.IsInViewMode);
