@@ -277,24 +277,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Documents
                             // confirmation text. Example: two .xlsx files and one .doc give "2
                             // excel file(s) and 1 word document(s)".
                             int excelCount = DocumentsList
-                                .Count(y => EnumsHelper.GetValues<DocumentFileType>()
-                                                .FirstOrDefault(x => EnumsHelper.GetKeyValue(x)
-                                                                     == Path.GetExtension(y.FileName))
-                                            == DocumentFileType.EXCEL
-                                            || EnumsHelper.GetValues<DocumentFileType>()
-                                                .FirstOrDefault(x => EnumsHelper.GetKeyValue(x)
-                                                                     == Path.GetExtension(y.FileName))
-                                            == DocumentFileType.EXCEL_OPEN_XML);
+                                .Count(y => EnumsHelper.GetKeyValue(DocumentFileType.EXCEL).ToLower() == Path.GetExtension(y.FileName).ToLower()
+                                            || EnumsHelper.GetKeyValue(DocumentFileType.EXCEL_OPEN_XML).ToLower() == Path.GetExtension(y.FileName).ToLower());
 
                             int wordCcount = DocumentsList
-                                .Count(y => EnumsHelper.GetValues<DocumentFileType>()
-                                                .FirstOrDefault(x => EnumsHelper.GetKeyValue(x)
-                                                                     == Path.GetExtension(y.FileName))
-                                            == DocumentFileType.WORD_DOCX
-                                            || EnumsHelper.GetValues<DocumentFileType>()
-                                                .FirstOrDefault(x => EnumsHelper.GetKeyValue(x)
-                                                                     == Path.GetExtension(y.FileName))
-                                            == DocumentFileType.WORD_DOC);
+                                .Count(y => EnumsHelper.GetKeyValue(DocumentFileType.WORD_DOCX).ToLower() == Path.GetExtension(y.FileName).ToLower()
+                                            || EnumsHelper.GetKeyValue(DocumentFileType.WORD_DOC).ToLower() == Path.GetExtension(y.FileName).ToLower());
 
 
                             string excelFileCount = excelCount > 0 ? $"{excelCount} excel file(s)" : "";
