@@ -69,6 +69,24 @@ namespace EvraTo.Tests.Crew
         }
 
         [Fact]
+        public async Task RefreshingToACrewMemberWithoutAnAssignment_HidesTheReopenButtonThePreviousOneShowed()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/CrewingAPI/GetCrewMobChecklistNextAssignmentDetails"
+                ? Tuple.Create(200, r.Body.Contains("\"C1\"") ? "[{\"SetId\":\"S1\",\"CrewId\":\"C1\",\"VesId\":\"V1\",\"HeaderId\":\"H1\",\"HeaderStatusId\":\"Complete\",\"IsCurrentActive\":true}]" : "[]")
+                : Tuple.Create(404, "")))
+            {
+                var tab = Open();
+                Assert.True(await PartTestHost.Until(() => tab.CanShowReopenButton));
+
+                tab.NavigateRefresh(new BaseScrollItem<CrewWorkingList>(new CrewWorkingList { CrewId = "C2" }));
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Body.Contains("\"C2\""))));
+                await PartTestHost.Settle(api);
+                Assert.False(tab.CanShowReopenButton);
+            }
+        }
+
+        [Fact]
         public void AMandatoryTextAnswer_IsInvalidUntilAnswered_AndAnsweringClearsItsError()
         {
             var program = PartTestHost.Program();
