@@ -202,9 +202,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
             if (technicalOffices != null && technicalOffices.Any())
             {
                 TechnicalOfficeList = technicalOffices;
-                // Same re-assignment as for crewing offices. It needs CrewPersonalDetails to be
-                // non-null whenever offices are returned.
-                CrewPersonalDetails.CrwShipManagementOff = data.RequiredCompanyId;
+                // Same re-assignment as for crewing offices, skipped when CrewPersonalDetails is
+                // null.
+                if (CrewPersonalDetails != null)
+                    CrewPersonalDetails.CrwShipManagementOff = data.RequiredCompanyId;
             }
         }
         public async Task GetRegionalOffices(CancellationToken token)
@@ -229,9 +230,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Personal
             if (regionalOffices != null && regionalOffices.Any())
             {
                 RegionalOfficeList = regionalOffices;
-                // Same re-assignment as for crewing offices. It needs CrewPersonalDetails to be
-                // non-null whenever offices are returned.
-                CrewPersonalDetails.CrwCrewSupplyOffice = data.RequiredCompanyId;
+                // Same re-assignment as for crewing offices, skipped when CrewPersonalDetails is
+                // null.
+                if (CrewPersonalDetails != null)
+                    CrewPersonalDetails.CrwCrewSupplyOffice = data.RequiredCompanyId;
             }
         }
         public async Task GetTechnicalFleets(CancellationToken token)
