@@ -13,7 +13,7 @@ namespace EvraTo.Tests.Crew
 {
     /// <summary>
     /// A candidate's recruitment status: the dialog shows the candidate's status and rejection
-    /// reason from the crewing API's lists, and a status other than Active is saved for the
+    /// reason from the crewing API's lists, and a status other than Rejected is saved for the
     /// recruitment without the rejection reason, and the user is told.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]

@@ -24,6 +24,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
     {
         #region Properties
 
+        private const string RejectedRecruitmentStatusId = "GLAS00000001";
         private string _reqId;
         private CrewRecruitmentDetailsViewModel _crewRecruitment;
 
@@ -214,9 +215,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Recruitment
                     request.RccId = CrewDetails.RccId;
                     request.RecruitmentId = _reqId;
                     request.Remark = CrewDetails.RccReasonNotes;
-                    // A reason is kept only for the Active status; any other status clears it
+                    // A reason is kept only for the Rejected status; any other status clears it
                     // before the request is built.
-                    if (CrewDetails.SelectedRecruitmentStatus != null && CrewDetails.SelectedRecruitmentStatus.Identifier != EnumsHelper.GetKeyValue(CrewRequirementStatus.Active))
+                    if (CrewDetails.SelectedRecruitmentStatus != null && CrewDetails.SelectedRecruitmentStatus.Identifier != RejectedRecruitmentStatusId)
                     {
                         CrewDetails.RccRejectionReasonId = null;
                         CrewDetails.SelectedRejectionReason = null;
