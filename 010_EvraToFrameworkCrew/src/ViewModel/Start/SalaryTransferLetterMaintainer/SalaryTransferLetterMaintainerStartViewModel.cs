@@ -658,7 +658,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SalaryTransferLetterMaintainer
             {
                 VMService.DialogService.AlertOnUI(MessageType.Information, "Data exported successfully");
                 // Opens the exported file with whatever program the shell associates with .xlsx.
-                Process.Start(customFilePath);
+                try
+                {
+                    Process.Start(customFilePath);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Sorry! The exported file could not be opened.");
+                }
             }
         }
 
