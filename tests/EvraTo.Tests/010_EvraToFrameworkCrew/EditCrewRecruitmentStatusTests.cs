@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Crew;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Crew.ViewModel.Start.Propose;
 using EvraTo.Framework.Crew.ViewModel.Start.Recruitment;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
@@ -14,7 +15,8 @@ namespace EvraTo.Tests.Crew
     /// <summary>
     /// A candidate's recruitment status: the dialog shows the candidate's status and rejection
     /// reason from the crewing API's lists, and a status other than Rejected is saved for the
-    /// recruitment without the rejection reason, and the user is told.
+    /// recruitment without the rejection reason, and the user is told; a candidate marked
+    /// Rejected on the requirement's status screen is saved with the chosen rejection reason.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class EditCrewRecruitmentStatusTests
@@ -45,6 +47,37 @@ namespace EvraTo.Tests.Crew
                 Assert.Contains("\"RecruitmentId\":\"REQ1\"", sent);
                 Assert.Contains("\"CrewRequirementStatusId\":\"Accepted\"", sent);
                 Assert.Contains("\"RejectionReason\":null", sent);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ARejectedCandidate_IsSavedWithTheChosenRejectionReason()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetCrewRecruitmentStatusList") ? Tuple.Create(200, "[{\"Identifier\":\"GLAS00000001\",\"Description\":\"Rejected\"},{\"Identifier\":\"Accepted\",\"Description\":\"Accepted\"}]")
+                : r.Path.EndsWith("/GetTableAttributesByName/CrewRecruitmentRejectionReason") ? Tuple.Create(200, "[{\"BitValue\":3,\"AttributeName\":\"Salary\"}]")
+                : r.Path.EndsWith("/GetRequirementCrewDetailsById") ? Tuple.Create(200, "[{\"CrewId\":\"C1\",\"RccId\":\"R1\",\"RecruitmentStatusId\":\"Accepted\"}]")
+                : r.Path.EndsWith("/UpdateCrewRecruitmentStatus") ? Tuple.Create(200, "{\"OperationSuccess\":true,\"Result\":true}") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                bool? allRejected = null;
+                var dialog = new UpdateCrewRequirementStatusViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object>
+                {
+                    { "Parameter", new Dictionary<string, object> { { "RequirementId", "REQ1" }, { "RecruitmentId", null } } },
+                    { "Action", new Action<bool, bool>((saved, all) => allRejected = all) },
+                });
+                Assert.True(await PartTestHost.Until(() => dialog.CrewList?.Count == 1 && dialog.RejectionReasonList != null));
+
+                var candidate = dialog.CrewList[0];
+                candidate.SelectedRecruitmentStatus = dialog.CrewRecruitmentStatusList.Single(s => s.Description == "Rejected");
+                candidate.SelectedRejectionReason = dialog.RejectionReasonList.Single();
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => allRejected == true));
+                var sent = api.Requests.Single(r => r.Path.EndsWith("/UpdateCrewRecruitmentStatus")).Body;
+                Assert.Contains("\"CrewRequirementStatusId\":\"GLAS00000001\"", sent);
+                Assert.Contains("\"RejectionReason\":3", sent);
                 await PartTestHost.Settle(api);
             }
         }
