@@ -20,8 +20,9 @@ namespace EvraTo.Tests.Crew
 {
     /// <summary>
     /// A crew member's summary experience, the service tab's onboard record browser, and the
-    /// back-date pay dialog that saves the service first and then the rows without an error, and
-    /// the reassignment of selected crew to another SFC office.
+    /// back-date pay dialog that saves the service first and then the rows without an error (and
+    /// tells the user when the service save fails), and the reassignment of selected crew to
+    /// another SFC office.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class CrewServiceTests
@@ -106,6 +107,27 @@ namespace EvraTo.Tests.Crew
                 Assert.Contains("\"SetId\":\"S9\",\"StsId\":\"ST1\"", body);
                 Assert.DoesNotContain("P2", body);
             }
+        }
+
+        [Fact]
+        public async Task BackDatePay_WithOnlyWarningRows_TellsTheUserWhenTheServiceSaveFails_AndStaysOpen()
+        {
+            var program = PartTestHost.Program();
+            var closed = false;
+            var saves = 0;
+            var dialog = new CrewBackDatePayDetailsDialogViewModel();
+            dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new CrewBackDateNavParam
+            {
+                BackDateDetails = new BackDateDetailsResponse { CrewBackDateDetails = new List<CrewBackDateDetails> { new CrewBackDateDetails { SetId = "S0", PsnId = "P2", ErrorMessage = "Closed period" } } },
+                SaveExecuted = () => { saves++; return Task.FromResult(new UpdateResponse<List<PrimaryKeyGuidMapper>> { OperationSuccess = false }); },
+                OncloseExecuted = () => closed = true,
+            });
+
+            dialog.SaveCommand.Execute(null);
+
+            Assert.True(await PartTestHost.Until(() => saves == 1 && !dialog.IsBusy));
+            program.Dialogs.Verify(d => d.AlertOnUI(MessageType.error, "Failed to save backdate pay details."), Times.Once);
+            Assert.False(closed);
         }
 
         [Fact]
