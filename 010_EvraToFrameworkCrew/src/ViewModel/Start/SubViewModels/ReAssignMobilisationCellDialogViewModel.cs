@@ -133,13 +133,12 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.SubViewModels
                 if (anyCellExists != null && anyCellExists.Any())
                 {
                     // A user cell whose LongDescription is "1" takes precedence, and ties are
-                    // broken by Description. That cell is taken from the user's list even if it is
-                    // not in the loaded list.
-                    if (_loginUserMobilisationCellList.Any(x => x.LongDescription == "1"))
+                    // broken by Description. Only cells in the loaded list are considered.
+                    if (_loginUserMobilisationCellList.Any(x => x.LongDescription == "1" && anyCellExists.Any(c => c.Identifier == x.Identifier)))
                     {
                         // The backing field is set directly, so this default selection does not
                         // mark the dialog dirty. Change notification is raised by hand below.
-                        this._selectedMobilisationCell = _loginUserMobilisationCellList.Where(x => x.LongDescription == "1").OrderBy(y => y.Description).FirstOrDefault().Identifier;
+                        this._selectedMobilisationCell = _loginUserMobilisationCellList.Where(x => x.LongDescription == "1" && anyCellExists.Any(c => c.Identifier == x.Identifier)).OrderBy(y => y.Description).FirstOrDefault().Identifier;
                     }
                     else
                     {
