@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
+using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.GrossPayroll;
@@ -19,10 +20,10 @@ using Xunit;
 namespace EvraTo.Tests.Crew
 {
     /// <summary>
-    /// A crew member's summary experience, the service tab's onboard record browser, and the
+    /// A crew member's summary experience, the service tab's onboard record browser, the
     /// back-date pay dialog that saves the service first and then the rows without an error (and
-    /// tells the user when the service save fails), and the reassignment of selected crew to
-    /// another SFC office.
+    /// tells the user when the service save fails), the reassignment of selected crew to another
+    /// SFC office, and the cell that the planning and mobilisation cell reassignments choose first.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class CrewServiceTests
@@ -149,6 +150,27 @@ namespace EvraTo.Tests.Crew
                 Assert.Equal("Manila", office);
                 Assert.Equal("[\"C1\",\"C2\"]", api.Requests.Single(r => r.Path.EndsWith("/S2")).Body);
                 program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Information, "Reassigned SFC for selected crew successfully."));
+            }
+        }
+
+        [Fact]
+        public async Task ReassigningACell_PreselectsTheUsersPreferredCell_AmongTheCellsOnOffer()
+        {
+            using (var api = new LocalApi(r => r.Path.StartsWith("/api/v1/CrewingAPI/GetCellMaintainerDetailsByType") ? Tuple.Create(200, "[{\"CrewPoolId\":\"P1\",\"CrewPoolDescription\":\"Alpha\"},{\"CrewPoolId\":\"P2\",\"CrewPoolDescription\":\"Beta\"}]")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var userCells = new List<Lookup> { new Lookup { Identifier = "P9", Description = "Archive", LongDescription = "1" }, new Lookup { Identifier = "P2", Description = "Beta" } };
+                var crew = new List<string> { "C1" };
+                var planning = new ReAssignPlanningCellDialogViewModel();
+                planning.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "SelectedCrewList", crew }, { "LoginUserPlanningCellList", userCells }, { "Action", (Action<bool, string, string, List<string>>)((ok, id, name, ids) => { }) }, { "IsRestrictedCrewSelected", false } });
+                var mobilisation = new ReAssignMobilisationCellDialogViewModel();
+                mobilisation.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "SelectedCrewList", crew }, { "LoginUserMobilisationCellList", userCells }, { "Action", (Action<bool, string, string, List<string>>)((ok, id, name, ids) => { }) } });
+
+                Assert.True(await PartTestHost.Until(() => planning.SelectedPlanningCell != null && mobilisation.SelectedMobilisationCell != null));
+                Assert.Equal("P2", planning.SelectedPlanningCell);
+                Assert.Equal("P2", mobilisation.SelectedMobilisationCell);
+                await PartTestHost.Settle(api);
             }
         }
     }
