@@ -51,11 +51,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TrainingNeedsTracking
         private TrainingNeedSearchResponseViewModel _selectedTrainingNeed;
         /// <summary>
         /// Changing the selection while the add/edit panel is expanded reloads that panel for the
-        /// new row. Rows that pass CanRejectTrainingNeeds open in edit mode and all others open
+        /// new row. Rows that pass CanEditTrainingNeeds open in edit mode and all others open
         /// read-only. A collapsed or absent panel is left alone, and command states are
         /// re-evaluated either way.
         /// </summary>
-        public TrainingNeedSearchResponseViewModel SelectedTrainingNeed { get => _selectedTrainingNeed; set { if (Set(() => SelectedTrainingNeed, ref _selectedTrainingNeed, value)) { if (AddEditTrainingNeedDialog != null && AddEditTrainingNeedDialog.IsExpanded && CanRejectTrainingNeeds()) { EditTrainingNeeds(); } else if (AddEditTrainingNeedDialog != null && AddEditTrainingNeedDialog.IsExpanded && !CanRejectTrainingNeeds()) { ViewTrainingNeeds(); } RaiseCommandChanges(); } } }
+        public TrainingNeedSearchResponseViewModel SelectedTrainingNeed { get => _selectedTrainingNeed; set { if (Set(() => SelectedTrainingNeed, ref _selectedTrainingNeed, value)) { if (AddEditTrainingNeedDialog != null && AddEditTrainingNeedDialog.IsExpanded && CanEditTrainingNeeds()) { EditTrainingNeeds(); } else if (AddEditTrainingNeedDialog != null && AddEditTrainingNeedDialog.IsExpanded && !CanEditTrainingNeeds()) { ViewTrainingNeeds(); } RaiseCommandChanges(); } } }
 
         private SpecialisedObservableCollection<SearchableDropDownItem> _crewPlanningCellList;
         public SpecialisedObservableCollection<SearchableDropDownItem> CrewPlanningCellList
@@ -295,7 +295,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TrainingNeedsTracking
                         // last row therefore sets TrainingNeedsList to null, not to an empty
                         // collection.
                         TrainingNeedsList = ProcessTrainingNeedsList(TrainingNeedsList.Select(x => x.Entity).ToList());
-                        SelectedTrainingNeed = TrainingNeedsList.FirstOrDefault();
+                        SelectedTrainingNeed = TrainingNeedsList?.FirstOrDefault();
                     }
                 }
             }
@@ -997,8 +997,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TrainingNeedsTracking
 
         /// <summary>
         /// Reject is allowed for any selected row whose validation description differs from that of
-        /// the StatusList entry with Identifier "3". This check also gates editing, and it decides
-        /// between edit and view in the SelectedTrainingNeed setter.
+        /// the StatusList entry with Identifier "3". This check also gates editing.
         /// </summary>
         private bool CanRejectTrainingNeeds()
         {
