@@ -129,8 +129,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
 
         private async Task DeleteTravelDetailAsync(string travelId, CancellationToken token)
         {
-            // Starts true, so a cancelled request skips the error alert and shows the success
-            // message and refresh instead.
+            // Starts true; a cancelled request returns without a message or refresh.
             bool isSuccessful = true;
             AddIsBusy();
 
@@ -143,8 +142,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList.LineUp
             }
             catch (OperationCanceledException oce)
             {
-
-
+                return;
             }
             finally
             {
