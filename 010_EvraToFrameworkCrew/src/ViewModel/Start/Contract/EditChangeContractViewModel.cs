@@ -148,9 +148,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Contract
             }
             else
             {
-                // When the crew is cleared, only the id is reset and the rest of the record stays.
-                // This branch also runs when _crewDetails is null.
-                _crewDetails.CrewId = null;
+                // When the crew is cleared, a fresh record with no crew id and the same vessel id
+                // replaces it, so the lookup's own entity keeps its id.
+                _crewDetails = new CrewSearchResultViewModel(NavigationContext) { VesselId = _crewDetails?.VesselId };
             }
 
             // Changes raised while Refresh is still prefilling the lookups must not mark the
