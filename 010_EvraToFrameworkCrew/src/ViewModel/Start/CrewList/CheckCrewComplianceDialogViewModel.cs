@@ -310,7 +310,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.CrewList
 				}
 				else
 				{
-					_crewDetails.CrewId = null;
+					_crewDetails = new CrewSearchResultViewModel(NavigationContext, false);
 				}
 			}
 
