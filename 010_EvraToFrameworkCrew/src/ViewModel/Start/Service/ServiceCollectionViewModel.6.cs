@@ -51,8 +51,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
             string customFilePath = string.Empty;
             string crewName = "";
-            // The export runs under the culture set here. RestoreCulture is reached only on paths
-            // that do not return early.
+            // The export runs under the culture set here. RestoreCulture is reached on the normal
+            // path and after a logged write failure.
             SetCulture();
             if (_crewPersonalDetailEntity != null)
             {
@@ -113,6 +113,14 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                     // success alert and without opening the file.
                     var LoggerService = ServiceLocator.Current.GetInstance<ILoggerService>();
                     LoggerService.Error("The process cannot access the file because it is being used by another process.", ex.Message, ex, false, "");
+                    RestoreCulture();
+                    return;
+                }
+                catch (UnauthorizedAccessException ex)
+                {
+                    var LoggerService = ServiceLocator.Current.GetInstance<ILoggerService>();
+                    LoggerService.Error(ex.Message, ex.Message, ex, false, "");
+                    RestoreCulture();
                     return;
                 }
             }
@@ -280,9 +288,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                         }
                     }
                     worksheet.Cells[rowIndex, this.SelectedServiceStatusType == CrewServiceStatusFilter.ExcludedFromPayroll ? 1 : 4].SetStyleName("GridDataRowStyle");
-                    // The view model's own items are indexed with the same j as the grid items.
-                    // This relies on both lists having the same order and length.
-                    var serviceItem = base.Items[j];
+                    // The service item is the grid's own data item for this row, so sorting and
+                    // filtering keep it paired with the right row.
+                    var serviceItem = items[j] as CrewServiceHistoryWrapper;
                     if (serviceItem != null)
                     {
                         // The cell holds the inverse of IsEditServiceRecordDetailAllowed, as a
@@ -300,7 +308,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                         {
                             value = serviceItem.Entity.StatusShortCode;
                         }
-                        worksheet.Cells[rowIndex, this.SelectedServiceStatusType == CrewServiceStatusFilter.ExcludedFromPayroll ? 3 : 6].SetValue(value.ToString());
+                        worksheet.Cells[rowIndex, this.SelectedServiceStatusType == CrewServiceStatusFilter.ExcludedFromPayroll ? 3 : 6].SetValue(Convert.ToString(value));
                         worksheet.Cells[rowIndex, this.SelectedServiceStatusType == CrewServiceStatusFilter.ExcludedFromPayroll ? 3 : 6].SetStyleName("GridDataRowStyle");
                     }
 
