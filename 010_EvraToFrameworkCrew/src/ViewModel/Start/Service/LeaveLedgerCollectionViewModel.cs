@@ -382,7 +382,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                 // Collects every page of the ledger in batches of 2000 so the export holds the
                 // full ledger, not only the page that is visible.
                 response = await SharedFunctions.GetTotalItemsByPagedServiceAsync(2000, pageRequest => 
-                    VMService.DataService.CrewingDataserviceAPI.GetCrewPersonalLeavesDetailsPaged(new CorePagedRequest<CrewPersonalLeavesDetailRequest>(new PagedRequest(), request), token));
+                    VMService.DataService.CrewingDataserviceAPI.GetCrewPersonalLeavesDetailsPaged(new CorePagedRequest<CrewPersonalLeavesDetailRequest>(pageRequest, request), token));
             }
             catch (OperationCanceledException)
             {
@@ -548,11 +548,10 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
             
             if (_crewPersonalLeaveDetailRequest != null && LeaveStartDate is { })
             {
-                _crewPersonalLeaveDetailRequest.PrlId = null;
                 // The export ignores the current type filter and any single-entry id, so it always
-                // covers the whole ledger.
-                _crewPersonalLeaveDetailRequest.LeaveTypeList = null;
-                await GetCrewPersonalLeavesDetailsAsync(_crewPersonalLeaveDetailRequest, true, GetCurrentCancellationToken());
+                // covers the whole ledger. It uses its own request, so the grid keeps its filter.
+                var exportRequest = new CrewPersonalLeavesDetailRequest { CrewId = _crewPersonalLeaveDetailRequest.CrewId };
+                await GetCrewPersonalLeavesDetailsAsync(exportRequest, true, GetCurrentCancellationToken());
             }
 
             if (_leaveLedgerDetailsList != null && _leaveLedgerDetailsList.Any())
