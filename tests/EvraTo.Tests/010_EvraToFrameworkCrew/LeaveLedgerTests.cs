@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Crew.ViewModel.Start.Service;
@@ -13,7 +15,8 @@ namespace EvraTo.Tests.Crew
     /// A crew member's leave ledger: an entry needs its effective date not before the employment
     /// start; an entry of a leave type that makes payroll transactions, for an open payroll with
     /// no missing salary value, is saved with a note of the payroll it enters, and the payroll
-    /// transaction is made with the days as a positive count.
+    /// transaction is made with the days as a positive count. The ledger's export reads every page
+    /// of the whole ledger, and the grid keeps its type filter afterwards.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class LeaveLedgerTests
@@ -46,6 +49,35 @@ namespace EvraTo.Tests.Crew
                 Assert.Contains("\"PpcId\":\"PPC1\"", transaction);
                 Assert.Matches("\"Days\":3(\\.0)?[,}]", transaction);
                 Assert.Contains("\"LeaveTypeName\":\"Liquidated Leave\"", transaction);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ExportingTheLedger_ReadsEachPageOnce_AndTheGridKeepsItsFilter()
+        {
+            Func<string, string> page = body => Regex.Match(body, "\"PageNumber\":(\\d+)").Groups[1].Value;
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetCrewEmploymentTypeDetail") ? Tuple.Create(200, "[{\"LeaveType\":2,\"LeaveStartDate\":\"2026-01-01T00:00:00\"}]")
+                : r.Path.EndsWith("/GetCrewPersonalLeavesDetailsPaged") ? Tuple.Create(200, "{\"Result\":[{\"PrlId\":\"P" + page(r.Body) + "\",\"LeaveTypeId\":\"GLAS00000003\"}],\"PageNumber\":" + page(r.Body) + ",\"TotalPages\":2,\"TotalRecords\":2}")
+                : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                Func<string[]> paged = () => api.Requests.ToArray().Where(r => r.Path.EndsWith("/GetCrewPersonalLeavesDetailsPaged")).Select(r => r.Body).ToArray();
+                var ledger = new LeaveLedgerCollectionViewModel(NavigationContext.DesignContext(), new CrewWorkingList { CrewId = "C1" });
+                Assert.True(await PartTestHost.Until(() => ledger.LeaveStartDate != null && paged().Any()));
+                ledger.IsServiceSelected = true;
+                Assert.True(await PartTestHost.Until(() => paged().Any(b => b.Contains("\"Onboard\""))));
+                await PartTestHost.Settle(api);
+
+                var before = paged().Length;
+                ledger.ExportCommand.Execute(null);
+                Assert.True(await PartTestHost.Until(() => program.Dialogs.Invocations.Any(i => i.Method.Name == "SaveFileDialog")));
+                Assert.Equal(new[] { "1", "2" }, paged().Skip(before).Select(page));
+
+                before = paged().Length;
+                ledger.Refresh();
+                Assert.True(await PartTestHost.Until(() => paged().Length > before));
+                Assert.Contains("\"Onboard\"", paged()[before]);
                 await PartTestHost.Settle(api);
             }
         }
