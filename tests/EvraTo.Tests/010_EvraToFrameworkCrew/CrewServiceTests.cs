@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts;
 using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Model.Crew;
 using EvraTo.Framework.Common.Model.GrossPayroll;
@@ -23,7 +24,9 @@ namespace EvraTo.Tests.Crew
     /// A crew member's summary experience, the service tab's onboard record browser, the
     /// back-date pay dialog that saves the service first and then the rows without an error (and
     /// tells the user when the service save fails), the reassignment of selected crew to another
-    /// SFC office, and the cell that the planning and mobilisation cell reassignments choose first.
+    /// SFC office, the cell that the planning and mobilisation cell reassignments choose first, and
+    /// a service's linked details, which show each appraisal, payroll and safety summary row once
+    /// however often they are refreshed.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class CrewServiceTests
@@ -74,6 +77,30 @@ namespace EvraTo.Tests.Crew
                 Assert.False(records.PreviousCommand.CanExecute(null));
                 Assert.Equal(4, changes);
                 Assert.False(records.ShowNoServiceRecordMessage);
+            }
+        }
+
+        [Fact]
+        public async Task LinkedServiceDetails_RefreshedAgain_ShowEachRowOnce()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/CrewingAPI/GetCrewAppraisalDetails/C1/S1" ? Tuple.Create(200, "[{\"AppraisalType\":\"Annual\"}]")
+                : r.Path == "/api/v1/CrewingAPI/GetCrewOnboardAppraisalsByCrewId" ? Tuple.Create(200, "[{\"AppraisalTypeDesc\":\"Onboard\"}]")
+                : r.Path == "/api/v1/CrewingAPI/GetPayrollDetailsBySetId/S1" || r.Path == "/api/v1/CrewingAPI/GetTorvalixSummaryDetailsBySetId/S1" ? Tuple.Create(200, "[{}]")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var parameter = new Dictionary<string, object> { { "CrewId", "C1" }, { "SelectedRecord", new CrewServiceHistoryWrapper(new CrewServiceHistory { CrewServiceId = "S1", StatusShortCode = "Contracted" }, context) } };
+                var details = new LinkedServiceDetailsViewModel();
+                details.NavigateTo(new NavigationInfo(context, true), parameter);
+                Assert.True(await PartTestHost.Until(() => details.IsDataLoaded));
+
+                await details.RefreshAsync(parameter);
+
+                Assert.Equal(new[] { "Annual", "Onboard" }, details.LinkServiceCrewAppraisalList.Select(x => x.AppraisalType));
+                Assert.Single(details.LinkedPayrollList);
+                Assert.Single(details.TorvalixSummaryDetailsList);
+                await PartTestHost.Settle(api);
             }
         }
 
