@@ -1,7 +1,11 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Crew;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
+using EvraTo.Framework.Crew.ViewModel.Start.Service;
 using EvraTo.Framework.Crew.ViewModel.Start.TravelEventMaintainer;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
@@ -11,7 +15,8 @@ namespace EvraTo.Tests.Crew
     /// <summary>
     /// Editing a crew travel event: the dialog loads the event, and saving a vessel travel with no
     /// overlapping travel and no open pay period sends the event, its notes trimmed and included in
-    /// the payroll header, then closes.
+    /// the payroll header, then closes. The travel events tab shows only the crew member it was last
+    /// refreshed for, even when an earlier crew member's events arrive late.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class TravelEventTests
@@ -40,6 +45,36 @@ namespace EvraTo.Tests.Crew
                 Assert.Contains("\"Notes\":\"Flight delayed\"", sent);
                 Assert.Contains("\"IncludeInHeader\":true", sent);
                 await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task TheTravelEventsTab_ShowsOnlyTheLastCrewMember_WhenAnEarlierOnesEventsArriveLate()
+        {
+            using (var api = new LocalApi(r =>
+            {
+                if (!r.Path.EndsWith("/GetCrewTravelDetailsBySearchParameters"))
+                {
+                    return Tuple.Create(404, "");
+                }
+                var crew = r.Body.Contains("\"C1\"") ? "C1" : "C2";
+                if (crew == "C1")
+                {
+                    Thread.Sleep(1000);
+                }
+                return Tuple.Create(200, "{\"Result\":[{\"CtkId\":\"T-" + crew + "\",\"CrewId\":\"" + crew + "\"}],\"TotalPages\":1}");
+            }))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var tab = new TravelEventTabViewModel(context);
+                tab.Refresh(new BaseScrollItem<CrewWorkingList>(new CrewWorkingList { CrewId = "C1" }, context));
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any()));
+                tab.Refresh(new BaseScrollItem<CrewWorkingList>(new CrewWorkingList { CrewId = "C2" }, context));
+
+                Assert.True(await PartTestHost.Until(() => tab.TravelDetailList.ToArray().Any()));
+                await PartTestHost.Settle(api);
+                Assert.Equal(new[] { "C2" }, tab.TravelDetailList.ToArray().Select(x => x.CrewId));
             }
         }
     }
