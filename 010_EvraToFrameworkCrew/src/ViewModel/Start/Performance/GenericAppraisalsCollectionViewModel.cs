@@ -503,7 +503,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Performance
                             // Opens the file with the shell's default handler for its type.
                             Process.Start(reportGenerationMessage.FilePath);
                         }
-                        catch (Exception)
+                        catch (System.ComponentModel.Win32Exception)
                         {
                         }
                     }
