@@ -69,11 +69,6 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Service
                     travelDetails = await VMService.DataService.CrewingDataserviceAPI.GetTravelDetailsByCrewId(_crewId, token);
                 }
                 catch (System.OperationCanceledException) { }
-                catch
-                {
-                    RemoveIsBusy();
-                    throw;
-                }
 
                 // The list is cleared only after the await, so the previous rows stay visible
                 // while loading.
