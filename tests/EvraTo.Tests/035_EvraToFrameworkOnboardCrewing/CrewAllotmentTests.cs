@@ -144,6 +144,7 @@ namespace EvraTo.Tests.OnboardCrewing
                 var tab = new AllotmentsDetailsTabViewModel(NavigationContext.DesignContext(), null);
                 tab.Refresh(MarchOfVessel1());
                 Assert.True(await PartTestHost.Until(() => tab.ConfirmedList != null && tab.ConfirmedList.Count == 1));
+                await PartTestHost.Settle(api);
 
                 var fixedAllotment = tab.AllotmentList.Single(a => a.AccountId == "A1");
                 fixedAllotment.Amount = 500m;
@@ -179,6 +180,7 @@ namespace EvraTo.Tests.OnboardCrewing
                 var tab = new AllotmentsDetailsTabViewModel(NavigationContext.DesignContext(), null);
                 tab.Refresh(MarchOfVessel1());
                 Assert.True(await PartTestHost.Until(() => tab.ConfirmedList != null && tab.ConfirmedList.Count == 3));
+                await PartTestHost.Settle(api);
 
                 Assert.True(tab.SaveCommand.CanExecute(null));
                 tab.SaveCommand.Execute(null);
@@ -202,6 +204,7 @@ namespace EvraTo.Tests.OnboardCrewing
                 var tab = new AllotmentsDetailsTabViewModel(NavigationContext.DesignContext(), null);
                 tab.Refresh(MarchOfVessel1());
                 Assert.True(await PartTestHost.Until(() => tab.ConfirmedList != null && tab.ConfirmedList.Count == 2));
+                await PartTestHost.Settle(api);
                 var pending = tab.AllotmentList.Single(a => a.AccountId == "A1");
 
                 tab.ConfirmedList.Single(a => a.ObaId == "O1").IsConfirmAllotmentSelected = true;
