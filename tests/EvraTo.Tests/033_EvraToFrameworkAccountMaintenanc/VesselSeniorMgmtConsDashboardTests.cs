@@ -34,8 +34,8 @@ namespace EvraTo.Tests.AccountMaintenance
                 var page = new VesselSeniorMgmtConsStartViewModel();
                 page.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), false), null);
 
-                Assert.True(await PartTestHost.Until(() => page.IsInvoicingModuleAccess));
-                Assert.True(page.IsLedgerModuleAccess);
+                Assert.True(await PartTestHost.Until(() => page.IsLedgerModuleAccess));
+                Assert.True(page.IsInvoicingModuleAccess);
                 Assert.False(page.IsPurchasingModuleAccess);
                 await PartTestHost.Settle(api);
             }
