@@ -29,9 +29,9 @@ namespace EvraTo.Tests.RiskManager
 
         /// <summary>
         /// Opens the dialog on a new hazard and fills it in once the manuals and cards it offers
-        /// have loaded.
+        /// have loaded and the dialog has stopped calling the service.
         /// </summary>
-        private static async Task<RiskAssessmentBrowseAddEditHazardDialogViewModel> OpenNewHazard(ProgramServices program)
+        private static async Task<RiskAssessmentBrowseAddEditHazardDialogViewModel> OpenNewHazard(ProgramServices program, LocalApi api)
         {
             var session = new Mock<IUserSession>();
             session.Setup(s => s.GetCurrentUser()).ReturnsAsync(new EvraTo.DataServices.Shared.Contracts.Common.User { UserDisplayName = "J Smith" });
@@ -47,6 +47,7 @@ namespace EvraTo.Tests.RiskManager
             });
             var hazard = dialog.SelectedHazard;
             Assert.True(await RiskManagerTestHost.Until(() => !hazard.OperationalManualsList.IsBusy && !hazard.SafetyCardsList.IsBusy));
+            await PartTestHost.Settle(api);
             hazard.HazardDescription = "Fall from height";
             hazard.HazardControls = "Harness worn";
             hazard.HazardLikelihoodId = "L1";
@@ -66,7 +67,7 @@ namespace EvraTo.Tests.RiskManager
                 : Tuple.Create(404, "")))
             {
                 var program = RiskManagerTestHost.Program();
-                var dialog = await OpenNewHazard(program);
+                var dialog = await OpenNewHazard(program, api);
                 Assert.Equal("Add Hazard", dialog.Title);
                 Assert.True(dialog.SaveCommand.CanExecute(null));
 
@@ -91,7 +92,7 @@ namespace EvraTo.Tests.RiskManager
                 : Tuple.Create(404, "")))
             {
                 var program = RiskManagerTestHost.Program();
-                var dialog = await OpenNewHazard(program);
+                var dialog = await OpenNewHazard(program, api);
                 var closed = false;
                 dialog.Closed += (s, e) => closed = true;
 
@@ -109,7 +110,7 @@ namespace EvraTo.Tests.RiskManager
             using (var api = new LocalApi(r => r.Path == BookmarksPath ? Tuple.Create(200, "[]") : Tuple.Create(404, "")))
             {
                 var program = RiskManagerTestHost.Program();
-                var dialog = await OpenNewHazard(program);
+                var dialog = await OpenNewHazard(program, api);
                 dialog.SelectedHazard.RiskCount = 3;
 
                 dialog.SaveCommand.Execute(null);

@@ -35,6 +35,7 @@ namespace EvraTo.Tests.Crew
                 var dialog = new AddTBASlotsDialogViewModel();
                 dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "VesselId", "V1" } });
                 Assert.True(await PartTestHost.Until(() => dialog.TBABerthDetails?.Count == 2));
+                await PartTestHost.Settle(api);
                 Assert.Contains("\"VesselId\":\"V1\"", api.Requests.Single(r => r.Path.EndsWith("/GetBerthDetailToCreateTBASlots")).Body);
                 Assert.False(dialog.TBABerthDetails.SaveCommand.CanExecute(null));
 

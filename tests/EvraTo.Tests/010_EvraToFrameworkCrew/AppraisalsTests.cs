@@ -37,6 +37,7 @@ namespace EvraTo.Tests.Crew
                 tab.Refresh(new BaseScrollItem<CrewWorkingList>(new CrewWorkingList { CrewId = "C1" }));
                 var appraisals = tab.AppraisalsCollectionViewModel;
                 Assert.True(await PartTestHost.Until(() => appraisals.Count == 3));
+                await PartTestHost.Settle(api);
                 Assert.Equal("A1", appraisals.SelectedItem.AppraisalId);
 
                 appraisals.SelectedItemsChanged(new ObservableCollection<CrewAppraisalPreviewViewModel>(appraisals.Skip(1)));

@@ -64,6 +64,7 @@ namespace EvraTo.Tests.Crew
 
                 Func<TrainingTabViewModel> training = () => page.Items?.OfType<TrainingTabViewModel>().SingleOrDefault();
                 Assert.True(await PartTestHost.Until(() => training()?.IsSelected == true));
+                await PartTestHost.Settle(api);
                 Assert.True(((TabCollectionViewModel)training().Items).OfType<TrainingBookingsViewModel>().Single().IsSelected);
                 await PartTestHost.Settle(api);
             }

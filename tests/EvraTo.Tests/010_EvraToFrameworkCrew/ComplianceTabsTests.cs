@@ -77,6 +77,7 @@ namespace EvraTo.Tests.Crew
                 tab.Refresh(new UserVesselHierarchyItem(context, null, new UserMenuItem { Identifier = "V1", DisplayText = "PHOENIX" }));
 
                 Assert.True(await PartTestHost.Until(() => tab.ComplianceList.Count == 2));
+                await PartTestHost.Settle(api);
                 Assert.Equal(new[] { "O1", "R1" }, tab.ComplianceList.Select(x => x.CrewId));
                 Assert.Equal(new[] { 1, 2 }, tab.ComplianceList.Select(x => x.SrNo));
                 Assert.Contains("\"VesselId\":\"V1\"", api.Requests.Single(r => r.Path.EndsWith("/GetCrewListForCompliance")).Body);

@@ -47,6 +47,7 @@ namespace EvraTo.Tests.Crew
                 dialog.NavigateTo(new NavigationInfo(context, true), new CrewListDetailViewModel(new CrewListDetail { CrewId = "C1", VesselId = "V1", RankId = "R1", CrewSignOn = DateTime.Today, CrewDueRelief = DateTime.Today.AddDays(120) }, context));
 
                 Assert.True(await PartTestHost.Until(() => dialog.CrewComplianceDetails != null && dialog.CrewComplianceDetails.Count == 3));
+                await PartTestHost.Settle(api);
                 Assert.Equal(new[] { "ECDIS:Non Compliant", "Yellow fever:Warning", "Passport:Compliant" }, dialog.CrewComplianceDetails.Select(x => x.DocumentDescription + ":" + x.DocCompliantStatus));
                 Assert.Equal("NON COMPLIANT", dialog.CrewCompliantStatus);
                 var sent = api.Requests.Single(r => r.Path == "/api/v1/crew-compliance/runs/crew").Body;

@@ -35,6 +35,7 @@ namespace EvraTo.Tests.Crew
 
                 tab.Refresh(new BaseScrollItem<CrewWorkingList>(new CrewWorkingList { CrewId = "C2" }));
                 Assert.True(await PartTestHost.Until(() => tab.CrewEmploymentDetail?.CrewId == null && tab.CrewEmploymentDetail?.SocialSecurityCountryId == "IN"));
+                await PartTestHost.Settle(api);
                 Assert.Equal("IN", tab.CrewEmploymentDetail.TaxCountryId);
                 Assert.Null(tab.SocialSecurityDetails);
                 Assert.Null(tab.MaskCrewSSNDetails);

@@ -40,6 +40,7 @@ namespace EvraTo.Tests.Crew
 
                 page.Refresh(vessel);
                 Assert.True(await PartTestHost.Until(() => vessel.UserBerthAccessRightsList != null));
+                await PartTestHost.Settle(api);
                 Assert.Same(page.CrewListStartItemTabs, page.Detail);
                 Assert.True(vessel.IsUserTPAOrClient);
                 Assert.Contains(api.Requests, r => r.Path == crewing + "GetVesselPlanningConfiguration/V1");

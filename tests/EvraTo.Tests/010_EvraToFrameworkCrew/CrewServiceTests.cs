@@ -46,6 +46,7 @@ namespace EvraTo.Tests.Crew
                 var summary = new ExperienceMonthsViewModel("C1");
 
                 Assert.True(await PartTestHost.Until(() => summary.VesselTypeExperienceDetail != null && summary.OwnerExperienceDetail != null));
+                await PartTestHost.Settle(api);
                 Assert.Equal(new[] { "MST" }, summary.RankExperienceDetail.Select(x => x.ExperienceCode));
                 Assert.Equal(2.5m, summary.VMSExperience);
                 Assert.Equal(new[] { "TK", "Bulk" }, summary.VesselTypeExperienceDetail.Select(x => x.ExperienceCode));
@@ -174,6 +175,7 @@ namespace EvraTo.Tests.Crew
                 dialog.SaveCommand.Execute(null);
 
                 Assert.True(await PartTestHost.Until(() => office != null));
+                await PartTestHost.Settle(api);
                 Assert.Equal("Manila", office);
                 Assert.Equal("[\"C1\",\"C2\"]", api.Requests.Single(r => r.Path.EndsWith("/S2")).Body);
                 program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Information, "Reassigned SFC for selected crew successfully."));

@@ -34,6 +34,7 @@ namespace EvraTo.Tests.Crew
                 var dialog = new EditCrewRecruitmentStatusDialogViewModel();
                 dialog.NavigateTo(new NavigationInfo(context, true), new Dictionary<string, object> { { "RecruitmentCrewList", candidate }, { "RecruitmentId", "REQ1" } });
                 Assert.True(await PartTestHost.Until(() => dialog.CrewDetails?.SelectedRejectionReason != null));
+                await PartTestHost.Settle(api);
                 Assert.Equal("Active", dialog.CrewDetails.SelectedRecruitmentStatus.Description);
                 Assert.Equal("Salary", dialog.CrewDetails.SelectedRejectionReason.Description);
 
@@ -68,6 +69,7 @@ namespace EvraTo.Tests.Crew
                     { "Action", new Action<bool, bool>((saved, all) => allRejected = all) },
                 });
                 Assert.True(await PartTestHost.Until(() => dialog.CrewList?.Count == 1 && dialog.RejectionReasonList != null));
+                await PartTestHost.Settle(api);
 
                 var candidate = dialog.CrewList[0];
                 candidate.SelectedRecruitmentStatus = dialog.CrewRecruitmentStatusList.Single(s => s.Description == "Rejected");

@@ -34,6 +34,7 @@ namespace EvraTo.Tests.Crew
                     { "IsOnSigner", true },
                 });
                 Assert.True(await PartTestHost.Until(() => dialog.Title == "Add Notification"));
+                await PartTestHost.Settle(api);
                 dialog.CrewSeafarerNotificationDetails.Title = "Joining";
                 dialog.CrewSeafarerNotificationDetails.Message = "Your travel is booked.";
                 dialog.CrewSeafarerNotificationDetails.IsScheduleNow = true;

@@ -36,6 +36,7 @@ namespace EvraTo.Tests.Crew
                 groups.SelectedRankList.AddRanks(new[] { new SearchCrewRankResponseViewModel(new SearchCrewRankResponse { RankId = "R2", RankDescription = "Chief Officer" }, context, null) });
                 groups.SaveCommand.Execute(null);
                 Assert.True(await PartTestHost.Until(() => api.Requests.Count(r => r.Path.Contains("/GetCrewRankGroups/")) == 2 && !groups.IsBusy));
+                await PartTestHost.Settle(api);
 
                 groups.SelectedRankGroup = groups.RankGroupList.Single(g => g.RankGroupId == "G2");
                 Assert.Equal("G2", groups.SelectedRankGroup?.RankGroupId);

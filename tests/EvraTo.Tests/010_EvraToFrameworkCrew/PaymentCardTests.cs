@@ -37,6 +37,7 @@ namespace EvraTo.Tests.Crew
                 string saved = null;
                 var dialog = new AddEditCrewPaymentCardsDialogViewModel("C1", string.Empty, false, id => saved = id, NavigationContext.DesignContext(), "PCN1");
                 Assert.True(await PartTestHost.Until(() => dialog.PaymentCardDetails != null && !dialog.IsBusy));
+                await PartTestHost.Settle(api);
 
                 dialog.PaymentCardDetails.IdentifierReference = "R1";
                 dialog.SaveCommand.Execute(null);

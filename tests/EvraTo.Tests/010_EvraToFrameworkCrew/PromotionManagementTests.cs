@@ -79,6 +79,7 @@ namespace EvraTo.Tests.Crew
                 dialog.SaveExecuted(true, "P2");
 
                 Assert.True(await PartTestHost.Until(() => list.Count(p => p.CrewId == "C9") == 1));
+                await PartTestHost.Settle(api);
                 Assert.Equal(new[] { "P1", "P2" }, list.Select(p => p.PromotionDetailId));
                 Assert.Equal("C9", list[1].CrewId);
                 Assert.Equal(new[] { "S1" }, list.PromotionRequest.PromotionStatusIds);

@@ -33,6 +33,7 @@ namespace EvraTo.Tests.Crew
                 screen.PCN = " 1234 ";
                 screen.SearchCommand.Execute(null);
                 Assert.True(await PartTestHost.Until(() => screen.CrewSTLs.Count == 2));
+                await PartTestHost.Settle(api);
                 Assert.Contains(api.Requests, r => r.Path.EndsWith("/GetSalaryTransferLetters") && r.Body.Contains("\"PCN\":\"1234\""));
                 Assert.Equal("T1", screen.SelectedCrewSTL.CrewSalaryTransferId);
 

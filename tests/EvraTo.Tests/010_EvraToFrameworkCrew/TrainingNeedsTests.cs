@@ -42,6 +42,7 @@ namespace EvraTo.Tests.Crew
                 tab.Refresh(new BaseScrollItem<CrewWorkingList>(new CrewWorkingList { CrewId = "C1" }));
                 var needs = tab.TrainingNeedsCollection;
                 Assert.True(await PartTestHost.Until(() => needs.Count == 2));
+                await PartTestHost.Settle(api);
                 Assert.Equal("T1", needs.SelectedItem.TrainingNeedId);
                 var menu = needs.ContextMenu.ToDictionary(m => m.Label, m => m.Command);
                 Assert.False(menu["Validate"].CanExecute(null));

@@ -34,6 +34,7 @@ namespace EvraTo.Tests.Crew
                     { "Action", new Action<bool>(go => proceed = go) },
                 });
                 Assert.True(await PartTestHost.Until(() => dialog.OverlapServiceDetails?.Count == 2 && dialog.IsAllowSave));
+                await PartTestHost.Settle(api);
                 Assert.Equal(new[] { "ALICE/Rotterdam May", "ALICE/" }, dialog.OverlapServiceDetails.Select(s => s.Entity.VesselName + "/" + s.Entity.LineupName));
 
                 dialog.Proceed();

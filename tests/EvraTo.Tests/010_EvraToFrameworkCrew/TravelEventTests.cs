@@ -32,6 +32,7 @@ namespace EvraTo.Tests.Crew
                 var closed = false;
                 var dialog = new AddEditTravelEventViewModel("CTK1", NavigationContext.DesignContext(), null, () => closed = true);
                 Assert.True(await PartTestHost.Until(() => dialog.CrewTravelDetail?.CtkId == "CTK1"));
+                await PartTestHost.Settle(api);
                 Assert.False(dialog.SaveCommand.CanExecute(null));
 
                 dialog.CrewTravelDetail.Notes = "  Flight delayed ";

@@ -36,6 +36,7 @@ namespace EvraTo.Tests.Crew
                 dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new CrewListDetail { CrewId = "C1", CrewServiceId = "S1" });
 
                 Assert.True(await PartTestHost.Until(() => dialog.SelectedSubStatus?.SubStatusId == "X1"));
+                await PartTestHost.Settle(api);
                 Assert.Contains("stsId=", api.Requests.Single(r => r.Path.EndsWith("/GetCrewSubStatus")).Query);
                 dialog.SelectedSubStatus = dialog.SubStatusList.Single(x => x.SubStatusId == "X2");
                 Assert.Equal("X2", dialog.CrewServiceDetail.StxId);
@@ -43,6 +44,7 @@ namespace EvraTo.Tests.Crew
 
                 dialog.SaveCommand.Execute(null);
                 Assert.True(await PartTestHost.Until(() => dialog.SelectedSubStatus?.SubStatusId == "X1"));
+                await PartTestHost.Settle(api);
                 Assert.Contains("\"StxId\":\"X2\"", api.Requests.Single(r => r.Path.EndsWith("/SaveCrewServiceOnboardDetail")).Body);
                 Assert.Equal("X1", dialog.CrewServiceDetail.StxId);
                 await PartTestHost.Settle(api);

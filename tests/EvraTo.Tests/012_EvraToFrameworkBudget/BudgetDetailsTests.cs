@@ -36,6 +36,7 @@ namespace EvraTo.Tests.Budget
                 tabs.Refresh(null);
 
                 Assert.True(await PartTestHost.Until(() => tab.NumberOfCrewComplement != null && tab.BudgetOptionDetails != null));
+                await PartTestHost.Settle(api);
                 Assert.Equal("Option A", tab.BudgetOptionDetails.BudgetOptionName);
                 Assert.Equal("9480.50", tab.BudgetOptionDetails.EngineDetails.Single(e => e.ModelName == "MCR (kW)").MainEngine);
                 Assert.Equal("4", tab.NumberOfCrewComplement);

@@ -38,6 +38,7 @@ namespace EvraTo.Tests.Budget
                 Assert.DoesNotContain(api.Requests, r => r.Path.EndsWith("/GetBudgetAnalysisForecast"));
 
                 await ChooseVessel(cash);
+                await PartTestHost.Settle(api);
                 Assert.Equal(4, cash.BankList.Count);
                 foreach (var bank in cash.BankList)
                 {

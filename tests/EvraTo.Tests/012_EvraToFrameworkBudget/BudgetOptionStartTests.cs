@@ -26,6 +26,7 @@ namespace EvraTo.Tests.Budget
                 var screen = new BudgetOptionStartViewModel();
                 screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), false), "OPT1");
                 Assert.True(await PartTestHost.Until(() => screen.Items != null && !screen.IsBusy));
+                await PartTestHost.Settle(api);
                 Assert.Equal(new[] { "DETAILS", "BUDGET" }, ((TabCollectionViewModel)screen.Items).Take(2).Select(t => t.Header));
                 Assert.Equal("Draft", screen.BudgetDetail.BudgetOptionStatus);
                 Assert.True(screen.BudgetDetail.EditBudgetOptionCommand.CanExecute(null));

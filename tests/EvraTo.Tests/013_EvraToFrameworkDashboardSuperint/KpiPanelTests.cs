@@ -36,7 +36,7 @@ namespace EvraTo.Tests.DashboardSuperintendent
                 PartTestHost.Program();
                 var panel = OpenPanel();
 
-                Assert.True(await PartTestHost.Until(() => Get(panel, "Funding") != null));
+                Assert.True(await PartTestHost.Until(() => Get(panel, "Funding") != null && Get(Get(panel, "Funding"), "DisplayValue") != null));
                 var offHire = Get(panel, "OffHire");
                 Assert.Equal("12 hrs", Get(offHire, "DisplayValue"));
                 Assert.Equal(KpiSummaryTrend.Up, Get(offHire, "TrendingDirection"));

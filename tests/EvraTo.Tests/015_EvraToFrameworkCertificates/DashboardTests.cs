@@ -32,6 +32,7 @@ namespace EvraTo.Tests.Certificates
                 dashboard.RefreshDetails();
 
                 Assert.True(await CertificatesTestHost.Until(() => dashboard.VesselCertificateDashboardDetails != null && dashboard.VesselCertificateDashboardDetails.Any(x => x.VesselSentinelValue != null)));
+                await PartTestHost.Settle(api);
                 Assert.Equal("SEA STAR", dashboard.VesselCertificateDashboardDetails.Single().VesselName);
                 Assert.Equal(2, dashboard.CertificateDashboardSummaryStatistics.Entity.OverdueCount);
                 Assert.Contains("\"Identifier\":\"FLT1\"", api.Requests.First(r => r.Path == DashboardPath).Body);

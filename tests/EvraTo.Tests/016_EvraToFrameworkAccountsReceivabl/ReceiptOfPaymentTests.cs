@@ -37,6 +37,7 @@ namespace EvraTo.Tests.AccountsReceivable
                 Assert.Null(receipt.InvoicePaidDate);
                 receipt.InvoicePaidDate = new DateTime(2026, 2, 2);
                 Assert.True(await PartTestHost.Until(() => receipt.ReceivedAmountBase != 0));
+                await PartTestHost.Settle(api);
                 Assert.Equal(-1250m, receipt.ReceivedAmountBase);
                 Assert.Equal(10m, receipt.ExchangeDifferenceBase);
                 Assert.True(receipt.Validate());

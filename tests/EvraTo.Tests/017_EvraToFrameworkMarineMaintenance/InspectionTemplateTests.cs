@@ -26,6 +26,7 @@ namespace EvraTo.Tests.MarineMaintenance
                 var screen = new InspectionAddEditTemplateViewModel();
                 screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new MarineMaintenanceParameter { InspectionTemplateId = "TPL1" });
                 Assert.True(await PartTestHost.Until(() => screen.TabItems != null && screen.SharedObject?.TplId == "TPL1"));
+                await PartTestHost.Settle(api);
                 Assert.Equal("Edit Template", screen.Title);
                 Assert.False(screen.SaveTemplateCommand.CanExecute(null));
 

@@ -38,6 +38,7 @@ namespace EvraTo.Tests.AccountsPayable
                 }));
 
                 Assert.True(await PartTestHost.Until(() => detail.AccountingCompanyDisplay != null));
+                await PartTestHost.Settle(api);
                 Assert.True(detail.HeaderIsVisible);
                 Assert.Equal("Evra Co", detail.HeaderTitle);
                 Assert.Equal("C1 - Multi vessel", detail.AccountingCompanyDisplay);

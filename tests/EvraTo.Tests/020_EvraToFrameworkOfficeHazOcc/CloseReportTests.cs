@@ -37,6 +37,7 @@ namespace EvraTo.Tests.OfficeHazOcc
                 dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new OfficeHazOccNavigationParameter { ReportId = "R1", IncidentCommonDetail = new IncidentCommon { IsAccident = true } });
 
                 Assert.True(await PartTestHost.Until(() => dialog.CompleteRequest != null && dialog.IsHSEQManager));
+                await PartTestHost.Settle(api);
                 Assert.False(dialog.IsFleetManager);
                 Assert.False(dialog.ShowMSQ);
                 Assert.False(dialog.SaveCommand.CanExecute(null));

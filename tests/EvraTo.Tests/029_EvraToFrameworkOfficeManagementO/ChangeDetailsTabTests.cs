@@ -29,6 +29,7 @@ namespace EvraTo.Tests.OfficeManagementOfChange
                 tab.Parameter = new OfficeManagementOfChangeParameter { ModId = "MOD1" };
                 tab.Refresh(tab.Parameter);
                 Assert.True(await PartTestHost.Until(() => tab.MocDetail?.ModId == "MOD1"));
+                await PartTestHost.Settle(api);
                 Assert.Equal(new[] { "T1", "T3" }, tab.TaskBreakdownList.Select(t => t.MtdId));
                 Assert.Equal(new[] { 1, 2 }, tab.TaskBreakdownList.Select(t => t.SequenceNo));
 
@@ -36,6 +37,7 @@ namespace EvraTo.Tests.OfficeManagementOfChange
                 tab.Refresh(tab.Parameter);
 
                 Assert.True(await PartTestHost.Until(() => tab.MocDetail?.ModId == "MOD2"));
+                await PartTestHost.Settle(api);
                 Assert.Empty(tab.TaskBreakdownList);
                 Assert.Equal("Temporary", tab.TemporaryPermanent);
                 await PartTestHost.Settle(api);

@@ -37,6 +37,7 @@ namespace EvraTo.Tests.Purchasing
                 var wizard = new PurchCloseOrdWizardViewModel();
                 wizard.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new OrderLineParameters { AccountingCompanyId = "C1", OrderNumber = "PO5", VesselId = "V1", OrderType = PurchaseOrderType.Spares });
                 Assert.True(await PartTestHost.Until(() => wizard.Steps.Count == 2 && wizard.CurrentStep is PurchCloseOrdLinesWizardStepViewModel && !wizard.IsBusy));
+                await PartTestHost.Settle(api);
                 Assert.Contains("\"IsForSave\":false", api.Requests.Single(r => r.Path.EndsWith("/GetGoodReceipt")).Body);
 
                 wizard.NextCommand.Execute(null);

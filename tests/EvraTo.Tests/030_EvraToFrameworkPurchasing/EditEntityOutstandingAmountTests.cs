@@ -35,6 +35,7 @@ namespace EvraTo.Tests.Purchasing
                 dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "CoyId", "C1" }, { "OrderNumber", "PO1" }, { "OrderStage", "Confirmed" } });
 
                 Assert.True(await PartTestHost.Until(() => dialog.Request != null));
+                await PartTestHost.Settle(api);
                 Assert.Equal(500m, dialog.Request.GoodsServiceBalance);
                 Assert.Equal(40m, dialog.Request.FreightBalance);
                 Assert.False(dialog.SaveCommand.CanExecute(null));

@@ -33,6 +33,7 @@ namespace EvraTo.Tests.Purchasing
                 tab.Refresh(new EntityOrderPreviewViewModel(new EntityOrderPreview { AccountingCompanyId = "C1", OrderNumber = "PO1" }, context));
 
                 Assert.True(await PartTestHost.Until(() => tab.MemoList.Count == 2));
+                await PartTestHost.Settle(api);
                 Assert.Equal(new[] { "M1", "M2" }, tab.MemoList.Select(m => m.Entity.MemoId));
                 Assert.Same(tab.MemoList.First(), tab.MemoList.SelectedItem);
                 Assert.True(tab.MemoList.AddCommand.CanExecute(null));

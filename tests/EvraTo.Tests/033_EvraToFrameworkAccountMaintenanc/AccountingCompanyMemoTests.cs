@@ -39,6 +39,7 @@ namespace EvraTo.Tests.AccountMaintenance
                 Assert.True(await PartTestHost.Until(() => memo.SelectedRecipientDetails != null));
                 Assert.Equal("U1", memo.SelectedRecipientDetails.UserId);
                 Assert.True(await PartTestHost.Until(() => memo.AccountingCompanyNoteTypeList != null && memo.AccountingCompanyNoteTypeList.Any()));
+                await PartTestHost.Settle(api);
                 Assert.Equal("GLAS00000001", memo.AccountingCompanyNoteTypeList.Single().MntId);
             }
         }

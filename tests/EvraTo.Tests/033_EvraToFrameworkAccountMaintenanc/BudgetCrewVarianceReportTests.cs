@@ -27,6 +27,7 @@ namespace EvraTo.Tests.AccountMaintenance
                 dialog.PropertyChanged += (s, e) => announced.Add(e.PropertyName);
 
                 Assert.True(await PartTestHost.Until(() => dialog.OfficeList != null && dialog.OfficeList.Count == 1));
+                await PartTestHost.Settle(api);
                 Assert.Equal("Glasgow Office", dialog.OfficeList[0].Description);
                 Assert.Contains("OfficeList", announced);
                 await PartTestHost.Settle(api);

@@ -31,6 +31,7 @@ namespace EvraTo.Tests.AccountMaintenance
                 report.NavigateTo(new NavigationInfo(context, true), null);
                 report.AccountingCompanyLookup.SelectedItem = new AccountingCompanyPreviewViewModel(new AccountingCompanyPreview { AccountingCompanyId = "C1" }, context);
                 Assert.True(await PartTestHost.Until(() => report.FromAccountLookup != null));
+                await PartTestHost.Settle(api);
                 var first = report.FromAccountLookup;
                 report.FromAccountLookup.SelectedItem = new ChartAccountDetailResponseViewModel(new ChartAccountDetailResponse { AccountId = "1000" }, context);
                 report.ToAccountLookup.SelectedItem = new ChartAccountDetailResponseViewModel(new ChartAccountDetailResponse { AccountId = "2000" }, context);

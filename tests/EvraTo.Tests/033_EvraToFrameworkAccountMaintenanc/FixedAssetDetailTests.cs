@@ -31,6 +31,7 @@ namespace EvraTo.Tests.AccountMaintenance
                 screen.Closed += (s, e) => closed = true;
                 screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "CanEdit", true }, { "FadId", "F1" }, { "CoyId", "C1" } });
                 Assert.True(await PartTestHost.Until(() => screen.AssetDetail != null));
+                await PartTestHost.Settle(api);
                 Assert.False(screen.IsStatusChanged);
 
                 screen.AssetDetail.Status = "Dismantled";

@@ -33,6 +33,7 @@ namespace EvraTo.Tests.AccountMaintenance
                 var header = headers.Single();
                 headers.SelectedItem = header;
                 Assert.True(await PartTestHost.Until(() => header.FixedAssetsRowDetails != null && header.FixedAssetsRowDetails.Count == 2));
+                await PartTestHost.Settle(api);
                 Assert.True(header.IsFixedAssetDetailExpanded);
                 Assert.Contains("\"FahId\":\"H1\"", api.Requests.Last().Body);
                 Assert.Equal(new[] { false, true }, header.FixedAssetsRowDetails.Select(l => l.HasLinkedLedger));

@@ -34,6 +34,7 @@ namespace EvraTo.Tests.AccountMaintenance
                 dialog.AccountDescription = "usd";
                 dialog.SearchCommand.Execute(null);
                 Assert.True(await PartTestHost.Until(() => api.Requests.Count == 2 && dialog.BankList.Count == 1));
+                await PartTestHost.Settle(api);
                 Assert.Equal("1001", dialog.BankList.Single().AccountCompanyId);
             }
         }

@@ -29,6 +29,7 @@ namespace EvraTo.Tests.AccountMaintenance
                 var dialog = new OutstandingInvoiceDialogViewModel();
                 dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), null);
                 Assert.True(await PartTestHost.Until(() => dialog.VesselLookupControl != null));
+                await PartTestHost.Settle(api);
                 dialog.VesselLookupControl.SelectedItem = new BaseScrollItem<VesselLookupWrapper> { Entity = new VesselLookupWrapper(new ManagementVesselDetail { VesselId = "V1", VesselName = "Ocean One", AccountingCompanyId = "3480" }) };
 
                 dialog.PrintCommand.Execute(null);

@@ -35,6 +35,7 @@ namespace EvraTo.Tests.AccountMaintenance
                 var dialog = new RollAndClearDialogViewModel();
                 dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "IsCalledForEntityRollAndClear", false } });
                 Assert.True(await PartTestHost.Until(() => dialog.VesselLookupControl != null));
+                await PartTestHost.Settle(api);
 
                 dialog.VesselLookupControl.SelectedItem = Vessel("V1", "C1");
                 Assert.True(await PartTestHost.Until(() => dialog.CommitCommand.CanExecute(null)));

@@ -37,6 +37,7 @@ namespace EvraTo.Tests.OnboardCrewing
                 dialog.Closed += (s, e) => closed = true;
                 dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), Edit());
                 Assert.True(await PartTestHost.Until(() => dialog.DocumentDetails != null && dialog.CertificateNumber == "AB123"));
+                await PartTestHost.Settle(api);
 
                 dialog.CertificateNumber = "XY999";
                 Assert.True(dialog.SaveCommand.CanExecute(null));

@@ -31,6 +31,7 @@ namespace EvraTo.Tests.OnboardCrewing
                 documents.Refresh();
 
                 Assert.True(await PartTestHost.Until(() => documents.Count == 3));
+                await PartTestHost.Settle(api);
                 Assert.Equal("D2", documents.SelectedItem.CrdId);
                 documents.GetFilterData(false, true, false);
                 Assert.Equal(new[] { "D2" }, documents.Select(d => d.CrdId));

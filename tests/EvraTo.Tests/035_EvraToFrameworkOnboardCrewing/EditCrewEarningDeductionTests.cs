@@ -35,6 +35,7 @@ namespace EvraTo.Tests.OnboardCrewing
                 screen.Closed += (s, e) => closed = true;
                 screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new CrewOBEarningDeductionParameter { VesselId = "V1", SelectedDate = new DateTime(2026, 3, 1) });
                 Assert.True(await PartTestHost.Until(() => screen.EarningDeductionDetails != null && screen.EarningDeductionDetails.GetDataForSave().Count == 2));
+                await PartTestHost.Settle(api);
 
                 var entries = screen.EarningDeductionDetails.GetDataForSave();
                 screen.EarningDeductionDetails.SelectedItem = entries[0];

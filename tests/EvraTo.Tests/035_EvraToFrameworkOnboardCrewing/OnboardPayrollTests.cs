@@ -30,6 +30,7 @@ namespace EvraTo.Tests.OnboardCrewing
                 crew.Refresh();
 
                 Assert.True(await PartTestHost.Until(() => crew.Count == 2));
+                await PartTestHost.Settle(api);
                 Assert.Equal(new[] { "OP", "PC" }, crew.Select(c => c.StatusShortCode));
                 Assert.Equal(new[] { true, false }, crew.Select(c => c.IsOverDue));
                 Assert.Equal("C1", crew.SelectedItem.Entity.CrewId);

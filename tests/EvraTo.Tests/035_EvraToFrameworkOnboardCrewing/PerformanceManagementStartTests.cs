@@ -35,9 +35,9 @@ namespace EvraTo.Tests.OnboardCrewing
                 page.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), false), new CrewOnboardParameters { VesselId = "V1" });
 
                 Assert.True(await PartTestHost.Until(() => page.CrewListCollection != null && page.CrewListCollection.Count == 2 && page.CrewListCollection[1].SerialNumber == 2));
+                await PartTestHost.Settle(api);
                 Assert.Null(page.CrewListCollection[0].MidTermReviewDate);
                 Assert.Equal(new DateTime(2026, 1, 16), page.CrewListCollection[1].MidTermReviewDate);
-                await PartTestHost.Settle(api);
             }
         }
 

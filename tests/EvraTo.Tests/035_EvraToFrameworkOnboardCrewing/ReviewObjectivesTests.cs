@@ -38,6 +38,7 @@ namespace EvraTo.Tests.OnboardCrewing
                 var crew = new AppraisalCrewDetailResponseViewModel(new AppraisalCrewDetailResponse { CrewId = "C1", SetId = "S1" }, NavigationContext.DesignContext());
                 screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new CrewOnboardParameters { VesselId = "V1", SelectedCrew = crew });
                 Assert.True(await PartTestHost.Until(() => screen.ObjectiveList != null && screen.ObjectiveList.Count == 1));
+                await PartTestHost.Settle(api);
                 Assert.Equal("O1", screen.ObjectiveList.SelectedItem.CojId);
 
                 screen.ObjectiveList[0].ReviewNotes = "On track";
