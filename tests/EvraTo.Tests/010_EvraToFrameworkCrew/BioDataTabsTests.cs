@@ -66,7 +66,6 @@ namespace EvraTo.Tests.Crew
                 Assert.True(await PartTestHost.Until(() => training()?.IsSelected == true));
                 await PartTestHost.Settle(api);
                 Assert.True(((TabCollectionViewModel)training().Items).OfType<TrainingBookingsViewModel>().Single().IsSelected);
-                await PartTestHost.Settle(api);
             }
         }
     }
