@@ -97,7 +97,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
                 // The response is stored in a field, not a local, so an earlier response stays in
                 // place when the call is cancelled and the code below may act on it.
                 _lineupDetailsResponses =
-                    await VMService.DataService.CrewPlanningAPI.GetCrewLineup(request, token).ConfigureAwait(false);
+                    await VMService.DataService.CrewPlanningAPI.GetCrewLineup(request, token);
             }
             catch (OperationCanceledException)
             {
@@ -126,9 +126,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
                     }
                 });
    
-                // First() cannot throw here only if the edited lineup is still in the collection;
-                // if a reload removed it this throws inside an async void method.
-                LineupListDetailsCollection.SelectedItem = LineupListDetailsCollection.Where(x => x.LineupId == crewLineup.LineupId).First();
+                // The edited lineup is reselected only if it is still in the collection; a reload
+                // may have removed it.
+                var editedLineup = LineupListDetailsCollection.Where(x => x.LineupId == crewLineup.LineupId).FirstOrDefault();
+                if (editedLineup != null)
+                    LineupListDetailsCollection.SelectedItem = editedLineup;
             }
         }
         #endregion Edit LineupDetails   
