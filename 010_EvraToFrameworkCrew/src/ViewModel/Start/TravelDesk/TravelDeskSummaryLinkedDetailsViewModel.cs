@@ -353,7 +353,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelDesk
                     RemoveIsBusy();
                 }
 
-                if (data != null && data.Any())
+                if (ContactHistoryList != null && data != null && data.Any())
                 {
                     ContactHistoryList.AddRange(data.Select(x => new CrewContactedDetailViewModel(x, NavigationContext)).ToList());
                 }
