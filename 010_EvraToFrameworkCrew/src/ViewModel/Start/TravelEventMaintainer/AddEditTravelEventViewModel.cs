@@ -292,10 +292,9 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.TravelEventMaintainer
             {
                 CrewTravelDetail.CrewId = selectedCrew.Entity.CrewId;
             }
-            else
+            else if (CrewTravelDetail != null)
             {
-                // Throws if CrewTravelDetail is null, because the else branch is also taken when
-                // the detail does not exist yet.
+                // Clears the crew id when the selection is removed or has no entity.
                 CrewTravelDetail.CrewId = string.Empty;
             }
         }
