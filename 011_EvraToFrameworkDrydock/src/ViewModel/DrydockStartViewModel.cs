@@ -224,7 +224,7 @@ namespace EvraTo.Framework.Drydock.ViewModel
             IWorkbookFormatProvider provider = new XlsxFormatProvider();
             var dialog = new System.Windows.Forms.SaveFileDialog
             {
-                FileName = string.Format("Drydock_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second),
+                FileName = string.Format("Drydock_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString().Replace('/', '-').Replace('\\', '-'), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second),
                 Filter = string.Format("{0} Excel Files|*{1}", (object)null, provider.SupportedExtensions.First())
             };
 
