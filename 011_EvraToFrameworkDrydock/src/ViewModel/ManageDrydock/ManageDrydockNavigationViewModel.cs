@@ -285,6 +285,7 @@ namespace EvraTo.Framework.Drydock.ViewModel.ManageDrydock
             if (parameter != null && parameter.MenuItem != null)
             {
                 _vesselId = parameter.MenuItem.Identifier;
+                _selectedVessel = parameter.MenuItem as UserMenuItem;
                 DrydockSideView.IsVesselsOpen = false;
             }
             // Not awaited: the URL is set straight away while details load in the background, and
