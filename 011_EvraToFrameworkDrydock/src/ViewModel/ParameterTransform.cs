@@ -29,13 +29,13 @@ namespace EvraTo.Framework.Drydock.ViewModel
                     if (paramObject.ContainsKey("VesselId"))
                     {
                         // Values are read from the dictionary with ToString, so a key that is
-                        // present with a null value would throw.
-                        trasformedData.VesselId = paramObject["VesselId"].ToString();
+                        // present with a null value leaves the field null.
+                        trasformedData.VesselId = paramObject["VesselId"]?.ToString();
                     }
                     
                     if (paramObject.ContainsKey("DrydockId"))
                     {
-                        trasformedData.DrydockId = paramObject["DrydockId"].ToString();
+                        trasformedData.DrydockId = paramObject["DrydockId"]?.ToString();
                     }
 
                     if (paramObject.ContainsKey("SelectedUserMenuItem"))
@@ -56,7 +56,7 @@ namespace EvraTo.Framework.Drydock.ViewModel
                             // quotes and escape characters from the text form of the value.
                             trasformedData.SelectedUserMenuItem.Identifier = SelectedVesselDict
                                 .ContainsKey("Identifier")
-                                ? TrimString(SelectedVesselDict["Identifier"].ToString())
+                                ? TrimString(SelectedVesselDict["Identifier"]?.ToString())
                                 : null;
                         }
                     }
