@@ -292,14 +292,24 @@ namespace EvraTo.Framework.Drydock.ViewModel.SideFilter
         #region Public
 
         /// <summary>
-        /// Swaps the parameter without moving the FilterChanged subscription, which stays on the
-        /// instance passed to the constructor; no change is raised here.
+        /// Swaps the parameter and moves the FilterChanged subscription to the new instance;
+        /// no change is raised here.
         /// </summary>
         public void Refresh(DrydockStartParameter filter)
         {
             AddIsBusy();
 
+            if (_drydockParameter != null)
+            {
+                _drydockParameter.FilterChanged -= RaiseFilterChange;
+            }
+
             _drydockParameter = filter;
+
+            if (_drydockParameter != null)
+            {
+                _drydockParameter.FilterChanged += RaiseFilterChange;
+            }
 
             RemoveIsBusy();
         }
@@ -386,9 +396,9 @@ namespace EvraTo.Framework.Drydock.ViewModel.SideFilter
                     return DrydockParameter.MenuItem.UserMenuItemType;
                 }
 
-                // Also reached when the tree is empty and the parameter has no menu item; First
-                // then throws on the empty sequence.
-                return _vessels.Where(x => x.IsSelected).Select(x => x.Entity.UserMenuItemType).First();
+                // Also reached when the tree is empty and the parameter has no menu item; Unknown
+                // is then returned for the empty sequence.
+                return _vessels.Where(x => x.IsSelected).Select(x => x.Entity.UserMenuItemType).DefaultIfEmpty(UserMenuItemType.Unknown).First();
             }
 
             foreach (var vessel in _vessels)
