@@ -36,12 +36,12 @@ namespace EvraTo.Framework.Budget.Converters
             if (values != null && values.Length == 2)
             {
                 double dividend = 0, divisor = 0;
-                // The dividend is parsed only when it arrives as a string; a bound number gives
-                // null here, the parse fails and the dividend is zero.
-                double.TryParse(values[0] as string, out dividend);
-                // The divisor is parsed from its text form, so numbers and strings both work, but
-                // a null second value throws here.
-                double.TryParse(values[1].ToString(), out divisor);
+                // The dividend is parsed from its text form, so numbers and strings both work; a
+                // null value fails the parse and the dividend is zero.
+                double.TryParse(values[0]?.ToString(), out dividend);
+                // The divisor is parsed from its text form, so numbers and strings both work; a
+                // null second value fails the parse and the divisor is zero.
+                double.TryParse(values[1]?.ToString(), out divisor);
 
                 if (arithmeticOperation.HasValue)
                 {
