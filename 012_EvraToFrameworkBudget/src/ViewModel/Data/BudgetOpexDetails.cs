@@ -363,7 +363,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             // ignore these fields.
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000001",OfficeName= "Northbay Marine Office",FleetName = "Glas / Group 1",VesId = "GLAS00010948",VesselName = "PHOENIX BEAUTY", ClientName = "CLIENT ALPHA",
                 VesTypeDescription = "NONE",VesselAge = 10,VesselSummerDWT = 169150,VesTEU = 0,VesselSize = "None",VesselAVGCompliment = 25,VesselOfficerNationality = "Ukranians",VesselRatingNationality = "Ukranians",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today,VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today,VesselDaysInBudget = (DateTime.Today - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pek,
                 BudgetSundryCost = pel,
                 BudgetOtherCost = pem,
@@ -376,7 +376,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             // the day count does not move by exactly one each day around month ends.
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000001",OfficeName= "Northbay Marine Office",FleetName = "Glas / Group 3",VesId = "GLAS00010948",VesselName = "TALVILIX ELBE", ClientName = "CLIENT BRAVO",
                 VesTypeDescription = "NONE",VesselAge = 15,VesselSummerDWT = 13250,VesTEU = 140,VesselSize = "CapeSize",VesselAVGCompliment = 25,VesselOfficerNationality = "POLAND",VesselRatingNationality = "POLAND",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-3),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-3)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-3),VesselDaysInBudget = (DateTime.Today.AddMonths(-3) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = peq,
                 BudgetSundryCost = per,
                 BudgetOtherCost = pem,
@@ -389,7 +389,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             // actual figures.
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000001",OfficeName= "Northbay Marine Office",FleetName = "Glas / Group 1",VesId = "GLAS00010948",VesselName = "CABO FUJI", ClientName = "CLIENT CHARLIE",
                 VesTypeDescription = "NONE",VesselAge = 15,VesselSummerDWT = 13250,VesTEU = 140,VesselSize = "CapeSize",VesselAVGCompliment = 25,VesselOfficerNationality = "URUGUAY",VesselRatingNationality = "URUGUAY",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-1)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (DateTime.Today.AddMonths(-1) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pet,
                 BudgetSundryCost = peu,
                 BudgetOtherCost = pev,
@@ -399,7 +399,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000001",OfficeName= "Northbay Marine Office",FleetName = "Glas / Group 1",VesId = "GLAS00019510",VesselName = "CABO FUJI", ClientName = "CLIENT CHARLIE",
                 VesTypeDescription = "NONE",VesselAge = 15,VesselSummerDWT = 13250,VesTEU = 140,VesselSize = "CapeSize",VesselAVGCompliment = 25,VesselOfficerNationality = "URUGUAY",VesselRatingNationality = "URUGUAY",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-1)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (DateTime.Today.AddMonths(-1) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pet,
                 BudgetSundryCost = peu,
                 BudgetOtherCost = pev,
@@ -409,7 +409,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000001", OfficeName = "Northbay Marine Office", FleetName = "Glas / Group 1",VesId = "GLAS00019510",VesselName = "ASHADA", ClientName = "CLIENT DELTA",
                 VesTypeDescription = "NONE",VesselAge = 15,VesselSummerDWT = 16250,VesTEU = 940,VesselSize = "CapeSize",VesselAVGCompliment = 25,VesselOfficerNationality = "USA",VesselRatingNationality = "USA",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-1)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (DateTime.Today.AddMonths(-1) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pey,
                 BudgetSundryCost = pez,
                 BudgetOtherCost = pfa,
@@ -419,7 +419,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000001",OfficeName= "Northbay Marine Office",FleetName = "Glas / Group 6",VesId = "GLAS00019510",VesselName = "MARINA", ClientName = "CLIENT DELTA",
                 VesTypeDescription = "NONE",VesselAge = 15,VesselSummerDWT = 16250,VesTEU = 940,VesselSize = "CapeSize",VesselAVGCompliment = 25,VesselOfficerNationality = "USA",VesselRatingNationality = "USA",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-1)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (DateTime.Today.AddMonths(-1) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pet,
                 BudgetSundryCost = pfe,
                 BudgetOtherCost = pfa,
@@ -431,7 +431,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             // budget. Reused locals do not mean the same cost category.
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000004",OfficeName= "Eastbay Marine Office",FleetName = "SING / FLEET 3",VesId = "GLAS00010948",VesselName = "FRONT KATHRINE", ClientName = "CLIENT BRAVO",
                 VesTypeDescription = "NONE",VesselAge = 19,VesselSummerDWT = 9542,VesTEU = 230,VesselSize = "OFFSHORE",VesselAVGCompliment = 25,VesselOfficerNationality = "POLAND",VesselRatingNationality = "POLAND",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-3),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-3)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-3),VesselDaysInBudget = (DateTime.Today.AddMonths(-3) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pfh,
                 BudgetSundryCost = pfi,
                 BudgetOtherCost = pel,
@@ -441,7 +441,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000004",OfficeName= "Eastbay Marine Office",FleetName = "SING / FLEET 3",VesId = "GLAS00010948",VesselName = "OCEAN PROMISE", ClientName = "CLIENT ECHO",
                 VesTypeDescription = "NONE",VesselAge = 22,VesselSummerDWT = 9542,VesTEU = 1230,VesselSize = "OFFSHORE",VesselAVGCompliment = 25,VesselOfficerNationality = "ARGENTINA",VesselRatingNationality = "ARGENTINA",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-3),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-3)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-3),VesselDaysInBudget = (DateTime.Today.AddMonths(-3) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pfk,
                 BudgetSundryCost = pfl,
                 BudgetOtherCost = pfm,
@@ -451,7 +451,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000004",OfficeName= "Eastbay Marine Office",FleetName = "SING / FLEET 1",VesId = "GLAS00016662",VesselName = "TEMPA TRADER", ClientName = "CLIENT BRAVO",
                 VesTypeDescription = "NONE",VesselAge = 19,VesselSummerDWT = 9542,VesTEU = 230,VesselSize = "OFFSHORE",VesselAVGCompliment = 25,VesselOfficerNationality = "POLAND",VesselRatingNationality = "POLAND",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-1)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (DateTime.Today.AddMonths(-1) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pfp,
                 BudgetSundryCost = pfl,
                 BudgetOtherCost = pfq,
@@ -461,7 +461,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000004",OfficeName= "Eastbay Marine Office",FleetName = "SING / FLEET 1",VesId = "HAMB00000180",VesselName = "BW CLYDE", ClientName = "CLIENT FOXTROT",
                 VesTypeDescription = "NONE",VesselAge = 19,VesselSummerDWT = 19542,VesTEU = 2230,VesselSize = "OFFSHORE",VesselAVGCompliment = 25,VesselOfficerNationality = "POLAND",VesselRatingNationality = "POLAND",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-1)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (DateTime.Today.AddMonths(-1) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pfu,
                 BudgetSundryCost = pfv,
                 BudgetOtherCost = pfw,
@@ -471,7 +471,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "SYST00000004",OfficeName= "Eastbay Marine Office",FleetName = "SING / FLEET 2",VesId = "HAMB00000180",VesselName = "AMI", ClientName = "CLIENT GOLF",
                 VesTypeDescription = "NONE",VesselAge = 19,VesselSummerDWT = 19542,VesTEU = 2030,VesselSize = "OFFSHORE",VesselAVGCompliment = 25,VesselOfficerNationality = "POLAND",VesselRatingNationality = "POLAND",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-1)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (DateTime.Today.AddMonths(-1) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pga,
                 BudgetSundryCost = pgb,
                 BudgetOtherCost = pgc,
@@ -484,7 +484,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             // on vessel type only split the later rows.
             list.Add(new BudgetOpexDetails() { OfficeId = "GLAS00070300",OfficeName = "Westbay Fleet Office",FleetName = "COPE / TECH 3",VesId = "GLAS00010948",VesselName = "NORDIC NORA", ClientName = "CLIENT HOTEL",
                 VesTypeDescription = "Container Vessel",VesselAge = 5,VesselSummerDWT = 25301,VesTEU = 250,VesselSize = "CapeSize",VesselAVGCompliment = 12,VesselOfficerNationality = "France",VesselRatingNationality = "France",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-2),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-2)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-2),VesselDaysInBudget = (DateTime.Today.AddMonths(-2) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pfj,
                 BudgetSundryCost = pgf,
                 BudgetOtherCost = pgg,
@@ -494,7 +494,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "GLAS00070300",OfficeName = "Westbay Fleet Office",FleetName = "COPE / TECH 3",VesId = "GLAS00003817",VesselName = "MARIA WELNOREL", ClientName = "CLIENT HOTEL",
                 VesTypeDescription = "Container Vessel",VesselAge = 15,VesselSummerDWT = 32150,VesTEU = 250,VesselSize = "CapeSize",VesselAVGCompliment = 12,VesselOfficerNationality = "France",VesselRatingNationality = "France",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-2),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-2)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-2),VesselDaysInBudget = (DateTime.Today.AddMonths(-2) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pgi,
                 BudgetSundryCost = pel,
                 BudgetOtherCost = pfj,
@@ -504,7 +504,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "GLAS00070300",OfficeName = "Westbay Fleet Office",FleetName = "COPE / TECH 3",VesId = "GLAS00019076",VesselName = "DAGMAR WELNOREL", ClientName = "CLIENT HOTEL",
                 VesTypeDescription = "Container Vessel",VesselAge = 15,VesselSummerDWT = 65412,VesTEU = 350,VesselSize = "CapeSize",VesselAVGCompliment = 15,VesselOfficerNationality = "France",VesselRatingNationality = "France",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-4)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (DateTime.Today.AddMonths(-4) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pgl,
                 BudgetSundryCost = pgi,
                 BudgetOtherCost = pfh,
@@ -514,7 +514,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "GLAS00070300",OfficeName = "Westbay Fleet Office",FleetName = "COPE / TECH 2",VesId = "RIGA00000076",VesselName = "JETTE WELNOREL", ClientName = "CLIENT HOTEL",
                 VesTypeDescription = "Container Vessel",VesselAge = 5,VesselSummerDWT = 145,VesTEU = 1500,VesselSize = "CapeSize",VesselAVGCompliment = 25,VesselOfficerNationality = "France",VesselRatingNationality = "France",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-1)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-1),VesselDaysInBudget = (DateTime.Today.AddMonths(-1) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pet,
                 BudgetSundryCost = pgo,
                 BudgetOtherCost = pgi,
@@ -524,7 +524,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "GLAS00070300",OfficeName = "Westbay Fleet Office",FleetName = "COPE / TECH 2",VesId = "GLAS00015120",VesselName = "NORDIC AKI", ClientName = "CLIENT HOTEL",
                 VesTypeDescription = "Container Vessel",VesselAge = 15,VesselSummerDWT = 32014,VesTEU = 750,VesselSize = "CapeSize",VesselAVGCompliment = 15,VesselOfficerNationality = "France",VesselRatingNationality = "France",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-4)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (DateTime.Today.AddMonths(-4) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pgr,
                 BudgetSundryCost = pgs,
                 BudgetOtherCost = pfa,
@@ -536,7 +536,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             // by office or client count this vessel's costs twice.
             list.Add(new BudgetOpexDetails() { OfficeId = "MONA00002997",OfficeName = "SOUTHBAY FLEET OFFICE",FleetName = "COPE / TECH 2",VesId = "VGRP00018400",VesselName = "GRAND", ClientName = "CLIENT KILO",
                 VesTypeDescription = "Container Vessel",VesselAge = 10,VesselSummerDWT = 12014,VesTEU = 1750,VesselSize = "CapeSize",VesselAVGCompliment = 15,VesselOfficerNationality = "France",VesselRatingNationality = "France",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-4)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (DateTime.Today.AddMonths(-4) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pgw,
                 BudgetSundryCost = pgx,
                 BudgetOtherCost = pgy,
@@ -546,7 +546,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "MONA00002997",OfficeName = "SOUTHBAY FLEET OFFICE",FleetName = "COPE / TECH 2",VesId = "GLAS00015120",VesselName = "GRAND", ClientName = "CLIENT KILO",
                 VesTypeDescription = "Container Vessel",VesselAge = 10,VesselSummerDWT = 12014,VesTEU = 1750,VesselSize = "CapeSize",VesselAVGCompliment = 15,VesselOfficerNationality = "France",VesselRatingNationality = "France",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-4)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (DateTime.Today.AddMonths(-4) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pgw,
                 BudgetSundryCost = pgx,
                 BudgetOtherCost = pgy,
@@ -558,7 +558,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             // checking how grids format small values next to four-digit ones.
             list.Add(new BudgetOpexDetails() { OfficeId = "MONA00002997",OfficeName = "SOUTHBAY FLEET OFFICE",FleetName = "COPE / TECH 2",VesId = "GLAS00005528",VesselName = "OCEAN PROBE", ClientName = "CLIENT LIMA",
                 VesTypeDescription = "Container Vessel",VesselAge = 10,VesselSummerDWT = 12014,VesTEU = 2750,VesselSize = "CapeSize",VesselAVGCompliment = 25,VesselOfficerNationality = "France",VesselRatingNationality = "France",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-4)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (DateTime.Today.AddMonths(-4) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pgw,
                 BudgetSundryCost = pgi,
                 BudgetOtherCost = pem,
@@ -568,7 +568,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "MONA00002997",OfficeName = "SOUTHBAY FLEET OFFICE",FleetName = "COPE / TECH 2",VesId = "VGRP00018405",VesselName = "FORTIES", ClientName = "CLIENT LIMA",
                 VesTypeDescription = "Container Vessel",VesselAge = 10,VesselSummerDWT = 12014,VesTEU = 2750,VesselSize = "CapeSize",VesselAVGCompliment = 25,VesselOfficerNationality = "France",VesselRatingNationality = "France",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-4)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (DateTime.Today.AddMonths(-4) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pet,
                 BudgetSundryCost = pgi,
                 BudgetOtherCost = pfa,
@@ -578,7 +578,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
             });
             list.Add(new BudgetOpexDetails() { OfficeId = "MONA00002997",OfficeName = "SOUTHBAY FLEET OFFICE",FleetName = "COPE / TECH 2",VesId = "VGRP00018486",VesselName = "CARLTON", ClientName = "CLIENT LIMA",
                 VesTypeDescription = "Container Vessel",VesselAge = 12,VesselSummerDWT = 10140,VesTEU = 3750,VesselSize = "CapeSize",VesselAVGCompliment = 25,VesselOfficerNationality = "ARGENTINA",VesselRatingNationality = "ARGENTINA",
-                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (new DateTime(2020,1,1) - DateTime.Today.AddMonths(-4)).Days,
+                VesBudgetStartDate = new DateTime(2020,1,1),VesBudgetEndDate = DateTime.Today.AddMonths(-4),VesselDaysInBudget = (DateTime.Today.AddMonths(-4) - new DateTime(2020,1,1)).Days,
                 BudgetOperatingCost = pet,
                 BudgetSundryCost = phf,
                 BudgetOtherCost = phg,
