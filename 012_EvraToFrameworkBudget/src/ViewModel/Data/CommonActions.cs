@@ -237,7 +237,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
                     rowIndex = AddHeaderRow(workbook, worksheet, grid.GroupDescriptors.Count, columns, rowIndex + 1);
                 }
 
-                AddDataRows(workbook, worksheet, rowIndex + 1, 0, list, columns);
+                AddDataRows(workbook, worksheet, rowIndex + 1, grid.GroupDescriptors == null ? 0 : grid.GroupDescriptors.Count, list, columns);
             }
 
             return workbook;
@@ -289,6 +289,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
                 if (columns[i] is VGridViewCheckboxColumn)
                 {
                     numberOfIsSelected = numberOfIsSelected + 1;
+                    continue;
                 }
 
                 if (i - numberOfIsSelected >= 0)
@@ -305,9 +306,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
 
                     // Column width has a floor of 65 so narrow grid columns stay readable. Columns
                     // hidden in the grid stay hidden in the sheet.
-                    worksheet.Columns[i - numberOfIsSelected].SetWidth(new ColumnWidth(PointToPixelConverter(columns[i].ActualWidth < 65 ? 65 : columns[i].ActualWidth), false));
+                    worksheet.Columns[numGroupDescriptorRows + i - numberOfIsSelected].SetWidth(new ColumnWidth(PointToPixelConverter(columns[i].ActualWidth < 65 ? 65 : columns[i].ActualWidth), false));
 
-                    worksheet.Columns[i - numberOfIsSelected].SetHidden(!columns[i].IsVisible);
+                    worksheet.Columns[numGroupDescriptorRows + i - numberOfIsSelected].SetHidden(!columns[i].IsVisible);
 
                     worksheet.Cells[rowIndex, numGroupDescriptorRows + i - numberOfIsSelected].SetStyleName(worksheetHeaderName);
                 }
@@ -338,6 +339,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
                         if (columns[j] is VGridViewCheckboxColumn)
                         {
                             numberOfIsSelected = numberOfIsSelected + 1;
+                            continue;
                         }
 
                         if (j - numberOfIsSelected >= 0)
