@@ -97,12 +97,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Data
 
             set
             {
-                // The converted amount is recomputed only when the rate changes, e.g. 1000 at a
+                // The converted amount is recomputed each time the rate is set, e.g. 1000 at a
                 // rate of 0.9 gives 900.
-                if (this.Set(() => this.CurrencyExchangeRate, ref this._currencyExchangeRate, value))
-                {
-                    this.ConvertedAmount = this.BudgetAmount * this.CurrencyExchangeRate;
-                }
+                this.Set(() => this.CurrencyExchangeRate, ref this._currencyExchangeRate, value);
+                this.ConvertedAmount = this.BudgetAmount * this.CurrencyExchangeRate;
             }
         }
 
