@@ -515,9 +515,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.AddEditBidRequest
                 this.CurrencyList = null;
             }
 
-            // This line goes through the setter, unlike the other selections, so when a parameter
-            // is attached its CurId is set to null on cleanup.
-            this.SelectedCurency = null;
+            // Like the other selections, the currency is reset through its backing field, so the
+            // parameter keeps its CurId on cleanup.
+            this._selectedCurency = null;
             this._sfRequestType = null;
             base.Cleanup();
         }
