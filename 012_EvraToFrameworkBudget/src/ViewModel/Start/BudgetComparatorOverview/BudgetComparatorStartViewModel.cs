@@ -482,6 +482,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetComparatorOverview
 
                 BudgetVesselDetails = new SpecialisedObservableCollection<BudgetOpexSummaryDetails>(NavigationContext);
                 BudgetVesselDetails.IsResetGroup = true;
+                var vesselDetails = BudgetVesselDetails;
                 // Rows are added in pages of 50 with a 100 ms pause between pages, so the grid and
                 // chart fill in steps instead of in one burst. For example, 120 vessels give
                 // Ceiling(120 / 50) = 3 pages of 50, 50 and 20, taking about 300 ms in total.
@@ -491,13 +492,16 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetComparatorOverview
 
                 for (int ptr = 0, i = 0; i < pageCount; i++)
                 {
-                    BudgetVesselDetails.AddRange(list.Skip(ptr).Take(pageSize));
+                    vesselDetails.AddRange(list.Skip(ptr).Take(pageSize));
                     ptr += pageSize;
                     // This await returns control to the caller, so GetBudgetDetails can run again,
                     // after an axis change or a new search, before this loop finishes. The later
-                    // call replaces BudgetVesselDetails while this loop keeps adding to the
-                    // collection it captured at the start.
+                    // call replaces BudgetVesselDetails, and this loop then stops.
                     await Task.Delay(100);
+                    if (!ReferenceEquals(BudgetVesselDetails, vesselDetails))
+                    {
+                        return;
+                    }
                 }
 
                 #region Grouping the Graph data by Office
