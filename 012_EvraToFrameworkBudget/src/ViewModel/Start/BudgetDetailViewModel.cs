@@ -825,7 +825,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start
 
                 // Each crew row keeps its CrewComplementId. ContractLength is turned into an int.
                 // For example, 6.0 becomes 6.
-                foreach (var item in budgetOptionCrewComplementList)
+                foreach (var item in budgetOptionCrewComplementList ?? new List<BudgetOptionCrewComplement>())
                 {
                     budgetDetailsToClone.CrewComplementDetails.Add(new CrewComplementDetail()
                     {
@@ -936,7 +936,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start
                 RemoveIsBusy();
             }
 
-            if (result.OperationSuccess)
+            if (result != null && result.OperationSuccess)
             {
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Budget Option deleted successfully");
                 Refresh(null);
@@ -974,15 +974,22 @@ namespace EvraTo.Framework.Budget.ViewModel.Start
                 SearchFilters.Clients = ClientNames.Where(x => x.IsSelected).Select(x => x.Entity.Identifier).ToList<string>(); ;
                 SearchFilters.BidRequestStatuses = new List<string>();
                 SearchFilters.BidRequestStatuses = BidStatusType.Where(x => x.IsSelectedBidRequestStatus).Select(x => x.BidRequestStatusId).ToList<string>(); ;
-                // An empty year picker leaves the earlier BudgetFromYear or BudgetToYear in place,
-                // because only set values are written.
+                // An empty year picker clears the matching BudgetFromYear or BudgetToYear.
                 if (SelectedFromYear.HasValue)
                 {
                     SearchFilters.BudgetFromYear = SelectedFromYear.Value.Year;
                 }
+                else
+                {
+                    SearchFilters.BudgetFromYear = null;
+                }
                 if (SelectedToYear.HasValue)
                 {
                     SearchFilters.BudgetToYear = SelectedToYear.Value.Year;
+                }
+                else
+                {
+                    SearchFilters.BudgetToYear = null;
                 }
                 SearchFilters.BidRequestNumber = BidRequestNumber;
 
@@ -1477,7 +1484,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start
                             // Falls back to the VesselType text when the row has no VesselTypeId.
                             _selectedBudgetOption.VesselTypeId = selectedBidRequestItem.VesselTypeId != null ? selectedBidRequestItem.VesselTypeId : selectedBidRequestItem.VesselType;
                         }
-                        else
+                        else if (SelectedBidRequest != null)
                         {
                             _selectedBudgetOption.VesselSubTypeId = SelectedBidRequest.VesselSubTypeId;
                             _selectedBudgetOption.VesselTypeId = SelectedBidRequest.VesselTypeId != null ? SelectedBidRequest.VesselTypeId : SelectedBidRequest.VesselType;
