@@ -1112,10 +1112,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetForecasting
                 // day. If the date lies inside, the stored year is used as it is.
                 if (selectedDate < coyFinYearStart)
                 {
-                    // A date earlier in the same calendar year as the stored start falls in the
-                    // period before it, so the start moves back one extra year. For example, a
-                    // start of 1 Apr 2024 and a date of 31 Jan 2024 give a start of 1 Apr 2023.
-                    if (selectedDate.Value.Year - coyFinYearStart.Value.Year == 0)
+                    // A date earlier in its calendar year than the stored start's month and day
+                    // falls in the period before it, so the start moves back one extra year. For
+                    // example, a start of 1 Apr 2024 and a date of 31 Jan 2024 give a start of 1 Apr 2023.
+                    if (coyFinYearStart.Value.AddYears(selectedDate.Value.Year - coyFinYearStart.Value.Year) > selectedDate)
                     {
                         _financialPeriodStartDate = coyFinYearStart.Value.AddYears(selectedDate.Value.Year - coyFinYearStart.Value.Year - 1);
                     }
@@ -1130,10 +1130,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetForecasting
                 }
                 else if (selectedDate > coyFinYearEnd)
                 {
-                    // A date later in the same calendar year as the stored end falls in the next
-                    // period, so the end moves forward one extra year. For example, an end of 31
-                    // Mar 2025 and a date of 30 Jun 2025 give an end of 31 Mar 2026.
-                    if (selectedDate.Value.Year - coyFinYearEnd.Value.Year == 0)
+                    // A date later in its calendar year than the stored end's month and day falls
+                    // in the next period, so the end moves forward one extra year. For example, an
+                    // end of 31 Mar 2025 and a date of 30 Jun 2025 give an end of 31 Mar 2026.
+                    if (coyFinYearEnd.Value.AddYears(selectedDate.Value.Year - coyFinYearEnd.Value.Year) < selectedDate)
                     {
                         _financialPeriodEndDate = coyFinYearEnd.Value.AddYears(selectedDate.Value.Year - coyFinYearEnd.Value.Year + 1);
                     }
@@ -1195,6 +1195,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetForecasting
                         {
                             BankList.Cleanup();
                             BankList.Clear();
+                            if (SelectedBankList != null)
+                            {
+                                SelectedBankList.Clear();
+                            }
+                            BankList.SelectedItemCount = 0;
                         }
 
                         BankList.AddRange(bankList.Select(x => new AccountMaintenanceBankViewModel
