@@ -101,8 +101,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetForecasting
 
         protected override void Refresh(object parameter)
         {
-            // The operating-cost tab starts selected; the cash flag is left unchanged here, so it
-            // stays whatever an earlier SelectTab set it to.
+            // The operating-cost tab starts selected; the cash flag is cleared so only one tab
+            // is shown as selected.
+            this.IsCashForecastSelected = false;
             this.IsOpexForecastSelected = true;
             // Every refresh builds both lists anew without cleaning up the ones they replace; only
             // Cleanup releases them.
