@@ -464,9 +464,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 }
                 catch (OperationCanceledException)
                 {
-                    // Only cancellation is caught here. After the message, the tree is still
-                    // updated from the local selection and the dialog closes.
+                    // A cancelled save shows the message and leaves the tree and the dialog as
+                    // they are.
                     VMService.DialogService.AlertOnUI(MessageType.Error, "There is some problem saving your changes. Please try again later.");
+                    return;
                 }
                 finally
                 {
