@@ -564,9 +564,12 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Information, string.Format("Budget '{0}' Cost update failed.", _genericDetailsHeaderText));
                 }
-                // Runs on success and on failure. It reloads the node list and clears dirty state,
-                // so unsaved edits are discarded after a failed save.
-                ClearDirtyNavigationContext();
+                // Runs only after a successful save. It reloads the node list and clears dirty
+                // state, so edits are kept after a failed save.
+                if (saveSucceeded)
+                {
+                    ClearDirtyNavigationContext();
+                }
                 // Lets other budget views refresh after every save attempt, successful or not.
                 Messenger.Default.Send<RefreshSource>(RefreshSource.Budget);
             }
