@@ -166,7 +166,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                     this._suppressSelectAllNotification = false;
                     this._suppressParentIncludeNotification = false;
                     // The handler is registered on every refresh. Each tick change on a line
-                    // arrives through it.
+                    // arrives through it. Any earlier registration is removed first so it runs once.
+                    Messenger.Default.Unregister<EntityChangedMessage<BudgetTemplateHierarchyViewModel>>(this);
                     Messenger.Default.Register<EntityChangedMessage<BudgetTemplateHierarchyViewModel>>(this, this.BudgetTemplateChecked);
                     // AddIsBusy is paired with RemoveIsBusy in the finally, so a failed or
                     // cancelled load does not leave the screen busy. CanClose depends on this.
@@ -230,11 +231,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                                 // ticks runs the parent/child sync.
                                 foreach (var item in itemParent.ChildBudgetTemplateHierarchy.Where(x => x.TemplateDescription != null).ToList())
                                 {
-                                    if (refreshParameterBudgetTemplateHierarchy.Any(y => y.TemplateDescription.ToLower() == item.TemplateDescription.ToLower()))
+                                    if (refreshParameterBudgetTemplateHierarchy.Any(y => y.TemplateDescription != null && y.TemplateDescription.ToLower() == item.TemplateDescription.ToLower()))
                                     {
                                         // Each restored child goes through the same sync as a user
                                         // click, so parents and select-all follow it.
-                                        item.IsTemplateIncluded = refreshParameterBudgetTemplateHierarchy.Where(y => y.TemplateDescription.ToLower() == item.TemplateDescription.ToLower()).FirstOrDefault().IsTemplateIncluded;
+                                        item.IsTemplateIncluded = refreshParameterBudgetTemplateHierarchy.Where(y => y.TemplateDescription != null && y.TemplateDescription.ToLower() == item.TemplateDescription.ToLower()).FirstOrDefault().IsTemplateIncluded;
                                         this.OnTemplateIncludeExclude(item);
                                     }
                                 }
