@@ -1164,7 +1164,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
         {
             this.ReleaseCurrentCancelationToken();
             CancellationToken token = this.CreateCurrentCancelationToken();
-            if (this.CanUpdateBudgetStatus(entity))
+            if (this.CanUpdateBudgetStatus(entity) && await this.IsValidToUpdateStatusAsync(entity, token))
             {
                 Task task = this.UpdateBudgetCompletionStatusAsync(new BudgetCompletionStatusResquest()
                 {
