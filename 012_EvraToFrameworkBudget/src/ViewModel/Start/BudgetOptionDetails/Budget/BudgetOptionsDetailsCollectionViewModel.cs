@@ -270,7 +270,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                         {
                             Items.Where(x =>
                                 x.BudgetAccountId.Equals(footerCost.AccountCode)).ToList()
-                                .ForEach(x => x.OperationalCost = Convert.ToDecimal(footerCost.FooterValue));
+                                .ForEach(x => x.OperationalCost = Convert.ToDecimal(string.IsNullOrEmpty(footerCost.FooterValue) ? "0" : footerCost.FooterValue));
                         }
                         else if (count > 1 && footerCost.IsUpdated)
                         {
@@ -305,9 +305,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
 
                 // The master total is recomputed from the footer list rather than _dataList;
                 // hidden footers are excluded in both places so the two totals agree. An empty or
-                // null FooterValue here makes Convert.ToDecimal fail, unlike CalculateTotalCost
-                // which maps empty to "0".
-                TotalMasterChart = FooterList != null ? FooterList.Where(x => !x.IsFooterHidden).Sum(x => Convert.ToDecimal(x.FooterValue)) : 0;
+                // null FooterValue here counts as zero, as in CalculateTotalCost.
+                TotalMasterChart = FooterList != null ? FooterList.Where(x => !x.IsFooterHidden).Sum(x => Convert.ToDecimal(string.IsNullOrEmpty(x.FooterValue) ? "0" : x.FooterValue)) : 0;
                 RaisePropertyChanged(() => TotalMasterChart);
                 // Only rows with a value are summed; if no row has an OperationalCost the sum of
                 // an empty sequence of decimal? is null and .Value throws, so Items must hold at
@@ -473,7 +472,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
 
         private void UpdateBudgetStatus(BudgetCompletionStatus entity)
         {
-            if (CanUpdateBudgetStatus(entity))
+            if (CanUpdateBudgetStatus(entity) && IsValidToUpdateStatus(entity))
             {
                 // Any running load or update is cancelled first so a stale request cannot finish
                 // after this status change.
