@@ -261,7 +261,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                         var count = Items.Where(x => x.BudgetAccountId.Equals(footerCost.AccountCode) && !string.IsNullOrWhiteSpace(x.OperationalAccountId)).Count();
                         if (count == 1)
                         {
-                            Items.Where(x => x.BudgetAccountId.Equals(footerCost.AccountCode)).ToList().ForEach(x => x.OperationalCost = Convert.ToDecimal(footerCost.FooterValue));
+                            Items.Where(x => x.BudgetAccountId.Equals(footerCost.AccountCode)).ToList().ForEach(x => x.OperationalCost = Convert.ToDecimal(string.IsNullOrEmpty(footerCost.FooterValue) ? "0" : footerCost.FooterValue));
                         }
                         else if (count > 1)
                         {
@@ -287,9 +287,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                     Items.ToList().ForEach(x => x.OperationalCost = 0);
                     CalculateTotalCost();
                 }
-                // Unlike CalculateTotalCost, this does not treat empty FooterValue as zero, so an
-                // empty value throws a FormatException.
-                TotalMasterChart = FooterList != null ? FooterList.Where(x => !x.IsFooterHidden).Sum(x => Convert.ToDecimal(x.FooterValue)) : 0;
+                // Like CalculateTotalCost, this treats an empty FooterValue as zero.
+                TotalMasterChart = FooterList != null ? FooterList.Where(x => !x.IsFooterHidden).Sum(x => Convert.ToDecimal(string.IsNullOrEmpty(x.FooterValue) ? "0" : x.FooterValue)) : 0;
                 RaisePropertyChanged(() => TotalMasterChart);
                 // Sum of nullable decimals skips nulls and returns zero for an empty sequence, so
                 // .Value does not throw.
