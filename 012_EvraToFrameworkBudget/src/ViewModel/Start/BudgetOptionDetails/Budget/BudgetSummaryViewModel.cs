@@ -486,7 +486,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
             // the bid is not BudgetCompleted, and the budget status is not Accepted, Rejected or
             // Cancelled. This is re-evaluated only when RaiseCommandChanges runs.
             return NavigationContext != null && NavigationContext.IsDirty && !_isMarkedAsCompleted
-                && !_bidStatus.Value.Equals(BidRequestStatus.BudgetCompleted) && !_budgetStatus.Equals(EnumsHelper.GetDescription(BudgetOptionStatus.Accepted)) && !_budgetStatus.Equals(EnumsHelper.GetDescription(BudgetOptionStatus.Rejected)) && !_budgetStatus.Equals(EnumsHelper.GetDescription(BudgetOptionStatus.Cancelled));
+                && _bidStatus != BidRequestStatus.BudgetCompleted && _budgetStatus != EnumsHelper.GetDescription(BudgetOptionStatus.Accepted) && _budgetStatus != EnumsHelper.GetDescription(BudgetOptionStatus.Rejected) && _budgetStatus != EnumsHelper.GetDescription(BudgetOptionStatus.Cancelled);
         }
 
         /// <summary>
@@ -536,7 +536,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
             // list marks it completed, because All is true for an empty sequence. The description
             // is only ever set to "Completed" here; it is never cleared back.
             _isMarkedAsCompleted = (response != null && response.All(status =>
-                                                            (!(status.BdgCompletionStatus != BudgetCompletionStatus.YetToCompleted && status.BdgCompletionStatus != BudgetCompletionStatus.InProgress) ||
+                                                            ((status.BdgCompletionStatus != BudgetCompletionStatus.YetToCompleted && status.BdgCompletionStatus != BudgetCompletionStatus.InProgress) ||
                                                               status.BdgCompletionStatus == BudgetCompletionStatus.NotApplicable)));
             if (_isMarkedAsCompleted)
             {
@@ -841,7 +841,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
             });
             // The footer is the sum of every row for that year across all descriptions. It is
             // formatted with N0 in the current culture, e.g. 1200.4 shows as "1,200".
-            var total = tempFullList.Where(x => x.Year == summaryItemList.First().Year).ToList().Sum(x => x.Amount.Value);
+            var total = tempFullList.Where(x => x.Year == summaryItemList.First().Year).ToList().Sum(x => x.Amount ?? 0.0M);
             ColumnList.Add(new CostsGenericColumn(NavigationContext)
             {
                 Identifier = summaryItemList.First().Year.ToString(),
@@ -855,7 +855,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
             // sorted ascending and grouped under the projection-year header.
             foreach (BudgetSummaryDetail summaryItem in summaryItemList.Skip(1).OrderBy(x => x.Year))
             {
-                total = tempFullList.Where(x => x.Year == summaryItem.Year).ToList().Sum(x => x.Amount.Value);
+                total = tempFullList.Where(x => x.Year == summaryItem.Year).ToList().Sum(x => x.Amount ?? 0.0M);
                 ColumnList.Add(new CostsGenericColumn(NavigationContext)
                 {
                     Identifier = summaryItem.Year.ToString(),
