@@ -552,11 +552,13 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
             // On cancellation the previous status and chart header id are kept.
             if (tempBudgetHeaderDetail != null)
             {
-                // Only BidRequestSuccessful counts as submitted. The check in CanSave uses
-                // _bidStatus from the constructor, not this field.
+                // Only BidRequestSuccessful counts as submitted. _bidStatus is refreshed here for
+                // the check in CanSave.
                 this._isBidRequestSubmitted = tempBudgetHeaderDetail.BidRequestStatus == BidRequestStatus.BidRequestSuccessful ? true : false;
+                this._bidStatus = tempBudgetHeaderDetail.BidRequestStatus;
                 this._budgetStatus = tempBudgetHeaderDetail.BudgetStatus;
                 this._chartHeaderId = tempBudgetHeaderDetail.ChartHeaderId;
+                this.RaiseCommandChanges();
             }
         }
 
@@ -959,9 +961,12 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                     this.VMService.DialogService.AlertOnUI(MessageType.Critical, "Budget Crew Training Cost update failed.");
                 }
 
-                // This reloads the grid from the server and clears dirty state after every save
-                // attempt, including failures. Edits that were rejected are discarded.
-                this.ClearDirtyNavigationContext();
+                // This reloads the grid from the server and clears dirty state after a successful
+                // save. After a failed save the edits are kept.
+                if (result)
+                {
+                    this.ClearDirtyNavigationContext();
+                }
                 // Other budget screens listening for RefreshSource.Budget reload after the save.
                 Messenger.Default.Send(RefreshSource.Budget);
             }
