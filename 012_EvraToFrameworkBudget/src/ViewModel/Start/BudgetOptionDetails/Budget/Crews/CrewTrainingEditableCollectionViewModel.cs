@@ -193,9 +193,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                         crewTrainingCostDetails = crewTrainingCostDetails.Where(x => x.AccId == accIdPosting).ToList();
                 }
 
-                // On an empty result no rows are added and IsInitialLoad stays true. Later total
-                // changes then skip the callback and the footer rebuild until the next load fills
-                // the grid.
+                // On an empty result no rows are added, but IsInitialLoad is still cleared so later
+                // total changes call the callback and rebuild the footer.
                 if (crewTrainingCostDetails != null && crewTrainingCostDetails.Any())
                 {
                     this.SetCrewCostDetails(crewTrainingCostDetails);
@@ -205,6 +204,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                     this.IsInitialLoad = false;
 
                     this.SetFooterData();
+                }
+                else
+                {
+                    this.IsInitialLoad = false;
                 }
 
                 // Called whether or not any rows came back, so listeners can refresh after an
