@@ -603,7 +603,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
             // In posting mode the request is sent with the view id instead of the account id. The
             // account is kept in _nodeAccountId so the result can be narrowed to that account
             // afterwards.
-            if (_isPosting)
+            if (_isPosting && this._accountId != null)
             {
                 _nodeAccountId = this._accountId;
                 this._accountId = null;
@@ -613,8 +613,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 crewTravelFixedInvoiceCostDetail = await VMService.DataService.AccountsServiceCoreAPI.GetCrewTravelFixedInvoiceCost(new GetCrewTravelFixedInvoiceCostRequest() { BudgetOptionId = this._budgetId, ViewId = string.IsNullOrEmpty(this._accountId) ? this._viewId : this._accountId }, token);
                 // The full list is kept before filtering, so posting-mode duplicate checks can see
                 // splitups from other accounts.
-                _crewTravelFixedInvoiceCostDetailPostingNode = crewTravelFixedInvoiceCostDetail.ListOfCrewTravelFixedInvoiceCostSplitUp;
-                if (_isPosting)
+                _crewTravelFixedInvoiceCostDetailPostingNode = crewTravelFixedInvoiceCostDetail?.ListOfCrewTravelFixedInvoiceCostSplitUp;
+                if (_isPosting && crewTravelFixedInvoiceCostDetail != null)
                 {
                     if (crewTravelFixedInvoiceCostDetail.ListOfCrewTravelFixedInvoiceCostSplitUp != null)
                     {
@@ -839,10 +839,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
 
                 foreach (var item in rowItems)
                 {
-                    // A row that matches an existing row on rank, complement, nationality and
-                    // contract length is skipped. This keeps a reload from adding the same row
-                    // twice.
-                    if (!this.Items.Any(x => x.RankDescription == item.RankDescription && x.CrewComplement == item.CrewComplement && x.Nationality == item.Nationality && x.NationalityId == item.NationalityId && x.ContractLength == item.ContractLength))
+                    // A row that matches an existing row on rank, complement, nationality, moves,
+                    // contract length and rank type is skipped. This keeps a reload from adding the
+                    // same row twice.
+                    if (!this.Items.Any(x => x.RankDescription == item.RankDescription && x.CrewComplement == item.CrewComplement && x.Nationality == item.Nationality && x.NationalityId == item.NationalityId && x.ContractLength == item.ContractLength && x.CrewMoves == item.CrewMoves && x.RankType == item.RankType))
                     {
                         CrewTravelFixedInvoiceCostSplitUp crewWagesItem = new CrewTravelFixedInvoiceCostSplitUp
                         {
@@ -856,7 +856,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                             RankType = item.RankType
                         };
                         // take only the distinct crew wage items from the list so that each cell has only 1 splitup value for a row
-                        var splitupListWithoutDuplicatedRankAndComplement = tempCrewWagesSplitUpDetail.Where(y => y.RankDescription == crewWagesItem.RankDescription && y.CrewComplement == crewWagesItem.CrewComplement && y.NationalityId == crewWagesItem.NationalityId && y.CrewMoves == crewWagesItem.CrewMoves && y.ContractLength == crewWagesItem.ContractLength).Distinct().ToList();
+                        var splitupListWithoutDuplicatedRankAndComplement = tempCrewWagesSplitUpDetail.Where(y => y.RankDescription == crewWagesItem.RankDescription && y.CrewComplement == crewWagesItem.CrewComplement && y.NationalityId == crewWagesItem.NationalityId && y.CrewMoves == crewWagesItem.CrewMoves && y.ContractLength == crewWagesItem.ContractLength && y.RankType == crewWagesItem.RankType).Distinct().ToList();
 
                         // BidBudgetYear is cast to decimal. If it can be null, a null value throws
                         // here.
@@ -1223,17 +1223,23 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
             // page dirty nor reacts to total notifications.
             this.IsInitialLoad = true;
             AddIsBusy();
-            await this.GetCrewTravelDetails(token);
-            
-            if (RefreshCompleted != null)
+            try
             {
-                RefreshCompleted();
+                await this.GetCrewTravelDetails(token);
+
+                if (RefreshCompleted != null)
+                {
+                    RefreshCompleted();
+                }
+                TotalCrewTravelCost = this.Items.Sum(x => x.Total);
+                TotalNumberOfCrew = this.Items.Sum(x => x.CrewComplement);
+                TotalMonthlyCost = this.Items.Sum(x => x.MonthlyTotal);
             }
-            TotalCrewTravelCost = this.Items.Sum(x => x.Total);
-            TotalNumberOfCrew = this.Items.Sum(x => x.CrewComplement);
-            TotalMonthlyCost = this.Items.Sum(x => x.MonthlyTotal);
-            this.IsInitialLoad = false;
-            RemoveIsBusy();
+            finally
+            {
+                this.IsInitialLoad = false;
+                RemoveIsBusy();
+            }
         }
 
         /// <summary>
