@@ -447,7 +447,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
 
                     foreach (CrewTravelFixedInvoiceCostSplitUp travelViewModelItem in tempCrewCostList)
                     {
-                        if (!ColumnList.Where(x => x.Header == travelViewModelItem.SplitUpDescription).Any())
+                        if (!ColumnList.Where(x => x.Header == travelViewModelItem.SplitUpDescription.ToUpper()).Any())
                         {
                             // Identifier follows the counter, which only advances when a column is
                             // added, so identifiers run 0, 1, 2 without gaps.
