@@ -922,7 +922,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
             if (tempBudgetHeaderDetail != null)
             {
                 _isBidRequestSubmitted = tempBudgetHeaderDetail.BidRequestStatus != null && tempBudgetHeaderDetail.BidRequestStatus == BidRequestStatus.Submitted;
+                // The header's bid status replaces the one from the wrapper, which may be missing.
+                _bidStatus = tempBudgetHeaderDetail.BidRequestStatus ?? _bidStatus;
                 _budgetStatus = tempBudgetHeaderDetail.BudgetStatus;
+                RaiseCommandChanges();
             }
         }
         /// <summary>
@@ -1010,7 +1013,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
 
         private bool CanCopyFromAssumption()
         {
-            return true;
+            return CanEditGrid;
         }
         private void CopyFromAssumption()
         {
