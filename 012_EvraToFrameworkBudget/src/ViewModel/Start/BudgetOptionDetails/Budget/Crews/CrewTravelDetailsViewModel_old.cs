@@ -637,7 +637,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
 
         /// <summary>
         /// Saves the crew travel costs together with one operational cost row per account. Cancel
-        /// then runs even if the save failed, and the grid is reloaded from the server.
+        /// then runs unless the save service reported failure, and the grid is reloaded from the server.
         /// </summary>
         private async void Save()
         {
@@ -658,6 +658,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 var cancelToken = CreateCurrentCancelationToken();
                 if (CrewTravelDetailsCollection != null && CrewTravelDetailsCollection.crewTravelFixedInvoiceCostDetail != null)
                 {
+                    var saveFailed = false;
                     AddIsBusy();
                     try
                     {
@@ -717,6 +718,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                         }
                         else
                         {
+                            saveFailed = true;
                             VMService.DialogService.AlertOnUI(MessageType.Error, "There is some problem saving your changes. Please try again later.");
                         }
                     }
@@ -728,9 +730,12 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                     {
                         RemoveIsBusy();
                     }
-                    // Runs after the finally block, so the reload also happens after a failed
-                    // save; a non-cancellation exception skips it.
-                    Cancel();
+                    // Runs after the finally block; a save reported as failed keeps the edits so
+                    // they can be retried, and a non-cancellation exception skips it.
+                    if (!saveFailed)
+                    {
+                        Cancel();
+                    }
                     // Tells the other budget views to refresh after the save.
                     Messenger.Default.Send<Enumerations.RefreshSource>(Enumerations.RefreshSource.Budget);
 
@@ -908,11 +913,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
         }
 
         /// <summary>
-        /// Copying from assumption is always enabled, even while the grid is locked.
+        /// Copying from assumption needs the same conditions as editing the grid.
         /// </summary>
         private bool CanCopyFromAssumption()
         {
-            return true;
+            return CanEditGrid;
         }
         private void CopyFromAssumption()
         {
