@@ -373,7 +373,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
             }
             _accountId = accountId;
             _chhId = chhId;
-            string securityGrid = (budgetOptionStartViewInstance.BidRequestType == DataServices.Shared.Enumerations.Accounts.BudgetBidRequestType.Requisition) ? "2733B12A-5FAF-4254-AA8E-94979ACF8CE0" : "A2A1510F-2DD1-4B33-97F3-0B3E08E53DC6";
+            string securityGrid = (budgetOptionStartViewInstance != null && budgetOptionStartViewInstance.BidRequestType == DataServices.Shared.Enumerations.Accounts.BudgetBidRequestType.Requisition) ? "2733B12A-5FAF-4254-AA8E-94979ACF8CE0" : "A2A1510F-2DD1-4B33-97F3-0B3E08E53DC6";
             HasRights = VMService.ModuleService.GetSecurityKey("Budget", securityGrid).Permission;
             if (budgetOptionStartViewInstance != null)
             {
@@ -567,6 +567,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
 
             // A null response, such as after cancellation, counts as not completed.
             this._isMarkedAsCompleted = response != null && response.Any(status => status.BdgCompletionStatus == BudgetCompletionStatus.BudgetComplete || status.BdgCompletionStatus == BudgetCompletionStatus.ContinueToMaintain || status.BdgCompletionStatus == BudgetCompletionStatus.Complete);
+            _isStatusChecked = _isMarkedAsCompleted || _selectedBudgetStatus == BudgetCompletionStatus.Complete || _selectedBudgetStatus == BudgetCompletionStatus.ContinueToMaintain || _selectedBudgetStatus == BudgetCompletionStatus.BudgetComplete;
             if (CrewWagesDetailsCollection != null)
             {
                 CrewWagesDetailsCollection.IsAddNewLineItemEnabled = !_isStatusChecked;
@@ -1012,9 +1013,12 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 }
                 CrewWagesDetailsCollection.IsAddNewLineItemEnabled = !_isStatusChecked;
             }
-            // Reached after a completed save attempt, or when there is no loaded wage data. Limit
-            // warnings return earlier and keep the screen dirty.
-            NavigationContext.ClearIsDirty();
+            // The dirty flag is cleared after a successful save, or when there is no loaded wage
+            // data. Failed saves and limit warnings keep the screen dirty.
+            if (result || CrewWagesDetailsCollection == null || CrewWagesDetailsCollection.ObjCrewWages == null || CrewWagesDetailsCollection.ObjCrewWages.CrewWagesSplitUpDetail == null)
+            {
+                NavigationContext.ClearIsDirty();
+            }
             Messenger.Default.Send<RefreshSource>(RefreshSource.Budget);
         }
         private bool CanSave()
