@@ -275,17 +275,17 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 RemoveIsBusy();
             }
 
-            // This still runs after a cancel, using whatever list was last fetched.
-            await OnBudgetCrewWagesListFetched();
-            _isCopyFromAssumptions = true;
-            // After copying from assumptions the existing rows are dropped. Note that rows were
-            // built just above, in OnBudgetCrewWagesListFetched.
+            // Before copying from assumptions the existing rows are dropped, so that the rows
+            // built in OnBudgetCrewWagesListFetched replace them.
             if (Items.Any())
             {
                 CleanupItemsOnUI();
                 ClearOnUI();
                 Items.Clear();
             }
+            // This still runs after a cancel, using whatever list was last fetched.
+            await OnBudgetCrewWagesListFetched();
+            _isCopyFromAssumptions = true;
             IsInitialLoad = false;
         }
 
@@ -679,6 +679,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
 
 
                 var costSplitupDetailsList = ObjCrewWages.CrewWagesSplitUpDetail.ToList();
+                DynamicColumnList?.Clear();
                 // The order before, overlap, after sets the left-to-right column layout, because
                 // each call appends to DynamicColumnList.
                 GenerateDynamicColumnsBeforeOverlap(costSplitupDetailsList);
@@ -1044,14 +1045,14 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
 
             if (isPostingAdding && _budgetCrewWagesListSummeryNode!=null)
             {
-                var wg= _budgetCrewWagesListSummeryNode.Where(col => col.ChartTemplateSplitupDesc == newColumn.CtsDescription || ((string.IsNullOrEmpty(newColumn.CtsDescription)) && col.ChartTemplateSplitupDesc != null && col.ChartTemplateSplitupDesc.ToUpper().Equals(newColumn.CtsDescription.ToUpper()))).FirstOrDefault();
+                var wg= _budgetCrewWagesListSummeryNode.Where(col => col.ChartTemplateSplitupDesc == newColumn.CtsDescription || ((!string.IsNullOrEmpty(newColumn.CtsDescription)) && col.ChartTemplateSplitupDesc != null && col.ChartTemplateSplitupDesc.ToUpper().Equals(newColumn.CtsDescription.ToUpper()))).FirstOrDefault();
                 VMService.DialogService.Alert(string.Format("Splitup item '{0}' already exist against account \n '{1}'.", newColumn.CtsDescription, wg.AccountId+ " - "+wg.ChartTemplateDesc));
                
             }
             else if (isChartTemplateAdding && DynamicColumnList!=null)
             {
                 
-                    var wg = DynamicColumnList.Where(col => col.Entity.ChartTemplateSplitupDesc == newColumn.CtsDescription || ((string.IsNullOrEmpty(newColumn.CtsDescription)) && col.Entity.ChartTemplateSplitupDesc != null && col.Entity.ChartTemplateSplitupDesc.ToUpper().Equals(newColumn.CtsDescription.ToUpper()))).FirstOrDefault().Entity;
+                    var wg = DynamicColumnList.Where(col => col.Entity.ChartTemplateSplitupDesc == newColumn.CtsDescription || ((!string.IsNullOrEmpty(newColumn.CtsDescription)) && col.Entity.ChartTemplateSplitupDesc != null && col.Entity.ChartTemplateSplitupDesc.ToUpper().Equals(newColumn.CtsDescription.ToUpper()))).FirstOrDefault().Entity;
                 VMService.DialogService.Alert(string.Format("Splitup item '{0}' already exist against account \n '{1}'.", newColumn.CtsDescription, wg.AccountId + " - " + wg.ChartTemplateDesc));
             }
             else
@@ -1164,6 +1165,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                                 }
                                 if (isPositionChanged)
                                 {
+                                    costDetails.CtsIsAfterOverlapPercentage = item.IsAfterOverlap;
                                     costDetails.AddIsDirty();
                                 }
                                 costDetails.ChartTempSplitupSequenceNo = item.SortNumber;
