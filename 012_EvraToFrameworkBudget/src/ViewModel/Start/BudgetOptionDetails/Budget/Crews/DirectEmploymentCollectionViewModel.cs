@@ -47,8 +47,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
         /// </summary>        
         public override async Task RefreshItems(CancellationToken token)
         {
-            // Busy is raised before the null check and removed only in the finally block, so when
-            // _inputFields is null the busy count stays raised.
+            // Busy is raised before the null check and removed in the finally block, or in the else
+            // branch when _inputFields is null.
             AddIsBusy();
             ReleaseCurrentCancelationToken();
 
@@ -88,6 +88,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                     // totals from that selection only.
                     SelectedItem = Items.FirstOrDefault();
                 }
+            }
+            else
+            {
+                RemoveIsBusy();
             }
             // This fires on every path, including empty or cancelled results, so listeners must
             // cope with an empty collection.
