@@ -56,6 +56,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 if (Set(() => HasRights, ref _hasRights, value))
                 {
                     RaisePropertyChanged(() => CanEditGrid);
+                    if (BudgetAdditionalDetail != null)
+                    {
+                        BudgetAdditionalDetail.HasRights = value;
+                    }
                 }
             }
         }
@@ -385,6 +389,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
             {
                 RemoveIsBusy();
             }
+
+            _selectedBudgetStatus = response != null ? response.Select(status => (BudgetCompletionStatus?)status.BdgCompletionStatus).FirstOrDefault() : null;
 
             // A cancelled or empty response counts as not completed, which unlocks editing.
             _isMarkedAsCompleted = response != null && response.Any(status=>status.BdgCompletionStatus == BudgetCompletionStatus.InFleet ||
