@@ -618,7 +618,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                                         {
                                             column.IsColumnVisible = false;
                                             // Making all similar columns hidden based on header
-                                            CrewWagesDetailsCollection.ColumnList.Where(x => x.Header.ToLower() == column.Header.ToLower()).ToList().ForEach(y => y.IsColumnVisible = false);
+                                            CrewWagesDetailsCollection.ColumnList.Where(x => (x.Header != null ? x.Header.ToLower() : "") == (column.Header != null ? column.Header.ToLower() : null)).ToList().ForEach(y => y.IsColumnVisible = false);
                                             if (column.ShortCode == EnumsHelper.GetDescription(CostSplitupCode.SailingCrew) || column.ShortCode == EnumsHelper.GetDescription(CostSplitupCode.StandbyCrew))
                                             {
                                                 item.Columns.Where(x => x.ShortCode == EnumsHelper.GetDescription(CostSplitupCode.SailingCrew) || x.ShortCode == EnumsHelper.GetDescription(CostSplitupCode.StandbyCrew) || x.ShortCode == "TOTAL OVERTIME").ToList().ForEach(y => y.IsColumnVisible = false);
@@ -636,7 +636,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                                         {
                                             column.IsColumnVisible = false;
                                             // Making all similar columns hidden based on header
-                                            CrewWagesDetailsCollection.ColumnList.Where(x => x.Header.ToLower() == column.Header.ToLower()).ToList().ForEach(y => y.IsColumnVisible = false);
+                                            CrewWagesDetailsCollection.ColumnList.Where(x => (x.Header != null ? x.Header.ToLower() : "") == (column.Header != null ? column.Header.ToLower() : null)).ToList().ForEach(y => y.IsColumnVisible = false);
                                         }
                                         else if (column.ShortCode == EnumsHelper.GetDescription(CostSplitupCode.SailingCrew))
                                         {
@@ -648,7 +648,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                                                 bool IsRateColumnVisible = overtimeRateItem.IsTemplateIncluded;
                                                 column.IsColumnVisible = IsRateColumnVisible;
                                                 // Making all similar columns follow the rate column visibility based on header
-                                                CrewWagesDetailsCollection.ColumnList.Where(x => x.Header.ToLower() == column.Header.ToLower() || x.ShortCode == "TOTAL OVERTIME").ToList().ForEach(y => y.IsColumnVisible = IsRateColumnVisible);
+                                                CrewWagesDetailsCollection.ColumnList.Where(x => (x.Header != null ? x.Header.ToLower() : "") == (column.Header != null ? column.Header.ToLower() : null) || x.ShortCode == "TOTAL OVERTIME").ToList().ForEach(y => y.IsColumnVisible = IsRateColumnVisible);
                                             }
 
                                         }
@@ -1230,7 +1230,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 }
             }
 
-            NavigationContext.ClearIsDirty();
+            if (result)
+            {
+                NavigationContext.ClearIsDirty();
+            }
             if (CrewWagesDetailsCollection != null)
             {
                 CrewWagesDetailsCollection.ClearIsBusy();
