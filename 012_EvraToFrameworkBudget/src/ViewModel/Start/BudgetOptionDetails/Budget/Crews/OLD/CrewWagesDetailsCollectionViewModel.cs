@@ -689,7 +689,15 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
 					// reused across refreshes otherwise.
 					if (_crewComplementList == null || (_crewComplementList != null && !_crewComplementList.Any()))
 					{
-						_crewComplementList = await VMService.DataService.AccountsServiceCoreAPI.GetCrewComplementByBudgetId(new GetCrewComplementByBudgetIdRequest { BudgetOptionId = _budgetOptionId, IsBudget8 = false }, GetCurrentCancellationToken());
+						try
+						{
+							_crewComplementList = await VMService.DataService.AccountsServiceCoreAPI.GetCrewComplementByBudgetId(new GetCrewComplementByBudgetIdRequest { BudgetOptionId = _budgetOptionId, IsBudget8 = false }, GetCurrentCancellationToken());
+						}
+						catch (OperationCanceledException)
+						{
+							// The load that cancelled this one resets the busy and initial-load flags.
+							return;
+						}
 					}
 
 					if (_crewComplementList != null && (_crewComplementList.Any()) && ObjCrewWages.CrewWagesSplitUpDetail != null)
