@@ -873,7 +873,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 try
                 {
                     List<AccountCodeMappingResponse> operationalCost = new List<AccountCodeMappingResponse>();
-                    if (BudgetAdditionalDetail != null
+                    if (BudgetAdditionalDetail != null && BudgetAdditionalDetail.BudgetOptionDetails != null
                         && BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection != null
                         && BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection.Any())
                     {
@@ -911,7 +911,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                     // The difference is floored before comparison, so any fraction below 1 counts
                     // as no difference (0.75 gives 0), while -0.25 floors to -1 and counts as a
                     // difference.
-                    if (BudgetAdditionalDetail != null && BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection != null && BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection.Difference.HasValue)
+                    if (BudgetAdditionalDetail != null && BudgetAdditionalDetail.BudgetOptionDetails != null && BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection != null && BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection.Difference.HasValue)
                         isTotalDifferenceNonZero = Math.Floor(BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection.Difference.GetValueOrDefault()) != decimal.Zero;
 
                     try
@@ -928,7 +928,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                         {
                             await Task.WhenAll(
                                                     BudgetOptionStartViewInstance.SetBudgetHeaderDetailsAsync(cancelToken),
-                                                     BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetOptionId, cancelToken)
+                                                     BudgetOptionStartViewInstance.BudgetDetail != null ? BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetOptionId, cancelToken) : Task.CompletedTask
                                                     );
                         }
                     }
