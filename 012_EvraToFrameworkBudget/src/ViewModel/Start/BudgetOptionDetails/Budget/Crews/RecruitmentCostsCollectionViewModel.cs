@@ -611,6 +611,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
 
                 if (tempCrewCostItemsFixedInvoiceSpitUp != null)
                 {
+                    if (this.Items != null && this.Items.Any())
+                    {
+                        this.Clear();
+                    }
+
                     this.SetItemsCostValue(tempCrewCostItemsFixedInvoiceSpitUp);
 
                     // The header shows the name and the count of rows kept, for example
