@@ -419,8 +419,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
             {
                 // The sign is flipped in place, so the bound property holds a negative number
                 // while the loops run. It is reset to 0 only on the success path. If the warning
-                // branch returns, the negated value stays and a second Apply would flip it back to
-                // positive.
+                // branch returns, the sign is restored first.
                 DiscountPercentage = RecruitmentCosts.SelectedAction == AddLessCostAction.Add ? DiscountPercentage : -DiscountPercentage;
                 if (RecruitmentCosts != null && RecruitmentCosts.SelectedRank != null && RecruitmentCosts.SelectedNationality != null && RecruitmentCosts.SelectedCostElement != null)
                 {
@@ -516,7 +515,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                     else
                     {
                         // This return skips ResetFilters and the reset of DiscountPercentage. The
-                        // filters and the negated percentage stay as they were.
+                        // filters stay as they were and the percentage gets its original sign back.
+                        DiscountPercentage = RecruitmentCosts.SelectedAction == AddLessCostAction.Add ? DiscountPercentage : -DiscountPercentage;
                         VMService.DialogService.AlertOnUI(MessageType.Warning, "The selected combination does not exists.");
                         return;
                     }
@@ -692,7 +692,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                     {
                         // Header and status are refreshed even when the save returns false, so the
                         // parent view always reflects server state.
-                        await Task.WhenAll(BudgetOptionStartViewInstance.SetBudgetHeaderDetailsAsync(cancelToken), BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetId, cancelToken));
+                        await Task.WhenAll(BudgetOptionStartViewInstance.SetBudgetHeaderDetailsAsync(cancelToken), BudgetOptionStartViewInstance.BudgetDetail != null ? BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetId, cancelToken) : Task.CompletedTask);
                     }
 
                     if (savingResponse)
