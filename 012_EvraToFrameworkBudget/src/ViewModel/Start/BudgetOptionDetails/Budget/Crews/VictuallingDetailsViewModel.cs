@@ -432,19 +432,19 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                 _budgetVictuallingsForSummarynode = _budgetVictuallings;
                 // The unfiltered list is kept for the summary node before a posting node narrows
                 // the working list to its own account.
-                if (_isPostingNode)
+                if (_isPostingNode && _budgetVictuallings != null)
                     _budgetVictuallings = _budgetVictuallings.Where(x => x.AccountId == _accountId).ToList();
             }
             catch (OperationCanceledException)
             {
+                return;
             }
             finally
             {
                 RemoveIsBusy();
             }
 
-            // This runs even after a cancelled fetch. The collections are then rebuilt from the
-            // previous or null list, which leaves them empty.
+            // A cancelled fetch returns above, so the collections are only rebuilt from fresh data.
             OnRefreshComplete();
             base.Refresh(parameter);
         }
@@ -534,8 +534,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
         /// </summary>
         private void Cancel()
         {
-            // The confirm callback may run after the reload below, because the reload does not
-            // wait for the user's answer.
+            // With unsaved changes, the view is reloaded only after the user confirms.
             if (NavigationContext != null && NavigationContext.IsDirty)
             {
                 VMService.DialogService.Confirm("Are you sure you want to cancel the current operation? Unsaved data will be lost.",
@@ -544,8 +543,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                         if (obj.HasValue && obj.Value)
                         {
                             ClearDirtyNavigationContext();
+                            Initialise();
+                            Refresh(null);
                         }
                     });
+                return;
             }
 
             Initialise();
@@ -741,8 +743,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                     try
                     {
                         List<AccountCodeMappingResponse> operationalCost = new List<AccountCodeMappingResponse>();
-                        // This reads BudgetAdditionalDetail.BudgetOptionDetails before the null
-                        // check below, so it needs the details to be built already.
+                        if (BudgetAdditionalDetail != null && BudgetAdditionalDetail.BudgetOptionDetails != null && BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection != null)
                         BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection.ToList().ForEach(x =>
                         {
                             operationalCost.Add(new AccountCodeMappingResponse()
@@ -762,7 +763,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                         });
 
                         bool isTotalDifferenceNonZero = false;
-                        if (BudgetAdditionalDetail != null && BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection != null
+                        if (BudgetAdditionalDetail != null && BudgetAdditionalDetail.BudgetOptionDetails != null && BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection != null
                             && BudgetAdditionalDetail.BudgetOptionDetails.BudgetOptionsDetailsCollection.Difference.HasValue)
                         {
                             // Math.Floor makes any fractional difference below 1 count as zero.
@@ -781,7 +782,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                         if (BudgetOptionStartViewInstance != null)
                         {
                             await Task.WhenAll(BudgetOptionStartViewInstance.SetBudgetHeaderDetailsAsync(cancelToken),
-                                BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetOptionId, cancelToken));
+                                BudgetOptionStartViewInstance.BudgetDetail != null ? BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetOptionId, cancelToken) : Task.CompletedTask);
                         }
                     }
                     catch (OperationCanceledException)
@@ -804,7 +805,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Cre
                     }
 
                     // Cancel reloads the view from the server after every save attempt. When the
-                    // context is still dirty, it asks for confirmation first.
+                    // context is still dirty, it reloads only after confirmation.
                     Cancel();
                     Messenger.Default.Send(RefreshSource.Budget);
                 }
