@@ -527,6 +527,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                         VMService.DialogService.AlertOnUI(MessageType.Error, "The selected combination does not exists.");
                         // This returns before ResetFilters, so the user's filter choices stay in
                         // place for another try.
+                        DiscountPercentage = SelectedAction == AddLessCostAction.Add ? DiscountPercentage : (-DiscountPercentage);
                         return;
                     }
                     VMService.DialogService.AlertOnUI(MessageType.Info, "Percentage applied successfully.");
@@ -648,7 +649,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
 
                     if (BudgetOptionStartViewInstance != null)
                     {
-                        await Task.WhenAll(BudgetOptionStartViewInstance.SetBudgetHeaderDetailsAsync(GetCurrentCancellationToken()), BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetOptionId, GetCurrentCancellationToken()));
+                        await Task.WhenAll(BudgetOptionStartViewInstance.SetBudgetHeaderDetailsAsync(GetCurrentCancellationToken()), BudgetOptionStartViewInstance.BudgetDetail != null ? BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetOptionId, GetCurrentCancellationToken()) : Task.CompletedTask);
                     }
 
 
@@ -832,7 +833,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
             this._assumptionFooterDataList.Clear();
             // This is a snapshot of the current footer entries. Save reads these FooterValue
             // strings to fill AssumptionCost, and Cancel and Refresh clear them.
-            this._assumptionFooterDataList.AddRange(this.TotalFooterList);
+            if (this.TotalFooterList != null)
+            {
+                this._assumptionFooterDataList.AddRange(this.TotalFooterList);
+            }
 
             RemoveIsBusy();
         }
