@@ -94,7 +94,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
         public override async Task RefreshItems(CancellationToken token)
         {
             // Set before the footer reset so setters hit during loading stay quiet; it stays true
-            // if the service returns no lines, is cancelled or throws.
+            // if the load is cancelled or throws.
             IsInitialLoad = true;
             _genericNodeDetailsForSummaryNode = null;
             SetFooterData();
@@ -121,20 +121,22 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 if (_isPosting)
                 {
                    var accIdPosting = _accountId;
-                   if (accIdPosting != null)
+                   if (accIdPosting != null && genericNodeDetails != null)
                    {
                        genericNodeDetails = genericNodeDetails.Where(x => x.AccId == accIdPosting).ToList();
                    }
                 }
 
-                // An empty or null result adds no lines, so the total and IsInitialLoad keep their
-                // reset values.
+                // An empty or null result adds no lines, so the total keeps its reset value.
+                // IsInitialLoad is still cleared afterwards, so later total changes refresh the
+                // footer.
                 if (genericNodeDetails != null && genericNodeDetails.Any())
                 {
                     SetCrewCostDetails(genericNodeDetails);
                     IsInitialLoad = false;
                     SetFooterData();
                 }
+                IsInitialLoad = false;
 
                 RefreshCompleted?.Invoke();
             }
