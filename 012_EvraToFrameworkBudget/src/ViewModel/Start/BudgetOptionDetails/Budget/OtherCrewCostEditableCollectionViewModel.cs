@@ -148,16 +148,15 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 if (_isPosting)
                 {
                     var accIdPosting = _accountId;
-                    if (accIdPosting != null)
+                    if (accIdPosting != null && OtherCrewCostDetails != null)
                     {
                         OtherCrewCostDetails = OtherCrewCostDetails.Where(x => x.AccountId == accIdPosting).ToList();
                     }
                         
                 }
                 
-                // An empty result leaves the collection as it is. IsInitialLoad then stays true,
-                // so later total changes will not refresh the footer until a load that does find
-                // lines.
+                // An empty result leaves the collection as it is. IsInitialLoad is still cleared
+                // afterwards, so later total changes refresh the footer.
                 if (OtherCrewCostDetails != null && OtherCrewCostDetails.Any())
                 {
 
@@ -169,6 +168,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
 
                     SetFooterData();
                 }
+                IsInitialLoad = false;
 
                 if (RefreshCompleted != null)
                     RefreshCompleted();
