@@ -367,7 +367,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
         public BaseAccountCostCollectionViewModel() : base(NavigationContext.DesignContext())
         {
             _accountViewName = string.Empty;
-            GenerateColumns(_tempTechnicalCostDetail.BidBudgetYear, _tempTechnicalCostDetail.ProjectionYear);
+            _accountId = string.Empty;
+            GetDesignTimeData();
         }
 
         public BaseAccountCostCollectionViewModel(INavigationContext context, string accountViewName, string viewId, string budgetOptionId, string excludeViewId, bool isPosting, string accountId, bool isTechnical) : base(context)
@@ -441,7 +442,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                 // fetch complete techincal cost detail for the account
                 _tempTechnicalCostDetail = await VMService.DataService.AccountsServiceCoreAPI.GetTechnicalCostSplitUp(request, token);
                 // filter and set the current account technical cost detail
-                if (_isPosting)
+                if (_isPosting && _tempTechnicalCostDetail != null && _tempTechnicalCostDetail.ListOfTechnicalCostSplitUp != null)
                     _tempTechnicalCostDetail.ListOfTechnicalCostSplitUp = _tempTechnicalCostDetail.ListOfTechnicalCostSplitUp.Where(x => x.AccountCode == _nodeAccountId || x.ParentChartTemplateId == _nodeAccountId).ToList();
             }
             catch (OperationCanceledException)
@@ -460,7 +461,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                 if (ProjectionYearLookup == null)
                     ProjectionYearLookup = new SpecialisedObservableCollection<BudgetDetailLookupExtension>();
                 else
+                {
                     ProjectionYearLookup.Cleanup();
+                    ProjectionYearLookup.Clear();
+                }
                 ProjectionYearLookup.Add(new BudgetDetailLookupExtension
                 {
                     Entity = new Lookup { Description = "Select All", Identifier = "Select All" },
@@ -905,7 +909,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
             {
                 // Bug Fix 212487: [Technical] [Posting] Posting item column cell not displaying cost.
                 // updated at 06/30/2016 added  _tempTechnicalCostDetail.BidBudgetYear if conditional was failed to set bidbudget year.
-                selectedYear = _tempTechnicalCostDetail.BidBudgetYear ?? 0;
+                selectedYear = _tempTechnicalCostDetail?.BidBudgetYear ?? 0;
                 parameterRowId = Convert.ToString(selectedYear);
             }
 
@@ -934,7 +938,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                         item.ActualsAmount = GetSumAggregateListValue(item.ChildBaseTechnicalSplitUp.Where(x => !x.IsDeleted).Select(x => x.ActualsAmount));
                     }
                     // when coming out of the recursion, update the quantiy value of each parent with sum of the children
-                    item.Quantity = Convert.ToString(GetSumAggregateListValue(item.ChildBaseTechnicalSplitUp.Where(x => !x.IsDeleted).Select(x => (Convert.ToDecimal(!string.IsNullOrWhiteSpace(x.Quantity) ? x.Quantity : "0")))));
+                    item.Quantity = Convert.ToString(GetSumAggregateListValue(item.ChildBaseTechnicalSplitUp.Where(x => !x.IsDeleted).Select(x => decimal.TryParse(x.Quantity, out decimal quantity) ? quantity : 0)));
                     // when coming out of the recursion, update the cost value (per year cost) of each parent with sum of the children
                     for (var j = 0; j < item.Columns.Count; j++)
                         item.Columns.ElementAt(j).CostValue = GetChildCostSumValue(item.ChildBaseTechnicalSplitUp.Where(x => !x.IsDeleted).ToList(), j);
@@ -959,7 +963,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                         item.ActualsAmount = GetSumAggregateListValue(item.ChildCostSplitup.Where(x => !x.IsDeleted).Select(x => x.ActualsAmount));
                     }
                     // when coming out of the recursion, update the quantiy value of each parent with sum of the children
-                    item.Quantity = Convert.ToString(GetSumAggregateListValue(item.ChildCostSplitup.Where(x => !x.IsDeleted).Select(x => (Convert.ToDecimal(!string.IsNullOrWhiteSpace(x.Quantity) ? x.Quantity : "0")))));
+                    item.Quantity = Convert.ToString(GetSumAggregateListValue(item.ChildCostSplitup.Where(x => !x.IsDeleted).Select(x => decimal.TryParse(x.Quantity, out decimal quantity) ? quantity : 0)));
                     // when coming out of the recursion, update the cost value (per year cost) of each parent with sum of the children
                     for (var j = 0; j < item.Columns.Count; j++)
                         item.Columns.ElementAt(j).CostValue = GetChildCostSumValue(item.ChildCostSplitup.Where(x => !x.IsDeleted).ToList(), j);
@@ -971,7 +975,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                 {
                     // Columns start at the bid budget year, so the year offset is also the column
                     // index. For example, bid year 2020 and selected year 2022 give index 2.
-                    var refCostYear = selectedYear - (_tempTechnicalCostDetail.BidBudgetYear ?? 0);
+                    var refCostYear = selectedYear - (_tempTechnicalCostDetail?.BidBudgetYear ?? 0);
 
                     // During the initial load, stored costs are shown as they are. No projection
                     // is applied and nothing is marked dirty.
@@ -1042,7 +1046,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                         item.ActualsAmount = GetSumAggregateListValue(item.ChildCostSplitup.Where(x => !x.IsDeleted).Select(x => x.ActualsAmount));
                     }
                     // when coming out of the recursion, update the quantiy value of each parent with sum of the children
-                    item.Quantity = Convert.ToString(GetSumAggregateListValue(item.ChildCostSplitup.Where(x => !x.IsDeleted).Select(x => (Convert.ToDecimal(!string.IsNullOrWhiteSpace(x.Quantity) ? x.Quantity : "0")))));
+                    item.Quantity = Convert.ToString(GetSumAggregateListValue(item.ChildCostSplitup.Where(x => !x.IsDeleted).Select(x => decimal.TryParse(x.Quantity, out decimal quantity) ? quantity : 0)));
                     // when coming out of the recursion, update the cost value (per year cost) of each parent with sum of the children
                     for (var j = 0; j < item.Columns.Count; j++)
                         item.Columns.ElementAt(j).CostValue = GetChildCostSumValue(item.ChildCostSplitup.Where(x => !x.IsDeleted).ToList(), j);
