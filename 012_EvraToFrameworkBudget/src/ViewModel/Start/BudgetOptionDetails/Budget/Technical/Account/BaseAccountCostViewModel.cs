@@ -97,6 +97,12 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                     // The label depends on BudgetYear, so it is raised whenever the header
                     // changes.
                     RaisePropertyChanged(() => PreviousYearHeaderLabel);
+                    // The sign-off entries depend on IsBudget8, so a menu built earlier is rebuilt.
+                    if (_treeContextMenu != null)
+                    {
+                        _treeContextMenu = null;
+                        RaisePropertyChanged(() => TreeContextMenu);
+                    }
                     // Lock and Budget8 checks read this header, so command states are refreshed
                     // with it.
                     RaiseCommandChanges();
@@ -1159,7 +1165,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                         // Header and option status are reloaded whether or not the save succeeded.
                         await Task.WhenAll(
                             BudgetOptionStartViewInstance.SetBudgetHeaderDetailsAsync(cancelToken),
-                            BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetId, cancelToken));
+                            BudgetOptionStartViewInstance.BudgetDetail != null ? BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetId, cancelToken) : Task.CompletedTask);
                     }
 
                     if (result)
