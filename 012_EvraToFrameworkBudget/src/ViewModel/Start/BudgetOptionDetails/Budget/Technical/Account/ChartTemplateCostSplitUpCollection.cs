@@ -61,7 +61,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
 				item.Description = item.Description.Trim();
 				// Match is case-insensitive on the trimmed text, and the item itself is excluded
 				// so re-validating it does not flag itself.
-				item.IsDuplicate = base.Items.Where(x => !x.Equals(item) && x.Description.ToLower().Equals(item.Description.ToLower())).Any();
+				item.IsDuplicate = base.Items.Where(x => !x.Equals(item) && x.Description != null && x.Description.ToLower().Equals(item.Description.ToLower())).Any();
 				return !item.IsDuplicate;
 			}
 			return false;
