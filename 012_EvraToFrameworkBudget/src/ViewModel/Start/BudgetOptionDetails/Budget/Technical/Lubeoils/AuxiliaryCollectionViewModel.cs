@@ -120,9 +120,16 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
         public override async Task RefreshItems(CancellationToken token)
         {
             decimal hundred = 100;
-            // For example, a port load of 300 with MCR 1000 and NCR 75 gives 300 / 750 = 0.4.
-            AchievableLoadFactorAtPort = ListAuxiliaryEngine[0].MaximumContinuousRatingGenset == 0 || ListAuxiliaryEngine[0].NonContinousRating == 0 ? 0 : ListAuxiliaryEngine[0].AverageLoadAtPort / (ListAuxiliaryEngine[0].MaximumContinuousRatingGenset * (ListAuxiliaryEngine[0].NonContinousRating / hundred));
-            AchievableLoadFactorAtSea = ListAuxiliaryEngine[0].MaximumContinuousRatingGenset == 0 || ListAuxiliaryEngine[0].NonContinousRating == 0 ? 0 : ListAuxiliaryEngine[0].AverageLoadAtSea / (ListAuxiliaryEngine[0].MaximumContinuousRatingGenset * (ListAuxiliaryEngine[0].NonContinousRating / hundred));
+            if (ListAuxiliaryEngine == null)
+            {
+                return;
+            }
+            if (ListAuxiliaryEngine.Count > 0)
+            {
+                // For example, a port load of 300 with MCR 1000 and NCR 75 gives 300 / 750 = 0.4.
+                AchievableLoadFactorAtPort = ListAuxiliaryEngine[0].MaximumContinuousRatingGenset == 0 || ListAuxiliaryEngine[0].NonContinousRating == 0 ? 0 : ListAuxiliaryEngine[0].AverageLoadAtPort / (ListAuxiliaryEngine[0].MaximumContinuousRatingGenset * (ListAuxiliaryEngine[0].NonContinousRating / hundred));
+                AchievableLoadFactorAtSea = ListAuxiliaryEngine[0].MaximumContinuousRatingGenset == 0 || ListAuxiliaryEngine[0].NonContinousRating == 0 ? 0 : ListAuxiliaryEngine[0].AverageLoadAtSea / (ListAuxiliaryEngine[0].MaximumContinuousRatingGenset * (ListAuxiliaryEngine[0].NonContinousRating / hundred));
+            }
             this.AddRange(ListAuxiliaryEngine);
         }
 
