@@ -103,7 +103,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
         /// </summary>
         public override async Task RefreshItems(CancellationToken token)
         {
-            this.Add(ListAuxiliaryEngine.FirstOrDefault());
+            this.Add(ListAuxiliaryEngine == null ? null : ListAuxiliaryEngine.FirstOrDefault());
         }
 
         #endregion
