@@ -410,12 +410,17 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
         /// Header details must load first, because the account-mapping request takes its chart
         /// header ids from _budgetHeaderDetail, and the completion check needs the mapped account
         /// ids from the second call. If the header call is cancelled, _budgetHeaderDetail stays
-        /// null and the next step throws.
+        /// null and the remaining steps are skipped.
         /// </summary>
         private async Task UpdateBudgetStatusAsync()
         {
             var token = GetCurrentCancellationToken();
             await SetBudgetHeaderDetailsAsync(_budgetOptionId, token);
+            if (_budgetHeaderDetail == null)
+            {
+                RaiseCommandChanges();
+                return;
+            }
 
             await SetListOfAccountIdsAsync(new AccountCodeMappingRequest
             {
@@ -637,9 +642,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                     objSaveEntities.OilTestPerYear = LubeOilAnalysisCollection[0].PerYear;
                     // Set Total
                     objSaveEntities.AuxiliaryEngineTotal =System.Math.Round(AuxiliaryCollection[0].PerYearUnitedStatesDollar ?? 0,2);
-                    // The stored main-engine total is the first two rows rounded to 2 decimals,
-                    // which matches the load-time sum and needs at least two rows.
-                    objSaveEntities.MainEngineTotal=System.Math.Round((MainEngineCollection[0].PerYearUnitedStatesDollar ?? 0) + (MainEngineCollection[1].PerYearUnitedStatesDollar ?? 0),2);
+                    // The stored main-engine total is the sum of all rows rounded to 2 decimals,
+                    // which matches the load-time sum.
+                    objSaveEntities.MainEngineTotal=System.Math.Round(MainEngineCollection.Sum(x => x == null ? 0 : (x.PerYearUnitedStatesDollar ?? 0)),2);
                     // Delivery and Other totals are read by position from TotalList rows 3 and 4.
                     objSaveEntities.DeliveryTotal = TotalList[3].PerYear;
                     objSaveEntities.OtherTotal = TotalList[4].PerYear;
@@ -705,7 +710,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
                     {
                         // Header and status refresh run even when the save returns false, so the
                         // parent view reflects whatever the server now holds.
-                        await Task.WhenAll(BudgetOptionStartViewInstance.SetBudgetHeaderDetailsAsync(cancelToken), BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetOptionId, cancelToken));
+                        await Task.WhenAll(BudgetOptionStartViewInstance.SetBudgetHeaderDetailsAsync(cancelToken), BudgetOptionStartViewInstance.BudgetDetail != null ? BudgetOptionStartViewInstance.BudgetDetail.SetBudgetOptionStatusAsync(_budgetOptionId, cancelToken) : Task.CompletedTask);
                     }
                     if (savedata)
                     {
@@ -849,10 +854,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
 
                     if (MainEngineCollection != null && MainEngineCollection.Count > 0)
                     {
-                        // Only the first two main-engine rows are summed, and index 1 is read
-                        // whenever Count is above zero, so a single-row collection throws here.
-                        // Save uses the same two-row sum, while CalculateTotal sums every row.
-                        _dblMETotal = (MainEngineCollection[0] == null ? 0 : (MainEngineCollection[0].PerYearUnitedStatesDollar ?? 0)) + (MainEngineCollection[1] == null ? 0 : (MainEngineCollection[1].PerYearUnitedStatesDollar ?? 0));
+                        // Every main-engine row is summed, as in Save and CalculateTotal.
+                        _dblMETotal = MainEngineCollection.Sum(x => x == null ? 0 : (x.PerYearUnitedStatesDollar ?? 0));
                     }
                     // Per-day is the yearly figure divided by the days in the current calendar
                     // year, not the budget year. For example, 36,500 per year gives 100 per day in
@@ -996,7 +999,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget.Tec
         /// </summary>
         public void Cancel()
         {
-            ClearDirty();
+            if (MainEngineCollection != null && AuxiliaryCollection != null && LubeOilAnalysisCollection != null && TotalList != null)
+            {
+                ClearDirty();
+            }
             var _background = SetLuboilDataAsync();
         }
 
