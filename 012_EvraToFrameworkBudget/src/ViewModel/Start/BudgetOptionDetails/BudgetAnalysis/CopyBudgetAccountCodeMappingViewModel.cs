@@ -236,10 +236,16 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
         /// <summary>
         /// This is async void, so exceptions other than cancellation are not caught here and reach
         /// the caller's synchronisation context. The header identifiers come from the navigation
-        /// parameter, so CopiedBudgetDetails must be set by then.
+        /// parameter; without them only the no-mapping message is shown.
         /// </summary>
         public async void ExecuteSave()
         {
+            if (this.CopiedBudgetDetails == null)
+            {
+                this.VMService.DialogService.AlertOnUI(MessageType.Information, "Budget cannot be copied since no mapping was found.");
+                return;
+            }
+
             var request = new CopiedPostedBudgetHeader
             {
                 CurrentBudgetOptionId = this.CopiedBudgetDetails.CurrentBudgetOptionId,
