@@ -429,7 +429,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
             {
                 await SetBudgetOptionDetailAsync(CreateCurrentCancelationToken());
             }
-            if (BudgetOptionDetails is not null)
+            if (BudgetOptionDetails is not null && BudgetOptionCrewComplementList is not null && BidRequestDetails is not null)
             {
                 // This request is pre-filled with the current values of the option. Action
                 // "Update" makes the create screen act as an edit screen.
@@ -464,8 +464,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
                 budgetDetailsToEdit.GroupServiceDetails = this.BudgetOptionGroupServiceDetail;
 
                 budgetDetailsToEdit.CrewComplementDetails = new List<CrewComplementDetail>();
-                // This throws if the crew complement list is still null, for example before
-                // GetCrewComplementDetails has finished or after Cleanup.
+                // The crew complement list has been loaded when this point is reached.
                 foreach (BudgetOptionCrewComplement item in BudgetOptionCrewComplementList)
                 {
                     budgetDetailsToEdit.CrewComplementDetails.Add(new CrewComplementDetail()
@@ -937,12 +936,13 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
 
             ReleaseCurrentCancelationToken();
             var cancelToken = CreateCurrentCancelationToken();
-            // The five loads run at the same time under one token. Calling the base Initialise
+            // The six loads run at the same time under one token. Calling the base Initialise
             // waits until all of them have finished or been cancelled.
             await Task.WhenAll(
                  GetBidRequestDetail(cancelToken),
                  SetBudgetOptionDetailAsync(cancelToken),
                  GetCrewComplementDetails(cancelToken),
+                 GetGroupServicesDetails(cancelToken),
                  SetBudgetOptionStatusAsync(_budgetOptionId, cancelToken),
                  SetShowPartialDataSavedNote(cancelToken));
 
