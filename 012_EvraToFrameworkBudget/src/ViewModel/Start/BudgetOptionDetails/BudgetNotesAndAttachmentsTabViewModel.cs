@@ -124,7 +124,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
         private void Cancel()
         {
             ClearIsDirty();
-            BudgetDocumentNotes.ClearIsDirty();
+            if (BudgetDocumentNotes != null) BudgetDocumentNotes.ClearIsDirty();
         }
 
         private bool CanSave()
@@ -136,6 +136,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
 
         private async void Save()
         {
+            if (BudgetDocumentNotes == null) return;
             AddIsBusy();
             // Releases any earlier token before a new one is created, so each save runs with a
             // fresh cancellation token.
