@@ -604,12 +604,18 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
             try
             {
                 // A cancelled dialog or a rejected extension leaves file null, and a failed check
-                // leaves an error text. Only null or blank ends silently here; an error text goes
-                // on and is opened as a path.
+                // leaves an error text. Only null or blank ends silently here; an error text is
+                // shown to the user below.
                 if (string.IsNullOrWhiteSpace(file))
                 {
                     // The busy count is released here and again by the finally block below.
                     RemoveIsBusy();
+                    return;
+                }
+
+                if (!File.Exists(file))
+                {
+                    base.VMService.DialogService.AlertOnUI(MessageType.Error, file);
                     return;
                 }
 
@@ -806,7 +812,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
         private void InitActions()
         {
             var items = new List<MenuItem>();
-            if (Actions != null || Actions.Items.Any())
+            if (Actions != null && Actions.Items.Any())
             {
                 Actions.Items.Clear();
             }
@@ -829,7 +835,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
         private void InitAnalysisActions()
         {
             var items = new List<MenuItem>();
-            if (AnalysisActions != null || AnalysisActions.Items.Any())
+            if (AnalysisActions != null && AnalysisActions.Items.Any())
             {
                 AnalysisActions.Items.Clear();
             }
@@ -893,7 +899,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
         {
             // Rebuilt from scratch each time, so a repeated call does not duplicate items.
             var items = new List<MenuItem>();
-            if (EditActions != null || EditActions.Items.Any())
+            if (EditActions != null && EditActions.Items.Any())
             {
                 EditActions.Items.Clear();
             }
@@ -1386,7 +1392,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
         private void InitApproveRejectWonActions()
         {
             List<MenuItem> items = new List<MenuItem>();
-            if (ApproveRejectWonActions != null || ApproveRejectWonActions.Items.Any())
+            if (ApproveRejectWonActions != null && ApproveRejectWonActions.Items.Any())
             {
                 ApproveRejectWonActions.Items.Clear();
             }
