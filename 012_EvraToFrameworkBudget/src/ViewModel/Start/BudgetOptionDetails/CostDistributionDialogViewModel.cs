@@ -110,6 +110,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
             if (BudgetDistributionDetails != null && BudgetDistributionDetails.Any())
             {
                 BudgetDistributionDetails.Reset();
+                BudgetDailyDistributionPecentageTotal = 0;
             }
             if (budgetDistributionDetails != null && budgetDistributionDetails.Any())
             {
