@@ -92,9 +92,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
                 // Stays false on cancellation, so the budget view is not told to refresh and the
                 // screen stays open.
                 bool result = false;
+                var collection = this.BaseAccountDetailsCollection;
                 try
                 {
-                    this.BaseAccountDetailsCollection.AddIsBusy();
+                    collection.AddIsBusy();
                     // The token comes from CreateCurrentCancelationToken, so a later refresh or
                     // cleanup that releases it cancels this save.
                     result = await this.VMService.DataService.AccountsServiceCoreAPI.SaveBudgetCrewProjectionCost(this.BaseAccountDetailsCollection.DirtySummaryDetailList, this.CreateCurrentCancelationToken());
@@ -105,7 +106,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
                 }
                 finally
                 {
-                    BaseAccountDetailsCollection.RemoveIsBusy();
+                    collection.RemoveIsBusy();
                 }
                 if (result)
                 {
