@@ -100,7 +100,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAt
         {
             if (data != null)
             {
-                var newdata = data.OfType<BudgetOptionDocumentViewModel>();
+                var newdata = data.OfType<FileDragData>();
                 return !IsBusy
                     && newdata != null
                     && newdata.Any();
