@@ -322,7 +322,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAt
                      {
                          BudgetId = entity.BudgetId,
                          CloudStatus = NewCloudUploadStatus.Budget
-                     }, savedBudgetDocument != null && savedBudgetDocument.Result != null ? savedBudgetDocument.Result.DocumentId : string.Empty, FileName, savedBudgetDocument.Result.Title, false, extDetail, GetCurrentCancellationToken());
+                     }, savedBudgetDocument != null && savedBudgetDocument.Result != null ? savedBudgetDocument.Result.DocumentId : string.Empty, FileName, savedBudgetDocument != null && savedBudgetDocument.Result != null ? savedBudgetDocument.Result.Title : entity.Title, false, extDetail, GetCurrentCancellationToken());
                     }
                     // Success depends only on the database save, not on the upload.
                     if (savedBudgetDocument is not null and { RecordsAffected: > 0 })
@@ -387,7 +387,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAt
             }
             catch (OperationCanceledException)
             { }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
             return cloudDocuments;
         }
 
@@ -403,7 +406,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAt
 
             try
             {
-                result = await VMService.DataService.AccountsServiceCoreAPI.DeleteBudgetDocumentDetail(entity.DocumentId, CreateCurrentCancelationToken());
+                result = await VMService.DataService.AccountsServiceCoreAPI.SaveBudgetDocumentDetail(new SaveBudgetDocumentDetailRequest
+                {
+                    BudgetDocument = entity,
+                    RefetchAfterSave = true
+                }, CreateCurrentCancelationToken());
             }
             catch (OperationCanceledException)
 
