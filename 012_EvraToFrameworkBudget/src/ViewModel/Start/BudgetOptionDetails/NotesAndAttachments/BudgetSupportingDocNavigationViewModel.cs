@@ -98,9 +98,16 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.NotesAndAt
                     document = await VMService.DataService.AccountsServiceCoreAPI.GetBudgetDocumentDetailsById((string)parameters["DocumentId"], cancelToken).WithCatchCancellation();
                 }
                 catch (OperationCanceledException)
-                { }
+                {
+                    return;
+                }
 
-                // A null document also covers a cancelled load. The pane alerts the user and
+                if (cancelToken.IsCancellationRequested)
+                {
+                    return;
+                }
+
+                // A cancelled load returns above. For a null document the pane alerts the user and
                 // closes.
                 if (document != null)
                 {
