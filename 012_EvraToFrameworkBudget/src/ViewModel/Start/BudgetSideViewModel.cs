@@ -527,6 +527,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start
 
             // Uses the backing field directly, so no property change is raised while the
             // design-time data is loaded.
+            _bidRequestFilters = _bidRequestFilters ?? new BidRequestFilters(NavigationContext);
             _bidRequestFilters.AddRange(bidRequsetItem);
             // The tree opens expanded so the designer shows all levels at once.
             _bidRequestFilters.IsExpanded = true;
