@@ -258,7 +258,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start
             {
                 // Resumes on the UI thread because bound properties are set and navigation
                 // follows.
-                LatestBudgetDetails = await VMService.DataService.AccountsServiceCoreAPI.GetLatestBudgetDetails(Detail.SelectedBidRequest.BidRequestId, cancelUpdateToken).ConfigureAwait(continueOnCapturedContext: true);
+                var bidRequestId = Detail.SelectedBidRequest.BidRequestId;
+                LatestBudgetDetails = await VMService.DataService.AccountsServiceCoreAPI.GetLatestBudgetDetails(bidRequestId, cancelUpdateToken).ConfigureAwait(continueOnCapturedContext: true);
                 
                 if(LatestBudgetDetails != null)
                 {
@@ -268,7 +269,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start
 
                 // Navigation happens even when no figures were returned. The callback runs after
                 // the create flow so that editing of the bid request is switched off.
-                VMService.ModuleNavigationService.Budget.NavigateCreateBudgetOption(NavigationContext, BidDetailsToValidate, Detail.SelectedBidRequest.BidRequestId, LatestBudgetDetails, ChangeScopeOfeditBidRequest);
+                VMService.ModuleNavigationService.Budget.NavigateCreateBudgetOption(NavigationContext, BidDetailsToValidate, bidRequestId, LatestBudgetDetails, ChangeScopeOfeditBidRequest);
             }
             catch (OperationCanceledException)
             { }
