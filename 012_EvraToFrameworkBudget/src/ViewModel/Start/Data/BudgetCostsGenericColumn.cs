@@ -283,9 +283,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
 
             set
             {
-                // A null value compares false with 0, so it falls to the negative branch. Clearing
-                // the cell to null is therefore ignored unless IsAllowNegativeCost is set.
-                if (value >= 0)
+                // A null value compares false with 0, so it is tested on its own. Clearing the
+                // cell to null is always stored.
+                if (value == null || value >= 0)
                 {
                     if (Set(() => CostsValue, ref _costsValue, value))
                     {
