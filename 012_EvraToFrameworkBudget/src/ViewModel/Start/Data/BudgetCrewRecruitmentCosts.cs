@@ -80,12 +80,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
             // Each row gets its own copies of the shared column definitions, tagged with this
             // row's id.
             Columns = new SpecialisedObservableCollection<CostsGenericColumn>(columns.Select(x => new CostsGenericColumn(NavigationContext) { Identifier = x.Identifier, Header = x.Header, RowIdentifier = rowId, IsColumnVisible = x.IsColumnVisible }).ToList());
-            int i = 0;
             foreach (var item in Columns)
             {
-                // Seeds each column with its position (0, 1, 2, ...), so new rows start with
-                // non-zero placeholder costs.
-                item.CostValue = i++;
+                // Seeds each column with a zero cost, so new rows start with no costs.
+                item.CostValue = 0;
                 item.ApplyValueChangedAction += () =>
                 {
                     //Calculate the row
