@@ -161,8 +161,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
                 {
                     // Overtime is the onboard overtime cost times the implicit rate cost; a
                     // missing code or a null cost counts as zero, so the product is zero.
-                    overTimeAmount = (ctsCode.FirstOrDefault(x=> x.CtsCode== CostSplitupCode.OvertimeOnboard).Cost  ?? 0.00M) *
-                     (ctsCode.FirstOrDefault(x => x.CtsCode == CostSplitupCode.OvertimeOnboardImplicitRates).Cost ?? 0.00M);
+                    overTimeAmount = (ctsCode.Where(x=> x.CtsCode== CostSplitupCode.OvertimeOnboard).Select(x => x.Cost).FirstOrDefault()  ?? 0.00M) *
+                     (ctsCode.Where(x => x.CtsCode == CostSplitupCode.OvertimeOnboardImplicitRates).Select(x => x.Cost).FirstOrDefault() ?? 0.00M);
                     // Throws if no OVERTIME_TOTAL cell exists; the same holds below for
                     // OVERLAP_BEFORE, OVERLAP and OVERLAP_AFTER.
                     CrewWages.First(x=>x.CostSplitupId=="OVERTIME_TOTAL").Cost= overTimeAmount;
