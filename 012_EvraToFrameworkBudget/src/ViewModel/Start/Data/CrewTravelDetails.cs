@@ -100,6 +100,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
             set
             {
                 Set(() => NumberOfCrew, ref _numberOfCrew, value);
+                RecalculateGrandTotal();
             }
         }
 
@@ -137,6 +138,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
                 // stay gives 12 / 4 * 2 = 6 moves a year, and a 5-month stay gives 4.8.
                 if (_stayOnBoard != 0)
                     CrewMoves = Decimal.Divide(12, StayOnBoard) * 2;
+                RecalculateGrandTotal();
             }
         }
 
@@ -199,6 +201,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
             // The columns must not be null here. SetColumns enumerates them without a check.
             SetColumns(columns, rowId);
         }
+        private void RecalculateGrandTotal()
+        {
+            GrandTotal = SubTotal * NumberOfCrew * CrewMoves;
+            GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(new GalaSoft.MvvmLight.Messaging.NotificationMessage("UpdateFinalCrewTravelTotals"));
+        }
         private void SetColumns(SpecialisedObservableCollection<CostsGenericColumn> columns, string rowId)
         {
             // Only identity and header are copied, so every row has its own column instances
@@ -223,8 +230,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
                   .Where(x => x.RowIdentifier == x.RowIdentifier)
                   .Select(y => y.CostValue)
                   .Sum();
-                    // Totals are recalculated only on a cost change. Changing NumberOfCrew or
-                    // StayOnBoard alone leaves GrandTotal stale. For example, a subtotal of 1500
+                    // Totals are also recalculated when NumberOfCrew or StayOnBoard changes.
+                    // For example, a subtotal of 1500
                     // with 3 crew and 6 moves gives 27000.
                     GrandTotal = SubTotal * NumberOfCrew * CrewMoves;
                     // Broadcast with no payload, so listeners must read the rows themselves to
