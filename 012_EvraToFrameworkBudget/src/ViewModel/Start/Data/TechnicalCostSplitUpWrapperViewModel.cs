@@ -415,8 +415,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
         {
             AddPropertyValidation(() => Quantity, () =>
             {
-                // Convert.ToDecimal throws if Quantity is text that is not a number.
-                if ((string.IsNullOrWhiteSpace(Quantity) || Convert.ToDecimal(Quantity) == 0) && (UnitCost > 0 && IsSplitUp) && !IsDeleted)
+                // Text that is not a number counts the same as an empty quantity.
+                if ((!decimal.TryParse(Quantity, out decimal quantityValue) || quantityValue == 0) && (UnitCost > 0 && IsSplitUp) && !IsDeleted)
                 {
                     return "Quantity should be greater than zero";
                 }
@@ -424,7 +424,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Data
             });
             AddPropertyValidation(() => UnitCost, () =>
             {
-                if (!string.IsNullOrWhiteSpace(Quantity) && Convert.ToDecimal(Quantity) > 0 && UnitCost == 0 && IsSplitUp && !IsDeleted)
+                if (decimal.TryParse(Quantity, out decimal quantityValue) && quantityValue > 0 && UnitCost == 0 && IsSplitUp && !IsDeleted)
                 {
                     return "Unit Cost should not be zero";
                 }
