@@ -1062,7 +1062,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.EditBidRequest
                     BidRequestMainData.SetStartMarkDirty();
                     BidRequestMainData.PropertyChanged += BidRequestMainData_PropertyChanged;
 
-                    if (BidRequestMainData != null)
+                    if (bidRequestMain != null)
                     {
                         _bidCba = bidRequestMain.BidCba;
                         if (TradingAreaList != null && TradingAreaList.Any())
