@@ -2,6 +2,7 @@ using GalaSoft.MvvmLight.Command;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -534,7 +535,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.CloneRenewBudg
                             GetOfficerData(Parameter.CloneBudgetYear.GetValueOrDefault().Year, token),
                             GetRatingData(Parameter.CloneBudgetYear.GetValueOrDefault().Year, token),
                             GetWageGroupList(token),
-                            GetWageScaleTypeList(Parameter.CloneBudgetYear.Value.Year,GetCurrentCancellationToken())
+                            GetWageScaleTypeList(Parameter.CloneBudgetYear.GetValueOrDefault().Year,GetCurrentCancellationToken())
                     );
             }
             catch (OperationCanceledException) { }
@@ -561,9 +562,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.CloneRenewBudg
             }
             var data = await VMService.DataService.AccountsServiceCoreAPI.GetGlobalAssumptionValueByKey(new GetGlobalAssumptionValueByKeyRequest { Year = year, ShortCode = OverlapPercentage.OverlapOfficer.GetDescription() }, token);
             // Blank or missing data parses as 0, and 0 never overwrites the overlap already on
-            // Parameter. decimal.Parse uses the current culture, so a value like "12.5" can fail
-            // or read differently under a culture whose decimal separator is a comma.
-            var overlap = !string.IsNullOrWhiteSpace(data) ? decimal.Parse(data) : 0;
+            // Parameter. decimal.Parse uses the invariant culture, so a value like "12.5" reads
+            // the same under any current culture.
+            var overlap = !string.IsNullOrWhiteSpace(data) ? decimal.Parse(data, CultureInfo.InvariantCulture) : 0;
             if (overlap != 0)
             {
                 Parameter.OverlapOfficer = overlap;
@@ -583,7 +584,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.CloneRenewBudg
             // Same rule as officers: blank data becomes 0, and 0 leaves Parameter.OverlapRating
             // unchanged. A non-numeric string throws a FormatException, and only
             // OperationCanceledException is caught upstream.
-            var overlap = !string.IsNullOrWhiteSpace(data) ? decimal.Parse(data) : 0;
+            var overlap = !string.IsNullOrWhiteSpace(data) ? decimal.Parse(data, CultureInfo.InvariantCulture) : 0;
             if (overlap != 0)
             {
                 Parameter.OverlapRating = overlap;
@@ -750,6 +751,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.CloneRenewBudg
                         _selectedCrewComplementSource = CrewComplementSource.VesselBudget;
                         _selectedUpdateNationalityActions = UpdateNationalityActions.RetainExistingNationality;
 
+                        if (CrewComplementDetails.Any())
+                            CrewComplementDetails.Clear();
+
                         await GetCrewComplement(parameter.CloneBudgetOptionId, parameter.CloneBudgetYear.Value.Year, parameter.BudgetVesselDetails?.VesselSubTypeId);
                     }
                     else if (parameter.ActionType.Equals(BudgetActionType.Edit))
@@ -759,6 +763,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.CloneRenewBudg
 
                         // For Edit, null is passed as the subtype, but GetCrewComplement later
                         // overwrites it from Parameter anyway.
+                        if (CrewComplementDetails.Any())
+                            CrewComplementDetails.Clear();
+
                         await GetCrewComplement(parameter.CloneBudgetOptionId, parameter.CloneBudgetYear.Value.Year, null);
                     }
                     else if (parameter.ActionType.Equals(BudgetActionType.Clone))
