@@ -217,7 +217,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.CloneRenewBudg
                     StartDate = budgetOptionDetail.StartDate,
                     EndDate = budgetOptionDetail.EndDate,
                     DueDate = budgetOptionDetail.DueDate,
-                    CloneAccountIdsToMap = this._addedAccountList
+                    CloneAccountIdsToMap = new List<string>(this._addedAccountList)
 
 
                 };
@@ -797,7 +797,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.CloneRenewBudg
                     {
                         // A renewal targets the year after the source budget's year. A year of 0
                         // falls back to the current date.
-                        SharedObject.CloneBudgetYear = budgetOptionRequest.BudgetYear == 0 ? DateTime.Now : new DateTime(budgetOptionRequest.BudgetYear + 1, 1, 1);
+                        SharedObject.CloneBudgetYear = budgetOptionRequest == null || budgetOptionRequest.BudgetYear == 0 ? DateTime.Now : new DateTime(budgetOptionRequest.BudgetYear + 1, 1, 1);
                         SharedObject.CloneBudgetOptionId = existingBudgetParameter.BudgetId;
                     }
                     else if(ActionType.Equals(BudgetActionType.Clone))
