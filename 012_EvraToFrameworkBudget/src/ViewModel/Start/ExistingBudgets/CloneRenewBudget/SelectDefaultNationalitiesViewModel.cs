@@ -145,13 +145,13 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.CloneRenewBudg
                 NationalityList = nationalityList;
             }
 
-            if (!string.IsNullOrWhiteSpace(_officerNationalityId))
+            if (NationalityList != null && !string.IsNullOrWhiteSpace(_officerNationalityId))
             {
-                // If no list was ever loaded, NationalityList is null here and this lookup throws.
+                // If no list was ever loaded, NationalityList is null and this lookup is skipped.
                 OfficersNationality = NationalityList.Where(x => string.Equals(x.Identifier, _officerNationalityId)).FirstOrDefault();
             }
 
-            if (!string.IsNullOrWhiteSpace(_ratingNationalityId))
+            if (NationalityList != null && !string.IsNullOrWhiteSpace(_ratingNationalityId))
             {
                 RatingsNationality = NationalityList.Where(x => string.Equals(x.Identifier, _ratingNationalityId)).FirstOrDefault();
             }
