@@ -350,12 +350,12 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets
         }
 
         /// <summary>
-        /// Saving needs a dirty navigation context and at least one cost line. Empty data never
-        /// enables Save.
+        /// Saving needs a loaded header, a dirty navigation context and at least one cost line.
+        /// Empty data never enables Save.
         /// </summary>
         private bool CanSave()
         {
-            return NavigationContext != null && NavigationContext.IsDirty
+            return NavigationContext != null && NavigationContext.IsDirty && BudgetDetails != null
                 && PostedBudgetSummaryList != null && PostedBudgetSummaryList.Any();
         }
 
