@@ -242,9 +242,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets
                             Items.Clear();
                             Items.AddRange(resultList.Select(x => new ExistingBudgetHierarchyItemViewModel(this.NavigationContext, this, x, ManageBusyIndicator, this.MenuType, _raiseCommandChanges)).ToList());
 
-                            // Items.First() throws if the service returned an empty list while the
-                            // node is enabled.
-                            if (IsEnabled)
+                            // Items.First() is only reached when the service returned at least one
+                            // child while the node is enabled.
+                            if (IsEnabled && Items.Any())
                             {
                                 // The enabled flag is passed to the first child and that child is
                                 // selected, which cascades the automatic selection down the first
