@@ -931,7 +931,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.NewVesselBudge
                     // Runs even if the tree failed to load. Without a selection the request
                     // carries no MasterChartHeaderId.
                     await this.GetBudgetSourceTargetListToCopy(copyExistingBudgetRequest);
-                    this.UpdateMasterChartTree(MasterChartTree);
+                    if (this.MasterChartTree != null && this._tempSourceList != null && this._tempTargetList != null)
+                    {
+                        this.UpdateMasterChartTree(MasterChartTree);
+                    }
                 }
 
                 _isLoaded = true;
@@ -963,8 +966,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.NewVesselBudge
         }
 
         /// <summary>
-        /// Runs the row validations. Passing requires that at least one root row has all of its
-        /// children valid. An empty target grid returns false.
+        /// Runs the row validations. Passing requires that every root row has all of its
+        /// children valid. An empty target grid passes.
         /// </summary>
         public override bool CanGoNext()
         {
@@ -973,7 +976,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets.NewVesselBudge
             if (this.TargetAccountCodeDetail != null)
             {
                 this.TargetAccountCodeDetail.ItemsUnFiltered.ToList().ForEach(x => x.EditableCollectionChildren.ItemsUnFiltered.ToList().ForEach(y => y.AddValidationsForQuantityAndUnitCost()));
-                returnResult = returnResult && this.TargetAccountCodeDetail.ItemsUnFiltered.Any(x => x.EditableCollectionChildren.ItemsUnFiltered.ToList().TrueForAll(y => y.Validate()));
+                returnResult = returnResult && this.TargetAccountCodeDetail.ItemsUnFiltered.All(x => x.EditableCollectionChildren.ItemsUnFiltered.ToList().TrueForAll(y => y.Validate()));
             }
 
             return returnResult && base.CanGoNext();
