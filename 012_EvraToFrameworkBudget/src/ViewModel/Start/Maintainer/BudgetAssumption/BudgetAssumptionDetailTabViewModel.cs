@@ -369,17 +369,18 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption
                 BudgetAssumptionMasterAssumption.CollectionChanged += new System.Collections.Specialized.NotifyCollectionChangedEventHandler(BudgetAssumptionMasterAssumption_CollectionChanged);
             }
 
-            BudgetAssumptionMasterAssumption.AddIsBusy();
+            var masterAssumption = BudgetAssumptionMasterAssumption;
+            masterAssumption.AddIsBusy();
 
             // For any other parameter type the grid stays empty, but the busy count is still
             // balanced.
             if (parameter is MasterAssumptionRequestWrapperViewModel)
             {
                 BudgetAssumptionMasterAssumption.RefreshGridRequestObj = parameter as MasterAssumptionRequestWrapperViewModel;
-                await BudgetAssumptionMasterAssumption.RefreshItems(base.GetCurrentCancellationToken());
+                await masterAssumption.RefreshItems(base.GetCurrentCancellationToken());
             }
 
-            BudgetAssumptionMasterAssumption.RemoveIsBusy();
+            masterAssumption.RemoveIsBusy();
             
             base.Refresh(parameter);
         }
