@@ -296,9 +296,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption.Co
 
                 if (HeaderDetail.Entity != null && Actions == MaintainerHeaderActions.CloneWagesTypeHeader)
                 {
-                    // The source header is found by an exact EffectiveFrom match with the chosen
-                    // clone year, not by year alone. If there is no match, CloneId is left null.
-                    HeaderDetail.CloneId = _headerDetailsList != null && _headerDetailsList.Any(x => x.EffectiveFrom == HeaderDetail.CloneFromYear) ? _headerDetailsList.FirstOrDefault(x => x.EffectiveFrom == HeaderDetail.CloneFromYear).HeaderId : null;
+                    // The source header is found by matching the calendar year of EffectiveFrom
+                    // with the chosen clone year. If there is no match, CloneId is left null.
+                    HeaderDetail.CloneId = _headerDetailsList != null && _headerDetailsList.Any(x => x.EffectiveFrom.GetValueOrDefault().Year == HeaderDetail.CloneFromYear.GetValueOrDefault().Year) ? _headerDetailsList.FirstOrDefault(x => x.EffectiveFrom.GetValueOrDefault().Year == HeaderDetail.CloneFromYear.GetValueOrDefault().Year).HeaderId : null;
                     int res= await VMService.DataService.AccountsServiceCoreAPI.CloneWageScaleTypeAssumption(HeaderDetail.Entity, GetCurrentCancellationToken());
                     // The service returns an integer code. 0 means failure, 1 means success and 2
                     // means the year already exists. Any other value leaves the result at its
