@@ -31,6 +31,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
         private RelayCommand _addRankCommand;
         private RelayCommand _addCostElementCommand;
         private string _existingRankCategoryId;
+        private string _existingCbaId;
+        private string _existingNationalityId;
         private CbaWageScaleMasterAssumptionDetailCollection _cbaWagesCostList;
         private List<BudgetTemplateHierarchy> _costSplitupList = null;
         private SpecialisedObservableCollection<BudgetCostsGenericColumn> _columns = null;
@@ -251,9 +253,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
 
         private async Task GetCostElement(CancellationToken token)
         {
-            // Cost elements are fetched only while the cached list is null or empty. Once loaded,
-            // the cached list is reused until Cleanup clears it.
-            if (_costSplitupList == null || (_costSplitupList != null && !_costSplitupList.Any()))
+            // Cost elements are fetched while the cached list is null or empty, or when the agreement
+            // or nationality differs from the last fetch. Otherwise the cached list is reused.
+            if (_costSplitupList == null || (_costSplitupList != null && !_costSplitupList.Any())
+                || _existingCbaId != _refreshGridRequestObj?.CbaId || _existingNationalityId != _refreshGridRequestObj?.NationalityId)
             {
                 if (Items != null)
                 {
@@ -272,6 +275,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
                 try
                 {
                     _costSplitupList = await VMService.DataService.AccountsServiceCoreAPI.GetBudgetTemplateHierarchy(inputRequest, token);
+                    _existingCbaId = inputRequest.CBAId;
+                    _existingNationalityId = inputRequest.NationalityId;
                 }
                 catch (OperationCanceledException) { }
             }
@@ -456,6 +461,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
             if (_refreshGridRequestObj != null && _existingRankCategoryId != _refreshGridRequestObj.RankCategoryId)
             {
                 _existingRankCategoryId = _refreshGridRequestObj.RankCategoryId;
+                if (Items != null)
+                {
+                    CleanupItems();
+                    Clear();
+                }
                 if (Columns != null)
                 {
                     Columns.Cleanup();
