@@ -310,7 +310,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
                                     {
                                         _selectedNationality = oldValue;
                                     }
-
+                                    RaisePropertyChanged(() => SelectedNationality);
                                 }
                             };
 
@@ -408,6 +408,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
                                 {
                                     _selectedYear = oldValue;
                                 }
+                                RaisePropertyChanged(() => SelectedYear);
                             }
                         };
 
