@@ -14,6 +14,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
     using Start.Data;
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using System.Linq.Expressions;
     using System.Text;
@@ -253,7 +254,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
                             new XElement("VGG_ID", new XCData(li.VesselGroupId ?? "")),
                             new XElement("PSY_ID", new XCData(li.SeniorityId ?? "")),
                             new XElement("IsDefaultSeniority", new XCData(li.IsSeniorityDefault ? "1" : "0")),
-                            new XElement("SED_Cost", new XCData(Convert.ToString(li.SeniorityCost)))
+                            new XElement("SED_Cost", new XCData(Convert.ToString(li.SeniorityCost, CultureInfo.InvariantCulture)))
                         )
                     );
 
