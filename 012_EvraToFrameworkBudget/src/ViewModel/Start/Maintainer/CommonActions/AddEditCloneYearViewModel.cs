@@ -83,9 +83,19 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CommonActions
                                 // With no header in the selected year the detail is replaced by an
                                 // empty view model, dropping any earlier CloneId and
                                 // CloneFromYear.
+                                var previousDetail = HeaderDetail;
+                                var newDetail = new BudgetMaintainerHeaderDetailViewModel(new BudgetMaintainerHeaderDetail(), NavigationContext, false);
+                                newDetail.IsActive = previousDetail.IsActive;
+                                newDetail.IsCloning = previousDetail.IsCloning;
+                                newDetail.AuditLogEventType = previousDetail.AuditLogEventType;
+                                newDetail.SetStartMarkDirty();
+                                previousDetail.PropertyChanged -= new PropertyChangedEventHandler(HeaderDetail_PropertyChanged);
+                                previousDetail.GetDetails -= new Action(EffectiveFromDateChanged);
                                 HeaderDetail.Cleanup();
                                 HeaderDetail = null;
-                                HeaderDetail = new BudgetMaintainerHeaderDetailViewModel();
+                                HeaderDetail = newDetail;
+                                HeaderDetail.PropertyChanged += new PropertyChangedEventHandler(HeaderDetail_PropertyChanged);
+                                HeaderDetail.GetDetails += new Action(EffectiveFromDateChanged);
                             }
                         }
                     }
