@@ -226,12 +226,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ContractLength.Comm
             try
             {
                 // The source header is looked up in the list loaded by GetHeaderDetailsList; when
-                // no entry matches CloneFromYear exactly, CloneId and CloneYear are left unset.
+                // no entry matches the year of CloneFromYear, CloneId and CloneYear are left unset.
                 if (_headerDetailsList != null && _headerDetailsList.Any())
                 {
-                    // Compares full dates, not just years, so CloneFromYear must equal the source
-                    // EffectiveFrom exactly.
-                    var detail = _headerDetailsList.Where(x => x.EffectiveFrom.Equals(HeaderDetail.CloneFromYear)).FirstOrDefault();
+                    // Compares years only, as the SelectedYear validation does.
+                    var detail = _headerDetailsList.Where(x => x.EffectiveFrom.GetValueOrDefault().Year == HeaderDetail.CloneFromYear.GetValueOrDefault().Year).FirstOrDefault();
                     if (detail != null)
                     {
                         HeaderDetail.Entity.CloneId = detail.HeaderId;
