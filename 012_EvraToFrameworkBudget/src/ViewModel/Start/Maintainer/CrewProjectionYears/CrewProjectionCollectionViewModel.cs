@@ -172,15 +172,15 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
         {
             ItemSourceForDataPager = new List<int?>();
 
-            if (CrewProjectionYearScrollCollection != null && CrewProjectionYearScrollCollection.Any())
+            if (CrewProjectionYearScrollCollection != null)
             {
                 // The cast lets LINQ read the stored year records. Only years that already exist
                 // are kept, and each appears once.
                 var projectionDataPager = ((IEnumerable<BudgetCrewProjectionPercentageDetailViewModel>)CrewProjectionYearScrollCollection).Where(x => x.Year.HasValue).Select(x => x.Year).Distinct().ToList();
 
-                // The gap filling runs only when stored years exist. With an empty collection, a
-                // new range produces no page source, and nothing is shown for it.
-                if (projectionDataPager != null && projectionDataPager.Any() && _fromDate.HasValue && _toDate.HasValue)
+                // The gap filling runs whenever a from/to range is known, including when no
+                // years are stored yet.
+                if (projectionDataPager != null && _fromDate.HasValue && _toDate.HasValue)
                 {
                     int yearFrom = _fromDate.Value.Year;
 
@@ -208,7 +208,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
             if (ItemSourceForDataPager != null && ItemSourceForDataPager.Any())
             {
                 // Start offset of the page is columnIndex * (PageSize + 1). With a constructor
-                // pageSize of 5 (PageSize 4), page 2 starts 10 years after the minimum year and
+                // pageSize of 5 (PageSize 4), page 2 starts at the eleventh year in the list and
                 // covers that year plus the next 4.
                 var defaultLowerYear = (columnIndex * PageSize) + columnIndex;
 
@@ -216,9 +216,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
 
                 var lowerYear = minYear + defaultLowerYear;
 
-                // The range is inclusive, so each page holds up to PageSize + 1 years. Years are
-                // taken as offsets from the minimum, and the year list is gap-free only when
-                // SetPageSource has filled in a from/to range.
+                // Each page holds up to PageSize + 1 years, taken by position in the ordered
+                // year list, so gaps between stored years do not hide any year.
                 var upperYear = lowerYear + PageSize;
 
 
@@ -230,7 +229,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
                 List<AssumptionGenericColumn> columns = new List<AssumptionGenericColumn>();
                 List<int?> results = new List<int?>();
 
-                results = ItemSourceForDataPager.Where(x => x.Value >= lowerYear && x.Value <= upperYear).Select(x => x).ToList();
+                results = ItemSourceForDataPager.Skip(defaultLowerYear).Take(PageSize + 1).ToList();
 
                 if (results != null && results.Any())
                 {
@@ -292,7 +291,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
         {
             List<CrewProjectionYearWrapperViewModel> tempDataList = new List<CrewProjectionYearWrapperViewModel>();
 
-            if (CrewProjectionYearScrollCollection != null && CrewProjectionYearScrollCollection.Any())
+            if (CrewProjectionYearScrollCollection != null)
             {
                 // Cost headers whose identifier contains "NF" get no row. Identifiers must match a
                 // key of BudgetMenuItemType, otherwise Enum.Parse throws.
@@ -301,8 +300,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
                     tempDataList.Add(new CrewProjectionYearWrapperViewModel(NavigationContext, ColumnList, item.Identifier) { CrewCostHeaderViewId = item.Identifier, CrewCostHeader = EnumsHelper.GetDescription((BudgetMenuItemType)Enum.Parse(typeof(BudgetMenuItemType), EnumsHelper.GetEnumItemFromKeyValue(typeof(BudgetMenuItemType), item.Identifier))), InvoiceType = 1, ViewId = item.Identifier, parentRaiseCommandChanges = this._parentRaiseCommandChanges, initialLoaded = true, IsNewlyAdded = false });
                     
                 }
-                // Rows are created only when stored data exists. An empty collection leaves the
-                // grid with no rows.
+                // Rows are created whenever the collection exists, even before any data is
+                // stored.
                 SetItemsPercentageValue(tempDataList);
             }
             else
@@ -372,16 +371,23 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
                     var projectionDataPager = ItemSourceForDataPager.Where(x => x.Value <= _fromDate.Value.Year).ToList();
 
                     // Counts the years up to and including the first new year, then converts that
-                    // count to a page number. With PageSize 4 and 7 such years, 7 / 5 gives 1 and
-                    // the next line selects page 0. An exact multiple such as 5 gives 1, then page
-                    // 0, which holds those 5 years.
-                    int currentPageIndex = projectionDataPager != null && projectionDataPager.Any() ? projectionDataPager.Count() / (PageSize + 1) : 0;
+                    // year's position to a page number. With PageSize 4 and 7 such years, 6 / 5
+                    // gives page 1. An exact multiple such as 5 gives 4 / 5, page 0, which holds
+                    // those 5 years.
+                    int currentPageIndex = projectionDataPager != null && projectionDataPager.Any() ? (projectionDataPager.Count() - 1) / (PageSize + 1) : 0;
 
                     // Set again before CurrentPageIndex so that its setter is allowed to redraw.
-                    // If the computed index equals the current one, the setter does not fire and
-                    // the grid is left unchanged.
+                    // If the computed index equals the current one, the setter does not fire, so
+                    // the page is redrawn directly.
                     IsColumnLoaded = true;
-                    CurrentPageIndex = currentPageIndex == 0 ? currentPageIndex : (currentPageIndex - 1);
+                    if (CurrentPageIndex == currentPageIndex)
+                    {
+                        UpdateGridPageData(currentPageIndex);
+                    }
+                    else
+                    {
+                        CurrentPageIndex = currentPageIndex;
+                    }
                 }
             }
         }
