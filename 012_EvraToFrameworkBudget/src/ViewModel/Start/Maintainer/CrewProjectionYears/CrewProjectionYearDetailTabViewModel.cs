@@ -240,14 +240,13 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
         /// </summary>
         private async void Save()
         {
-            CrewProjectionCollection.AddIsBusy();
             var listToInsertOrUpdate = new List<BudgetCrewProjectionPercentageDetail>();
-            // Only cells flagged dirty are sent. If there are none, nothing happens and the busy
-            // flag added above is never removed.
+            // Only cells flagged dirty are sent. If there are none, nothing happens.
             var dirtyCellList = CrewProjectionCollection.SelectMany(x => x.Columns.Where(y => y.IsDirty == true)
                                                                 .ToList()).ToList();
             if (dirtyCellList != null && dirtyCellList.Any())
             {
+                CrewProjectionCollection.AddIsBusy();
                 foreach (var cell in dirtyCellList)
                 {
                     var cellDataToSave = CreateListToInsertOrUpdate(cell);
@@ -277,11 +276,14 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Error, "There is some problem saving your changes. Please try again later.");
                 }
-                // Dirty flags are cleared and the tab is refreshed whether or not the save
-                // succeeded, so edits from a failed save are discarded.
-                ClearDirty();
+                // Dirty flags are cleared and the tab is refreshed only after a successful save,
+                // so edits from a failed save are kept.
+                if (result)
+                {
+                    ClearDirty();
+                }
                 RaiseCommandChanges();
-                if (_tabRefresh != null)
+                if (result && _tabRefresh != null)
                 {
                     _tabRefresh();
                 }
