@@ -24,6 +24,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
     {
         private List<BudgetTemplateHierarchy> _costSplitupList = null;
         private FixedInvoiceAssumptionMasterDetailCollection _fixedInvoiceCostList = null;
+        private string _costSplitupCbaId = null;
+        private string _costSplitupNationalityId = null;
 
         private SpecialisedObservableCollection<BudgetCostsGenericColumn> _columns;
         public SpecialisedObservableCollection<BudgetCostsGenericColumn> Columns
@@ -140,14 +142,16 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
                 NationalityId = RefreshGridRequestObj.NationalityId,
                 IsFilterData = true
             };
-            // The template hierarchy is requested only while the cached list is null or empty.
-            // Later refreshes reuse the cached list, even when the CBA or nationality in the
-            // request has changed.
-            if (_costSplitupList == null ||(_costSplitupList != null && !_costSplitupList.Any()))
+            // The template hierarchy is requested while the cached list is null or empty, or when
+            // the CBA or nationality in the request differs from the one the list was loaded for.
+            if (_costSplitupList == null ||(_costSplitupList != null && !_costSplitupList.Any())
+                || _costSplitupCbaId != RefreshGridRequestObj.CbaId || _costSplitupNationalityId != RefreshGridRequestObj.NationalityId)
             {
                 try
                 {
                     _costSplitupList = await VMService.DataService.AccountsServiceCoreAPI.GetBudgetTemplateHierarchy(inputRequest, token);
+                    _costSplitupCbaId = inputRequest.CBAId;
+                    _costSplitupNationalityId = inputRequest.NationalityId;
                 }
                 catch (OperationCanceledException)
                 {
@@ -259,7 +263,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
                                                                      new XElement("FID_ID", new XCData(li.FixInvDetId ?? "")),
                                                                      new XElement("CTS_ID", new XCData(li.CostsplitupId ?? "")),
                                                                      new XElement("CCA_ID", new XCData(li.RankCategoryId ?? "")),
-                                                                     new XElement("FIM_Cost", new XCData(Convert.ToString(li.FixInvAssumCost))),
+                                                                     new XElement("FIM_Cost", new XCData(Convert.ToString(li.FixInvAssumCost, System.Globalization.CultureInfo.InvariantCulture))),
                                                                      new XElement("IsDeleted", new XCData("0"))));
                 strXML.Append(Convert.ToString(xmlResult));
 
@@ -272,7 +276,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
 
                 // The CTS list travels on the assumption entity rather than on the save request
                 // itself, so it has to be assigned before that entity is attached below.
-                RefreshGridRequestObj.Entity.CtsXMLList = strCtsXML.ToString();
+                if (RefreshGridRequestObj != null)
+                {
+                    RefreshGridRequestObj.Entity.CtsXMLList = strCtsXML.ToString();
+                }
 
                 this.AddIsBusy();
                 try
