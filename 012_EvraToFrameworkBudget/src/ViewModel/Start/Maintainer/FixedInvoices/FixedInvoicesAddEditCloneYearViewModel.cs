@@ -92,9 +92,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
                     // Only the year of EffectiveFrom is compared; a null date becomes year 1, for
                     // example 2024-03-15 and 2024-11-01 both look up 2024.
                     var existingDetail = await GetHeaderDetails(new BudgetMaintainerHeaderRequest { Year = HeaderDetail.EffectiveFrom.GetValueOrDefault().Year });
-                    // Edit is allowed only when the target year holds exactly one header and it is
+                    // Edit is allowed when the target year holds no header, or exactly one header and it is
                     // this one; moving an edited header onto another existing year is refused.
-                    if (existingDetail != null && existingDetail.Count == 1 && existingDetail.FirstOrDefault().HeaderId.Equals(HeaderDetail.HeaderId))
+                    if (existingDetail != null && (existingDetail.Count == 0 || (existingDetail.Count == 1 && existingDetail.FirstOrDefault().HeaderId.Equals(HeaderDetail.HeaderId))))
                     {
                         await ExecuteSaveForAddEdit();
                     }
