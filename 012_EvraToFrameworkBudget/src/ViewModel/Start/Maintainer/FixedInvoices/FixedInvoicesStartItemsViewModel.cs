@@ -279,6 +279,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
                                         }
 
                                         SendGridRefreshMessenger();
+
+                                        RaisePropertyChanged(() => SelectedNationality);
                                     }
                                     else
                                     {
@@ -747,7 +749,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
             // loaded headers. The previous choice is kept, or the latest year is used when there
             // was none.
             var oldDate = SelectedYear;
-            SelectedYear = null;
+            if (NavigationContext == null || !NavigationContext.IsDirty)
+                SelectedYear = null;
             SelectedYear = oldDate != null ? oldDate : EndDate;
 
         }
