@@ -58,6 +58,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.GlobalAssumption
                          globalAssumptionItem.IsDuplicate = false;
 
                     }
+                    foreach (var other in Items.Where(x => x != globalAssumptionItem).ToList())
+                    {
+                        other.IsDuplicate = Items.Any(y => y != other && y.EffectiveFrom.Equals(other.EffectiveFrom));
+                    }
                     globalAssumptionItem.TemplateDataType = RefreshGridRequestObj?.DataType;
                     if(globalAssumptionItem.KeyValue != null)
                     {
