@@ -200,7 +200,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ManningPerVesselTyp
 
             // Stays null when the call is cancelled, which falls through to the generic failure
             // alert.
-            BudgetResultSetDescription? result = default(BudgetResultSetDescription);
+            BudgetResultSetDescription? result = null;
             try
             {
                 if (BudgetHeaderDetail != null)
