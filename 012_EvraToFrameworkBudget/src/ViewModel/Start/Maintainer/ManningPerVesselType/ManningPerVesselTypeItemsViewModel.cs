@@ -85,9 +85,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ManningPerVesselTyp
             get { return _selectedRankCategory; }
             set
             {
-                // Set returns true only when the value actually changes, so selecting the same
+                // Only an actual change of value is handled, so selecting the same
                 // category again sends no refresh.
-                if (Set(() => SelectedRankCategory, ref _selectedRankCategory, value))
+                if (!object.Equals(_selectedRankCategory, value))
                 {
                     if (NavigationContext != null && NavigationContext.IsDirty)
                     {
@@ -399,7 +399,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ManningPerVesselTyp
                 menuItems.Add(new MenuItem("Add", "Add", "PlusGeometry", AddCommand)
                 {
                     DisplaySize = Common.ViewModel.Menu.DisplaySize.TextOnly,
-                    IsEnabled = SelectedItem != null
+                    IsEnabled = CanAdd()
                 });
             }
             if (VMService.ModuleService.GetSecurityKey("Budget", "B58688F3-3228-42B5-A30C-9ABCF7AAF8A7").Permission)
