@@ -431,7 +431,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ManningPerVesselTyp
                     {
                         AssumptionGenericColumn colDetailWrapper = new AssumptionGenericColumn(NavigationContext)
                         {
-                            Identifier = Convert.ToString(ManningPerVesselCollection.ColumnList.Count()),
+                            Identifier = columnRankWrapper.Identifier,
                             RankId = item.Entity.Identifier,
                             Header = item.Entity.Description.ToUpper(),
                             HeaderGroupText = item.Entity.Description.ToUpper(),
@@ -556,9 +556,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ManningPerVesselTyp
             string deleteXML = string.Empty;
             string insertXML = string.Empty;
             string insertVesselTypeCrewRanks = string.Empty;
-            // When no cell is dirty, nothing is sent, dirty flags stay as they are, and the tab is
-            // not refreshed. This holds even if rows or columns were added.
-            if (dirtyCellList != null && dirtyCellList.Any())
+            // When no cell is dirty and no row or column was added, nothing is sent, dirty flags
+            // stay as they are, and the tab is not refreshed.
+            if ((dirtyCellList != null && dirtyCellList.Any()) || ManningPerVesselCollection.Any(x => x.IsNewlyAdded) || (ManningPerVesselCollection.ColumnList != null && ManningPerVesselCollection.ColumnList.Any(x => x.IsNewlyAdded)))
             {
 
                 foreach (var cell in dirtyCellList)
@@ -640,11 +640,18 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.ManningPerVesselTyp
                 {
                     VMService.DialogService.AlertOnUI(Framework.Common.Model.MessageType.Error, "There is some problem saving your changes. Please try again later.");
                 }
-                // Dirty state is cleared and the tab refreshed after any outcome, failed saves
-                // too, so unsaved edits are dropped from the screen.
-                ClearDirty();
-                if (_tabRefresh != null)
-                    _tabRefresh();
+                // Dirty state is cleared and the tab refreshed only after a successful save, so
+                // unsaved edits stay on the screen when the save fails.
+                if (result == BudgetResultSetDescription.Success)
+                {
+                    ClearDirty();
+                    if (_tabRefresh != null)
+                        _tabRefresh();
+                }
+            }
+            else
+            {
+                ManningPerVesselCollection.RemoveIsBusy();
             }
         }
         private void ClearDirty()
