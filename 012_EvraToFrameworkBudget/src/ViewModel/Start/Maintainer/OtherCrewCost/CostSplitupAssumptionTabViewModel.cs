@@ -146,7 +146,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
         {
             // Validates every row before the TrueForAll check below, because TrueForAll stops at
             // the first invalid row and the later rows would then show no errors.
-            OtherCrewCostDetailCollection.ToList().ForEach(x => x.Validate());
+            if (OtherCrewCostDetailCollection != null) OtherCrewCostDetailCollection.ToList().ForEach(x => x.Validate());
 
 
             if (OtherCrewCostDetailCollection != null && OtherCrewCostDetailCollection.ToList().TrueForAll(x => x.Validate()))
@@ -269,8 +269,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
 
         private bool CanAddCostElement()
         {
-            // Always enabled. Adding does not depend on permission or on the dirty state.
-            return true;
+            // Enabled once a header and the collection exist. Adding does not depend on permission or on the dirty state.
+            return OtherCrewCostDetailCollection != null && _budgetMaintainerHeaderDetail != null;
         }
 
         private void AddCostElement()
@@ -414,6 +414,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
             {
                 ExportCommand.RaiseCanExecuteChanged();
             }
+            if (AddCostElementCommand != null)
+            {
+                AddCostElementCommand.RaiseCanExecuteChanged();
+            }
         }
 
         /// <summary>
@@ -528,6 +532,10 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
             {
                 OtherCrewCostDetailCollection.CleanupItems();
                 OtherCrewCostDetailCollection.Clear();
+                if (OtherCrewCostDetailCollection.BackupList != null)
+                {
+                    OtherCrewCostDetailCollection.BackupList.Clear();
+                }
             }
 
             // The collection is created only when a header exists, so it stays null until Refresh
@@ -589,6 +597,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
                     OtherCrewCostDetailCollection.WatId = _budgetMaintainerHeaderDetail.CbaId;
                     OtherCrewCostDetailCollection.Refresh();
                     OtherCrewCostDetailCollection.RemoveIsBusy();
+                    RaiseCommandChanges();
                 }
                 else
                 {
