@@ -146,6 +146,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
                                         // On cancel, the previous year is restored. The new value
                                         // is never stored.
                                         _selectedYear = oldValue;
+                                        RaisePropertyChanged(() => SelectedYear);
                                     }
                                 }
                             };
@@ -311,17 +312,17 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
 
         #region Methods
         /// <summary>
-        /// The header list is replaced with an empty list before the context check. A message from
-        /// another context therefore still empties it here.
+        /// The header list is replaced with an empty list after the context check. A message from
+        /// another context leaves it untouched.
         /// </summary>
         private async void RefreshSideList(EntityChangedMessage<OtherCrewCostAddEditCloneYearViewModel> response)
         {
-            ListOfOtherCrewCostHeaderDetails = new List<BudgetMaintainerHeaderDetailViewModel>();
-
             // Only messages from this navigation context are handled, so other open tabs of the
             // same screen are ignored.
             if (NavigationContext != null && response != null && string.Equals(response.ContextId, NavigationContext.ID))
             {
+                ListOfOtherCrewCostHeaderDetails = new List<BudgetMaintainerHeaderDetailViewModel>();
+
                 if (response.Entity != null)
                 {
                     if (response.Entity.HeaderDetail != null)
@@ -429,14 +430,14 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
 
             actions = new MenuItem();
 
-            // Each action appears only when its security key grants permission. It is enabled only
-            // while a side item is selected.
+            // Each action appears only when its security key grants permission. Edit and Clone are
+            // enabled only while a side item is selected; Add needs no selection.
             if (VMService.ModuleService.GetSecurityKey("Budget", "8B385845-0875-49B1-8D85-88ED6C6CD4C0").Permission)
             {
                 actionItems.Add(new MenuItem("Add", "Add", "PlusGeometry", AddYearCommand)
                 {
                     DisplaySize = EvraTo.Framework.Common.ViewModel.Menu.DisplaySize.Both,
-                    IsEnabled = SelectedItem != null
+                    IsEnabled = CanAddYear()
                 });
             }
             if (VMService.ModuleService.GetSecurityKey("Budget", "35E071FF-F0B4-44F1-BB1E-132EE0BB564C").Permission)
