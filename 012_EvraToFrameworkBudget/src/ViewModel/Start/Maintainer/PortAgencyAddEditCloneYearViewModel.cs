@@ -149,9 +149,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer
                     });
 
                     // An edit is allowed only when the year holds exactly one header and it is
-                    // this one. Moving the header onto a year owned by another header shows the
-                    // warning. An empty result shows it too.
-                    if (existingDetail != null && existingDetail.Count == 1 && existingDetail.FirstOrDefault().HeaderId.Equals(HeaderDetail.HeaderId))
+                    // this one, or when the year holds no header yet. Moving the header onto a year
+                    // owned by another header shows the warning.
+                    if (existingDetail != null && (existingDetail.Count == 0 || (existingDetail.Count == 1 && existingDetail.FirstOrDefault().HeaderId.Equals(HeaderDetail.HeaderId))))
                     {
                         await ExecuteSave();
                     }
