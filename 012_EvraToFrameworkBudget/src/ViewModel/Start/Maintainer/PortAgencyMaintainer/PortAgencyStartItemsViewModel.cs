@@ -302,7 +302,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.PortAgencyMaintaine
             {
                 // The menu is built once and IsEnabled reflects the selection at that time; the
                 // command's CanExecute governs later clicks.
-                items.Add(new MenuItem("Add", "Add", "PlusGeometry", AddYearCommand) { DisplaySize = DisplaySize.Both, IsEnabled = SelectedItem != null });
+                items.Add(new MenuItem("Add", "Add", "PlusGeometry", AddYearCommand) { DisplaySize = DisplaySize.Both, IsEnabled = CanAddYear() });
             }
 
             // ACTION::EDIT YEAR
