@@ -164,9 +164,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Seniority.CommonAct
         private async void Save()
         {
             // Non-short-circuit '&' runs every check, so Validate() and HeaderDetail.Validate()
-            // both run and both can show their errors at once. The cost is that
-            // HeaderDetail.Validate() is also called when HeaderDetail is null.
-            if (Validate() & HeaderDetail != null & HeaderDetail.Validate())
+            // both run and both can show their errors at once. HeaderDetail.Validate() is
+            // skipped when HeaderDetail is null.
+            if (Validate() & (HeaderDetail != null && HeaderDetail.Validate()))
             {
                 // Looks up existing headers for the EffectiveFrom year, filtered by the current
                 // HeaderId. A missing EffectiveFrom becomes DateTime.MinValue, so the request goes
