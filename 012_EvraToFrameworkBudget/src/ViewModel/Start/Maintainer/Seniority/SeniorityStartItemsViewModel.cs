@@ -403,9 +403,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Seniority
             {
                 List<MasterTableMappingResponse> masterTableMappingResponseList = new List<MasterTableMappingResponse>();
                 _backupRankList = (_backupRankList != null && _backupRankList.Any()) ? _backupRankList : Items.ToList();
-                // If the cached list is empty, nothing is collected. The save is then skipped and
-                // the data-problem error is shown.
-                if (_backupRankList != null && _backupRankList.Count > 0)
+                // If no new rank is collected, the save is skipped and the data-problem error is
+                // shown.
+                if (_backupRankList != null)
                 {
                     masterTableMappingResponseList.AddRange(vesselTypeOrRankChangeList.Where(x => !_backupRankList.Select(y => y.Identifier).Contains(x.Entity.Identifier)).Select(x => new MasterTableMappingResponse
                     {
@@ -419,7 +419,16 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Seniority
                 {
                     // A null result is treated as a failed save. A result other than SUCCESS shows
                     // that value's own description as the error.
-                    BudgetResultSetDescription? result = await VMService.DataService.AccountsServiceCoreAPI.SaveBudgetMasterDetails(masterTableMappingResponseList, GetCurrentCancellationToken());
+                    BudgetResultSetDescription? result;
+                    try
+                    {
+                        result = await VMService.DataService.AccountsServiceCoreAPI.SaveBudgetMasterDetails(masterTableMappingResponseList, GetCurrentCancellationToken());
+                    }
+                    catch (OperationCanceledException)
+                    {
+                        // Do nothing when operation has been cancelled
+                        return;
+                    }
                     if (result.HasValue)
                     {
                         if (result == BudgetResultSetDescription.SUCCESS)
