@@ -302,7 +302,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.TravelAirfare
 
             if (VMService.ModuleService.GetSecurityKey("Budget", "F9FBE8A7-3AE6-41E1-BD67-A777FB22B0A7").Permission)
             {
-                actions.Add(new MenuItem("Add", "Add", "PlusGeometry", AddYearCommand) { DisplaySize = DisplaySize.Compact, IsEnabled = SelectedItem != null });
+                actions.Add(new MenuItem("Add", "Add", "PlusGeometry", AddYearCommand) { DisplaySize = DisplaySize.Compact, IsEnabled = true });
             }
 
             // Edit
