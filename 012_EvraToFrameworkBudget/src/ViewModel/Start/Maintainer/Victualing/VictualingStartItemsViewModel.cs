@@ -261,7 +261,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.Victualing
                         // IsEnabled is read once, when the menu is built, and is not updated as
                         // the selection changes.
                         DisplaySize = DisplaySize.Small,
-                        IsEnabled = SelectedItem != null
+                        IsEnabled = CanAdd()
                     },
                     new MenuItem("Edit", "Edit", "EditGeometry", EditCommand)
                     {
