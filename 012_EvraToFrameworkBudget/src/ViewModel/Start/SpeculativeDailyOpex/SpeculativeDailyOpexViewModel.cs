@@ -263,10 +263,9 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.SpeculativeDailyOpex
                 {
                     if (BudgetDefaultData != null)
                     {
-                        // This band ends at 100, like the 25-plus band, so from age 20 upward both
-                        // bands cover everything.
+                        // This band ends at 25, where the 25-plus band begins.
                         BudgetDefaultData.FromVesselAge = 20;
-                        BudgetDefaultData.ToVesselAge = 100;
+                        BudgetDefaultData.ToVesselAge = 25;
                     }
                 }
             }
@@ -932,8 +931,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.SpeculativeDailyOpex
         protected override void Initialise()
         {
             // The screen opens in basic mode, and the age range defaults to 0–5 years.
-            // BudgetDefaultData is still null here, so the range is only written once the matching
-            // flag is set again.
+            // BudgetDefaultData is still null here, so Refresh writes the range once the default
+            // detail exists.
             IsAdvanceSearch = false;
             ZeroToFiveYears = true;
             TechnicalVesselTypeNames = new SpecialisedObservableCollection<BudgetDetailLookupExtension>();
@@ -1024,6 +1023,11 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.SpeculativeDailyOpex
                     }
                     
                     BudgetDefaultData.BudgetYear = budgetYear;
+                    if (ZeroToFiveYears)
+                    {
+                        BudgetDefaultData.FromVesselAge = 0;
+                        BudgetDefaultData.ToVesselAge = 5;
+                    }
                     BudgetDefaultData.VictualingRate = BudgetDefaultData.VictualingRate;
                     DateTime budgetDate;
                     // TryParse leaves budgetDate as DateTime.MinValue when the year does not
@@ -1076,7 +1080,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.SpeculativeDailyOpex
                         // CrewVesselTypeNames is the same list the technical entries were built
                         // from. It is null only if GetVesselTypes failed, and in that case
                         // TechnicalVesselTypeNames is still the empty collection from Initialise.
-                        BudgetDefaultData.SelectedVesselType = CrewVesselTypeNames.Where(x => x.Identifier.Equals(BudgetDefaultData.CrewVesTypeID)).ToList().FirstOrDefault();
+                        BudgetDefaultData.SelectedVesselType = CrewVesselTypeNames?.Where(x => x.Identifier.Equals(BudgetDefaultData.CrewVesTypeID)).ToList().FirstOrDefault();
                         TechnicalVesselTypeNames.SelectedItemCount = TechnicalVesselTypeNames.Where(x => x.IsSelected).ToList().Count();
                     }
                     // Cost basis is matched by description text, not by key, because Costbasis
