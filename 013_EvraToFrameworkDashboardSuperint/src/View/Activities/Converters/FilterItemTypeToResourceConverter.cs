@@ -119,6 +119,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Activities.Converters
                 }
             }
 
+            if (path == null)
+                return null;
+
             // A new Path is built on each call because a WPF element can have only one visual
             // parent. Returning the shared instance would fail once the icon appeared in more than
             // one place.
