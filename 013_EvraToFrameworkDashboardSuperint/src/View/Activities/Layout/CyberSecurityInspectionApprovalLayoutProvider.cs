@@ -20,16 +20,16 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Activities.Layout
         {
             List<FieldLayout> newFieldLayouts = new List<FieldLayout>();
             // Field names must match InspectionSummary property names for the grid to bind them;
-            // widths are pixels.
+            // widths are proportional star sizes.
             FieldLayout fieldLayout = new FieldLayout
             {
                 Fields =
                 {
-                    new Field("VesselName", "VESSEL"){Width = new FieldLength(22.0,FieldLengthUnitType.Pixel)},
-                    new Field("TechFleetName", "TECHNICAL FLEET"){Width = new FieldLength(30.0,FieldLengthUnitType.Pixel)},
-                    new Field("InspectionType", "INSPECTION TYPE"){Width = new FieldLength(25.0,FieldLengthUnitType.Pixel)},
-                    new Field("DateTo", "INSPECTION DATE"){Width = new FieldLength(15.0,FieldLengthUnitType.Pixel)},
-                    new Field("TotalFindings", "NO. OF FINDINGS"){Width = new FieldLength(12.0,FieldLengthUnitType.Pixel)}
+                    new Field("VesselName", "VESSEL"){Width = new FieldLength(22.0,FieldLengthUnitType.Star)},
+                    new Field("TechFleetName", "TECHNICAL FLEET"){Width = new FieldLength(30.0,FieldLengthUnitType.Star)},
+                    new Field("InspectionType", "INSPECTION TYPE"){Width = new FieldLength(25.0,FieldLengthUnitType.Star)},
+                    new Field("DateTo", "INSPECTION DATE"){Width = new FieldLength(15.0,FieldLengthUnitType.Star)},
+                    new Field("TotalFindings", "NO. OF FINDINGS"){Width = new FieldLength(12.0,FieldLengthUnitType.Star)}
                 }
             };
             // The grid opens sorted by DateFrom ascending, a field with no column here, while the
