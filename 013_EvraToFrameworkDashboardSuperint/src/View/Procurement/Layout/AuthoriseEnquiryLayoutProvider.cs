@@ -18,18 +18,18 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.Procurement.Layout
 
             var fieldLayout = new FieldLayout();
             // Field names come from nameof, so renaming a property keeps its binding. Widths are
-            // fixed pixel values.
-            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.VesselName), "VESSEL") { Width = new FieldLength(30, FieldLengthUnitType.Pixel) });
-            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.TechFleetName), "TECHNICAL FLEET") { Width = new FieldLength(30, FieldLengthUnitType.Pixel) });
-            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.CoyId), "COY ID") { Width = new FieldLength(12, FieldLengthUnitType.Pixel) });
-            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.OrderNo), "ORDER NO.") { Width = new FieldLength(15, FieldLengthUnitType.Pixel), });   
+            // relative star shares.
+            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.VesselName), "VESSEL") { Width = new FieldLength(30, FieldLengthUnitType.Star) });
+            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.TechFleetName), "TECHNICAL FLEET") { Width = new FieldLength(30, FieldLengthUnitType.Star) });
+            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.CoyId), "COY ID") { Width = new FieldLength(12, FieldLengthUnitType.Star) });
+            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.OrderNo), "ORDER NO.") { Width = new FieldLength(15, FieldLengthUnitType.Star), });   
             // The "\n" splits the header over two lines.
-            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.OrderStatus), "ORDER\nSTATUS") { Width = new FieldLength(18, FieldLengthUnitType.Pixel) });
-            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.OrderName), "ORDER NAME") { Width = new FieldLength(40, FieldLengthUnitType.Pixel) });
+            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.OrderStatus), "ORDER\nSTATUS") { Width = new FieldLength(18, FieldLengthUnitType.Star) });
+            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.OrderName), "ORDER NAME") { Width = new FieldLength(40, FieldLengthUnitType.Star) });
             // The Status property is shown under the header "PRIORITY".
-            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.Status), "PRIORITY") { Width = new FieldLength(15, FieldLengthUnitType.Pixel) });
-            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.OrderType), "TYPE") { Width = new FieldLength(15, FieldLengthUnitType.Pixel) });
-            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.DateAuthorised), "DATE\nAUTHORISED") { Width = new FieldLength(17, FieldLengthUnitType.Pixel) });
+            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.Status), "PRIORITY") { Width = new FieldLength(15, FieldLengthUnitType.Star) });
+            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.OrderType), "TYPE") { Width = new FieldLength(15, FieldLengthUnitType.Star) });
+            fieldLayout.Fields.Add(new Field(nameof(AuthoriseEnquiryActivity.DateAuthorised), "DATE\nAUTHORISED") { Width = new FieldLength(17, FieldLengthUnitType.Star) });
             // Starts sorted by vessel name ascending; the false adds no grouping by vessel.
             fieldLayout.SortedFields.Add(new FieldSortDescription(nameof(AuthoriseEnquiryActivity.VesselName), ListSortDirection.Ascending, false));
             layoutList.Add(fieldLayout);
