@@ -77,6 +77,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.View.VesselStatus.Behaviors
             const double earthradius = 6372797.6;
             // Angular distance, e.g. 500000 / 6372797.6 ≈ 0.0785 rad.
             var distRadians = distance/earthradius;
+            bearing = Math.PI/180*bearing;
             var lat = Math.Asin(Math.Sin(lat1)*Math.Cos(distRadians) + Math.Cos(lat1)*
                                 Math.Sin(distRadians)*Math.Cos(bearing));
             var lon = lon1 + Math.Atan2(Math.Sin(bearing)*Math.Sin(distRadians)*
