@@ -226,7 +226,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities
                 // The tab must be set after the swap. The setter updates CalendarFilterEnabled,
                 // and GetSelectedActivityTypes must read the selection that belongs to the new
                 // mode.
-                SelectedTabItem = TabItems.FirstOrDefault(tabItem => tabItem.ContentType == viewModel.ContentType);
+                SelectedTabItem = TabItems.FirstOrDefault(tabItem => tabItem.ContentType == viewModel.ContentType) ?? viewModel;
                 var selectedActivityTypes = GetSelectedActivityTypes();
                 if (viewModel.ContentType == ActivityCategoryType.Calendar)
                 {
@@ -336,7 +336,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities
 
             // This builds a title such as "Overdue - Defect" from the current tab and the first
             // selected legend item.
-            SelectedFilterType = SelectedTabItem.Text.ToString() + " - " + SelectedLegendFilterItems[0].Text.ToString(); 
+            if (SelectedLegendFilterItems.Count > 0)
+                SelectedFilterType = SelectedTabItem.Text.ToString() + " - " + SelectedLegendFilterItems[0].Text.ToString(); 
         }
         #endregion Event Handlers
 
@@ -442,6 +443,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities
                 LegendFilterItems.CopyTo(filterItems);
 
                 SelectedLegendFilterItems = filterItems.ToList();
+                selectedFilters = GetSelectedActivityTypes();
                 _isFirstCalendarNavigation = false;
             }
 
