@@ -331,39 +331,39 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Calenda
                 foreach (var date in dates)
                 {
                     var activitiesGroupByByDate = activities.Where(activity => activity.Date.Date == date).GroupBy(activity => activity.ActivityType);
+                    var event1 = new TotalActivityCountEventViewModel()
+                    {
+                        Date = date
+                    };
+                    var dayCount = 0;
+                    var dayVesselEvents = new List<VesselActivityCountEventViewModel>();
                     foreach (var activitiesTypeByDate in activitiesGroupByByDate)
                     {
-                        var event1 = new TotalActivityCountEventViewModel()
-                        {
-                            Date = date
-                        };
+                        List<ActivitySummary> actVsl;
                         if (vesselId == "")
                         {
-                            event1.ActivityCount = activitiesTypeByDate.Count();
+                            actVsl = activitiesTypeByDate.ToList();
                         }
                         else
                         {
-                            var actVsl = activitiesTypeByDate.Where(item => item.VesselId == vesselId).ToList();
-                            if (actVsl != null && actVsl.Count > 0)
-                            {
-                                event1.ActivityCount = actVsl.Count;
-                            }
+                            actVsl = activitiesTypeByDate.Where(item => item.VesselId == vesselId).ToList();
                         }
-                        // The detail list is built from the whole type group, not only the chosen
-                        // vessel's items. Each entry's ActivityCount is the full group size. For
-                        // example, 3 items of one type on a date give 3 entries, each with a count
-                        // of 3.
-                        event1.VesselEvents = activitiesTypeByDate.Select(x => new VesselActivityCountEventViewModel()
+                        dayCount += actVsl.Count;
+                        // The detail list holds one entry per counted activity, each with a
+                        // count of 1.
+                        dayVesselEvents.AddRange(actVsl.Select(x => new VesselActivityCountEventViewModel()
                         {
                             Date = x.Date,
                             Description = x.Details,
                             ActivityType = x.ActivityType,
-                            ActivityCount = activitiesTypeByDate.Count()
-                        }).ToList();
-                        if (event1.ActivityCount > 0)
-                        {
-                            monthlyEvents.Add(event1);
-                        }
+                            ActivityCount = 1
+                        }));
+                    }
+                    event1.ActivityCount = dayCount;
+                    event1.VesselEvents = dayVesselEvents;
+                    if (event1.ActivityCount > 0)
+                    {
+                        monthlyEvents.Add(event1);
                     }
                 }
             }
@@ -396,9 +396,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Calenda
                         var activities = await GetAllActivities(filters, from, to);
                         var dailyEvents = CreateAllDailyEvents(activities);
                         // The key "" holds the all-vessels list. Any other key exists only if that
-                        // vessel had activities in the window; if it is missing, the lookup
-                        // throws, the catch handles it, and the previous list stays on screen.
-                        DailyEvents = dailyEvents[vesselId];
+                        // vessel had activities in the window; if it is missing, an empty list is
+                        // shown.
+                        DailyEvents = dailyEvents.ContainsKey(vesselId) ? dailyEvents[vesselId] : new List<VesselDetailEventViewModel>();
                         break;
                     case CalendarFilterItemType.Weekly:
                         // Weekly and two-week views start on the Sunday on or before CurrentDate.
@@ -410,7 +410,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Calenda
                         var allActivitiesW = await GetAllActivities(filters, from, to);
                         var weeklyEvents = CreateAllWeeklyEvents(allActivitiesW);
                         // Limits the list to the currently filtered activity types.
-                        WeeklyEvents = weeklyEvents[vesselId].Where(item => filters.Keys.Contains(item.ActivityType)).ToList();
+                        WeeklyEvents = (weeklyEvents.ContainsKey(vesselId) ? weeklyEvents[vesselId] : new List<VesselActivityCountEventViewModel>()).Where(item => filters.Keys.Contains(item.ActivityType)).ToList();
                         break;
                     case CalendarFilterItemType.BiWeekly:
                         var sunday2 = CurrentDate.Value.StartOfWeek(DayOfWeek.Sunday);
@@ -418,7 +418,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Calenda
                         to = sunday2.AddDays(14).AddSeconds(-1);
                         var allActivitiesW2 = await GetAllActivities(filters, from, to);
                         var weeklyEvents2 = CreateAllWeeklyEvents(allActivitiesW2);
-                        WeeklyEvents = weeklyEvents2[vesselId].Where(item => filters.Keys.Contains(item.ActivityType)).ToList();
+                        WeeklyEvents = (weeklyEvents2.ContainsKey(vesselId) ? weeklyEvents2[vesselId] : new List<VesselActivityCountEventViewModel>()).Where(item => filters.Keys.Contains(item.ActivityType)).ToList();
                         break;
                     case CalendarFilterItemType.Monthly:
                         // Covers the whole calendar month. For example, 17 Feb 2024 gives 1 Feb
@@ -427,7 +427,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Activities.Calenda
                         to = from.AddMonths(1).AddSeconds(-1);
                         var allActivitiesM = await GetAllActivities(filters, from, to);
                         var monthlyEvents = CreateAllMonthlyEvents(allActivitiesM);
-                        MonthlyEvents = monthlyEvents[vesselId];
+                        MonthlyEvents = monthlyEvents.ContainsKey(vesselId) ? monthlyEvents[vesselId] : new List<TotalActivityCountEventViewModel>();
                         break;
                 }
             }
