@@ -285,9 +285,11 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Certificates
 
                 try
                 {
-                    // A failed fetch is swallowed and leaves the previous list in place, so the
-                    // grid may show data from before the failure.
+                    // A failed fetch answers null; the view is then marked for a fresh fetch on
+                    // the next load.
                     _certificateDetails = await VMService.DataService.SuperintendentDashboardService.GetCertificatesDetailsHSEQManager(typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, _selectedFleetId);
+                    if (_certificateDetails == null)
+                        _isInitialised = false;
                 }
                 catch (Exception) { }
                 finally
@@ -309,8 +311,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Certificates
             // call with a navigation parameter fetches again.
             if (_navParameter != null && (_selectedFleetId != _navParameter.SelectedFilterId || !_isInitialised || IsPmsCertificatesChecked))
             {
-                _selectedFleetId = _navParameter.SelectedFilterId;
-                _isInitialised = true;
+                var fleetId = _navParameter.SelectedFilterId;
 
                 if (_navParameter != null)
                 {
@@ -326,7 +327,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Certificates
                 {
                     // The overdue and due flags are passed as opposites, so one request returns
                     // either overdue or due PMS items, never both.
-                    response = await VMService.DataService.SuperintendentDashboardService.GetPMSCertificatesDetailsDashboard(typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, isOverdue, !isOverdue, _selectedFleetId,GetCurrentCancellationToken());
+                    response = await VMService.DataService.SuperintendentDashboardService.GetPMSCertificatesDetailsDashboard(typeId, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, isOverdue, !isOverdue, fleetId,GetCurrentCancellationToken());
                 }
                 catch (Exception) { }
                 finally
