@@ -181,10 +181,11 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.CrewPendingApprova
             {
                 this.ApprovalList.Cleanup();
                 this.ApprovalList.Clear();
-                // Cleared here, but the initialised flag stays true, so a later refresh does not
-                // build a new list and the fetch is skipped.
+                // Cleared here; a later refresh builds a new list because the initialised flag is
+                // reset below.
                 this.ApprovalList = null;
             }
+            _isInitialised = false;
             base.Cleanup();
         }
 
