@@ -367,6 +367,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.CriticalSpares
                 _isLeftMgmt = parameter.IsLeftMgmt;
                 _isLeavingMgmt = parameter.IsLeavingMgmt;
                 var TechSupId = parameter.TypeId;
+                var selectedTab = SelectedTabItem;
 
                 AddIsBusy();
                 try
@@ -387,9 +388,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.CriticalSpares
                     if (result != null || orderResult != null)
                     {
                         List<CriticalSparesDetailsResponse> temp = new List<CriticalSparesDetailsResponse>();
-                        // The switch follows the selected tab, not the flags. Both are set
-                        // together by SetStausForSelectedItem, so they refer to the same tab.
-                        switch (SelectedTabItem.ContentType)
+                        // The switch follows the tab selected when the query started, not the flags.
+                        // Both are set together by SetStausForSelectedItem, so they refer to the same tab.
+                        switch (selectedTab.ContentType)
                         {
                             case CriticalSparesType.TechnicalMinCritical:
                                 // IsSelectedOrders tells NavigateSpares whether rows are spare
