@@ -159,7 +159,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
             if (viewModel != null && SelectedTabItem != null && SelectedTabItem.ContentType != viewModel.ContentType)
             {
                 SelectedTabItem = TabItems.FirstOrDefault(tabItem => tabItem.ContentType == viewModel.ContentType);
-                SelectFilter(SelectedFilterItem, true, true);
+                SelectFilter(SelectedFilterItem ?? FilterItems.FirstOrDefault(), true, true);
             }
         }
         #endregion
@@ -205,9 +205,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
                 // _activitiesDefectSummary. If that summary were still null, UpdateFilterCounts
                 // would dereference it.
                 await UpdateTabCounts(_parameter);
-                // UpdateFilterCounts has no null guard. If UpdateTabCounts was cancelled before
-                // its first load, _activitiesDefectSummary is still null when this runs.
-                UpdateFilterCounts();
+                // UpdateFilterCounts has no null guard, so it runs only when a summary has loaded.
+                if (_activitiesDefectSummary != null)
+                    UpdateFilterCounts();
                 await GetSelectedDefects(_parameter);
             }
         }
@@ -423,11 +423,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
                     #region Rescheduled Defects
                     case DefectsTypes.RescheduledDefects:
                         {
-                            // Only two of the flags are set here. IsSelectedDueDefects and
-                            // IsSelectedPendingDefects keep their values from the tab shown
-                            // before.
+                            // Only the general defect layout is turned on for this tab.
                             IsSelectedDefects = true;
-                            IsSelectedNewDefects = false;
+                            IsSelectedDueDefects = IsSelectedPendingDefects = IsSelectedNewDefects = false;
 
                             var rescheduledDefects = new List<RescheduledDefectsSummary>();
                             if (filter.FilterItemType == DefectCategory.CriticalDefects 
@@ -549,8 +547,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
                     }
                     else
                     {
-                        // A null summary zeroes every tab. The summary field stays null, which
-                        // UpdateFilterCounts does not guard against.
+                        // A null summary zeroes every tab. The summary field stays null, so the
+                        // callers skip UpdateFilterCounts.
                         TabItems[0].Count = 0;
                         TabItems[1].Count = 0;
                         TabItems[2].Count = 0;
@@ -891,7 +889,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects
 
                 if (filter)
                 {
-                    UpdateFilterCounts();
+                    if (_activitiesDefectSummary != null)
+                        UpdateFilterCounts();
 
                     // _defectType mapping outside New Defects: Below4VOI gives 1, CocApproved 2,
                     // AwaitingFlag 3, FlagIssued 4, and every other category 0. This must match
