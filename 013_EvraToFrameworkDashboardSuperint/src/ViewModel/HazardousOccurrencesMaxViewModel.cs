@@ -275,7 +275,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel
                 result = result.Where(x => x.IncidentDate > DateTime.Today.AddDays(-30) && sourceTypes.Contains(x.ApplicationId) && x.ReportStatusId != null && status.Contains(x.ReportStatusId)).ToList();
             if (IsOpenChecked && IsNewChecked)
             {
-                result.AddRange(result.Where(x => x.IncidentDate > DateTime.Today.AddDays(-30)).ToList());
+                result = result.Union(result.Where(x => x.IncidentDate > DateTime.Today.AddDays(-30))).ToList();
             }
             // With Open and Closed both checked, reports closed more than 30 days ago are dropped,
             // and open ones are kept regardless of age.
