@@ -51,5 +51,23 @@ namespace EvraTo.Tests.DashboardSuperintendent
                 ((GalaSoft.MvvmLight.ICleanup)overview).Cleanup();
             }
         }
+
+        [Fact]
+        public async Task DefectsView_WhenTheCountsFailToLoad_StillLoadsTheTabsRows()
+        {
+            using (var api = new LocalApi(r => r.Path.StartsWith("/api/v2/defects/overdue/") ? Tuple.Create(200, "[{\"Title\":\"Leaking valve\"}]") : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                program.Container.RegisterInstance(new Mock<IUserSession>().Object);
+                var maxView = Activator.CreateInstance(typeof(VesselListViewModel).Assembly.GetType("EvraTo.Framework.Dashboard.Superintendent.ViewModel.Defects.DefectsMaxViewModel"), new EventAggregator());
+
+                // The overview defect summary answers 404, so the view has no counts.
+                maxView.GetType().GetMethod("Refresh", new[] { typeof(DashboardContentParameters) }).Invoke(maxView, new object[] { new DashboardContentParameters { ViewKey = "DefectsMaxView", TabIndex = 0, FilterIndex = 6 } });
+
+                Assert.True(await PartTestHost.Until(() => Get(maxView, "SelectedDefects") is IList rows && rows.Count == 1));
+                Assert.Equal(0, Get(((IList)Get(maxView, "TabItems"))[0], "Count"));
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
