@@ -67,6 +67,48 @@ namespace EvraTo.Tests.DashboardSuperintendent
         }
 
         [Fact]
+        public async Task TheHazOccView_WithNewAndOpenChecked_ListsEachRecentReportOnce()
+        {
+            var reports = "[{\"ImrId\":\"R1\",\"VesselName\":\"Evra Star\",\"IncidentDate\":\"" + DateTime.Today.ToString("s") + "\"}]";
+            using (var api = new LocalApi(r => r.Path.StartsWith("/api/v2/hazocs/hazocsreports/") ? Tuple.Create(200, reports) : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                program.Container.RegisterInstance(new Mock<IUserSession>().Object);
+                var maxView = Create("HazardousOccurrencesMaxViewModel");
+
+                // No tab or filter index: every status and category is checked.
+                maxView.GetType().GetMethod("Refresh", new[] { typeof(DashboardContentParameters) }).Invoke(maxView, new object[] { new DashboardContentParameters { ViewKey = "HazardousOccurencesMaxView" } });
+
+                Assert.True(await PartTestHost.Until(() => Get(maxView, "HazOcsDetails") != null));
+                Assert.Equal(new[] { "R1" }, ((System.Collections.Generic.IEnumerable<EvraTo.Contracts.DtoClasses.HazOcsReport>)Get(maxView, "HazOcsDetails")).Select(r => r.ImrId));
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task TheAllCertificatesCount_AfterThePmsCount_ListsTheOverdueCertificates()
+        {
+            using (var api = new LocalApi(r => r.Path.StartsWith("/api/v1/hseqmanager/certificates/details/") ? Tuple.Create(200, "[{\"VesId\":\"V1\",\"ExpiresEnd\":\"2020-01-31T00:00:00\"}]")
+                : r.Path.StartsWith("/api/v2/dueMaintenance/") ? Tuple.Create(200, "[]") : Tuple.Create(404, "")))
+            {
+                var overview = Overview(PartTestHost.Program());
+                var maxView = Create("Certificates.SuptCertificatesMaxViewModel");
+
+                // Filter index 1 opens the PMS certificates.
+                Open(overview, "NavigateOverdueCertificatesCommand", "SuptCertificatesMaxContentKey", maxView);
+                Assert.True(await PartTestHost.Until(() => Get(maxView, "PmsCertificatedetails") != null));
+
+                ((ICommand)Get(overview, "NavigateOverdueCertificatesCommand")).Execute(new BaseOverviewViewModel("SuptCertificatesMaxContentKey", 0));
+                maxView.GetType().GetMethod("Refresh", new[] { typeof(DashboardContentParameters) }).Invoke(maxView, new[] { Get(overview, "Parameters") });
+
+                Assert.True(await PartTestHost.Until(() => Get(maxView, "Details") is System.Collections.ICollection rows && rows.Count == 1));
+                Assert.Equal("All Certificates", Get(maxView, "SelectedTitle"));
+                await PartTestHost.Settle(api);
+                ((GalaSoft.MvvmLight.ICleanup)overview).Cleanup();
+            }
+        }
+
+        [Fact]
         public async Task TheCriticalSparesCounts_OpenTheSparesViewOnTheirOwnTab()
         {
             using (var api = new LocalApi(r => Tuple.Create(404, "")))
