@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption.CommonActions;
+using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CommonActions;
 using EvraTo.Framework.Common.Messaging;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Services.Default;
@@ -86,6 +87,51 @@ namespace EvraTo.Tests.Budget
                 Assert.True(await PartTestHost.Until(() => closed));
                 var sent = JObject.Parse(api.Requests.Single(r => r.Path.EndsWith("/CloneWageScaleTypeAssumption")).Body);
                 Assert.Equal(new[] { "H26", "W1", "True" }, new[] { "CloneId", "WageScaleTypeID", "IsCloning" }.Select(k => (string)sent[k]));
+            }
+        }
+
+        [Fact]
+        public async Task AYearIsClonedFromTheHeaderOfThePickedYear_WhicheverDayThatHeaderTakesEffect()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/AccountsAPI/GetWageScaleTypeHeaderDetails" ? Tuple.Create(200, r.Body.Contains("\"Year\":2027") ? "[]" : "[{\"HeaderId\":\"H26\",\"EffectiveFrom\":\"2026-04-01T00:00:00\"}]")
+                : r.Path == "/api/v1/AccountsAPI/CloneWageScaleTypeAssumption" ? Tuple.Create(200, "1")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var closed = false;
+                var dialog = new BudgetAssumptionAddEditCloneYearViewModel();
+                dialog.Closed += (s, e) => closed = true;
+                dialog.NavigateTo(new NavigationInfo(CompanyMaintainerTestHost.DialogContext(), true), new Dictionary<string, object> { { "Action", MaintainerHeaderActions.CloneWagesTypeHeader }, { "WagescaleTypeId", "W1" } });
+                Assert.True(await PartTestHost.Until(() => dialog.IsDataLoaded && dialog.HeaderDetail != null));
+
+                dialog.HeaderDetail.EffectiveFrom = new DateTime(2027, 1, 1);
+                dialog.SelectedYear = new DateTime(2026, 1, 1);
+                dialog.SaveCommand.Execute(null);
+                Assert.True(await PartTestHost.Until(() => closed));
+                var sent = JObject.Parse(api.Requests.Single(r => r.Path.EndsWith("/CloneWageScaleTypeAssumption")).Body);
+                Assert.Equal("H26", (string)sent["CloneId"]);
+            }
+        }
+
+        [Fact]
+        public async Task AWageScaleYearIsClonedFromTheYearPickedLast_EvenAfterAYearWithoutAssumptions()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/AccountsAPI/GetWageScaleHeaderDetails" ? Tuple.Create(200, r.Body.Contains("\"Year\":2027") ? "[]" : "[{\"HeaderId\":\"H26\",\"EffectiveFrom\":\"2026-01-01T00:00:00\"}]")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var dialog = new AddEditCloneYearViewModel();
+                dialog.NavigateTo(new NavigationInfo(CompanyMaintainerTestHost.DialogContext(), true), new Dictionary<string, object> { { "Action", MaintainerHeaderActions.CloneWagesHeader } });
+                Assert.True(await PartTestHost.Until(() => dialog.IsDataLoaded && dialog.EndDate != null));
+
+                dialog.SelectedYear = new DateTime(2025, 1, 1);
+                dialog.SelectedYear = new DateTime(2026, 1, 1);
+                dialog.HeaderDetail.EffectiveFrom = new DateTime(2027, 1, 1);
+                dialog.HeaderDetail.Name = "CBA 2027";
+                dialog.SaveCommand.Execute(null);
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/CloneWageScaleAssumpCostData"))));
+                var sent = JObject.Parse(api.Requests.Single(r => r.Path.EndsWith("/CloneWageScaleAssumpCostData")).Body);
+                Assert.Equal(new[] { "H26", "CBA 2027", "True", "True" }, new[] { "CloneId", "Name", "IsCloning", "IsActive" }.Select(k => (string)sent[k]));
             }
         }
     }
