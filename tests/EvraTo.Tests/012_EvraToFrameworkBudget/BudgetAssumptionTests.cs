@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.Framework.Budget.ViewModel.Start.Maintainer;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.BudgetAssumption.CommonActions;
 using EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CommonActions;
 using EvraTo.Framework.Common.Messaging;
@@ -132,6 +133,33 @@ namespace EvraTo.Tests.Budget
                 Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/CloneWageScaleAssumpCostData"))));
                 var sent = JObject.Parse(api.Requests.Single(r => r.Path.EndsWith("/CloneWageScaleAssumpCostData")).Body);
                 Assert.Equal(new[] { "H26", "CBA 2027", "True", "True" }, new[] { "CloneId", "Name", "IsCloning", "IsActive" }.Select(k => (string)sent[k]));
+            }
+        }
+
+        /// <summary>
+        /// The crew travel (port agency) year dialog: an edited header moved to a year that holds
+        /// no header yet is saved under its own id.
+        /// </summary>
+        [Fact]
+        public async Task AnEditedTravelHeaderMovedToAFreeYear_IsSaved()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/AccountsAPI/GetCrewTravelHeaderDetails" ? Tuple.Create(200, r.Body.Contains("\"Identifier\":\"H27\"") ? "[{\"HeaderId\":\"H27\",\"Name\":\"Travel 2027\",\"EffectiveFrom\":\"2027-01-01T00:00:00\",\"IsActive\":true}]" : "[]")
+                : r.Path == "/api/v1/AccountsAPI/SaveCrewTravelHeaderDetail" ? Tuple.Create(200, "1")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var closed = false;
+                var dialog = new PortAgencyAddEditCloneYearViewModel();
+                dialog.Closed += (s, e) => closed = true;
+                dialog.NavigateTo(new NavigationInfo(CompanyMaintainerTestHost.DialogContext(), true), new Dictionary<string, object> { { "Action", MaintainerHeaderActions.Edit }, { "MaintainerHeaderId", "H27" } });
+                Assert.True(await PartTestHost.Until(() => dialog.IsDataLoaded && dialog.HeaderDetail != null && dialog.HeaderDetail.HeaderId == "H27"));
+
+                dialog.HeaderDetail.EffectiveFrom = new DateTime(2028, 1, 1);
+                dialog.SaveCommand.Execute(null);
+                Assert.True(await PartTestHost.Until(() => closed));
+                var sent = JObject.Parse(api.Requests.Single(r => r.Path.EndsWith("/SaveCrewTravelHeaderDetail")).Body);
+                Assert.Equal("H27", (string)sent["HeaderId"]);
+                Assert.Equal(2028, ((DateTime)sent["EffectiveFrom"]).Year);
             }
         }
     }
