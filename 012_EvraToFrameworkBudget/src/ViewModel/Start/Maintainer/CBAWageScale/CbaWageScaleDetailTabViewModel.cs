@@ -374,15 +374,16 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CBAWageScale
 
             // The busy marker is added here and removed after the load. It is skipped entirely
             // when the parameter is not a request.
-            WageScaleMasterAssumption.AddIsBusy();
+            var masterAssumption = WageScaleMasterAssumption;
+            masterAssumption.AddIsBusy();
 
             if (parameter is MasterAssumptionRequestWrapperViewModel)
             {
                 WageScaleMasterAssumption.RefreshGridRequestObj = parameter as MasterAssumptionRequestWrapperViewModel;
-                await WageScaleMasterAssumption.RefreshItems(GetCurrentCancellationToken());
+                await masterAssumption.RefreshItems(GetCurrentCancellationToken());
             }
 
-            WageScaleMasterAssumption.RemoveIsBusy();
+            masterAssumption.RemoveIsBusy();
 
 
             // Call base class method at end

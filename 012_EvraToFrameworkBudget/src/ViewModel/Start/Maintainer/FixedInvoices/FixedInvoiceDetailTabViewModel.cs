@@ -426,16 +426,17 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.FixedInvoices
                 FixedInvoiceMasterAssumption.CollectionChanged += FixedInvoiceMasterAssumption_CollectionChanged;
             }
             // Busy is set on the collection itself and cleared after the load completes.
-            FixedInvoiceMasterAssumption.AddIsBusy();
+            var masterAssumption = FixedInvoiceMasterAssumption;
+            masterAssumption.AddIsBusy();
 
             // Any other parameter type leaves the collection empty and skips the load.
             if (parameter is MasterAssumptionRequestWrapperViewModel)
             {
                 FixedInvoiceMasterAssumption.RefreshGridRequestObj = parameter as MasterAssumptionRequestWrapperViewModel;
-                await FixedInvoiceMasterAssumption.RefreshItems(GetCurrentCancellationToken());
+                await masterAssumption.RefreshItems(GetCurrentCancellationToken());
             }
 
-            FixedInvoiceMasterAssumption.RemoveIsBusy();
+            masterAssumption.RemoveIsBusy();
             base.Refresh(parameter);
         }
 
