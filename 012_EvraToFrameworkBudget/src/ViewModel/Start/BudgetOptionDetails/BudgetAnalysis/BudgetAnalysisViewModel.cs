@@ -1782,7 +1782,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
 
                 worksheet = SpreadsheetHelper.SetWidthOfColumns(worksheet, grid.GroupDescriptors != null ? grid.GroupDescriptors.Count : 0, columns);
 
-                SetFormatForColumn(worksheet, columns);
+                SetFormatForColumn(worksheet, grid.GroupDescriptors != null ? grid.GroupDescriptors.Count : 0, columns);
 
                 int startRowIndex = 0;
                 if (grid.ShowColumnHeaders)
@@ -1791,25 +1791,25 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
                     startRowIndex = 1;
                 }
 
-                AddDataRows(workbook, worksheet, startRowIndex, 0, FilteredBudgetDetailsList.ToList(), columns);
+                AddDataRows(workbook, worksheet, startRowIndex, grid.GroupDescriptors != null ? grid.GroupDescriptors.Count : 0, FilteredBudgetDetailsList.ToList(), columns);
             }
 
             return workbook;
         }
 
-        private void SetFormatForColumn(Worksheet worksheet, IList<GridViewBoundColumnBase> columns)
+        private void SetFormatForColumn(Worksheet worksheet, int numberOfGroupDescriptors, IList<GridViewBoundColumnBase> columns)
         {
             ThemableFontFamily Font = new ThemableFontFamily(new FontFamily("Arial"));
 
             for (int i = 0; i < columns.Count; i++)
             {
-                worksheet.Columns[i].SetFontFamily(Font);
+                worksheet.Columns[numberOfGroupDescriptors + i].SetFontFamily(Font);
                 // The "@" text format stores every value as text, so the spreadsheet does not
                 // reinterpret numbers or dates.
-                worksheet.Columns[i].SetFormat(new CellValueFormat("@"));
-                worksheet.Columns[i].SetIsWrapped(true);
-                worksheet.Columns[i].SetFontSize(PointToPixelConverter(8));
-                worksheet.Columns[i].SetHidden(!columns[i].IsVisible);
+                worksheet.Columns[numberOfGroupDescriptors + i].SetFormat(new CellValueFormat("@"));
+                worksheet.Columns[numberOfGroupDescriptors + i].SetIsWrapped(true);
+                worksheet.Columns[numberOfGroupDescriptors + i].SetFontSize(PointToPixelConverter(8));
+                worksheet.Columns[numberOfGroupDescriptors + i].SetHidden(!columns[i].IsVisible);
 
                 RadHorizontalAlignment alignment = RadHorizontalAlignment.Fill;
                 if (columns[i].TextAlignment == TextAlignment.Left)
@@ -1829,8 +1829,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.BudgetAnal
                     alignment = RadHorizontalAlignment.Center;
                 }
 
-                worksheet.Columns[i].SetHorizontalAlignment(alignment);
-                worksheet.Columns[i].SetIsLocked(true);
+                worksheet.Columns[numberOfGroupDescriptors + i].SetHorizontalAlignment(alignment);
+                worksheet.Columns[numberOfGroupDescriptors + i].SetIsLocked(true);
             }
         }
 
