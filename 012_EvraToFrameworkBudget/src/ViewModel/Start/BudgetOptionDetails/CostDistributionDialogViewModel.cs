@@ -164,7 +164,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails
                         XElement ctsXML = new XElement("root",
                                             from obj in BudgetDistributionDetails
                                             select new XElement("row",
-                                            new XElement("PCT", new XCData(Convert.ToString(obj.Percentage))),
+                                            new XElement("PCT", new XCData(Convert.ToString(obj.Percentage, System.Globalization.CultureInfo.InvariantCulture))),
                                             new XElement("DPT_ID", new XCData(obj.PeriodID))
                                             ));
                         strDistributionXML.Append(ctsXML.ToString());
