@@ -115,6 +115,7 @@ namespace EvraTo.Tests.Drydock
             DrydockTestHost.Program();
             var filter = new DrydockStartParameter(NavigationContext.DesignContext());
             var side = new DrydockOverviewSideFilterViewModel(filter, NavigationContext.DesignContext(), false);
+            Assert.Null(side.GetMenuType());
 
             filter.MenuItem = new UserMenuItem { Identifier = "VES1", UserMenuItemType = UserMenuItemType.Vessel };
             Assert.Equal("VES1", side.GetVesselId());

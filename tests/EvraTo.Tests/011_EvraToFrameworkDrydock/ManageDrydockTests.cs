@@ -5,9 +5,11 @@ using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.DataServices.Shared.Enumerations.Common;
 using EvraTo.Framework.Common.Model.SharedAPI;
+using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
 using EvraTo.Framework.Common.ModuleNavigation.Drydock;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Framework.Drydock.ViewModel;
 using EvraTo.Framework.Drydock.ViewModel.ManageDrydock;
 using EvraTo.Tests.FrameworkCommon;
@@ -101,6 +103,27 @@ namespace EvraTo.Tests.Drydock
         }
 
         [Fact]
+        public async Task AVesselChosenInTheSideFilter_IsTheVesselTheAddressKeeps()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                DrydockTestHost.Program();
+                var manage = Open(null);
+                Assert.True(await DrydockTestHost.Until(() => manage.TabItems != null));
+
+                manage.DrydockSideView.VesselLookup.SelectedItem = new BaseScrollItem<VesselLookupWrapper>
+                {
+                    Entity = new VesselLookupWrapper(new ManagementVesselDetail { VesselId = "VES2", VesselName = "Blue Wave" })
+                };
+
+                var address = (DrydockNavigationParameter)manage.NavigationContext.PageSourceDetails.NavigationDetails.Param;
+                Assert.Equal("VES2", address.VesselId);
+                Assert.Equal("VES2", address.SelectedUserMenuItem.Identifier);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
         public async Task ASavedAddress_OpensTheSameDrydock_AndAnyOtherParameterOpensNone()
         {
             DrydockTestHost.Program();
@@ -112,6 +135,11 @@ namespace EvraTo.Tests.Drydock
             Assert.Equal("VDI1", parameter.DrydockId);
             Assert.Equal("VES1", parameter.SelectedUserMenuItem.Identifier);
             Assert.Null(await transform.Transform(42));
+
+            var noDrydockYet = await transform.Transform("{\"VesselId\":\"VES1\",\"DrydockId\":null,\"SelectedUserMenuItem\":{\"Identifier\":null}}");
+            Assert.Equal("VES1", noDrydockYet.VesselId);
+            Assert.Null(noDrydockYet.DrydockId);
+            Assert.Null(noDrydockYet.SelectedUserMenuItem.Identifier);
         }
     }
 }
