@@ -18,8 +18,9 @@ namespace EvraTo.Tests.Budget
     /// company gives the report types and bank accounts (at most three may be ticked), and the
     /// search asks the accounts API for the forecast of the company to the month's end with the
     /// report and ticked accounts, heading the months of the company's financial year as actual
-    /// up to that month and as budgeted after it. A searched forecast is queued for printing with
-    /// the vessel, report and month; once a filter changes, printing asks for a new search.
+    /// up to that month and as budgeted after it; another vessel's search sends only the accounts
+    /// ticked for it. A searched forecast is queued for printing with the vessel, report and
+    /// month; once a filter changes, printing asks for a new search.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class BudgetForecastTests
@@ -57,6 +58,18 @@ namespace EvraTo.Tests.Budget
                 Assert.Equal(new DateTime(2026, 6, 30), (DateTime)sent["ToDate"]);
                 Assert.Equal(new[] { "APR-2026", "ActualCost", "JUN-2026", "ActualCost", "JUL-2026", "AsPerBudget", "MAR-2027" }, new[] { cash.Month1Label, cash.Month1GroupName, cash.Month3Label, cash.Month3GroupName, cash.Month4Label, cash.Month4GroupName, cash.Month12Label });
                 await PartTestHost.Settle(api);
+
+                // Another vessel's company: only the account ticked for it is sent.
+                await ChooseVessel(cash, "V2", "CO2");
+                await PartTestHost.Settle(api);
+                cash.BankList[3].IsSelected = true;
+                cash.SelectBankAccountCommand.Execute(cash.BankList[3]);
+                cash.SelectedReportType = cash.ReportTypeList[0];
+                cash.SearchCommand.Execute(null);
+                Assert.True(await PartTestHost.Until(() => api.Requests.Count(r => r.Path.EndsWith("/GetBudgetAnalysisForecast")) == 2));
+                sent = JObject.Parse(api.Requests.Last(r => r.Path.EndsWith("/GetBudgetAnalysisForecast")).Body);
+                Assert.Equal(new[] { "CO2", "B4", null }, new[] { "AccountingCompanyId", "BankAccount1", "BankAccount2" }.Select(k => (string)sent[k]));
+                await PartTestHost.Settle(api);
             }
         }
 
@@ -89,9 +102,9 @@ namespace EvraTo.Tests.Budget
             }
         }
 
-        private static async Task ChooseVessel(BudgetForecastingCollectionViewModel list)
+        private static async Task ChooseVessel(BudgetForecastingCollectionViewModel list, string vesselId = "V1", string companyId = "CO1")
         {
-            list.VesselLookupControl.SelectedItem = new BaseScrollItem<VesselLookupWrapper> { Entity = new VesselLookupWrapper(new ManagementVesselDetail { VesselId = "V1", VesselName = "Ocean One", AccountingCompanyId = "CO1" }) };
+            list.VesselLookupControl.SelectedItem = new BaseScrollItem<VesselLookupWrapper> { Entity = new VesselLookupWrapper(new ManagementVesselDetail { VesselId = vesselId, VesselName = "Ocean One", AccountingCompanyId = companyId }) };
             Assert.True(await PartTestHost.Until(() => list.ReportTypeList != null && !list.IsBusy));
         }
 
