@@ -687,7 +687,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets
                 {
                     AddHeaderRow(workbook, worksheet, grid.GroupDescriptors.Count, columns, ref currentRowIndex);
                 }
-                AddDataRows(workbook, worksheet, ref currentRowIndex, 0, items, columns);
+                AddDataRows(workbook, worksheet, ref currentRowIndex, grid.GroupDescriptors != null ? grid.GroupDescriptors.Count : 0, items, columns);
             }
             return workbook;
         }
@@ -1043,7 +1043,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets
                             // The recursion advances iNumberOfChild through ref, so after it
                             // returns the next sibling is written below the last descendant. The
                             // added tab pair marks one deeper level in the first column.
-                            AddDataRows(workbook, worksheet, ref iNumberOfChild, 0, budgetVesselPerfomance.Children, columns, rowLevelSpaces + "\t\t");
+                            AddDataRows(workbook, worksheet, ref iNumberOfChild, startColumnIndex, budgetVesselPerfomance.Children, columns, rowLevelSpaces + "\t\t");
                             startRowIndex = iNumberOfChild;
                         }
                     }
@@ -1052,7 +1052,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets
                         BudgetSummaryDetailWrapperViewModel budgetSummaryDetail = items[i] as BudgetSummaryDetailWrapperViewModel;
                         if (budgetSummaryDetail.ChildBaseTechnicalSplitUp != null && budgetSummaryDetail.ChildBaseTechnicalSplitUp.Any())
                         {
-                            AddDataRows(workbook, worksheet, ref iNumberOfChild, 0, budgetSummaryDetail.ChildBaseTechnicalSplitUp, columns, rowLevelSpaces + "\t\t");
+                            AddDataRows(workbook, worksheet, ref iNumberOfChild, startColumnIndex, budgetSummaryDetail.ChildBaseTechnicalSplitUp, columns, rowLevelSpaces + "\t\t");
                             startRowIndex = iNumberOfChild;
                         }
                     }
@@ -1061,7 +1061,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.ExistingBudgets
                         PostedBudgetCostDetailViewModel postedBudget = items[i] as PostedBudgetCostDetailViewModel;
                         if (postedBudget.Children != null && postedBudget.Children.Any())
                         {
-                            AddDataRows(workbook, worksheet, ref iNumberOfChild, 0, postedBudget.Children, columns, rowLevelSpaces + "\t\t");
+                            AddDataRows(workbook, worksheet, ref iNumberOfChild, startColumnIndex, postedBudget.Children, columns, rowLevelSpaces + "\t\t");
                             startRowIndex = iNumberOfChild;
                         }
                     }
