@@ -212,14 +212,6 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
                 // covers that year plus the next 4.
                 var defaultLowerYear = (columnIndex * PageSize) + columnIndex;
 
-                var minYear = ItemSourceForDataPager.Min(x => x.Value);
-
-                var lowerYear = minYear + defaultLowerYear;
-
-                // Each page holds up to PageSize + 1 years, taken by position in the ordered
-                // year list, so gaps between stored years do not hide any year.
-                var upperYear = lowerYear + PageSize;
-
 
 
 
@@ -229,6 +221,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.CrewProjectionYears
                 List<AssumptionGenericColumn> columns = new List<AssumptionGenericColumn>();
                 List<int?> results = new List<int?>();
 
+                // Each page holds up to PageSize + 1 years, taken by position in the ordered
+                // year list, so gaps between stored years do not hide any year.
                 results = ItemSourceForDataPager.Skip(defaultLowerYear).Take(PageSize + 1).ToList();
 
                 if (results != null && results.Any())

@@ -269,7 +269,8 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.Maintainer.OtherCrewCost
 
         private bool CanAddCostElement()
         {
-            // Enabled once a header and the collection exist. Adding does not depend on permission or on the dirty state.
+            // Enabled once a header and the collection exist. Adding does not depend on permission
+            // or on the dirty state.
             return OtherCrewCostDetailCollection != null && _budgetMaintainerHeaderDetail != null;
         }
 
