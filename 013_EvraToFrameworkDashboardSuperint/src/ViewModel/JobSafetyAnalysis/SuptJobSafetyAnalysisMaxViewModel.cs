@@ -279,13 +279,12 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.JobSafetyAnalysis
                     Approved = JsaJobDetails.Count(x => x.Status == "Approved")
                 });
 
-                // This branch matches "ReOpened" while the per-vessel branch and GetSelectedStatus
-                // match "Reopened"; string comparison is case-sensitive, so each spelling counts
-                // different rows.
+                // This branch matches "Reopened", as the per-vessel branch and GetSelectedStatus
+                // do; string comparison is case-sensitive, so the spelling must agree.
                 summaries.Add(new JSAOverviewDetails()
                 {
                     Label = "Reopened",
-                    Reopened = JsaJobDetails.Count(x => x.Status == "ReOpened")
+                    Reopened = JsaJobDetails.Count(x => x.Status == "Reopened")
                 });
             }
             JSAVesselData = summaries;
