@@ -217,7 +217,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Kpi
                     Title = "Vetting",
                     Value = kpis.VettingValue ?? default(int),
                     TrendingDirection = TranslateModelValue(kpis.VettingTrend),
-                    ValueQualityStrategy = _defaultQualityStrategy,
+                    ValueQualityStrategy = _ratingQualityStrategy,
                     KpiType = (int)MeasurementType.Rating
                 };
                 Vetting.DisplayValue = Vetting.Value.ToString();
