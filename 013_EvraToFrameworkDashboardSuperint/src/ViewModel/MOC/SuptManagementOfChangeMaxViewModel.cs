@@ -181,7 +181,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.MOC
             {
                 SelectedTabItem = TabItems.FirstOrDefault(tabItem => tabItem.ContentType == model.ContentType);
                 // Uses _parameter from the last accepted Refresh; before any Refresh it is null
-                // and building the request would fail on its VesselDetailForSelected.
+                // and no request is built, so the grid is cleared.
                 SetStatusIdsForMocDetails(model);
                 await GetDashboardMOCSummaryDetails(_parameter, SelectedTabItem);
             }
@@ -273,7 +273,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.MOC
         private void SetStatusIdsForMocDetails(ContentTabItemViewModel parameter)
         {
             _vesselDetailForSelectedMenuTypeReq = new DashboardMocDetailsStatisticRequest();
-            if (parameter != null)
+            if (parameter != null && _parameter != null)
             {
                 _vesselDetailForSelectedMenuTypeReq.menuType = _parameter.VesselDetailForSelected.menuType;
                 _vesselDetailForSelectedMenuTypeReq.identifier = _parameter.VesselDetailForSelected.identifier;
@@ -311,8 +311,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.MOC
                 AddIsBusy();
                 try
                 {
-                    // Failures, including cancellation, leave response null and the grid keeps its
-                    // previous rows.
+                    // Failures leave response null and the grid is cleared; a cancelled fetch
+                    // leaves the grid to the fetch that replaced it.
                     response = await VMService.DataService.MocAPI.GetVesselMocDetails(_vesselDetailForSelectedMenuTypeReq, token);
                 }
                 catch (System.Exception)
@@ -323,11 +323,11 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.MOC
                 {
                     RemoveIsBusy();
                 }
-                // An empty reply does not clear the grid; the rows from the previous tab stay
+                // An empty or failed reply clears the grid, so no rows from the previous tab stay
                 // shown.
-                if (response != null && response.Any())
+                if (!token.IsCancellationRequested)
                 {
-                    SelectedMOCDetails = response;
+                    SelectedMOCDetails = response ?? new List<DashboardMocDetailStatisticResponse>();
                 }
 
             }
