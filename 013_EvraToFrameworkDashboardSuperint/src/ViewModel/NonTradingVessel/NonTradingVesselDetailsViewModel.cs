@@ -59,8 +59,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.NonTradingVessel
     }
 
     /// <summary>
-    /// Loads only for this view's key, and only once per instance. After the first load
-    /// _isInitialised stays true, so later calls are ignored even when the filter or type changes.
+    /// Loads only for this view's key. Calls that arrive while a load is in progress are ignored.
     /// </summary>
     public override async void Refresh(DashboardContentParameters parameter)
     {
@@ -72,7 +71,14 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.NonTradingVessel
         // The flag is set before the await so that a second Refresh arriving during the load does
         // not start another fetch.
         _isInitialised = true;
-        await GetDetails(parameter);
+        try
+        {
+          await GetDetails(parameter);
+        }
+        finally
+        {
+          _isInitialised = false;
+        }
         // The base refresh runs only after the details have been loaded.
         base.Refresh(parameter);
       }
@@ -152,6 +158,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.NonTradingVessel
         VesselDetails = null;
       }
       SelectedVessel = null;
+      _selectedId = null;
       _navigateToVesselDetailViewCommand = null;
       base.Cleanup();
     }
