@@ -197,13 +197,17 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         /// </summary>
         private async Task GetAgentInvoicesCount()
         {
+            if (SideListFilter == null || SideListFilter.SelectedVesselFilter == null)
+            {
+                return;
+            }
+
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
             // The company id is sent only when the selection is a company; otherwise it is null.
             // This reads OtherIdentifiers["CoyId"], which throws if the key is missing.
             var coyId = SideListFilter != null && SideListFilter.SelectedVesselFilter != null && SideListFilter.SelectedVesselFilter.UserMenuItemType == UserMenuItemType.Company ? Convert.ToString(SideListFilter.SelectedVesselFilter.OtherIdentifiers["CoyId"]) : null;
-            // The lines below read SelectedVesselFilter without a null check, although the line
-            // above allows it to be null.
+            // The lines below read SelectedVesselFilter, which was checked for null on entry.
             var menuItem = new UserMenuItem
             {
                 UserMenuItemType = SideListFilter.SelectedVesselFilter.UserMenuItemType,
@@ -625,12 +629,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 // ignored
             }
 
-            // A failed or empty response leaves _jsaVesselApprovals at its previous value rather
-            // than 0.
-            if (response != null && response.Any())
-            {
-                _jsaVesselApprovals = response.Count(x => x.Status == "Approval Pending");
-            }
+            // A failed or empty response sets _jsaVesselApprovals to 0.
+            _jsaVesselApprovals = response != null ? response.Count(x => x.Status == "Approval Pending") : 0;
         }
         #endregion
     }
