@@ -670,7 +670,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
             // the selected id as FleetId together with the menu type. Menu type R sends only the
             // user and menu type. Any other combination leaves the request null, and no call is
             // made.
-            if (typeId == 1)
+            if (_user == null)
+                request = null;
+            else if (typeId == 1)
                 request = new SentinelDashboardDetailRequest
                 {
                     UserId = _user.UserId,
