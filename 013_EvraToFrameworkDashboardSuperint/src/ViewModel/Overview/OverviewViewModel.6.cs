@@ -108,14 +108,18 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
         private async Task GetCrewingOverview()
         {
             AddIsBusy();
-
-            // The crew contract count uses _selectedId rather than the side-list identifier, and
-            // has no cancellation handling.
-            int result = await VMService.DataService.SuperintendentDashboardService.GetActivitiesOverviewCountCrew(GetTypeIdInput(), _isEnteringMgmt, _isLeftMgmt, _isLeavingMgmt, _selectedId);
-            
-            _crewContractOverdue = result;
-
-            RemoveIsBusy();
+            try
+            {
+                // The crew contract count uses _selectedId rather than the side-list identifier, and
+                // has no cancellation handling.
+                int result = await VMService.DataService.SuperintendentDashboardService.GetActivitiesOverviewCountCrew(GetTypeIdInput(), _isEnteringMgmt, _isLeftMgmt, _isLeavingMgmt, _selectedId);
+                
+                _crewContractOverdue = result;
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private async Task GetPurchaseInvoiceCount()
@@ -399,7 +403,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                 // With a parent company id, the vessel's own row for that company decides. If that
                 // id matches no row, mgmtType stays the menu type. Without a parent id, the first
                 // row for the vessel decides.
-                if (!string.IsNullOrWhiteSpace(parentCoyId) && _vesselTypeList.Any(x => parentCoyId.Equals(x.CoyId)))
+                if (!string.IsNullOrWhiteSpace(parentCoyId) && _vesselTypeList.Any(x => x.VesselId.Equals(vesselId) && parentCoyId.Equals(x.CoyId)))
                 {
                     mgmtType = _vesselTypeList.FirstOrDefault(x => x.VesselId.Equals(vesselId) && parentCoyId.Equals(x.CoyId)).MgmtType;
                 }
