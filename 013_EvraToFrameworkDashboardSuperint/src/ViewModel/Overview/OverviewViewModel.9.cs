@@ -428,7 +428,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                                     Overdue = item.Overdue,
                                     Due = item.Due
                                 });
-
+                        }
 
                         list.Add(
                                new OverviewCertificatesViewModel("SuptCertificatesMaxContentKey", "SuptCertificatesMaxView",
@@ -438,7 +438,6 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview
                                    Overdue = _activitiesMaintenancePMSCertSummary.OverduePMSCertificate.ToString(),
                                    Due = _activitiesMaintenancePMSCertSummary.DuePMSCertificate.ToString()
                                });
-                    }
                     }
                     else
                     {
