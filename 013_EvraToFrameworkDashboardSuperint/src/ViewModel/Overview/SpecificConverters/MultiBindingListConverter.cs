@@ -8,7 +8,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview.SpecificC
 {
   /// <summary>
   /// Returns the empty-state text. While loading it returns an empty string. Otherwise it returns
-  /// the second binding as text, or a default message when there is only one binding.
+  /// the second binding as text, or a default message when there is only one binding or it is null.
   /// </summary>
   public class IsDataLoadingToNoDetailMessageConverter : IMultiValueConverter
   {
@@ -19,7 +19,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Overview.SpecificC
       Boolean.TryParse(values[0].ToString(), out Boolean isDataLoading);
       return isDataLoading
           ? ""
-          : (values.Length > 1 ? values[1].ToString() : "No data found.");
+          : (values.Length > 1 && values[1] != null ? values[1].ToString() : "No data found.");
     }
 
     public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
