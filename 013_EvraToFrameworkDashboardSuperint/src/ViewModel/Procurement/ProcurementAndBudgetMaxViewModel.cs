@@ -142,8 +142,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement
 						{
 								// Mutates the parameter object received in Refresh, so the same
 								// instance passed by the publisher also sees the new ViewKey and
-								// TabIndex. _navParameter is only assigned in Refresh, so this
-								// branch relies on Refresh having run first.
+								// TabIndex. Before any Refresh, a fresh parameter object is used.
+								if (_navParameter == null)
+										_navParameter = new DashboardContentParameters();
 								_navParameter.ViewKey = "ProcurementOrderStatusView";
 								_navParameter.TabIndex = _currentTab;
 								Messenger.Default.Send(new DashboardContentParameters { ContentType = "OrderStatus" }, "GetCurrentContentType");
