@@ -66,6 +66,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement
 						set
 						{
 								Set(ref _currentContentType, value, nameof(CurrentContentType));
+								// The command does not re-check by itself which content can be chosen.
+								(NavigateToContentCommand as RelayCommand<ProcurementContentType>)?.RaiseCanExecuteChanged();
 						}
 				}
 
@@ -152,6 +154,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement
 								// including null, falls back to Budget.
 								if (_navParameter != null && _navParameter.TabIndex == 2)
 								{
+										CurrentContentType = ProcurementContentType.OrderStatus;
 										NavigationParameters param = new NavigationParameters { { "RefreshParameter", _navParameter } };
 										if (_regionManager != null)
 												_regionManager.RequestNavigate("Dashboard.Superintendent.ProcurementContentRegion", "ProcurementOrderStatusView", param);
