@@ -804,7 +804,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement
                 Interval = MaxValue / 10;
 
                 //Get the Accounting company details by its id
-                await GetSelectedAccountingCompanyDetails(SelectedVessel.CoyId);
+                await GetSelectedAccountingCompanyDetails(SelectedVessel?.CoyId);
 
             }
 
@@ -1355,8 +1355,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.Procurement
                 }
             }
 
-            // parameter is dereferenced here without the null check used above.
-            if (parameter.IsMinimized)
+            // parameter is checked for null here as well, as above.
+            if (parameter != null && parameter.IsMinimized)
             {
                 Messenger.Default.Send(new DashboardContentParameters()
                 {
