@@ -679,9 +679,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel
             if (_selectionId != selection)
             {
                 _selectionId = selection;
-                if (paramType == QueryParameterType.FleetId)
+                if (paramType == QueryParameterType.FleetId || paramType == QueryParameterType.Fleet)
                     _fleetId = selection;
-                else if (paramType == QueryParameterType.SiteId)
+                else if (paramType == QueryParameterType.SiteId || paramType == QueryParameterType.Site)
                 {
                     _fleetId = await VMService.DataService.SuperintendentDashboardService.GetFleetIdBySiteId(selection);
                 }
