@@ -353,13 +353,11 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.VesselStatus
                     _vesselPreviewFilter = new VesselPreviewFilter() { SearchText = "%" };
 
                     // Type 1 means a single selected vessel, and its id filters the fleet. Vessel
-                    // is read before LoadFleet runs, so it holds the first entry of the previous
-                    // load.
+                    // is read after LoadFleet runs, so it holds the first entry of the new load.
                     if (TypeId == 1)
                     {
-                        IsSingleVesselView = false;
+                        IsSingleVesselView = true;
                         _vesselPreviewFilter.VesselIds = new List<string> { _selectedId };
-                        Vessel = Vessels?.FirstOrDefault();
                     }
                     else
                     {
@@ -385,6 +383,9 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.VesselStatus
                     }
 
                     await LoadFleet();
+
+                    if (TypeId == 1)
+                        Vessel = Vessels?.FirstOrDefault();
                 }
                 catch (Exception)
                 {
