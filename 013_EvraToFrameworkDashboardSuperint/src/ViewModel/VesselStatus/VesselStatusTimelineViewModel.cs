@@ -40,8 +40,8 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.VesselStatus
             _staticTimelineMaximum = _minimum;
 
             _selectedCourses = new ObservableCollection<Course>();
-            // Courses read Minimum and Maximum at creation and keep those values. Later changes
-            // reach only the selected courses.
+            // Courses read Minimum and Maximum at creation. Later changes reach the selected
+            // courses, and a course takes the current window when it is selected.
             _courses = new ObservableCollection<Course>()
             {
                 new Course() { Name = "Vessel Alpha" , Coordinates = string.Empty,   SpeedFuel = string.Empty, Weather = string.Empty, Minimum= this.Minimum, Maximum= this.Maximum},
@@ -93,12 +93,16 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.VesselStatus
                 {
                     foreach (var item in Courses)
                     {
+                        item.Minimum = _minimum;
+                        item.Maximum = _maximum;
                         SelectedCourses.Add(item);
                     }
 
                 }
                 else if (_selectedCourse != null)
                 {
+                    _selectedCourse.Minimum = _minimum;
+                    _selectedCourse.Maximum = _maximum;
                     SelectedCourses.Add(_selectedCourse);
                 }
                 Set(ref _selectedCourse, value);
@@ -168,7 +172,7 @@ namespace EvraTo.Framework.Dashboard.Superintendent.ViewModel.VesselStatus
         }
 
         /// <summary>
-        /// Pushes the new bound to the selected courses only.
+        /// Pushes the new bound to the selected courses; others take it when selected.
         /// </summary>
         public DateTime Minimum
         {
