@@ -33,21 +33,22 @@ namespace EvraTo.DataServices.Shared.Contracts.Vessel
         {
             get
             {
-                // A set Section1 replaces any value given through the setter; when all sections
+                // Any set section replaces any value given through the setter; when all sections
                 // are null the setter's value is returned unchanged.
+                string number = null;
                 if(Section1 != null)
                 {
-                    _certificateNumber = Section1.Value.ToString();
+                    number = Section1.Value.ToString();
                 }
                 if (Section2 != null)
                 {
-                    _certificateNumber = _certificateNumber +"."+Section2.Value.ToString();
+                    number = number == null ? Section2.Value.ToString() : number +"."+Section2.Value.ToString();
                 }
                 if (Section3 != null)
                 {
-                    _certificateNumber = _certificateNumber + "." + Section3.Value.ToString();
+                    number = number == null ? Section3.Value.ToString() : number + "." + Section3.Value.ToString();
                 }
-                return _certificateNumber;
+                return number ?? _certificateNumber;
             }
             set
             {
