@@ -29,10 +29,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         [EnumValueData(Name = "Contract Length Assumption Maintainer", KeyValue = "GLAS00000010")]
         ContractLengthAssumptionMaintainer,
         /// <summary>
-        /// This member shares its display Name with ContractLengthAssumptionMaintainer, so only its
-        /// KeyValue tells the two apart.
+        /// This member has its own display Name and KeyValue, distinct from those of
+        /// ContractLengthAssumptionMaintainer.
         /// </summary>
-        [EnumValueData(Name = "Contract Length Assumption Maintainer", KeyValue = "GLAS00000011")]
+        [EnumValueData(Name = "Seniority Assumption Maintainer", KeyValue = "GLAS00000011")]
         SeniorityAssumptionMaintainer,
         [EnumValueData(Name = "Travel Header Assumption Maintainer", KeyValue = "GLAS00000012")]
         TravelHeaderAssumptionMaintainer,
