@@ -88,7 +88,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Common
         /// <summary>
         /// The Unlinked Defects event.
         /// </summary>
-        [EnumValueData(Name = "Unlinked Orders", KeyValue = "GLAS00000016")]
+        [EnumValueData(Name = "Unlinked Defects", KeyValue = "GLAS00000016")]
         UnlinkedDefects,
 
         /// <summary>
