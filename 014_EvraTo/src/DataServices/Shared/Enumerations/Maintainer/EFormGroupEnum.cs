@@ -3,7 +3,7 @@ using EvraTo.DataServices.Shared.DataAttributes;
 namespace EvraTo.DataServices.Shared.Enumerations.Maintainer
 {
     /// <summary>
-    /// Members are told apart by KeyValue; the Name alone is not unique here.
+    /// Members are told apart by KeyValue; each also carries its own Name.
     /// </summary>
     public enum EFormGroupEnum
     {
@@ -14,10 +14,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Maintainer
         Leisure,
 
         /// <summary>
-        /// This Name repeats the one on Cargo, so any lookup or list keyed by Name cannot tell the
+        /// This Name is distinct from the one on Cargo, so a lookup or list keyed by Name can tell the
         /// two apart.
         /// </summary>
-        [EnumValueData(Name = "Cargo", KeyValue = "GLAS00000248")]
+        [EnumValueData(Name = "Offshore", KeyValue = "GLAS00000248")]
         Offshore
     }
 }
