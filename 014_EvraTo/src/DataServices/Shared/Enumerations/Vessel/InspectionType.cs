@@ -28,10 +28,10 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
         TMSAOfficeAudit,
 
         /// <summary>
-        /// This member shares its display name with TMSAOfficeAudit above, so a lookup by Name
-        /// cannot tell the two apart; only the key value separates them.
+        /// This member has its own display name, distinct from TMSAOfficeAudit above, so a lookup
+        /// by Name can tell the two apart as well as the key value.
         /// </summary>
-        [EnumValueData(KeyValue = "18", Name = "TMSA Office Audit")]
+        [EnumValueData(KeyValue = "18", Name = "Conditions of Class")]
         ConditionsOfClass,
 
         [EnumValueData(KeyValue = "43", Name = "Vessel Inspection Report")]
