@@ -57,7 +57,7 @@ namespace EvraTo.DataServices.Shared.Enumerations.Vessel
          /// <summary>
         /// LookupCode_Value LookupCodeValueID 
         /// </summary>
-        [EnumValueDataAttribute(Name = "ICE CONDITION ENTRY", KeyValue = "IEX")]
+        [EnumValueDataAttribute(Name = "ICE CONDITION EXIT", KeyValue = "IEX")]
         ICECONDITIONEXIT,
         [EnumValueDataAttribute(Name = "Faop", KeyValue = "Faop")]
         Faop,
