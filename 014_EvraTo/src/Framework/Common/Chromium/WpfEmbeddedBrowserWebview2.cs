@@ -83,6 +83,8 @@ namespace EvraTo.Framework.Common.Chromium
             // CoreWebView2 is null until this completes, so cookie and navigation calls must come
             // after it.
             await webView.EnsureCoreWebView2Async(null);
+            if (webView == null)
+                return browserResult;
 
             // Delete cookies to start fresh
             webView.CoreWebView2.CookieManager.DeleteAllCookies();
