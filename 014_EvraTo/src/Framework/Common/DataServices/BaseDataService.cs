@@ -40,6 +40,10 @@ namespace EvraTo.Framework.Common.DataServices
         private readonly string _endPoint;
         private readonly ILoggerService _loggerService;
         private readonly ISecurityService _securityService;
+        // Per thread: Use runs on many thread-pool threads at once, and the retry after a refresh
+        // runs on the thread of the call it repeats.
+        [ThreadStatic]
+        private static bool _isRetryingAfterRefresh;
 
         #endregion
 
@@ -303,7 +307,7 @@ namespace EvraTo.Framework.Common.DataServices
                     {
                         // A security fault is treated as an expired token only in JWT mode. In the
                         // other mode it is swallowed here without being logged.
-                        if (useJwtToken)
+                        if (useJwtToken && !_isRetryingAfterRefresh)
                         {
                             // Token has been expired, refresh it
                             RefreshTokenAndUseMethod(method);
@@ -402,7 +406,15 @@ namespace EvraTo.Framework.Common.DataServices
                 if(tokenIsRefreshed==true)
                 {
                     // refresh token is succeeded.
-                    Use(method);
+                    _isRetryingAfterRefresh = true;
+                    try
+                    {
+                        Use(method);
+                    }
+                    finally
+                    {
+                        _isRetryingAfterRefresh = false;
+                    }
                 }
                 else
                 {
