@@ -92,9 +92,8 @@ namespace EvraTo.Framework.Common.DataServices
 
             if (apiErrorDetails != null && (!string.IsNullOrWhiteSpace(apiErrorDetails.ErrorMessage) || !string.IsNullOrWhiteSpace(apiErrorDetails.Message)))
             {
-                // ErrorMessage is taken before Message, but only if it is not null; a blank
-                // ErrorMessage is still chosen over Message.
-                logMessage = SanitizeErrorMessage(apiErrorDetails.ErrorMessage ?? apiErrorDetails.Message);
+                // ErrorMessage is taken before Message, but only if it is not blank.
+                logMessage = SanitizeErrorMessage(!string.IsNullOrWhiteSpace(apiErrorDetails.ErrorMessage) ? apiErrorDetails.ErrorMessage : apiErrorDetails.Message);
                 displayMessage = errorJson;
                 if (supressError)
                 {
