@@ -402,12 +402,12 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         #region
 
         /// <summary>
-        /// The date and the enum are interpolated straight into the route, so the DateTime uses its
-        /// default ToString under the current thread culture and the enum uses its member name; the
+        /// The date and the enum are interpolated straight into the route, so the DateTime is written
+        /// as an invariant yyyy-MM-dd date and the enum uses its member name; the
         /// server route must accept that exact text as the two path segments.
         /// </summary>
         public async Task<string> CreateCentralizedCloseLedgerRequest(DateTime periodEndDate, LedgerType ledgerType, CancellationToken token)
-        => await Get<string>(token, $"api/v1/AccountsAPI/CreateCentralizedCloseLedgerRequest/{periodEndDate}/{ledgerType}");
+        => await Get<string>(token, $"api/v1/AccountsAPI/CreateCentralizedCloseLedgerRequest/{periodEndDate.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture)}/{ledgerType}");
 
         #endregion
         /// <summary>
