@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Framework.Common.DataServices;
@@ -210,11 +211,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// <returns></returns>
         public async Task<string> ProcessInterCompanySettlementReport(string sessionId, DateTime settlementDate, System.Threading.CancellationToken token)
         {
-            // settlementDate is turned into text by string interpolation, so it takes the current
-            // thread culture's default date and time format. The same date can therefore produce
-            // different path text on machines with different cultures. Any '/' or ':' in that text
-            // becomes part of the URL path.
-            return await this.Get<string>(token, $"api/v1/AccountsAPI/ProcessInterCompanySettlementReport/{sessionId}/{settlementDate}");
+            // settlementDate is written in the sortable invariant format and escaped, so the same
+            // date produces the same path text on every machine, whatever its culture.
+            return await this.Get<string>(token, $"api/v1/AccountsAPI/ProcessInterCompanySettlementReport/{sessionId}/{Uri.EscapeDataString(settlementDate.ToString("s", CultureInfo.InvariantCulture))}");
         }
 
         /// <summary> 
@@ -228,7 +227,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             // isCommit is written into the path as "True" or "False", which is how bool.ToString
             // renders it. The server route has to accept that casing.
-            return await this.Get<string>(token, $"api/v1/AccountsAPI/ProcessInterCompanySettlementBatch/{settlementDate}/{isCommit}");
+            return await this.Get<string>(token, $"api/v1/AccountsAPI/ProcessInterCompanySettlementBatch/{Uri.EscapeDataString(settlementDate.ToString("s", CultureInfo.InvariantCulture))}/{isCommit}");
         }
 
         /// <summary> 
