@@ -645,7 +645,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         /// <returns></returns>
         public async Task<List<DocumentInfo>> GetPHLStandardDocument(string crewId, CancellationToken token)
         {
-            var url = string.Format("api/v1/CrewingAPI/GetEngineCategoryByMmcId/{0}", crewId);
+            var url = string.Format("api/v1/CrewingAPI/GetPHLStandardDocument/{0}", crewId);
             return await Get<List<DocumentInfo>>(token, url);
         }
 
