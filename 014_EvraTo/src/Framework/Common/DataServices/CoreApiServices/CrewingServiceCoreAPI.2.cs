@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -69,9 +70,9 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
 
         public async Task<bool> CancelCrewPolicyAssignment(string policyAssignmentId, string remarks, CancellationToken token)
         {
-            // Remarks are free text placed in the URL path without encoding, so characters such as
-            // '/', '?', '#' or '%' change the route or query that the service sees.
-            return await this.Get<bool>(token, "api/v1/CrewingAPI/CancelCrewPolicyAssignment/" + policyAssignmentId + "/" + remarks);
+            // Remarks are free text, so they are escaped before being placed in the URL path; otherwise
+            // characters such as '/', '?', '#' or '%' would change the route or query that the service sees.
+            return await this.Get<bool>(token, "api/v1/CrewingAPI/CancelCrewPolicyAssignment/" + policyAssignmentId + "/" + Uri.EscapeDataString(remarks ?? string.Empty));
         }
 
         public async Task<CrewPrimaryAddress> GetCrewPrimaryAddressDetails(string crewId, CancellationToken token)
