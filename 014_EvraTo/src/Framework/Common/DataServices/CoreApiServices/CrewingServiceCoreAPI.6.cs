@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Crew;
@@ -138,11 +139,10 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         }
         public async Task<CrewListVesselSummary> GetVesselDetailForCrewList(string vesselId, DateTime? todaysDate, CancellationToken token)
         {
-            // The date is formatted into the path by DateTime.ToString() under the current thread
-            // culture, so the segment's format follows the machine's regional settings, and a null
-            // date leaves an empty final segment. Callers that need a fixed form must format the
-            // date before building this route.
-            return await this.Get<CrewListVesselSummary>(token,$"api/v1/CrewingAPI/GetVesselDetailForCrewList/{vesselId}/{todaysDate}");
+            // The date is formatted into the path in the invariant sortable form and escaped, so
+            // the segment does not follow the machine's regional settings, and a null date leaves
+            // an empty final segment.
+            return await this.Get<CrewListVesselSummary>(token,$"api/v1/CrewingAPI/GetVesselDetailForCrewList/{vesselId}/{Uri.EscapeDataString(todaysDate?.ToString("s", CultureInfo.InvariantCulture) ?? string.Empty)}");
         }
         public async Task<List<TorvalixJobApproverDetails>> GetTorvalixApplicableApproversDetails(string vesselId, string torvalixJobId, CancellationToken token)
         {
