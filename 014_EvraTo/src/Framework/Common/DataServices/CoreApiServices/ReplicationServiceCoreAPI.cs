@@ -739,13 +739,13 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         }
 
         /// <summary>
-        /// The remark text is formatted into the query string as given, so its content, including
-        /// spaces or "&amp;", appears verbatim in the URL.
+        /// The remark text is escaped before it is formatted into the query string, so spaces or
+        /// "&amp;" reach the server as part of the remark.
         /// </summary>
         public async Task<bool> ResolveSupportIssue(int SupportIssueId, string ResolveRemarks, CancellationToken token)
         {
             // e.g. id 15 and remark "done" give "?SupportIssueId=15&ResolveRemarks=done".
-            string url = string.Format("api/v1/ReplicationAPI/ResolveSupportIssue?SupportIssueId={0}&ResolveRemarks={1}", SupportIssueId, ResolveRemarks);
+            string url = string.Format("api/v1/ReplicationAPI/ResolveSupportIssue?SupportIssueId={0}&ResolveRemarks={1}", SupportIssueId, Uri.EscapeDataString(ResolveRemarks ?? string.Empty));
             return await PostAsJSon<bool, object>(url, null, token);
         }
 
