@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -258,11 +259,11 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         {
             try
             {
-                // string.Format renders transactionMonth with the current culture's default date
-                // and time pattern, so the path text depends on the thread culture. A null month
+                // transactionMonth is rendered as an invariant yyyy-MM-dd date, so the path text
+                // does not depend on the thread culture. A null month
                 // gives an empty last segment, e.g. "{vesselId}/".
                 var uri = string.Format(SubUrl + "/GetOnboardPayrollHeaderDetails/" + "{0}" + "/" + "{1}"
-                             , vesselId, transactionMonth);
+                             , vesselId, transactionMonth?.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                 var result = await this.Get<OBCrewVesselSummary>(token, uri);
                 return result;
             }
@@ -1086,17 +1087,17 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         }
         /// <summary>
         /// transactionMonth is not nullable here, so the second path segment is always present and
-        /// formatted with the current culture.
+        /// formatted as an invariant yyyy-MM-dd date.
         /// </summary>
         public async Task<List<OBCrewTransactionExportDetail>> GetTransactionDetailForExport(string vesselId, DateTime transactionMonth, CancellationToken token)
         {
             
                 try
             {
-                // The date text may contain characters such as '/' or ':' depending on culture,
-                // and it is inserted into the path without encoding.
+                // The date text uses an invariant yyyy-MM-dd pattern, so it holds no path
+                // separators whatever the culture.
                 var uri = string.Format(SubUrl + "/GetTransactionDetailForExport/" + "{0}" + "/" + "{1}"
-                             , vesselId, transactionMonth);
+                             , vesselId, transactionMonth.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                 var result = await this.Get<List<OBCrewTransactionExportDetail>>(token, uri);
                 return result;
             }
@@ -2295,7 +2296,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
         }
 
         /// <summary>
-        /// A null month leaves an empty last segment, and a set month uses the current culture's
+        /// A null month leaves an empty last segment, and a set month uses an invariant yyyy-MM-dd
         /// format. Returns 0 on failure.
         /// </summary>
         public async Task<int> GetExpenseRequestCount(string vesselId, DateTime? transactionMonth, CancellationToken token)
@@ -2303,7 +2304,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             try
             {
                 var uri = string.Format(SubUrl + "/GetExpenseRequestCount/" + "{0}" + "/" + "{1}"
-                             , vesselId, transactionMonth);
+                             , vesselId, transactionMonth?.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
                 var result = await this.Get<int>(token, uri);
                 return result;
             }
