@@ -1419,7 +1419,7 @@ namespace EvraTo.Framework.Common.DataServices
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        private async void NewWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs eventArgs)
+        private void NewWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs eventArgs)
         {
             DocumentDownloadParameters parameters = null;
             if (eventArgs != null && eventArgs.Argument != null && eventArgs.Argument is DocumentDownloadParameters)
@@ -1431,31 +1431,31 @@ namespace EvraTo.Framework.Common.DataServices
             {
                 if (parameters.ServiceMethod == DocumentDownloadServiceMethod.GetInvDocByCoyIdAndVoucher)
                 {
-                    await DownloadInvoiceDocuments(parameters);
+                    DownloadInvoiceDocuments(parameters).GetAwaiter().GetResult();
                 }
                 else if (parameters.ServiceMethod == DocumentDownloadServiceMethod.GetCustomCloudDocument)
                 {
-                    await DownloadCustomDocuments(parameters);
+                    DownloadCustomDocuments(parameters).GetAwaiter().GetResult();
                 }
                 else if (parameters.ServiceMethod == DocumentDownloadServiceMethod.GetPhotograhsToDownload)
                 {
-                    await DownloadInspectionPhotographs(parameters);
+                    DownloadInspectionPhotographs(parameters).GetAwaiter().GetResult();
                 }
                 else if (parameters.ServiceMethod == DocumentDownloadServiceMethod.GetInspectionSectionRatingDocumentPaged)
                 {
-                    await DownloadInspectionPhotographBySection(parameters);
+                    DownloadInspectionPhotographBySection(parameters).GetAwaiter().GetResult();
                 }
                 else if (parameters.ServiceMethod == DocumentDownloadServiceMethod.GetCertificateAttachmentDocumentExport)
                 {
-                    await DownloadCertificateAttachmentDocument(parameters);
+                    DownloadCertificateAttachmentDocument(parameters).GetAwaiter().GetResult();
                 }
                 else if (parameters.ServiceMethod == DocumentDownloadServiceMethod.GetCertificateAttachmentDocumentExportMerge)
                 {
-                    await DownloadCertificateAttachmentDocumentMerge(parameters);
+                    DownloadCertificateAttachmentDocumentMerge(parameters).GetAwaiter().GetResult();
                 }
                 else if (parameters.ServiceMethod == DocumentDownloadServiceMethod.DownloadInspectionAttachment)
                 {
-                    await DownloadInspectionAttachments(parameters);
+                    DownloadInspectionAttachments(parameters).GetAwaiter().GetResult();
                 }
             }
         }
@@ -1474,6 +1474,7 @@ namespace EvraTo.Framework.Common.DataServices
 
                 if (AttachmentList != null && AttachmentList.Any())
                 {
+                    var downloadedPaths = new List<string>();
                     foreach (var Certificate in AttachmentList)
                     {
                         if (customQueueRequest != null && !string.IsNullOrWhiteSpace(parameters.SelectedPath))
@@ -1481,8 +1482,8 @@ namespace EvraTo.Framework.Common.DataServices
 
                             if (!string.IsNullOrWhiteSpace(Certificate.AttachmentTitle) && !string.IsNullOrWhiteSpace(Certificate.CloudFileName))
                             {
-                                // This name must match the one rebuilt for the merge list below.
-                                // Invalid characters are removed the same way in both places.
+                                // Invalid characters are removed before the name is used as the
+                                // file path.
                                 var fileName = $"{Certificate.AttachmentTitle}{Certificate.CloudFileName}";
                                 //Clean file name as contain special charcters can cause error while downloading.
                                 char[] invalids = Path.GetInvalidFileNameChars();
@@ -1499,7 +1500,7 @@ namespace EvraTo.Framework.Common.DataServices
                         string path = null;
                         try
                         {
-                            // Only status 1 attachments are downloaded. The others are still
+                            // Only status 1 attachments are downloaded, and only saved files are
                             // included in the merge list below.
                             if (Certificate.CloudDocumentStatus == 1)
                             {
@@ -1511,6 +1512,8 @@ namespace EvraTo.Framework.Common.DataServices
 
                         }
 
+                        if (!string.IsNullOrWhiteSpace(path))
+                            downloadedPaths.Add(path);
                         path = null;
 
                     }
@@ -1529,12 +1532,10 @@ namespace EvraTo.Framework.Common.DataServices
                         {
                             outputFileName = "_vessel certiifcates_" + CertificateHelper.GetCurrentTimeStamp() + ReportExportTypes.PDF.GetKeyValue();
                         }
-                        // AttachmentTitle is split without a null check here, so a null title
-                        // throws inside this background work.
-                        CertificateHelper.CertificateMergePdf(AttachmentList.Select(x => parameters.SelectedPath + "\\" + string.Join("", x.AttachmentTitle.Split(Path.GetInvalidFileNameChars())) + x.CloudFileName).ToList(), Path.Combine(parameters.SelectedPath, outputFileName));
+                        // The paths of the files actually saved above are merged.
+                        CertificateHelper.CertificateMergePdf(downloadedPaths, Path.Combine(parameters.SelectedPath, outputFileName));
                         MergeFileStreamResponse mergedFile = null;
-                        // Success is judged only by whether the merged file exists. The result of
-                        // each download is not used.
+                        // Success is judged only by whether the merged file exists.
                         if (outputFileName != null && File.Exists(Path.Combine(parameters.SelectedPath, outputFileName)))
                             mergedFile = new MergeFileStreamResponse() { OutputFile = File.ReadAllBytes(Path.Combine(parameters.SelectedPath, outputFileName)) };
                         var VMService = ServiceLocator.Current.GetInstance<IViewModelService>();
