@@ -283,7 +283,7 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
         /// <summary>
         /// Appends a counter before the extension until the name is free, e.g. "r.pdf", then
         /// "r(1).pdf", then "r(2).pdf". Replace acts on every occurrence of the extension text.
-        /// With an empty extension, Replace throws.
+        /// With an empty extension, the counter is appended to the end of the name.
         /// </summary>
         private string GetNextFileName(string fileName)
         {
@@ -292,6 +292,11 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
 
             while (File.Exists(fileName))
             {
+                if (string.IsNullOrEmpty(extension))
+                    fileName = numberToAppend == 0 ?
+                        $"{fileName}({++numberToAppend})" :
+                        fileName.Substring(0, fileName.Length - $"({numberToAppend})".Length) + $"({++numberToAppend})";
+                else
                 fileName = numberToAppend == 0 ?
                     fileName.Replace(extension, $"({++numberToAppend}){extension}") :
                     fileName.Replace($"({numberToAppend}){extension}", $"({++numberToAppend}){extension}");
