@@ -225,8 +225,9 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
                 // wait on the processing step below.
                 var apiResponse = await GetDocument<HttpResponseMessage>(url, null, documentId);
                 var result = new DocumentResponseDTO();
-                // The server's Content-Disposition file name becomes both the returned FileName
-                // and the name on disk. It may be null when the header is missing.
+                // The server's Content-Disposition file name is used to name the file on disk, and
+                // the returned FileName is updated to the saved name. It may be null when the
+                // header is missing.
                 result.FileName = apiResponse?.Content?.Headers?.ContentDisposition?.FileName;
 
                 // A null apiResponse throws here and is caught, so the method returns null instead
@@ -243,7 +244,11 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
                 // _directory under the server name. The method returns the DTO even when the
                 // download failed, since ProcessDocumentDownload reports failure only through its
                 // state and events.
-                await ProcessDocumentDownload(res, new ProgressIndicator(), new CustomQueueRequest(), null, token).WithWaitCancellation(token);
+                var savedPath = await ProcessDocumentDownload(res, new ProgressIndicator(), new CustomQueueRequest(), null, token).WithWaitCancellation(token);
+                if (!string.IsNullOrEmpty(savedPath))
+                {
+                    result.FileName = Path.GetFileName(savedPath);
+                }
                 return result;
             }
             catch (Exception e)
