@@ -144,9 +144,12 @@ namespace EvraTo.Framework.Common.DataServices.NodeJsAPIServices
                 };
 
                 uri = @"v6/update-task/"+response.result;
-                 // The update result is not checked; a failed update still returns the create
-                 // response as long as no exception is thrown.
+                 // A missing update result means the task was not scheduled, so null is returned.
                  var updateResponse = await PutAsJSon<CreateTaskResult, TaskResponseV6>(uri, task, token);
+                if (updateResponse == null)
+                {
+                    return null;
+                }
                 
                 return response != null ? response : null;
             }
