@@ -859,7 +859,7 @@ namespace EvraTo.Framework.Common.DataServices
             string clientId = Convert.ToBase64String(Encoding.UTF8.GetBytes(ClientId));
             string clientSecret = Convert.ToBase64String(Encoding.UTF8.GetBytes(ClientSecret));
             string username = Convert.ToBase64String(Encoding.UTF8.GetBytes(uname));
-            string password = Convert.ToBase64String(Encoding.UTF8.GetBytes(pword));
+            string password = Convert.ToBase64String(Encoding.UTF8.GetBytes(pword ?? string.Empty));
             string hostDetail = GetHostDetail(uname);
             Dictionary<string, string> authorizeArgs = new Dictionary<string, string>
             {
@@ -1446,7 +1446,7 @@ namespace EvraTo.Framework.Common.DataServices
                     systime.wSecond = (short)dt.Second;
                     systime.wYear = (short)dt.Year;
                     //Setting the local machine date to the corrected date from server
-                    LocalTimeHelper.TimeSynced = ((DateTime.UtcNow - dt).TotalMinutes < 5) || LocalTimeHelper.SetSystemTime(ref systime);
+                    LocalTimeHelper.TimeSynced = (Math.Abs((DateTime.UtcNow - dt).TotalMinutes) < 5) || LocalTimeHelper.SetSystemTime(ref systime);
                 }
             }
             catch (Exception)
