@@ -211,9 +211,9 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         {
             try
             {
-                // Arguments are placed in the order coyId, vesselId. So VesId receives coyId and
-                // CoyId receives vesselId.
-                var vesselApiRoot = await Get<ProcurementApiRoot<RequisitionAccCodeDetailsResponse>>("vessel-account-codes?ChdPo=1&VesId={0}&CoyId={1}&searchText={2}", new object[] { coyId, vesselId, searchText })
+                // Arguments are placed in the order vesselId, coyId. So VesId receives vesselId and
+                // CoyId receives coyId.
+                var vesselApiRoot = await Get<ProcurementApiRoot<RequisitionAccCodeDetailsResponse>>("vessel-account-codes?ChdPo=1&VesId={0}&CoyId={1}&searchText={2}", new object[] { vesselId, coyId, searchText })
                     .WithWaitCancellation(token);
 
                 if (vesselApiRoot != null && vesselApiRoot.result != null)
