@@ -76,11 +76,11 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             {
                 if (UserID.Length > 0)
                 {
-                    return await Get<List<HazOccIncClass>>(token, "api/v2/IncidentManager/classes{0}/{1}/{2}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo), UserID);
+                    return await Get<List<HazOccIncClass>>(token, "api/v2/IncidentManager/classes/{0}/{1}/{2}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo), UserID);
                 }
                 else
                 {
-                    return await Get<List<HazOccIncClass>>(token, "api/v2/IncidentManager/classes{0}/{1}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo));
+                    return await Get<List<HazOccIncClass>>(token, "api/v2/IncidentManager/classes/{0}/{1}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo));
                 }
             }
             catch (Exception ex)
@@ -348,18 +348,18 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         {
             try
             {
-                // dateFrom is nullable here and is passed straight into the route, not through
-                // GetDateTimeString.
+                // dateFrom is nullable here. When it has a value it is formatted through
+                // GetDateTimeString, otherwise an empty segment is sent.
                 if (UserID.Length > 0)
                 {
                     if (fltType.Length > 0)
-                        return await Get<List<PSCAnalBreakdown>>(token, "api/v3/IncidentManager/pscsys/{0}/{1}/{2}/{3}/{4}", dateFrom, dateTo, UserID, fltType, filter);
+                        return await Get<List<PSCAnalBreakdown>>(token, "api/v3/IncidentManager/pscsys/{0}/{1}/{2}/{3}/{4}", dateFrom.HasValue ? GetDateTimeString(dateFrom.Value) : null, GetDateTimeString(dateTo), UserID, fltType, filter);
                     else
-                        return await Get<List<PSCAnalBreakdown>>(token, "api/v3/IncidentManager/pscsys/{0}/{1}/{2}/{3}", dateFrom, dateTo, UserID, fltType, filter);
+                        return await Get<List<PSCAnalBreakdown>>(token, "api/v3/IncidentManager/pscsys/{0}/{1}/{2}/{3}", dateFrom.HasValue ? GetDateTimeString(dateFrom.Value) : null, GetDateTimeString(dateTo), UserID, filter);
                 }
                 else
                 {
-                    return await Get<List<PSCAnalBreakdown>>(token, "api/v3/IncidentManager/pscsys/{0}/{1}/{2}", dateFrom, GetDateTimeString(dateTo), filter);
+                    return await Get<List<PSCAnalBreakdown>>(token, "api/v3/IncidentManager/pscsys/{0}/{1}/{2}", dateFrom.HasValue ? GetDateTimeString(dateFrom.Value) : null, GetDateTimeString(dateTo), filter);
                 }
             }
             catch (Exception ex)
@@ -373,7 +373,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         {
             try
             {
-                List<SireInspection> response = await Get<List<SireInspection>>("api/v3/IncidentManager/sire/{0}/{1}/{2}/{3}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo), "GLAS", "A");
+                List<SireInspection> response = await Get<List<SireInspection>>("api/v3/IncidentManager/sire/{0}/{1}/{2}/{3}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo), UserID, fltType);
                 // ToList copies the list but not the items, so changes made here show in the
                 // returned response. If the response is null, the exception is caught and null is
                 // returned.
