@@ -48,18 +48,18 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
         protected async Task<T> GetAsync<T>(Uri requestUrl)
         {
-            // The function key is replaced, not appended, because default headers persist on the
-            // shared client across calls. If DocumentProcessingApiUrl is null, Contains throws.
+            // The function key is set on this request only, so the shared client's default
+            // headers are left untouched. If DocumentProcessingApiUrl is null, Contains throws.
+            var request = new HttpRequestMessage(HttpMethod.Get, requestUrl);
             if (requestUrl.ToString().Contains(DocumentProcessingApiUrl))
             {
-                _httpClient.DefaultRequestHeaders.Remove("x-functions-key");
-                _httpClient.DefaultRequestHeaders.Add("x-functions-key", DocumentProcessingApiKey);
+                request.Headers.Add("x-functions-key", DocumentProcessingApiKey);
             }
 
             AddAuthorizationHeader();
             // ResponseHeadersRead returns once the headers arrive, and HandleResponse then reads
             // the body.
-            var response = await _httpClient.GetAsync(requestUrl, HttpCompletionOption.ResponseHeadersRead);
+            var response = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead);
 
             return await HandleResponse<T>(response);
         }
@@ -79,16 +79,23 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                 // A 500 body is expected to be a serialized exception, which is rethrown as-is to
                 // the caller.
                 var businessException = Newtonsoft.Json.JsonConvert.DeserializeObject<Exception>(data);
-                throw businessException;
+                throw businessException ?? new HttpRequestException(response.ReasonPhrase);
             }
 
             if (response.StatusCode == HttpStatusCode.Forbidden)
             {
                 var data = await response.Content.ReadAsStringAsync();
-                var exception = Newtonsoft.Json.JsonConvert.DeserializeObject<Exception>(data);
-                // On 403 only the message of the serialized exception is kept, wrapped in a
-                // BusinessException.
-                var businessException = new BusinessException(exception.Message);
+                Exception exception = null;
+                try
+                {
+                    exception = Newtonsoft.Json.JsonConvert.DeserializeObject<Exception>(data);
+                }
+                catch (JsonException)
+                {
+                }
+                // On 403 only the message of the serialized exception, or else the reason phrase,
+                // is kept, wrapped in a BusinessException.
+                var businessException = new BusinessException(exception != null ? exception.Message : response.ReasonPhrase);
                 throw businessException;
             }
 
