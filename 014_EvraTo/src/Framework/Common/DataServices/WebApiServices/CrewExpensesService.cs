@@ -30,6 +30,10 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// </summary>
         private static string _baseAddress = ConfigurationManager.AppSettings["CrewExpensesServiceAPI"];
         private static string _xApiKey = ConfigurationManager.AppSettings["CrewExpensesXApiKey"];
+        private static readonly HttpClientHandler _sharedHandler = new HttpClientHandler
+        {
+            AutomaticDecompression = System.Net.DecompressionMethods.GZip
+        };
         private AccessToken _token;
         private TaskCompletionSource<bool> _tcs;
 
@@ -436,10 +440,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         /// </summary>
         private async Task<HttpClient> GetNewClientAsync()
         {
-            var client = new HttpClient(new HttpClientHandler
-            {
-                AutomaticDecompression = System.Net.DecompressionMethods.GZip
-            });
+            var client = new HttpClient(_sharedHandler, false);
 
             // Accept is cleared before JSON is added, so only application/json is sent.
             client.DefaultRequestHeaders.Accept.Clear();
