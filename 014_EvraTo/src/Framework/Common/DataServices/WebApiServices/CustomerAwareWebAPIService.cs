@@ -600,7 +600,10 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                         }
                         _loggerService.ErrorWithoutAlert(string.Format("{0} resulted in error." + Environment.NewLine + " API Calling Count" + retriedCount, fullAPIURL ?? targetUri), ex);
                         retriedCount += 1; // to run until maxretry count
-                        await Task.Delay(waitTime * 10000);
+                        if (retriedCount <= allowedRetryCount)
+                        {
+                            await Task.Delay(waitTime * 10000);
+                        }
                     }
                 }
             }
@@ -675,6 +678,10 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             // stream instead of being buffered.
             using (var client = OpenNewClient(_baseAddress, false))
             {
+                if (client == null)
+                {
+                    return null;
+                }
                 client.Timeout = TimeSpan.FromMinutes(30);
                 var response = await client.GetAsync(requestUri, HttpCompletionOption.ResponseHeadersRead);
 
