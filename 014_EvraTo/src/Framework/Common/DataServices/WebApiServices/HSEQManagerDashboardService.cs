@@ -215,9 +215,9 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         {
             try
             {
-                // Query values are concatenated without URL encoding, so a value holding "&", "="
-                // or "#" changes the query the server sees; xmlInput is the most likely to contain
-                // such characters.
+                // Query values other than xmlInput are concatenated without URL encoding, so a value
+                // holding "&", "=" or "#" changes the query the server sees; xmlInput, the most
+                // likely to contain such characters, is URL encoded.
                 string uri = _queryUrl + "/v1/SentinelDashboard/GetSentinelDashboardDetail?";
                 uri += "MenuType=" + request.MenuType;
                 uri += "&FleetId=" + request.FleetId;
@@ -225,7 +225,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                 uri += "&UserId=" + request.UserId;
                 uri += "&ModelDimensionId=" + request.ModelDimensionId;
                 uri += "&ValueColor=" + request.ValueColor;
-                uri += "&xmlInput=" + request.xmlInput;
+                uri += "&xmlInput=" + System.Net.WebUtility.UrlEncode(request.xmlInput);
                 return await Get<SentinelDashboardDetailResponse>(uri);
             }
             catch (Exception)
@@ -452,7 +452,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                 uri += "&VesselId=" + request.VesselId;
                 uri += "&ModelDimensionId=" + request.ModelDimensionId;
                 uri += "&OverrideDimensionId=" + request.OverrideDimensionId;
-                uri += "&xmlInput=" + request.xmlInput;
+                uri += "&xmlInput=" + System.Net.WebUtility.UrlEncode(request.xmlInput);
                 return await Get<int>(uri);
             }
             catch (Exception)
@@ -471,7 +471,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                 uri += "&VesselId=" + request.VesselId;
                 uri += "&ModelDimensionId=" + request.ModelDimensionId;
                 uri += "&OverrideDimensionId=" + request.OverrideDimensionId;
-                uri += "&xmlInput=" + request.xmlInput;
+                uri += "&xmlInput=" + System.Net.WebUtility.UrlEncode(request.xmlInput);
                 return await Get<List<SentinelOfficeVesselCategoryOverrideDetailResponse>>(uri);
             }
             catch (Exception)
