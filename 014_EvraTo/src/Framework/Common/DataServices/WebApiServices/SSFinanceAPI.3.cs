@@ -8,6 +8,7 @@ using EvraTo.DataServices.Shared.Contracts.Common;
 using EvraTo.Framework.Common.Model.Finance;
 using EvraTo.Framework.Common.Model;
 using System;
+using System.Globalization;
 // -------------------------
 //  WEB API SERVICE METHOD DEFINITION
 // -------------------------
@@ -77,10 +78,10 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
 
         public Task<bool> CheckVatReportIsCommittedForDate(DateTime? date, CancellationToken token)
         {
-            // The nullable date is formatted into the path with the current culture's default
-            // DateTime format, so the segment's text depends on the client's regional settings; a
-            // null date leaves the path ending in a bare slash.
-            return this.Get<bool>(token, string.Format("/api/V2/FinanceAPI/CheckVatReportIsCommittedForDate/{0}", date));
+            // The nullable date is formatted into the path as an invariant yyyy-MM-dd value, so the
+            // segment's text does not depend on the client's regional settings; a null date leaves
+            // the path ending in a bare slash.
+            return this.Get<bool>(token, string.Format("/api/V2/FinanceAPI/CheckVatReportIsCommittedForDate/{0}", date?.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)));
         }
 
         /// <summary>
