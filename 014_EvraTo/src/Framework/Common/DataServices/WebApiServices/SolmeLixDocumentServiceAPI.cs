@@ -1151,7 +1151,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             while (File.Exists(fileName))
             {
                 if (i == 0)
-                    fileName = fileName.Replace(ext, "(" + ++i + ")" + ext);
+                    fileName = string.IsNullOrEmpty(ext) ? fileName + "(" + ++i + ")" : fileName.Replace(ext, "(" + ++i + ")" + ext);
                 else
                     fileName = fileName.Replace("(" + i + ")" + ext, "(" + ++i + ")" + ext);
             }
