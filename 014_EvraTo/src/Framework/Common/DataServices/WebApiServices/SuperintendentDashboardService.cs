@@ -324,7 +324,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         }
         public async Task<IEnumerable<object>> GetPlannedForCriticalMaintenanceDetails(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
         {
-            bool isCritical = false, isPmsCertificateDue = false, isPmsCertificateOverdue = false, isPlannedFor = false;
+            bool isCritical = true, isPmsCertificateDue = false, isPmsCertificateOverdue = false, isPlannedFor = true;
             return await Get<IEnumerable<EvraTo.Contracts.Custom.Activities.WorkBasketDueDetail>>("/api/v2/dueMaintenance/{0}/{1}/{2}/{3}/{4}/{5}/{6}/{7}/{8}", typeId, isPlannedFor, isCritical, isPmsCertificateDue, isPmsCertificateOverdue, isEnteringMgmt, isLeftMgmt, isLeavingMgmt, identifier);
         }
         public async Task<IEnumerable<object>> GetDueMaintenanceActivities(int typeId, bool? isEnteringMgmt, bool? isLeftMgmt, bool? isLeavingMgmt, string identifier)
