@@ -282,7 +282,9 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                 }
 
                 //re-open client with new token
-                _httpClient = OpenNewClient(_baseAddress, false);
+                var _current = SecurityService.GetCurrentJWTToken();
+                if (_httpClient == null || _current == null || (!string.IsNullOrEmpty(_current.Token) && (_httpClient.DefaultRequestHeaders.Authorization == null || _httpClient.DefaultRequestHeaders.Authorization.Parameter != _current.Token)))
+                    _httpClient = OpenNewClient(_baseAddress, false);
             }
             catch (Exception ex)
             {
@@ -502,6 +504,8 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
             // one. It is disposed when the post completes.
             using (HttpClient client = OpenNewClient(_baseAddress, false, true))
             {
+                if (client == null)
+                    return null;
                 client.Timeout = new TimeSpan(0, 30, 0);
 
                 return await PostAsync(client, targetUri, parameter);
@@ -732,7 +736,8 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
                         _loggerService.ErrorWithoutAlert($"{(fullAPIURL ?? targetUri)} resulted in error.{Environment.NewLine} API Calling Count{retriedCount}", ex);
                         retriedCount = retriedCount + 1;
 
-                        await Task.Delay(waitTime * 10000);
+                        if (retriedCount <= allowedRetryCount)
+                            await Task.Delay(waitTime * 10000);
                     }
 
                 }
