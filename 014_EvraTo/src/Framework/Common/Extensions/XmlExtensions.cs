@@ -37,9 +37,14 @@ namespace EvraTo.Framework.Common.Extensions
         public static string AsString(this XmlReader reader)
         {
             var sb = new StringBuilder();
-            while (reader.Read())
+            reader.Read();
+            while (reader.ReadState == ReadState.Interactive)
             {
-                sb.AppendLine(reader.ReadOuterXml());
+                // Whitespace between nodes is passed over, so it adds no empty lines.
+                if (reader.NodeType == XmlNodeType.Whitespace)
+                    reader.Read();
+                else
+                    sb.AppendLine(reader.ReadOuterXml());
             }
             return sb.ToString();
         }
