@@ -228,8 +228,8 @@ namespace EvraTo.Framework.Common.Helpers
                     foreach (var property in entityObj)
                     {
                         // The order of these branches matters. Each property feeds at most one
-                        // tag, and duplicate tag keys throw, for example OfficeId together with
-                        // Office.
+                        // tag, and duplicate tag keys throw, except OFFICE and FLEET, where the
+                        // last matching property wins, for example OfficeId together with Office.
                         if (property.Name.Equals("VesselId", StringComparison.OrdinalIgnoreCase) || property.Name.Equals("VesId", StringComparison.OrdinalIgnoreCase))
                         {
                             var itemValue = property.GetValue(obj);
@@ -252,13 +252,13 @@ namespace EvraTo.Framework.Common.Helpers
                         {
                             var itemValue = property.GetValue(obj);
 
-                            sourceParams.Add("OFFICE", itemValue);
+                            sourceParams["OFFICE"] = itemValue;
                         }
                         else if (property.Name.Equals("FleetId", StringComparison.OrdinalIgnoreCase) || property.Name.Equals("Fleet", StringComparison.OrdinalIgnoreCase) || property.Name.Equals("FltId", StringComparison.OrdinalIgnoreCase))
                         {
                             var itemValue = property.GetValue(obj);
 
-                            sourceParams.Add("FLEET", itemValue);
+                            sourceParams["FLEET"] = itemValue;
                         }
                         else if (property.Name.Equals("CrwId", StringComparison.OrdinalIgnoreCase) || property.Name.Equals("CrewId", StringComparison.OrdinalIgnoreCase) || property.Name.Equals("CREW", StringComparison.OrdinalIgnoreCase))
                         {
