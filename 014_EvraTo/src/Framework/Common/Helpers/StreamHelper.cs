@@ -65,6 +65,7 @@ namespace EvraTo.Framework.Common.Helpers
                 // Decode failures are logged and the method returns null, so callers must handle a
                 // missing image.
                 VMService.LoggerService.Error("An error occurred rendering image!", ex.Message, ex, false);
+                bitmap = null;
             }
             finally
             {
