@@ -76,9 +76,9 @@ namespace EvraTo.Framework.Common.Helpers
 
         private static string ConvertImageToPdf(string file, string filename)
         {
-            // The output goes to the same folder under the same base name, so an existing PDF with
-            // that name is overwritten.
-            string pdfPath = System.IO.Path.GetDirectoryName(file) + "\\" + filename + (EnumsHelper.GetKeyValue(ReportExportTypes.PDF));
+            // The output goes to the same folder under the same base name with a unique suffix, so
+            // an existing PDF with that base name is left untouched.
+            string pdfPath = System.IO.Path.GetDirectoryName(file) + "\\" + filename + "_" + Guid.NewGuid().ToString("N") + (EnumsHelper.GetKeyValue(ReportExportTypes.PDF));
             PdfImage image = PdfImage.FromFile(file);
 
             PdfDocument doc = new PdfDocument();
