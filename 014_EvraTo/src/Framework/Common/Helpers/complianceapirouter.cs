@@ -33,8 +33,9 @@ namespace EvraTo.Framework.Common.Helpers
         #region Helper method
 
         /// <summary>
-        /// Resolves once and caches the result, including false. A cancelled lookup, a missing key
-        /// or an unparsable value all settle on false, and that false is cached too. With no lock,
+        /// Resolves once and caches the result, including false. A missing key or an unparsable
+        /// value settles on false, and that false is cached too. A cancelled lookup returns false
+        /// without caching, so the next call queries the setting again. With no lock,
         /// concurrent first callers may each query the setting, but they all write the same kind of
         /// value.
         /// </summary>
@@ -54,6 +55,7 @@ namespace EvraTo.Framework.Common.Helpers
             catch (OperationCanceledException)
             {
                 // Swallow; caller may have disposed vmService and passed a cancelled token
+                return false;
             }
 
             // Only a value that bool.TryParse accepts, such as "True" or "false" in any case,
