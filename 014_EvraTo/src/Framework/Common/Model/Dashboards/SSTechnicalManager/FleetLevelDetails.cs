@@ -327,7 +327,7 @@ namespace EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager
             {
                 // A null or non-positive cargo vessel count gives 0 instead of dividing.
                 var currentValue = this.VimCargoLm > 0 ? this.RightShipR3M / (decimal?)this.VimCargoLm : 0;
-                var previousValue = this.VimCargoPm > 0 ? this.RightShipR3M / (decimal?)this.VimCargoPm : 0;
+                var previousValue = this.VimCargoPm > 0 ? this.RightShipR3MPrior / (decimal?)this.VimCargoPm : 0;
                 return CalculateVariance(currentValue, previousValue);
             }
         }
@@ -586,7 +586,7 @@ namespace EvraTo.Framework.Common.Model.Dashboards.SSTechnicalManager
         {
             // A null CrewOnboard or null overdue count makes this null. The figure is a fraction,
             // not a percentage: 12 over 240 gives 0.05.
-            get { return this.CrewOverdueReliefs30Plus / this.CrewOnboard; }
+            get { return this.CrewOnboard != 0 ? this.CrewOverdueReliefs30Plus / this.CrewOnboard : 0; }
         }
         public decimal? MedicalIllnessRAG
         {
