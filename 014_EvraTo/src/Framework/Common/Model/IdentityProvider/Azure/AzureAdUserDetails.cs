@@ -34,10 +34,10 @@ namespace EvraTo.Framework.Common.Model.IdentityProvider.Azure
         public string OnPremisesDomainName { get; set; }
 
         /// <summary>
-        /// Non-nullable, so a JSON null here makes Newtonsoft throw rather than default. The same
-        /// holds for createdDateTime.
+        /// Non-nullable, so a JSON null here is ignored and the property keeps its default. A JSON
+        /// null for createdDateTime still makes Newtonsoft throw.
         /// </summary>
-        [JsonProperty("onPremisesLastSyncDateTime")]
+        [JsonProperty("onPremisesLastSyncDateTime", NullValueHandling = NullValueHandling.Ignore)]
         public DateTime OnPremisesLastSyncDateTime { get; set; }
 
         [JsonProperty("userPrincipalName")]
