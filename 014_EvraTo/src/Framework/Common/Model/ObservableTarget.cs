@@ -39,7 +39,10 @@ namespace EvraTo.Framework.Common.Model
         protected override void Write(LogEventInfo logEvent)
         {
             // Description is logEvent.Message as it stands; the target's Layout is not used here.
-            Logs.Add(new LogViewModel() { Date = logEvent.TimeStamp, Description = logEvent.Message, Level = logEvent.Level });
+            lock (Lock)
+            {
+                Logs.Add(new LogViewModel() { Date = logEvent.TimeStamp, Description = logEvent.Message, Level = logEvent.Level });
+            }
         }
     }
 }
