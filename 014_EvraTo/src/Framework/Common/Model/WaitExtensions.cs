@@ -42,7 +42,10 @@ namespace EvraTo.Framework.Common.Model
                         throw new OperationCanceledException(cancellationToken);
                     }
                 await task;
+                return;
             }
+
+            throw new OperationCanceledException(cancellationToken);
         }
 
         public static async Task WithWaitCancellation(this Task task, CancellationToken cancellationToken, System.ServiceModel.IClientChannel proxy)
@@ -60,7 +63,11 @@ namespace EvraTo.Framework.Common.Model
                         throw new OperationCanceledException(cancellationToken);
                     }
                 await task;
+                return;
             }
+
+            proxy.Abort();
+            throw new OperationCanceledException(cancellationToken);
         }
 
         /// <summary>
