@@ -826,7 +826,7 @@ namespace EvraTo.Framework.Common.ModuleNavigation.PlannedMaintenance
                 {"VesselId", vesselId},
                 {"SelectedSpare", selectedSpare}
             };
-            NavigationService.NavigateDialog("PlannedMaintenance", "AddMultipleLocationsView", navigationContext, selectedSpare);
+            NavigationService.NavigateDialog("PlannedMaintenance", "AddMultipleLocationsView", navigationContext, parameters);
         }
 
         #endregion
