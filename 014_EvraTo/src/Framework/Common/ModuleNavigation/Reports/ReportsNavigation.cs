@@ -99,8 +99,8 @@ namespace EvraTo.Framework.Common.ModuleNavigation.Reports
               parameterItem.Value = new List<object> { parameterNames[item.ParameterName] };
 
             // The type comes from the supplied value, so a null value stored under a matching key
-            // throws NullReferenceException on GetType.
-            if (parameterItem.Value != null && parameterItem.Value.Any())
+            // leaves the type unset.
+            if (parameterItem.Value != null && parameterItem.Value.Any() && parameterItem.Value.FirstOrDefault() != null)
               parameterItem.ParameterType = parameterItem.Value.FirstOrDefault().GetType();
             _reportParameter.ParameterList.Add(parameterItem);
           }
