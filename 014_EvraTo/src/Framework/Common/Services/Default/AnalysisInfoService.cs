@@ -72,13 +72,12 @@ namespace EvraTo.Framework.Common.Services.Default
             {
                 if (UserID.Length > 0)
                 {
-                    // No slash between "classes" and the first date, so the from-date is joined
-                    // directly onto the segment name.
-                    serviceArea = string.Format("/v2/classes{0}/{1}/{2}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo), UserID);
+                    // A slash separates "classes" from the first date.
+                    serviceArea = string.Format("/v2/classes/{0}/{1}/{2}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo), UserID);
                 }
                 else
                 {
-                    serviceArea = string.Format("/v2/classes{0}/{1}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo));
+                    serviceArea = string.Format("/v2/classes/{0}/{1}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo));
                 }
                 var request = new RestRequest(serviceArea, Method.Get);
                 var response = await client.ExecuteGetAsync<List<HazOccIncClass>>(request).WithWaitCancellation(token);
@@ -98,13 +97,13 @@ namespace EvraTo.Framework.Common.Services.Default
             try {
                 if (UserID.Length > 0)
                 {
-                    // As with the classes route, the from-date is appended directly to
-                    // "causations" with no separator.
-                    serviceArea = string.Format("/v1/causations{0}/{1}/{2}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo), UserID);
+                    // As with the classes route, a slash separates "causations" from the
+                    // from-date.
+                    serviceArea = string.Format("/v1/causations/{0}/{1}/{2}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo), UserID);
                 }
                 else
                 {
-                    serviceArea = string.Format("/v1/causations{0}/{1}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo));
+                    serviceArea = string.Format("/v1/causations/{0}/{1}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo));
                 }
                 var request = new RestRequest(serviceArea, Method.Get);
                 var response = await client.ExecuteGetAsync<List<HazOccCause>>(request).WithWaitCancellation(token);
@@ -125,12 +124,12 @@ namespace EvraTo.Framework.Common.Services.Default
             {
                 if (UserID.Length > 0)
                 {
-                    // The from-date is appended directly to "questionnaires" with no separator.
-                    serviceArea = string.Format("/v1/questionnaires{0}/{1}/{2}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo), UserID);
+                    // A slash separates "questionnaires" from the from-date.
+                    serviceArea = string.Format("/v1/questionnaires/{0}/{1}/{2}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo), UserID);
                 }
                 else
                 {
-                    serviceArea = string.Format("/v1/questionnaires{0}/{1}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo));
+                    serviceArea = string.Format("/v1/questionnaires/{0}/{1}", GetDateTimeString(dateFrom), GetDateTimeString(dateTo));
                 }
                 var request = new RestRequest(serviceArea, Method.Get);
                 var response = await client.ExecuteGetAsync<List<HazOccQuest>>(request).WithWaitCancellation(token);
