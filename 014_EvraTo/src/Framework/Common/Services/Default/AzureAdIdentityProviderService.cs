@@ -273,7 +273,7 @@ namespace EvraTo.Framework.Common.Services.Default
                     _identityProviderAuthenticateResult = await GetCustomAuthenticatedResultAsync(authenticationResult);
                     return _identityProviderAuthenticateResult;
                 }
-                catch (MsalUiRequiredException ex)
+                catch (Exception ex)
                 {
                     _loggerService.ErrorWithoutAlert(ex.Message);
                     return new IdentityProviderAuthenticateResult();
