@@ -85,7 +85,7 @@ namespace EvraTo.Framework.Common.Services.Default
         }
         public bool Save()
         {
-            return SaveDictionary(_localDictionary, _localPath) && SaveDictionary(_roamingDictionary, _roamingPath);
+            return SaveDictionary(_localDictionary, _localPath) & SaveDictionary(_roamingDictionary, _roamingPath);
         }
         /// <summary>
         /// Serializes a dictionary into an XML file.
