@@ -193,6 +193,7 @@ namespace EvraTo.Framework.Common.Services.Default
         private bool CopyApplication(string sourceLocation, string destinationLocation, bool isBackup)
         {
             bool isCopySuccess = false;
+            bool hasCopyFailure = false;
             string latestVersionFolder = DataServices.EndPoints.GetAppSetting("UpdaterLatestVersionFolderName").ToString();
             if (Directory.Exists(sourceLocation))
             {
@@ -245,10 +246,11 @@ namespace EvraTo.Framework.Common.Services.Default
                     catch (Exception ex)
                     {
                         isCopySuccess = false;
+                        hasCopyFailure = true;
                     }
                 }
             }
-            return isCopySuccess;
+            return isCopySuccess && !hasCopyFailure;
         }
         #endregion
         #region Private Methods
