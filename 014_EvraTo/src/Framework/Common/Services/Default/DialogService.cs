@@ -165,9 +165,8 @@ namespace EvraTo.Framework.Common.Services.Default
                     dialog.DataContext = view.DataContext;
                 }
                 contextDialog.Show(Application.Current.MainWindow, view);
-                // If GetView returns null, the earlier null check is passed and this line throws
-                // NullReferenceException.
-                var navAware = view.DataContext as INavigationContextAware;
+                // If GetView returns null, no navigation context is set up.
+                var navAware = view?.DataContext as INavigationContextAware;
                 if (navAware != null)
                 {
                     // The dialog is registered under the new context's ID, so it can be addressed
