@@ -253,7 +253,8 @@ namespace EvraTo.Framework.Common.Services.Default
             logEvent.Properties[LoggerDebugMessageName] = debugLog ?? string.Empty;
             // A missing or empty UseJWTToken setting converts to false and is shown as STS; a
             // value that is not a boolean makes Convert.ToBoolean throw.
-            logEvent.Properties[LoggerDebugSecurityMethod] = Convert.ToBoolean(ConfigurationManager.AppSettings["UseJWTToken"]) ? "JWT" : "STS";
+            var useJwt = ConfigurationManager.AppSettings["UseJWTToken"];
+            logEvent.Properties[LoggerDebugSecurityMethod] = !string.IsNullOrEmpty(useJwt) && Convert.ToBoolean(useJwt) ? "JWT" : "STS";
             var env = ConfigurationManager.AppSettings["Environment"];
             logEvent.Properties[LoggerDebugEnvironmentMethod] = env?.ToUpper() ?? string.Empty;
 
