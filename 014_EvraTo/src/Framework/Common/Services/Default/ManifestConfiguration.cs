@@ -22,7 +22,7 @@ namespace EvraTo.Framework.Common.Services.Default
             { 
                 // If the manifest was never loaded, the null-conditional operator short-circuits
                 // the whole chain and the result is null.
-                return GetKeyValue(_manifestConfig?.SeatecCbm.ReportDetailUrl);
+                return GetKeyValue(_manifestConfig?.SeatecCbm?.ReportDetailUrl);
             }
         }
 
@@ -30,7 +30,7 @@ namespace EvraTo.Framework.Common.Services.Default
         {
             get
             {
-                return GetKeyValue(_manifestConfig?.VChat.NewChatUrl);
+                return GetKeyValue(_manifestConfig?.VChat?.NewChatUrl);
             }
         }
 
@@ -38,7 +38,7 @@ namespace EvraTo.Framework.Common.Services.Default
         {
             get
             {
-                return GetKeyValue(_manifestConfig?.VChat.ConversationListUrl);
+                return GetKeyValue(_manifestConfig?.VChat?.ConversationListUrl);
             }
         }
 
@@ -46,7 +46,7 @@ namespace EvraTo.Framework.Common.Services.Default
         {
             get
             {
-                return GetKeyValue(_manifestConfig?.VChat.MaximiseUrl);
+                return GetKeyValue(_manifestConfig?.VChat?.MaximiseUrl);
             }
         }
 
@@ -54,7 +54,7 @@ namespace EvraTo.Framework.Common.Services.Default
         {
             get
             {
-                return GetKeyValue(_manifestConfig?.VChat.ChatBoxUrl);
+                return GetKeyValue(_manifestConfig?.VChat?.ChatBoxUrl);
             }
         }
 
@@ -62,7 +62,7 @@ namespace EvraTo.Framework.Common.Services.Default
         {
             get
             {
-                return GetKeyValue(_manifestConfig?.PurposeCode.MaintainerUrl);
+                return GetKeyValue(_manifestConfig?.PurposeCode?.MaintainerUrl);
             }
         }
 
