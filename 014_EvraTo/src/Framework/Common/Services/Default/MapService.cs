@@ -16,7 +16,7 @@ namespace EvraTo.Framework.Common.Services.Default
     {
         public const string ApplicationKey = "YOUR_BING_MAPS_KEY";
         private const string GoogleKey = "YOUR_GOOGLE_API_KEY";
-        private const string LocationService = "http://dev.virtualearth.net";
+        private const string LocationService = "https://dev.virtualearth.net";
         private const string ServiceArea = "/REST/v1/Locations";
 
         private readonly ILoggerService _loggerService;
