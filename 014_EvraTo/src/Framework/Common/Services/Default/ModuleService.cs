@@ -223,7 +223,7 @@ namespace EvraTo.Framework.Common.Services.Default
                     await reg.Load(LoadModuleSynchronized);
                 }
 
-                InitialiseDetials(reg);
+                await InitialiseDetialsAsync(reg);
                 return reg.GetView(viewName);
             }
             return null;
@@ -290,7 +290,7 @@ namespace EvraTo.Framework.Common.Services.Default
                     await reg.Load(LoadModuleSynchronized);
                 }
 
-                InitialiseDetials(reg);
+                await InitialiseDetialsAsync(reg);
                 return reg.GetView(viewName, parameters);
             }
             return null;
@@ -850,7 +850,7 @@ namespace EvraTo.Framework.Common.Services.Default
                         arguments.Add(jsonValue);
                     }
 
-                    startInfo.Arguments = string.Join(" ", arguments.ToArray());
+                    startInfo.Arguments = string.Join(" ", arguments.Select(a => QuoteArgument(a)).ToArray());
                     var process = Process.Start(startInfo);
                 }
                 else
@@ -886,7 +886,7 @@ namespace EvraTo.Framework.Common.Services.Default
                         arguments.Add("");
                     }
 
-                    startInfo.Arguments = string.Join(" ", arguments.ToArray());
+                    startInfo.Arguments = string.Join(" ", arguments.Select(a => QuoteArgument(a)).ToArray());
                     var process = Process.Start(startInfo);
                 }
                 Application.Current.Shutdown();
@@ -980,7 +980,7 @@ namespace EvraTo.Framework.Common.Services.Default
             return null;
         }
 
-        private async void InitialiseDetials(ModuleInfoExtended reg)
+        private async Task InitialiseDetialsAsync(ModuleInfoExtended reg)
         {
             if (ServiceLocator.Current.GetInstance<ISecurityService>().IsLoggedIn)
             {
@@ -1081,6 +1081,26 @@ namespace EvraTo.Framework.Common.Services.Default
                     CreateLog($"Update file not found for version number {downloadRequest.UpdateVersion}.");
                 }
             }
+        }
+
+        private static string QuoteArgument(string arg)
+        {
+            var sb = new System.Text.StringBuilder("\"");
+            int backslashes = 0;
+            foreach (var c in arg ?? string.Empty)
+            {
+                if (c == '\\')
+                {
+                    backslashes++;
+                    continue;
+                }
+                sb.Append('\\', c == '"' ? backslashes * 2 + 1 : backslashes);
+                backslashes = 0;
+                sb.Append(c);
+            }
+            sb.Append('\\', backslashes * 2);
+            sb.Append('"');
+            return sb.ToString();
         }
 
         private static bool IsPathInsideFolder(string folder, string path)
