@@ -291,6 +291,12 @@ namespace EvraTo.Framework.Common.Services.Default
                 if (!Equals(CurrentView, history))
                 {
                     CurrentView = history;
+
+                    // A cancelled switch keeps the current view, so the entry goes back on the stack.
+                    if (!Equals(CurrentView, history))
+                    {
+                        _history.Push(history);
+                    }
                 }
                 else
                 {
@@ -463,6 +469,12 @@ namespace EvraTo.Framework.Common.Services.Default
                 var view = parameter is ParameterOverrides
                     ? await _moduleService.GetView(moduleName, viewName, parameter as ParameterOverrides)
                     : await _moduleService.GetView(moduleName, viewName);
+
+                if (view == null)
+                {
+                    VMService.DialogService.Alert(string.Format("Role rights not assigned for {0} module!", moduleName));
+                    return;
+                }
                
                 var parentDialog = _dialogManager.GetDialog(ID);
                 var contextDialog = ServiceLocator.Current.GetInstance<IContextDialog>();
@@ -556,14 +568,13 @@ namespace EvraTo.Framework.Common.Services.Default
 
         private void InternalClose()
         {
-            // The shutdown message is unregistered before the cancel check. If ReleaseView then
-            // vetoes, the context stays open but no longer reports shutdown reasons.
-            Messenger.Default.Unregister<RequestShutdownMessage>(this, RequestShutdown);
-
+            // The shutdown message is unregistered only after the cancel check, so a context
+            // whose close is vetoed keeps reporting shutdown reasons.
             bool cancel = false;
             ReleaseView(ref cancel);
             if (!cancel)
             {
+                Messenger.Default.Unregister<RequestShutdownMessage>(this, RequestShutdown);
                 // Dialogs whose context is still dirty are not removed from the dialog manager.
                 RemoveDialogs(this);
 
