@@ -148,6 +148,7 @@ namespace EvraTo.Framework.Common.Services.Default
                         TimeSpan.FromMinutes(1),
                     })
                     .Build();
+                var current = _connection;
 
                 // Handlers are attached before StartAsync so no message that arrives right after
                 // the handshake is missed.
@@ -172,17 +173,22 @@ namespace EvraTo.Framework.Common.Services.Default
 
                 _connection.Closed += async error =>
                 {
-                    _isConnected = false;
-                    Messenger.Default.Send(new NotificationServiceStatus { IsConnected = false });
+                    // A connection already replaced by a newer one no longer reports the status.
+                    if (ReferenceEquals(_connection, current))
+                    {
+                        _isConnected = false;
+                        Messenger.Default.Send(new NotificationServiceStatus { IsConnected = false });
+                    }
                     _logger.ErrorWithoutAlert("Notification service connection closed.",error);
-                    if (!this._isDisconnect)
+                    if (!this._isDisconnect && ReferenceEquals(_connection, current))
                     {
                         // Waits one minute before rebuilding so a server that keeps closing the
                         // connection is not hammered. This runs only after automatic reconnect has
                         // given up or the close was not requested; Disconnect sets _isDisconnect
                         // first, so a deliberate stop never reconnects.
                         await Task.Delay(TimeSpan.FromMinutes(1));
-                        await Connect();
+                        if (!this._isDisconnect && ReferenceEquals(_connection, current))
+                            await Connect();
                     }
                 };
 
