@@ -277,7 +277,7 @@ namespace EvraTo.Framework.Common.Services.Default
         Valletta,
         [ZoneInfo("Fort-de-France", -61.02,14.36)]
         FortDeFrance,
-        [ZoneInfo("Nouakchott", 57.30,-20.10)]
+        [ZoneInfo("Nouakchott", -15.58,18.05)]
         Nouakchott,
         [ZoneInfo("Mamoudzou", 45.14,-12.48)]
         Mamoudzou,
