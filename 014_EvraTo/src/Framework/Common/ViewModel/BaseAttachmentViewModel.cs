@@ -86,11 +86,10 @@ namespace EvraTo.Framework.Common.ViewModel
             ValidateFiles(files, etxId);
         }
         /// <summary>
-        /// Chaining with parameter null makes the base constructor validate the initial files
-        /// before _fileExtensions and _defaultFileType are set here, so those files use the
-        /// built-in filter.
+        /// Chaining passes the given filter, so the base constructor validates the initial files
+        /// against it; _defaultFileType is set here only after that validation.
         /// </summary>
-        public BaseAttachmentViewModel(INavigationContext navigationContext, Action closeOnCancelAction, Action closeOnSaveAction, List<string> files, object parameter, string validFilesExtensions, DocumentFileType defaultFileType) : this(navigationContext, closeOnCancelAction, closeOnSaveAction, files, parameter, null)
+        public BaseAttachmentViewModel(INavigationContext navigationContext, Action closeOnCancelAction, Action closeOnSaveAction, List<string> files, object parameter, string validFilesExtensions, DocumentFileType defaultFileType) : this(navigationContext, closeOnCancelAction, closeOnSaveAction, files, parameter, validFilesExtensions)
         {
             _defaultFileType = defaultFileType;
             _fileExtensions = validFilesExtensions;
