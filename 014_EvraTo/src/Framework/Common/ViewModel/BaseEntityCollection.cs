@@ -169,16 +169,22 @@ namespace EvraTo.Framework.Common.ViewModel
         }
 
         /// <summary>
-        /// async void command handler; an exception from ExecuteDelete skips RemoveIsBusy, leaving
-        /// the collection marked busy.
+        /// async void command handler; RemoveIsBusy runs in a finally, so the collection is not
+        /// left marked busy.
         /// </summary>
         private async void Delete()
         {
             if (CanDelete())
             {
                 AddIsBusy();
-                await ExecuteDelete(SelectedItem);
-                RemoveIsBusy();
+                try
+                {
+                    await ExecuteDelete(SelectedItem);
+                }
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
@@ -254,8 +260,7 @@ namespace EvraTo.Framework.Common.ViewModel
 
         /// <summary>
         /// Sealed so derived classes change loading only through Refresh(token). RemoveIsBusy sits
-        /// after the try, so it runs on success or cancellation but not when another exception is
-        /// rethrown.
+        /// in a finally, so it runs on success, cancellation or any other exception.
         /// </summary>
         public sealed override async void Refresh()
         {
@@ -276,7 +281,10 @@ namespace EvraTo.Framework.Common.ViewModel
             {
                 throw;
             }
-            RemoveIsBusy();
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         protected void EntityUpdatedMessage(EntityChangedMessage<T> message)
