@@ -218,11 +218,12 @@ namespace EvraTo.Framework.Common.ViewModel
             {
                 if (_confirmDelete)
                 {
-                    string message = GetConfirmDeleteMessage(Entity);
+                    T entity = Entity;
+                    string message = GetConfirmDeleteMessage(entity);
 
                     // Entity is read when the callback is built, so the record deleted is the one
                     // shown when Delete ran.
-                    VMService.DialogService.Confirm(message, res => DeleteEntity(res, Entity));
+                    VMService.DialogService.Confirm(message, res => DeleteEntity(res, entity));
                 }
                 else
                 {
@@ -252,8 +253,8 @@ namespace EvraTo.Framework.Common.ViewModel
                     if (deleteResult != null)
                     {
                         ClearIsDirty();
-                        RaiseEntityChangeMessage(ChangeTypes.Deleted);
-                        VMService.DialogService.AlertOnUI(MessageType.Success, GetSuccessDeleteMessage(Entity));
+                        RaiseEntityChangeMessage(ChangeTypes.Deleted, entity);
+                        VMService.DialogService.AlertOnUI(MessageType.Success, GetSuccessDeleteMessage(entity));
 
                         success = true;
                     }
