@@ -275,9 +275,11 @@ namespace EvraTo.Framework.Common.ViewModel
             catch (OperationCanceledException)
             {
             }
-            // Outside a finally, so an exception other than cancellation leaves the busy count
-            // raised.
-            RemoveIsBusy();
+            finally
+            {
+                // Inside a finally, so any exception still lowers the busy count.
+                RemoveIsBusy();
+            }
         }
 
         #endregion INITIALISATION
