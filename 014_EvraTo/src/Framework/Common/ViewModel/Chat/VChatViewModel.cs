@@ -354,6 +354,7 @@ namespace EvraTo.Framework.Common.ViewModel.Chat
                 {
                     if (!string.IsNullOrWhiteSpace(VMService.ModuleService.VesselUserDetail.EmailId))
                     {
+                        if (MessageDetails == null) { return; }
                         MessageDetails.HtmlUrl = System.Configuration.ConfigurationManager.AppSettings["ShipsureNotificationCreateChannelUrl"];
                         VMService.ModuleNavigationService.Common.NavigateCreateChatView(NavigationContext, MessageDetails);
                     }
