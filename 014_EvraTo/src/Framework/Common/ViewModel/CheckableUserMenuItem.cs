@@ -337,7 +337,7 @@ namespace EvraTo.Framework.Common.ViewModel
         {
             if (ChildItems != null)
             {
-                ChildItems.ToList().ForEach(menuItem => menuItem.UpdateIsCheckedInternally(Convert.ToBoolean(IsChecked)));
+                ChildItems.ToList().ForEach(menuItem => { menuItem.UpdateIsCheckedInternally(Convert.ToBoolean(IsChecked)); if (menuItem.IsChildItemsLoaded) menuItem.UpdateIsCheckedOfChildWithoutRaise(); });
             }
         }
 
