@@ -17,38 +17,57 @@ namespace EvraTo.Framework.Common.ViewModel
 
         private bool _stop;
 
+        private bool _running;
+
+        private readonly object _sync = new object();
+
         public void AddRange(IEnumerable<T> items)
         {
-            // Every call queues another worker loop; each loop ends once the queue is empty.
-            Run();
-            _itemsToAdd.AddRange(items);
+            // A worker loop is queued only when none is running; it ends once the queue is empty.
+            lock (_sync)
+            {
+                _itemsToAdd.AddRange(items);
+                Run();
+            }
         }
 
         private void Run()
         {
             _stop = false;
+            if (_running)
+            {
+                return;
+            }
+            _running = true;
             ThreadPool.QueueUserWorkItem(o =>
             {
-                while (!_stop)
+                while (true)
                 {
                     Thread.Sleep(50);
 
-                    if (_stop)
+                    T next;
+                    lock (_sync)
                     {
-                        return;
-                    }
+                        if (_stop)
+                        {
+                            _running = false;
+                            return;
+                        }
 
-                    if (_itemsToAdd != null && _itemsToAdd.Any())
-                    {
-                        var next = _itemsToAdd[0];
-                        _itemsToAdd.Remove(next);
-                        // Items are added in the order they were queued.
-                        DispatcherHelper.RunAsync(() => Add(next));
+                        if (_itemsToAdd != null && _itemsToAdd.Any())
+                        {
+                            next = _itemsToAdd[0];
+                            _itemsToAdd.Remove(next);
+                        }
+                        else
+                        {
+                            Stop();
+                            _running = false;
+                            return;
+                        }
                     }
-                    else
-                    {
-                        Stop();
-                    }
+                    // Items are added in the order they were queued.
+                    DispatcherHelper.RunAsync(() => Add(next));
                 }
             });
         }
@@ -60,9 +79,12 @@ namespace EvraTo.Framework.Common.ViewModel
 
         public void Cleanup()
         {
-            // Dropping the queue makes a running loop find nothing left and stop.
-            _itemsToAdd = null;
-            Stop();
+            // The queue is emptied and a running loop stops at its next check.
+            lock (_sync)
+            {
+                _itemsToAdd.Clear();
+                Stop();
+            }
         }
     }
 }
