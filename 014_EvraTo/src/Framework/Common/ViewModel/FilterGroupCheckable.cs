@@ -83,12 +83,13 @@ namespace EvraTo.Framework.Common.ViewModel
             var item = GetItemByValue(value);
             if (item != null)
             {
-                // Single-choice check without events; the group's own IsChecked is not recomputed.
+                // Single-choice check without item events; the group's own IsChecked is recomputed.
                 foreach (var filterItem in Items.Where(x => x.IsChecked && !Equals(x, item)))
                 {
                     filterItem.SetCheckedWithoutRaise(false);
                 }
                 item.SetCheckedWithoutRaise(true);
+                UpdateIsCheked();
             }
         }
 
