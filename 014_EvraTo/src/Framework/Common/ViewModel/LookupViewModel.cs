@@ -89,8 +89,10 @@ namespace EvraTo.Framework.Common.ViewModel
 			catch (OperationCanceledException)
 			{
 			}
-
-			RemoveIsBusy();
+			finally
+			{
+				RemoveIsBusy();
+			}
 		}
 
 		protected virtual void OnSelectedItemChanged()
