@@ -113,11 +113,11 @@ namespace EvraTo.Framework.Common.ViewModel
                 item.SortChanged -= ItemOnSortChanged;
             }
 
-            // This runs before the items are actually removed, so SelectedSort is recomputed from
-            // the old contents.
-            UpdateSort();
-
             base.ClearItems();
+
+            // This runs after the items are removed, so SelectedSort is recomputed from
+            // the empty collection.
+            UpdateSort();
         }
 
         protected override void InsertItem(int index, SortDefinition item)
@@ -167,7 +167,15 @@ namespace EvraTo.Framework.Common.ViewModel
         private void UpdateSort()
         {
             // The first item with a direction wins. If none has one, the selection is null.
-            this.SelectedSort = this.FirstOrDefault(x => x.ListSortDirection.HasValue);
+            var sort = this.FirstOrDefault(x => x.ListSortDirection.HasValue);
+            if (Equals(_selectedSort, sort))
+            {
+                OnSelectedSortChanged();
+            }
+            else
+            {
+                this.SelectedSort = sort;
+            }
         }
 
         /// <summary>
