@@ -120,9 +120,10 @@ namespace EvraTo.Framework.Common.ViewModel {
                 }
                 catch(OperationCanceledException) {
                 }
-                // Runs after the catch, so the busy count is only balanced when Refresh returns or
-                // is cancelled; any other exception leaves it raised.
-                RemoveIsBusy();
+                // Runs in finally, so the busy count is balanced however Refresh ends.
+                finally {
+                    RemoveIsBusy();
+                }
             }
         }
         protected virtual void Refresh(CancellationToken token) {
@@ -149,6 +150,7 @@ namespace EvraTo.Framework.Common.ViewModel {
 
         }
         private void ItemsOnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
+            if(e.Action == NotifyCollectionChangedAction.Move) return;
             if(e.NewItems != null) {
                 AddItemsHooks(e.NewItems.OfType<TreeItemViewModel>());
             }
@@ -172,10 +174,10 @@ namespace EvraTo.Framework.Common.ViewModel {
             }
         }
         /// <summary>
-        /// Removed children are cleaned up, which in turn clears their own subtrees.
+        /// Removed children, except the shared dummy item, are cleaned up, which in turn clears their own subtrees.
         /// </summary>
         private void RemoveItemsHook(IEnumerable<TreeItemViewModel> items) {
-            foreach(var item in items) {
+            foreach(var item in items.Where(x => !x._isDummyItem)) {
                 item.Cleanup();
                 item.Selected -= ItemOnSelected;
             }
