@@ -177,9 +177,9 @@ namespace EvraTo.Framework.Common.WeatherForecast
 
         private string GetWeatherTileId(int zoomLevel, Point tileRef, DateTime weatherTime)
         {
-            // Parts are joined without separators, so different X/Y pairs can give the same id;
-            // for example X=1,Y=23 and X=12,Y=3 both give "123".
-            return $"{this.RequestedWeatherType}{tileRef.X}{tileRef.Y}{zoomLevel}{weatherTime.ToString("yyyyMMddHHmm")}";
+            // Parts are joined with separators, so different X/Y pairs always give different ids;
+            // for example X=1,Y=23 gives "1_23" and X=12,Y=3 gives "12_3".
+            return $"{this.RequestedWeatherType}_{tileRef.X}_{tileRef.Y}_{zoomLevel}_{weatherTime.ToString("yyyyMMddHHmm")}";
         }
 
         /// <summary>
@@ -215,10 +215,11 @@ namespace EvraTo.Framework.Common.WeatherForecast
 
             HttpClient httpClient = new HttpClient(new HttpClientHandler { AutomaticDecompression = System.Net.DecompressionMethods.GZip });
             HttpRequestMessage request = new HttpRequestMessage { RequestUri = new Uri(sb.ToString()), Method = HttpMethod.Get };
+            HttpResponseMessage responseMessage = null;
 
             try
             {
-                var responseMessage = await httpClient.SendAsync(request);
+                responseMessage = await httpClient.SendAsync(request);
                 if (responseMessage.StatusCode != System.Net.HttpStatusCode.OK)
                 {
                     throw new Exception("Error from OWM: Status: [" + responseMessage.StatusCode + "], ReasonPhrase: [" + responseMessage.ReasonPhrase + "]");
@@ -239,7 +240,13 @@ namespace EvraTo.Framework.Common.WeatherForecast
             catch (Exception e)
             {
                 // Failures are logged and swallowed; the caller only ever sees null.
-                System.IO.File.AppendAllText("C:/Logs/OWM.txt", "\n" + DateTime.Now.ToString("HH:mm:ss") + "zoom: [" + zoomLevel.ToString() + "], X/Y: [" + tileRef.X.ToString() + "," + tileRef.Y.ToString() + "], weatherTime: [" + weatherTime.ToString("dd/MM/yy HH:mm") + "] retry? [" + retryIfFail.ToString() + "] " + e.Message);
+                try
+                {
+                    System.IO.File.AppendAllText("C:/Logs/OWM.txt", "\n" + DateTime.Now.ToString("HH:mm:ss") + "zoom: [" + zoomLevel.ToString() + "], X/Y: [" + tileRef.X.ToString() + "," + tileRef.Y.ToString() + "], weatherTime: [" + weatherTime.ToString("dd/MM/yy HH:mm") + "] retry? [" + retryIfFail.ToString() + "] " + e.Message);
+                }
+                catch (Exception)
+                {
+                }
                 // Retry once
                 if (retryIfFail)
                 {
@@ -248,6 +255,12 @@ namespace EvraTo.Framework.Common.WeatherForecast
                     var response = await GetWeatherTile(zoomLevel, tileRef, weatherTime, palette, retryIfFail: false);
                     return response;
                 }
+            }
+            finally
+            {
+                responseMessage?.Dispose();
+                request.Dispose();
+                httpClient.Dispose();
             }
 
             return null;
