@@ -322,6 +322,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.AddCertificates
             {
                 CheckedCertificates.ToList().ForEach(x =>
                 {
+                    x.PropertyChanged -= CheckedCertificateChanged;
                     x.PropertyChanged += CheckedCertificateChanged;
                     x.AddExpiryDateValidation();
                 });
