@@ -116,8 +116,8 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.AddCertificates
                 // This call is not awaited, so the step shows before the certificates arrive.
                 // CanGoNext stays false until the load finishes and the user selects a
                 // certificate.
-                GetCertificates();
                 _isInitialLoad = false;
+                GetCertificates();
             }
         }
 
@@ -142,6 +142,13 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.AddCertificates
                 finally
                 {
                     RemoveIsBusy();
+                }
+
+                // A failed load (the service answers null) allows the next visit to this step to
+                // load again.
+                if (result == null)
+                {
+                    _isInitialLoad = true;
                 }
 
                 // An empty or null result adds nothing, so the list stays empty and the user
