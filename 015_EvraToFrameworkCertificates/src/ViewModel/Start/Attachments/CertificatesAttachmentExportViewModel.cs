@@ -234,7 +234,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Attachments
                         // If every attachment is Word or Excel, nothing would be left to merge, so
                         // the user is told to use the original-file option and nothing is
                         // exported.
-                        if (validFileFormat.TrueForAll(x => _invalidFileFormat.Any(y => EnumsHelper.GetKeyValue(y) == Path.GetExtension(x.CloudFileName))))
+                        if (validFileFormat.TrueForAll(x => _invalidFileFormat.Any(y => string.Equals(EnumsHelper.GetKeyValue(y), Path.GetExtension(x.CloudFileName), StringComparison.OrdinalIgnoreCase))))
                         {
                             VMService.DialogService.Alert("The system has found the selected file(s) are of type excel or word document which cannot be merged at the moment. Kindly select \"Use original file\" option to download it individually.");
                             return;
@@ -282,7 +282,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Attachments
             {
                 AddIsBusy();
                 // Drops Word and Excel requests so only mergeable files reach the merge download.
-                _docsToDownload.RemoveAll(docToDownload => _invalidFileFormat.Any(x => EnumsHelper.GetKeyValue(x) == Path.GetExtension(docToDownload.FileName)));
+                _docsToDownload.RemoveAll(docToDownload => _invalidFileFormat.Any(x => string.Equals(EnumsHelper.GetKeyValue(x), Path.GetExtension(docToDownload.FileName), StringComparison.OrdinalIgnoreCase)));
                 // Join keeps the AttachmentList order and returns the original view models, so the
                 // IMO number set next lands on the objects that are passed on.
                 var downloadDocs = new ObservableCollection<CertificateAttachmentListResponseViewModel>(AttachmentList.Join(_docsToDownload, a => a.EttId, d => d.Identifier, (a, d) => a).ToList());
