@@ -179,6 +179,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Audit
             }
             catch (OperationCanceledException)
             {
+                return;
             }
             catch (Exception)
             {
@@ -189,8 +190,8 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Audit
                 RemoveIsBusy();
             }
 
-            // A failed or cancelled call also leaves the message empty, so the restore view still
-            // opens when the check itself did not complete.
+            // A cancelled call returns above, so the restore view does not open for a check that
+            // did not complete.
             if (string.IsNullOrWhiteSpace(message))
             {
                 RestoreVesselCertificate();
