@@ -219,6 +219,10 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.CertificateDocuments
                         documentPath = await VMService.DataService.DocumentService.GetCloudEntityDocument(request, Progress, cancelToken);
                     }
                     catch (OperationCanceledException) { }
+                    catch (Exception)
+                    {
+                        VMService.DialogService.AlertOnUI(MessageType.Error, "Cannot view document. The download failed.");
+                    }
                 }
                 else
                 {
