@@ -30,7 +30,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Dashboard
             set { Set(() => Request, ref _request, value); } 
         }
         
-        public CertificateLinkedOrderListDetailScrollCollection(INavigationContext context)
+        public CertificateLinkedOrderListDetailScrollCollection(INavigationContext context) : base(context)
         {
         }
 
