@@ -1424,7 +1424,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Dashboard
 		/// </summary>
 		private void InitialiseDaughterCraftCertificateFilters()
 		{
-			// When the loaded list is empty, the previous filters and copy are kept unchanged.
+			// When the loaded list is empty, the filters and copy are reset to empty collections.
 			if (DaughterCraftCertificatesList != null && DaughterCraftCertificatesList.Any())
 			{
 				_allDaughterCraftCertificateDetails = new SpecialisedObservableCollection<DaughterCraftCertificatesDashboardDetailsResponseViewModel>(NavigationContext);
@@ -1455,6 +1455,11 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Dashboard
 					}
 				}
 				SetFilterCount();
+			}
+			else
+			{
+				_allDaughterCraftCertificateDetails = new SpecialisedObservableCollection<DaughterCraftCertificatesDashboardDetailsResponseViewModel>(NavigationContext);
+				DaughterCraftCertificateFilters = new SpecialisedObservableCollection<DaughterCraftFilterViewModel>(NavigationContext);
 			}
 		}
 
