@@ -534,7 +534,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
             try
             {
                 message = await VMService.DataService.VesselServiceCoreAPI.CheckParentCertExistForRestore(new Common.Model.VesselDetails.CheckParentCertExistForRestoreRequest { 
-                VesselId = Parameter.VesselId,
+                VesselId = SelectedItem.VesselId,
                 CertificateId = SelectedItem.CertificateId,
                 CertificateExtendedNumber = certExtendedNumber
                 }, GetCurrentCancellationToken());
