@@ -142,7 +142,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.IncompleteCertificate
             if (selectedItems != null && selectedItems.Any())
             {
                 //Trim the Notes
-                selectedItems.ForEach(x => x.Notes = x.Notes.Trim());
+                selectedItems.ForEach(x => x.Notes = x.Notes != null ? x.Notes.Trim() : null);
                 //Hit the api and update the incomplete certificates
                 base.ReleaseCurrentCancelationToken();
                 // Any earlier in-flight request is released before a fresh token is taken for this
