@@ -310,12 +310,12 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.IssueCertificate
         /// <summary>
         /// Determines whether the dialog can be closed.
         /// </summary>
-        /// <returns>True if the certificate details are loaded and the view model is not busy.</returns>
+        /// <returns>True if the view model is not busy.</returns>
         public override bool CanClose()
         {
-            // Closing is blocked until the certificate has loaded and while any load or save is in
-            // flight.
-            return this.VesselCertificateDetails != null && !this.IsBusy;
+            // Closing is blocked while any load or save is in flight; a load that brought no
+            // certificate does not keep the dialog open.
+            return !this.IsBusy;
         }
 
         /// <summary>
@@ -399,8 +399,8 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.IssueCertificate
                 catch (OperationCanceledException) { }
                 catch (Exception)
                 {
-                    // Only a failing save clears busy here; a cancelled save leaves the busy count
-                    // as it was.
+                    // A failing save clears busy here; a cancelled save reports false through
+                    // SaveExecuted, which clears it.
                     this.RemoveIsBusy();
                     // Exceptions are handled in DataServiceClient.
                 }
@@ -423,11 +423,10 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.IssueCertificate
         {
             if (sender != null && eventArgs != null)
             {
-                // A false result leaves the dialog open and busy state untouched, so the user can
-                // retry.
+                // A false result leaves the dialog open, so the user can retry.
+                this.RemoveIsBusy();
                 if (eventArgs.Data)
                 {
-                    this.RemoveIsBusy();
                     this._isSaveSuccessful = eventArgs.Data;
                     // With attachments, closing and parent notification are deferred until the
                     // uploads finish in SaveCertificateDocuments.
@@ -625,9 +624,11 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.IssueCertificate
             }
 
             this.IsPermanentType = certificateDetails != null && certificateDetails.ScrType == CertificateType.Permanent.GetKeyValue();
-            // VesselCertificateDetails is dereferenced even when the fetch returned null, so that
-            // case throws here.
-            this.VesselCertificateDetails.ValidateNotes = this.IsPermanentType;
+            // VesselCertificateDetails is only set when the fetch returned a certificate.
+            if (this.VesselCertificateDetails != null)
+            {
+                this.VesselCertificateDetails.ValidateNotes = this.IsPermanentType;
+            }
             
             this.RemoveIsBusy();
             this.RaiseCommandChanges();
