@@ -182,25 +182,30 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start
         private async Task RefreshHeaderDetails(CertificateSummaryItemViewModel parameter)
         {
             AddIsBusy();
-
-            // The previous load's token is released before a new one is created, so a reload
-            // started by a quick second selection cancels the older calls instead of racing them.
-            ReleaseCurrentCancelationToken();
-            CancellationToken token = CreateCurrentCancelationToken();
-            // The craft-wise critical menu type hides the section bound to IsVisible. Any other
-            // type, or a null parameter or menu item, shows it.
-            if (parameter != null && parameter.MenuItem != null && parameter.MenuItem.UserMenuItemType == UserMenuItemType.CraftWiseCertificateCritical)
+            try
             {
-                IsVisible = false;
+                // The previous load's token is released before a new one is created, so a reload
+                // started by a quick second selection cancels the older calls instead of racing them.
+                ReleaseCurrentCancelationToken();
+                CancellationToken token = CreateCurrentCancelationToken();
+                // The craft-wise critical menu type hides the section bound to IsVisible. Any other
+                // type, or a null parameter or menu item, shows it.
+                if (parameter != null && parameter.MenuItem != null && parameter.MenuItem.UserMenuItemType == UserMenuItemType.CraftWiseCertificateCritical)
+                {
+                    IsVisible = false;
+                }
+                else
+                {
+                    IsVisible = true;
+                }
+                // The certificate data and the vessel header load at the same time, and the busy state
+                // is cleared only after both have finished.
+                await Task.WhenAll(RefreshCertificateDetails(parameter,token), GetVesselHeaderDetail(parameter));
             }
-            else
+            finally
             {
-                IsVisible = true;
+                RemoveIsBusy();
             }
-            // The certificate data and the vessel header load at the same time, and the busy state
-            // is cleared only after both have finished.
-            await Task.WhenAll(RefreshCertificateDetails(parameter,token), GetVesselHeaderDetail(parameter));
-            RemoveIsBusy();
         }
 
         private async Task RefreshCertificateDetails(CertificateSummaryItemViewModel parameter,CancellationToken token)
@@ -215,9 +220,9 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start
                 try
                 {
                     // Among the returned positions, the one with the earliest arrival date counts
-                    // as the next one. An empty result leaves the value null and falls through to
-                    // the placeholder below.
-                    vesselNextposition = (await VMService.DataService.VesselServiceCoreAPI.GetVesselCurrentPositions(new string[] { parameter.MenuItem.Identifier }, token)).OrderBy(x => x.DateOfArrival).FirstOrDefault();
+                    // as the next one. An empty or failed (null) result leaves the value null and
+                    // falls through to the placeholder below.
+                    vesselNextposition = (await VMService.DataService.VesselServiceCoreAPI.GetVesselCurrentPositions(new string[] { parameter.MenuItem.Identifier }, token))?.OrderBy(x => x.DateOfArrival).FirstOrDefault();
                 }
                 catch (OperationCanceledException)
                 {
