@@ -204,7 +204,8 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start
                         currentItem.Entity.OverdueCertificates = updateValue.OverdueCertificates;
                         currentItem.Entity.InRangeCertificates = updateValue.InRangeCertificates;
                         currentItem.Entity.TotalCertificates = updateValue.TotalCertificates;
-                        var updatedWrapper = new CertificateSummaryItemViewModel(currentItem.Entity, NavigationContext, false, true);
+                        var updatedWrapper = new CertificateSummaryItemViewModel(currentItem.Entity, NavigationContext, false, true)
+                            { OnSelectedCraftChanged = OnSelectedCraftChanged };
                         {
                             // This assignment runs on the old wrapper after the new one has
                             // already captured the updated entity, so the message entity does not
