@@ -17,9 +17,7 @@ namespace EvraTo.Framework.Certificates.ViewModel
     {
         public ViewModelLocator()
         {
-            // Points the global locator at SimpleIoc each time a locator is built; the Unity
-            // container below is then fetched through it.
-            ServiceLocator.SetLocatorProvider(() => SimpleIoc.Default);
+            // Leaves the global locator as it is; the Unity container below is fetched through it.
             SimpleIoc.Default.Register<MainViewModel>();
             // Registers the transform so navigation can resolve it through the ITransform
             // interface; this needs the container to exist when the locator is constructed.
@@ -54,7 +52,7 @@ namespace EvraTo.Framework.Certificates.ViewModel
             {
                 // Fetched from SimpleIoc, where MainViewModel was registered in the constructor,
                 // not from the Unity container.
-                return ServiceLocator.Current.GetInstance<MainViewModel>();
+                return SimpleIoc.Default.GetInstance<MainViewModel>();
             }
         }
 
