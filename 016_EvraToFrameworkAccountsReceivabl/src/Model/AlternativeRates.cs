@@ -140,7 +140,7 @@ namespace EvraTo.Framework.AccountsReceivable.Model
 
                             // A leading dot cannot match the first pattern. The value is reparsed,
                             // rounded to 5 decimal places, and printed with its leading zero.
-                            value = (Math.Round(double.Parse(value) * 100000) / 100000).ToString().PadRight(7, '0');
+                            value = Math.Round(decimal.Parse(value), 5).ToString().PadRight(7, '0');
                         }
                     }
                 }
