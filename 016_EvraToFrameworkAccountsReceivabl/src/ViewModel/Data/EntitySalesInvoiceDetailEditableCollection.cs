@@ -309,9 +309,9 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
                         if (result != null)
                         {
                             // FirstOrDefault returns null when the service sends no rate for a
-                            // currency, and reading CrhRate then throws. Each returned rate is
-                            // written onto the matching request entry.
-                            item.ToList().ForEach(x => x.ConversionRate = Convert.ToDecimal(result.Where(dbRates => dbRates.CurId == x.FromCurrency).FirstOrDefault().CrhRate));
+                            // currency, and that currency's rate is then taken as 0. Each returned
+                            // rate is written onto the matching request entry.
+                            item.ToList().ForEach(x => x.ConversionRate = Convert.ToDecimal(result.Where(dbRates => dbRates.CurId == x.FromCurrency).FirstOrDefault()?.CrhRate));
                         }
                     }
                 }
