@@ -303,8 +303,11 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
                 // Clearing the customer also drops the PO number, because a PO is looked up per
                 // customer accounting company.
                 CustCoyId = null;
+                CustCoyName = null;
+                CustCmpId = null;
                 VesselOrderNo = null;
                 IsCreateAPEnabled = false;
+                RaisePropertyChanged(() => CanUserAddNewRows);
 
                 if (SalesInvoiceDetail != null)
                 {
@@ -454,7 +457,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
             // of the period also makes the other end required. Equal from and to dates pass.
             AddPropertyValidation(() => ServiceFromDate, () =>
             {
-                if (!(ServiceFromDate.HasValue) && SalesInvoiceDetail.Where(x => x.IsServiceDateMandatory).Any() && _showServiceDateValidations)
+                if (!(ServiceFromDate.HasValue) && SalesInvoiceDetail != null && SalesInvoiceDetail.Where(x => x.IsServiceDateMandatory).Any() && _showServiceDateValidations)
                 {
                     return "Service start date is missing.";
                 }
@@ -471,7 +474,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
 
             AddPropertyValidation(() => ServiceToDate, () =>
             {
-                if (!(ServiceToDate.HasValue) && SalesInvoiceDetail.Where(x => x.IsServiceDateMandatory).Any() && _showServiceDateValidations)
+                if (!(ServiceToDate.HasValue) && SalesInvoiceDetail != null && SalesInvoiceDetail.Where(x => x.IsServiceDateMandatory).Any() && _showServiceDateValidations)
                 {
                     return "Service end date is missing.";
                 }
@@ -692,14 +695,14 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
         }
 
         /// <summary>
-        /// A date with no known financial year start fails the &gt;= comparison and falls through
-        /// to the error branch.
+        /// A date with no known financial year start is treated as at or after the year start,
+        /// as in the TransDate validation rule.
         /// </summary>
         private async Task CheckTransDate(DateTime? dateTrans)
         {
             // At or after the year start, the user chooses whether to reload exchange rates. No
             // keeps the current base amounts.
-            if (dateTrans >= _finYearStartDate)
+            if (!_finYearStartDate.HasValue || dateTrans >= _finYearStartDate)
             {
                 VMService.DialogService.Confirm(new DialogParameters
                 {
@@ -708,7 +711,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
                     OkButtonContent = "Yes",
                     Closed = async delegate(Boolean? response)
                     {
-                        if (response.HasValue && response.Value)
+                        if (response.HasValue && response.Value && SalesInvoiceDetail != null)
                         {
                             // Clearing the cached list first makes GetCurrencyRate fetch rates for
                             // the new date and not reuse old ones.
@@ -918,7 +921,10 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
                 _previousTransDate.HasValue &&
                 TransDate != _previousTransDate)
             {
-                SalesInvoiceDetail.TransDate = TransDate;
+                if (SalesInvoiceDetail != null)
+                {
+                    SalesInvoiceDetail.TransDate = TransDate;
+                }
                 ValidateTransDate(TransDate);
             }
         }
