@@ -578,8 +578,9 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Data
         public void DeSelect()
         {
             ReceivedAmount = null;
-            // Fields are set directly to skip the IsSelected setter, so amounts are not reset and
-            // selection callbacks do not fire.
+            ReceivedAmountEntered = (decimal?)null;
+            // Fields are set directly to skip the IsSelected setter, so selection callbacks do
+            // not fire.
             _isSelected = false;
             _isCheckSelected = false;
             RaisePropertyChanged(() => IsSelected);
