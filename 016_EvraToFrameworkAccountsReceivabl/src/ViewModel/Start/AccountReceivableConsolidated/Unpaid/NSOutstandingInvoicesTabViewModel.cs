@@ -387,9 +387,10 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountReceivableC
                 }
             }
 
-            // _invoicesCollection is created above, so totals are always recalculated, even when
-            // customer is null.
-            _invoicesCollection.CalculateTotals();
+            // _invoicesCollection is created above, but cleanup may have set it to null during the
+            // fetch, so totals are recalculated only while it still exists.
+            if (_invoicesCollection != null)
+                _invoicesCollection.CalculateTotals();
             RaisePropertyChanged(() => InvoicesCollection);
             RaiseCommandChanges();
         }
@@ -763,25 +764,32 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountReceivableC
         private async Task ExportReceivableUnpaidInvoicesListAsync()
         {
             string fileName = string.Empty;
-            // Changes the thread culture for the export; RestoreCulture undoes it only after the
-            // download, so an exception in between leaves the grid's culture in place.
+            // Changes the thread culture for the export; RestoreCulture undoes it once the
+            // download finishes or fails.
             SetCulture();
-            fileName = string.Format(Messages.ReceivableInvoiceFileName, _coy_Id, DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+            string path = null;
+            try
+            {
+                fileName = string.Format(Messages.ReceivableInvoiceFileName, _coy_Id, DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
-            IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
-            Stream stream = new MemoryStream();
-            Workbook workbook = CreateWorkbook(_dataGrid);
-            formatProvider.Export(workbook, stream);
-            stream.Seek(0, SeekOrigin.Begin);
-            var response = new ShipSureDocumentDownloadResponse();
-            response.ByteStream = stream;
-            // The file name comes from the message template plus the first extension the provider
-            // supports.
-            response.Identifier = fileName + formatProvider.SupportedExtensions.First();
-            AddIsBusy();
-            string path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest() { HideDownloadedDocumentOnUI = false });
-            RemoveIsBusy();
-            RestoreCulture();
+                IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
+                Stream stream = new MemoryStream();
+                Workbook workbook = CreateWorkbook(_dataGrid);
+                formatProvider.Export(workbook, stream);
+                stream.Seek(0, SeekOrigin.Begin);
+                var response = new ShipSureDocumentDownloadResponse();
+                response.ByteStream = stream;
+                // The file name comes from the message template plus the first extension the provider
+                // supports.
+                response.Identifier = fileName + formatProvider.SupportedExtensions.First();
+                AddIsBusy();
+                try
+                {
+                    path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest() { HideDownloadedDocumentOnUI = false });
+                }
+                finally { RemoveIsBusy(); }
+            }
+            finally { RestoreCulture(); }
 
             // An empty path means no file was saved, so nothing is opened and no success message
             // is shown.
