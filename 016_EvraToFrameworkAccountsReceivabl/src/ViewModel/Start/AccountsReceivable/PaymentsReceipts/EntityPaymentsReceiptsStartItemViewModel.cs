@@ -624,7 +624,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             string fileName = string.Format("{0}_{1}{2}{3}{4}", "Payments Receipts", DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             // Uses the run that is currently selected in the run list. Non-breaking spaces keep
             // the gaps in the header from collapsing.
-            string header = string.Format("Payments Receipts - {0} \n Pay Run No. - {1}\u00A0\u00A0 From Paid Date - {2}\u00A0\u00A0\u00A0 To Paid Date - {3}", _coyId, PayRunList.SelectedItem.PayRunNo.ToString(), FromDate.HasValue ? FromDate.Value.Date.ToString("dd MMM yyyy") : "", ToDate.HasValue ? ToDate.Value.Date.ToString("dd MMM yyyy") : "");
+            string header = string.Format("Payments Receipts - {0} \n Pay Run No. - {1}\u00A0\u00A0 From Paid Date - {2}\u00A0\u00A0\u00A0 To Paid Date - {3}", _coyId, (PayRunList != null && PayRunList.SelectedItem != null && PayRunList.SelectedItem.PayRunNo != null) ? PayRunList.SelectedItem.PayRunNo.ToString() : "", FromDate.HasValue ? FromDate.Value.Date.ToString("dd MMM yyyy") : "", ToDate.HasValue ? ToDate.Value.Date.ToString("dd MMM yyyy") : "");
             IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
 
             Stream stream = new MemoryStream();
