@@ -205,6 +205,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                     Command = TransferPaymentsCommand,
                     Icon = "PostInvoiceGeometry"
                 });
+                RaisePropertyChanged(() => ContextMenu);
             }
         }
 
