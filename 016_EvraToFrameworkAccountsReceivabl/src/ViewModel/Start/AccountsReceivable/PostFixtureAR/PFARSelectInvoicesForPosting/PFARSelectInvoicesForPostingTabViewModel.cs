@@ -91,12 +91,13 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                 _accountingCompanyPreviewWrapperViewModel = parameter;
                 Search();
 
-                // Assigned to the backing field, so no property-changed notification is raised for
-                // the new menu.
+                // Built on the backing field, then a property-changed notification is raised once
+                // the new menu is filled.
                 _contextMenu = new List<MenuItem>();
                 _contextMenu.Add(new MenuItem { Label = "Post Selected Invoices", Command = PostInvoicesCommand, Icon = "PostInvoiceGeometry" });
                 _contextMenu.Add(new MenuItem { Label = "Delete", Command = DeleteCommand, Icon = "DeleteGeometry" });
                 _contextMenu.Add(new MenuItem { Label = "View", Command = ViewCommand, Icon = "ViewGeometry" });
+                RaisePropertyChanged(() => ContextMenu);
 
                 // Kept for the spreadsheet header in ExportAsync.
                 _coyIdShortName = parameter.AccountingCompanyDisplay;
