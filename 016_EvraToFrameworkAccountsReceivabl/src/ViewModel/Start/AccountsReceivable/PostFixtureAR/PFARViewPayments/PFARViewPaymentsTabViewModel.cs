@@ -175,6 +175,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
         public override async void Refresh(AccountingCompanyPreviewWrapperViewModel parameter)
         {
             _isCurrentYearOnly = true;
+            RaisePropertyChanged(() => IsCurrentYearOnly);
 
             if (parameter != null)
             {
