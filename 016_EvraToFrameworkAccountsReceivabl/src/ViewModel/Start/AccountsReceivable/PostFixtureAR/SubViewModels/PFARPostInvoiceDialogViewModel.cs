@@ -38,7 +38,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             set
             {
                 // Any assignment, including the default date set in Refresh, marks the dialog
-                // dirty, which enables Save.
+                // dirty, which Save requires along with a date.
                 AddIsDirty();
                 if (Set(ref _postDate, value, "PostDate"))
                 {
@@ -88,7 +88,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
         }
         public bool CanPostInvoice()
         {
-            return base.IsDirty;
+            return base.IsDirty && PostDate.HasValue;
         }
         /// <summary>
         /// Credit notes, meaning a negative amount with an original voucher, are posted only if the
@@ -149,7 +149,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                 // cut-off 31 Jan gives 1 Feb; with no cut-off it is today.
                 DateTime leastAgentADVSelectableDate = _accountingCompanyPreviewWrapperViewModel.GeneralLedgerCutOffDate.HasValue
                         ? _accountingCompanyPreviewWrapperViewModel.GeneralLedgerCutOffDate.Value.AddDays(1) : DateTime.Today;
-                // PostDate must have a value here; the dialog sets it in Refresh.
+                // PostDate has a value here, because Save is enabled only with a date.
                 var date = this.PostDate.Value.Date;
                 bool res = _accountingCompanyPreviewWrapperViewModel.CalculateValidations(date, leastAgentADVSelectableDate, poAllowedDate.AddDays(1));
                 if (res)
