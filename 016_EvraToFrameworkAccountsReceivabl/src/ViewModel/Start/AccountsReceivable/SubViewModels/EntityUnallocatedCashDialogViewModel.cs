@@ -98,6 +98,10 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                     {
                         OnInvoiceFileNameChanged();
                     }
+                    else
+                    {
+                        InvoiceRequest.FileAttached = false;
+                    }
 
                     AddIsDirty();
                     RaiseCommandChanges();
@@ -263,7 +267,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             catch (OperationCanceledException) { }
             finally { RemoveIsBusy(); }
 
-            if (lookups != null)
+            if (lookups != null && fullCurrencyList != null)
             {
                 // curList is used only for membership. Where keeps the order of fullCurrencyList,
                 // so the default-first ordering does not carry into CurrencyList.
