@@ -462,6 +462,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                 var invoicesToConvert = invoices.Where(x => (x.StatusCode == Convert.ToInt32(EnumsHelper.GetKeyValue(InvoiceStatus.Settled)) && (x.InvoiceAmount != x.ReceivedAmount)) || (x.StatusCode == Convert.ToInt32(EnumsHelper.GetKeyValue(InvoiceStatus.SettledWithCreditNote)) && (x.OutstandingAmount != x.ReceivedAmount)))
                     .ToList();
                 decimal? totalConverted = 0.0M;
+                Request.InvoiceAmount = invoices.Where(x => x.IsSelected).Sum(y => y.ReceivedAmount).GetValueOrDefault();
                 if(invoicesToConvert.Any())
                 {
                     totalConverted = await GetFunctionalAmountAsync(invoicesToConvert, GetCurrentCancellationToken());
