@@ -295,6 +295,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                     // The currency and the paid date come from the first selected invoice, and
                     // with no selected paid date the current time is used.
                     Request.InvoiceAmount = invoices.Where(x => x.IsSelected == true).Select(y => y.ReceivedAmount).Sum().GetValueOrDefault();
+                    IsZeroBalance = (Request.InvoiceAmount == 0);
                     Request.InvoiceCurrencyId = invoices.Where(x => x.IsSelected == true).Select(y => y.Entity.CurrencyID).FirstOrDefault();
                     Request.CustomerPaidDate = invoices.Where(x => x.IsSelected == true).Select(y => y.PaidDate).FirstOrDefault() ?? DateTime.Now;
                     Request.Remarks = CustomerName;
@@ -634,7 +635,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
                         CloseAfterSave();
                     }
                 }
-                else
+                else if (response != null)
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Warning, string.Join("\n", response.ValidationErrors));
                 }
