@@ -278,11 +278,16 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
 
                 try
                 {
-                    // If this call is cancelled, accountingCompany stays null and reading
-                    // CoyBankAccount below throws.
+                    // If this call is cancelled, accountingCompany stays null and the load stops
+                    // here.
                     accountingCompany = await VMService.DataService.AccountsServiceCoreAPI.GetAccountingCompanyById(AccountingCompanyId, token);
                 }
                 catch (OperationCanceledException) { }
+
+                if (accountingCompany == null)
+                {
+                    return;
+                }
 
                 AccountLookup = new ChartDetailAccountLookupControlViewModel(NavigationContext, AccountLookup_SelectedItemChanged, "AccountLookup");
                 Request = new UpdateLedgerForReceiptRequestViewModel(NavigationContext, FunctionalCurrency);
