@@ -336,8 +336,15 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
 
                     // The collection is checked again after the await because a refresh, search or
                     // cleanup during the call may have set it to null.
-                    if (listOfInvoices != null && listOfInvoices.Any() && _invoicesCollection != null)
+                    if (listOfInvoices != null && listOfInvoices.Any() && _invoicesCollection != null && customer.IsCheckSelected)
                     {
+                        var staleInvoices = _invoicesCollection
+                            .Where(x => x.CustomerId == customer.CustomerId && x.CustomerType == customer.CustomerType)
+                            .ToList();
+
+                        staleInvoices.ForEach(x => x.Cleanup());
+                        _invoicesCollection.RemoveRange(staleInvoices);
+
                         _invoicesCollection.AddRange(listOfInvoices.Select(
                             x => new SalesInvoiceDetailViewModel(x, NavigationContext, OnInvoiceSelection, false, _isViewEditable)));
 
