@@ -29,8 +29,9 @@ namespace EvraTo.Tests.OnboardCrewing
                 Assert.True(await PartTestHost.Until(() => panel.ObjectiveList != null && panel.ObjectiveList.Count == 1));
 
                 panel.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "CrewId", "C2" }, { "IsCrewTeamsStructureApplicable", false } });
-                Assert.True(await PartTestHost.Until(() => panel.ObjectiveList.Any(o => o.CojId == "O2")));
+                // The list is filled off the test's thread: it is read once the second load is over.
                 await PartTestHost.Settle(api);
+                Assert.True(await PartTestHost.Until(() => panel.ObjectiveList.Any(o => o.CojId == "O2")));
 
                 Assert.Equal(new[] { "O2" }, panel.ObjectiveList.Select(o => o.CojId));
             }
