@@ -50,6 +50,20 @@ namespace EvraTo.Tests.DashboardSuperintendent
         }
 
         [Fact]
+        public async Task KpiPanel_RatesVettingAgainstTheRatingMidpoint()
+        {
+            using (new LocalApi(r => r.Path == KpiPath ? Tuple.Create(200, "{\"VettingValue\":4}") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var panel = OpenPanel();
+
+                Assert.True(await PartTestHost.Until(() => Get(panel, "Vetting") != null));
+                // A rating of 4 is above the midpoint of 3.
+                Assert.Equal(true, Get(Get(panel, "Vetting"), "ValueQuality"));
+            }
+        }
+
+        [Fact]
         public async Task KpiPanel_WhenTheServerFails_ShowsNoIndicators()
         {
             using (var api = new LocalApi(r => Tuple.Create(500, "")))
