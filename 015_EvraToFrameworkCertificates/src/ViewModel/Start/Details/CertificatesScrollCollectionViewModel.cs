@@ -509,8 +509,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
 
         /// <summary>
         /// The server returns an empty message when restore may go ahead. Any other text is shown
-        /// to the user and the restore stops. A cancelled call leaves the message empty, so the
-        /// restore proceeds.
+        /// to the user and the restore stops. A cancelled call stops the restore too.
         /// </summary>
         private async Task CheckParentRestored()
         {
@@ -539,7 +538,7 @@ namespace EvraTo.Framework.Certificates.ViewModel.Start.Details
                 CertificateExtendedNumber = certExtendedNumber
                 }, GetCurrentCancellationToken());
             }
-            catch (OperationCanceledException) { }
+            catch (OperationCanceledException) { return; }
             finally { RemoveIsBusy(); }
             if (string.IsNullOrWhiteSpace(message))
             {
