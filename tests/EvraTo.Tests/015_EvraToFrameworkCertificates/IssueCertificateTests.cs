@@ -80,6 +80,45 @@ namespace EvraTo.Tests.Certificates
         }
 
         [Fact]
+        public async Task AFailedIssue_LeavesTheDialogClosable_AndTheIssueToRetry()
+        {
+            using (var api = new LocalApi(r =>
+                r.Path == EditPath ? Tuple.Create(200, Certificate("Renewal"))
+                : r.Path == IssuePath ? Tuple.Create(500, "{\"Message\":\"Server error\"}")
+                : Tuple.Create(404, "")))
+            {
+                CertificatesTestHost.Program();
+                var dialog = await Open();
+                dialog.VesselCertificateDetails.ScrIssueDate = new DateTime(2026, 12, 1);
+                dialog.VesselCertificateDetails.ScrExpiryDate = new DateTime(2027, 11, 30);
+
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await CertificatesTestHost.Until(() => api.Requests.Any(r => r.Path == IssuePath) && dialog.CanClose()));
+                await PartTestHost.Settle(api);
+                Assert.True(dialog.SaveCommand.CanExecute(null));
+            }
+        }
+
+        [Fact]
+        public async Task AFailedLoad_LeavesTheDialogWithoutACertificate_AndClosable()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                CertificatesTestHost.Program();
+                var dialog = new IssueCertificateDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), isDialog: true), new Dictionary<string, object>
+                {
+                    { "VesselId", "VES1" }, { "CertificateId", "SCR1" }, { "VesselName", "SEA STAR" }, { "ParentId", "LIST1" }
+                });
+
+                Assert.True(await CertificatesTestHost.Until(() => api.Requests.Any(r => r.Path == EditPath) && dialog.CanClose()));
+                await PartTestHost.Settle(api);
+                Assert.Null(dialog.VesselCertificateDetails);
+            }
+        }
+
+        [Fact]
         public async Task ARenewalWithoutAnExpiryDate_IsNotIssued()
         {
             using (var api = Api("Renewal"))
