@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
+using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
+using EvraTo.Framework.Certificates.ViewModel.Start.AddCertificates;
 using EvraTo.Framework.Certificates.ViewModel.Start.Data;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Tests.FrameworkCommon;
@@ -47,6 +50,27 @@ namespace EvraTo.Tests.Certificates
             Assert.Null(certificate.DateFrom);
             Assert.Null(certificate.Notes);
             Assert.False(certificate.IsActive);
+        }
+
+        [Fact]
+        public async Task AListThatFailedToLoad_LoadsAgain_OnTheNextVisitToTheStep()
+        {
+            var calls = 0;
+            using (var api = new LocalApi(r => !r.Path.EndsWith("/GetAvailableCertificates") ? Tuple.Create(404, "")
+                : System.Threading.Interlocked.Increment(ref calls) == 1 ? Tuple.Create(500, "{\"Message\":\"Server error\"}")
+                : Tuple.Create(200, "[{\"CertificateId\":\"CRT1\",\"CertificateName\":\"Load Line\"}]")))
+            {
+                CertificatesTestHost.Program();
+                var select = new SelectCertificateViewModel(NavigationContext.DesignContext(), null, "VES1", "VT1", null, null, null);
+                select.IsSelected = true;
+                Assert.True(await CertificatesTestHost.Until(() => calls == 1 && !select.IsBusy));
+
+                select.IsSelected = false;
+                select.IsSelected = true;
+
+                Assert.True(await CertificatesTestHost.Until(() => select.Certificates.Count == 1));
+                Assert.Equal("Load Line", select.Certificates.Single().CertificateName);
+            }
         }
     }
 }
