@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.DataServices.Shared.Contracts.Vessel;
 using EvraTo.Framework.Certificates.ViewModel.Start.CertificateDocuments;
+using EvraTo.Framework.Common.Model.Marine.CertificateManager;
 using EvraTo.Framework.Common.ModuleNavigation.Certificates;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
@@ -79,6 +80,22 @@ namespace EvraTo.Tests.Certificates
             dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), isDialog: true), sent);
 
             Assert.NotNull(dialog.Attachment);
+        }
+
+        [Fact]
+        public async Task ADocumentWhoseDownloadFails_LeavesTheDocumentNotBusy()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                // The document API takes the user's Omni token.
+                PartTestHost.Program();
+                var document = new CertificateDocumentAddEditViewModel(NavigationContext.DesignContext(), new CloudDocumentDetails { EttId = "ETT1", EttFileName = "Survey report.pdf" }, false);
+
+                document.ViewFileCommand.Execute(null);
+
+                Assert.True(await CertificatesTestHost.Until(() => api.Requests.Any() && !document.IsBusy));
+                await PartTestHost.Settle(api);
+            }
         }
     }
 }
