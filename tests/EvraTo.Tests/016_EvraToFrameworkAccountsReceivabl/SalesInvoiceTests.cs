@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.Framework.AccountsReceivable.Model;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Start.EntitySalesInvoice;
 using EvraTo.Framework.Common.Model.SharedAPI;
+using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Tests.FrameworkCommon;
 using Microsoft.Practices.Unity;
 using Moq;
@@ -18,7 +23,9 @@ namespace EvraTo.Tests.AccountsReceivable
     /// Raising a sales invoice for an accounting company: the dialog opens on the company's
     /// currencies and routings; an invoice without its customer is not sent to the accounts API; an
     /// invoice whose line matches its total is posted with the line and totals, and the user is told
-    /// its voucher number.
+    /// its voucher number; a customer picked and then cleared leaves the invoice without one; the
+    /// alternative rates open for a line whose currency has no rate; a typed rate with a leading dot
+    /// is kept.
     /// </summary>
     [Collection(FrameworkCommonCollection.Name)]
     public class SalesInvoiceTests
@@ -111,6 +118,61 @@ namespace EvraTo.Tests.AccountsReceivable
                 Assert.Contains("\"IndAmountBase\":250", body);
                 await PartTestHost.Settle(api);
             }
+        }
+
+        [Fact]
+        public async Task ClearingThePickedCustomer_LeavesTheInvoiceWithoutACustomer()
+        {
+            using (var api = Api())
+            {
+                var dialog = await Open();
+                var invoice = dialog.EntitySalesInvoice;
+                invoice.CustomerLookup.SelectedItem = new BaseScrollItem<CompanySearchResponse>(new CompanySearchResponse { AccountingCompanyId = "CUST1", CompanyId = "CMP9", CompanyName = "Harbour Lines", CompanyTypeAssigned = "" });
+                Assert.Equal("CMP9", invoice.CustCmpId);
+
+                invoice.CustomerLookup.Clear();
+
+                Assert.Null(invoice.CustCmpId);
+                Assert.Null(invoice.CustCoyName);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task AlternativeRatesForALineInACurrencyWithoutARate_OpenWithThatRateAtZero()
+        {
+            using (var api = Api())
+            {
+                var dialog = await Open();
+                var navigation = new Mock<INavigationService>();
+                _program.Container.RegisterInstance<IModuleNavigationService>(new ModuleNavigationService(navigation.Object));
+                List<AlternativeRates> alternatives = null;
+                navigation.Setup(n => n.NavigateDialog(It.IsAny<string>(), "EntityAlternativeRatesView", It.IsAny<INavigationContext>(), It.IsAny<object>()))
+                    .Callback<string, string, INavigationContext, object>((m, v, c, p) => alternatives = (List<AlternativeRates>)((Dictionary<string, object>)p)["alternatives"]);
+                var invoice = dialog.EntitySalesInvoice;
+                Assert.True(await PartTestHost.Until(() => invoice.SalesInvoiceDetail != null));
+                var lines = invoice.SalesInvoiceDetail;
+                var line = (EntitySalesInvoiceDetailLinesWrapperViewModel)lines.Create();
+                lines.Add(line);
+                line.CurrId = "GBP";
+                lines.SelectedItemsChanged(new ObservableCollection<EntitySalesInvoiceDetailLinesWrapperViewModel> { line });
+
+                lines.AlternateRateCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => alternatives != null));
+                var gbp = alternatives.Single();
+                Assert.Equal("GBP", gbp.CurrencyName);
+                Assert.Equal(0m, gbp.CurrentRate);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public void AnAlternativeRateTypedWithALeadingDotBelowOneTenThousandth_IsKept()
+        {
+            var rate = new AlternativeRates { ConversionRateString = ".00002" };
+
+            Assert.Equal(0.00002m, rate.ConversionRates);
         }
     }
 }
