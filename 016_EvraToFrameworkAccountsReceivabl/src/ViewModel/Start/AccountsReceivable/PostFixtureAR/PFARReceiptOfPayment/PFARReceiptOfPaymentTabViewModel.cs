@@ -247,6 +247,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
         public override void Refresh(AccountingCompanyPreviewWrapperViewModel parameter)
         {
             _isOpenItemsOnly = true;
+            RaisePropertyChanged(() => IsOpenItemsOnly);
             if (parameter != null)
             {
                 _coyIdShortName = parameter.AccountingCompanyDisplay;
