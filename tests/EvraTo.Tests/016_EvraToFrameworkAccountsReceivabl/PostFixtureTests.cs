@@ -96,5 +96,16 @@ namespace EvraTo.Tests.AccountsReceivable
                 Assert.Contains("\"Voucher\":\"PF-100\"", api.Requests.Single().Body);
             }
         }
+
+        [Fact]
+        public void AnInvoiceWhosePostingDateIsCleared_CannotBePosted()
+        {
+            Program();
+            var dialog = PostDialog(DateTime.Today.AddDays(-30));
+
+            dialog.PostDate = null;
+
+            Assert.False(dialog.SaveCommand.CanExecute(null));
+        }
     }
 }
