@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Data;
+using EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable.SubViewModels;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
@@ -42,6 +45,30 @@ namespace EvraTo.Tests.AccountsReceivable
                 Assert.Equal(10m, receipt.ExchangeDifferenceBase);
                 Assert.True(receipt.Validate());
                 Assert.Contains("\"ExchangeDate\":\"2026-02-02", Assert.Single(api.Requests).Body);
+            }
+        }
+
+        [Fact]
+        public async Task AnOutstandingInvoiceReceivedInPart_IsNotFinalisedWithoutABank()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/AccountsAPI/GetBulkEffectiveCurrRateByDate"
+                ? Tuple.Create(200, "[{\"CurId\":\"USD\",\"CrhRate\":1.0},{\"CurId\":\"EUR\",\"CrhRate\":0.8}]") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var invoice = new SalesInvoiceDetailViewModel(new SalesLedgerInvoiceDetail { VoucherNumber = "SI-1", StatusCode = 10, InvoiceAmount = 1000m, CurrencyID = "EUR", Customer = "Acme" },
+                    NavigationContext.DesignContext(), null, false, false) { IsSelected = true, ReceivedAmount = 400m };
+                var dialog = new FinaliseReceivablePaymentDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object>
+                {
+                    { "IsPaid", false }, { "Invoices", new List<SalesInvoiceDetailViewModel> { invoice } }, { "FunctionalCurrency", "USD" },
+                    { "SalesLedgerCutoffDate", null }, { "AccountingCompanyId", "COY1" },
+                });
+
+                Assert.True(await PartTestHost.Until(() => dialog.Request.InvoiceAmountBase != 0));
+                await PartTestHost.Settle(api);
+                Assert.Equal(400m, dialog.Request.InvoiceAmount);
+                Assert.False(dialog.Validate());
+                Assert.Equal("Bank account is missing.", dialog["SelectedBankCode"]);
             }
         }
     }
