@@ -232,13 +232,13 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
             return await PostAsJSon<List<AccountingCompanyPreview>, UserMenuItem>("api/v1/AccountsAPI/GetExchangeRevalCoysByUser", request, token);
         }
         /// <summary>
-        /// The date goes into the {0} route segment, not a request body, so its text form must be
-        /// one the endpoint's route accepts. The null case of this nullable parameter also ends up
-        /// in that segment.
+        /// The date goes into the {0} route segment, not a request body, so it is written as an
+        /// invariant yyyy-MM-dd date, which holds no path separators whatever the culture. The null
+        /// case of this nullable parameter leaves that segment empty.
         /// </summary>
         public async Task<List<MonthlyCurrencyHistory>> GetCurrencyHistoryByYear(DateTime? startDateOfYear, CancellationToken token)
         {
-            return await Get<List<MonthlyCurrencyHistory>>(token, "api/v1/AccountsAPI/GetCurrencyHistoryByYear/{0}", startDateOfYear);
+            return await Get<List<MonthlyCurrencyHistory>>(token, "api/v1/AccountsAPI/GetCurrencyHistoryByYear/{0}", startDateOfYear?.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
         }
         public async Task<List<AuxiliaryParameter>> GetDefaultAuxByCustomerId(GetDefaultAuxByCustomerIdRequest request, CancellationToken token)
         {
