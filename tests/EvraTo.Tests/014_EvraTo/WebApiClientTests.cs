@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -102,6 +103,62 @@ namespace EvraTo.Tests.FrameworkCommon
                 Assert.Null(modules);
                 program.Logger.Verify(l => l.ErrorWithoutAlert(error, null), Times.Once);
                 program.Dialogs.Verify(d => d.AlertOnUI(It.IsAny<MessageType>(), It.IsAny<object>()), Times.Never);
+            }
+        }
+
+        [Fact]
+        public async Task ServerError_WithABlankErrorMessage_IsShownWithItsMessage()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(500, "{\"ErrorMessage\":\" \",\"Message\":\"Role lookup failed\"}")))
+            {
+                var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
+
+                await program.DataService.SSSharedAPI.GetControlPermissionsByName("Crew", CancellationToken.None);
+
+                var shown = "Role lookup failed" + Environment.NewLine + api.BaseAddress + PermissionsRoute.TrimStart('/') + ".";
+                program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Failure, shown), Times.Once);
+            }
+        }
+
+        [Fact]
+        public async Task SupportIssueResolveRemarks_WithAnAmpersand_ReachTheServerWhole()
+        {
+            const string remarks = "Disk full & log shipping restarted";
+            using (var api = new LocalApi(r => Tuple.Create(200, "true")))
+            {
+                var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
+
+                await program.DataService.ReplicationCoreAPI.ResolveSupportIssue(15, remarks, CancellationToken.None);
+
+                var parameters = Assert.Single(api.Requests).Query.TrimStart('?').Split('&');
+                Assert.Equal(new[] { "SupportIssueId", "ResolveRemarks" }, parameters.Select(p => p.Split('=')[0]));
+                Assert.Equal(remarks, Uri.UnescapeDataString(parameters[1].Substring("ResolveRemarks=".Length)));
+            }
+        }
+
+        [Fact]
+        public async Task ExpenseRequestCount_UnderACultureWritingDatesWithSlashes_ReachesItsRoute()
+        {
+            // The route takes the vessel and the month as its last two segments.
+            using (var api = new LocalApi(r => r.Path.StartsWith("/api/v1/VesselOnboardCrewAPI/GetExpenseRequestCount/V1/") && r.Path.Split('/').Length == 7
+                ? Tuple.Create(200, "3")
+                : Tuple.Create(404, "")))
+            {
+                var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
+                Task<int> counting;
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+                try
+                {
+                    // The route is built before the call's first wait.
+                    counting = program.DataService.VesselOnboardCrewService.GetExpenseRequestCount("V1", new DateTime(2024, 3, 1), CancellationToken.None);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+
+                Assert.Equal(3, await counting);
             }
         }
     }
