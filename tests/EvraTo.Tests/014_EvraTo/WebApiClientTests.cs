@@ -161,5 +161,35 @@ namespace EvraTo.Tests.FrameworkCommon
                 Assert.Equal(3, await counting);
             }
         }
+
+        [Fact]
+        public async Task VatReportCommitCheck_SendsTheDateAsOneRouteSegment()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/V2/FinanceAPI/CheckVatReportIsCommittedForDate/2024-03-31"
+                ? Tuple.Create(200, "true")
+                : Tuple.Create(404, "")))
+            {
+                var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
+
+                var committed = await program.DataService.SSFinanceAPI.CheckVatReportIsCommittedForDate(new DateTime(2024, 3, 31), CancellationToken.None);
+
+                Assert.True(committed);
+            }
+        }
+
+        [Fact]
+        public async Task PlannedForCriticalMaintenance_AsksForThePlannedCriticalItems()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v2/dueMaintenance/1/True/True/False/False/False/False/False/V1"
+                ? Tuple.Create(200, "[{}]")
+                : Tuple.Create(404, "")))
+            {
+                var program = new ProgramServices(ProgramServices.Jwt("jwt-1"));
+
+                var items = await program.DataService.SuperintendentDashboardService.GetPlannedForCriticalMaintenanceDetails(1, false, false, false, "V1");
+
+                Assert.Single(items);
+            }
+        }
     }
 }
