@@ -245,9 +245,9 @@ namespace EvraTo.Framework.Common.Services.Default
                 seaRoutesPoints.RoutePoints.AddRange(js["routepoints"].Select(
                     x => new RoutePoint()
                     {
-                        Latitude = double.Parse((string)x["lat"]),
-                        Longitude = double.Parse((string)x["lon"]),
-                        TrackDistance = double.Parse((string)x["trackDistance"]),
+                        Latitude = double.Parse((string)x["lat"], CultureInfo.InvariantCulture),
+                        Longitude = double.Parse((string)x["lon"], CultureInfo.InvariantCulture),
+                        TrackDistance = double.Parse((string)x["trackDistance"], CultureInfo.InvariantCulture),
                     }
                     ));
             }
