@@ -66,6 +66,26 @@ namespace EvraTo.Tests.FrameworkCommon
         }
 
         [Fact]
+        public async Task AViewIsHandedOut_WithTheSignedInUsersControlPermissionsForItsModuleAlreadyRead()
+        {
+            const string saveButton = "3b1f6c0e-52d4-4a8e-9f0a-6d2c7e1b9a44";
+            using (var api = new LocalApi(r => r.Path == "/api/V1/SharedAPI/GetControlPermissionsByName/Crew"
+                ? Tuple.Create(200, "[{\"ControlId\":\"" + saveButton + "\",\"Permission\":true}]")
+                : Tuple.Create(200, "[]")))
+            {
+                var program = new ModulePrograms();
+                program.Services.CurrentJwt = ProgramServices.Jwt("jwt-1");
+                program.Services.Security.SetupGet(s => s.IsLoggedIn).Returns(true);
+                new CrewModuleInit(isRequired: true).Initialize();
+
+                Assert.IsType<CrewStartView>(await program.Modules.GetView("Crew", "CrewStartView"));
+
+                Assert.True(program.Modules.GetSecurityKey("Crew", saveButton).Permission);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
         public void AViewOfAModuleNotInTheCatalogue_IsNotRegistered()
         {
             var program = new ModulePrograms();
