@@ -226,7 +226,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         }
         public Task<List<CrewFormTemplateTypeSummary>> GetFormTemplateTypeSummary(string fttId, CancellationToken token)
         {
-            return Get<List<CrewFormTemplateTypeSummary>>(token, "/api/V1/CrewingAPI/GetFormTemplateTypeSummary", fttId);
+            return Get<List<CrewFormTemplateTypeSummary>>(token, "/api/V1/CrewingAPI/GetFormTemplateTypeSummary/{0}", fttId);
         }
         public Task<List<VesselRunwayTemplateDetailsResponse>> GetVesselRunwayTemplateDetails(string vesselId, bool fetchOnlyVesselAssignedTemplate, CancellationToken token)
         {
