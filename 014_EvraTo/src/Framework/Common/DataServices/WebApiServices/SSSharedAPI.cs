@@ -374,7 +374,7 @@ namespace EvraTo.Framework.Common.DataServices.WebApiServices
         {
             try
             {
-                var response = await Get<List<MappingDetails>>(token, $"/api/V1/SharedAPI/SaveControlsForRole/{roleIdentifier}");
+                var response = await Get<List<MappingDetails>>(token, $"/api/V1/SharedAPI/GetControlDetailsByRole/{roleIdentifier}");
                 return response;
             }
             catch (Exception ex)
