@@ -70,6 +70,9 @@ namespace EvraTo.Tests.AccountsReceivable
                 Assert.True(await PartTestHost.Until(() => dialog.CurrencyList != null));
                 Assert.Equal(new[] { "USD - US Dollar" }, dialog.CurrencyList.Select(c => c.Description));
                 Assert.Equal(new[] { "Chartering" }, dialog.InvoiceRouting.Select(d => d.Description));
+                // The invoice lines load off the test's thread: the post waits until the loads are over.
+                Assert.True(await PartTestHost.Until(() => dialog.EntitySalesInvoice.SalesInvoiceDetail != null));
+                await PartTestHost.Settle(api);
 
                 dialog.PostCommand.Execute(null);
 
