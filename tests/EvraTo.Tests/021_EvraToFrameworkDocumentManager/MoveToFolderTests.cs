@@ -67,7 +67,8 @@ namespace EvraTo.Tests.DocumentManager
                 dialog.DocumentTree.SelectedTreeNode = dialog.DocumentTree[1];
                 dialog.MoveCommand.Execute(null);
 
-                Assert.True(await PartTestHost.Until(() => program.Dialogs.Invocations.Any(i => i.Method.Name == "AlertOnUI")));
+                // The web API client alerts the refused call first; the dialog's own alert comes after it.
+                Assert.True(await PartTestHost.Until(() => program.Dialogs.Invocations.Any(i => i.Method.Name == "AlertOnUI" && Equals(i.Arguments[1], "Failed to move."))));
                 program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Error, "Failed to move."));
                 Assert.False(refreshed);
             }
