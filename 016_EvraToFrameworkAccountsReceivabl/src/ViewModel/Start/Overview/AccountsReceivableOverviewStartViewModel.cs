@@ -835,9 +835,9 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview
                                     SelectForPaymentCount = b.apDetailOverview.SelectForPaymentInvoiceCount,
                                     ConfirmPaymentCount = b.apDetailOverview.ConfirmPaymentInvoiceCount,
                                     FinalisePaymentCount = b.apDetailOverview.FinalisePaymentInvoiceCount,
-                                    PostedArCount = b.arDetailOverview.OutstandingInvoicePostedCount,
-                                    PartialArCount = b.arDetailOverview.OutstandingPartialPaidCount,
-                                    PostedPartialArCount = b.arDetailOverview.PaymentsToBeAppliedInvoicePostedCount,
+                                    PostedArCount = b.arDetailOverview != null ? b.arDetailOverview.OutstandingInvoicePostedCount : 0,
+                                    PartialArCount = b.arDetailOverview != null ? b.arDetailOverview.OutstandingPartialPaidCount : 0,
+                                    PostedPartialArCount = b.arDetailOverview != null ? b.arDetailOverview.PaymentsToBeAppliedInvoicePostedCount : 0,
                                     CoyCurrency = b.apDetailOverview.CoyCurrency
                                 }));
 
@@ -869,6 +869,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview
                             };
 
                             var salesDetailsOverview = await GetSalesDetailsAsync(token, requestSalesCount);
+                            token.ThrowIfCancellationRequested();
 
                             // A company missing from the sales response shows zero, and any null
                             // total also becomes zero, so every row always has all four sales
