@@ -84,8 +84,12 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview
                 result.AccountingCompanyId = this.SearchRequest.AccountingCompanyId;
             }
 
-            // Without attributes DisplayAmount stays at its default zero, not at the invoice
-            // amount.
+            // Without attributes DisplayAmount is the invoice amount as is.
+            if (result.Entity != null && result.Entity.Amount.HasValue)
+            {
+                result.DisplayAmount = result.Entity.Amount.Value;
+            }
+
             if (entity != null && this._attributeList != null && this._attributeList.Any())
             {
                 // apply inverted amounts if attribute is set.
