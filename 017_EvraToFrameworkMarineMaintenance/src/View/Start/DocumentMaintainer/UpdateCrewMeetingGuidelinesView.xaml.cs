@@ -31,7 +31,6 @@ namespace EvraTo.Framework.MarineMaintenance.View.Start.DocumentMaintainer
             if (this.RichTextBoxCrewMeetingGuidelines != null)
             {
                 this.RichTextBoxCrewMeetingGuidelines.UILayersBuilder = new UILayersBuilder();
-                this.RichTextBoxCrewMeetingGuidelines.Paste(default(PasteOption));
                 DocumentSpellChecker documentSpellChecker = this.RichTextBoxCrewMeetingGuidelines.SpellChecker as DocumentSpellChecker;
                 // Default dictionaries stay off, so the en-US dictionary added below serves the
                 // en-US, en-GB and en-IN cultures alike.
