@@ -699,11 +699,14 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
                     }
                 }
             }
-            // Runs even when SharedObject or its Entity is null, so the block above does not guard
-            // this part. A null ComponentMappedList or Entity throws here. Ids are taken from rows
+            if (SharedObject == null || SharedObject.Entity == null)
+            {
+                return;
+            }
+            // A null ComponentMappedList yields no ids. Ids are taken from rows
             // that are dirty, deleted or not yet saved. A new row with a blank PstId contributes a
             // blank id.
-            List<string> scheduleTaskIds = ComponentMappedList.Where(x => x.IsDirty || x.IsDeleted || string.IsNullOrWhiteSpace(x.PstId)).Select(x => x.PstId).ToList();
+            List<string> scheduleTaskIds = ComponentMappedList?.Where(x => x.IsDirty || x.IsDeleted || string.IsNullOrWhiteSpace(x.PstId)).Select(x => x.PstId).ToList() ?? new List<string>();
 
             if (SharedObject.Entity.ScheduleTask != null
                 && SharedObject.Entity.ScheduleTask.Any() && scheduleTaskIds != null)
