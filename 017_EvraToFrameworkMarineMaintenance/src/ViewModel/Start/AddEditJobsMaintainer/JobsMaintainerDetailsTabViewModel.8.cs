@@ -225,9 +225,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
                 PreviousJobType = SelectedJobType;
                 SetCbtId();
                 SharedObject.IsCertificatesSelected = _isCertificateSelected;
-                // Rounds is switched on for every job type except Certificate and CBM after a
-                // confirmed change.
-                SharedObject.IsRoundsJob = !_isCertificateSelected && !_isCBMSelected;
+                // Rounds is switched off for Certificate and CBM jobs after a confirmed change;
+                // other job types keep their current value.
+                if (_isCertificateSelected || _isCBMSelected)
+                {
+                    SharedObject.IsRoundsJob = false;
+                }
                 if (_isCertificateSelected)
                 {
                     SetFieldsToNo();
