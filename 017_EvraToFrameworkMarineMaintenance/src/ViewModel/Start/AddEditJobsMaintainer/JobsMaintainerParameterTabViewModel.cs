@@ -124,12 +124,13 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
 
 			if (result != null && result.Any())
 			{
-				// Rows are appended to an existing list, so a second refresh adds the attributes
-				// again rather than replacing them.
-				if (AdditionalParameterList == null)
+				// Any existing list is cleaned and replaced, so a second refresh rebuilds the attributes.
+				if (AdditionalParameterList != null)
 				{
-					AdditionalParameterList = new SpecialisedObservableCollection<PmsAttributeParameterViewModel>(NavigationContext);
+					AdditionalParameterList.ForEach(x => x.Cleanup());
+					AdditionalParameterList.Cleanup();
 				}
+				AdditionalParameterList = new SpecialisedObservableCollection<PmsAttributeParameterViewModel>(NavigationContext);
 				result.ForEach(x =>
 				{
 					var newParam = new PmsAttributeParameterViewModel(new PmsAttributeParameter
