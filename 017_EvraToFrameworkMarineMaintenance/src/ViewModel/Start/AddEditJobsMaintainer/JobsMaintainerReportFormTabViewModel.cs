@@ -269,12 +269,18 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
         private async Task RefreshDetails()
         {
             AddIsBusy();
-            await GetAssociatedFormTemplates();
-            await GetFormArrangementTemplates();
-            RefreshPreview();
+            try
+            {
+                await GetAssociatedFormTemplates();
+                await GetFormArrangementTemplates();
+                RefreshPreview();
 
-            LoadValuesFromFormData();
-            RemoveIsBusy();
+                LoadValuesFromFormData();
+            }
+            finally
+            {
+                RemoveIsBusy();
+            }
         }
 
         private async Task GetAssociatedFormTemplates()
