@@ -402,6 +402,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
                 }
                 else
                 {
+                    if (IsJobDetails)
+                    {
+                        var reply = UpdateJobSystemAreaTree();
+                        return;
+                    }
+
                     // The dialog is closed before navigating so the add/edit screen opens in its
                     // place.
                     CloseAfterSave();
@@ -516,10 +522,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
 
                 if (_isInitialLoad)
                 {
-                    // On the first call the candidates are the root items; later calls search only
+                    // On the first call the candidates are the root items' children; later calls search only
                     // the children of the node just selected. Ids are trimmed on the path side
                     // only, so CategoryId must match exactly without spaces.
-                    currentItem = CategoryComponent.Where(x => _systemAreaHierarchyList.Where(z => !string.IsNullOrWhiteSpace(z.SystemAreaId))
+                    currentItem = CategoryComponent.Where(r => r.ChildCategoryComponent != null).SelectMany(r => r.ChildCategoryComponent).Where(x => _systemAreaHierarchyList.Where(z => !string.IsNullOrWhiteSpace(z.SystemAreaId))
                      .Select(y => y.SystemAreaId.Trim()).ToList().Contains(x.CategoryId)).FirstOrDefault();
                 }
                 else
