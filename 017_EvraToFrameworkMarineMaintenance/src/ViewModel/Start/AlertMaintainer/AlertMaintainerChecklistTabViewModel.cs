@@ -62,14 +62,15 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer
 
         private void InitialiseCheckList()
         {
+            bool isNewQuestionList = _questionDetailsList == null;
             if (_questionDetailsList == null)
             {
-                // The collection is created only once, so later refreshes add to the existing list
-                // instead of replacing it.
+                // The collection is created and filled only once, so a later refresh (each time
+                // the tab is selected again) keeps the user's changes and adds nothing twice.
                 QuestionDetailsList = new QuestionDetailsEditableCollectionViewModel(NavigationContext) { ExternalChanges = ExternalChanges };
             }
 
-            if (_countryPortDetail != null && _countryPortDetail.MappedQuestionList != null && _countryPortDetail.MappedQuestionList.Any())
+            if (isNewQuestionList && _countryPortDetail != null && _countryPortDetail.MappedQuestionList != null && _countryPortDetail.MappedQuestionList.Any())
             {
                 int count = 0;
                 // Sequence numbers start at 1 and follow the order of MappedQuestionList, because
