@@ -155,6 +155,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer
         : base(navigationContext, "DETAILS", true, true)
         {
             this.CountryPortDetail = countryPortDetail;
+            if (this._countryPortDetail != null) { this._countryPortDetail.PropertyChanged += new PropertyChangedEventHandler(CountryDetail_PropertyChanged); }
             this.IsViewMode = isViewMode;
             // Chosen once in the constructor, so a later change to IsInReviewMode does not update
             // the label.
