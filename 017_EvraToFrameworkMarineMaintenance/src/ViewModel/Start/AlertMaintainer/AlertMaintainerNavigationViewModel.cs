@@ -201,11 +201,15 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AlertMaintainer
 
         private void SetSelectedPort(PortLookupWrapper wrapper)
         {
-            // Port is left unchanged when the selection is null, so removing a port in the control
-            // alone does not clear the filter.
+            // Port is cleared when the selection is null, so removing a port in the control
+            // also clears the filter.
             if (wrapper != null)
             {
                 Port = wrapper.Entity.PortIdentifier;
+            }
+            else
+            {
+                Port = null;
             }
         }
 
