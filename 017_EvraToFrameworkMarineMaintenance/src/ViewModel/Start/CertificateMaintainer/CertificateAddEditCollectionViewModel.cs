@@ -201,10 +201,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CertificateMaintain
                             x => !x.Equals(certificateMasterEntity) && (x.CrtDeleted == null || x.CrtDeleted == false) &&  x.CrtSection3 == certificateMasterEntity.CrtSection3);
 
 
-                    // Case-insensitive name check against other live rows; a null CrtName on
-                    // either side throws.
+                    // Case-insensitive name check against other live rows; two null names count
+                    // as duplicates.
                     certificateMasterEntity.IsDuplicateCertificateName = Items.Any(
-                            x => !x.Equals(certificateMasterEntity) && (x.CrtDeleted == null || x.CrtDeleted == false) && x.CrtName.ToLower().Equals(certificateMasterEntity.CrtName.ToLower()));
+                            x => !x.Equals(certificateMasterEntity) && (x.CrtDeleted == null || x.CrtDeleted == false) && string.Equals(x.CrtName, certificateMasterEntity.CrtName, StringComparison.CurrentCultureIgnoreCase));
                 }
 
                 return certificateMasterEntity.Validate();
