@@ -223,9 +223,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CertificateMaintain
             IWorkbookFormatProvider fileFormatProvider = new XlsxFormatProvider();
             System.Windows.Forms.SaveFileDialog saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             // The current short date and time fill the placeholders of the file-name template.
-            // That date depends on the culture just set and may contain characters the dialog
-            // treats as path separators.
-            saveFileDialog.FileName = string.Format(Constant.CertificateExportFileName, (DateTime.Now.ToShortDateString()), (DateTime.Now.Hour), (DateTime.Now.Minute), (DateTime.Now.Second));
+            // That date depends on the culture just set, so characters not allowed in a file
+            // name are replaced with dashes.
+            saveFileDialog.FileName = string.Format(Constant.CertificateExportFileName, string.Join("-", DateTime.Now.ToShortDateString().Split(Path.GetInvalidFileNameChars())), (DateTime.Now.Hour), (DateTime.Now.Minute), (DateTime.Now.Second));
             saveFileDialog.Filter = string.Format("{0} Excel Files|*{1}", null, fileFormatProvider.SupportedExtensions.First());
             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
             {
