@@ -380,7 +380,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CertificateMaintain
 									break;
 								}
 
-								if (data.GetType() == typeof(VesselGeneralTypeDetails))
+								if (string.IsNullOrWhiteSpace(data.VtyId))
 								{
 									VesselTypeViewModel generalVesselType = VesselTypes.Where(x => x.VesselTypeId == data.VgtId).FirstOrDefault();
 									// This assumes the general type is present in the loaded list.
