@@ -97,6 +97,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ChecklistMaintainer
                         // gets saved. Clearing the selection writes null.
                         ChecklistDetails.RiskFactor = _selectedRiskFactor?.MlaIdRiskFactor;
                     }
+                    SetIsOfficeApprovalRequired();
                 }
             }
         }
@@ -420,7 +421,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ChecklistMaintainer
                         MlaIdRiskFactor = item.AttributeId
                     });
                 }
-                if (!string.IsNullOrWhiteSpace(ChecklistDetails.RiskFactor))
+                if (ChecklistDetails != null && !string.IsNullOrWhiteSpace(ChecklistDetails.RiskFactor))
                 {
                     // No match leaves the risk factor unselected, so risk validation fails.
                     SelectedRiskFactor = RiskFactors.FirstOrDefault(x => x.MlaIdRiskFactor == ChecklistDetails.RiskFactor);
@@ -487,6 +488,13 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ChecklistMaintainer
             finally
             {
                 RemoveIsBusy();
+            }
+
+            // Save swallows its own cancellation. The dialog's cleanup cancels both the save and
+            // this token, so a cancelled save is not reported as saved.
+            if (token.IsCancellationRequested)
+            {
+                return;
             }
 
             VMService.DialogService.AlertOnUI(MessageType.Success, "Question Saved Successfully.");
@@ -611,7 +619,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ChecklistMaintainer
         private void SetPermitListForSave()
         {
             var temppermitDetails = new List<COWChecklistLinkedPermitDetail>();
-            if (SelectedPermits != null && SelectedPermits.Any())
+            if (SelectedPermits != null && (SelectedPermits.Any() || (ChecklistDetails.Entity.LinkedPermitDetail != null && ChecklistDetails.Entity.LinkedPermitDetail.Any())))
             {
                 if (ChecklistDetails.Entity.LinkedPermitDetail != null && ChecklistDetails.Entity.LinkedPermitDetail.Any())
                 {
