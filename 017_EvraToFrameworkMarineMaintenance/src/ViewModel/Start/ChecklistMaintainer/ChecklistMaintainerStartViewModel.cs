@@ -166,9 +166,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ChecklistMaintainer
             {
                 RemoveIsBusy();
             }
-            // An empty or null result leaves Checklist as it was, so rows from the last successful
-            // search stay visible after a search that matches nothing.
-            if (response != null && response.Any())
+            // A null result leaves Checklist as it was; an empty result clears the rows from the
+            // last successful search.
+            if (response != null)
             {
 
                 // A new collection is built on each load, so the selection is lost and the handler
