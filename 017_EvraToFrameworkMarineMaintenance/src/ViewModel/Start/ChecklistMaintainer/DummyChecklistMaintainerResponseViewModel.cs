@@ -193,7 +193,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ChecklistMaintainer
                 _selectedApprover = null;
             }
             // Passing null or an empty list leaves the selection null and does not mark the model
-            // dirty; RequiredApproval is not re-raised here.
+            // dirty; RequiredApproval is re-raised in either case.
             if (selectedApprovers != null && selectedApprovers.Any())
             {
                 // Takes a copy, so later changes to the caller's list do not affect this
@@ -201,6 +201,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ChecklistMaintainer
                 _selectedApprover = new List<Lookup>(selectedApprovers.ToList());
                 AddConditionalIsDirty();
             }
+            RaisePropertyChanged(() => RequiredApproval);
         }
 
         public void UpdateSelectedLinks(List<Lookup> selectedLinks)
@@ -215,6 +216,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ChecklistMaintainer
                 _selectedLinks = new List<Lookup>(selectedLinks.ToList());
                 AddConditionalIsDirty();
             }
+            RaisePropertyChanged(() => Links);
         }
 
         public List<Lookup> GetSelectedApprovers()
