@@ -826,12 +826,13 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
                 if (imageFilters != null && imageFilters.Any())
                 {
                     List<string> exts = new List<string>();
+                    _imageFileFilters = string.Empty;
                     foreach (var filter in imageFilters)
                     {
                         exts.Add("*" + filter.DetExtension);
                         // Builds "name|*ext" pairs joined by '|', for example
-                        // "JPEG|*.jpg|PNG|*.png|". The new text is appended to whatever
-                        // _imageFileFilters already holds.
+                        // "JPEG|*.jpg|PNG|*.png|". The text is built up from an empty
+                        // _imageFileFilters on each call.
                         _imageFileFilters = _imageFileFilters + filter.DetName + "|*" + filter.DetExtension + "|";
                     }
                     // Removes the trailing '|' left by the loop, so the next append does not
