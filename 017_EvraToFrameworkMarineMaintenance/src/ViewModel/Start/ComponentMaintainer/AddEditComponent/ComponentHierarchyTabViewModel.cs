@@ -113,9 +113,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
         private void AddComponentNode(ComponentHierarchyResponse topComponent)
         {
             if (topComponent == null) { return; }
-            // The field is assigned directly, so no change notification is raised for
+            // The property is assigned, so a change notification is raised for
             // CategoryComponent here.
-            if (_categoryComponent == null) { _categoryComponent = new SpecialisedObservableCollection<ComponentCategoryTreeResponseViewModel>(NavigationContext); }
+            if (_categoryComponent == null) { CategoryComponent = new SpecialisedObservableCollection<ComponentCategoryTreeResponseViewModel>(NavigationContext); }
             // Each refresh adds another root instead of replacing the tree, and the first root is
             // always the one selected below.
             _categoryComponent.Add(new ComponentCategoryTreeResponseViewModel(new ComponentCategoryTreeResponse() { CategoryId = topComponent.PgrId, ComponentId = topComponent.PtrId, SyaId = topComponent.TopSystemAreaId,ParentId = topComponent.ParentId, Name = topComponent.Name }, NavigationContext));
