@@ -80,8 +80,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
 
             if (result != null && result.Any())
             {
-                // Rows are appended and the list is never cleared, so each refresh adds the
-                // vessels again.
+                // The list is cleared before the rows are added, so each refresh shows the
+                // vessels once.
+                VesselList.Clear();
                 VesselList.AddRange(
                     result.Select(x => new MarineVesselDetailResponseViewModel(x, NavigationContext)).ToList());
             }
