@@ -318,8 +318,18 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
 					}
 				}
 
-				// This reads SharedObject.Entity.ParticularSpecificValue without the null checks
-				// used just above, so Entity and that list must be set on this path.
+				// Without a shared object or entity there is nothing to save into. A missing
+				// value list starts empty, so every row is added below.
+				if (this.SharedObject == null || this.SharedObject.Entity == null)
+				{
+					return;
+				}
+
+				if (this.SharedObject.Entity.ParticularSpecificValue == null)
+				{
+					this.SharedObject.Entity.ParticularSpecificValue = new List<Contracts.Custom.PMSLibrary.GenericComponentParameterValue>();
+				}
+
 				var ids = this.SharedObject.Entity.ParticularSpecificValue.Select(x => x.PpsId).ToList();
 
 				if (ids != null && ids.Any())
