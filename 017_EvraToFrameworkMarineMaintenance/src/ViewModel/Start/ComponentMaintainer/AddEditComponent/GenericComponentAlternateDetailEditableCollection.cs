@@ -72,9 +72,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
             if (item != null)
             {
                 // Duplicates are found by comparing alternate numbers against every other row,
-                // using Equals so a row never matches itself; a null number on another row would
-                // throw here.
-                bool duplicate = Items.Any(x => !x.Equals(item) && x.MlaIdAlternativeNumber.Equals(item.MlaIdAlternativeNumber));
+                // using Equals so a row never matches itself; another row with no number is
+                // skipped.
+                bool duplicate = Items.Any(x => !x.Equals(item) && x.MlaIdAlternativeNumber != null && x.MlaIdAlternativeNumber.Equals(item.MlaIdAlternativeNumber));
                 item.IsDuplicate = duplicate;
 
                 return item.Validate();
