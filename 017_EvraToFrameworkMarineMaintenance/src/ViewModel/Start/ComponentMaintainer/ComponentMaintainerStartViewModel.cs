@@ -287,6 +287,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ComponentMaintainer
                 OnComponentDeleted = RefreshTreeAndListing,
                 SelectedItemChanged = OnSelectedComponentChanged
             };
+            // The menu is rebuilt on next access so it uses the commands of the new listing.
+            _contextMenu = null;
+            RaisePropertyChanged(() => ContextMenu);
         }
 
         private MenuItem CreateAddAction()
