@@ -80,9 +80,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Compon
         {
             bool isValid = true;
 
-            // The condition checks SelectedVessel but iterates SelectedVessels, which can still be
-            // null when the singular property is set.
-            if (SharedData != null && SharedData.SelectedVessel != null && SharedData.SelectedVessels.Any())
+            // The condition checks SelectedVessels, the collection that is iterated, which can be
+            // null.
+            if (SharedData != null && SharedData.SelectedVessels != null && SharedData.SelectedVessels.Any())
             {
                 SharedData.SelectedVessels.ToList().ForEach(vessel =>
                 {
