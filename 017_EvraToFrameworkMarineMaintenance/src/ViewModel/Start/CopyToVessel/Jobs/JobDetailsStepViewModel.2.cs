@@ -164,7 +164,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs
             {
                 // Keeps only tasks whose CbtId is Oil, Sludge, Bwt or ParameterAnalysis; every
                 // other type is removed, and ScrapedMetal is removed explicitly as well.
-                cbmTypeList.RemoveAll(x => !(x.CbtId != ConditionBasedMonitoringParameters.Oil.GetKeyValue() && x.CbtId != ConditionBasedMonitoringParameters.Sludge.GetKeyValue() && x.CbtId != ConditionBasedMonitoringParameters.Bwt.GetKeyValue() && x.CbtId != ConditionBasedMonitoringParameters.ParameterAnalysis.GetKeyValue()) || x.CbtId == ConditionBasedMonitoringParameters.ScrapedMetal.GetKeyValue());
+                cbmTypeList.RemoveAll(x => (x.CbtId != ConditionBasedMonitoringParameters.Oil.GetKeyValue() && x.CbtId != ConditionBasedMonitoringParameters.Sludge.GetKeyValue() && x.CbtId != ConditionBasedMonitoringParameters.Bwt.GetKeyValue() && x.CbtId != ConditionBasedMonitoringParameters.ParameterAnalysis.GetKeyValue()) || x.CbtId == ConditionBasedMonitoringParameters.ScrapedMetal.GetKeyValue());
                 CbmTaskTypeList = new SpecialisedObservableCollection<CBMTask>(cbmTypeList);
             }
             if (calenderBasedList != null && calenderBasedList.Any())
