@@ -211,7 +211,6 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CopyToVessel.Jobs
                 foreach(var item in items)
                 {
                     item.SelectionChanged -= OnSelectedComponentChanged;                    
-                    item.Cleanup();
                     MappedComponents.Remove(item);
                     AddIsDirty();
                     RaiseCommandChanges();
