@@ -128,7 +128,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CountryMaintainer
                 // after the screen closes.
                 Messenger.Default.Send(new RegionDummyEntityViewModel
                 {
-                   CountinentName = "Asia",
+                   CountinentName = RegionDetails.CountinentName,
+                   CountinentId = RegionDetails.CountinentId,
                    RegionName = RegionDetails.RegionName,
                    RegionId = RegionDetails.RegionId
                 }, _parentId);
