@@ -143,9 +143,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.CountryMaintainer
         {
             CountryDetail = countryDetail;
             IsViewMode = isViewMode;
-            // A non-blank CountryId sets IsNewCountry to true; a missing or blank id leaves it
+            // A missing or blank CountryId sets IsNewCountry to true; a non-blank id leaves it
             // false.
-            if (CountryDetail != null && !string.IsNullOrWhiteSpace(CountryDetail.CountryId))
+            if (CountryDetail != null && string.IsNullOrWhiteSpace(CountryDetail.CountryId))
             {
                 IsNewCountry = true;                
             }
