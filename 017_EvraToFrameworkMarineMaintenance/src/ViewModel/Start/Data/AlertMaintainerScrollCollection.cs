@@ -25,6 +25,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
     {
         private AlertMaintainerListRequest _alertaintainerListRequest;
         private bool _showReviewList;
+        private bool _reviewListLoaded;
         private RelayCommand _viewLogsCommand;
         private RelayCommand _editCommand;
         private RelayCommand _reviewCommand;
@@ -36,7 +37,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         public bool ShowReviewList
         {
             get { return _showReviewList; }
-            set { Set(() => ShowReviewList, ref _showReviewList, value); }
+            set { _reviewListLoaded = false; Set(() => ShowReviewList, ref _showReviewList, value); }
         }
 
         public RelayCommand ViewLogsCommand
@@ -119,6 +120,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             // Reset before reloading so that row numbers start again at 1 rather than continuing
             // from the previous load.
             this.seqNo = 1;
+            if (this._reviewListLoaded)
+            {
+                this._showReviewList = false;
+                this._reviewListLoaded = false;
+            }
             base.Refresh();
         }
 
@@ -152,9 +158,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 if (this._showReviewList)
                     result.Result = result.Result.Where(x => x.ReviewDate != null && x.ReviewDate < DateTime.Now).ToList();
 
-                // The flag is cleared after one use, so the review filter applies to the first
-                // page loaded after it is set and not to later pages or refreshes.
-                this._showReviewList = false;
+                // The flag is cleared by the next refresh, so the review filter applies to every
+                // page of the load after it is set and not to later refreshes.
+                this._reviewListLoaded = this._showReviewList;
 
                 // Numbers continue from the previous page, so with 20 items per page the second
                 // page is numbered 21 to 40.
