@@ -119,7 +119,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 {
                     // The item itself is in Items, so exactly one match means no duplicate. TcmId
                     // is compared with spaces trimmed, while PstIdTrigger must match exactly.
-                    isValid = Items.Count(x => item.TcmId != null && x.TcmId != null && x.TcmId.Trim(' ') == item.TcmId.Trim(' ') && x.PstIdTrigger == item.PstIdTrigger) == 1;
+                    isValid = Items.Count(x => !x.IsDeleted && item.TcmId != null && x.TcmId != null && x.TcmId.Trim(' ') == item.TcmId.Trim(' ') && x.PstIdTrigger == item.PstIdTrigger) == 1;
                     if (!isValid)
                         VMService.DialogService.AlertOnUI(MessageType.Warning, "Combination of condition and job already exist.");
                 }
