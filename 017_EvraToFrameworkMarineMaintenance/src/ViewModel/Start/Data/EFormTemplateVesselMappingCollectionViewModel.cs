@@ -199,6 +199,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 }
                 x.IsCheckble = canCheck;
             });
+            UpdateIsSelectAllInternally();
         }
 
         public event EventHandler IsSelectedChanged;
