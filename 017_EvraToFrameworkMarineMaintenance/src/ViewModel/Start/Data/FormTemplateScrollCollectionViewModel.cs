@@ -122,6 +122,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             catch(OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
+            }
             finally
             {
                 RemoveIsBusy();
@@ -136,7 +140,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 
             // The time part uses hyphens because colons are not allowed in Windows file names;
             // e.g. 14:05:09 becomes 14-5-9, unpadded.
-            var timestamp = string.Format("{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+            var timestamp = string.Format("{0} {1}-{2}-{3}", string.Join("-", DateTime.Now.ToShortDateString().Split(Path.GetInvalidFileNameChars())), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             var extension = ".xlsx";
             var fileName = "Scanned Report_" + @timestamp + extension;
             var filePath = System.IO.Path.Combine(@downloadPath, fileName);
@@ -146,9 +150,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             ShowScannedReports = true;
             AutoPage = true;
             await RefreshAsync();
+            _isValidated = false;
 
-            // If not every page loaded, no file is written, yet the success alert and the file
-            // open below still run.
+            // If not every page loaded, no file is written and nothing is reported or opened.
             if (IsAllPagesLoaded)
             {
                 ValidateReport();
@@ -157,9 +161,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                     var workbook = CreateWorkbook();
                     formatProvider.Export(workbook, stream);
                 }
+                VMService.DialogService.AlertOnUI(MessageType.Done, "Data exported succesfully");
+                Process.Start(filePath);
             }
-            VMService.DialogService.AlertOnUI(MessageType.Done, "Data exported succesfully");
-            Process.Start(filePath);
         }
 
         private string GetDownloadsPath()
@@ -226,8 +230,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         }
 
         /// <summary>
-        /// Validation runs once per instance; later exports reuse these results even after the list
-        /// reloads.
+        /// Validation runs once per load; the flag is cleared after each refresh in CreateExcel.
         /// </summary>
         private void ValidateReport()
         {
