@@ -153,9 +153,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         {
             if(item != null)
             {
-                // A row counts as a duplicate when another row has the same MlaId; Equals on a
-                // null MlaId would throw.
-                item.IsDuplicate = Items.Any(x => !x.Equals(item) && x.MlaId.Equals(item.MlaId));
+                // A row counts as a duplicate when another row has the same MlaId; rows without
+                // an MlaId are skipped.
+                item.IsDuplicate = Items.Any(x => !x.Equals(item) && x.MlaId != null && x.MlaId.Equals(item.MlaId));
                 return item.Validate();
             }
 
