@@ -267,11 +267,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         {
             PagedResponse<List<GenericJobDescriptionResponse>> result = null;
 
-            // The request always uses full-text search and asks for jobs with an interval when
-            // IsMapJob is set.
+            // The request uses full-text search when IsSearchAllText is set and asks for jobs with
+            // an interval when IsMapJob is set.
             var searchRequest = new GenericJobDescriptionRequest()
             {
-                IsFullTextSearch = true,
+                IsFullTextSearch = IsSearchAllText,
                 JobName = JobName,
                 JobDescriptionKeyword = JobDescription,
                 RequiredJobInterval = IsMapJob
