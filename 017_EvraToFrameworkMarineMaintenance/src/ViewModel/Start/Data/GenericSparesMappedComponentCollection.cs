@@ -201,7 +201,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             {
                 // Select-all holds when every selectable item is selected, but is false when no
                 // item is selectable, as when only one component is linked.
-                _isAllSelected = !Items.Any(x => (!x.IsSelected && x.IsComponentSelectable) || _displayItemsCount == Items.Count(y => !y.IsComponentSelectable));
+                _isAllSelected = !Items.Any(x => (!x.IsSelected && x.IsComponentSelectable && !x.Deleted) || _displayItemsCount == Items.Count(y => !y.IsComponentSelectable));
             }
             // Raised by hand because assigning the field avoids the setter, which would select or
             // clear every item again.
@@ -216,7 +216,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 if (IsAllSelected)
                 {
                     // Select-all sets only selectable items; clearing it deselects every item.
-                    base.Items.Where(y => y.IsComponentSelectable).ToList().ForEach(x => x.IsSelected = true);
+                    base.Items.Where(y => y.IsComponentSelectable && !y.Deleted).ToList().ForEach(x => x.IsSelected = true);
                 }
                 else
                 {
