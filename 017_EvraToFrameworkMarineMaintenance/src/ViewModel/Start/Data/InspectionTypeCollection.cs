@@ -206,10 +206,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             var token = CreateCurrentCancelationToken();
             UpdateResponse<bool> result = null;
 
-            // The row is marked inactive before the server answers, so the flag stays false even
+            // The row is marked inactive before the server answers, and is marked active again
             // if the update fails or is cancelled.
-            if (SelectedItem != null)
-                SelectedItem.IsActive = false;
+            var item = SelectedItem;
+            if (item != null)
+                item.IsActive = false;
 
             try
             {
@@ -234,7 +235,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 Refresh();
             }
             else
+            {
+                if (item != null)
+                    item.IsActive = true;
+                RaiseCommandChanges();
                 VMService.DialogService.AlertOnUI(MessageType.Error, "Failed to deactivate inspection type.");
+            }
         }
         /// <summary>
         /// Dropping the command instances lets them be rebuilt if the collection is used again.
