@@ -164,8 +164,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             if (questions != null && questions.Any() && Items != null)
             {
                 // Re-picking a question that was unmapped but not saved clears IsDeleted on the
-                // incoming library item, not on the mapped row.
-                questions.Where(x => Items.Any(mappedQues => string.Equals(mappedQues.QudId, x.QudId) && mappedQues.IsDeleted)).ToList().ForEach(q => q.IsDeleted = false);
+                // mapped row.
+                Items.Where(mappedQues => mappedQues.IsDeleted && questions.Any(x => string.Equals(mappedQues.QudId, x.QudId))).ToList().ForEach(m => m.IsDeleted = false);
                 // New questions continue after the highest existing sequence, deleted rows
                 // included. With a max of 5, two new ones get 6 and 7; an empty list starts at 1.
                 int? lastSequenceNumber = (Items != null && Items.Any()) ? Items.Max(x => x.Sequence) : 0;
