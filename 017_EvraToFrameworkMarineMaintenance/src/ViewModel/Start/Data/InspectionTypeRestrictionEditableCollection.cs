@@ -65,13 +65,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 
         public void UpdateCount()
         {
-            // On an empty or null list the count is not reset and keeps its last value. Deleting
-            // the last row still updates it, because the flagged row is still in Items.
-            if (Items != null && Items.Any())
-            {
-                _restrictionCount = Items.Where(x => !x.ItrDeleted).Count();
-                RaisePropertyChanged(() => RestrictionCount);
-            }
+            // On an empty or null list the count is reset to zero. Deleting the last row also
+            // updates it, because the flagged row is still in Items.
+            _restrictionCount = (Items != null) ? Items.Where(x => !x.ItrDeleted).Count() : 0;
+            RaisePropertyChanged(() => RestrictionCount);
         }
 
         #endregion Methods
@@ -131,8 +128,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 {
                     // Two rows with the same vessel type, restriction type and operator are
                     // duplicates. The row is compared with the others, not with itself. Rows
-                    // flagged deleted are still compared.
-                    restrictionEntity.IsRestrictionDuplicate = Items.Any(x => !x.Equals(restrictionEntity) && x.SelectedVesselType == restrictionEntity.SelectedVesselType && x.IalIdRestrictionType == restrictionEntity.IalIdRestrictionType && x.IalIdMathematicalOperator == restrictionEntity.IalIdMathematicalOperator);
+                    // flagged deleted are not compared.
+                    restrictionEntity.IsRestrictionDuplicate = Items.Any(x => !x.Equals(restrictionEntity) && !x.ItrDeleted && x.SelectedVesselType == restrictionEntity.SelectedVesselType && x.IalIdRestrictionType == restrictionEntity.IalIdRestrictionType && x.IalIdMathematicalOperator == restrictionEntity.IalIdMathematicalOperator);
                 }
                 return restrictionEntity.Validate();
             }
