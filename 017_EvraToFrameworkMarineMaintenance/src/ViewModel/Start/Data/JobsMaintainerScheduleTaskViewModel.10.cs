@@ -458,9 +458,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 
         private bool IsAnyManHourZero()
         {
-            // The name says zero, but any rank with negative hours also fails. Unlike the other
-            // checks, deleted entries are counted too.
-            if (StaffList != null && StaffList.Any(rank => rank.ManHours <= 0))
+            // The name says zero, but any rank with negative hours also fails. Like the other
+            // checks, deleted entries are skipped.
+            if (StaffList != null && StaffList.Any(rank => !rank.IsDeleted && rank.ManHours <= 0))
             {
                 VMService.DialogService.AlertOnUI(MessageType.Error, "Man hours should be greater than zero.");
                 return true;
