@@ -718,9 +718,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             {
                 flag = ValidateIntervalTypes() && flag;
             }
-            // Only a null CBM id takes the spares and man-hours path; an empty string would fall
-            // through to the branches below.
-            if (_cbmTaskId == null)
+            // A null or blank CBM id takes the spares and man-hours path, as in initialisation.
+            if (string.IsNullOrWhiteSpace(_cbmTaskId))
             {
                 flag = (!IsAnySpareQuantityZero()) && flag;
                 flag = (!IsAnyManHourZero()) && flag;
