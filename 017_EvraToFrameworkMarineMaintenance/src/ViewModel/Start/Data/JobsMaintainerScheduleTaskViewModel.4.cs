@@ -377,7 +377,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             {
                 CounterBasedList = new List<Lookup>(counterBasedList);
             }
-            if (JobIntervalTypeList != null && JobIntervalTypeList.Any())
+            if (jobAttributeList != null && jobAttributeList.Any())
             {
                 // Only the interval-type lookups are kept, ordered by SortOrder.
                 JobIntervalTypeList = new SpecialisedObservableCollection<MaintenanceAttributeLookup>(jobAttributeList.Where(x => x.LookupCode.Equals(JobAttributeEnum.JobIntervalType.GetKeyValue())).OrderBy(x => x.SortOrder).ToList());
