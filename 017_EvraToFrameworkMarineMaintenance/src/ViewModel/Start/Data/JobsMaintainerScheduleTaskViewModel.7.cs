@@ -170,6 +170,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 {
                     // Soft-delete runs before the update and add loop, so parameters dropped from
                     // the UI are flagged before the survivors are rewritten.
+                    foreach (var unsaved in Entity.CBMTaskParameterValue.Where(x => string.IsNullOrWhiteSpace(x.CtvId)).ToList())
+                    {
+                        Entity.CBMTaskParameterValue.Remove(unsaved);
+                    }
                     DeleteOldParameters();
                     foreach (var parameter in OilParameterList)
                     {
@@ -204,9 +208,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         private void UpdateExistingParameter(CBMTaskParameterValueViewModel parameter)
         {
 
-            // A match is found by either CtvId or CjpId, and only among rows that are not already
+            // A match is found by CtvId, and only among rows that are not already
             // deleted.
-            var parameterToUpdate = Entity.CBMTaskParameterValue.FirstOrDefault(x => (x.CtvId == parameter.CtvId || x.CjpId == parameter.CjpId) && !x.IsDeleted);
+            var parameterToUpdate = Entity.CBMTaskParameterValue.FirstOrDefault(x => x.CtvId == parameter.CtvId && !x.IsDeleted);
 
             if (parameterToUpdate != null)
             {
