@@ -215,6 +215,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 }
             }
             _isInEditMode = true;
+            CheckMaximumRows();
         }
 
         protected override void OnCollectionChanged(System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
