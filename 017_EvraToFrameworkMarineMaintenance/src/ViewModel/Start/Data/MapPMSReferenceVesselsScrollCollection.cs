@@ -276,11 +276,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data {
             //Effective Group Client Lookup
             var effGroupClientCompanyParameters = new CompanyLookupParameters {
                 CompanyTypes = new List<CompanyTypeEnum>() {
-                    CompanyTypeEnum.Charterer
+                    CompanyTypeEnum.Client
                 }
             };
 
-            // The effective group client lookup offers only companies of the Charterer type.
+            // The effective group client lookup offers only companies of the Client type.
             this.EffectiveGroupClientLookup = new CompanyLookupControlViewModel(this.NavigationContext, effGroupClientCompanyParameters, null, false);
 
             //TechOff Lookup
