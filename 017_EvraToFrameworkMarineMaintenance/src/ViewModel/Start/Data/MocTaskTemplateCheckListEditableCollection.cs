@@ -117,6 +117,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             {
                 AddRange(items);
             }
+            UpdateChecklistCount();
         }
         #endregion
 
