@@ -70,7 +70,10 @@ public class RegionsCollectionViewModel : BaseEntityCollection<RegionDummyEntity
                 Add(new RegionDummyEntityViewModel()
                 {
                     RegionId = "MRSM00000"+ new Random().Next(1, 99).ToString(),
-                    RegionName = regionDetails.RegionName
+                    RegionName = regionDetails.RegionName,
+                    CountinentId = regionDetails.CountinentId,
+                    CountinentName = regionDetails.CountinentName,
+                    MappedPortCount = regionDetails.MappedPortCount
                 });
             }
             else
