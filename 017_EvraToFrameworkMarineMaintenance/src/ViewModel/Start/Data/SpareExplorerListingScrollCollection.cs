@@ -43,6 +43,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         private FleetMultiSelectLookup _fleetLookup;
         private List<MenuItem> _contextMenu;
         private int _actualRecordsCount;
+        private Contracts.Custom.PMSLibrary.SpareExplorerSearchRequest _activeSearchRequest;
 
         private GalaSoft.MvvmLight.Command.RelayCommand _searchCommand;
         private GalaSoft.MvvmLight.Command.RelayCommand _clearCommand;
@@ -153,9 +154,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
         protected override async Task<ScrollResult<List<SpareExplorerSearchResponseViewModel>>> GetItems(PagedRequest request, CancellationToken token)
         {
             PagedResponse<List<Contracts.Custom.PMSLibrary.SpareExplorerSearchResponse>> result = null;
-            // The request is built from the current filter values on every page fetch, so filters
-            // changed after a search apply to the next page loaded while scrolling.
-            var searchRequest = SetRequestParameters();
+            // The request captured when the last search ran is reused for every page fetch, so
+            // filters changed after a search do not apply to pages loaded while scrolling.
+            var searchRequest = _activeSearchRequest ?? SetRequestParameters();
             // AddIsBusy and RemoveIsBusy are paired through finally, so the busy indicator is
             // released even when the call throws or is cancelled.
             AddIsBusy();
@@ -301,6 +302,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             // name rule holds; otherwise Refresh is not called and the current list stays.
             if (CanSearchSpares() && SparePartRequest != null && SparePartRequest.Validate() && ValidateParameters(showAlertMessage))
             {
+                _activeSearchRequest = SetRequestParameters();
                 Refresh();
             }
         }
