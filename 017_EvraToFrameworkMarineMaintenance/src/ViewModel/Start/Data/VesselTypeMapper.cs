@@ -209,14 +209,16 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
             var t = GetDetailsAsync();
         }
         /// <summary>
-        /// The mapping and the vessel details load in parallel, and the tree waits for both,
-        /// because restoring its checks reads the saved tree links.
+        /// The mapping loads before the vessel details, because the list reads the saved vessel
+        /// ids from it, and the tree waits for both, because restoring its checks reads the saved
+        /// tree links.
         /// </summary>
         private async Task GetDetailsAsync()
         {
             if (_vesselList != null)
             {
-                await Task.WhenAll(GetMarineMappedVessel(), VesselList.RefreshVesselDetailsAsync());
+                await GetMarineMappedVessel();
+                await VesselList.RefreshVesselDetailsAsync();
             }
             await GetTopLevelVesselModuleNodeTree();
         }
@@ -342,7 +344,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                     MarineTreeNodeMappingResponse found = previousList.FirstOrDefault(entity => object.Equals(entity.VlkIdCategory, item.VlkIdCategory) && object.Equals(entity.MtnSubCategory, item.MtnSubCategory));
                     if (found != null)
                     {
-                        found.MtnIsDeleted = true;
+                        found.MtnIsDeleted = false;
                     }
                     else
                     {
