@@ -125,10 +125,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 if (Items != null && Items.Any())
                 {
                     // Duplicate means another item with the same vessel type, restriction id and
-                    // operator. Flagged items are compared too, so a soft-deleted row can still
-                    // mark a new one as a duplicate.
+                    // operator. Flagged items are skipped, so a soft-deleted row does not mark a
+                    // new one as a duplicate.
                     certificateMasterEntity.IsRestrictionDuplicate = Items.Any(x =>
-                        !x.Equals(certificateMasterEntity) && x.SelectedVesselType == certificateMasterEntity.SelectedVesselType && x.CrtRstId == certificateMasterEntity.CrtRstId
+                        !x.Equals(certificateMasterEntity) && (x.CrtRestDelete == null || x.CrtRestDelete == false)
+                        && x.SelectedVesselType == certificateMasterEntity.SelectedVesselType && x.CrtRstId == certificateMasterEntity.CrtRstId
                         && x.SelectedOperator == certificateMasterEntity.SelectedOperator);
                 }
                 // The duplicate flag is set before Validate runs, so validation can take it into
