@@ -25,6 +25,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = false;
                 settings.OmitXmlDeclaration = true;
+                settings.Encoding = new UTF8Encoding(false);
 
                 using (MemoryStream ms = new MemoryStream())
                 {
