@@ -139,6 +139,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
                 vesselList.XmlRequest = GetXmlStringForVesselMappingRequest(_drillCampaignMaintainer.Entity.TreeNodeMappingList.Where(obj => !obj.IsDeleted).ToList());
 
                 vesselList.Refresh();
+
+                RefreshVesselList();
             }
         }
 
