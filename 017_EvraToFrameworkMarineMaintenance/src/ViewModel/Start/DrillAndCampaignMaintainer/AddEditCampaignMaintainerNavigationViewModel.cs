@@ -415,7 +415,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
         {
             // A mapping with an empty DvfId that is not deleted counts as a newly mapped vessel.
             // On an overdue campaign, adding one needs confirmation before saving.
-            if (CampaignDetails.IsCampaignOverdue 
+            if (CampaignDetails != null
+                && CampaignDetails.IsCampaignOverdue 
                 && CampaignDetails.Entity != null 
                 && CampaignDetails.Entity.VesselMappingList != null 
                 && CampaignDetails.Entity.VesselMappingList.Any(x => string.IsNullOrWhiteSpace(x.DvfId) && !x.IsDeleted))
