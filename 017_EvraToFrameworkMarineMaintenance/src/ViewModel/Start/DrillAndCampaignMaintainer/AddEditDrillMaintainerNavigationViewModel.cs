@@ -619,7 +619,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
                         VMService.DialogService.AlertOnUI(MessageType.Information, string.Format("Select parameter from left side tree to filter vessels on right side and select vessels on which {0} needs to be mapped.", GetGroupDescriptionById(RefreshParameter.GroupId)));
                     }
                     // Dialog for prompting to the user for confirmation to save for not doing any transaction with vessels if due date is changed.
-                    else if (DrillDetails != null && DrillDetails.Entity != null && ((DrillDetails.Entity.VesselMappingList.Any(x => !string.IsNullOrWhiteSpace(x.DvfId) && x.IsDeleted)) || (_vesselTab != null && _vesselTab.VesselList != null && _vesselTab.VesselList.Any(x => x.OldDueDate != null && (x.DueDate != x.OldDueDate)))))
+                    else if (DrillDetails != null && DrillDetails.Entity != null && ((DrillDetails.Entity.VesselMappingList != null && DrillDetails.Entity.VesselMappingList.Any(x => !string.IsNullOrWhiteSpace(x.DvfId) && x.IsDeleted)) || (_vesselTab != null && _vesselTab.VesselList != null && _vesselTab.VesselList.Any(x => x.OldDueDate != null && (x.DueDate != x.OldDueDate)))))
                     {
                         DialogParameters dialogParameters = new DialogParameters()
                         {
@@ -637,11 +637,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
                         };
                         // The three cases are checked from most to least specific, so when both an
                         // unmap and a due date change occur, the combined message is shown.
-                        if (DrillDetails.Entity.VesselMappingList.Any(x => !string.IsNullOrWhiteSpace(x.DvfId) && x.IsDeleted) && _vesselTab != null && _vesselTab.VesselList != null && _vesselTab.VesselList.Any(x => x.OldDueDate != null && (x.DueDate != x.OldDueDate)))
+                        if (DrillDetails.Entity.VesselMappingList != null && DrillDetails.Entity.VesselMappingList.Any(x => !string.IsNullOrWhiteSpace(x.DvfId) && x.IsDeleted) && _vesselTab != null && _vesselTab.VesselList != null && _vesselTab.VesselList.Any(x => x.OldDueDate != null && (x.DueDate != x.OldDueDate)))
                         {
                             dialogParameters.Content = Messages.VesselUnmapOrEditDueDateAlert;
                         }
-                        else if (DrillDetails.Entity.VesselMappingList.Any(x => !string.IsNullOrWhiteSpace(x.DvfId) && x.IsDeleted))
+                        else if (DrillDetails.Entity.VesselMappingList != null && DrillDetails.Entity.VesselMappingList.Any(x => !string.IsNullOrWhiteSpace(x.DvfId) && x.IsDeleted))
                         {
                             dialogParameters.Content = Messages.VesselUnmapAlert;
                         }
