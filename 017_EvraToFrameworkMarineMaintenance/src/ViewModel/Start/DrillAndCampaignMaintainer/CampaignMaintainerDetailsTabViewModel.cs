@@ -307,11 +307,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
             if (Items != null && Items.Any())
             {
                 // The non-short-circuit & makes every document item run its own Validate, so each
-                // one can show its own errors. The combined result is not returned; only
-                // IsTabValid decides.
+                // one can show its own errors. The combined result is returned together with
+                // IsTabValid.
                 Items.ToList().ForEach(item => isValid = item.Validate() & isValid);
             }
-            return IsTabValid;
+            return IsTabValid && isValid;
         }
         #region Events
 
