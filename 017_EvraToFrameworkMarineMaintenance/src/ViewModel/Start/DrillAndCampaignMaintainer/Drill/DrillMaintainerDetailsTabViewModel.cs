@@ -224,7 +224,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
                     isValid = item.Validate() && isValid;
                 });
             }
-            return IsTabValid;
+            return IsTabValid && isValid;
         }
         #endregion
 
