@@ -31,6 +31,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
         /// </summary>
         private MarineMaintenanceStartParameter _parameter = null;
         private DocumentDetailCollectionViewModel _items;
+        private string _itemsSourceId;
         private DrillCampaignMaintainerViewModel _drillDetails;
         private RankLookupControlViewModel _rankLookup;
         private List<Lookup> _unitList;
@@ -267,16 +268,19 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
 
         #region Protected Methods
         /// <summary>
-        /// The collection is built once, with the SourceId of the first drill loaded. Later
-        /// refreshes only call Refresh and keep that SourceId.
+        /// The collection is built with the SourceId of the loaded drill, and rebuilt when a later
+        /// refresh loads a drill with a different SourceId.
         /// </summary>
         private void InitialiseFileAttachments()
         {
-            if (Items == null)
+            var sourceId = DrillDetails != null && !string.IsNullOrWhiteSpace(DrillDetails.DcdId) ? DrillDetails.DcdId : null;
+            if (Items == null || _itemsSourceId != sourceId)
             {
+                Items?.Cleanup();
+                _itemsSourceId = sourceId;
                 Items = new DocumentDetailCollectionViewModel(NavigationContext, new AttachmentParameters()
                 {
-                    SourceId = DrillDetails != null && !string.IsNullOrWhiteSpace(DrillDetails.DcdId) ? DrillDetails.DcdId : null,
+                    SourceId = sourceId,
                     DocumentSubModule = SubModule.DrillAndCampaignMaintainer,
                     Category = DocumentCategory.VSL_DrillCampaign,
                     DctId = EnumsHelper.GetKeyValue<DocumentCategoryType>(DocumentCategoryType.Drill),
