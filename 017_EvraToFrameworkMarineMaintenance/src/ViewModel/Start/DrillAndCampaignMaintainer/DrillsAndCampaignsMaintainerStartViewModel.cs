@@ -673,7 +673,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
                 DisplaySize = DisplaySize.Compact,
                 Icon = "FilterGeometry"
             };
-            foreach (Lookup item in lookupList)
+            foreach (Lookup item in lookupList ?? new List<Lookup>())
             {
                 // Every status starts checked to match the pre-checked "All" item, so the first
                 // listing includes every status.
