@@ -313,7 +313,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
             IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
 
             SaveFileDialog sfd = new SaveFileDialog();
-            sfd.FileName = string.Format("VesselTracker_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString(),
+            sfd.FileName = string.Format("VesselTracker_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString().Replace('/', '-').Replace('\\', '-'),
                 DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             sfd.Filter = string.Format("{0} Excel Files|*{1}", null, formatProvider.SupportedExtensions.First());
             if (sfd.ShowDialog() != DialogResult.Cancel)
@@ -536,9 +536,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
             SetHeaderDetail(worksheet1, startRowIndex, 0, grid.Items, columns);
             if (grid.ShowColumnHeaders)
             {
-                // Group descriptor count shifts the header columns right, while data rows always
-                // start at column 0, so headers and data line up only when there are no groups.
-                AddHeaderRow(workbook, worksheet1, grid.GroupDescriptors.Count, columns);
+                // Header columns start at column 0, the same as the data rows, so headers and data
+                // line up whether or not there are groups.
+                AddHeaderRow(workbook, worksheet1, 0, columns);
             }
             // With a start of 1, AddDataRows adds 14 to it, so the first data row lands at row 15,
             // just under the header row at 14.
