@@ -308,6 +308,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EPermitMaintainer
                 _versionHistoryList.Cleanup();
                 _versionHistoryList = null;
             }
+            if (_webBrowser != null)
+            {
+                _webBrowser.LoadError -= WebBrowser_LoadError;
+                _webBrowser.Dispose();
+                _webBrowser = null;
+            }
             base.Cleanup();
         }
         #endregion
