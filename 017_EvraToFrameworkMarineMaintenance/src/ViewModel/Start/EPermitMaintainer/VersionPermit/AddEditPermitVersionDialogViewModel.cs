@@ -281,7 +281,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EPermitMaintainer.V
             {
                 // Match on both SsmId and MlaIdSection, because one MlaIdSection can appear once
                 // with a null SsmId and once with the SynchCOW key.
-                EPermitSectionDetail matchedItem = SharedObject.Entity.MappedSectionList.FirstOrDefault(x => x.SsmId == ssmId && x.MlaIdSection == s.MlaIdSection);
+                EPermitSectionDetail matchedItem = s.SsmId != ssmId ? null : SharedObject.Entity.MappedSectionList.FirstOrDefault(x => x.SsmId == ssmId && x.MlaIdSection == s.MlaIdSection);
                 if (matchedItem != null)
                 {
                     matchedItem.EspHtml = s.EspHtml;
