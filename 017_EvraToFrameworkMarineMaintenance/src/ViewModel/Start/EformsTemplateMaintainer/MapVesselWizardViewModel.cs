@@ -185,8 +185,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
             // Begin busy state
             this.AddIsBusy();
 
-            // A cancelled save leaves result null, and reading result.OperationSuccess afterwards
-            // then throws.
+            // A cancelled save leaves result null, which is treated as a failed save.
             try
             {
                 // Call data service to spawn Eform using evraTo DTOs
@@ -200,7 +199,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
             this.ClearAllIsDirty();
 
             // Perform relevant actions with the Result object
-            if (result.OperationSuccess)
+            if (result != null && result.OperationSuccess)
             {
                 string message = string.Format("Vessel Mapping Successfull");
 
