@@ -172,8 +172,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
                         // In this branch the base address must end with a separator, since the
                         // file name is appended as is.
                         WebRequest request = WebRequest.Create(this._eformsFolder + fileName);
-                        Stream responseStream = request.GetResponse().GetResponseStream();
-                        byte[] bytes = ReadFully(responseStream);
+                        byte[] bytes;
+                        using (WebResponse response = request.GetResponse())
+                        using (Stream responseStream = response.GetResponseStream())
+                        {
+                            bytes = ReadFully(responseStream);
+                        }
 
                         PDFDocument = PdfDocument.Load(bytes, new PdfForms());
                     }
