@@ -121,6 +121,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GenericRiskAssessme
 
             // Handlers are attached only after SharedObject has been replaced. Attaching them
             // earlier would leave them on an object the dialog no longer shows.
+            if (SharedObject == null)
+                return;
             SharedObject.SaveExecuted += OnSharedObjectSaveExecuted;
             SharedObject.PropertyChanged += OnSharedObjectPropertyChanged;
             InitialiseItems();
