@@ -128,12 +128,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.GenericRiskAssessme
                 RemoveIsBusy();
             }
 
-            // An empty or cancelled result leaves the previous list and selection in place;
-            // switching to a filter with no rows keeps showing the old rows.
-            if (genericRiskAssessmentList != null && genericRiskAssessmentList.Any())
+            // A cancelled result leaves the previous list and selection in place;
+            // an empty result clears the list and the selection.
+            if (genericRiskAssessmentList != null)
             {
                 GenericRiskAssessmentList = new SpecialisedObservableCollection<GenericRiskAssessmentDetailViewModel>(NavigationContext, (genericRiskAssessmentList.Select(x => new GenericRiskAssessmentDetailViewModel(x, NavigationContext)).ToList()));
-                if (GenericRiskAssessmentList != null && GenericRiskAssessmentList.FirstOrDefault() != null)
+                if (GenericRiskAssessmentList != null)
                 {
                     SelectedGenericRiskAssessment = GenericRiskAssessmentList.FirstOrDefault();
                 }
