@@ -216,6 +216,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
             // the template being copied until the save blanks it.
             if (Items != null && Items.Parameters != null)
                 Items.Parameters.SourceId = SharedObject.TplId;
+            Items.OnRefreshComplete -= OnRefreshComplete;
             Items.OnRefreshComplete += OnRefreshComplete;
             Items.OnDocumentCollectionChanged += RaiseExternalChanged;
         }
