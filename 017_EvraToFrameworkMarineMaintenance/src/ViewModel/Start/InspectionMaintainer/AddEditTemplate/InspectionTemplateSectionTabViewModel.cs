@@ -537,7 +537,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
             _count++;
             return category.Select(c => new InspectionTemplateSectionDetail
             {
-                SecIdParent = !string.IsNullOrWhiteSpace(c.ParentId) ? _hierarchyPrimaryKey : SelectedSection.SecIdParent,
+                SecIdParent = !string.IsNullOrWhiteSpace(c.ParentId) ? _hierarchyPrimaryKey : SelectedSection.SecId,
                 SecId = _hierarchyPrimaryKey = "SectionPK" + _count,
                 SectionName = c.SystemAreaName,
                 PgrId = c.CategoryId,
