@@ -227,7 +227,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
             // AddIsBusy and RemoveIsBusy are paired in try/finally, so the busy count is restored
             // even when the call is cancelled.
             AddIsBusy();
-            List<Lookup> response;
+            List<Lookup> response = null;
             try
             {
                 response = await VMService.DataService.MaintainerService.GetInspectionTypeForMaintainer(cancellationToken);
@@ -245,6 +245,13 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
                 _activeInactiveFilter.IsZeroItemsSelected = !_activeInactiveFilter.Items.Any(x => x.IsChecked);
             }
             Filter.Add(_activeInactiveFilter);
+
+            if (response != null)
+            {
+                _filterInspectionType = response;
+                SetupInspectionTypeFilter();
+                Filter.Add(_inspectionTypeListFilter);
+            }
         }
 
         private void SetupActiveInactiveFilterFilter()
@@ -347,11 +354,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
 
                 if (_inspectionTypeIdList != null && _inspectionTypeIdList.Any())
                 {
-                    if (InspectionTemplateCollection.FilterRequest.InspectionTypeIds == null)
-                    {
-                        InspectionTemplateCollection.FilterRequest.InspectionTypeIds = new List<string>();
-                    }
-                    InspectionTemplateCollection.FilterRequest.InspectionTypeIds.AddRange(_inspectionTypeIdList);
+                    InspectionTemplateCollection.FilterRequest.InspectionTypeIds = _inspectionTypeIdList;
                 }
                 else
                 {
