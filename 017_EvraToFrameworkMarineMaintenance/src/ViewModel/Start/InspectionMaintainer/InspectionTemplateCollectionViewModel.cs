@@ -284,7 +284,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
                 RemoveIsBusy();
             }
 
-            if (response.Result)
+            if (response != null && response.Result)
             {
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Template submitted successfully.");
                 // After a successful change the list reloads, so the status and active flags shown
@@ -382,7 +382,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
                 await GetInspectionTemplateDetail(SelectedItem.TplId);
             }
             // A null mapping list counts the same as an empty one: neither allows activation.
-            return _selectedInspectionTemplateDetail.VesselTypeMapping != null && _selectedInspectionTemplateDetail.VesselTypeMapping.Any();
+            return _selectedInspectionTemplateDetail != null && _selectedInspectionTemplateDetail.VesselTypeMapping != null && _selectedInspectionTemplateDetail.VesselTypeMapping.Any();
         }
 
         /// <summary>
@@ -428,7 +428,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
                 RemoveIsBusy();
             }
 
-            if (response.Result)
+            if (response != null && response.Result)
             {
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Template activated successfully.");
                 Refresh();
@@ -479,7 +479,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
                 RemoveIsBusy();
             }
 
-            if (response.Result)
+            if (response != null && response.Result)
             {
                 VMService.DialogService.AlertOnUI(MessageType.Success, "Template deactivated successfully.");
                 Refresh();
