@@ -121,8 +121,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
         /// <returns></returns>
         public async Task Refresh()
         {
-            // The busy count is raised once here but lowered both in GetDropdownValues and in the
-            // finally block below.
+            // The busy count is raised here and lowered in the finally block below.
             this.AddIsBusy();
 
             // Releasing the previous token before creating a new one lets a later Refresh
@@ -154,6 +153,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
         {
             List<InspectionMaintainerAttributeDetail> inspectionAttributes = null;
             List<InspectionMaintainerAttribute> lookupCodes = new List<InspectionMaintainerAttribute> { InspectionMaintainerAttribute.InspectionRating };
+            this.AddIsBusy();
             try
             {
                 inspectionAttributes = await this.VMService.DataService.MaintainerService.GetInspectionMaintainerAttribute(lookupCodes, cancelToken);
