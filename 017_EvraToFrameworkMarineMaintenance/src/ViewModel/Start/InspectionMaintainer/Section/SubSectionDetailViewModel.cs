@@ -181,6 +181,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionMaintaine
             {
                 InspectionMaintainerAttribute.InspectionRating
             };
+            this.AddIsBusy();
             try
             {
                 inspectionAttributes = await VMService.DataService.MaintainerService.GetInspectionMaintainerAttribute(lookupCodes, cancelToken);
