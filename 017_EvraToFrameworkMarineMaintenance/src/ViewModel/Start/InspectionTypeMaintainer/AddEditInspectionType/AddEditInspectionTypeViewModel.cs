@@ -118,7 +118,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionTypeMaint
 
             SetDialogTitle();
             await GetInspectionTypeMaintainerDetailsById();
-            InitialiseTabItems();
+            if (_inspectionDetails != null)
+            {
+                InitialiseTabItems();
+            }
         }
 
         public override void RaiseCommandChanges()
@@ -298,11 +301,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionTypeMaint
                     entity = await VMService.DataService.MaintainerService.GetInspectionTypeMaintainerDetailsById(_vrpId, token);
                 }
             }
-            catch (OperationCanceledException) { }
+            catch (OperationCanceledException) { return; }
             finally { RemoveIsBusy(); }
 
-            // If the load was cancelled or no id was given, entity stays null and a new, empty
-            // detail model is made for the add path.
+            // If no id was given, entity stays null and a new, empty detail model is made for the
+            // add path.
             if (entity != null)
             {
                 this.InspectionDetails = new InspectionTypeMaintainerDetailViewModel(entity, this.NavigationContext, false) { ExternalChanges = RaiseCommandChanges };
