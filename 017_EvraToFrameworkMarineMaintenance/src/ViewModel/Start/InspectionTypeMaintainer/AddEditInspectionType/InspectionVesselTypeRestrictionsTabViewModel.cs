@@ -562,7 +562,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.InspectionTypeMaint
             {
                 // A restriction is invalid when it is scoped to a whole group (VtyId null) and
                 // that group is a parent currently selected as a group item.
-                invalidRestrictions = SelectedVesselTypes.Any(x => x.IsGroupItemSelected && x.IsParent && RestrictedVesselTypes.Any(z => z.VtyId == null && z.VgtId == x.VesselTypeId));
+                invalidRestrictions = SelectedVesselTypes.Any(x => x.IsGroupItemSelected && x.IsParent && RestrictedVesselTypes.Any(z => !z.ItrDeleted && z.VtyId == null && z.VgtId == x.VesselTypeId));
             }
 
             return invalidRestrictions;
