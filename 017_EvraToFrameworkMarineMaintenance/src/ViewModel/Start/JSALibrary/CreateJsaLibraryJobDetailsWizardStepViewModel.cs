@@ -657,20 +657,13 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
                                            x.JslId == null
                                            && !x.IsDeleted).Any())
             {
-                // This query runs before IsDeleted is set, so it still finds the live record.
-                SharedData.Entity.AttributeList.Where(x =>
+                // The live record is found once, before IsDeleted is set.
+                var otherRecord = SharedData.Entity.AttributeList.Where(x =>
                                            x.JslId == null
-                                           && !x.IsDeleted).FirstOrDefault().AttributeName
-                                            = "Other";
-                SharedData.Entity.AttributeList.Where(x =>
-                                           x.JslId == null
-                                           && !x.IsDeleted).FirstOrDefault().IsDeleted = true;
-                // After the record above was soft-deleted, this query looks for another live
-                // "Other" record. It throws if there is none.
-                SharedData.Entity.AttributeList.Where(x =>
-                                           x.JslId == null
-                                           && !x.IsDeleted).FirstOrDefault().AttributeType
-                                            = JsaAttributeLookupCode.SafetyPrecaution.GetDescription();
+                                           && !x.IsDeleted).FirstOrDefault();
+                otherRecord.AttributeName = "Other";
+                otherRecord.AttributeType = JsaAttributeLookupCode.SafetyPrecaution.GetDescription();
+                otherRecord.IsDeleted = true;
 
             }
             // This block runs only when text is present and a live "Other" record exists. The add
