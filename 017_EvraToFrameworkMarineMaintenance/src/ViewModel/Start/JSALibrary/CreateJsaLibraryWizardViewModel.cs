@@ -86,8 +86,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
         }
 
         /// <summary>
-        /// View mode clears dirty state and closes first, but execution still falls through into
-        /// the save below.
+        /// View mode clears dirty state and closes without saving.
         /// </summary>
         protected async override Task Finish()
         {
@@ -95,6 +94,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.JSALibrary
             {
                 ClearAllIsDirty();
                 CloseAfterSave();
+                return;
             }
 
             if (SharedData != null && SharedData.Entity != null)
