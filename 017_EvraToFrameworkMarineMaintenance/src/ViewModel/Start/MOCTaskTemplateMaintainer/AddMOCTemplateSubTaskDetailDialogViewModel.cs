@@ -226,6 +226,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
                         int taskIndex = Convert.ToInt32(seq);
                         _selectedTask = _selectedTask.ChildDetail[taskIndex - 1];
                     }
+                    _orderSequenceNo = _selectedTask != null && _selectedTask.ChildDetail != null ? _selectedTask.ChildDetail.Count() : 0;
                     RaisePropertyChanged(() => SelectedTask);
 
                     SetTaskSequenceNumber();
@@ -274,8 +275,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
         }
 
         /// <summary>
-        /// Used when there is no change record. TaskList holds the caller's items as its top-level
-        /// nodes.
+        /// Used when there is no change record. TaskList holds a single root node whose children
+        /// are the caller's items.
         /// </summary>
         private void AddTasks()
         {
@@ -290,7 +291,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
                 children.ToList().ForEach((child) => vesselNode.AddChild(child));
             }
             TaskList = new SpecialisedObservableCollection<MOCTaskBreakDownDetailViewModel>(NavigationContext);
-            TaskList.AddRange(children.ToList());
+            TaskList.AddRange(new List<MOCTaskBreakDownDetailViewModel> { vesselNode });
         }
 
         private void SelectFirstNode()
@@ -298,6 +299,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
             if (_taskLists != null && _taskLists.Any())
             {
                 _selectedTask = _taskLists.FirstOrDefault();
+                _orderSequenceNo = _selectedTask != null && _selectedTask.ChildDetail != null ? _selectedTask.ChildDetail.Count() : 0;
                 RaisePropertyChanged(() => SelectedTask);
             }
             SetTaskSequenceNumber();
@@ -452,7 +454,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
             }
             // A new collection is assigned so the property setter notifies the view.
             TaskList = new SpecialisedObservableCollection<MOCTaskBreakDownDetailViewModel>(NavigationContext);
-            TaskList.AddRange(children.ToList());
+            TaskList.AddRange(new List<MOCTaskBreakDownDetailViewModel> { vesselNode });
         }
 
         private void ClearTasks()
