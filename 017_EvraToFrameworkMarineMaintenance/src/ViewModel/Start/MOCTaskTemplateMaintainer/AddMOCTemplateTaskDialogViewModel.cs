@@ -241,8 +241,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
         {
             UpdateResponse<List<MOCTaskBreakDownDetail>> result = await SaveTaskAsync();
 
-            // A null result (no ModId, or cancelled) and a failed operation both leave the dialog
-            // open with no message.
+            // A null result (no ModId, or cancelled) leaves the dialog open with no message; a
+            // failed operation leaves it open and tells the user.
             if (result != null)
             {
                 if (result.OperationSuccess)
@@ -251,6 +251,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
 
                     Messenger.Default.Send(true, _parentId + "RefreshTaskCollection");
                     CloseAfterSave();
+                }
+                else
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "The task could not be saved to the MOC Template.");
                 }
             }
         }
@@ -336,9 +340,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
 
         private bool CanAdd()
         {
-            // Enabled only after description or comment has changed; checkbox and permit changes
-            // do not enable it.
-            return IsDirty;
+            // Enabled only after description or comment has changed and the description is not
+            // blank; checkbox and permit changes do not enable it.
+            return IsDirty && !string.IsNullOrWhiteSpace(TaskDescription);
         }
 
         private void Add()
