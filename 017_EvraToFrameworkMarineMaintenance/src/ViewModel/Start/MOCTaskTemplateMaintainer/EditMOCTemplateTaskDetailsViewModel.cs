@@ -332,15 +332,15 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
                 TaskDescription = "VesselName"
             }, NavigationContext);
 
-            // Every loaded task is re-parented under a synthetic ship node. Only the tasks
-            // themselves are put in TaskList, so the ship node is not in the collection.
+            // Every loaded task is re-parented under a synthetic ship node. Only the ship node is
+            // put in TaskList, so the tasks are reached through its children.
             if (_breakDowns != null && _breakDowns.Any())
             {
                 _breakDowns.ToList().ForEach(child => vesselNode.AddChild(child));
             }
 
             TaskList = new SpecialisedObservableCollection<MOCTaskBreakDownDetailViewModel>(NavigationContext);
-            TaskList.AddRange(_breakDowns.ToList());
+            TaskList.AddRange(new List<MOCTaskBreakDownDetailViewModel> { vesselNode });
         }
 
         private void SelectFirstNode()
@@ -403,7 +403,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
                 }
 
                 TaskList = new SpecialisedObservableCollection<MOCTaskBreakDownDetailViewModel>(NavigationContext);
-                TaskList.AddRange(_breakDowns.ToList());
+                TaskList.AddRange(new List<MOCTaskBreakDownDetailViewModel> { vesselNode });
         }
 
         private void OnSelectedCrewChanged(BaseScrollItem<OnboardCrewSearchResponseViewModel> selectedCrew)
