@@ -73,11 +73,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MakerMaintainer
                 RemoveIsBusy();
             }
 
-            // A cancelled or empty result leaves MakerList as it was instead of clearing it.
-            if (makerList != null && makerList.Any())
+            // A cancelled request leaves MakerList as it was; otherwise it is replaced, and emptied when no makers are mapped.
+            if (!token.IsCancellationRequested)
             {
                 MakerList = new SpecialisedObservableCollection<MakerMaintainerDetailViewModel>(NavigationContext,
-                    makerList.Select(x => new MakerMaintainerDetailViewModel(x, NavigationContext)));
+                    (makerList ?? new List<MakerMaintainerDetail>()).Select(x => new MakerMaintainerDetailViewModel(x, NavigationContext)));
             }
         }
 
