@@ -638,6 +638,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
             _reportRequestId = reportRequestId;
             var service = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<INotificationService>();
 
+            service.OnQueueResponseReceived -= OnCopyMOC;
             service.OnQueueResponseReceived += OnCopyMOC;
         }
 
@@ -651,6 +652,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
             // Responses for other requests are ignored. A failed response shows no message.
             if (reportResponse != null && string.Equals(reportResponse.ResponseId, _reportRequestId))
             {
+                // The dialog has closed by now; the handler is released once its response is in.
+                Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<INotificationService>().OnQueueResponseReceived -= OnCopyMOC;
                 if (reportResponse.IsSuccess)
                 {
                     VMService.DialogService.AlertOnUI(MessageType.Success, "MOC Mapping completed successfully");
