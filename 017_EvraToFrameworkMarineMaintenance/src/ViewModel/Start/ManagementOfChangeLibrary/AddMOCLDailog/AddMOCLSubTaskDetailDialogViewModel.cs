@@ -251,10 +251,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                 return;
             }
 
-            // Descent starts at the first root, and each dot-separated part of the sequence number
-            // is a 1-based index into the current node's children. For example, "2.1" takes child
-            // 2 of the root, then that node's child 1.
-            _selectedTask = _taskLists.FirstOrDefault();
+            // Descent starts at the roots. The first dot-separated part of the sequence number is
+            // a 1-based index into the roots, and each further part into the current node's
+            // children. For example, "2.1" takes root 2, then that node's child 1.
+            _selectedTask = null;
 
             foreach (string temp in selSeq)
             {
@@ -264,15 +264,17 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                 int currInt = Convert.ToInt32(temp);
                 // A node with no children stops the descent. Any remaining parts are skipped, and
                 // that node stays selected.
-                if (_selectedTask.ChildDetail.Count > 0)
+                if (_selectedTask == null)
+                    _selectedTask = _taskLists.ElementAt(currInt - 1);
+                else if (_selectedTask.ChildDetail.Count > 0)
                     _selectedTask = _selectedTask.ChildDetail[currInt - 1];
             }
 
-            // The backing field is set directly, so OnSelectedTaskChanged does not run here. The
-            // selection change is raised by hand, and the sequence number is set next.
+            // The backing field is set directly, so the selection change is raised by hand and
+            // OnSelectedTaskChanged is called next.
             RaisePropertyChanged(() => SelectedTask);
 
-            SetTaskSequenceNumber();
+            OnSelectedTaskChanged();
         }
 
         private void SetTaskSequenceNumber()
@@ -344,7 +346,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                 RaisePropertyChanged(() => SelectedTask);
             }
 
-            SetTaskSequenceNumber();
+            OnSelectedTaskChanged();
         }
 
         private bool CanAddAndClose()
@@ -467,9 +469,17 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                     RaisePropertyChanged(() => TaskDescription);
 
                     // The hierarchy is reloaded and the remembered parent is found again by its
-                    // sequence number, because the rebuilt tree contains new node instances.
+                    // sequence number, or the first root when none is remembered, because the
+                    // rebuilt tree contains new node instances.
                     await GetTaskHierarchy().ConfigureAwait(true);
-                    SetSelectedTask();
+                    if (!string.IsNullOrWhiteSpace(_selectedSequenceNo))
+                    {
+                        SetSelectedTask();
+                    }
+                    else
+                    {
+                        SelectFirstNode();
+                    }
                 }
             }
         }
@@ -572,13 +582,16 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
 
         private MOCLibraryTaskBreakDownDetailResponseViewModel CopyTask()
         {
-            // Unlike AddChild, this copy carries no comment or staff type.
+            // Like AddChild, this copy carries the comment and staff type.
             MOCLibraryTaskBreakDownDetailResponse temp = new MOCLibraryTaskBreakDownDetailResponse
             {
                 TaskOrderSequence = ++_orderSequenceNo,
                 TaskDescription = TaskDescription,
                 TaskSequenceNumber = _sequenceNumber,
                 TaskPermits = _permitList != null && _permitList.Any() ? _permitList.Select(permit => permit.Entity).ToList() : null,
+                Comment = TaskBreakDownComment,
+                StaffTypeId = StaffTypeId,
+                StaffType = _isShipStaffChecked ? "Ship Staff" : _isOfficeChecked ? "Office" : "Third Party",
                 MtdIdParent = _selectedTask?.MtdId
             };
 
