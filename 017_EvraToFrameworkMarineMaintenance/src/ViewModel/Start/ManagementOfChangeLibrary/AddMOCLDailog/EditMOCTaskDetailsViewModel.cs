@@ -422,9 +422,14 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
             if (_taskLists != null && _taskLists.Any())
             {
                 // The field is set directly, so OnSelectedTaskChanged is skipped here. The label
-                // and responsibility radio buttons are not refreshed for this node.
+                // and responsibility radio buttons are refreshed for this node below.
                 _selectedTask = _taskLists.FirstOrDefault();
                 RaisePropertyChanged(() => SelectedTask);
+                if (_selectedTask != null)
+                {
+                    SetLabelForTaskDetail(_selectedTask);
+                }
+                SetResponsibilityDetails();
             }
             SetTaskSequenceNumber();
         }
