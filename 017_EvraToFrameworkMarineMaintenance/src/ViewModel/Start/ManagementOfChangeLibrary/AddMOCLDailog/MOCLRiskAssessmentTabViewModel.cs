@@ -716,7 +716,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                         // A hazard that has never been saved has no MohId. In that case it is
                         // taken out of the list entirely. A saved hazard is only flagged as
                         // deleted and kept, so that SetSave sends the deletion.
-                        if (string.IsNullOrWhiteSpace(SelectedWorkActivity.MohId))
+                        if (string.IsNullOrWhiteSpace(SelectedWorkActivity.MohId) && hazard == SelectedWorkActivity)
                         {
                             hazard.IsDeleted = true;
                             hazard.HazardActive = false;
@@ -1137,9 +1137,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                             hazCount++;
                             haz.HazardNumber = hazCount;
                             // A blank description adds 0 to the sum. The max check on the next
-                            // line still reads its first character, though.
+                            // line skips it too.
                             avgSum += !string.IsNullOrWhiteSpace(haz.RiskFactorDescription) ? Convert.ToInt32(haz.RiskFactorDescription.Substring(0, 1)) : 0;
-                            if (maxRiskFactor < Convert.ToInt32(haz.RiskFactorDescription.Substring(0, 1)))
+                            if (!string.IsNullOrWhiteSpace(haz.RiskFactorDescription) && maxRiskFactor < Convert.ToInt32(haz.RiskFactorDescription.Substring(0, 1)))
                             {
                                 maxRiskFactor = Convert.ToInt32(haz.RiskFactorDescription.Substring(0, 1));
                                 riskFactorDescr = haz.RiskFactorDescription;
@@ -1374,7 +1374,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
             Messenger.Default.Unregister<MOCLibraryHazardDetailResponseViewModel>(this, "MOCRiskAssessmentMapped", this.RiskAssessmentMapped);
             Messenger.Default.Unregister<HazardsDetailViewModel>(this, "MOCHazardAdded", this.HazardAdded);
             Messenger.Default.Unregister<HazardsDetailViewModel>(this, "MOCHazardEdited", this.HazardEdited);
-            Messenger.Default.Unregister<HazardsDetail>(this, Constant.FCMAdded, this.FCMAdded);
+            Messenger.Default.Unregister<HazardsDetail>(this, Constant.AddFCM, this.FCMAdded);
             if (this._mapRiskAssessmentCommand != null)
             {
                 this._mapRiskAssessmentCommand = null;
