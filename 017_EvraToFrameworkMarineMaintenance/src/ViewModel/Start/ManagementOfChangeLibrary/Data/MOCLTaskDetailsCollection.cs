@@ -362,6 +362,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                 if (!string.IsNullOrWhiteSpace(SelectedTask.ModId))
                 {
                     SelectedTask.IsDeleted = true;
+                    if (SelectedTask.ChildDetail != null && SelectedTask.ChildDetail.Any())
+                    {
+                        RemoveChildCategories(SelectedTask.ChildDetail.ToList());
+                    }
+                    AddIsDirty();
+                    RaiseExternalChanges();
                 }
                 else
                 {
