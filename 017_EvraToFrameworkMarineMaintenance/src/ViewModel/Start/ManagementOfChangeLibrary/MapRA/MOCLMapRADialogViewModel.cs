@@ -343,6 +343,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                     // A fresh details view is made on every selection and the previous one is
                     // replaced without being cleaned up here.
                     DetailsView = new MOCLMapRADetailsViewModel(NavigationContext, true);
+                    var selectedItem = SelectedItem;
                     if (DetailsView != null)
                     {
                         DetailsView.AddIsBusy();
@@ -354,7 +355,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                             // the token with Search, so a new selection also cancels a running
                             // search.
                             ReleaseCurrentCancelationToken();
-                            hazardList = await VMService.DataService.VesselServiceCoreAPI.GetVesselHazardDetailList(SelectedItem.RagId, CreateCurrentCancelationToken());
+                            hazardList = await VMService.DataService.VesselServiceCoreAPI.GetVesselHazardDetailList(selectedItem.RagId, CreateCurrentCancelationToken());
                         }
                         catch (OperationCanceledException)
                         {
@@ -398,14 +399,14 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                             // The entity list is what SetWorkActivity later maps from, so it must
                             // be set before Save can produce hazards. The view-model list only
                             // feeds the display.
-                            SelectedItem.Entity.HazardList = mocHazardList;
-                            SelectedItem.HazardList = new SpecialisedObservableCollection<MOCHazardDetailViewModel>(mocHazardList.Select(x => new MOCHazardDetailViewModel(x, NavigationContext, false)));
+                            selectedItem.Entity.HazardList = mocHazardList;
+                            selectedItem.HazardList = new SpecialisedObservableCollection<MOCHazardDetailViewModel>(mocHazardList.Select(x => new MOCHazardDetailViewModel(x, NavigationContext, false)));
                         }
 
                         DetailsView.IsVisible = true;
                         // The message is scoped by navigation context id, or null without a
                         // context, so that only views in this dialog react to the selection.
-                        Messenger.Default.Send(new SelectionMessage<MOCRiskAssessmentDetailViewModel>(SelectedItem, NavigationContext != null ? NavigationContext.ID : null));
+                        Messenger.Default.Send(new SelectionMessage<MOCRiskAssessmentDetailViewModel>(selectedItem, NavigationContext != null ? NavigationContext.ID : null));
                     }
 
                 }
