@@ -378,7 +378,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
             {
                 MarineTreeNodeMappingResponse treeNodeMappingResponse = list1.FirstOrDefault<MarineTreeNodeMappingResponse>((Func<MarineTreeNodeMappingResponse, bool>)(entity => object.Equals((object)entity.MtnSubCategory, (object)treeNodeMappingResponse2.MtnSubCategory)));
                 if (treeNodeMappingResponse != null)
-                    treeNodeMappingResponse.MtnIsDeleted = true;
+                    treeNodeMappingResponse.MtnIsDeleted = false;
                 if (treeNodeMappingResponse == null)
                     list1.Add(treeNodeMappingResponse2);
             }
@@ -388,10 +388,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
         private List<MarineVesselMappingResponse> GetFinalListOfVesselMappingList(
           List<MarineVesselMappingResponse> vesselMappingList)
         {
-            // Saved rows (with an MfmId) are kept and one new row is added per selected office.
-            // For example, 2 saved rows and 3 selected offices give 5 entries.
+            // Saved rows (with an MfmId) are kept and one new row is added per selected office
+            // that has no saved row. For example, 2 saved rows and 3 selected offices, one of
+            // them saved, give 4 entries.
             List<MarineVesselMappingResponse> genericList = vesselMappingList.Where<MarineVesselMappingResponse>((Func<MarineVesselMappingResponse, bool>)(enitiy => !string.IsNullOrWhiteSpace(enitiy.MfmId))).ToList<MarineVesselMappingResponse>();
-            List<MarineVesselMappingResponse> list = this.VesselList.Where<MarineVesselDetailResponseViewModel>((Func<MarineVesselDetailResponseViewModel, bool>)(vessel => vessel.IsSelected.GetValueOrDefault())).Select<MarineVesselDetailResponseViewModel, MarineVesselMappingResponse>((Func<MarineVesselDetailResponseViewModel, MarineVesselMappingResponse>)(menu => new MarineVesselMappingResponse()
+            List<MarineVesselMappingResponse> list = this._filterOfficesList.Where<MarineVesselDetailResponseViewModel>((Func<MarineVesselDetailResponseViewModel, bool>)(vessel => vessel.IsSelected.GetValueOrDefault())).Select<MarineVesselDetailResponseViewModel, MarineVesselMappingResponse>((Func<MarineVesselDetailResponseViewModel, MarineVesselMappingResponse>)(menu => new MarineVesselMappingResponse()
             {
                 MfmSourceId = this._modId,
                 VesId = menu.VesselId,
@@ -401,9 +402,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
             {
                 MarineVesselMappingResponse mappingResponse = list.FirstOrDefault<MarineVesselMappingResponse>((Func<MarineVesselMappingResponse, bool>)(entity => object.Equals((object)entity.VesId, (object)mappingResponse1.VesId)));
                 if (mappingResponse == null)
-                    mappingResponse1.MfmDeleted = false;
-                else if (mappingResponse != null && !string.IsNullOrWhiteSpace(mappingResponse1.MfmId))
                     mappingResponse1.MfmDeleted = true;
+                else if (mappingResponse != null && !string.IsNullOrWhiteSpace(mappingResponse1.MfmId))
+                {
+                    mappingResponse1.MfmDeleted = false;
+                    list.Remove(mappingResponse);
+                }
             }
             foreach (MarineVesselMappingResponse mappingResponse in list)
                 genericList.Add(mappingResponse);
