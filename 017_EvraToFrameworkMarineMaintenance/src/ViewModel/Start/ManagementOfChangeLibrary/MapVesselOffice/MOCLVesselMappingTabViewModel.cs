@@ -502,6 +502,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
         {
             if (_parentIds != null && _parentIds.Any())
             {
+                _parentIds.RemoveAll(id => !VesselGroups.Any(item => Equals(GetMenuItemIdentifier(item), id)));
+                UpdateParentIdsExpandCompletdList(null, true);
+
                 // Set before expanding so the change events raised while children load are
                 // ignored.
                 _isInitialising = true;
@@ -512,6 +515,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                     {
                         item.IsExpanded = true;
                     }
+                }
+
+                if (_isInitialising && IsExpandingCompleted(_parentIds, _parentIdsExpandCompletd))
+                {
+                    OnExpandingCompleted();
                 }
             }
             else if (_parentChildIdPairs != null && _parentChildIdPairs.Any())
