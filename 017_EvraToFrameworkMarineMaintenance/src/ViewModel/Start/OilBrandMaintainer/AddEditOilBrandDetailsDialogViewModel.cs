@@ -355,9 +355,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.OilBrandMaintainer
             if (attributLookupResponse != null && attributLookupResponse.Any())
             {
                 List<string> excludeOilType = new List<string>() { "GLAS00000385", "GLAS00000384" };
-                // OilTypes gets every returned row except status rows and the two excluded ids,
-                // which means category rows from the first request are also included.
-                OilTypes = attributLookupResponse.Where(x => !excludeOilType.Contains(x.VlkId) && !string.Equals(x.VlkLookupCode, EnumsHelper.GetKeyValue(OilBrandMaintenanceAttributeLookupCode.OilBrandStatus))).Select(x => x).OrderBy(x => x.VlkDescription).ToList();
+                // OilTypes gets only the rows under the type lookup code, except the two excluded
+                // ids.
+                OilTypes = attributLookupResponse.Where(x => !excludeOilType.Contains(x.VlkId) && string.Equals(x.VlkLookupCode, EnumsHelper.GetKeyValue(OilBrandMaintenanceAttributeLookupCode.OilBrandType))).Select(x => x).OrderBy(x => x.VlkDescription).ToList();
 
                 // Status holds only the rows under the status lookup code, ordered by their
                 // display name.
