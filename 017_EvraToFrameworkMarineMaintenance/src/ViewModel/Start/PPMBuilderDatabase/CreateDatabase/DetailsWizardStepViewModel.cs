@@ -261,7 +261,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
                 // Linked servers are read straight from the database server, not from the lookup
                 // result, yet this runs only when the lookup returned at least one row; otherwise
                 // both lists are left empty.
-                var linkedServers = GetLinkedServers();
+                List<Lookup> linkedServers;
+                try { linkedServers = GetLinkedServers(); }
+                catch (SqlException) { linkedServers = new List<Lookup>(); }
                 if (linkedServers != null)
                 {
                     // No linked server is preselected, so SharedData.LinkedServerId stays unset
