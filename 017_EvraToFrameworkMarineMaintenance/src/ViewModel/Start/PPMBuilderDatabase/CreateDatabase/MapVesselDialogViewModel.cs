@@ -154,7 +154,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
             catch (OperationCanceledException)
             { }
 
-            // The collection is created only once and later refreshes add to it. The header
+            // The collection is created only once and each refresh replaces its contents. The header
             // element is found by its empty id, not by its position.
             if (VesselTypes == null)
             {
@@ -180,6 +180,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
                 {
                     vesselHeaderElement.ChildVesselTypes.Add(item);
                 }
+                VesselTypes.Clear();
                 VesselTypes.Add(vesselHeaderElement);
             }
 
@@ -204,8 +205,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
                     if (parentVesselType != null && parentVesselType.ChildVesselTypes.Any())
                     {
                         // With 3 children, 1 or 2 selected unchecks the group, and all 3 selected
-                        // checks the group and its children. With none selected, the group keeps
-                        // its current state.
+                        // checks the group and its children. With none selected, the group is
+                        // unchecked.
                         var beforeCount = parentVesselType.ChildVesselTypes.Where(x => x.IsSelected).ToList().Count();
                         if (parentVesselType.ChildVesselTypes.Where(x => x.IsSelected).ToList().Any() &&
                             beforeCount != parentVesselType.ChildVesselTypes.Count)
@@ -218,6 +219,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
                             {
                                 parentVesselType.ResetVesselTypeAsynchronously(true);
                                 parentVesselType.ResetChildVesselTypesAsynchronously(true);
+                            }
+                            else if (beforeCount == 0)
+                            {
+                                parentVesselType.ResetVesselTypeAsynchronously(false);
                             }
                         }
                     }
