@@ -9,7 +9,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
 {
     /// <summary>
     /// Side panel that shows the details of the vessel picked in a list; the shown entity is
-    /// replaced on each refresh and cleaned up on reset or cleanup.
+    /// replaced on each refresh, dropped on reset and cleaned up on cleanup.
     /// </summary>
     public class VesselListingSideDetailsViewModel : BaseDetailsViewModel<VesDatabaseMaintainerDetailsResponseViewModel>
     {
@@ -70,15 +70,14 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
         }
 
         /// <summary>
-        /// Cleans up and drops the shown details; the backing field is cleared directly, so no
-        /// property change is raised here.
+        /// Drops the shown details without cleaning up the instance the caller holds; the property
+        /// is cleared so a property change is raised.
         /// </summary>
         protected override void Reset()
         {
             if (_vesselDetails != null)
             {
-                _vesselDetails.Cleanup();
-                _vesselDetails = null;
+                VesselDetails = null;
             }
         }
 
