@@ -190,11 +190,19 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
             return SelectedDB != null;
         }
 
-        private void Merge()
+        private async void Merge()
         {
-            // Fire-and-forget: exceptions other than cancellation inside SaveAsync are not
-            // observed here.
-            _ = SaveAsync();
+            // Exceptions other than cancellation inside SaveAsync are reported here and the
+            // dialog is closed.
+            try
+            {
+                await SaveAsync();
+            }
+            catch (Exception)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, string.Format("Database merge failed"));
+                CloseAfterSave();
+            }
         }
 
         #region Datagrid Source
@@ -553,15 +561,30 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs eventArgs)
         {
             (sender as BackgroundWorker).Dispose();
+            if (eventArgs.Error == null && eventArgs.Result is DataTable table)
+            {
+                AddSQLReaderToDBList(table.CreateDataReader());
+            }
         }
 
         /// <summary>
-        /// async void: the worker reports completion at the first await, before the list is loaded,
-        /// and exceptions here are not caught by the worker.
+        /// Reads the database rows into a table on the worker; the list itself is filled on
+        /// completion, and exceptions here are caught by the worker.
         /// </summary>
-        private async void BackgroundWorker_DoWork(object sender, DoWorkEventArgs eventArgs)
+        private void BackgroundWorker_DoWork(object sender, DoWorkEventArgs eventArgs)
         {
-            await GetDatabaseAsync();
+            OpenConnection("master");
+            try
+            {
+                IDataReader reader = GetDBListThroughScript().GetAwaiter().GetResult();
+                DataTable table = new DataTable();
+                if (reader != null) table.Load(reader);
+                eventArgs.Result = reader != null ? table : null;
+            }
+            finally
+            {
+                CloseConnection();
+            }
         }
 
         /// <summary>
