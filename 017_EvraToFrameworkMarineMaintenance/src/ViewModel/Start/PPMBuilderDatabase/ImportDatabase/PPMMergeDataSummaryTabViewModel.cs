@@ -275,6 +275,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
         private async Task MergeAsync()
         {
             SelectFirstTable();
+            if (this._selectedTable is null)
+            {
+                return;
+            }
             SetSyncStatus(SyncingStatus.Syncing);
             OpenConnection();
             var reader = await GetTableRowsThroughScript();
@@ -460,7 +464,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
 
         private string GetText(string source)
         {
-            if (!string.IsNullOrWhiteSpace(source))
+            if (!string.IsNullOrEmpty(source))
             {
                 if (source.Contains("\\"))
                 {
@@ -476,6 +480,32 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
                 {
                     source = source.Replace("\"", "\\\"");
                 }
+
+                var escaped = new StringBuilder(source.Length);
+                foreach (char c in source)
+                {
+                    if (c == '\n')
+                    {
+                        escaped.Append("\\n");
+                    }
+                    else if (c == '\r')
+                    {
+                        escaped.Append("\\r");
+                    }
+                    else if (c == '\t')
+                    {
+                        escaped.Append("\\t");
+                    }
+                    else if (c < ' ')
+                    {
+                        escaped.Append("\\u" + ((int)c).ToString("x4"));
+                    }
+                    else
+                    {
+                        escaped.Append(c);
+                    }
+                }
+                source = escaped.ToString();
             }
 
             return source;
