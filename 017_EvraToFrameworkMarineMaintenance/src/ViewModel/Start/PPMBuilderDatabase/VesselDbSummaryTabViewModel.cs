@@ -401,6 +401,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase
 			SetSyncStatus(SyncingStatus.Syncing);
 			OpenConnection();
 			IDataReader reader = await GetTableRowsThroughScript();
+			if (reader == null)
+			{
+				CloseConnection();
+				SetSyncStatus(SyncingStatus.SyncingFailed);
+				return;
+			}
 			DataTable table = new DataTable();
 			table.Load(reader);
 			string jsonString = DataTableToJSONWithStringBuilder(table);
@@ -512,7 +518,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase
 			IDataReader responseReader = await UpdateRecordsThroughScript(dataTable);
 			CloseConnection();
 			UpdateResponse<bool> deleteResponse = null;
-			if (response != null && response.Any())
+			if (response != null && response.Any() && responseReader != null && rowsAffected == response.Count())
 			{
 				deleteResponse = await DeletePMSRecords(response.Select(x => x.PrimaryKey).ToList());
 			}
