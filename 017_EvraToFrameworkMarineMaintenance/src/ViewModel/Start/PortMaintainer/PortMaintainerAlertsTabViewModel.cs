@@ -123,9 +123,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
         /// </summary>
         public void SetSave()
         {
-            // Does nothing without a port record; with one, the alerts are replaced outright by
-            // the current list, so an empty or unbuilt list clears them.
-            if (_portDetail != null && _portDetail.Entity != null)
+            // Does nothing without a port record or an alert list; with both, the alerts are replaced
+            // outright by the current list, so an empty list clears them.
+            if (_portDetail != null && _portDetail.Entity != null && _alertsList != null)
             {
                 if (_portDetail.Entity.PortAlerts == null)
                 {
@@ -133,7 +133,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
                 }
                 _portDetail.Entity.PortAlerts.Clear();
 
-                // A tab that was never refreshed has no list and leaves PortAlerts empty after the
+                // An empty list leaves PortAlerts empty after the
                 // Clear.
                 if (_alertsList != null && _alertsList.Any())
                 {
