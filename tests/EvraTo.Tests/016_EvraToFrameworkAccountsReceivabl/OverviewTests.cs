@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsReceivable.ViewModel.Start.Overview;
 using EvraTo.Framework.Common.Services.Default;
@@ -54,5 +55,26 @@ namespace EvraTo.Tests.AccountsReceivable
                 Assert.Empty(api.Requests);
             }
         }
+
+        [Fact]
+        public async Task AwaitingApprovalInvoices_ShowTheirAmount_WhenNoTableAttributesCame()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/AccountsAPI/GetVesselSalesInvoicePagedList"
+                ? Tuple.Create(200, "{\"Result\":[{\"Amount\":1200.5}],\"TotalRecords\":1,\"TotalPages\":1,\"PageSize\":50,\"PageNumber\":1}")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var invoices = new SalesConsolidatedInvoiceCollectionViewModel(NavigationContext.DesignContext(), null)
+                {
+                    SearchRequest = new SalesInvoiceRequest { AccountingCompanyId = "COY1", Status = SalesInvoiceStatus.AwaitingApproval }
+                };
+
+                invoices.Refresh();
+
+                Assert.True(await PartTestHost.Until(() => invoices.Count == 1));
+                Assert.Equal(1200.5m, invoices[0].DisplayAmount);
+            }
+        }
+
     }
 }
