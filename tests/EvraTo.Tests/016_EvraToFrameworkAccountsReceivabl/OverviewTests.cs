@@ -76,5 +76,24 @@ namespace EvraTo.Tests.AccountsReceivable
             }
         }
 
+        [Fact]
+        public async Task ACompanyWithoutReceivables_IsListedWithItsPayables()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/AccountsAPI/GetAPDetailsOverview"
+                ? Tuple.Create(200, "[{\"AccountingCompanyId\":\"COY1\",\"Description\":\"Northern Magnum\",\"AvailableForPostingInvoiceCount\":3}]")
+                : r.Path == "/api/v1/AccountsAPI/GetAROverviewDetails" ? Tuple.Create(200, "[]") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var overview = new AccountsReceivableOverviewStartViewModel();
+
+                overview.NavigateTo(new NavigationInfo(NavigationContext.DesignContext()), null);
+
+                Assert.True(await PartTestHost.Until(() => overview.VesselOrderItems != null && overview.VesselOrderItems.Count == 1));
+                Assert.Equal("Northern Magnum", overview.VesselOrderItems[0].Description);
+                Assert.Equal(3, overview.VesselOrderItems[0].AccountPayableCount);
+                Assert.Equal(0, overview.VesselOrderItems[0].PostedArCount);
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
