@@ -181,6 +181,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
                     Messenger.Default.Send(false, _parentId + "AddSubTask");
                     CloseAfterSave();
                 }
+                else
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "The task could not be saved to the MOC Template.");
+                }
             }
         }
 
@@ -274,6 +278,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.MOCTaskTemplateMain
                     // retry.
                     IncreaseChildNo();
                     ClearDetails();
+                }
+                else
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "The task could not be saved to the MOC Template.");
                 }
             }
         }
