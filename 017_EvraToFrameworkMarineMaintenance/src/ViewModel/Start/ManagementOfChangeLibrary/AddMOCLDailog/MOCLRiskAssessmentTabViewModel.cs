@@ -909,8 +909,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                         {
                             hazardCount++;
                             hazard.HazardNumber = hazardCount;
-                            avgSum += Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
-                            if (maxRiskFactor < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
+                            avgSum += !string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) ? Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)) : 0;
+                            if (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) && maxRiskFactor < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
                             {
                                 maxRiskFactor = Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                                 riskFactorDescr = hazard.RiskFactorDescription;
@@ -1078,7 +1078,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
                             // hazard with the top level wins. When no active hazard scores above
                             // 0, RiskDesription stays empty and RiskColor keeps its previous
                             // value.
-                            if (maxRiskFactor < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)) && hazard.HazardActive)
+                            if (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) && maxRiskFactor < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)) && hazard.HazardActive)
                             {
                                 maxRiskFactor = Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                                 RiskDesription = hazard.RiskFactorDescription;
