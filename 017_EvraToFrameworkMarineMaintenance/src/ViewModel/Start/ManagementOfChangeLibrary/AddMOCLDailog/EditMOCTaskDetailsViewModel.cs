@@ -370,21 +370,23 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
             if (string.IsNullOrWhiteSpace(_selectedSequenceNo))
                 return;
             // The sequence number is a dot-separated path of 1-based positions, one per tree level
-            // below the root. For example, "2.3" takes the root's 2nd child and then that child's
+            // from the roots. For example, "2.3" takes the 2nd root task and then that task's
             // 3rd child. A part that is not numeric makes Convert.ToInt32 throw.
             string[] sequenceNos = _selectedSequenceNo.Split(new char[] { '.' });
             if (sequenceNos != null && _taskLists != null && _taskLists.Any())
             {
-                // The walk starts from the first root only. Other entries of the task list are
-                // never reached by a sequence number.
-                _selectedTask = _taskLists.FirstOrDefault();
+                // The first part picks one of the roots (the tasks themselves), each further part
+                // a child of the node reached so far.
+                _selectedTask = null;
                 foreach (var item in sequenceNos)
                 {
                     int index = Convert.ToInt32(item);
                     // Descent stops at a leaf: any remaining path parts are still parsed but leave
                     // the current node selected. An index of zero or one past the child count
                     // throws.
-                    if (_selectedTask.ChildDetail.Count > 0)
+                    if (_selectedTask == null)
+                        _selectedTask = _taskLists.ElementAt(index - 1);
+                    else if (_selectedTask.ChildDetail.Count > 0)
                         _selectedTask = _selectedTask.ChildDetail[index - 1];
                 }
                 // The backing field is assigned directly so that OnSelectedTaskChanged does not
