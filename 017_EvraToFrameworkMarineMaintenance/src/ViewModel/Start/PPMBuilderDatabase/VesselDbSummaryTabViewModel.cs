@@ -716,7 +716,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase
 
 		private string GetText(string source)
 		{
-			if (!string.IsNullOrWhiteSpace(source))
+			if (!string.IsNullOrEmpty(source))
 			{
 				if (source.Contains(@"\"))
 				{
@@ -730,6 +730,31 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase
 				{
 					source = source.Replace(@"""", @"\""");
 				}
+				StringBuilder escaped = new StringBuilder(source.Length);
+				foreach (char c in source)
+				{
+					if (c == '\n')
+					{
+						escaped.Append(@"\n");
+					}
+					else if (c == '\r')
+					{
+						escaped.Append(@"\r");
+					}
+					else if (c == '\t')
+					{
+						escaped.Append(@"\t");
+					}
+					else if (c < ' ')
+					{
+						escaped.Append(@"\u" + ((int)c).ToString("x4"));
+					}
+					else
+					{
+						escaped.Append(c);
+					}
+				}
+				source = escaped.ToString();
 			}
 			return source;
 		}
