@@ -260,8 +260,17 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
                 using (var cmd = new System.Data.SqlClient.SqlCommand(command, this._localDatabaseConnector.Connection))
                 {
                     base.AddIsBusy();
-                    reader = await cmd.ExecuteReaderAsync();
-                    base.RemoveIsBusy();
+                    try
+                    {
+                        reader = await cmd.ExecuteReaderAsync();
+                    }
+                    catch (System.Data.SqlClient.SqlException)
+                    {
+                    }
+                    finally
+                    {
+                        base.RemoveIsBusy();
+                    }
                 }
             }
             return reader;
@@ -282,6 +291,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase.
             SetSyncStatus(SyncingStatus.Syncing);
             OpenConnection();
             var reader = await GetTableRowsThroughScript();
+            if (reader is null)
+            {
+                CloseConnection();
+                SetSyncStatus(SyncingStatus.SyncingFailed);
+                return;
+            }
             var jsonString = DataTableToJSONWithStringBuilder(reader);
             CloseConnection();
             await MergeDataToServer(jsonString);
