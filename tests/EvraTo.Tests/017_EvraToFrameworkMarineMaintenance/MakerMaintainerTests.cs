@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.MakerMaintainer;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.MarineMaintenance.ViewModel.Start.MakerMaintainer;
@@ -45,6 +47,24 @@ namespace EvraTo.Tests.MarineMaintenance
                 deactivate.Execute(null);
                 Assert.True(await PartTestHost.Until(() => program.Dialogs.Invocations.Any(i => i.Arguments.Contains("Maker deactivated successfully."))));
                 Assert.Contains("\"MakerId\":\"M2\"", api.Requests.Single(r => r.Path.EndsWith("/DeactivateMaker")).Body);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ASupplierWithNoMappedMakers_ShowsNoneOfThePreviousSuppliersMakers()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/Maintainer/GetSupplierMappedMakerDetail") && r.Body.Contains("\"SupplierId\":\"S1\"")
+                ? Tuple.Create(200, "[{\"CmpId\":\"M1\",\"MakerName\":\"ALSTOM UK\",\"IsActive\":true}]") : Tuple.Create(200, "[]")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var screen = new MappedSupplierMakerNavigationViewModel();
+                screen.NavigateTo(new NavigationInfo(context), new MakerSupplierDetailViewModel(new MakerSupplierDetail { MakerId = "M0", SupplierId = "S1" }, context));
+                Assert.True(await PartTestHost.Until(() => screen.MakerList != null && screen.MakerList.Count == 1));
+
+                screen.NavigateTo(new NavigationInfo(context), new MakerSupplierDetailViewModel(new MakerSupplierDetail { MakerId = "M0", SupplierId = "S2" }, context));
+                Assert.True(await PartTestHost.Until(() => api.Requests.Count(r => r.Body.Contains("\"SupplierId\":\"S2\"")) == 1 && screen.MakerList.Count == 0));
                 await PartTestHost.Settle(api);
             }
         }
