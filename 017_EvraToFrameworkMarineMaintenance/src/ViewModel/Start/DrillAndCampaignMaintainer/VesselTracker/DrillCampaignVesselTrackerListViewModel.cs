@@ -527,7 +527,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.DrillAndCampaignMai
             // exported count.
             columns.RemoveAll(x => !x.IsVisible || x.Name == "GridViewDataColumnSetZero");
             worksheet1 = SpreadsheetHelper.AddImageHeader(worksheet1, columns.Count);
-            worksheet1 = SpreadsheetHelper.SetWidthOfColumns(worksheet1, grid.GroupDescriptors.Count, columns);
+            worksheet1 = SpreadsheetHelper.SetWidthOfColumns(worksheet1, 0, columns);
             worksheet1 = SpreadsheetHelper.SetFormatForColumn(worksheet1, columns);
 
             // Row 0 is passed to SetHeaderDetail, which writes fixed rows 4 to 12 regardless; the
