@@ -508,7 +508,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
                 // Only active types are requested. They are sorted by description for the add/edit
                 // and mapping screens that receive this collection.
                 var eformTypes = await VMService.DataService.VesselServiceCoreAPI.GetEformTypes(new EformTemplatesRequest() { IsActive = true, IsLatestTemplateByDescription = false }, token);
-                EformTypes.AddRange(eformTypes.OrderBy(o => o.Description).ToList());
+                if (eformTypes != null)
+                {
+                    EformTypes.AddRange(eformTypes.OrderBy(o => o.Description).ToList());
+                }
 
                 // An empty type list only raises a warning; the template list still loads
                 // afterwards.
@@ -1301,14 +1304,14 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
 
             // The image header is applied first; the rows written below are placed beneath it.
             worksheet = worksheet.AddImageHeader(columns.Count);
-            worksheet = SetWidthOfColumns(worksheet, grid.GroupDescriptors.Count, columns);
+            worksheet = SetWidthOfColumns(worksheet, 0, columns);
             worksheet = worksheet.SetFormatForColumn(columns);
 
             int rowIndex = 0;
 
             if (grid.ShowColumnHeaders)
             {
-                this.AddHeaderRow(workbook, worksheet, grid.GroupDescriptors.Count, columns);
+                this.AddHeaderRow(workbook, worksheet, 0, columns);
                 // Moves data down one row when headers are shown. With headers, data starts at row
                 // 9 (1 + 8); without them, at row 8.
                 rowIndex = 1;
