@@ -1238,7 +1238,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.EformsTemplateMaint
 
             var saveFileDialog = new SaveFileDialog
             {
-                FileName = string.Format("Eform Templates List_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second),
+                FileName = string.Format("Eform Templates List_{0} {1}-{2}-{3}", string.Join("-", DateTime.Now.ToShortDateString().Split(System.IO.Path.GetInvalidFileNameChars())), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second),
                 Filter = string.Format("{0} Excel Files|*{1}", null, provider.SupportedExtensions.First())
             };
             // The workbook is built and written only after the user picks a file. The stream is
