@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Services.Default;
@@ -34,6 +35,26 @@ namespace EvraTo.Tests.MarineMaintenance
                 Assert.Equal(new[] { "C1", "C3" }, screen.Certificates.Select(c => c.CertificateId));
                 Assert.Equal("C2", screen.Certificates.First().ChildCertificates.Single().CertificateId);
                 Assert.Contains("\"CertificateGeneralTypeId\":[\"G1\"]", api.Requests.Last(r => r.Path.EndsWith("/GetMasterCertificates")).Body);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ACertificateStoredForAWholeVesselGroup_OpensWithThatGroupTicked()
+        {
+            var types = "[{\"VgtId\":\"G1\",\"VgtDesc\":\"Tanker\",\"Vestypes\":[{\"VtyId\":\"T1\",\"VtyGenType\":\"G1\"},{\"VtyId\":\"T2\",\"VtyGenType\":\"G1\"}]},{\"VgtId\":\"G2\",\"VgtDesc\":\"Bulk\",\"Vestypes\":[{\"VtyId\":\"T3\",\"VtyGenType\":\"G2\"}]}]";
+            var certificate = "{\"CrtId\":\"C1\",\"CrtName\":\"Safety\",\"VesselCertificateMasterTypeRelations\":[{\"CrtTypeid\":\"R1\",\"CrtId\":\"C1\",\"VgtId\":\"G1\",\"CrtIsPartial\":false}]}";
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetVesselTypeList") ? Tuple.Create(200, types)
+                : r.Path.EndsWith("/GetMasterCertificateById") ? Tuple.Create(200, certificate) : Tuple.Create(200, "[]")))
+            {
+                PartTestHost.Program();
+                var screen = new MasterCertificateAddEditViewModel();
+                screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object> { { "CertificateId", "C1" }, { "ParentId", "P1" }, { "IsInViewMode", true } });
+                Assert.True(await PartTestHost.Until(() => screen.MasterCertificate?.CrtId == "C1" && !screen.IsBusy));
+
+                Assert.True(screen.VesselTypes.Single(t => t.VesselTypeId == "G1").IsSelected);
+                Assert.All(screen.VesselTypes.Single(t => t.VesselTypeId == "G1").ChildVesselTypes, t => Assert.True(t.IsSelected));
+                Assert.False(screen.VesselTypes.Single(t => t.VesselTypeId == "G2").IsSelected);
                 await PartTestHost.Settle(api);
             }
         }
