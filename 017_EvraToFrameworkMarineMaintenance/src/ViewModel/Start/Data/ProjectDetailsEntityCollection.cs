@@ -679,7 +679,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 
 			var dialog = new System.Windows.Forms.SaveFileDialog()
 			{
-				FileName = string.Format("Project List_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString(), DateTime.Now.Hour,
+				FileName = string.Format("Project List_{0} {1}-{2}-{3}", string.Join("-", DateTime.Now.ToShortDateString().Split(System.IO.Path.GetInvalidFileNameChars())), DateTime.Now.Hour,
 					DateTime.Now.Minute, DateTime.Now.Second),
 				Filter = string.Format("{0} Excel Files|*{1}", null, formatProvider.SupportedExtensions.First())
 			};
