@@ -291,7 +291,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.HDMMaintainer
             IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
             var saveFileDialog = new System.Windows.Forms.SaveFileDialog
             {
-                FileName = $"Auto_Assign_Departments_{DateTime.Now.ToShortDateString()} {DateTime.Now.Hour}-{DateTime.Now.Minute}-{DateTime.Now.Second}",
+                FileName = $"Auto_Assign_Departments_{string.Join("-", DateTime.Now.ToShortDateString().Split(System.IO.Path.GetInvalidFileNameChars()))} {DateTime.Now.Hour}-{DateTime.Now.Minute}-{DateTime.Now.Second}",
                 Filter = $"{null} Excel Files|*{formatProvider.SupportedExtensions.First()}"
             };
             if (saveFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
