@@ -209,7 +209,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PrimaryCharter
             // The default name ends in hour-minute-second, so two exports in the same second
             // propose the same name; the date part uses the current culture's short date, which
             // SetCulture has just switched to the grid's language.
-            _dialog.FileName = string.Format("Primary Charter Details_" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.Hour.ToString() + "-" + DateTime.Now.Minute.ToString() + "-" + DateTime.Now.Second.ToString());
+            _dialog.FileName = string.Format("Primary Charter Details_" + string.Join("-", DateTime.Now.ToShortDateString().Split(System.IO.Path.GetInvalidFileNameChars())) + " " + DateTime.Now.Hour.ToString() + "-" + DateTime.Now.Minute.ToString() + "-" + DateTime.Now.Second.ToString());
             _dialog.Filter = string.Format("{0} Excel Files|*{1}", null, xlsxFormatProvider.SupportedExtensions.First());
 
 
