@@ -88,7 +88,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ReportFormMaintaine
             IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
             var dialog = new SaveFileDialog
             {
-                FileName = $"Report_Form_{DateTime.Now.ToShortDateString()} {DateTime.Now.Hour}-{DateTime.Now.Minute}-{DateTime.Now.Second}",
+                FileName = $"Report_Form_{string.Join("-", DateTime.Now.ToShortDateString().Split(System.IO.Path.GetInvalidFileNameChars()))} {DateTime.Now.Hour}-{DateTime.Now.Minute}-{DateTime.Now.Second}",
                 Filter = $"{null} Excel Files|*{formatProvider.SupportedExtensions.First()}"
             };
             if (dialog.ShowDialog() == DialogResult.Cancel)
