@@ -261,7 +261,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PrimaryCharter
             var columns = grid.Columns.OfType<GridViewBoundColumnBase>().OrderBy(c => c.DisplayIndex).ToList();
 
             worksheet = SpreadsheetHelper.AddImageHeader(worksheet, columns.Count);
-            worksheet = SpreadsheetHelper.SetWidthOfColumns(worksheet, grid.GroupDescriptors.Count, columns);
+            worksheet = SpreadsheetHelper.SetWidthOfColumns(worksheet, 0, columns);
             worksheet = SetFormatForColumn(worksheet, columns);
 
             // Data rows begin at index 4, or 5 when a header row takes index 4. Indexes 0 to 3 are
