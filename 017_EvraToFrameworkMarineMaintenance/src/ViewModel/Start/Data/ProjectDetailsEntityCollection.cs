@@ -734,12 +734,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
 			IList<GridViewBoundColumnBase> columns = grid.Columns.OfType<GridViewBoundColumnBase>().OrderBy(c => c.DisplayIndex).ToList();
 
 			worksheet = worksheet.AddImageHeader(columns.Count);
-			worksheet = SetWidthOfColumns(worksheet, grid.GroupDescriptors.Count, columns);
+			worksheet = SetWidthOfColumns(worksheet, 0, columns);
 			worksheet = worksheet.SetFormatForColumn(columns);
 			int rowIndex = 0;
 			if (grid.ShowColumnHeaders)
 			{
-				this.AddHeaderRow(workbook, worksheet, grid.GroupDescriptors.Count, columns);
+				this.AddHeaderRow(workbook, worksheet, 0, columns);
 				rowIndex = 1;
 			}
 
