@@ -18,7 +18,6 @@ namespace EvraTo.Framework.DocumentManager.View.Start.FileViewers
             if (this.RichTextBoxDescription != null)
             {
                 this.RichTextBoxDescription.UILayersBuilder = new UILayersBuilder();
-                this.RichTextBoxDescription.Paste(PasteOption.DefaultPaste);
                 DocumentSpellChecker spellChecker = this.RichTextBoxDescription.SpellChecker as DocumentSpellChecker;
                 // With automatic loading off, only the dictionaries added below are used, and the
                 // same en-US dictionary serves all three cultures.
