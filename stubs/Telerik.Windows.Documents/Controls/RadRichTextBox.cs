@@ -112,15 +112,6 @@ namespace Telerik.Windows.Controls
             return providers;
         }
 
-        /// <summary>Pastes the clipboard's content at the caret.</summary>
-        public void Paste(PasteOption pasteOption)
-        {
-            if (!this.IsReadOnly && Clipboard.ContainsText())
-            {
-                this.editor.Paste();
-            }
-        }
-
         /// <summary>Prints the document through the WPF print dialog.</summary>
         public void Print(PrintSettings settings)
         {

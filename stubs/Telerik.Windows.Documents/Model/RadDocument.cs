@@ -26,11 +26,6 @@ namespace Telerik.Windows.Documents.Model
         Justify
     }
 
-    public enum PasteOption
-    {
-        DefaultPaste
-    }
-
     public abstract class DocumentElement
     {
     }
