@@ -205,6 +205,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.Data
                 {
                     RemoveChildCategories(SelectedTask.ChildDetail);
                 }
+                AddIsDirty();
+                RaiseExternalChanges();
 
                 if (Items != null && Items.Any())
                 {
