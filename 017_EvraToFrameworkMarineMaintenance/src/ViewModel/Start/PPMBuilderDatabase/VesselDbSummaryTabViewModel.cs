@@ -730,31 +730,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PPMBuilderDatabase
 				{
 					source = source.Replace(@"""", @"\""");
 				}
-				StringBuilder escaped = new StringBuilder(source.Length);
-				foreach (char c in source)
-				{
-					if (c == '\n')
-					{
-						escaped.Append(@"\n");
-					}
-					else if (c == '\r')
-					{
-						escaped.Append(@"\r");
-					}
-					else if (c == '\t')
-					{
-						escaped.Append(@"\t");
-					}
-					else if (c < ' ')
-					{
-						escaped.Append(@"\u" + ((int)c).ToString("x4"));
-					}
-					else
-					{
-						escaped.Append(c);
-					}
-				}
-				source = escaped.ToString();
+				source = System.Text.RegularExpressions.Regex.Replace(source, @"[\x00-\x1f]", c => @"\u" + ((int)c.Value[0]).ToString("x4"));
 			}
 			return source;
 		}
