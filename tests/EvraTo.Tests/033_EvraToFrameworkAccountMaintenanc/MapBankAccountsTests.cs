@@ -33,7 +33,7 @@ namespace EvraTo.Tests.AccountMaintenance
                 dialog.AccountCode = "1";
                 dialog.AccountDescription = "usd";
                 dialog.SearchCommand.Execute(null);
-                Assert.True(await PartTestHost.Until(() => api.Requests.Count == 2 && dialog.BankList.Count == 1));
+                Assert.True(await PartTestHost.Until(() => api.Requests.Count(r => r.Path.EndsWith("/GetBankDetailsByChhId/CH1")) == 2 && dialog.BankList.Count == 1));
                 await PartTestHost.Settle(api);
                 Assert.Equal("1001", dialog.BankList.Single().AccountCompanyId);
             }
