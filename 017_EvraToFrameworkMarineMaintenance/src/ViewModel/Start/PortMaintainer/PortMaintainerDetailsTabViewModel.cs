@@ -380,6 +380,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
             // mapped, the list shows 1 and 3.
             if (result != null && result.Any() && _availableServices != null)
             {
+                _availableServices.RemoveRange(_availableServices.ToList());
                 AvailableServices.AddRange(result.Select(service => new PortAvailableServiceViewModel(service, NavigationContext)));
 
                 if (_mappedServices != null && _mappedServices.Any())
@@ -698,6 +699,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
             // response null and shows nothing.
             if (response != null)
             {
+                _portTransferLocationDetails = null;
                 var msg = "'" + PortDetail.PortName + "'";
                 VMService.DialogService.AlertOnUI(MessageType.SuccessToast, string.Format("New location updated for Port {0} successfully.", msg));
             }
