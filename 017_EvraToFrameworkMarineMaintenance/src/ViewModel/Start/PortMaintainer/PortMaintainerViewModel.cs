@@ -145,7 +145,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
         {
             // Rebuilt from scratch each refresh so "All" (null identifier) stays first and entries
             // never pile up across refreshes.
-            LocationTypeList = new List<Lookup>()
+            var locationTypeList = new List<Lookup>()
             {
                 new Lookup()
                 {
@@ -156,16 +156,18 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PortMaintainer
             // If the location-type load failed or was cancelled, the filter keeps only "All".
             if (_activityTypeList == null)
             {
+                LocationTypeList = locationTypeList;
                 return;
             }
             foreach (var item in _activityTypeList)
             {
-                LocationTypeList.Add(new Lookup()
+                locationTypeList.Add(new Lookup()
                 {
                     Identifier = item.Id,
                     Description = item.Param1
                 });
             }
+            LocationTypeList = locationTypeList;
         }
 
         private async Task GetCountriesForLookup()
