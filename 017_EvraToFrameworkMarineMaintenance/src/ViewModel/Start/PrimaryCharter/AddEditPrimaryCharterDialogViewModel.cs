@@ -317,9 +317,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.PrimaryCharter
         private void InitialiseVesselLookup()
         {
             BaseScrollItem<TechnicalVesselListDetailViewModel> selectedVessel = null;
-            // A preselected vessel is built only in edit mode. In add mode the vessel lookup
-            // starts empty even when a vessel id was passed in.
-            if (_isEdit && _primaryCharterDetails != null && !string.IsNullOrWhiteSpace(_primaryCharterDetails.VesId))
+            // A preselected vessel is built whenever the loaded details carry a vessel id, in
+            // both add and edit mode. Otherwise the vessel lookup starts empty.
+            if (_primaryCharterDetails != null && !string.IsNullOrWhiteSpace(_primaryCharterDetails.VesId))
             {
                 selectedVessel = new BaseScrollItem<TechnicalVesselListDetailViewModel>
                                  {
