@@ -545,8 +545,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList
 
         public RelayCommand ActivateCommand
         {
-            // Created lazily on first access. CanExecute reads IsStatusActive, so the command is
-            // enabled only while the project is Active. RaiseCommandChanges must run for bound
+            // Created lazily on first access. CanExecute reads IsStatusDeActive, so the command is
+            // enabled only while the project is Deactive. RaiseCommandChanges must run for bound
             // buttons to pick up a change.
             get { return _activateCommand ?? (_activateCommand = new RelayCommand(Activate, CanActivate)); }
         }
@@ -812,7 +812,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList
 
         private bool CanActivate()
         {
-            return IsStatusActive;
+            return IsStatusDeActive;
         }
         private void Activate()
         {
