@@ -184,7 +184,7 @@ namespace  EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList
             {
                 // The vessel is rebuilt from the stored ID and name, so clearing the filter
                 // returns to the vessel shown before the filter was applied.
-                _startParameter.SelectedVessel = new UserMenuItem { Identifier = _vesselId, DisplayText = _vesselName };
+                _startParameter.SelectedVessel = new UserMenuItem { Identifier = _vesselId, DisplayText = _vesselName, UserMenuItemType = _startParameter.SelectedVessel != null ? _startParameter.SelectedVessel.UserMenuItemType : default(UserMenuItemType) };
                 if (_sideFilter != null)
                 {
                     // The search text is cleared before the filter is dropped, so the next request
@@ -270,7 +270,7 @@ namespace  EvraTo.Framework.MarineMaintenance.ViewModel.Start.ProjectList
                 {
                     SideFilter = new ProjectListSideListFilterViewModel(NavigationContext)
                     {
-                        SelectedMenuItem = new UserMenuItem { Identifier = startParameter.SelectedVessel.Identifier, DisplayText = startParameter.SelectedVessel.DisplayText }
+                        SelectedMenuItem = new UserMenuItem { Identifier = startParameter.SelectedVessel.Identifier, DisplayText = startParameter.SelectedVessel.DisplayText, UserMenuItemType = startParameter.SelectedVessel.UserMenuItemType }
                     }; 
                 }                  
                 else
