@@ -190,12 +190,14 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ReportFormMaintaine
 
         private bool CanSave()
         {
-            // Saving needs a selected node that carries at least one non-blank id of any kind;
+            // Saving needs a selected node that carries a non-blank category id or system area id;
             // which kind it is gets checked in Save.
             return SelectedCategoryComponent!= null
                 && (!string.IsNullOrWhiteSpace(SelectedCategoryComponent.ComponentId)
                 || !string.IsNullOrWhiteSpace(SelectedCategoryComponent.CategoryId)
                 || !string.IsNullOrWhiteSpace(SelectedCategoryComponent.ParentId)
+                || !string.IsNullOrWhiteSpace(SelectedCategoryComponent.SyaId))
+                && (!string.IsNullOrWhiteSpace(SelectedCategoryComponent.CategoryId)
                 || !string.IsNullOrWhiteSpace(SelectedCategoryComponent.SyaId));
         }
         private void Save()
