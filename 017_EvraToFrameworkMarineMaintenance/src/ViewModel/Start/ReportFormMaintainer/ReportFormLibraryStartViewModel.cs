@@ -576,15 +576,15 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ReportFormMaintaine
                     }
                     else if (!string.IsNullOrWhiteSpace(areaHirerarchy.SystemAreaParentId) && _selectedCategoryComponent.ChildCategoryComponent.Any(x => x.CategoryId == areaHirerarchy.SystemAreaParentId))
                     {
-                        _selectedCategoryComponent = _selectedCategoryComponent.ChildCategoryComponent.FirstOrDefault(x => x.ComponentId == areaHirerarchy.SystemAreaParentId);
+                        _selectedCategoryComponent = _selectedCategoryComponent.ChildCategoryComponent.FirstOrDefault(x => x.CategoryId == areaHirerarchy.SystemAreaParentId);
 
                         continue;
                     }
                 }
             }
 
-            // If a step found no child, the current node becomes null; the next pass then throws
-            // inside GetChildNodes, and the change notice is skipped here.
+            // A step that finds no child leaves the current node as it was; the change notice is
+            // raised only when a node is selected.
             if (_selectedCategoryComponent != null)
             {
                 RaisePropertyChanged(() => SelectedCategoryComponent);
