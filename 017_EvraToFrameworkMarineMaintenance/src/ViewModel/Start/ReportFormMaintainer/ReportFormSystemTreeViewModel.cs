@@ -159,11 +159,12 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ReportFormMaintaine
 
             InitialiseCategoryComponent();
 
-            // A supplied SyaId is matched only against the root level, which at this point holds
-            // just the "All" node.
+            // A supplied SyaId is matched against the children of the "All" node once they are
+            // loaded; if none matches, the "All" node stays selected.
             if (!string.IsNullOrWhiteSpace(_syaId))
             {
-                SelectedCategoryComponent = CategoryComponent.FirstOrDefault(x => x.SyaId == _syaId);
+                await GetChildComponents();
+                SelectedCategoryComponent = CategoryComponent.FirstOrDefault()?.ChildCategoryComponent?.FirstOrDefault(x => x.SyaId == _syaId) ?? CategoryComponent.FirstOrDefault();
             }
             else
             {
