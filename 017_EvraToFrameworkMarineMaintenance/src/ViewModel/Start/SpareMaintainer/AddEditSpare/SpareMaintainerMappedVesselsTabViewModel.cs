@@ -102,10 +102,14 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer.Add
                 RemoveIsBusy();
             }
 
+            if (result != null)
+            {
+                VesselList.Clear();
+            }
+
             if (result != null && result.Any())
             {
-                // Appends to the existing list without clearing it, so each Refresh adds the
-                // returned rows again on top of earlier ones.
+                // The list was cleared above, so each Refresh shows only the returned rows.
                 VesselList.AddRange(result.Select(x => new PmsLibraryMappedVesselDetailsResponseViewModel(x, NavigationContext)).ToList());
             }
         }
