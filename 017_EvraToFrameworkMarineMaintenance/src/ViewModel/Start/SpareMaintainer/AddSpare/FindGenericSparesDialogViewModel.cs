@@ -355,9 +355,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SpareMaintainer.Add
             }
             else
             {
-                // An item with no spare id is sent as a new spare on the bare "NewSpareToken",
-                // without the parent id prefix.
-                Messenger.Default.Send(SparesList.SelectedItem, "NewSpareToken");
+                // An item with no spare id is sent as a new spare on the parent-specific
+                // "NewSpareToken".
+                Messenger.Default.Send(SparesList.SelectedItem, _parentId + "NewSpareToken");
             }
 
             if (CanClose())
