@@ -145,12 +145,15 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SparesExplorer.Copy
             {
                 // The vessel's mapping is replaced wholesale: cleared first, then refilled with
                 // the components still in the dialog.
+                var removedComponents = _selectedVessel.MappedComponents.Where(c => _mappedComponents == null || !_mappedComponents.Contains(c)).ToList();
                 _selectedVessel.RemoveAllMappedComponents();
 
                 if (_mappedComponents != null)
                 {
                     _selectedVessel.MapComponents(_mappedComponents.ToList());
                 }
+
+                removedComponents.ForEach(c => c.Cleanup());
 
                 CloseAfterSave();
             }
@@ -183,10 +186,9 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.SparesExplorer.Copy
 
                 foreach (var component in componentsToUnmap)
                 {
-                    // Unsubscribed before Cleanup so a removed component no longer raises command
-                    // changes here.
+                    // Unsubscribed so a removed component no longer raises command changes here;
+                    // it is cleaned up only once Save drops it from the vessel.
                     component.SelectionChanged -= OnSelectedComponentChanged;
-                    component.Cleanup();
                     MappedComponents.Remove(component);
 
                     // Dirty and command state are raised once per removed component; removing 3
