@@ -694,7 +694,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.WorkFlowMaintainer.
         {
             if (stepList != null && stepList.Any() && stepDetailsList != null && stepDetailsList.Any(s => s.IsStepDirty()))
             {
-                List<WorkFlowStepDetail> cleanSteps = stepList;
+                List<WorkFlowStepDetail> cleanSteps = JsonConvert.DeserializeObject<List<WorkFlowStepDetail>>(JsonConvert.SerializeObject(stepList));
                 cleanSteps.ForEach(d =>
                 {
                     if (d != null && d.RoleList != null)
