@@ -608,15 +608,15 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.WorkFlowMaintainer.
 
         /// <summary>
         /// Builds the step list sent with the save, or null when no step is dirty or there are no
-        /// steps. It changes the steps in place: each role list is cut down to rows with a WfaId
-        /// that are now deleted, or rows without a WfaId that are still active, so unchanged saved
-        /// roles are not sent again.
+        /// steps. It works on a copy of the steps, so a repeated save starts again from the stored
+        /// list. Each role list is cut down to rows with a WfaId that are now deleted, or rows
+        /// without a WfaId that are still active, so unchanged saved roles are not sent again.
         /// </summary>
         public List<WorkFlowStepDetail> GetUpdatedStepsForEntity(SpecialisedObservableCollection<WorkFlowStepDetailViewModel> stepDetailsList, List<WorkFlowStepDetail> stepList)
         {
             if (stepList != null && stepList.Any() && stepDetailsList != null && stepDetailsList.Any(s => s.IsStepDirty()))
             {
-                var wfStepList = stepList;
+                var wfStepList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<WorkFlowStepDetail>>(Newtonsoft.Json.JsonConvert.SerializeObject(stepList));
                 wfStepList.ForEach(x =>
                 {
                     if (x != null && x.RoleList != null)
@@ -695,9 +695,10 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.WorkFlowMaintainer.
 
                                 // Priority 2 roles are removed from the source step after being
                                 // copied, so they sit only on the inserted step. This runs even
-                                // when the source role list is empty, and throws if that list is
-                                // null.
-                                timeOutStatus.RoleList.RemoveAll(x => x.Priority == 2);
+                                // when the source role list is empty, and is skipped if that list
+                                // is null.
+                                if (timeOutStatus.RoleList != null)
+                                    timeOutStatus.RoleList.RemoveAll(x => x.Priority == 2);
 
                                 newStep.RoleList = roleList;
 
