@@ -147,7 +147,7 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel.ActiveOverride
             var dialog = new SaveFileDialog()
             {
                 FileName =
-                    $"Sentinel_{DateTime.Now.ToShortDateString()} {DateTime.Now.Hour}-{DateTime.Now.Minute}-{DateTime.Now.Second}",
+                    $"Sentinel_{DateTime.Now.ToShortDateString().Replace('/', '-').Replace('\\', '-')} {DateTime.Now.Hour}-{DateTime.Now.Minute}-{DateTime.Now.Second}",
                 Filter = $" Excel Files|*{saveFormat.SupportedExtensions.First()}"
             };
 
