@@ -809,8 +809,11 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel.FleetDetails
                 VesselHealthDetails = null;
             }
             IEnumerable<SentinelDashboardVesselDetailViewModel> filteredVessels = null;
-            filteredVessels = new List<SentinelDashboardVesselDetailViewModel>(_allVesselHealthDetails);
-            if (ShowOverrideScore)
+            if (_allVesselHealthDetails != null)
+            {
+                filteredVessels = new List<SentinelDashboardVesselDetailViewModel>(_allVesselHealthDetails);
+            }
+            if (ShowOverrideScore && filteredVessels != null)
             {
                 filteredVessels = filteredVessels.Where(x => x.HasActiveOverrideScore).ToList();
             }
@@ -859,6 +862,11 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel.FleetDetails
                 //so the bindings in the view don't stall
                 VesselHealthDetails.Cleanup();
                 VesselHealthDetails = null;
+            }
+            // With no vessel list loaded there is nothing to filter, and the listing stays empty.
+            if (_allVesselHealthDetails == null)
+            {
+                return;
             }
             IEnumerable<SentinelDashboardVesselDetailViewModel> filteredVessels = null;
             if (ShowOverrideScore)
@@ -923,6 +931,11 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel.FleetDetails
                 VesselHealthDetails.Cleanup();
                 VesselHealthDetails = null;
             }
+            // With no vessel list loaded there is nothing to filter, and the listing stays empty.
+            if (_allVesselHealthDetails == null)
+            {
+                return;
+            }
             IEnumerable<SentinelDashboardVesselDetailViewModel> filteredVessels = null;
             if (ShowOverrideScore)
             {
@@ -983,6 +996,11 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel.FleetDetails
                 //so the bindings in the view don't stall
                 VesselHealthDetails.Cleanup();
                 VesselHealthDetails = null;
+            }
+            // With no vessel list loaded there is nothing to filter, and the listing stays empty.
+            if (_allVesselHealthDetails == null)
+            {
+                return;
             }
             IEnumerable<SentinelDashboardVesselDetailViewModel> filteredVessels = null;
             if (ShowOverrideScore)
