@@ -832,7 +832,7 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel.Office
 
             System.Windows.Forms.SaveFileDialog sveDlg = new System.Windows.Forms.SaveFileDialog()
             {
-                FileName = string.Format("Sentinel_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second),
+                FileName = string.Format("Sentinel_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString().Replace('/', '-').Replace('\\', '-'), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second),
                 Filter = string.Format("{0} Excel Files|*{1}", null, provider.SupportedExtensions.First())
             };
 
