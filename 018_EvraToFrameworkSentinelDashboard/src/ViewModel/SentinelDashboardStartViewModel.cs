@@ -302,6 +302,7 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel
 
         private async Task GetSentinelDashboardDataAsync(SentinelDashboardStartParameter parameter)
         {
+            _fleetIdentifier = null;
             AddIsBusy();
             try
             {
@@ -558,6 +559,7 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel
             string fleetId = null;
             if (fleet != null)
             {
+                _fleetIdentifier = null;
                 if (SentinelHierarchy != null)
                 {
                     var selectedNode = SentinelHierarchy.FirstOrDefault(x => x.FleetId == fleet.FleetId);
