@@ -243,7 +243,11 @@ namespace EvraTo.Framework.SentinelDashboard.ViewModel.SideFilter
         public void Refresh(SentinelDashboardStartParameter filter)
         {
             AddIsBusy();
+            if (_sentinelDashboardParameter != null)
+                _sentinelDashboardParameter.FilterChanged -= RaiseFilterChange;
             _sentinelDashboardParameter = filter;
+            if (_sentinelDashboardParameter != null)
+                _sentinelDashboardParameter.FilterChanged += RaiseFilterChange;
             RemoveIsBusy();
         }
         /// <summary>
