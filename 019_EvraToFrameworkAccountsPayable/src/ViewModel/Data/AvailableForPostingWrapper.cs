@@ -548,7 +548,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
         private async void GetInvoiceDiscountDetails(object invoice)
         {
             AvailableForPostingWrapper selectedInvoice = invoice as AvailableForPostingWrapper;
-            if (selectedInvoice != null)
+            if (selectedInvoice != null && selectedInvoice.Entity.InvoiceDate.HasValue)
             {
                 // Any earlier request still running on this row is cancelled before a new one
                 // starts.
