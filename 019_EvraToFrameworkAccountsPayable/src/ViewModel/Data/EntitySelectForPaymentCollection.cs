@@ -42,6 +42,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
 
         private DateTime? _fromDate;
         private DateTime? _toDate;
+        private int _loadVersion;
 
         #endregion
 
@@ -149,9 +150,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
             if (_onSelected != null)
                 _onSelected();
 
-            // The current token is not released first, so the only way to stop a load already
-            // running is to cancel it.
+            // A load already running stops adding rows once this newer load has started.
             CancellationToken token = CreateCurrentCancelationToken();
+            int loadVersion = ++_loadVersion;
 
             var request = new EntitySelectForPayInvRequest()
             {
@@ -175,6 +176,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
                 while ((totalPages == null || request.PageNumber <= totalPages) && !token.IsCancellationRequested)
                 {
                     var response = await VMService.DataService.SSFinanceAPI.GetEntityAPSelectForPayment(request, token);
+                    if (loadVersion != _loadVersion)
+                        break;
 
                     if (response != null && response.Result != null)
                     {
@@ -202,6 +205,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
                 RemoveIsBusy();
             }
             
+            if (loadVersion != _loadVersion)
+                return;
+
             IsAllPagesLoadedCustom = true;
             IsProgressBarVisibleCustom = false;
             // Counts all loaded rows, not only the selected ones.
