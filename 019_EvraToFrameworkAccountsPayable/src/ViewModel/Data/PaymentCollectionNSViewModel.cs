@@ -206,8 +206,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
 
         protected override void OnCollectionRangeChanged(NotifyCollectionChangedAction action, List<AvailableForPostingWrapper> items)
         {
-            // Re-applies the preselected voucher each time a page is added, so it is found even
-            // when it arrives on a later page.
+            // Applies the preselected voucher once, on the first page load that contains it, so it
+            // is found even when it arrives on a later page.
             if (_selectedVoucher != null && this.Items.Any() && this.Items.ToList().Where(x => x.Entity.VoucherNumber == _selectedVoucher).Any())
             {
                 // Posted invoices use single selection through SelectedItem; the other categories
@@ -220,6 +220,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Data
                 {
                     this.Items.ToList().Where(x => x.Entity.VoucherNumber == _selectedVoucher).FirstOrDefault().IsSelected = true;
                 }
+                _selectedVoucher = null;
 
             }
 
