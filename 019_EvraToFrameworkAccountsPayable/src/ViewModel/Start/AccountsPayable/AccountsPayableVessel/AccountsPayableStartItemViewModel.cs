@@ -545,7 +545,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
             }
             // The tab is chosen from the invoice's status. A status not listed here, or a null
             // response, leaves the current tab selection alone.
-            if (voucher != null && serviceResponse != null)
+            if (voucher != null && serviceResponse != null && _accountsPayableTab != null)
             {
                 if (serviceResponse.InvoiceStatusCode == InvoiceStatus.Posted)
                 {
@@ -587,7 +587,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
             }
             // This runs after the voucher handling, so a return from electronic batch processing
             // wins over any tab chosen from the voucher. The flag is reset so it applies once.
-            if (parameter != null && viewModel != null && viewModel.IsFromElectronicPaymentBatchProcess)
+            if (parameter != null && viewModel != null && viewModel.IsFromElectronicPaymentBatchProcess && _awaitingFinalisationTab != null)
             {
                 _awaitingFinalisationTab.IsSelected = true;
                 _awaitingFinalisationTab.SelectedInvoice = new AccountsPayableInvoice();
