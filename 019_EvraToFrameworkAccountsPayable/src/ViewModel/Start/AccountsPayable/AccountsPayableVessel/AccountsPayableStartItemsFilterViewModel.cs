@@ -187,7 +187,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
                 var otherIdentifiers = new Dictionary<string, object>();
                 // The accounting company id travels with the vessel, so the item identifies both
                 // the vessel and its company.
-                otherIdentifiers.Add("CoyId", VesselLookup.SelectedItem.Entity.AccountingCompanyId);
+                otherIdentifiers.Add("CoyId", VesselLookup.SelectedItem.Entity != null ? (object)VesselLookup.SelectedItem.Entity.AccountingCompanyId : null);
 
                 // Replaces any vessel group selection, because both filters write the same
                 // MenuItem.
