@@ -868,6 +868,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Avail
                 if (!IsForEntity)
                 {
                     accCompRateApplicable = await IsAccountingCompanyRateApplicable(new List<string> { Parameter.AccountingCompanyId }, cancelToken);
+                    if (accCompRateApplicable == null)
+                    {
+                        RemoveIsBusy();
+                        return;
+                    }
                 }
                 var isAccRateApplicable = accCompRateApplicable != null && accCompRateApplicable.Any(x => x.IsAccCompanyRateApplicable == true && x.CoyId == Parameter.AccountingCompanyId);
                 try
@@ -1269,7 +1274,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Avail
             {
 
             }
-            return result ?? new List<AccCompanyApplicableRateRes>();
+            // A failed or cancelled request gives null, so that the caller does not post with a
+            // rate flag that was never checked.
+            return result;
         }
 
         /// <summary>
