@@ -447,7 +447,14 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
             if (AwaitingFinalisationCollection != null && !AwaitingFinalisationCollection.IsBusy)
             {
                 _dataGrid = grid;
-                await ExportFinalisePaymentListAsync();
+                try
+                {
+                    await ExportFinalisePaymentListAsync();
+                }
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Warning, "Export could not be completed. " + ex.Message);
+                }
             }
             else
             {
@@ -477,6 +484,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
 
             Stream stream = new MemoryStream();
 
+            string path;
+            try
+            {
             Workbook workbook = CreateWorkbook(_dataGrid);
             formatProvider.Export(workbook, stream);
             // Rewinds the stream to the start, because the exporter leaves the position at the end
@@ -491,11 +501,15 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
             // point.
             AddIsBusy();
 
-            string path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
+            path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
 
 
             RemoveIsBusy();
-            RestoreCulture();
+            }
+            finally
+            {
+                RestoreCulture();
+            }
 
             if (!String.IsNullOrEmpty(path))
             {
