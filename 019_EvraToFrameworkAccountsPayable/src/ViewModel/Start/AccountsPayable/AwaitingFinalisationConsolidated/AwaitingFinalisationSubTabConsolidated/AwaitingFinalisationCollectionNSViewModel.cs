@@ -555,8 +555,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
                 RequestId = reportRequestId,
                 SuccessMessage = string.Format(Messages.MultiInvoiceRollbackMessage),
             };
-            // Only the SelectForPayment message is sent; the queue request built above is not
-            // passed on.
+            // The request id is kept so the matching queue response refreshes the list, and the
+            // queue request is sent along with the SelectForPayment message.
+            ReportRequestId = reportRequestId;
+            Messenger.Default.Send(new EntityChangedMessage<CustomQueueRequest>(reportgenerationrequest, ChangeTypes.Add, NavigationContext.ID));
             Messenger.Default.Send(InvoiceCommentFunctionality.SelectForPayment);
         }
 
