@@ -305,7 +305,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                 PayeeDetail?.Cleanup();
 
                 // Starting a load cancels any request still running from an earlier load. A
-                // cancelled request leaves the result null, so nothing is assigned.
+                // cancelled request leaves the result null, so the detail is cleared.
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
                 CompanyEntityDetails companyEntityDetails = null;
@@ -341,6 +341,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                     {
                         PayeeDetail = new CompanyEntityDetailsViewModel(companyEntityDetails, NavigationContext);
                     }
+                }
+                else
+                {
+                    PayeeDetail = null;
                 }
             }
         }
