@@ -1235,7 +1235,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                 else
                     worksheet.Rows[rowIndex].SetHeight(new Telerik.Windows.Documents.Spreadsheet.Model.RowHeight(PointToPixelConverter(20), true));
 
-                for (int columnIndex = 0; columnIndex < columns.Count; columnIndex++)
+                for (int columnIndex = 0; rowIndex < items.Count && columnIndex < columns.Count; columnIndex++)
                 {
                     var value = columns[columnIndex].GetValueForItem(items[rowIndex]);
                     if (value != null && value is DateTime)
