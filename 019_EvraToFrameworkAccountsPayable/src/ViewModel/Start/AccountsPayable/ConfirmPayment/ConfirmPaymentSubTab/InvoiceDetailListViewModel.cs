@@ -355,6 +355,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
 
                     AddIsBusy();
                     List<AccountsPayableInvoice> data = new List<AccountsPayableInvoice>();
+                    try
+                    {
                     if (_isDiscountInvoice)
                     {
                         data = await VMService.DataService.AccountsServiceCoreAPI.GetAccPayableDiscountInvoicesToConfirm(filterRequest, token);
@@ -373,9 +375,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                             data = await VMService.DataService.AccountsServiceCoreAPI.GetAccPayableInvoicesToConfirm(filterRequest, token);
                         }
                     }
-                    // RemoveIsBusy runs only when the load finishes normally. A cancellation or a
-                    // failed call skips it.
-                    RemoveIsBusy();
+                    }
+                    finally
+                    {
+                        // RemoveIsBusy runs however the load ends.
+                        RemoveIsBusy();
+                    }
 
                     if (data != null)
                     {
@@ -435,7 +440,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
 
         private bool CanCreateInvoiceMemo()
         {
-            // The memo is built from the first row of the list, not from the selected row. Both
+            // The memo is built from the selected row. Both
             // conditions hold only when exactly one row is selected.
             return InvoiceDetails != null && InvoiceDetails.SelectedItemCount == 1 && InvoiceDetails.FirstOrDefault() != null && !_isCoyInactive;
         }
@@ -447,8 +452,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                 var unsettledInvoice = new InvoiceHeader()
                 {
                     AccountingCompanyID = _coyId,
-                    VoucherNumber = InvoiceDetails.FirstOrDefault().Entity.VoucherNumber,
-                    InvoiceHeaderId = InvoiceDetails.FirstOrDefault().Entity.InvoiceHeaderId,
+                    VoucherNumber = InvoiceDetails.SelectedItems.FirstOrDefault().Entity.VoucherNumber,
+                    InvoiceHeaderId = InvoiceDetails.SelectedItems.FirstOrDefault().Entity.InvoiceHeaderId,
                 };
 
                 VMService.ModuleNavigationService.AccountsPayable.CreateInvoiceMemoDialog(NavigationContext, unsettledInvoice);
