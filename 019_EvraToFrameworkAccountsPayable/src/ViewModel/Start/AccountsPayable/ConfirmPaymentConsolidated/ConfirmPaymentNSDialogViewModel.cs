@@ -647,10 +647,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                         ReleaseCurrentCancelationToken();
                         if (succesFulTaskResponses != null && succesFulTaskResponses.Any())
                         {
-                            // This flag is true when exactly one distinct payee was confirmed
+                            // This flag is true when more than one distinct payee was confirmed
                             // successfully. It is passed to the report's "IsMulSupplier" parameter
                             // as it stands.
-                            IsMultiSupplier = succesFulTaskResponses.Select(x => x.PayeeId).Distinct().Count() == 1;
+                            IsMultiSupplier = succesFulTaskResponses.Select(x => x.PayeeId).Distinct().Count() > 1;
                         }
                         succesFulTaskResponses.ForEach(sr =>
                         {
@@ -830,7 +830,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                 // whichever payee is being looped over.
                 if (leastPOSelectableDate.Date > PaymentDate.Value.Date || (PaymentDate.Value.Date > poAllowedDate.Date))
                 {
-                    notProcessed.AddRange(_apPayeeAndBankWrapperInvoices.Keys);
+                    notProcessed.AddRange(_apPayeeAndBankWrapperInvoices.Keys.Except(notProcessed).ToList());
                     removeData.AddRange(_apPayeeAndBankWrapperInvoices.Values);
                     // The count is taken from notProcessed, which accumulates across loop passes
                     // and is shared with the caller.
@@ -840,7 +840,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                 {
                     // Inside the window, only the wrappers whose DateToValidate is later than the
                     // payment date are excluded.
-                    notProcessed.AddRange(_apPayeeAndBankWrapperInvoices.Where(z => z.Value.DateToValidate > PaymentDate).ToDictionary(z => z.Key, z => z.Value).Keys);
+                    notProcessed.AddRange(_apPayeeAndBankWrapperInvoices.Where(z => z.Value.DateToValidate > PaymentDate).ToDictionary(z => z.Key, z => z.Value).Keys.Except(notProcessed).ToList());
                     removeData.AddRange(_apPayeeAndBankWrapperInvoices.Where(z => z.Value.DateToValidate > PaymentDate).ToDictionary(z => z.Key, z => z.Value).Values);
                     _invalidSupplierDateCutOffCount = notProcessed.Count;
                 }
@@ -848,9 +848,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                 {
                     if (x != null)
                     {
-                        // Removal affects _selectedPayees only. A payee passed in a separate group
-                        // list is still confirmed below.
+                        // Removal affects both _selectedPayees and the list passed in, so an
+                        // excluded payee is not confirmed below.
                         _selectedPayees.Remove(x);
+                        selectedPayees.Remove(x);
                     }
                 });
             }
