@@ -671,9 +671,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                 {
                     List<ConfirmPaymentViewModel> invoices = new List<ConfirmPaymentViewModel>();
                     ConfirmPaymentViewModel viewModel = null;
-                    // This local map is filled but not passed on. The dialog receives the
-                    // _supplierInvoiceList field instead, which stays empty after construction.
+                    // The local map drives the email check below. The _supplierInvoiceList field
+                    // holds the same entries and is what the dialog receives.
                     var supplierInvoiceList = new Dictionary<AccountsPayablePayeeAndBankNSWrapper, ConfirmPaymentViewModel>();
+                    this._supplierInvoiceList.Clear();
                     foreach (AccountsPayablePayeeAndBankNSWrapper item in this.PayableList.SelectedItems)
                     {
                         viewModel = new ConfirmPaymentViewModel
@@ -695,6 +696,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                         };
                         invoices.Add(viewModel);
                         supplierInvoiceList.Add(item, viewModel);
+                        this._supplierInvoiceList.Add(item, viewModel);
                     }
 
                     if (IsManual)
