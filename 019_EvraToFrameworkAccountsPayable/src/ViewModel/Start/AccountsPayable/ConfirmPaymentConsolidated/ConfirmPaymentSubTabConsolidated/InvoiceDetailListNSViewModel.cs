@@ -211,11 +211,16 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                     AddIsBusy();
 
                     List<AccountsPayableInvoice> result = new List<AccountsPayableInvoice>();
-                    result = await VMService.DataService.SSFinanceAPI.ConfirmPaymentSideDetailFetch(filterRequest, token);
-
-                    // Not in a finally block, so if the fetch throws the busy indicator stays
-                    // raised; a cancellation is swallowed below and also skips this.
-                    RemoveIsBusy();
+                    try
+                    {
+                        result = await VMService.DataService.SSFinanceAPI.ConfirmPaymentSideDetailFetch(filterRequest, token);
+                    }
+                    finally
+                    {
+                        // The busy indicator is cleared whether the fetch completes, throws or is
+                        // cancelled.
+                        RemoveIsBusy();
+                    }
 
                     if (result != null)
                     {
@@ -474,9 +479,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                 {
 
                 }
-                // Outside a finally, so a non-cancellation exception leaves the busy indicator
-                // raised.
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
             }
         }
