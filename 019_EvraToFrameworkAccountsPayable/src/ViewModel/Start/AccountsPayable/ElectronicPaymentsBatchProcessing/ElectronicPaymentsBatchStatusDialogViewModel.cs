@@ -84,10 +84,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Elect
                                 }
                                 else
                                 {
-                                    // Writing the field back onto itself raises no change, so a
-                                    // bound picker that already shows the rejected date may keep
-                                    // showing it.
+                                    // Writing the field back onto itself raises no change, so the
+                                    // change is raised explicitly for a bound picker that already
+                                    // shows the rejected date.
                                     Set(() => FromDate, ref _fromDate, _fromDate);
+                                    RaisePropertyChanged(() => FromDate);
                                 }
                                 RaiseCommandChanges();
                             }
@@ -145,6 +146,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Elect
                                 else
                                 {
                                     Set(() => ToDate, ref _toDate, _toDate);
+                                    RaisePropertyChanged(() => ToDate);
                                 }
                                 RaiseCommandChanges();
                             }
