@@ -285,9 +285,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Elect
         }
         private void Search()
         {
-            // _selectedBank is read without a null check, so Search must not run before a bank has
-            // been chosen. Search can also be triggered by the queue notification handler.
-            SearchedBank = _selectedBank.BankName;
+            // _selectedBank may still be null here, for example before a bank has been chosen.
+            // Search can also be triggered by the queue notification handler.
+            SearchedBank = _selectedBank?.BankName;
             if (SelectedPaymentType != null && !string.IsNullOrEmpty(SelectedPaymentType.BptId))
             {
                 // Each search creates a new collection. The handler is attached to the new
