@@ -685,7 +685,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
                                         // SEPA country and any selected payee's supplier country
                                         // is in the SEPA list.
                                         var supplierCnt = _bankList.Where(a => _sepaList.Any(b => a.CountryIsoA2.ToLower() == b.CntIso.ToLower()));
-                                        var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => a.CntIso.ToLower() == b.SupplierBankCountryCode.ToLower()));
+                                        var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => string.Equals(a.CntIso, b.SupplierBankCountryCode, StringComparison.OrdinalIgnoreCase)));
                                         isFranceSepaCountry = supplierCnt != null && supplierCnt.Any() && debtorCnt != null && debtorCnt.Any();
                                     }
                                     // The group-wide SEPA result is applied only to EUR-to-EUR
@@ -719,7 +719,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
                                         // This is the same group-wide SEPA test as the France
                                         // case, applied to Citi Germany EUR payees.
                                         var supplierCnt = _bankList.Where(a => _sepaList.Any(b => a.CountryIsoA2.ToLower() == b.CntIso.ToLower()));
-                                        var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => a.CntIso.ToLower() == b.SupplierBankCountryCode.ToLower()));
+                                        var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => string.Equals(a.CntIso, b.SupplierBankCountryCode, StringComparison.OrdinalIgnoreCase)));
                                         isGermanySepaCountry = supplierCnt != null && supplierCnt.Any() && debtorCnt != null && debtorCnt.Any();
                                     }
                                     var citiGermanyCurrencyPayees = swiftCodeGroup.ToList().Where(x => x.InvoiceCurrency.ToUpper() == "EUR" && (!string.IsNullOrWhiteSpace(x.BankCurrency) && x.BankCurrency.ToUpper() == "EUR"));
@@ -738,7 +738,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
                                         // This is the same group-wide SEPA test, applied to Citi
                                         // Greece EUR payees.
                                         var supplierCnt = _bankList.Where(a => _sepaList.Any(b => a.CountryIsoA2.ToLower() == b.CntIso.ToLower()));
-                                        var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => a.CntIso.ToLower() == b.SupplierBankCountryCode.ToLower()));
+                                        var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => string.Equals(a.CntIso, b.SupplierBankCountryCode, StringComparison.OrdinalIgnoreCase)));
                                         isGreeceSepaCountry = supplierCnt != null && supplierCnt.Any() && debtorCnt != null && debtorCnt.Any();
                                     }
                                     var citiGreeceCurrencyPayees = swiftCodeGroup.ToList().Where(x => x.InvoiceCurrency.ToUpper() == "EUR" && (!string.IsNullOrWhiteSpace(x.BankCurrency) && x.BankCurrency.ToUpper() == "EUR"));
@@ -844,11 +844,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
                                                 await GenerateConfirmPaymentService(confirmPaymentTasks, notProcessed,
                                                     payeesGroupByIndiaDomestic.Where(x => x.TotalAmount > AmountThreshold).ToList(), token);
                                             }
-                                            if (payeesGroupByIndiaDomestic.Any(x => x.TotalAmount < AmountThreshold))
+                                            if (payeesGroupByIndiaDomestic.Any(x => x.TotalAmount <= AmountThreshold))
                                             {
-                                                await GetPayRunNumber(payeesGroupByIndiaDomestic.Where(x => x.TotalAmount < AmountThreshold).ToList());
+                                                await GetPayRunNumber(payeesGroupByIndiaDomestic.Where(x => x.TotalAmount <= AmountThreshold).ToList());
                                                 await GenerateConfirmPaymentService(confirmPaymentTasks, notProcessed,
-                                                    payeesGroupByIndiaDomestic.Where(x => x.TotalAmount < AmountThreshold).ToList(), token);
+                                                    payeesGroupByIndiaDomestic.Where(x => x.TotalAmount <= AmountThreshold).ToList(), token);
                                             }
                                         }
 
@@ -1330,6 +1330,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
                 generatePaymentXMLRequest.IsDiscountInvoice = false;
                 generatePaymentXMLRequest.ElectronicPaymentRequests = request;
                 resultXml = await VMService.DataService.AccountsServiceCoreAPI.GeneratePaymentXML(generatePaymentXMLRequest, GetCurrentCancellationToken());
+                if (!resultXml)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, string.Format("The payment file could not be generated for pay run {0}.", request[0].PayRunNumber));
+                }
             }
         }
 
