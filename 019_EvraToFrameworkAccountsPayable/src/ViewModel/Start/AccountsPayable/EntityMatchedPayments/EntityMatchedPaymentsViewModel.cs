@@ -669,8 +669,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
 
         private void DownloadInvoiceDocument(Data.AvailableForPostingWrapper selectedDocument)
         {
-            // The task is not awaited, so the command returns at once. Cancellation is caught
-            // inside, but other exceptions are left on the task.
+            // The task is not awaited, so the command returns at once. Cancellation and other
+            // exceptions are caught inside.
             Task task = GetInvoiceDocument(selectedDocument);
         }
 
@@ -699,9 +699,15 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Entit
                 }
                 catch (OperationCanceledException)
                 { }
-                // This runs only when the call completes or is cancelled. Any other exception
-                // skips it.
-                RemoveIsBusy();
+                catch (Exception ex)
+                {
+                    VMService.DialogService.AlertOnUI(MessageType.Warning, ex.Message);
+                }
+                // This runs however the call ends.
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
