@@ -1154,7 +1154,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
             AddIsBusy();
             try
             {
-                var summary = await VMService.DataService.SuperintendentDashboardService.GetProcurementAndBudgetChartSummary(_toDate, _typeId, isEnteringMgmt, _isLeavingMgmt, _isLeavingMgmt, _selectedIdentifier);
+                var summary = await VMService.DataService.SuperintendentDashboardService.GetProcurementAndBudgetChartSummary(_toDate, _typeId, isEnteringMgmt, _isLeftMgmt, _isLeavingMgmt, _selectedIdentifier);
 
                 if (summary != null && summary.Any())
                 {
