@@ -36,7 +36,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Finan
         public bool IsNavigateToAccountsPayableVisible
         {
             get { return _isNavigateToAccountsPayableVisible; }
-            set { Set(() => _isNavigateToAccountsPayableVisible, ref _isNavigateToAccountsPayableVisible, value); }
+            set { Set(() => IsNavigateToAccountsPayableVisible, ref _isNavigateToAccountsPayableVisible, value); }
         }
 
         private bool _isNavigateToCostApprovalTemplateVisible;
