@@ -75,10 +75,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Invoi
                     {
                         // On each page load, the invoice matching the stored voucher number is
                         // reselected, so the offset selection survives a reload.
-                        SelectedItem = vms.Where(x => x.Entity.VoucherNumber == _offSetSelectedInvoiceVoucherNumber).FirstOrDefault();
+                        InvoicesAndCreditNoteViewModel match = vms.Where(x => x.Entity.VoucherNumber == _offSetSelectedInvoiceVoucherNumber).FirstOrDefault();
+                        if (match != null)
+                            SelectedItem = match;
                     }
-                    // If no voucher matches, or no voucher number was given, the first item is
-                    // selected, and SelectedItem is null only when the page is empty.
+                    // If nothing is selected yet, the first item is selected, and SelectedItem
+                    // stays null only when the page is empty.
                     if (SelectedItem == null)
                     {
                         SelectedItem = vms.FirstOrDefault();
