@@ -194,6 +194,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Invoi
                 {
 
                 }
+                finally
+                {
+                    // Pairs with AddIsBusy above on every path, including failed downloads.
+                    this.RemoveIsBusy();
+                }
 
                 // Path stays null when the download is cancelled, so nothing is opened in that
                 // case.
@@ -203,8 +208,6 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Invoi
                     ProcessStartInfo sInfo = new ProcessStartInfo(path);
                     Process.Start(sInfo);
                 }
-                // Pairs with AddIsBusy above, but only on paths that get past the try block.
-                this.RemoveIsBusy();
             }
         }
 
