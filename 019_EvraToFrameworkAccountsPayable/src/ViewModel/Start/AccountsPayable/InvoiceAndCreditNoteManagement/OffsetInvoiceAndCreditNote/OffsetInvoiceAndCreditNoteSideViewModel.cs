@@ -408,6 +408,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Invoi
                     }, null, cancelToken);
                 }
                 catch (OperationCanceledException) { }
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 // The returned file is opened with its default program only when a path came back.
                 // An empty or cancelled result opens nothing.
@@ -415,7 +419,6 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Invoi
                 {
                     Process.Start(path);
                 }
-                RemoveIsBusy();
             }
         }
 
