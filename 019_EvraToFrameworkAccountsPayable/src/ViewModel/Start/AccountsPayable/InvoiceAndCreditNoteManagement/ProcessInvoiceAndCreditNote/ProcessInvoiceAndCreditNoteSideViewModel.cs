@@ -358,9 +358,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Invoi
                     }
                 }
                 catch (OperationCanceledException) { }
-                // This call sits outside a finally block, so a non-cancellation exception leaves
-                // the busy count raised.
-                RemoveIsBusy();
+                // This call sits in a finally block, so the busy count is lowered on every exit.
+                finally { RemoveIsBusy(); }
             }
         }
 
