@@ -434,7 +434,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
             List<Lookup> result = null;
             // The busy flag is matched by RemoveIsBusy in finally, so it is cleared on success, on
             // cancellation and on an empty reply alike.
-            LineDetailsList.AddIsBusy();
+            var lineDetailsList = LineDetailsList;
+            lineDetailsList.AddIsBusy();
             try
             {
                 if (!string.IsNullOrEmpty(coyId) && !string.IsNullOrEmpty(voucherNumber))
@@ -444,7 +445,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
 
                 if (result != null && result.Any())
                 {
-                    LineDetailsList.AddRange(result);
+                    lineDetailsList.AddRange(result);
                 }
             }
             catch (OperationCanceledException)
@@ -452,7 +453,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
             }
             finally
             {
-                LineDetailsList.RemoveIsBusy();
+                lineDetailsList.RemoveIsBusy();
             }
         }
 
@@ -501,7 +502,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
                         }
                         PayRunList = new PayRunListViewModel(this.NavigationContext, Parameter.UserMenuItem, IsAccountVisible, FromDate.Value, ToDate.Value, SearchPayRun, _isForEntity);
                     }
-                    this.PayRunList.Refresh();
+                    if (PayRunList != null)
+                    {
+                        this.PayRunList.Refresh();
+                    }
                     IsSearchComplete = false;
                 }
                 else if (itemToBeChange.AdditionalColumn == AccountsPayableListAdditionalColumnsEnum.EnteredBy)
@@ -574,7 +578,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
                 }
                 PayRunList = new PayRunListViewModel(this.NavigationContext, Parameter.UserMenuItem, IsAccountVisible, FromDate.Value, ToDate.Value, SearchPayRun, _isForEntity);
             }
-            this.PayRunList.Refresh();
+            if (PayRunList != null)
+            {
+                this.PayRunList.Refresh();
+            }
             // Reset on every search, so the next date-only search clears the run-number filter
             // before loading.
             IsSearchComplete = false;
