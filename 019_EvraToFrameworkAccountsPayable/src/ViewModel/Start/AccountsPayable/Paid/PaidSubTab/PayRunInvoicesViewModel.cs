@@ -362,9 +362,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
                     }
                 }
                 catch (OperationCanceledException) { }
-                // RemoveIsBusy is skipped when an exception other than cancellation escapes,
-                // leaving the busy counter raised.
-                RemoveIsBusy();
+                // RemoveIsBusy runs even when an exception other than cancellation escapes.
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
@@ -391,14 +393,16 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
                     }, null, GetCurrentCancellationToken());
                 }
                 catch (OperationCanceledException) { }
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 // A cancelled download leaves path empty, so no file is opened.
                 if (!string.IsNullOrWhiteSpace(path))
                 {
                     Process.Start(path);
                 }
-
-                RemoveIsBusy();
             }
         }
 
