@@ -373,7 +373,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
                 catch (OperationCanceledException)
                 {
                 }
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
         #endregion
@@ -426,13 +429,16 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
                 catch (OperationCanceledException)
                 {
                 }
+                finally
+                {
+                    RemoveIsBusy();
+                }
                 // The path check runs after the try block, so a cancelled download leaves the path
                 // empty and nothing is opened.
                 if (!string.IsNullOrWhiteSpace(path))
                 {
                     Process.Start(path);
                 }
-                RemoveIsBusy();
             }
         }
         #endregion
