@@ -357,10 +357,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
                 }
                 catch (OperationCanceledException)
                 { }
-
-                // This runs only on success or on cancellation. Any other exception skips it and
-                // leaves the busy count raised.
-                RemoveIsBusy();
+                finally
+                {
+                    // This runs on success, on cancellation and on any other exception.
+                    RemoveIsBusy();
+                }
             }
         }
 
@@ -392,14 +393,16 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
                 }
                 catch (OperationCanceledException)
                 { }
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 // An empty path, whether from cancellation or from no document, opens nothing.
                 if (!string.IsNullOrWhiteSpace(path))
                 {
                     Process.Start(path);
                 }
-
-                RemoveIsBusy();
             }
         }
 
