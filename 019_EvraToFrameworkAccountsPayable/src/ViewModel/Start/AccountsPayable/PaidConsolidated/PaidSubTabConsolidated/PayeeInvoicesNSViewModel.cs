@@ -342,9 +342,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
                 catch (OperationCanceledException)
                 {
                 }
-                // Runs only when no exception other than cancellation escapes; on any other
-                // exception the busy count is not decreased.
-                RemoveIsBusy();
+                // Runs on every exit, so the busy count is always decreased.
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
@@ -391,14 +393,16 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
                 catch (OperationCanceledException)
                 {
                 }
+                finally
+                {
+                    RemoveIsBusy();
+                }
 
                 // After a cancellation, path stays empty, so nothing is opened.
                 if (!string.IsNullOrWhiteSpace(path))
                 {
                     Process.Start(path);
                 }
-
-                RemoveIsBusy();
             }
         }
 
