@@ -162,8 +162,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
           NotifyCollectionChangedAction action,
           List<AvailableForPostingWrapper> items)
         {
-            // Once rows arrive, a voucher passed in by the caller is brought into view if it is on
-            // the loaded pages; later pages are checked again as they load.
+            // Once rows arrive, a voucher passed in by the caller is brought into view once, when it
+            // is on the loaded pages; later pages are checked again as they load until it is found.
             if (this._selectedVoucher != null && this.Items.Any<AvailableForPostingWrapper>() && ((IEnumerable<AvailableForPostingWrapper>) this.Items.ToList<AvailableForPostingWrapper>()).Where<AvailableForPostingWrapper>((Func<AvailableForPostingWrapper, bool>) (x => x.Entity.VoucherNumber == this._selectedVoucher)).Any<AvailableForPostingWrapper>())
             {
                 // In the on-hold category the voucher becomes the single current item; in other
@@ -172,6 +172,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
                     this.SelectedItem = ((IEnumerable<AvailableForPostingWrapper>) this.Items.ToList<AvailableForPostingWrapper>()).Where<AvailableForPostingWrapper>((Func<AvailableForPostingWrapper, bool>) (x => x.Entity.VoucherNumber == this._selectedVoucher)).FirstOrDefault<AvailableForPostingWrapper>();
                 else
                     ((IEnumerable<AvailableForPostingWrapper>) this.Items.ToList<AvailableForPostingWrapper>()).Where<AvailableForPostingWrapper>((Func<AvailableForPostingWrapper, bool>) (x => x.Entity.VoucherNumber == this._selectedVoucher)).FirstOrDefault<AvailableForPostingWrapper>().IsSelected = true;
+                this._selectedVoucher = (string) null;
             }
             base.OnCollectionRangeChanged(action, items);
         }
