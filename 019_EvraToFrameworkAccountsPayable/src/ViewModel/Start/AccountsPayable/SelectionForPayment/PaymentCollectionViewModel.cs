@@ -210,9 +210,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
 
         protected override void OnCollectionRangeChanged(System.Collections.Specialized.NotifyCollectionChangedAction action, List<AvailableForPostingWrapper> items)
         {
-            // This runs on every range change, so the preselected voucher is applied again each
-            // time a page adds items that contain it. Nothing happens until a loaded item carries
-            // that voucher number.
+            // The preselected voucher is applied once, on the first range change after which a
+            // loaded item carries that voucher number; later pages leave the selection alone.
             if (_selectedVoucher != null && Items.Any() && Items.ToList().Where(x => x.Entity.VoucherNumber == _selectedVoucher).Any())
                 {
                 // In the for-payment category the voucher becomes the single selected item. In
@@ -226,6 +225,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
                 {
                     Items.ToList().Where(x => x.Entity.VoucherNumber == _selectedVoucher).FirstOrDefault().IsSelected = true;
                 }
+                _selectedVoucher = null;
             }
             base.OnCollectionRangeChanged(action, items);
         }
