@@ -819,6 +819,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
             if (!string.IsNullOrWhiteSpace(_bspImportFileName))
             {
                 Spire.Xls.Worksheet sheet = null;
+                _dataFromExcel = null;
                 try
                 {
                     if (System.IO.File.Exists(_bspImportFileName))
@@ -872,8 +873,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
                                     // Row 1 is taken as the header row. A row is kept only when
                                     // both the reference cell (column 20) and the amount cell
                                     // (column 21) are non-blank. Convert.ToDecimal throws on
-                                    // non-numeric text, and the empty catch below ends the import
-                                    // at that row, keeping only the rows already added.
+                                    // non-numeric text, and the catch below then drops every row
+                                    // collected so far and warns the user.
                                     for (int row = 2; row <= sheet.Rows.Count(); row++)
                                     {
                                         if (!string.IsNullOrWhiteSpace(sheet[row, refIndex].Value) && !string.IsNullOrWhiteSpace(sheet[row, amountIndex].Value))
@@ -889,7 +890,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
                             }
                         });
                     }
-                    catch (Exception) { }
+                    catch (Exception)
+                    {
+                        _dataFromExcel.Clear();
+                        VMService.DialogService.AlertOnUI(MessageType.Warning, "Import failed");
+                    }
                     finally
                     {
                         RemoveIsBusy();
