@@ -331,8 +331,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
             AddIsBusy();
             try
             {
-                // A cancelled request leaves result false, so no success message is shown, but the
-                // print callback and the close below still run.
+                // A cancelled request leaves result false, so no success message is shown and the
+                // print callback and the close below are skipped.
                 result = await VMService.DataService.SSFinanceAPI.SelectInvoiceForPayment(req, token);
             }
             catch (OperationCanceledException) { }
@@ -350,7 +350,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
 
 
 
-            // The print callback runs whether or not the selection succeeded. It receives the
+            if (!result)
+            {
+                return;
+            }
+
+            // The print callback runs only when the selection succeeded. It receives the
             // voucher numbers joined by commas and the payment type's description.
             if (_confirmPaymentPrintAction != null)
             {
@@ -438,10 +443,15 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
                             {
                                 RemoveIsBusy();
                             }
-                            // If the rate call failed or was cancelled, result stays empty and the
-                            // dictionary lookups below throw KeyNotFoundException. ToDictionary
+                            // If the rate call failed or was cancelled, result is null or empty and
+                            // the calculation below is skipped. ToDictionary
                             // also throws if two rows share a CurId.
-                            var ratesDictionary = result.ToDictionary(c => c.CurId, r => r.CrhRate);
+                            var ratesDictionary = (result ?? new List<CurrencyHistoryDetail>()).ToDictionary(c => c.CurId, r => r.CrhRate);
+                            if (!currencies.All(c => ratesDictionary.ContainsKey(c)))
+                            {
+                                RaiseCommandChanges();
+                                return;
+                            }
                             // Each foreign invoice amount is scaled by bank rate divided by
                             // invoice rate. With a bank rate of 1.0 and an invoice rate of 0.8,
                             // 100 becomes 125 in the bank currency. Invoices already in the bank
