@@ -623,9 +623,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                         }
                         else
                         {
-                            // Both company lookups run in parallel. Each one calls RemoveIsBusy in
-                            // its own finally, and the finally below calls it again, so this one
-                            // AddIsBusy is matched by three removes.
+                            // Both company lookups run in parallel. Each one adds and removes its
+                            // own busy state, and the finally below removes the one added above.
                             await Task.WhenAll(GetAccCompanyDetails(_coyId, cancelToken),
                                 GetAccCompanyAdditionalInfo(_coyId, cancelToken));
                             // In this path the functional currency comes from BaseParameter, which
@@ -688,6 +687,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         /// <returns>A collection of accounts payable accounting company</returns>
         private async Task GetAccCompanyDetails(string coyId, CancellationToken token)
         {
+            AddIsBusy();
             try
             {
                 // Reads the captured _coyId, not the coyId argument.
@@ -707,6 +707,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         {
             AccountingCompanyDetail result = null;
 
+            AddIsBusy();
             try
             {
                 result =
@@ -717,8 +718,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
             catch (OperationCanceledException) { }
             finally
             {
-                // This RemoveIsBusy has no AddIsBusy of its own; it relies on the caller having
-                // added one.
+                // Matches the AddIsBusy at the start of this method.
                 RemoveIsBusy();
             }
 
@@ -801,15 +801,14 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                 AccountingCompanyManagement = KPI.KPINone;
             if (BaseParameterForEntity.IsInactive)
             {
-                // The active branch sets StatusId "A" together with the same "InActive"
-                // description as the inactive branch.
+                // Inactive companies show StatusId "I" with the "InActive" description.
                 StatusId = "I";
                 StatusDescription = "InActive";
             }
             else
             {
                 StatusId = "A";
-                StatusDescription = "InActive";
+                StatusDescription = "Active";
             }
 
 
@@ -1079,36 +1078,49 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
             // The grid is kept in a field because SetCulture and CreateWorkbook read it from
             // there. Passing a null grid makes SetCulture fail.
             _dataGrid = grid;
-            await ExportPaymentsOnHoldAsync();
+            try
+            {
+                await ExportPaymentsOnHoldAsync();
+            }
+            catch (Exception ex)
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Information, ex.Message);
+            }
         }
 
         private async Task ExportPaymentsOnHoldAsync()
         {
             string fileName = string.Empty;
+            string path = null;
             // Switches the thread culture to the grid's language before any formatting happens.
-            // RestoreCulture runs only after the download await; if anything in between throws,
-            // the culture is not restored.
+            // RestoreCulture runs in the finally below, once the export ends or fails.
             SetCulture();
-            // File names include the current time to the second, so repeated exports on the same
-            // day get distinct names. Short-date separators from the culture become part of the
-            // name.
-            fileName = string.Format("PaymentsOnHold_{0}_{1} {2}-{3}-{4}", _coyId, DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
-            IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
+            try
+            {
+                // File names include the current time to the second, so repeated exports on the same
+                // day get distinct names. Short-date separators from the culture become part of the
+                // name.
+                fileName = string.Format("PaymentsOnHold_{0}_{1} {2}-{3}-{4}", _coyId, DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+                IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
 
-            Stream stream = new MemoryStream();
-            var workbook = CreateWorkbook(_dataGrid);
-            formatProvider.Export(workbook, stream);
-            // The stream is rewound after export so the download service reads it from the start.
-            stream.Seek(0, SeekOrigin.Begin);
+                Stream stream = new MemoryStream();
+                var workbook = CreateWorkbook(_dataGrid);
+                formatProvider.Export(workbook, stream);
+                // The stream is rewound after export so the download service reads it from the start.
+                stream.Seek(0, SeekOrigin.Begin);
 
-            var response = new ShipSureDocumentDownloadResponse();
-            response.ByteStream = stream;
-            // The extension comes from the xlsx provider's first supported extension.
-            response.Identifier = fileName + formatProvider.SupportedExtensions.First();
-            AddIsBusy();
-            string path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest() { HideDownloadedDocumentOnUI = false });
-            RemoveIsBusy();
-            RestoreCulture();
+                var response = new ShipSureDocumentDownloadResponse();
+                response.ByteStream = stream;
+                // The extension comes from the xlsx provider's first supported extension.
+                response.Identifier = fileName + formatProvider.SupportedExtensions.First();
+                AddIsBusy();
+                path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest() { HideDownloadedDocumentOnUI = false });
+                RemoveIsBusy();
+            }
+            finally
+            {
+                RestoreCulture();
+            }
 
             if (!string.IsNullOrEmpty(path))
             {
