@@ -264,6 +264,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                 {
                     this.Title = (string)param["Title"];
                     this.BindRecipientList();
+                    if (this.IsDisputeResolved)
+                    {
+                        this.SetDisputeRecipient(_invoiceToDispute.InvoiceHeaderId);
+                    }
                 }
 
                 // Departments are offered to the user lookup sorted by their description text, not
