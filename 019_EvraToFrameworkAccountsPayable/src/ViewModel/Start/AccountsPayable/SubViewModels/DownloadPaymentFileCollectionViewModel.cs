@@ -31,8 +31,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         private Action _refreshList;
         private ElectronicPayFileRequest _request;
         /// <summary>
-        /// Maps a pay run number to its company's file-name suffix. It is rebuilt on every page
-        /// load, so it only covers pay runs on the most recently loaded page.
+        /// Maps a pay run number to its company's file-name suffix. Entries from every loaded
+        /// page are kept, so it covers pay runs on all pages loaded so far.
         /// </summary>
         private Dictionary<string, string> _payRunNoToFileSuffix;
         private bool _isFromConsolidated;
@@ -111,10 +111,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                 }
                 if (electronicPaymentResponse != null)
                 {
-                    // A null Result counts as an empty page, so the suffix map is still reset
-                    // rather than keeping entries from the previous page.
+                    // A null Result counts as an empty page. The suffix map keeps entries from
+                    // earlier pages so rows selected on those pages still find their suffix.
                     var electronicPayFileList = electronicPaymentResponse.Result ?? new List<ElectronicPayFileDetailsResponse>();
-                    _payRunNoToFileSuffix = new Dictionary<string, string>();
+                    if (_payRunNoToFileSuffix == null)
+                        _payRunNoToFileSuffix = new Dictionary<string, string>();
 
                     if (electronicPayFileList.Count > 0)
                     {
@@ -152,10 +153,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                             {
                                 if (suffixDetail != null && !string.IsNullOrEmpty(suffixDetail.CoyId))
                                 {
-                                    // Only the first file of each company is matched here, so the
-                                    // suffix is stored under that file's pay run number alone.
-                                    // Other pay runs of the same company are not in the map.
-                                    var matchingFile = electronicPayFileList.FirstOrDefault(x => x.CoyId == suffixDetail.CoyId);
+                                    // Every file of each company is matched here, so the suffix
+                                    // is stored under each pay run number of that company.
+                                    foreach (var matchingFile in electronicPayFileList.Where(x => x != null && x.CoyId == suffixDetail.CoyId))
                                     if (matchingFile != null && !string.IsNullOrEmpty(matchingFile.PayRunNo))
                                     {
                                         // The first suffix stored for a pay run wins. A null
@@ -313,6 +313,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                                         // The extension comparison is case-sensitive, so only an
                                         // exact ".xml" is rewritten through XmlDocument.
                                         // Everything else is written as plain text.
+                                        try
+                                        {
                                         if (!string.IsNullOrEmpty(pathAndFilename) && item.contentType == ".xml")
                                         {
                                             XmlDocument xmlDoc = new XmlDocument();
@@ -355,6 +357,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                                         else
                                         {
                                             VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, $"{Messages.FileNotFoundMessage}");
+                                        }
+                                        }
+                                        catch (Exception ex) when (ex is XmlException || ex is IOException || ex is UnauthorizedAccessException)
+                                        {
+                                            VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, $"{Messages.FileSavedFailedMessage}");
                                         }
                                     }
                                 }
