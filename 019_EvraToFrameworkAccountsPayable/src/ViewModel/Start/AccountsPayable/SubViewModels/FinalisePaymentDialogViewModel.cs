@@ -48,6 +48,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         private bool _isVessel;
         private string _vesselEntityName;
         private string _reportRequestId;
+        private readonly HashSet<string> _reportRequestIds = new HashSet<string>();
         private DateTime? _startDate;
         private bool _isForPostFixture = false;
         private bool _isExcecuting;
@@ -560,9 +561,16 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         {
             try
             {
-                // Only the id of the latest request is kept, and ReportCreated matches responses
-                // against it. A cancelled call leaves the previous id in place.
+                // Every request id is kept, and ReportCreated matches responses against them.
+                // A cancelled call leaves the previous id in place.
                 _reportRequestId = await VMService.DataService.SSSharedAPI.InitiateReportRequest(reportRequest, token);
+                if (!string.IsNullOrWhiteSpace(_reportRequestId))
+                {
+                    lock (_reportRequestIds)
+                    {
+                        _reportRequestIds.Add(_reportRequestId);
+                    }
+                }
             }
             catch (OperationCanceledException)
             { }
@@ -588,7 +596,15 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         {
             // Responses for other requests are ignored. The file is opened with the shell's
             // default program only if it exists.
-            if (reportGenerationMessage != null && reportGenerationMessage.ResponseId == _reportRequestId)
+            bool isOwnRequest = false;
+            if (reportGenerationMessage != null)
+            {
+                lock (_reportRequestIds)
+                {
+                    isOwnRequest = reportGenerationMessage.ResponseId != null && _reportRequestIds.Contains(reportGenerationMessage.ResponseId);
+                }
+            }
+            if (isOwnRequest)
             {
                 if (File.Exists(reportGenerationMessage.FilePath))
                 {
@@ -637,7 +653,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         }
 
         /// <summary>
-        /// The rate flag is reset to false on every refresh and looked up only for vessel
+        /// The rate flag is reset to false on every refresh and looked up only for non-vessel
         /// companies. The lookup uses the company of the first listed payment.
         /// </summary>
         private async Task IsAccountingCompanyRateApplicable(CancellationToken token)
@@ -645,7 +661,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
             _isAccountingCompanyRateApplicable = false;
             List<AccCompanyApplicableRateRes> isApplicableRateResonse = null;
 
-            if (_isVessel == false)
+            if (_isVessel)
                 return;
 
             AddIsBusy();
