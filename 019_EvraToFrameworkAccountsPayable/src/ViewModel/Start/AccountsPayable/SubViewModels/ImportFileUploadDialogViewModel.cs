@@ -189,7 +189,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
             try
             {
                 AddIsBusy();
-     BankList = await VMService.DataService.SSFinanceAPI.GetBankStatamentUploadDetails(req, token); ;
+     bankDetails = await VMService.DataService.SSFinanceAPI.GetBankStatamentUploadDetails(req, token); ;
             }
             catch (OperationCanceledException)
             {
@@ -198,9 +198,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
             {
                 RemoveIsBusy();
             }
-            if (BankList != null)
+            if (bankDetails != null)
             {
-                BankList = (List<Common.Model.Finance.BankStatementUploadResponse>)bankDetails.Select(x => new Common.Model.Finance.BankStatementUploadResponse());
+                BankList = bankDetails;
             }
         }
 
