@@ -84,9 +84,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         }
 
         /// <summary>
-        /// This overload does not pass a title to the base, unlike the other two.
+        /// This overload passes the same title to the base as the other two.
         /// </summary>
         public PostInvoiceSummaryDialogViewModel(INavigationContext context, int totalCount, int successCount, List<CrewAccountsPayableInvoiceViewModel> crewAPFailedInvoiceList)
+            : base(context, "Summary")
         {
             // Failed count is taken from the crew list, so 5 total with 3 successes and a 2-item
             // list shows 5/3/2 regardless of the success figure.
