@@ -290,12 +290,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
             {
                 VMService.DialogService.AlertOnUI(MessageType.Success, EvraTo.Framework.AccountsPayable.Model.Messages.InvoiceSelectedForPaymentSuccessfullMessage);
                 Messenger.Default.Send(InvoiceCommentFunctionality.ConfirmPayment);
+                // The caller's callback and the close run only when the save succeeded. The
+                // callback receives the report formats, the bank detail, the comma-joined voucher
+                // numbers and the payment type description.
+                _saveSuccessfulAction?.Invoke(IsPdf, IsExcel, _bankSelectedItem.DisplayAccountingBankDetail, String.Join(",", VoucherNumberListSelectedForPayment.Select(x => x.Entity.VoucherNumber).ToList()), SelectedPaymentType.Value.GetDescription());
+                CloseAfterSave();
             }
-            // The caller's callback and the close run whether or not the save succeeded. The
-            // callback receives the report formats, the bank detail, the comma-joined voucher
-            // numbers and the payment type description.
-            _saveSuccessfulAction?.Invoke(IsPdf, IsExcel, _bankSelectedItem.DisplayAccountingBankDetail, String.Join(",", VoucherNumberListSelectedForPayment.Select(x => x.Entity.VoucherNumber).ToList()), SelectedPaymentType.Value.GetDescription());
-            CloseAfterSave();
         }
 
         public bool CanSave()
@@ -361,8 +361,16 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                             // DateTime.Now asks for the rates in effect at the moment the bank is
                             // picked.
                             try { result =await VMService.DataService.AccountsServiceCoreAPI.GetEffectiveCurrHistoryByDate(currencies, DateTime.Now, token); }
-                            catch { }
+                            catch (OperationCanceledException) { return; }
                             finally { RemoveIsBusy(); }
+                            // A failed rate request answers null; the bank is then not taken, so
+                            // save stays disabled.
+                            if (result == null)
+                            {
+                                _bankSelectedItem = null;
+                                RaiseCommandChanges();
+                                return;
+                            }
                             // Each CurId must appear only once or ToDictionary throws. Every
                             // currency used in the sum must be present, because the indexer throws
                             // on a missing key.
