@@ -1044,6 +1044,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                 {
                     worksheet.Rows[itemIndex].SetHeight(new RowHeight(PointToPixelConverter(20), true));
                 }
+                if (itemIndex >= items.Count)
+                    continue;
                 var item = items[itemIndex];
                 for (int columnIndex = 0; columnIndex < columns.Count; columnIndex++)
                 {
