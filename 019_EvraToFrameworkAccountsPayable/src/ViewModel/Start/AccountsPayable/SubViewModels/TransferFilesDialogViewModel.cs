@@ -88,6 +88,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
 				// The new list is subscribed to its selection change so the Transfer button
 				// follows the current selection.
 				BankGroupsList.OnSelectedItemsChanged += RaiseCommandChanges;
+				BankGroupsList.OnSelectedItemChanged += Raise;
 			}
 		}
 
