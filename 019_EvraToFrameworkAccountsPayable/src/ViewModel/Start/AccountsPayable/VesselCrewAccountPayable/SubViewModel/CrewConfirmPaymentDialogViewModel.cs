@@ -454,7 +454,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                                     if (_sepaList != null && _sepaList.Any() && _bankList != null && _bankList.Any() && _selectedPayees != null && _selectedPayees.Any())
                                     {
                                         var supplierCnt = _bankList.Where(a => _sepaList.Any(b => a.CountryIsoA2.ToLower() == b.CntIso.ToLower()));
-                                        var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => a.CntIso.ToLower() == b.SupplierBankCountryCode.ToLower()));
+                                        var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => b.SupplierBankCountryCode != null && a.CntIso.ToLower() == b.SupplierBankCountryCode.ToLower()));
                                         isFranceSepaCountry = supplierCnt != null && supplierCnt.Any() && debtorCnt != null && debtorCnt.Any();
                                     }
 
@@ -525,7 +525,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                     if (isPayTypeIsElectronic && succesFulTaskResponses != null)
                     {
                         var responseList = new List<ElectronicPaymentRequest>();
-                        responseList.AddRange(confirmPaymentTasks.Select(st => new ElectronicPaymentRequest
+                        responseList.AddRange(confirmPaymentTasks.Where(st => st.Result != null).Select(st => new ElectronicPaymentRequest
                         {
                             AccountingCompanyId = _accountingCompanyId,
                             PayRunNumber = st.Result.PayrunNumber
