@@ -316,7 +316,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
             // The company-type test picks which global threshold applies; when
             // AccountingCompanyType is blank or whitespace the threshold is 0 days, so the allowed
             // window collapses onto the base date.
-            var thresholdDays = !string.IsNullOrWhiteSpace(_parameter.AccountingCompanyType) ? _parameter.AccountingCompanyType == EnumsHelper.GetKeyValue(AccountingCompanyType.Vessel) ? VMService.ModuleService.GlobalSettings.AccEntityTransactionThresholdDays : VMService.ModuleService.GlobalSettings.AccVesselTransactionThresholdDays : 0;
+            var thresholdDays = !string.IsNullOrWhiteSpace(_parameter.AccountingCompanyType) ? _parameter.AccountingCompanyType == EnumsHelper.GetKeyValue(AccountingCompanyType.Vessel) ? VMService.ModuleService.GlobalSettings.AccVesselTransactionThresholdDays : VMService.ModuleService.GlobalSettings.AccEntityTransactionThresholdDays : 0;
 
             // Base date precedence: ledger cut-off plus threshold days, else management start plus
             // threshold minus one (the start day itself counts as day one), else today. Example:
