@@ -253,7 +253,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                             // When the request is cancelled this line is never reached, so
                             // FunctionalCurrency keeps its earlier value while BaseParameter may
                             // be null.
-                            FunctionalCurrency = BaseParameter.FunctionalCurrency;
+                            FunctionalCurrency = BaseParameter?.FunctionalCurrency;
                         }
                         catch (OperationCanceledException) { }
                         finally
