@@ -372,6 +372,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                         // TotalFunctionalAmount stop updating.
                         InvoiceDetails.OnSelectedItemsChanged = RaiseCommandChanges;
                     }
+                    else if (InvoiceDetails == null)
+                    {
+                        InvoiceDetails = new SpecialisedObservableCollection<CrewAccountsPayableInvoiceViewModel>(new List<CrewAccountsPayableInvoiceViewModel>());
+                        InvoiceDetails.OnSelectedItemsChanged = RaiseCommandChanges;
+                    }
 
                     NoOfInvoice = InvoiceDetails.Count();
 
