@@ -334,15 +334,16 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                 {
 
                 }
+                finally
+                {
+                    this.RemoveIsBusy();
+                }
 
                 // Also runs after a cancellation, when path is still null and nothing opens.
                 if (!string.IsNullOrWhiteSpace(path))
                 {
                     Process.Start(path);
                 }
-                // Outside any finally block, so an exception other than cancellation leaves the
-                // busy counter raised.
-                this.RemoveIsBusy();
             }
         }
 
