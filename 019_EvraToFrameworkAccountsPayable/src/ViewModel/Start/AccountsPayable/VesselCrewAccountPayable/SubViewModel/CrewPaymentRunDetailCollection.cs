@@ -294,9 +294,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                 {
 
                 }
-                // Outside any finally block, so an exception other than cancellation leaves the
-                // busy counter raised.
-                this.RemoveIsBusy();
+                finally
+                {
+                    // Runs on every exit, so the busy counter is always lowered.
+                    this.RemoveIsBusy();
+                }
             }
         }
 
@@ -325,18 +327,21 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                         EttId = documentId,
                         EtxId = "GLAS00000020"
                     }, null, this.GetCurrentCancellationToken());
+
+                    // Skipped after a cancellation, when path is still null and nothing opens.
+                    if (!string.IsNullOrWhiteSpace(path))
+                    {
+                        Process.Start(path);
+                    }
                 }
                 catch (OperationCanceledException)
                 {
 
                 }
-
-                // Also runs after a cancellation, when path is still null and nothing opens.
-                if (!string.IsNullOrWhiteSpace(path))
+                finally
                 {
-                    Process.Start(path);
+                    this.RemoveIsBusy();
                 }
-                this.RemoveIsBusy();
             }
         }
 
