@@ -268,7 +268,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                 Messenger.Default.Send(InvoiceCommentFunctionality.ConfirmPayment, NavigationContext.ParentNavigationContext.ID);
             }
 
-            // The callback runs whether or not the server accepted the selection, passing the bank
+            if (!result)
+            {
+                return;
+            }
+
+            // The callback runs only when the server accepted the selection, passing the bank
             // detail, the voucher numbers joined by commas, the payment type text and the export
             // flags.
             if (_saveSuccessfulAction != null)
@@ -333,18 +338,29 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                         {
                             RemoveIsBusy();
                         }
+                        if (token.IsCancellationRequested)
+                        {
+                            return;
+                        }
                         // ToDictionary throws if the lookup returns the same currency id twice, so
                         // the lookup must return at most one row per currency.
                         var currencyRatePairs = effectiveCurrrencies.ToDictionary(c => c.CurId, r => r.CrhRate);
-                        // FirstOrDefault yields null when the bank currency has no rate row, and
-                        // reading CrhRate on it then throws, as it does when the lookup failed and
-                        // the list stayed empty.
-                        var numerator = effectiveCurrrencies.Where(x => x.CurId == _selectedBankCode.Entity.CurrencyId).FirstOrDefault().CrhRate;
-                        var denominator = effectiveCurrrencies.Where(x => x.CurId == _functionalCurrency).FirstOrDefault().CrhRate;
+                        // FirstOrDefault yields null when the bank currency has no rate row, as it
+                        // does when the lookup failed and the list stayed empty; the user is then
+                        // warned and the bank choice is cleared.
+                        var numerator = effectiveCurrrencies.Where(x => x.CurId == _selectedBankCode.Entity.CurrencyId).FirstOrDefault()?.CrhRate;
+                        var denominator = effectiveCurrrencies.Where(x => x.CurId == _functionalCurrency).FirstOrDefault()?.CrhRate;
+                        if (!numerator.HasValue || !denominator.HasValue)
+                        {
+                            BankCodeLookup.SelectedItem = null;
+                            VMService.DialogService.AlertOnUI(MessageType.Warning, Messages.BankCurrencyUnavailableMessage);
+                            _selectedBankCode = null;
+                            RaiseCommandChanges();
+                            return;
+                        }
                         // The rate is the bank currency's rate divided by the functional
                         // currency's rate, so 500.00 functional at rates 2.0 and 0.5 gives a
-                        // multiplier of 4 and 2000.00 to deduct. If either rate is missing,
-                        // reading Value on the empty nullable throws.
+                        // multiplier of 4 and 2000.00 to deduct.
                         var rateMultiplier = (decimal)(numerator.HasValue && denominator.HasValue ? numerator.Value / denominator.Value : default(float?)).Value;
                         AmountToDeduct = Math.Round(rateMultiplier * _functionalTotalAmount, 2);
                         BalanceAfterDeduction = Math.Round(CurrentBankBalance - AmountToDeduct, 2);
