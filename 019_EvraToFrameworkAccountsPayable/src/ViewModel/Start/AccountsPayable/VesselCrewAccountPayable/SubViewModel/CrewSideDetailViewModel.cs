@@ -553,8 +553,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                 var data = new InvoiceHeader
                 {
                     AccountingCompanyID = _coyId,
-                    VoucherNumber = InvoiceFinaliseDetails.FirstOrDefault().Entity.VoucherNumber,
-                    InvoiceHeaderId = InvoiceFinaliseDetails.FirstOrDefault().Entity.InvoiceHeaderId,
+                    VoucherNumber = InvoiceFinaliseDetails.SelectedItems.FirstOrDefault().Entity.VoucherNumber,
+                    InvoiceHeaderId = InvoiceFinaliseDetails.SelectedItems.FirstOrDefault().Entity.InvoiceHeaderId,
                     JournalTypeDescription = EnumsHelper.GetDescription(JournalType.InvoiceMemo)
                 };
 
