@@ -479,7 +479,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
 
         /// <summary>
         /// The ledger menu needs both the permission and the Ledger module. The result is cached by
-        /// CrewLedger on first read, so it reflects the flag as it stood at that moment.
+        /// CrewLedger on first read and rebuilt when the module list load completes.
         /// </summary>
         private List<MenuItem> GetCrewLedgerActions()
         {
@@ -607,6 +607,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
             {
                 _isLedgerAccessAvailable = false;
             }
+
+            _crewLedger = null;
+            RaisePropertyChanged(() => CrewLedger);
         }
 
         /// <summary>
