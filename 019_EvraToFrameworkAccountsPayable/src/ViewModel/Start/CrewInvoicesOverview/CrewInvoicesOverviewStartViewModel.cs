@@ -275,6 +275,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.CrewInvoicesOverview
                             // loads do not change rows already shown.
                             _apDetailsOverview.Clear();
                             _apCostApprovalOverview.Clear();
+                            _apDetailsOverview = null;
+                            _apCostApprovalOverview = null;
                             return overviewSpecialistObservable;
                         }
                         else
