@@ -54,8 +54,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
         }
 
         /// <summary>
-        /// The base's PagedRequest is not used. The Request property is sent instead, so its paging
-        /// values decide which page is fetched.
+        /// The Request property is sent, with its paging values taken from the base's PagedRequest,
+        /// so the base decides which page is fetched.
         /// </summary>
         protected override async Task<ScrollResult<List<PostingAndPaymentConsolidatedWrapper>>> GetItems(PagedRequest request, CancellationToken token)
         {
@@ -63,6 +63,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
             // empty.
             if (Request != null && !string.IsNullOrWhiteSpace(Request.AccountingCompanyId))
             {
+                if (request != null)
+                {
+                    Request.PagedRequest.PageNumber = request.PageNumber;
+                    Request.PagedRequest.PageSize = request.PageSize;
+                }
                 PagedResponse<List<PostingAndPaymentInvoicesConsolidatedPagedResponse>> data =
                             await VMService.DataService.SSFinanceAPI.GetPostingAndPaymentInvoicesConsolidatedPaged(Request, token);
 
