@@ -38,7 +38,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
         public ComparatorConsolidatedCollectionViewModel() : base(false) { AutoPage = true; }
 
         /// <summary>
-        /// The paging argument is ignored; SearchRequest carries the paging and filters, and with
+        /// The paging argument sets the page on SearchRequest, which carries the filters, and with
         /// no SearchRequest nothing is fetched.
         /// </summary>
         protected override async Task<ScrollResult<List<BaseScrollItem<ComparatorInvoicesConsolidatedPagedResponseViewModel>>>> GetItems(PagedRequest request, CancellationToken token)
@@ -46,6 +46,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
             if (SearchRequest != null)
             {
                 PagedResponse<List<ComparatorInvoicesConsolidatedPagedResponse>> data = null;
+                SearchRequest.PagedRequest.PageNumber = request.PageNumber;
+                SearchRequest.PagedRequest.PageSize = request.PageSize;
 
                 try
                 {
