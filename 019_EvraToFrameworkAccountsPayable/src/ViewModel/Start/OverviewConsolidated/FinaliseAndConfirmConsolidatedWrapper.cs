@@ -194,7 +194,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
         private async void GetInvoiceDiscountDetails(object invoice)
         {
             var selectedInvoice = invoice as FinaliseAndConfirmConsolidatedWrapper;
-            if (selectedInvoice != null)
+            if (selectedInvoice != null && selectedInvoice.Entity.InvoiceDate.HasValue)
             {
                 InvoiceDiscountDetailsRequest request = new InvoiceDiscountDetailsRequest
                 {
