@@ -224,7 +224,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
         {
             // The command parameter is the row itself. Any other type is ignored.
             PostingAndPaymentConsolidatedWrapper selectedInvoice = invoice as PostingAndPaymentConsolidatedWrapper;
-            if (selectedInvoice != null)
+            if (selectedInvoice != null && selectedInvoice.Entity.InvoiceDate.HasValue)
             {
                 InvoiceDiscountDetailsRequest request = new InvoiceDiscountDetailsRequest
                 {
