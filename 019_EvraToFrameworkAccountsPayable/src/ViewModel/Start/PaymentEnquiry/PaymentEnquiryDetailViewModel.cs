@@ -332,13 +332,13 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PaymentEnquiry
 
                         var menu = new AccountingCompanyMenuItem(null, SelectedVessel, HeaderTitle, isManagement);
                         // The company is loaded from the "CoyId" identifier. If there is no such
-                        // key, FirstOrDefault gives null and ToString throws.
+                        // key, a null id is passed and the company is cleared.
                         if (SelectedVessel != null && SelectedVessel.OtherIdentifiers != null && SelectedVessel.OtherIdentifiers.Any())
                         {
                             // Not awaited. Loading runs in the background while base.Refresh
                             // carries on straight away.
                             SelectedAccountingCompanyChanged(SelectedVessel.OtherIdentifiers.Where(x => x.Key == "CoyId").Select(x => x.Value)
-                                .FirstOrDefault().ToString());
+                                .FirstOrDefault()?.ToString());
                         }
                         base.Refresh(menu);
                     }
