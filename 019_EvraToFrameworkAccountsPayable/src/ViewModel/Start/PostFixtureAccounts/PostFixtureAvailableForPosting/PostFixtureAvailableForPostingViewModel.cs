@@ -185,6 +185,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
             set { Set(() => AccountingCompanyId, ref _accountingCompanyId, value); }
         }
 
+        private string _selectedAcountingCompanyPreviewCoyId;
+
         private AccountingCompanyPreviewWrapperViewModel _selectedAcountingCompanyPreviewWrapperViewModel;
         public AccountingCompanyPreviewWrapperViewModel SelectedAcountingCompanyPreviewWrapperViewModel
         {
@@ -666,10 +668,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
                             .FirstOrDefault()?.ToString();
                 }
 
-                // The accounting company details are fetched once and then cached in this
-                // property. Later posts reuse them until something sets the property back to null.
-                if (SelectedAcountingCompanyPreviewWrapperViewModel == null)
+                // The accounting company details are fetched once per company and then cached in
+                // this property. Later posts for the same company reuse them until something sets
+                // the property back to null.
+                if (SelectedAcountingCompanyPreviewWrapperViewModel == null || _selectedAcountingCompanyPreviewCoyId != AccountingCompanyId)
                 {
+                    _selectedAcountingCompanyPreviewCoyId = AccountingCompanyId;
                     var acc = await GetAccountingCompanyDetails();
                     SelectedAcountingCompanyPreviewWrapperViewModel = new AccountingCompanyPreviewWrapperViewModel(acc, NavigationContext, null, false);
                 }
@@ -1139,8 +1143,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
                     // Search is passed as the dialog's callback so the list reloads after a
                     // rollback.
                     _rollbackInvoice = new InvoiceCommentDialogViewModel(NavigationContext, InvoiceCommentFunctionality.Rollback, AccountingCompanyId, InvoiceList.SelectedItems.FirstOrDefault().Entity, Search);
+                    VMService.DialogService.ShowInContext("AccountsPayable", "InvoiceCommentDialogView", _rollbackInvoice, NavigationContext);
                 }
-                VMService.DialogService.ShowInContext("AccountsPayable", "InvoiceCommentDialogView", _rollbackInvoice, NavigationContext);
             }
         }
         #endregion Functional Methods
