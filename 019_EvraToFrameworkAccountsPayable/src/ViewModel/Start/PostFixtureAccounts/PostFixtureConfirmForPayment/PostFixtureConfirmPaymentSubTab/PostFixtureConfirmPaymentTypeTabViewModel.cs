@@ -490,6 +490,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
                         this._contextMenu.Add(new MenuItem() { Label = "Display Supplier Bank Detail", Command = this.DisplayBankDetailCommand, Icon = "DisplayBankDetailGeometry" });
                     }
 
+                    this.RaisePropertyChanged(() => this.ContextMenu);
+
                     if (this.InvoiceList != null)
                     {
                         // The invoice detail stays disabled until a single payee is selected in
