@@ -124,15 +124,16 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
 
                 if (data is not null && data.Result is not null)
                 {
-                    // The projection is deferred, so each enumeration of vms builds new wrappers;
-                    // the returned list comes from the final ToList.
-                    var vms = data.Result.Select(item => new AccountsPayablePayeeAndBankWrapper(item, this.NavigationContext, this._onSelected, false, null) { AccountingCompanyId = item.AccountingCompanyId });
+                    // The projection is materialised once, so the wrappers matched below are the
+                    // ones returned.
+                    var vms = data.Result.Select(item => new AccountsPayablePayeeAndBankWrapper(item, this.NavigationContext, this._onSelected, false, null) { AccountingCompanyId = item.AccountingCompanyId }).ToList();
 
                     if (this.DateVaildationFailedInvoices != null && this.DateVaildationFailedInvoices.Any())
                     {
-                        // Matching runs against Items already loaded, not the page just fetched,
-                        // so rows on this page are not reselected until a later load.
-                        this.MarkSelectedItems(new ObservableCollection<AccountsPayablePayeeAndBankWrapper>(this.Items.Where(x => this.DateVaildationFailedInvoices.Where(y => x.PayeeId == y.PayeeId && x.BankAccountNo == y.BankAccountNo && x.SelectedForPaymentDate == y.SelectedForPaymentDate && x.PaymentCurrency == y.PaymentCurrency).Any()).ToList()));
+                        // Matching runs against the rows already loaded and the page just
+                        // fetched, so rows on this page are reselected on this load and earlier
+                        // pages keep theirs.
+                        this.MarkSelectedItems(new ObservableCollection<AccountsPayablePayeeAndBankWrapper>(this.Items.Concat(vms).Where(x => this.DateVaildationFailedInvoices.Where(y => x.PayeeId == y.PayeeId && x.BankAccountNo == y.BankAccountNo && x.SelectedForPaymentDate == y.SelectedForPaymentDate && x.PaymentCurrency == y.PaymentCurrency).Any()).ToList()));
                         // Reselection can change totals, so the selection callback runs here too.
                         if (this._onSelected is not null)
                         {
