@@ -434,9 +434,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
                     YetToOverDueCount = InvoiceDetails.Where(x => x.Entity.DueDate > DateTime.Now.Date).Count();
                     // Counts invoices due from today up to the global threshold, inclusive at both
                     // ends. Example: with a threshold of 5, due dates from today to five days
-                    // ahead count, and yesterday does not. DueDate.Value throws if any invoice has
-                    // no due date.
-                    InvoicesThresholdCount = InvoiceDetails.Where(x => x.Entity.DueDate.Value.Date.Subtract(DateTime.Now.Date).Days <= VMService.ModuleService.GlobalSettings.AccountPayableOverdueThreshold && x.Entity.DueDate.Value.Date.Subtract(DateTime.Now.Date).Days >= 0).Count();
+                    // ahead count, and yesterday does not. Invoices with no due date are not
+                    // counted.
+                    InvoicesThresholdCount = InvoiceDetails.Where(x => x.Entity.DueDate.HasValue && x.Entity.DueDate.Value.Date.Subtract(DateTime.Now.Date).Days <= VMService.ModuleService.GlobalSettings.AccountPayableOverdueThreshold && x.Entity.DueDate.Value.Date.Subtract(DateTime.Now.Date).Days >= 0).Count();
                     TotalAmount = InvoiceDetails.Select(x => x.Entity.Amount).Sum();
                 }
 
