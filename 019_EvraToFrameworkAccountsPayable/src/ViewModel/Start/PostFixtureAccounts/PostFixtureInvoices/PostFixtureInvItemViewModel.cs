@@ -163,7 +163,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
                 {
                     // Child selection in the vessel tree is synced only for invoice entries. It
                     // uses the entity on SelectedVessel, not the value being set.
-                    if (this.SelectedVessel.Entity.UserMenuItemType == UserMenuItemType.PostFixtureAccountsInvoice)
+                    if (this.SelectedVessel.Entity?.UserMenuItemType == UserMenuItemType.PostFixtureAccountsInvoice)
                     {
                         SetChildItemSelected();
                     }
@@ -461,8 +461,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
 
                 AddIsBusy();
                 // Both calls catch their own cancellation, so WhenAll finishes normally after a
-                // cancel. The header call below still runs.
+                // cancel. The header call below is skipped once this token has been cancelled.
                 await Task.WhenAll(GetAccountCompanyAdditionalInfo(coyId, token), GetAccountingCompanyAsync(coyId, token));
+                if (token.IsCancellationRequested) return;
 
                 // This is not awaited. It creates its own token, which cancels the one used above,
                 // and the busy marker is removed before it finishes.
