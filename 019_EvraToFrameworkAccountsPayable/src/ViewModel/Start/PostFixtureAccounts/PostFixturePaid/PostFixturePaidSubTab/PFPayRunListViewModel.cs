@@ -80,7 +80,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
 
             if (data != null && data.Result != null)
             {
-                var vms = data.Result.Select(item => new InvoicePayRunResponseViewModel(item, NavigationContext));
+                var vms = data.Result.Select(item => new InvoicePayRunResponseViewModel(item, NavigationContext)).ToList();
 
                 // Only the first loaded page sets the selection, and it picks its first run. Later
                 // pages and refreshes keep the current selection.
