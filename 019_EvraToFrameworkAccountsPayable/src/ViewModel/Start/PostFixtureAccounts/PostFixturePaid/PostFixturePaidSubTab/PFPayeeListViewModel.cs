@@ -66,7 +66,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
 
             if (data != null && data.Result != null)
             {
-                var vms = data.Result.Select(item => new InvoicePayeeResponseWrapper(item, NavigationContext));
+                var vms = data.Result.Select(item => new InvoicePayeeResponseWrapper(item, NavigationContext)).ToList();
 
                 // Auto-selects the first row of the first page that loads. Later pages keep the
                 // existing selection. An empty page leaves the selection null.
