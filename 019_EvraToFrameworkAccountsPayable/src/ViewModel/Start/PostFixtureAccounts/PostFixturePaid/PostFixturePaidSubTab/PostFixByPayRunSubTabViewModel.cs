@@ -437,8 +437,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
         {
             // Resets the range to the start of the current year through today, the same default
             // that Refresh uses.
-            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            FromDate = null;
             ToDate = DateTime.Today.Date;
+            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             ClearPayRunSearch();
             Search();
         }
@@ -532,8 +533,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
             // The dates are set before SearchPayRun, because clearing the text can trigger a
             // search that needs both dates.
             Reset();
-            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            FromDate = null;
             ToDate = DateTime.Now.Date;
+            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             SearchPayRun = null;
             if (parameter != null)
             {
