@@ -98,6 +98,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
             }
         }
 
+        private string _selectedAcountingCompanyPreviewCoyId;
+
         private AccountingCompanyPreviewWrapperViewModel _selectedAcountingCompanyPreviewWrapperViewModel;
         public AccountingCompanyPreviewWrapperViewModel SelectedAcountingCompanyPreviewWrapperViewModel
         {
@@ -404,6 +406,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
                 PFPostBunkerUsageCollection.Cleanup();
                 PFPostBunkerUsageCollection = null;
             }
+            SelectedAcountingCompanyPreviewWrapperViewModel = null;
 
             // The context menu is rebuilt on every refresh and points at the same lazily created
             // commands.
@@ -839,10 +842,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
             // the request to post.
             if (PFPostBunkerUsageCollection != null && PFPostBunkerUsageCollection.SelectedItems != null && PFPostBunkerUsageCollection.SelectedItems.Any())
             {
-                // When no company preview is held, one is fetched by AccountingCompanyId, which is
-                // only set when the selection shares one company.
-                if (SelectedAcountingCompanyPreviewWrapperViewModel == null)
+                // When no company preview is held, or it belongs to another company, one is
+                // fetched by AccountingCompanyId, which is only set when the selection shares one
+                // company.
+                if (SelectedAcountingCompanyPreviewWrapperViewModel == null || _selectedAcountingCompanyPreviewCoyId != AccountingCompanyId)
                 {
+                    _selectedAcountingCompanyPreviewCoyId = AccountingCompanyId;
                     var acc = await GetAccountingCompanyDetails();
                     SelectedAcountingCompanyPreviewWrapperViewModel = new AccountingCompanyPreviewWrapperViewModel(acc, NavigationContext);
                 }
