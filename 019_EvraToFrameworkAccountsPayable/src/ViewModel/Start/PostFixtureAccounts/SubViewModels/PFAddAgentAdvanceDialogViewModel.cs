@@ -372,6 +372,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
 
         private AccCompanyDetail _accountingCompany;
 
+        private CancellationTokenSource _currencyCancelationSource;
+
         private Action _refreshOnChange;
         #endregion HTML
         #endregion PROPERTIES
@@ -532,6 +534,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                 // shared with the posting, currency and save calls.
                 ReleaseCurrentCancelationToken();
                 var token = CreateCurrentCancelationToken();
+                _accountingCompany = null;
                 try
                 {
                     _accountingCompany = await VMService.DataService.AccountsServiceCoreAPI.GetAccountingCompanyById(selectedVessel.Entity.AccountingCompanyId, token);
@@ -736,8 +739,14 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
 
         private async Task GetCurrencyListByCompany(string companyId)
         {
-            ReleaseCurrentCancelationToken();
-            var cancelToken = CreateCurrentCancelationToken();
+            // The currency fetch uses its own token, so it does not cancel the company load that
+            // runs on the view model's shared token.
+            if (_currencyCancelationSource != null)
+            {
+                _currencyCancelationSource.Cancel();
+            }
+            _currencyCancelationSource = new CancellationTokenSource();
+            var cancelToken = _currencyCancelationSource.Token;
             try
             {
                 if (SupplierLookupSelectedItem != null && SupplierLookupSelectedItem.Entity != null)
@@ -756,11 +765,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                         if (_isInEditMode)
                         {
                             // In edit mode the stored posting's currency must still be one of the
-                            // agent's currencies. Otherwise OriginalCurrency is not restored, and
+                            // agent's currencies. Otherwise OriginalCurrency is cleared, and
                             // CanPostAdvance stays false.
                             if (!CurrencyList.Contains(_selectedAgentPosting.Currency))
                             {
                                 VMService.DialogService.AlertOnUI(MessageType.Error, "The selected Agent currency and payment currency do not match");
+                                OriginalCurrency = null;
                             }
                             else
                             {
@@ -839,8 +849,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
 
 
 
-                // This is set here and may be set again by GetCurrencyListByCompany once the
-                // agent's currencies have loaded.
+                // This is set here and may be set again, or cleared, by GetCurrencyListByCompany
+                // once the agent's currencies have loaded.
                 OriginalCurrency = _transactionDetails.OriginalCurrency;
 
                 SelectetalteFen = new VoyageSearchResponseViewModel(NavigationContext, false)
@@ -913,6 +923,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                     DateTime upperOpenPeriodDate = DateTime.Now.AddMonths(18);
                     // The date window applies only to new advances. An agent change keeps the
                     // posting's original date.
+                    if (_accountingCompany == null || !_accountingCompany.CoyGeneralLedgerCutoffDate.HasValue)
+                    {
+                        VMService.DialogService.AlertOnUI(MessageType.Error, "The open posting period of the selected accounting company is not available.");
+                        return;
+                    }
                     DateTime lowerOpenPeriodDate = _accountingCompany.CoyGeneralLedgerCutoffDate.Value.Date.AddDays(1);
                     
                     if (PaymentDate != null)
@@ -1067,6 +1082,12 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
             {
                 _supplierLookupSelectedItem.Cleanup();
                 _supplierLookupSelectedItem = null;
+            }
+
+            if (_currencyCancelationSource != null)
+            {
+                _currencyCancelationSource.Cancel();
+                _currencyCancelationSource = null;
             }
 
             _postAdvanceCommand = null;
