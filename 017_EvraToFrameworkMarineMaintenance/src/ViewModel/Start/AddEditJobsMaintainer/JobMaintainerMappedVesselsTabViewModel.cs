@@ -62,8 +62,8 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
         }
 
         /// <summary>
-        /// The list is appended to and never cleared. Refreshing again adds the same vessels a
-        /// second time.
+        /// Each load replaces the listed vessels, so refreshing again does not add the same
+        /// vessels a second time.
         /// </summary>
         public override void Refresh(object parameter)
         {
@@ -115,6 +115,11 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.AddEditJobsMaintain
                 // cancellation still propagate, and nothing observes them.
                 RemoveIsBusy();
             }
+            if (result != null)
+            {
+                VesselList.Clear();
+            }
+
             // Rows are added after the busy flag is cleared, and only when the service returned at
             // least one vessel.
             if (result != null && result.Any())
