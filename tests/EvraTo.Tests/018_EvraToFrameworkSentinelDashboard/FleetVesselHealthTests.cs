@@ -52,5 +52,26 @@ namespace EvraTo.Tests.SentinelDashboard
                 Assert.Equal(new[] { "Aster", "Coral Dawn", "Silver Wake" }, grid.VesselHealthDetails.Select(v => v.VesselName));
             }
         }
+
+        [Fact]
+        public async Task WhenTheFleetVesselsCannotBeLoaded_TheGridOpensEmpty_WithOrWithoutAColourFilter()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/SentinelAPI/GetSentinelModelDimension") ? Tuple.Create(200, "[{\"ModelDimensionId\":\"SNTL10000000\",\"ModelDimensionName\":\"Overall\",\"ModelDimensionLevel\":0}]")
+                : r.Path.EndsWith("/SentinelAPI/GetSentinelAverageValue") ? Tuple.Create(200, "[]")
+                : Tuple.Create(500, "")))
+            {
+                PartTestHost.Program();
+                var request = new SentinelDashboardDetailRequest { FleetId = "F1", MenuType = "F", UserId = "U1" };
+                var grid = new FleetVesselViewModel(NavigationContext.DesignContext(), request);
+                var redGrid = new FleetVesselViewModel(NavigationContext.DesignContext(), request) { ShowAllVesselsFlag = false, ShowVesselsWithRedFlag = true };
+
+                await grid.Refresh(null);
+                await redGrid.Refresh(null);
+
+                Assert.Null(grid.VesselHealthDetails);
+                Assert.Null(redGrid.VesselHealthDetails);
+                Assert.Equal(0, grid.VesselsCount);
+            }
+        }
     }
 }
