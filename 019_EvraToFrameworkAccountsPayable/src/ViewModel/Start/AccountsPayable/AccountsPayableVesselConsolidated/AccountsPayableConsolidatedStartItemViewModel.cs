@@ -394,7 +394,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
 
             // Maps the invoice status to the stage tab that lists it; statuses not handled here
             // leave the default tab selected.
-            if (voucher != null && serviceResponse != null)
+            if (voucher != null && serviceResponse != null && _accountsPayableTab != null)
             {
                 if (serviceResponse.InvoiceStatusCode == InvoiceStatus.ToBePosted)
                 {
@@ -432,7 +432,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
             {
                 // Runs after the voucher mapping, so this flag wins over any tab the voucher
                 // chose; it is reset so it applies once.
-                if (viewModel != null && viewModel.IsFromElectronicPaymentBatchProcess)
+                if (viewModel != null && viewModel.IsFromElectronicPaymentBatchProcess && _awaitingFinalisationTab != null)
                 {
                     _awaitingFinalisationTab.IsSelected = true;
                     _awaitingFinalisationTab.SelectedInvoice = new AccountsPayableInvoice();
