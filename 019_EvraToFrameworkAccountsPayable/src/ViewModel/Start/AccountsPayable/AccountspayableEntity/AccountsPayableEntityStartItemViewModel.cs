@@ -261,7 +261,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
                 // Arriving from batch processing selects the finalisation tab with a placeholder
                 // invoice preset to bank transfer and BACS; the flag is cleared so it happens
                 // once.
-                if (vm != null && vm.IsFromElectronicPaymentBatchProcess)
+                if (vm != null && vm.IsFromElectronicPaymentBatchProcess && this._awaitingFinalisationTab != null)
                 {
                     this._awaitingFinalisationTab.IsSelected = true;
                     this._awaitingFinalisationTab.SelectedInvoice = new AccountsPayableInvoice();
@@ -270,7 +270,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
                     vm.IsFromElectronicPaymentBatchProcess = false;
                 }
                 // Arriving from batch status opens the paid tab on its pay-run sub-tab, also once.
-                if (vm != null && vm.IsFromElectronicPaymentBatchStatus)
+                if (vm != null && vm.IsFromElectronicPaymentBatchStatus && this._paidTab != null)
                 {
                     this._paidTab.SetByPayRunSubTab();
                     this._paidTab.IsSelected = true;
@@ -280,7 +280,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Accou
             // Only the first result's status picks the tab. An empty result or a status not listed
             // here leaves the current tab selected. Only posting and selection tabs receive the
             // voucher as their default invoice.
-            if (voucher != null && serviceResponse != null && serviceResponse.Result != null)
+            if (voucher != null && serviceResponse != null && serviceResponse.Result != null && this._accountsPayableTab != null)
             {
                 if (serviceResponse.Result.Select(x => x.InvoiceStatusCode).FirstOrDefault() == InvoiceStatus.ForPost)
                 {
