@@ -417,7 +417,14 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
             if (this.AwaitingFinalisationCollection != null && !this.AwaitingFinalisationCollection.IsBusy)
             {
                 this._dataGrid = grid;
-                await ExportFinalisePaymentListAsync();
+                try
+                {
+                    await ExportFinalisePaymentListAsync();
+                }
+                catch (Exception ex)
+                {
+                    base.VMService.DialogService.AlertOnUI(MessageType.Warning, "Export could not be completed. " + ex.Message);
+                }
             }
             else
             {
@@ -445,6 +452,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
                 DateTime.Now.Second);
             IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
             Stream stream = new MemoryStream();
+            string path;
+            try
+            {
             Workbook workbook = this.CreateWorkbook(this._dataGrid);
             formatProvider.Export(workbook, stream);
             // The stream is rewound so the download service reads the workbook from its start
@@ -459,9 +469,13 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
             // The busy state covers only the download call. The path is empty or null when nothing
             // was saved, and in that case no alert is shown and no file is opened.
             base.AddIsBusy();
-            var path = await base.VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
+            path = await base.VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
             base.RemoveIsBusy();
-            this.RestoreCulture();
+            }
+            finally
+            {
+                this.RestoreCulture();
+            }
 
             if (!string.IsNullOrEmpty(path))
             {
@@ -613,7 +627,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
                     worksheet.Rows[currentRow].SetHeight(new RowHeight(PointToPixelConverter(20), true));
                 }
 
-                for (int currentColumn = 0; currentColumn < columns.Count; currentColumn++)
+                for (int currentColumn = 0; currentRow < items.Count && currentColumn < columns.Count; currentColumn++)
                 {
                     object val = columns[currentColumn].GetValueForItem(items[currentRow]);
                     // Dates are exported as short-date text in the current thread culture, which
