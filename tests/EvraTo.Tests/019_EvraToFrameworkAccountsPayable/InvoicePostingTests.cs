@@ -7,6 +7,7 @@ using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.AvailableForPosting;
+using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.Services;
@@ -66,6 +67,37 @@ namespace EvraTo.Tests.AccountsPayable
                 Assert.Equal(new object[] { 2, 1 }, new[] { shown("TotalVoucherPosted"), shown("SuccessfullyPostedVoucher") });
                 Assert.Equal(new[] { "V2" }, ((List<AvailableForPostingWrapper>)shown("FailedInvoiceList")).Select(i => i.Entity.VoucherNumber));
                 await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task WhenTheRateCheckFails_NoInvoiceIsPosted()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetAccountsPayableInvoicePaged") ? Tuple.Create(200, "{\"TotalRecords\":1,\"TotalPages\":1,\"PageNumber\":1,\"PageSize\":50,\"Result\":[{\"VoucherNumber\":\"V1\",\"InvoiceNumber\":\"INV1\",\"PostingValidationErrors\":[]}]}")
+                : r.Path.EndsWith("/IsAccountingCompanyRateApplicable") ? Tuple.Create(500, "")
+                : r.Path.EndsWith("/InvoicePosting") ? Tuple.Create(200, "{\"FailedVouchers\":[]}")
+                : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                var navigation = new Mock<INavigationService>();
+                program.Container.RegisterInstance<IModuleNavigationService>(new ModuleNavigationService(navigation.Object));
+                Dictionary<string, object> dialog = null;
+                navigation.Setup(n => n.NavigateDialog("AccountsPayable", "PostInvoiceView", It.IsAny<INavigationContext>(), It.IsAny<object>()))
+                    .Callback<string, string, INavigationContext, object>((m, v, c, p) => dialog = (Dictionary<string, object>)p);
+                var company = new AccountingCompanyPreviewWrapperViewModel(new AccountingCompanyPreview { AccountingCompanyId = "COY1", AccountingCompanyType = "Vessel", FinancialYearStartDate = new DateTime(2026, 1, 1) }, NavigationContext.DesignContext());
+                var tab = new AvailableForPostingTabViewModel(NavigationContext.DesignContext(), VesselEntityType.Vessel);
+                tab.IsSelected = true;
+                tab.NavigateRefresh(company);
+
+                Assert.True(await PartTestHost.Until(() => tab.InvoiceList != null && tab.InvoiceList.Count == 1));
+                tab.InvoiceList.SelectedItemsChanged(new ObservableCollection<AvailableForPostingWrapper>(tab.InvoiceList));
+                tab.PostInvoicesCommand.Execute(null);
+                ((Action<DateTime?>)dialog["PostAction"])(new DateTime(2026, 3, 5));
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/IsAccountingCompanyRateApplicable"))));
+                await PartTestHost.Settle(api);
+                Assert.DoesNotContain(api.Requests, r => r.Path.EndsWith("/InvoicePosting"));
+                program.Dialogs.Verify(d => d.AlertOnUI(MessageType.Success, It.IsAny<string>()), Times.Never());
             }
         }
     }
