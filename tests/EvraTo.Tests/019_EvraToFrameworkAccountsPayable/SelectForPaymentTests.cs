@@ -59,5 +59,23 @@ namespace EvraTo.Tests.AccountsPayable
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task ASearchStartedWhileTheLastOneLoads_ListsEachInvoiceOnce()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetEntityInvoiceSelectForPay")
+                ? Tuple.Create(200, "{\"TotalRecords\":1,\"TotalPages\":1,\"PageNumber\":1,\"PageSize\":3000,\"Result\":[{\"VoucherNumber\":\"V1\",\"PostingValidationErrors\":[]}]}")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var invoices = new EntitySelectForPaymentCollection(NavigationContext.DesignContext(), "COY1", null, false, "S1", false, false, null, null);
+
+                var first = invoices.GetInvoiceItems(null);
+                var second = invoices.GetInvoiceItems(null);
+                await Task.WhenAll(first, second);
+
+                Assert.Equal(new[] { "V1" }, invoices.Select(i => i.Entity.VoucherNumber));
+            }
+        }
     }
 }
