@@ -539,7 +539,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                                             // supplier country is SEPA. That single result is then
                                             // applied to every EUR/EUR payee in the group.
                                             var supplierCnt = _bankList.Where(a => _sepaList.Any(b => a.CountryIsoA2.ToLower() == b.CntIso.ToLower()));
-                                            var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => a.CntIso.ToLower() == b.SupplierBankCountryCode.ToLower()));
+                                            var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => b.SupplierBankCountryCode != null && a.CntIso.ToLower() == b.SupplierBankCountryCode.ToLower()));
                                             isSepaCountry = supplierCnt != null && supplierCnt.Any() && debtorCnt != null && debtorCnt.Any();
                                         }
                                         swiftCodeGroup.Where(x => x.InvoiceCurrency.ToUpper() == "EUR" &&
@@ -572,7 +572,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                                             // branch above. EUR/EUR payees in this group are set
                                             // to its result, which may be false.
                                             var supplierCnt = _bankList.Where(a => _sepaList.Any(b => a.CountryIsoA2.ToLower() == b.CntIso.ToLower()));
-                                            var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => a.CntIso.ToLower() == b.SupplierBankCountryCode.ToLower()));
+                                            var debtorCnt = _sepaList.Where(a => _selectedPayees.Any(b => b.SupplierBankCountryCode != null && a.CntIso.ToLower() == b.SupplierBankCountryCode.ToLower()));
                                             isFranceSepaCountry = supplierCnt != null && supplierCnt.Any() && debtorCnt != null && debtorCnt.Any();
                                         }
                                         swiftCodeGroup.Where(x => !string.IsNullOrEmpty(x.BankCurrency) &&
