@@ -5,8 +5,11 @@ using System.Threading.Tasks;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ElectronicPaymentsBatchProcessing;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Tests.FrameworkCommon;
+using Microsoft.Practices.Unity;
+using Moq;
 using Xunit;
 
 namespace EvraTo.Tests.AccountsPayable
@@ -45,6 +48,25 @@ namespace EvraTo.Tests.AccountsPayable
                 Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/MergeElectronicPaymentXML"))));
                 Assert.Equal("{\"EpxID\":[\"E1\",\"E2\"],\"BptId\":\"T1\"}", api.Requests.Single(r => r.Path.EndsWith("/MergeElectronicPaymentXML")).Body);
                 Assert.True(await PartTestHost.Until(() => program.Dialogs.Invocations.Any(i => i.Arguments.Contains(MessageType.Message))));
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task AQueueReply_BeforeAnyBankIsListed_LeavesTheEntityScreenWorking()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/AccountsAPI/GetBankDetailsForElectronicPaymentBatchProcess/False" ? Tuple.Create(200, "[]")
+                : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                var queue = Mock.Get(program.Container.Resolve<INotificationService>());
+                var screen = new EntityElectronicPaymentsBatchProcessingViewModel();
+                screen.NavigateTo(new NavigationInfo(NavigationContext.DesignContext()), null);
+
+                Assert.True(await PartTestHost.Until(() => screen.BankList != null));
+                queue.Raise(n => n.OnQueueResponseReceived += null, queue.Object, new CustomQueueResponse { ResponseId = "R1", IsSuccess = true });
+                Assert.Null(screen.SearchedBank);
+                screen.Cleanup();
                 await PartTestHost.Settle(api);
             }
         }
