@@ -411,8 +411,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                 PayRunList = new CrewPayRunListViewModel(NavigationContext, Parameter.AccountingCompanyId, Parameter.UserMenuItem, IsAccountColumnVisible, FromDate.Value, ToDate.Value, SearchPayRun);
             }
             // Refresh runs even when the dates are missing, and then it acts on whatever list is
-            // already there, which may be null.
-            PayRunList.Refresh();
+            // already there; if there is none, nothing is refreshed.
+            PayRunList?.Refresh();
             IsSearchComplete = false;
         }
 
