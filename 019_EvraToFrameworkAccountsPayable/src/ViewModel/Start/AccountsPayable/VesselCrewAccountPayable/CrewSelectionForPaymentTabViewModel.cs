@@ -483,7 +483,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
         private bool CanDefer()
         {
             // Blocked for inactive companies, like select for payment.
-            return Parameter != null && InvoiceList != null && InvoiceList.SelectedItems != null && !Parameter.IsCoyInactive;
+            return Parameter != null && InvoiceList != null && InvoiceList.SelectedItems != null && InvoiceList.SelectedItems.Any() && !Parameter.IsCoyInactive;
         }
 
         /// <summary>
