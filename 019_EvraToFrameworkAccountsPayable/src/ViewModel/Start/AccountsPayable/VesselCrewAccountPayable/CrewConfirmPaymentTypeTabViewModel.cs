@@ -818,14 +818,14 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
                         }
 
                         // A beneficiary with no invoices returned is not added, so it cannot be
-                        // confirmed. DateToValidate is the latest SupplierDate and needs at least
-                        // one non-null date.
+                        // confirmed. DateToValidate is the latest SupplierDate; when no invoice
+                        // has one, no supplier date limits the payment date.
                         if (response != null && response.Any())
                         {
                             _bnfInvoiceList.Add(ai, new CrewConfirmPaymentViewModel()
                             {
                                 InvoiceHeaderIds = response.Select(i => i.InvoiceHeaderId).ToList(),
-                                DateToValidate = response.Max(x => x.SupplierDate).Value,
+                                DateToValidate = response.Max(x => x.SupplierDate).GetValueOrDefault(),
                             });
                         }
                         response = null;
