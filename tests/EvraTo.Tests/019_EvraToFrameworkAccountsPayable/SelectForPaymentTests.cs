@@ -77,5 +77,31 @@ namespace EvraTo.Tests.AccountsPayable
                 Assert.Equal(new[] { "V1" }, invoices.Select(i => i.Entity.VoucherNumber));
             }
         }
+
+        [Fact]
+        public async Task AnInvoiceSelectionTheServiceRefuses_ProducesNoPaymentReports()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/SelectInvoiceForPayment") ? Tuple.Create(200, "false") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                string paidVouchers = null;
+                var dialog = new SelectForPaymentDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(context, true), new Dictionary<string, object>
+                {
+                    { "CoyId", "COY1" }, { "ListOfSelectedInvoice", new List<AvailableForPostingWrapper> { new AvailableForPostingWrapper(new AccountsPayableInvoice { VoucherNumber = "V1", Amount = 100m, CurrencyId = "USD" }, context, null, null, false) } },
+                    { "ActionAfterSave", (Action<bool, bool, string, string, string>)((pdf, excel, bank, vouchers, type) => paidVouchers = vouchers) },
+                    { "FunctionalCurrency", "USD" }, { "TotalFunctionalAmount", 100m }, { "IsCalledFromEntity", false },
+                });
+                dialog.SelectedPaymentType = InvoicePaymentTypeEnum.Cheque;
+                dialog.BankCodeLookup.SelectedItem = new BankLookupWrapper(new AccountingCompanyBankDetail { BankId = "B1", ChartDetailAccountNo = "ACC9", CurrencyId = "USD", BankBalanceConvertedAmount = 400m }, context);
+
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/SelectInvoiceForPayment"))));
+                await PartTestHost.Settle(api);
+                Assert.Null(paidVouchers);
+            }
+        }
     }
 }
