@@ -327,7 +327,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                 VMService.DialogService.AlertOnUI(MessageType.Success, Messages.InvoiceSelectedForPaymentSuccessfullMessage);
                 GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(new EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.PostFixtureMessangerTypes.PostFixtureRefreshMessage(EvraTo.Framework.AccountsPayable.ViewModel.Data.Enumerations.InvoiceCommentFunctionality.SelectForPayment));
             }
-            // The callback runs and the dialog closes even when the request failed. It receives
+            if (!result)
+            {
+                return;
+            }
+            // The callback runs and the dialog closes only when the request succeeded. It receives
             // the report format flags, the bank text, the comma-joined voucher numbers and the
             // payment type's description.
             if (_saveSuccessfulAction != null)
@@ -443,10 +447,23 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                             {
                                 RemoveIsBusy();
                             }
-                            // If the rate fetch fails, result stays an empty list, so the lookup
-                            // below finds no key. ToDictionary also throws if the service returns
-                            // the same CurId twice.
-                            var ratesDictionary = result.ToDictionary(c => c.CurId, r => r.CrhRate);
+                            if (token.IsCancellationRequested)
+                            {
+                                return;
+                            }
+                            // ToDictionary throws if the service returns the same CurId twice. A
+                            // failed rate request answers null.
+                            var ratesDictionary = (result ?? new List<CurrencyHistoryDetail>()).ToDictionary(c => c.CurId, r => r.CrhRate);
+                            // A currency with no rate row for today, or no rates at all, cannot be
+                            // converted, so the user is warned and the bank choice is cleared.
+                            if (currencies.Any(c => !ratesDictionary.ContainsKey(c)))
+                            {
+                                BankCodeLookup.SelectedItem = null;
+                                VMService.DialogService.AlertOnUI(MessageType.Warning, Messages.BankCurrencyUnavailableMessage);
+                                _bankSelectedItem = null;
+                                RaiseCommandChanges();
+                                return;
+                            }
                             // Converts each invoice not in the bank's currency by (bank rate /
                             // invoice rate) and adds the invoices already in the bank's currency
                             // unchanged. For example, bank rate 1.2 and invoice rate 0.8 turn an
