@@ -755,13 +755,19 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.Overview
                                 AgentInvoicesAwaitingCount = a.agentInvoiceDetail.TotalAwaitingApprovalInvoices,
                             }
                             , NavigationContext)));
-                            // The fetched lists are emptied once they have been merged, so the
-                            // next load always works from fresh server results.
+                            // The fetched lists are emptied and released once they have been
+                            // merged, so the next load always works from fresh server results.
                             _apDetailsOverview.Clear();
                             _apCostApprovalOverview.Clear();
                             _apPendingDeptWise.Clear();
                             _apComparatorInvoiceCount.Clear();
                             _commitmentOverview.Clear();
+                            _apDetailsOverview = null;
+                            _apCostApprovalOverview = null;
+                            _apPendingDeptWise = null;
+                            _commitmentOverview = null;
+                            _agentAdvances = null;
+                            _agentInvoices = null;
                             return items;
                         }
                         else return new SpecialisedObservableCollection<AccountsPayableLandingPageItemWrapper>();
