@@ -338,8 +338,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
                     GetAPCostApprovalAsync(), GetAPPendingInvDeptWise()).ContinueWith(response =>
                 {
                     // Only builds the rows once all four fetches have left a list; if any fetch
-                    // was cancelled its field stays null (or keeps the earlier value), and the
-                    // screen shows an empty collection instead of partial counts.
+                    // was cancelled or returned nothing its field stays null, and the screen
+                    // shows an empty collection instead of partial counts.
                     if (_apDetailsOverview != null && _apComparatorInvoiceCount != null && _apCostApprovalOverview != null && _apPendingDeptWise != null)
                     {
                         SpecialisedObservableCollection<AccountsPayableLandingPageItemWrapper> apLandingPageInvoices =
@@ -385,13 +385,17 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
                 }, NavigationContext));
                         apLandingPageInvoices.AddRange(mapOverViews);
 
-                        // The source lists are emptied after mapping so a later load cannot reuse
-                        // them; the non-null check above still passes on an empty list, which then
-                        // yields an empty screen.
+                        // The source lists are emptied and released after mapping so a later load
+                        // cannot reuse them; a fetch that then leaves no list fails the non-null
+                        // check above and yields an empty screen.
                         _apDetailsOverview.Clear();
                         _apComparatorInvoiceCount.Clear();
                         _apCostApprovalOverview.Clear();
                         _apPendingDeptWise.Clear();
+                        _apDetailsOverview = null;
+                        _apComparatorInvoiceCount = null;
+                        _apCostApprovalOverview = null;
+                        _apPendingDeptWise = null;
                         return apLandingPageInvoices;
                     }
 
