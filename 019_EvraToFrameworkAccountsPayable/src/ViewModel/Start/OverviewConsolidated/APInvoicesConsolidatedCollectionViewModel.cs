@@ -68,13 +68,19 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
         public APInvoicesConsolidatedCollectionViewModel(INavigationContext context) : base(context, false) { }
 
         /// <summary>
-        /// The paging argument is not used; Request supplies the page and filters. Cancellation and
-        /// empty pages both give an empty result, while other exceptions propagate to the caller.
+        /// The paging argument sets the page on Request, which supplies the filters. Cancellation
+        /// and empty pages both give an empty result, while other exceptions propagate to the
+        /// caller.
         /// </summary>
         protected override async Task<ScrollResult<List<APOverviewConsolidatedInvoicesWrapper>>> GetItems(PagedRequest request, CancellationToken token)
         {
             if (_request != null && !string.IsNullOrWhiteSpace(_request.AccountingCompanyId))
             {
+                if (request != null)
+                {
+                    Request.PagedRequest.PageNumber = request.PageNumber;
+                    Request.PagedRequest.PageSize = request.PageSize;
+                }
                 try
                 {
                     var data = await VMService.DataService.SSFinanceAPI.GetInvoicesConsolidatedPaged(Request, token);
