@@ -72,6 +72,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.OverviewConsolidated
         {
             if (Request != null)
             {
+                if (request != null)
+                {
+                    Request.PagedRequest.PageNumber = request.PageNumber;
+                    Request.PagedRequest.PageSize = request.PageSize;
+                }
                 var data = await VMService.DataService.SSFinanceAPI.GetAPConsolidatedConfirmAndFinaliseInvoices(Request, token);
                 if (data != null && data.Result != null)
                 {
