@@ -2,12 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels;
+using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.VesselCrewAccountPayable.SubViewModel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModel.Lookups.Data;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
@@ -101,6 +104,32 @@ namespace EvraTo.Tests.AccountsPayable
                 Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/SelectInvoiceForPayment"))));
                 await PartTestHost.Settle(api);
                 Assert.Null(paidVouchers);
+            }
+        }
+
+        [Fact]
+        public async Task ACrewSelectionTheServerRefuses_IsNotHandedOnForPrinting()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/SelectInvoiceForPayment") ? Tuple.Create(200, "false") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                string printedVouchers = null;
+                var dialog = new CrewSelectForPaymentDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(context, true), new Dictionary<string, object>
+                {
+                    { "CoyId", "COY1" }, { "ListOfSelectedInvoice", new List<CrewAccountsPayableInvoiceViewModel> { new CrewAccountsPayableInvoiceViewModel(new CrewAccountsPayableInvoice { VoucherNumber = "C1", Amount = 100m }, context) } },
+                    { "ActionAfterSave", (Action<string, string, string, bool, bool>)((bank, vouchers, type, pdf, excel) => printedVouchers = vouchers) },
+                    { "FunctionalCurrency", "USD" }, { "TotalFunctionalAmount", 100m },
+                });
+
+                dialog.SelectedPaymentType = InvoicePaymentTypeEnum.Bank;
+                dialog.BankCodeLookup.SelectedItem = new BankLookupWrapper(new AccountingCompanyBankDetail { BankId = "B1", ChartDetailAccountNo = "ACC9", CurrencyId = "USD", BankBalanceConvertedAmount = 400m }, context);
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/SelectInvoiceForPayment"))));
+                await PartTestHost.Settle(api);
+                Assert.Null(printedVouchers);
             }
         }
     }
