@@ -1,17 +1,22 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.ConfirmPayment.ConfirmPaymentSubTab;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels;
+using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.VesselCrewAccountPayable.SubViewModel;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation;
 using EvraTo.Framework.Common.ModuleNavigation.AccountsPayable;
 using EvraTo.Framework.Common.Services;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.Common.ViewModel;
 using EvraTo.Tests.FrameworkCommon;
 using Microsoft.Practices.Unity;
 using Moq;
@@ -74,6 +79,30 @@ namespace EvraTo.Tests.AccountsPayable
 
                 Assert.Equal(new[] { "AC1", "V2", "IH2" }, new[] { sent.AccountingCompanyID, sent.VoucherNumber, sent.InvoiceHeaderId });
             }
+        }
+
+        [Fact]
+        public void ACrewMemo_IsOpenedOnTheSelectedInvoice()
+        {
+            var program = PartTestHost.Program();
+            var navigation = new Mock<INavigationService>();
+            program.Container.RegisterInstance<IModuleNavigationService>(new ModuleNavigationService(navigation.Object));
+            InvoiceHeader sent = null;
+            navigation.Setup(n => n.NavigateDialog("AccountsPayable", "CreateInvoiceMemoDialogView", It.IsAny<INavigationContext>(), It.IsAny<object>()))
+                .Callback<string, string, INavigationContext, object>((module, view, context, parameter) => sent = (InvoiceHeader)parameter);
+            var page = NavigationContext.DesignContext();
+            var detail = new CrewSideDetailViewModel(page, true);
+            detail.InvoiceFinaliseDetails = new SpecialisedObservableCollection<CrewAccountsPayableInvoiceViewModel>(new List<CrewAccountsPayableInvoiceViewModel>
+            {
+                new CrewAccountsPayableInvoiceViewModel(new CrewAccountsPayableInvoice { VoucherNumber = "C1", InvoiceHeaderId = "IH1" }, page),
+                new CrewAccountsPayableInvoiceViewModel(new CrewAccountsPayableInvoice { VoucherNumber = "C2", InvoiceHeaderId = "IH2" }, page),
+            });
+            detail.InvoiceFinaliseDetails.SelectedItemsChanged(new ObservableCollection<CrewAccountsPayableInvoiceViewModel> { detail.InvoiceFinaliseDetails[1] });
+
+            detail.CreateInvoiceMemoCommand.Execute(null);
+
+            Assert.Equal("C2", sent.VoucherNumber);
+            Assert.Equal("IH2", sent.InvoiceHeaderId);
         }
     }
 }
