@@ -495,8 +495,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Paid.
 
         private void ClearSearch()
         {
-            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            FromDate = null;
             ToDate = DateTime.Now.Date;
+            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             ClearPayeeSearch();
             Search();
         }
