@@ -568,8 +568,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
 
         private void ClearSearch()
         {
-            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            FromDate = null;
             ToDate = DateTime.Today.Date;
+            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             ClearPayRunSearch();
             Search();
         }
@@ -641,8 +642,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
         public override void Refresh(AccountingCompanyMenuItem parameter)
         {
             Reset();
-            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            FromDate = null;
             ToDate = DateTime.Now.Date;
+            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             SearchPayRun = null;
             if (parameter != null)
             {
