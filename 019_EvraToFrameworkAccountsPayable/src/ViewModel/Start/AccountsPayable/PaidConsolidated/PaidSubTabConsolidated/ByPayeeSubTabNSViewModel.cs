@@ -641,8 +641,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
         {
             // This resets the range to January 1 of the current year through today, matching the
             // range Refresh sets.
-            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            FromDate = null;
             ToDate = DateTime.Today.Date;
+            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             ClearPayeeSearch();
             Search();
         }
