@@ -328,8 +328,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
         {
             // Clearing brings back the default range, 1 January of this year to today, before the
             // crew text is cleared and the search runs.
-            this.FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            this.FromDate = null;
             this.ToDate = DateTime.Today.Date;
+            this.FromDate = new DateTime(DateTime.Now.Year, 1, 1);
 
             this.ClearPayeeSearch();
 
@@ -425,8 +426,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
             // The list is torn down before the defaults are set, so the date setters do not act on
             // data from the previous company.
             Reset();
-            this.FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            this.FromDate = null;
             this.ToDate = DateTime.Now.Date;
+            this.FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             this.SearchCrew = null;
             if (parameter != null)
             {
