@@ -405,8 +405,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
         {
             // This resets to the start of the current year through today, the same defaults
             // Refresh uses.
-            this.FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            this.FromDate = null;
             this.ToDate = DateTime.Today.Date;
+            this.FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             this.ClearPayeeSearch();
             this.Search();
         }
@@ -477,8 +478,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
             // Drop the old list before the dates are reset. Each date setter raises CanExecute
             // changes, so the commands see the new range straight away.
             this.Reset();
-            this.FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            this.FromDate = null;
             this.ToDate = DateTime.Now.Date;
+            this.FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             // Setting null only triggers OnSearchTextChanged when the text was non-empty before.
             // That path already runs Search, and Search runs again below when a parameter is
             // given.
