@@ -300,7 +300,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                     // The open period runs from the day after the company's ledger cutoff up to 18
                     // months from now. Both bounds appear in the alert text.
                     var upperOpenPeriodDate = DateTime.Now.AddMonths(18);
-                    // CoyGeneralLedgerCutoffDate must have a value here, otherwise .Value throws.
+                    if (_accountingCompany == null || !_accountingCompany.CoyGeneralLedgerCutoffDate.HasValue)
+                    {
+                        VMService.DialogService.AlertOnUI(MessageType.Critical, "The open posting period of the selected accounting company is not available.");
+                        return;
+                    }
                     var lowerOpenPeriodDate = _accountingCompany.CoyGeneralLedgerCutoffDate.Value.Date.AddDays(1);
                     if (AgentAdvance.TransactionDate.HasValue)
                     {
