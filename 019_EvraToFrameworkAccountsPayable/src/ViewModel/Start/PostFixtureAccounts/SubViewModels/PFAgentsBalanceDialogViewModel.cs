@@ -94,6 +94,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                 // Upper bound is measured from the current time, so it keeps its time of day: on
                 // 10 Mar 2024 14:00 it is 10 Sep 2025 14:00.
                 DateTime upperOpenPeriodDate = now.AddMonths(18);
+                if (_accountingCompany == null || !_accountingCompany.CoyGeneralLedgerCutoffDate.HasValue)
+                {
+                    VMService.DialogService.Alert("The open posting period of the selected accounting company is not available.");
+                    return;
+                }
                 // The open period starts the day after the cutoff: cutoff 31 Jan gives 1 Feb as
                 // the earliest allowed date.
                 DateTime lowerOpenPeriodDate = _accountingCompany.CoyGeneralLedgerCutoffDate.Value.Date.AddDays(1);
