@@ -48,5 +48,27 @@ namespace EvraTo.Tests.AccountsPayable
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task AChosenCompanyWithoutACompanyId_ShowsItsHeader_AndLoadsNoCompany()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var detail = new PaymentEnquiryDetailViewModel(NavigationContext.DesignContext(), VesselEntityType.Vessel);
+                detail.Refresh(new BaseScrollItem<UserMenuItem>(new UserMenuItem
+                {
+                    UserMenuItemType = UserMenuItemType.AccountCompanies,
+                    DisplayText = "Evra Co",
+                    OtherIdentifiers = new Dictionary<string, object> { { "VesselId", "V1" } },
+                }));
+
+                Assert.True(detail.HeaderIsVisible);
+                Assert.Equal("Evra Co", detail.HeaderTitle);
+                Assert.Null(detail.AccountingCompany);
+                await PartTestHost.Settle(api);
+                Assert.DoesNotContain(api.Requests, r => r.Path.EndsWith("/GetAccountsPayableAccCompany"));
+            }
+        }
     }
 }
