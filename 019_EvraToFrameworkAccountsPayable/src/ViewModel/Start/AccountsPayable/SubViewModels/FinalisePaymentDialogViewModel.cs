@@ -266,7 +266,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
                 if (_parameter != null)
                 {
                     await _parameter.GetAccountCompanyAdditionalInfoWithoutBusy();
-                    double thresholdDays = !string.IsNullOrWhiteSpace(_parameter.AccountingCompanyType) ? _parameter.AccountingCompanyType == EnumsHelper.GetKeyValue(AccountingCompanyType.Vessel) ? VMService.ModuleService.GlobalSettings.AccEntityTransactionThresholdDays : VMService.ModuleService.GlobalSettings.AccVesselTransactionThresholdDays : 0;
+                    double thresholdDays = !string.IsNullOrWhiteSpace(_parameter.AccountingCompanyType) ? _parameter.AccountingCompanyType == EnumsHelper.GetKeyValue(AccountingCompanyType.Vessel) ? VMService.ModuleService.GlobalSettings.AccVesselTransactionThresholdDays : VMService.ModuleService.GlobalSettings.AccEntityTransactionThresholdDays : 0;
                     // This is the last date a payment may carry. With a ledger cut-off it is the
                     // cut-off plus the threshold days, so 31 Mar plus 30 days gives 30 Apr.
                     // Without a cut-off it is the start date plus the threshold days minus one, so
