@@ -450,8 +450,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
         private void ClearSearch()
         {
             // The range is reset to 1 January of the current year through today.
-            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            FromDate = null;
             ToDate = DateTime.Today.Date;
+            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             ClearPayRunSearch();
             Search();
         }
@@ -803,8 +804,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Vesse
             // Reset discards the list only when it has an invoice list. Otherwise the old list
             // remains until Search replaces it.
             Reset();
-            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
+            FromDate = null;
             ToDate = DateTime.Now.Date;
+            FromDate = new DateTime(DateTime.Now.Year, 1, 1);
             // Setting the text to null can trigger a search through OnSearchTextChanged before the
             // explicit SearchCommand below runs.
             SearchPayRun = null;
