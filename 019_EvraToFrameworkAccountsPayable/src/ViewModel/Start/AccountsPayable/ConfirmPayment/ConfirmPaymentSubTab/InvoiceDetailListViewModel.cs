@@ -419,9 +419,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Confi
                         // The window runs from today up to and including today plus
                         // AccountPayableOverdueThreshold days, so it overlaps YetToOverDueCount
                         // and also counts invoices due today. With a threshold of 3 and today the
-                        // 10th, invoices due on the 10th to the 13th are counted. DueDate.Value
-                        // throws if any invoice has no due date.
-                        InvoicesThresholdCount = InvoiceDetails.Where(x => x.Entity.DueDate.Value.Date.Subtract(DateTime.Now.Date).Days <= VMService.ModuleService.GlobalSettings.AccountPayableOverdueThreshold && x.Entity.DueDate.Value.Date.Subtract(DateTime.Now.Date).Days >= 0).Count();
+                        // 10th, invoices due on the 10th to the 13th are counted. Invoices
+                        // without a due date are not counted.
+                        InvoicesThresholdCount = InvoiceDetails.Where(x => x.Entity.DueDate.HasValue && x.Entity.DueDate.Value.Date.Subtract(DateTime.Now.Date).Days <= VMService.ModuleService.GlobalSettings.AccountPayableOverdueThreshold && x.Entity.DueDate.Value.Date.Subtract(DateTime.Now.Date).Days >= 0).Count();
 
                         TotalAmount = InvoiceDetails.Select(x => x.Entity.Amount).Sum();
                     }
