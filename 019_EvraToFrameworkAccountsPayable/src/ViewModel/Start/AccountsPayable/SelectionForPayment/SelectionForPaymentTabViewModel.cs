@@ -822,8 +822,10 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Selec
                 {
 
                 }
-
-                RemoveIsBusy();
+                finally
+                {
+                    RemoveIsBusy();
+                }
             }
         }
 
