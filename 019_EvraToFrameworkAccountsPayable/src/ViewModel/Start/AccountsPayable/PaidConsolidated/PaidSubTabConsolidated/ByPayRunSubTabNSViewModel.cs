@@ -401,7 +401,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
             ReleaseCurrentCancelationToken();
             var token = CreateCurrentCancelationToken();
             List<Lookup> result = null;
-            LineDetailsList.AddIsBusy();
+            var lineDetailsList = LineDetailsList;
+            lineDetailsList.AddIsBusy();
             try
             {
                 if (!string.IsNullOrEmpty(coyId) && !string.IsNullOrEmpty(voucherNumber))
@@ -410,7 +411,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
                 }
                 if (result != null && result.Any())
                 {
-                    LineDetailsList.AddRange(result);
+                    lineDetailsList.AddRange(result);
                 }
             }
             catch (OperationCanceledException)
@@ -420,7 +421,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.PaidC
             {
                 // The busy marker is removed even on failure or cancellation, so the busy
                 // indicator never stays on.
-                LineDetailsList.RemoveIsBusy();
+                lineDetailsList.RemoveIsBusy();
             }
         }
 
