@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Accounts;
 using EvraTo.DataServices.Shared.Contracts.Accounts;
 using EvraTo.DataServices.Shared.Enumerations.Accounts;
 using EvraTo.Framework.AccountsPayable.ViewModel.Data;
+using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SelectionForPayment;
+using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SelectionForPaymentConsolidated;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubViewModels;
 using EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.VesselCrewAccountPayable.SubViewModel;
 using EvraTo.Framework.Common.Model;
@@ -125,6 +128,62 @@ namespace EvraTo.Tests.AccountsPayable
 
                 dialog.SelectedPaymentType = InvoicePaymentTypeEnum.Bank;
                 dialog.BankCodeLookup.SelectedItem = new BankLookupWrapper(new AccountingCompanyBankDetail { BankId = "B1", ChartDetailAccountNo = "ACC9", CurrencyId = "USD", BankBalanceConvertedAmount = 400m }, context);
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/SelectInvoiceForPayment"))));
+                await PartTestHost.Settle(api);
+                Assert.Null(printedVouchers);
+            }
+        }
+
+        [Fact]
+        public async Task APreselectedInvoiceTheUserDeselected_StaysDeselected_WhenTheNextPageLoads()
+        {
+            Func<int, string, string> page = (number, vouchers) => "{\"Result\":[" + string.Join(",", vouchers.Split(',').Select(v => "{\"VoucherNumber\":\"" + v + "\",\"CurrencyId\":\"USD\"}"))
+                + "],\"PageNumber\":" + number + ",\"PageSize\":2,\"TotalPages\":2,\"TotalRecords\":3}";
+            using (var secondPage = new ManualResetEventSlim())
+            using (var api = new LocalApi(r => !r.Path.EndsWith("/GetAccountsPayableInvoicePaged") ? Tuple.Create(404, "")
+                : !r.Body.Contains("\"PageNumber\":2") ? Tuple.Create(200, page(1, "V1,V2"))
+                : secondPage.Wait(10000) ? Tuple.Create(200, page(2, "V3")) : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var list = new PaymentCollectionViewModel(NavigationContext.DesignContext(), "C1", false, null, InvoiceStatusCategory.OnHold, false, "V1", null, false);
+                list.Refresh();
+                Assert.True(await PartTestHost.Until(() => list.Any(x => x.Entity.VoucherNumber == "V1" && x.IsSelected)));
+
+                list.Single(x => x.Entity.VoucherNumber == "V1").IsSelected = false;
+                secondPage.Set();
+                Assert.True(await PartTestHost.Until(() => list.IsAllPagesLoaded));
+                // As the selection tab does once the list is loaded: the rows are put back sorted.
+                var sorted = list.OrderByDescending(x => x.Entity.VoucherNumber).ToList();
+                list.RemoveRange(list.ToList());
+                list.AddRange(sorted);
+
+                Assert.Equal(3, list.Count);
+                Assert.False(list.Single(x => x.Entity.VoucherNumber == "V1").IsSelected);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task ASelectionTheServiceRefuses_PrintsNothing()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/SelectInvoiceForPayment") ? Tuple.Create(200, "false") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                string printedVouchers = null;
+                var dialog = new SelectForPaymentNSDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(context, true), new Dictionary<string, object>
+                {
+                    { "CoyId", "COY1" },
+                    { "ListOfSelectedInvoice", new List<AvailableForPostingWrapper> { new AvailableForPostingWrapper(new AccountsPayableInvoice { VoucherNumber = "V1", Amount = 100m, CurrencyId = "USD", AccountingCompanyID = "C1" }, context, null, null, false) } },
+                    { "ConfirmPaymentPrint", (Action<bool, bool, string, string, string>)((pdf, excel, bank, vouchers, type) => printedVouchers = vouchers) },
+                    { "FunctionalCurrency", "USD" }, { "ActionAfterSave", (Action)(() => { }) },
+                });
+                dialog.SelectedPaymentType = InvoicePaymentTypeEnum.JournalTransfer;
+                dialog.BankCodeLookup.SelectedItem = new BankLookupWrapper(new AccountingCompanyBankDetail { BankId = "B1", ChartDetailAccountNo = "ACC9", CurrencyId = "USD", BankBalanceConvertedAmount = 400m }, context);
+
                 dialog.SaveCommand.Execute(null);
 
                 Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("/SelectInvoiceForPayment"))));
