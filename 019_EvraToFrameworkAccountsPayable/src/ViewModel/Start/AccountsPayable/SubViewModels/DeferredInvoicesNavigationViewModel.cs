@@ -1084,6 +1084,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
             }
             catch (Exception ex)
             {
+                RestoreCulture();
                 VMService.DialogService.AlertOnUI(MessageType.Information, ex.Message);
             }
         }
@@ -1091,36 +1092,30 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.SubVi
         private async Task ExportPaymentsOnHoldAsync()
         {
             string fileName = string.Empty;
-            string path = null;
             // Switches the thread culture to the grid's language before any formatting happens.
-            // RestoreCulture runs in the finally below, once the export ends or fails.
+            // RestoreCulture runs after the download await; if anything in between throws, the
+            // caller's catch restores the culture.
             SetCulture();
-            try
-            {
-                // File names include the current time to the second, so repeated exports on the same
-                // day get distinct names. Short-date separators from the culture become part of the
-                // name.
-                fileName = string.Format("PaymentsOnHold_{0}_{1} {2}-{3}-{4}", _coyId, DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
-                IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
+            // File names include the current time to the second, so repeated exports on the same
+            // day get distinct names. Short-date separators from the culture become part of the
+            // name.
+            fileName = string.Format("PaymentsOnHold_{0}_{1} {2}-{3}-{4}", _coyId, DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+            IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
 
-                Stream stream = new MemoryStream();
-                var workbook = CreateWorkbook(_dataGrid);
-                formatProvider.Export(workbook, stream);
-                // The stream is rewound after export so the download service reads it from the start.
-                stream.Seek(0, SeekOrigin.Begin);
+            Stream stream = new MemoryStream();
+            var workbook = CreateWorkbook(_dataGrid);
+            formatProvider.Export(workbook, stream);
+            // The stream is rewound after export so the download service reads it from the start.
+            stream.Seek(0, SeekOrigin.Begin);
 
-                var response = new ShipSureDocumentDownloadResponse();
-                response.ByteStream = stream;
-                // The extension comes from the xlsx provider's first supported extension.
-                response.Identifier = fileName + formatProvider.SupportedExtensions.First();
-                AddIsBusy();
-                path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest() { HideDownloadedDocumentOnUI = false });
-                RemoveIsBusy();
-            }
-            finally
-            {
-                RestoreCulture();
-            }
+            var response = new ShipSureDocumentDownloadResponse();
+            response.ByteStream = stream;
+            // The extension comes from the xlsx provider's first supported extension.
+            response.Identifier = fileName + formatProvider.SupportedExtensions.First();
+            AddIsBusy();
+            string path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest() { HideDownloadedDocumentOnUI = false });
+            RemoveIsBusy();
+            RestoreCulture();
 
             if (!string.IsNullOrEmpty(path))
             {

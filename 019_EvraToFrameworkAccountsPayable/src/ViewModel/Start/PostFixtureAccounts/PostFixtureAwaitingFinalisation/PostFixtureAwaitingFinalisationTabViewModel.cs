@@ -518,64 +518,57 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.P
         }
 
         /// <summary>
-        /// The grid is kept in a field because SetCulture and CreateWorkbook read it. The task is
-        /// awaited asynchronously, so the command still returns at once.
+        /// The grid is kept in a field because SetCulture and CreateWorkbook read it. A failed
+        /// export restores the culture and is reported.
         /// </summary>
         private async void ExportFinalisePaymentList(VGridView grid)
         {
             _dataGrid = grid;
-            Task task = ExportFinalisePaymentListAsync();
-            await task;
+            try
+            {
+                await ExportFinalisePaymentListAsync();
+            }
+            catch (Exception ex)
+            {
+                RestoreCulture();
+                VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Warning, "Export could not be completed. " + ex.Message);
+            }
         }
 
         private async Task ExportFinalisePaymentListAsync()
         {
             string fileName = string.Empty;
             SetCulture();
-            bool isBusy = false;
-            try
+            // The name combines the payment method, the accounting company (only when the tab has
+            // a parameter), and the current date and time down to the second. Repeated exports
+            // therefore get different names.
+            fileName = string.Format("FinalisePayment_{0}_{1}_{2} {3}-{4}-{5}", "Manual", base.Parameter != null ? this.AccountingCompanyId : null, DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+            IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
+            Stream stream = new MemoryStream();
+            Workbook workbook = CreateWorkbook(_dataGrid);
+            formatProvider.Export(workbook, stream);
+            // The stream is rewound after Export so the download reads the workbook from its
+            // start.
+            stream.Seek(0, SeekOrigin.Begin);
+            ShipSureDocumentDownloadResponse response = new ShipSureDocumentDownloadResponse();
+            response.ByteStream = stream;
+            // The extension comes from the format provider, which is .xlsx for XlsxFormatProvider.
+            response.Identifier = fileName + formatProvider.SupportedExtensions.First();
+            this.AddIsBusy();
+            var downloadPath = await this.VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new EvraTo.Framework.Common.Model.CustomQueueRequest()
             {
-                // The name combines the payment method, the accounting company (only when the tab has
-                // a parameter), and the current date and time down to the second. Repeated exports
-                // therefore get different names.
-                fileName = string.Format("FinalisePayment_{0}_{1}_{2} {3}-{4}-{5}", "Manual", base.Parameter != null ? this.AccountingCompanyId : null, DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
-                IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
-                Stream stream = new MemoryStream();
-                Workbook workbook = CreateWorkbook(_dataGrid);
-                formatProvider.Export(workbook, stream);
-                // The stream is rewound after Export so the download reads the workbook from its
-                // start.
-                stream.Seek(0, SeekOrigin.Begin);
-                ShipSureDocumentDownloadResponse response = new ShipSureDocumentDownloadResponse();
-                response.ByteStream = stream;
-                // The extension comes from the format provider, which is .xlsx for XlsxFormatProvider.
-                response.Identifier = fileName + formatProvider.SupportedExtensions.First();
-                this.AddIsBusy();
-                isBusy = true;
-                var downloadPath = await this.VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new EvraTo.Framework.Common.Model.CustomQueueRequest()
-                {
-                    HideDownloadedDocumentOnUI = false
-                });
-                this.RemoveIsBusy();
-                isBusy = false;
-                // The culture is restored only after the awaited download finishes, so the whole
-                // export runs under the grid's culture.
-                RestoreCulture();
-                if (!string.IsNullOrEmpty(downloadPath))
-                {
-                    base.VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Information, "Data exported successfully");
-                    // The saved file is opened with its associated application only when the download
-                    // returned a path.
-                    System.Diagnostics.Process.Start(downloadPath);
-                }
-            }
-            finally
+                HideDownloadedDocumentOnUI = false
+            });
+            this.RemoveIsBusy();
+            // The culture is restored only after the awaited download finishes, so the whole
+            // export runs under the grid's culture.
+            RestoreCulture();
+            if (!string.IsNullOrEmpty(downloadPath))
             {
-                if (isBusy)
-                {
-                    this.RemoveIsBusy();
-                }
-                RestoreCulture();
+                base.VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Information, "Data exported successfully");
+                // The saved file is opened with its associated application only when the download
+                // returned a path.
+                System.Diagnostics.Process.Start(downloadPath);
             }
         }
 

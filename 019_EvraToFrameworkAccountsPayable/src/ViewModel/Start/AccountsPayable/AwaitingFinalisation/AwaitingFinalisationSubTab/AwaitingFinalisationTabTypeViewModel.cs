@@ -453,6 +453,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
                 }
                 catch (Exception ex)
                 {
+                    RestoreCulture();
                     VMService.DialogService.AlertOnUI(MessageType.Warning, "Export could not be completed. " + ex.Message);
                 }
             }
@@ -484,9 +485,6 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
 
             Stream stream = new MemoryStream();
 
-            string path;
-            try
-            {
             Workbook workbook = CreateWorkbook(_dataGrid);
             formatProvider.Export(workbook, stream);
             // Rewinds the stream to the start, because the exporter leaves the position at the end
@@ -501,15 +499,11 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
             // point.
             AddIsBusy();
 
-            path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
+            string path = await VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
 
 
             RemoveIsBusy();
-            }
-            finally
-            {
-                RestoreCulture();
-            }
+            RestoreCulture();
 
             if (!String.IsNullOrEmpty(path))
             {

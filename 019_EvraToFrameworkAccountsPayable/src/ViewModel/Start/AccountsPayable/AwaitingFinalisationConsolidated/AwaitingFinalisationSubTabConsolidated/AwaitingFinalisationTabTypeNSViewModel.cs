@@ -423,6 +423,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
                 }
                 catch (Exception ex)
                 {
+                    this.RestoreCulture();
                     base.VMService.DialogService.AlertOnUI(MessageType.Warning, "Export could not be completed. " + ex.Message);
                 }
             }
@@ -452,9 +453,6 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
                 DateTime.Now.Second);
             IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
             Stream stream = new MemoryStream();
-            string path;
-            try
-            {
             Workbook workbook = this.CreateWorkbook(this._dataGrid);
             formatProvider.Export(workbook, stream);
             // The stream is rewound so the download service reads the workbook from its start
@@ -469,13 +467,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.AccountsPayable.Await
             // The busy state covers only the download call. The path is empty or null when nothing
             // was saved, and in that case no alert is shown and no file is opened.
             base.AddIsBusy();
-            path = await base.VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
+            var path = await base.VMService.DataService.DocumentService.ProcessDocumentDownload(response, new ProgressIndicator(), new CustomQueueRequest { HideDownloadedDocumentOnUI = false });
             base.RemoveIsBusy();
-            }
-            finally
-            {
-                this.RestoreCulture();
-            }
+            this.RestoreCulture();
 
             if (!string.IsNullOrEmpty(path))
             {
