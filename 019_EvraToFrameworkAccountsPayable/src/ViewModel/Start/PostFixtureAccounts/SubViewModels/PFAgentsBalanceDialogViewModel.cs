@@ -86,7 +86,14 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
             var token = CreateCurrentCancelationToken();
             // The company is reloaded on each OK so the cutoff date reflects the current ledger
             // state.
-            _accountingCompany = await VMService.DataService.AccountsServiceCoreAPI.GetAccountingCompanyById(BaseParameter.Entity.AccountingCompanyID, token);
+            try
+            {
+                _accountingCompany = await VMService.DataService.AccountsServiceCoreAPI.GetAccountingCompanyById(BaseParameter.Entity.AccountingCompanyID, token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
 
             if (Validate() && PostingDate.HasValue)
             {
