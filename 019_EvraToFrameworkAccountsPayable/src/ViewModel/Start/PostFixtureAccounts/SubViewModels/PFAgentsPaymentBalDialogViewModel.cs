@@ -212,8 +212,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                                              DateTime.Now.Minute,
                                              DateTime.Now.Second);
             // The display text of the filter entity chosen in Refresh becomes the suffix of the
-            // sheet title. This requires Refresh to have run with a VesselFilterItem first.
-            _coyIdShortName = _parameter.Entity.DisplayText;
+            // sheet title. Without a VesselFilterItem from Refresh the suffix is left empty.
+            _coyIdShortName = _parameter?.Entity?.DisplayText;
             IWorkbookFormatProvider formatProvider = new XlsxFormatProvider();
             Stream stream = new MemoryStream();
             Workbook workbook = this.CreateWorkbook(_dataGrid);
