@@ -417,8 +417,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
 
         public void PostUpdateList()
         {
-            // The flag is set before confirmation, so cancelling still leaves this instance on the
-            // post and update path.
+            // The flag is set before confirmation, so cancelling leaves it set until a plain post
+            // or a post and create is confirmed.
             IsPostUpdateCheked = true;
             var parameter = new Dictionary<string, object>();
             parameter.Add("CoyId", CoyID);
@@ -503,6 +503,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                 {
                     if (response.HasValue && response.Value)
                     {
+                        IsPostUpdateCheked = false;
                         Save();
                     }
                 }
@@ -530,6 +531,7 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                 {
                     if (response.HasValue && response.Value)
                     {
+                        IsPostUpdateCheked = false;
                         Save();
                     }
                 }
@@ -684,8 +686,8 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
             }
 
             // The path is chosen by flags set when the command runs: post and update, then post
-            // and create, then plain post. The flags are never cleared, so once a path is chosen
-            // it is used on every later save from this instance.
+            // and create, then plain post. A confirmed plain post or post and create clears the post
+            // and update flag; otherwise a chosen path is used on every later save from this instance.
             if (IsPostUpdateCheked)
             {
                 // The post and update path posts only after PostDisbInv has stored a request.
