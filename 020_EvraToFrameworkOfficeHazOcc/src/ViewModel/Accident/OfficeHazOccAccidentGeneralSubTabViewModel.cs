@@ -18,6 +18,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Accident
         private string _vesselId;
         private string _vesselName;
         private bool _hasPermissions;
+        private bool _hasSecurityPermission;
         private bool _isReadOnlyMode;
         private BaseViewModel _incident;
 
@@ -125,9 +126,10 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Accident
         public OfficeHazOccAccidentGeneralSubTabViewModel(INavigationContext context, bool isVesselInManagement)
            : base(context, "OVERVIEW", true)
         {
-            // This is the initial permission from the security key. ExtractParameters replaces it
-            // on every refresh.
-            HasPermissions = VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "3565FB56-9EDD-47A4-B7BA-3769426E90A4").Permission;
+            // This is the initial permission from the security key. ExtractParameters combines it
+            // with the report state on every refresh.
+            _hasSecurityPermission = VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "3565FB56-9EDD-47A4-B7BA-3769426E90A4").Permission;
+            HasPermissions = _hasSecurityPermission;
             IsReadOnlyMode = true;
             _isVesselInManagement = isVesselInManagement;
         }
@@ -257,7 +259,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Accident
                 _vesselName = parameter.VesselName;
 
                 // Without IncidentCommon, permission is always false.
-                HasPermissions = parameter.IncidentCommon != null &&
+                HasPermissions = _hasSecurityPermission && parameter.IncidentCommon != null &&
                                     (!parameter.IncidentCommon.IsClosed || parameter.IncidentCommon.IsSafeObs);
             }
         }
