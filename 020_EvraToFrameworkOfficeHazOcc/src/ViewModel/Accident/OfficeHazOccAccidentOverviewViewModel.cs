@@ -191,7 +191,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Accident
             {
                 if (Set(() => Supervisor, ref _supervisor, value))
                 {
-                    if (_isInitialLoad)
+                    if (!_isInitialLoad)
                     {
                         OnSupervisorChanged();
                     }
@@ -634,7 +634,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Accident
                 {
                     SelectedRole = RoleList.FirstOrDefault(x => x.RoleIdentifier == result.AreaSupervisorRoleId);
                 }
-                else if (!string.IsNullOrWhiteSpace(result.AreaSupervisorRoleName))
+                else if (!string.IsNullOrWhiteSpace(result.AreaSupervisorRoleName) && SelectedRole != null)
                 {
                     SelectedRole.RoleName = result.AreaSupervisorRoleName;
                 }
