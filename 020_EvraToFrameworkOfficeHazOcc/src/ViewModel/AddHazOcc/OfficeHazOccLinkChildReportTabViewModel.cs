@@ -113,7 +113,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc
             {
                 ChildHazoccReports.Cleanup();
             }
-            ChildHazoccReports.RaiseSelectedVesselChanged();
+            ChildHazoccReports?.RaiseSelectedVesselChanged();
         }
 
         /// <summary>
@@ -122,9 +122,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc
         /// </summary>
         public void SetSave()
         {
-            // Ids are written only when there is at least one child report, so an empty list
-            // leaves the parent's earlier ids untouched.
-            if (SharedObject != null && ChildHazoccReports != null && ChildHazoccReports.Any())
+            // Ids are written whenever the collection exists, so an empty list clears the
+            // parent's earlier ids.
+            if (SharedObject != null && ChildHazoccReports != null)
             {
                 // Only IncidentLightViewModel parents receive ids; other shared objects are left
                 // unchanged.
