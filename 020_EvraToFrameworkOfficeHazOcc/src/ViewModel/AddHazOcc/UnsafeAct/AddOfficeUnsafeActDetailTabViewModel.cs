@@ -210,6 +210,11 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.UnsafeAct
             var isValid = true;
             if (_report != null)
                 isValid = _report.Validate();
+            if (SelectedVessel != null && !_vesselInManagement)
+            {
+                isValid = false;
+                VMService.DialogService.AlertOnUI(Common.Model.MessageType.Warning, "To add Hazocc report, vessel management should be full management or technical management, and in active state.");
+            }
             // A null rules list, which stays null when the service returns nothing, skips this
             // check, so saving is not blocked when there are no rules.
             if (VRulesList != null && !VRulesList.Any(x => x.IsChecked))
@@ -260,9 +265,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.UnsafeAct
         {
             if (_isVesselLookupVisible && _vesselLookupControl == null)
             {
-                // Created once; a later refresh keeps the existing control. The field is set
-                // directly, so no change is raised for VesselLookupControl.
-                _vesselLookupControl = new MotoMocoVesselLookupConotrolViewModel(NavigationContext, SelectedVesselChanged,true);
+                // Created once; a later refresh keeps the existing control. The property is set,
+                // so a change is raised for VesselLookupControl.
+                VesselLookupControl = new MotoMocoVesselLookupConotrolViewModel(NavigationContext, SelectedVesselChanged,true);
             }
         }
 
@@ -274,8 +279,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.UnsafeAct
             if (vessel != null && vessel.Entity != null && ((vessel.Entity.ManagementEndDate != null && vessel.Entity.ManagementEndDate < DateTime.Now) || vessel.Entity.ManagementStartDate > DateTime.Now))
             {
                 _vesselInManagement = false;
-                // Only a warning: the vessel is still selected on the next line, and
-                // _vesselInManagement holds the result.
+                // The vessel is still selected on the next line; _vesselInManagement holds the
+                // result and Validate rejects it.
                 VMService.DialogService.Alert("To add Hazocc report, vessel management should be full management or technical management, and in active state.");
             }
             else
