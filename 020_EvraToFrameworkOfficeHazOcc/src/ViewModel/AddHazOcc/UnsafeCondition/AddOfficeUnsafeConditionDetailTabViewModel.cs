@@ -322,7 +322,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.UnsafeCondition
 
             // The default severity is the lookup whose identifier matches the default
             // classification's ImvId. If none matches, no severity is preselected.
-            if (_severityTypes != null && _severityTypes.Any(severity => severity.Identifier == SelectedClassification.ImvId))
+            if (_severityTypes != null && SelectedClassification != null && _severityTypes.Any(severity => severity.Identifier == SelectedClassification.ImvId))
             {
                 // This bypasses the SelectedSeverity setter in the same way as the classification
                 // default. The entity's SeverityId is written directly.
