@@ -51,12 +51,11 @@ namespace EvraTo.Framework.OfficeHazOcc.Model
             };
 
             // BuildTree returns null when no record has an empty Parent, so Items can be null
-            // here; the loop below is guarded only against a null acts list, not against a null
-            // tree.
+            // here; the loop below skips a null tree.
             _causation.Items = BuildTree(_causation, acts, "", _onSelectedChanged, context);
             // BuildTree calls Exists on acts before this check, so a null acts list throws inside
             // BuildTree and this guard never gets to skip the loop.
-            if (acts != null)
+            if (acts != null && _causation.Items != null)
             {
                 foreach (OfficeHazOccActViewModel item in _causation.Items)
                 {
@@ -81,7 +80,7 @@ namespace EvraTo.Framework.OfficeHazOcc.Model
             // No handler is passed, so nodes built for this root raise SelectedChanged to no
             // listener; only the tree shape and values are wanted here.
             _causation.Items = BuildTree(_causation, acts, "", null, context);
-            if (acts != null)
+            if (acts != null && _causation.Items != null)
             {
                 foreach (OfficeHazOccActViewModel item in _causation.Items)
                 {
@@ -116,8 +115,8 @@ namespace EvraTo.Framework.OfficeHazOcc.Model
                 }).ToList());
                 foreach (var _item in _items)
                 {
-                    // Every node is given the root passed in as its Parent, not its direct tree
-                    // parent, so Parent cannot be used to walk one level up.
+                    // Every node is given the node passed in as its Parent, which is its direct
+                    // tree parent, so Parent can be used to walk one level up.
                     _item.Parent = parent;
 
                     _item.SelectedChanged += _onSelectedChanged;
@@ -132,10 +131,10 @@ namespace EvraTo.Framework.OfficeHazOcc.Model
                         }).ToList());
                         foreach (OfficeHazOccActViewModel _item1 in _item.Items)
                         {
-                            // The deeper levels recurse with the same root, so the whole tree
-                            // below the first two levels also points to that root.
-                            _item1.Items = BuildTree(parent, causations, _item1.Id, _onSelectedChanged, context);
-                            _item1.Parent = parent;
+                            // The deeper levels recurse with this node, so each node below the
+                            // first two levels points to its direct parent.
+                            _item1.Items = BuildTree(_item1, causations, _item1.Id, _onSelectedChanged, context);
+                            _item1.Parent = _item;
                             _item1.SelectedChanged += _onSelectedChanged;
                         }
                     }
