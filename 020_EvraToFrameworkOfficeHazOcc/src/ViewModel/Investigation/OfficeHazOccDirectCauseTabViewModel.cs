@@ -90,6 +90,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Investigation
             // Starts from the security key. SetPermissions can later only turn it off, for closed
             // reports.
             HasPermissions = VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "0C7D14BC-D213-4260-9FAA-D8ED9CFC2919").Permission;
+            _isVesselInManagement = isVesselInManagement;
         }
         #endregion
 
