@@ -74,6 +74,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Investigation
         public OfficeHazOccInitialFindingsViewModel(INavigationContext context, bool isVesselInManagement) 
             : base(context, "INITIAL FINDINGS", true)
         {
+            _isVesselInManagement = isVesselInManagement;
             _isReadOnlyMode = true;
         }
 
