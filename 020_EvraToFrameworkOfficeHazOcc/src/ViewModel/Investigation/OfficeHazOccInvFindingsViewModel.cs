@@ -77,6 +77,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Investigation
         public OfficeHazOccInvFindingsViewModel(INavigationContext context, bool isVesselInManagement) 
             : base(context, "INVESTIGATION FINDINGS", false)
         {
+            _isVesselInManagement = isVesselInManagement;
             _isReadOnlyMode = true;
         }
 
