@@ -195,6 +195,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Investigation
                 // AddIsBusy inside this method's own scope, and SetDetailsOnRefresh releases the
                 // extra count later.
                 base.AddIsBusy();
+                base.AddIsBusy();
                 _isUserLookupBusy = true;
 
                 UserLookup = new UserLookupControlViewModel(NavigationContext, new List<UserDepartmentViewModel>
@@ -255,6 +256,11 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Investigation
             {
                 // The Any check above ensures this match is never null.
                 _selectedFamiliarity = _familiarity.FirstOrDefault(fam => fam.Identifier == _questionnnaire.JobFactor);
+                RaisePropertyChanged(() => SelectedFamiliarity);
+            }
+            else
+            {
+                _selectedFamiliarity = null;
                 RaisePropertyChanged(() => SelectedFamiliarity);
             }
         }
