@@ -147,11 +147,11 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Investigation
         #region Design Time
         /// <summary>
         /// HasPermissions starts from the module security key. SetPermissions can only narrow it
-        /// later. The isVesselInManagement argument is not stored, so _isVesselInManagement stays
-        /// true.
+        /// later. The isVesselInManagement argument is stored in _isVesselInManagement.
         /// </summary>
         public OfficeHazOccRootCauseTabViewModel(INavigationContext context, bool isVesselInManagement) : base(context, "ROOT CAUSE", false, false)
         {
+            _isVesselInManagement = isVesselInManagement;
             HasPermissions = VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "0C7D14BC-D213-4260-9FAA-D8ED9CFC2919").Permission;
 
         }
