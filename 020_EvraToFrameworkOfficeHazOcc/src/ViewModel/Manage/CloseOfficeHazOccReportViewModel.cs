@@ -481,9 +481,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Manage
                 }
                 else if (_incidentCommon.IsAccident || _incidentCommon.IsIncident || _incidentCommon.IsIllnessReport)
                 {
-                    // A Minor accident, incident or illness closes in one step in the same way as
-                    // a near miss.
-                    if (Incident.SeverityId == EnumsHelper.GetKeyValue(HazOccReportSeverity.Minor))
+                    // A Minor or blank-severity accident, incident or illness closes in one step
+                    // in the same way as a near miss.
+                    if (string.IsNullOrWhiteSpace(Incident.SeverityId) || Incident.SeverityId == EnumsHelper.GetKeyValue(HazOccReportSeverity.Minor))
                     {
                         CompleteRequest.StatusId = EnumsHelper.GetKeyValue(HazOccReportStatus.Closed);
                         CompleteRequest.HSEQManagerComments = CompletionComments;
