@@ -382,7 +382,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
             }, CreateSelectAllCheckboxItem(SelectAllClassificationsAction))
             { DisplaySize = DisplaySize.Wide, Icon = "FilterGeometry" };
             var classItems = await GetClassificationTypes(token);
-            foreach (var item in classItems)
+            foreach (var item in classItems ?? new MenuItemCheckbox[0])
             {
                 // Every class, type and severity starts checked so a fresh panel filters nothing
                 // until the user narrows it.
@@ -418,7 +418,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
             }, CreateSelectAllCheckboxItem(SelectAllIncidentSeveritiesAction))
             { DisplaySize = DisplaySize.Wide, Icon = "FilterGeometry" };
             var severityItems = await GetIncidentSeverityValues(token);
-            foreach (var item in severityItems)
+            foreach (var item in severityItems ?? new MenuItemCheckbox[0])
             {
                 item.Check();
                 _severities.Items.Add(item);
@@ -471,9 +471,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
             // checks them later once CreateFilters runs.
             var statusItems = await GetStatusValues(token);
             // GetStatusValues returns null when the lookup call is cancelled or returns nothing,
-            // and a foreach over null throws here; the same holds for the severity, class and type
-            // loaders.
-            foreach (var item in statusItems)
+            // and then no items are added; the same holds for the severity and class loaders.
+            foreach (var item in statusItems ?? new MenuItemCheckbox[0])
             {
                 _statuses.Items.Add(item);
             }
@@ -638,7 +637,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                         });
                     }
                 }
-                else
+                if (_hazOccFilter.TypeClassificationIds.Any(x => !string.IsNullOrWhiteSpace(x.Identifier)))
                 {
                     // Entries with an Identifier select a leaf: the leaf's OriginalId must equal
                     // Identifier and its second-level parent must equal ParentId.
