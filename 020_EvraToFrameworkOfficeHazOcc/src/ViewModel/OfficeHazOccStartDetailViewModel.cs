@@ -559,12 +559,14 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
         }
 
         /// <summary>
-        /// A value is only overwritten when its status appears in the list. A status missing from
-        /// this response keeps its count from an earlier refresh, and that old count still goes
-        /// into the total.
+        /// Every count starts at zero and is only overwritten when its status appears in the list.
+        /// A status missing from this response counts as zero in the legend and the total.
         /// </summary>
         private void SetLegends(List<HazOccStatistics> statistics)
         {
+            InReviewLegendValue = 0;
+            DraftLegendValue = 0;
+            ClosedLegendValue = 0;
             if (statistics != null && statistics.Any())
             {
                 if (statistics.Any(stat => stat.ImsId == EnumsHelper.GetKeyValue(HazOccReportStatus.InReview)))
