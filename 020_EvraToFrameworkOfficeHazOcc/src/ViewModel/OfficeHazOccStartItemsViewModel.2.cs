@@ -259,7 +259,7 @@ public partial class OfficeHazOccStartItemsViewModel : SideListViewModel<OfficeH
         {
             // These HazOcs dialogs take the parent id and a vessel id instead of the shared
             // navigation parameter, so the vessel id comes from GetVesselId rather than _vesselId.
-            VMService.ModuleNavigationService.HazOcs.NavigateAddSafeConditionDialog(this.NavigationContext, this.ID, GetVesselId());
+            VMService.ModuleNavigationService.HazOcs.NavigateAddIllnessDialog(this.NavigationContext, this.ID, GetVesselId());
         }
         else if (selectedReportType.Identifier == EnumsHelper.GetKeyValue(OfficeHazOccReportType.UnsafeAct))
         {
