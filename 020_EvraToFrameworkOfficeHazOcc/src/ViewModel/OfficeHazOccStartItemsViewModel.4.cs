@@ -99,9 +99,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
 
         private void ConfirmRestoreReport(bool? confirm)
         {
-            // confirm.Value throws if the dialog returns null, so this relies on the dialog always
-            // giving true or false.
-            if (confirm.Value)
+            // A null result (dialog dismissed) is treated the same as No.
+            if (confirm == true)
             {
                 // Not awaited: the confirm callback is synchronous, so the restore runs
                 // fire-and-forget and its result is handled inside RestoreReportAsync.
