@@ -56,9 +56,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
         private string _prevVesselId;
         private string _selectedVesselName;
         /// <summary>
-        /// Navigation parameters from the last refresh that carried a dictionary. Date changes,
-        /// period changes and the Refresh action pass them back in, so a vessel opened by
-        /// dictionary keeps its dates and vessel.
+        /// Cleared once a navigation dictionary has been applied. Date changes, period changes
+        /// and the Refresh action pass it back in, so the dictionary is applied only once and the
+        /// vessel is then kept through the filter.
         /// </summary>
         private Dictionary<string, object> _parameters;
         /// <summary>
@@ -825,7 +825,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                     if (parameter != null && parameter is Dictionary<string, object>)
                     {
                         var parameters = parameter as Dictionary<string, object>;
-                        _parameters = parameters;
+                        _parameters = null;
                         // The backing fields are written directly so the date setters do not start
                         // nested refreshes. PropertyChanged is raised for both a few lines below.
                         _fromDate = (DateTime)parameters["FromDate"];
@@ -978,9 +978,11 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
             {
                 RemoveIsBusy();
             }
-            // HazoccReportList is not null here, because it was assigned in GetHazoccListingAsync
-            // before this method is called.
-            HazoccReportList.ForEach(vessel => vessel.SetGraphPlotting());
+            // A newer refresh may have cancelled this one and cleared HazoccReportList meanwhile.
+            if (HazoccReportList != null)
+            {
+                HazoccReportList.ForEach(vessel => vessel.SetGraphPlotting());
+            }
         }
 
         /// <summary>
@@ -1880,8 +1882,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                     _filter.UserMenuItem = DashboardSideView.Vessels.SelectedItem.Entity;
                 }
 
-                // For non-vessel selections, such as a fleet, this holds the fleet identifier.
-                _vesselId = (_filter != null && _filter.UserMenuItem != null) ? _filter.UserMenuItem.Identifier : null;
+                // For non-vessel selections, such as a fleet, this is null.
+                _vesselId = (_filter != null && _filter.UserMenuItem != null &&
+                             _filter.UserMenuItem.UserMenuItemType == UserMenuItemType.Vessel) ? _filter.UserMenuItem.Identifier : null;
 
                 var refreshTask = RefreshLandingPageDetails(_parameters);
             }
