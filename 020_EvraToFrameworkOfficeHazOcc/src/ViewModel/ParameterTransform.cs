@@ -32,6 +32,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                     // A fresh parameter is created before the incident lookup so the keys below
                     // still have a target when the lookup returns null or is cancelled.
                     hazOccNavigationParameter = new OfficeHazOccNavigationParameter();
+                    bool incidentLoaded = false;
                     if (navigationParam.ContainsKey("IncidentId"))
                     {
                         // The incident lookup runs first, and when it succeeds it replaces the
@@ -41,6 +42,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                         if (hazOccNavigationParameter1 != null)
                         {
                             hazOccNavigationParameter = TransformToHazOccNavigationParameter(hazOccNavigationParameter1);
+                            incidentLoaded = true;
                         }
                     }
 
@@ -61,7 +63,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                     {
                         var typeIds = navigationParam["TypeId"].ToString();
                         // A comma means a list, possibly JSON-array text, so brackets, quotes and
-                        // escapes are stripped from each item; a single value is used as given.
+                        // escapes are stripped from each item; a single value is stripped the same way.
                         if (typeIds.Contains(","))
                         {
                             var classificationIds = typeIds.Split(',');
@@ -77,7 +79,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                         }
                         else
                         {
-                            hazOccNavigationParameter.TypeClassificationIds = new List<HazOccTypeDetailResponse>() { new HazOccTypeDetailResponse { ParentId = typeIds } };
+                            hazOccNavigationParameter.TypeClassificationIds = new List<HazOccTypeDetailResponse>() { new HazOccTypeDetailResponse { ParentId = TrimString(typeIds) } };
                         }
                     }
                     // Dates and the nested filter are only applied when IncidentFilter exists, so
@@ -88,11 +90,11 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                         {
                             hazOccNavigationParameter.IncidentFilter.EndDateTime = Convert.ToDateTime(navigationParam["ToDate"]);
                         }
-                        else
+                        else if (!incidentLoaded)
                         {
 
-                            // With no ToDate, the range ends at midnight today, with the time
-                            // dropped.
+                            // With no ToDate and no found incident, the range ends at midnight
+                            // today, with the time dropped.
                             hazOccNavigationParameter.IncidentFilter.EndDateTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
 
                         }
@@ -111,11 +113,11 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                                 hazOccNavigationParameter.IncidentFilter.StartDateTime = hazOccNavigationParameter.IncidentFilter.EndDateTime.AddYears(Convert.ToInt32(navigationParam["FromDateInterval"]));
                             }
                         }
-                        else
+                        else if (!incidentLoaded)
                         {
 
-                            // Without an interval type, the range covers one year back from the
-                            // end date.
+                            // Without an interval type or a found incident, the range covers one
+                            // year back from the end date.
                             hazOccNavigationParameter.IncidentFilter.StartDateTime = hazOccNavigationParameter.IncidentFilter.EndDateTime.AddYears(-1);
 
                         }
@@ -134,12 +136,12 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
                                 // otherwise it keeps its earlier value.
                                 if (hazOccNavigationParameter.IncidentFilter.IncidentDeleted)
                                 {
-                                    hazOccNavigationParameter.IncidentFilter.IncidentStatus = IncidentFilterparam.ContainsKey("IncidentStatus") ? new List<string>() { TrimString(IncidentFilterparam["IncidentStatus"].ToString()) } : null;
+                                    hazOccNavigationParameter.IncidentFilter.IncidentStatus = IncidentFilterparam.ContainsKey("IncidentStatus") ? TrimList(IncidentFilterparam["IncidentStatus"].ToString()) : null;
                                 }
-                                // Each value is wrapped in a one-item list after stripping array
-                                // syntax; a missing key clears the field to null.
-                                hazOccNavigationParameter.IncidentFilter.IncidentTypes = IncidentFilterparam.ContainsKey("IncidentTypes") ? new List<string>() { TrimString(IncidentFilterparam["IncidentTypes"].ToString()) } : null;
-                                hazOccNavigationParameter.IncidentFilter.IncidentSeverity = IncidentFilterparam.ContainsKey("IncidentSeverity") ? new List<string>() { TrimString(IncidentFilterparam["IncidentSeverity"].ToString()) } : null;
+                                // Each value has array syntax stripped and is split on commas into
+                                // a list; a missing key clears the field to null.
+                                hazOccNavigationParameter.IncidentFilter.IncidentTypes = IncidentFilterparam.ContainsKey("IncidentTypes") ? TrimList(IncidentFilterparam["IncidentTypes"].ToString()) : null;
+                                hazOccNavigationParameter.IncidentFilter.IncidentSeverity = IncidentFilterparam.ContainsKey("IncidentSeverity") ? TrimList(IncidentFilterparam["IncidentSeverity"].ToString()) : null;
                                 hazOccNavigationParameter.IncidentFilter.IncidentIds = navigationParam.ContainsKey("IncidentId") ? new List<string>() { TrimString(navigationParam["IncidentId"].ToString()) } : null;
                             }
                         }
@@ -244,6 +246,10 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel
         {
             return str?.Replace("[", "").Replace("\r\n  \\", "").Replace("\"", "")
                                     .Replace("\\", "").Replace("]", "").Trim();
+        }
+        private List<string> TrimList(string str)
+        {
+            return str == null ? null : TrimString(str).Split(',').Select(s => s.Trim()).ToList();
         }
         #endregion
     }
