@@ -392,7 +392,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
                     : base(navigationContext, "DOCTORS REPORT", false)
         {
             // Edit rights come from the module security key and are read once per instance;
-            // Refresh later overwrites HasPermissions from the incident's closed state.
+            // Refresh later combines the key's permission with the incident's closed state.
             _hasPermissions = VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "3565FB56-9EDD-47A4-B7BA-3769426E90A4").Permission;
             // Every report opens read-only; EditReport is the only shown way to leave this mode.
             _isReadOnlyMode = true;
@@ -431,7 +431,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
 
         /// <summary>
         /// This is async void, so its exceptions are not seen by the caller; cancellation is the
-        /// only exception caught here.
+        /// only exception caught here. A failed load gives no incident data and leaves the
+        /// permission as it was.
         /// </summary>
         public override async void Refresh(object parameter)
         {
@@ -458,8 +459,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
                     IncidentDetailedPerAcc entity = await VMService.DataService.VesselHazoccService.GetIncidentDetPerAccById(preview.Identifier, token);                    
                     Incident = new IncidentDetailedPerAccViewModel(entity, NavigationContext);
 
-                    if (Incident != null)
-                        HasPermissions = !Incident.IncidentCommon.IsClosed || Incident.IncidentCommon.IsSafeObs;                        
+                    if (Incident.IncidentCommon != null)
+                        HasPermissions = VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "3565FB56-9EDD-47A4-B7BA-3769426E90A4").Permission && (!Incident.IncidentCommon.IsClosed || Incident.IncidentCommon.IsSafeObs);
                                         
                     VesselCrewList = await VMService.DataService.VesselServiceCoreAPI.GetOnboardCrewMembers(preview.VesselId, token);
                     // Selection is restored only when the stored first aider is on the vessel's
