@@ -91,6 +91,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
 
             // Each Refresh builds new child view models, so every sub-tab reloads from the new
             // preview and does not reuse earlier state.
+            CleanupTabs();
             InitialiseTabs();
 
             if (Tabs != null)
