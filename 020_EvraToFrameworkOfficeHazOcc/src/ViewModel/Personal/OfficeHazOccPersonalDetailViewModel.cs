@@ -25,6 +25,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
     public class OfficeHazOccPersonalDetailViewModel : TabItemViewModel
     {
         private bool _hasPermissions;
+        private bool _securityKeyPermission;
         private bool _isReadOnlyMode;
         private IncidentDetailedAccViewModel _incident;
         private IncidentDetailedPerAccViewModel _incidentPax;
@@ -279,13 +280,14 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
         }
 
         /// <summary>
-        /// Starts read-only. The security-key permission read here is replaced in Refresh by the
+        /// Starts read-only. The security-key permission read here is combined in Refresh with the
         /// report's closed/safe-observation state.
         /// </summary>
         public OfficeHazOccPersonalDetailViewModel(INavigationContext navigationContext)
             : base(navigationContext, "PERSONAL DETAILS", false, false)
         {
-            _hasPermissions = VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "3565FB56-9EDD-47A4-B7BA-3769426E90A4").Permission;
+            _securityKeyPermission = VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "3565FB56-9EDD-47A4-B7BA-3769426E90A4").Permission;
+            _hasPermissions = _securityKeyPermission;
             _isReadOnlyMode = true;
         }
         #region Initialise
@@ -326,7 +328,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
                     // passenger or crew service from this flag.
                     IsPassengerAccident = detailsTabItem.IncidentCommon.IsPassengerAccident;
                     // Closed reports are editable only when they are safe observations.
-                    HasPermissions = !detailsTabItem.IncidentCommon.IsClosed || detailsTabItem.IncidentCommon.IsSafeObs;
+                    HasPermissions = _securityKeyPermission && (!detailsTabItem.IncidentCommon.IsClosed || detailsTabItem.IncidentCommon.IsSafeObs);
 
                     // A new token for each refresh, so loads still running from an earlier refresh
                     // can be cancelled.
@@ -347,9 +349,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
                     // the loaded report.
                     await Task.WhenAll(lookupsTasks);
 
-                    if (IsPassengerAccident)
+                    if (IsPassengerAccident && _incidentPax != null)
                     {
-                        if (SelectedGender != null)
+                        if (IncidentPax.GenderList != null)
                         {
                             // Gender options come from the passenger view model itself, not from a
                             // separate lookup.
@@ -367,6 +369,11 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
                             SelectedMaritalStatus = MaritalStatusLookup.Find(x => x.Identifier == _incidentPax.MaritalStatus);
                         }
 
+                        if (CrewRanksLookup != null)
+                        {
+                            SelectedRank = CrewRanksLookup.Find(x => x.Identifier == _incidentPax.Rank);
+                        }
+
                         // The port control is seeded with the stored port only when an identifier
                         // exists. Otherwise it starts empty. Either control's selection change
                         // re-evaluates the commands.
@@ -380,7 +387,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
                           ? new PortLookupWrapper(new PortDetail { PortIdentifier = _incidentPax.DisembarkAt, PortName = _incidentPax.IncManDetPassAccReports.Port1.DisembarkPortName })
                           : null, _incidentPax.VesselId, PortLookupControl_SelectedItemChanged);
                     }
-                    else
+                    else if (_incident != null)
                     {
 
                         if (VesselCrewList != null && !String.IsNullOrWhiteSpace(_incident.IncManDetAccReportsCrwId))
