@@ -22,6 +22,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
     {
         #region Fields
         private bool _hasPermissions;
+        private bool _hasSecurityPermission;
         private bool _isReadOnlyMode;
         private List<Lookup> _hazOccYesNoLookUp;
 
@@ -320,9 +321,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
         public OfficeHazOccTreatmentDetailViewModel(INavigationContext navigationContext)
             : base(navigationContext, "TREATMENT", false)
         {
-            // The permission is read once here, and Refresh overwrites it from the report's closed
+            // The permission is read once here, and Refresh combines it with the report's closed
             // state.
-            _hasPermissions = VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "3565FB56-9EDD-47A4-B7BA-3769426E90A4").Permission;
+            _hasPermissions = _hasSecurityPermission = VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "3565FB56-9EDD-47A4-B7BA-3769426E90A4").Permission;
 
             _isReadOnlyMode = true;
                
@@ -336,7 +337,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
         {
             if (_incident != null)
             {
-                return Incident != null  && Incident.IsDirty;
+                return Incident != null  && (Incident.IsDirty || !PortMatches(OffsignedPortLookupControl, Incident.OffSignedPort) || !PortMatches(TreatedPortLookupControl, Incident.TreatedPort));
             }
             else
             {
@@ -352,13 +353,19 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
         {
             if (_incident != null)
             {
-                return Incident != null && Incident.IsDirty;
+                return Incident != null && (Incident.IsDirty || !PortMatches(OffsignedPortLookupControl, Incident.OffSignedPort) || !PortMatches(TreatedPortLookupControl, Incident.TreatedPort));
             }
             else
             {
 
                 return Incidentpax != null && (Incidentpax.IsDirty || VisitListCollection.Any(x => x.IsNew || x.IsDirty));
             }
+        }
+
+        private static bool PortMatches(PortLookupControlViewModel control, string portIdentifier)
+        {
+            var selected = control != null && control.SelectedItem != null && control.SelectedItem.Entity != null ? control.SelectedItem.Entity.PortIdentifier : null;
+            return string.IsNullOrEmpty(selected) ? string.IsNullOrEmpty(portIdentifier) : selected == portIdentifier;
         }
 
         private void PortLookupControl_SelectedItemChanged(PortLookupWrapper selectedItem)
@@ -472,7 +479,7 @@ public override async void Refresh(object parameter)
                 {
                     // Editing is allowed on open reports, and on closed ones only when they are
                     // safety observations.
-                    HasPermissions = !incidentViewModel.IncidentCommon.IsClosed || incidentViewModel.IncidentCommon.IsSafeObs;
+                    HasPermissions = _hasSecurityPermission && (!incidentViewModel.IncidentCommon.IsClosed || incidentViewModel.IncidentCommon.IsSafeObs);
                       // The previous cancellation token is released before a new one is created,
                       // so an earlier load that is still running is cancelled and cannot overwrite
                       // this one.
@@ -536,6 +543,7 @@ public override async void Refresh(object parameter)
                         var entity = await VMService.DataService.VesselHazoccService.GetIncidentDetAccById(incidentViewModel.Identifier, token);
 
                         Incident = new IncidentDetailedAccViewModel(entity, NavigationContext);
+                        IsPassengerAccident = false;
                         if (_hazOccYesNoLookUp != null)
                         {
                             SelectedOffSigned = GetSelectedHazOccYesNoLoopUp(SharedFunctions.HazOccYesNoLoopUpConverter(_incident.OffSigned));
