@@ -342,6 +342,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal.UserAccident
             // refreshes it at the end.
             base.ClearIsDirty();
             _isDataLoaded = false;
+            _isInitialLoad = true;
             CleanupAccidentDetails();
             InitialiseUserLookup();
             // ExtractParameters overwrites HasPermissions with a fresh security check, so it must
@@ -437,9 +438,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal.UserAccident
                 {
                     if (!String.IsNullOrWhiteSpace(AccidentDetails.UserId) && UserLookup.Any(x => x.Entity.UserId == AccidentDetails.UserId))
                     {
-                        // Setting SelectedUser here can call OnSelectedUserChanged, because
-                        // _isInitialLoad is only cleared after this block. That would copy the
-                        // lookup's name and role over the loaded values.
+                        // Setting SelectedUser here does not call OnSelectedUserChanged, because
+                        // _isInitialLoad is only cleared after this block. The loaded name and
+                        // role are kept.
                         SelectedUser = UserLookup.FirstOrDefault(x => x.Entity.UserId == AccidentDetails.UserId);
                     }
                 }
