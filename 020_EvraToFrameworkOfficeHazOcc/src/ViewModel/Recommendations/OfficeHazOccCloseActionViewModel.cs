@@ -258,7 +258,6 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Recommendations
                 }, null, null);
 
                 UserLookup.OnRefreshComplete += SetDetailsOnRefresh;
-                RemoveIsBusy();
             }
         }
 
@@ -365,9 +364,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Recommendations
                 RemoveIsBusy();
             }
 
-            // A cancelled call leaves the default response, so the screen stays open with no alert
-            // and no message to the parent.
-            if (response.OperationSuccess)
+            // A failed or cancelled call answers null, so the screen stays open with no alert and
+            // no message to the parent.
+            if (response != null && response.OperationSuccess)
             {
                 VMService.DialogService.AlertOnUI(EvraTo.Framework.Common.Model.MessageType.Information, "All Open Action(s) Closed successfully.");
                 // The parent is told by a bool message using _parentId as token, so only a
