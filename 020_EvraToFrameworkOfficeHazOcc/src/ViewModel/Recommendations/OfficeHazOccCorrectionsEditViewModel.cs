@@ -426,15 +426,15 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Recommendations
 
       public override bool Validate()
       {
-         bool valid = true;
+         // base.Validate covers the action type and role rules set up in CreateValidations.
+         bool valid = base.Validate();
          if (_action != null)
          {
-            // The && stops early, so the date prompt appears only when Action.Validate passes.
-            // This line runs before base.Validate below.
-            valid = Action.Validate() && AreDatesValid();
+            // Action.Validate always runs; the && then stops early, so the date prompt appears
+            // only when Action.Validate and base.Validate pass.
+            valid = Action.Validate() && valid && AreDatesValid();
          }
-         // base.Validate covers the action type and role rules set up in CreateValidations.
-         return base.Validate() && valid;
+         return valid;
       }
 
       #region Service Calls
