@@ -147,9 +147,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Recommendations
 
                 var isClosed = parameter.StatusId == HazOccReportStatus.Closed.GetKeyValue();
 
-                // A closed report is read-only even for users who hold the permission. The field
-                // is set directly, so no property change is raised.
-                _isReadOnlyMode = isClosed
+                // A closed report is read-only even for users who hold the permission. The property
+                // is set, so bound views are notified.
+                IsReadOnlyMode = isClosed
                     || !VMService.ModuleService.GetSecurityKey("OfficeHazOcc", "3565FB56-9EDD-47A4-B7BA-3769426E90A4").Permission;
 
                 // Fire-and-forget; its failures other than cancellation are not observed here.
