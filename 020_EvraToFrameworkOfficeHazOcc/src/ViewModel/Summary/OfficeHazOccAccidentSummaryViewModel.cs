@@ -31,8 +31,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
     {
         public Action OnPropertyChanged;
         public Action SaveExecuted;
-        private bool _isUserLookupBusy = false;
         private bool _isInitialLoad = false;
+        private int _summaryLoadVersion;
         private OfficeHazOccPreviewResponseViewModel _parameter;
 
         private List<DataServices.Shared.Contracts.Common.Lookup> _ashoreLocations;
@@ -570,6 +570,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
             // A fresh token is taken first, so a load still running from an earlier Refresh is
             // released and its results are dropped instead of overwriting this one.
             ReleaseCurrentCancelationToken(); var cancelToken = CreateCurrentCancelationToken();
+            var loadVersion = ++_summaryLoadVersion;
 
             //Initialise UserLookup here so that role list will be refreshed before loading invenstigate as rank
 
@@ -579,6 +580,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
             // lookups read SummaryDetail to preselect the stored classification, severity, role
             // and parent.
             await Task.WhenAll(GetAccidentSummaryDetail(cancelToken), GetChildReports(cancelToken));
+            if (loadVersion != _summaryLoadVersion)
+                return;
             InitialiseParentLookup();
 
             // The token is renewed between stages, so releasing it during the lookup stage does
@@ -586,11 +589,15 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
             ReleaseCurrentCancelationToken(); var token = CreateCurrentCancelationToken();
 
             await Task.WhenAll(GetLookups(token), GetParentReportDetails(token));
+            if (loadVersion != _summaryLoadVersion)
+                return;
 
 
             // This runs after the lookups, so the classification has already been preselected from
             // the summary and its description can be fetched for it.
             await GetDefaultSeverity();
+            if (loadVersion != _summaryLoadVersion)
+                return;
 
 
 
@@ -891,15 +898,14 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
 
         /// <summary>
         /// The lookup is created only once, before the summary loads, so the role list is in place
-        /// before the investigator is shown as a rank. Its busy marker stays open until the first
-        /// SetDetailsOnRefresh callback.
+        /// before the investigator is shown as a rank. Its busy marker is released at once, because
+        /// SetDetailsOnRefresh runs only when a user is selected.
         /// </summary>
         private void InitialiseUserLookup()
         {
             if (UserLookup == null)
             {
                 AddIsBusy();
-                _isUserLookupBusy = true;
 
                 UserLookup = new UserLookupControlViewModel(NavigationContext, new List<UserDepartmentViewModel>
                 {
@@ -913,8 +919,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
         }
 
         /// <summary>
-        /// This is the user lookup's refresh callback. It restores the chosen user and their role,
-        /// and it closes the busy marker taken in InitialiseUserLookup exactly once.
+        /// This is the user lookup's selection callback. It restores the chosen user and their
+        /// role.
         /// </summary>
         private void SetDetailsOnRefresh(BaseScrollItem<DataServices.Shared.Contracts.Common.UserSearchResponse> selectedUser)
         {
@@ -929,11 +935,6 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
                 };
             }
 
-            if (_isUserLookupBusy)
-            {
-                RemoveIsBusy();
-                _isUserLookupBusy = false;
-            }
             _isInitialLoad = false;
         }
 
