@@ -387,6 +387,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
             InitialiseUserLookup();
             await Task.WhenAll(GetNearMissSummaryDetail(cancelToken),
                                 GetChildReports(cancelToken));
+            if (cancelToken.IsCancellationRequested)
+                return;
 
             InitialiseParentLookup();
 
@@ -399,6 +401,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Summary
                                 GetClassificationLookup(token),
                                 GetPotentialSeverityLookup(token),
                                 GetRoleList(token));
+            if (token.IsCancellationRequested)
+                return;
 
             // Runs only after the classification lookup has set _selectedClassification. Before
             // that point the description request would be skipped.
