@@ -88,10 +88,13 @@ namespace EvraTo.Framework.DocumentManager.Data
         /// </summary>
         private void OnLabelListUpdated(List<SearchLabelResponseDtoViewModel> updatedLabels)
         {
-            // A null or empty update clears every tag, and ExternalChanges is not raised for this.
+            // A null or empty update clears every tag, and ExternalChanges is raised if any were removed.
             if (updatedLabels is null || !updatedLabels.Any())
             {
+                bool hadLabels = this.Any();
                 this.Clear();
+                if (hadLabels)
+                    RaiseExternalChanges();
                 return;
             }
 
@@ -105,10 +108,12 @@ namespace EvraTo.Framework.DocumentManager.Data
                     {
                         this.Remove(label);
                     }
+
+                    RaiseExternalChanges();
                 }
             }
             // ExternalChanges is raised once for each added tag. Removals made in this method
-            // raise nothing.
+            // raise it once in total.
             foreach (var label in updatedLabels)
             {
                 if (!this.Any(l => l.LabelId == label.LabelId))
