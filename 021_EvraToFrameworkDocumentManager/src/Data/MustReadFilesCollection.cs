@@ -40,8 +40,8 @@ namespace EvraTo.Framework.DocumentManager.Data
         {
             get
             {
-                // Built on first access. The menu items take the command fields as they are then,
-                // so a command not yet created through its property is null in the menu.
+                // Built on first access. The menu items take the commands through their properties,
+                // creating any that do not exist yet.
                 return _listContextMenu ?? (_listContextMenu = InitializeContextMenu());
             }
         }
@@ -207,10 +207,15 @@ namespace EvraTo.Framework.DocumentManager.Data
 
                 VesselMultipleDocumentFileDownloader fileOpener = new VesselMultipleDocumentFileDownloader(NavigationContext, fileDetails, _refreshData, isControlledFolder, NavigationContext?.ID);
 
-                await fileOpener.OpenDocumentViewer();
-
-                // Not in a finally block, so if the viewer throws, the busy count stays raised.
-                RemoveIsBusy();
+                try
+                {
+                    await fileOpener.OpenDocumentViewer();
+                }
+                finally
+                {
+                    // In a finally block, so the busy count is released even if the viewer throws.
+                    RemoveIsBusy();
+                }
             }
         }
 
@@ -320,7 +325,7 @@ namespace EvraTo.Framework.DocumentManager.Data
                 listMenu.Add(new MenuItem()
                 {
                     Label = "Request File",
-                    Command = _requestDocumentCommand,
+                    Command = RequestDocumentCommand,
                     Icon = new ResourceIcon("RequestDocumentGeometry")
                 });
             }
@@ -330,7 +335,7 @@ namespace EvraTo.Framework.DocumentManager.Data
                 listMenu.Add(new MenuItem()
                 {
                     Label = "View",
-                    Command = _viewDocumentCommand,
+                    Command = ViewDocumentCommand,
                     Icon = new ResourceIcon("ViewGeometry")
                 });
             }
@@ -340,7 +345,7 @@ namespace EvraTo.Framework.DocumentManager.Data
                 listMenu.Add(new MenuItem()
                 {
                     Label = "Download File",
-                    Command = _downloadDocumentCommand,
+                    Command = DownloadDocumentCommand,
                     Icon = new ResourceIcon("DownloadGeometry")
                 });
             }
