@@ -120,7 +120,7 @@ namespace EvraTo.Framework.DocumentManager.Data
                         item.Entity.IsFileRequested = !string.IsNullOrWhiteSpace(item.Entity.EttId) && unprocessedDocuments.Any(y => y.DocumentId == item.Entity.EttId);
                     }
                 }
-                else if (!ReferenceEquals(_unprocessedDocuments, unprocessedDocuments))
+                if (!ReferenceEquals(_unprocessedDocuments, unprocessedDocuments))
                 {
                     _unprocessedDocuments?.Clear();
                     _unprocessedDocuments = unprocessedDocuments;
