@@ -254,6 +254,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
             if (_createWordDocumentCommand != null) _createWordDocumentCommand.RaiseCanExecuteChanged();
             if (_publishCommand != null) _publishCommand.RaiseCanExecuteChanged();
             if (_viewFolderCommand != null) _viewFolderCommand.RaiseCanExecuteChanged();
+            if (_downloadItemsCommand != null) _downloadItemsCommand.RaiseCanExecuteChanged();
 
             // Mirrors CanAddFile. It is recomputed here because the dropdown binds to a plain
             // property rather than to the command, so it needs its own change notification.
@@ -1116,7 +1117,7 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
 
                 // Only roles marked IsChecked count as mapped. If none are checked the folder is
                 // treated as unmapped and falls back to the parent folder's roles. If the parent
-                // has none either, the previous selection's list stays in place.
+                // has none either, the folder is treated as having no mapped roles.
                 if (response != null && response.Any(x => x.IsChecked))
                 {
                     _selectedItemFolderMappedRoles = response.Where(x => x.IsChecked).ToList();
@@ -1126,6 +1127,10 @@ namespace EvraTo.Framework.Common.Module.ViewModel.Data
                     //When Folder is not mapped with any roles
                     //then use parent folder mapped roles for security check
                     _selectedItemFolderMappedRoles = _parentFolderMappedRoles;
+                }
+                else
+                {
+                    _selectedItemFolderMappedRoles = null;
                 }
             }
             // Runs even when no entity is selected or it has no DmId. In that case the previously
