@@ -40,6 +40,7 @@ namespace Microsoft.Office.Interop.Excel {
     [TypeIdentifier]
     [DefaultMember("_Default")]
     [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Workbooks : System.Collections.IEnumerable
     {
         /// <summary>
@@ -72,6 +73,7 @@ namespace Microsoft.Office.Interop.Excel {
     [Guid("000208D8-0000-0000-C000-000000000046")]
     [TypeIdentifier]
     [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _Worksheet
     {
         [DispId(241)]
