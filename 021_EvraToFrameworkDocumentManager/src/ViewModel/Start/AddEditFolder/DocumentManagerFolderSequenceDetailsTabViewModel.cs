@@ -164,10 +164,9 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.AddEditFolder
 
             if (DocumentTree != null && DocumentTree.Any())
             {
-                // Each root overwrites isValid, so the result reflects only the last root's
-                // ValidateChildNodes; an invalid earlier root is not reported unless the last one
-                // is also invalid.
-                DocumentTree.ForEach(x => isValid = x.ValidateChildNodes(x));
+                // Every root is validated; the result is false if any root's ValidateChildNodes
+                // reports invalid sequences.
+                DocumentTree.ForEach(x => isValid &= x.ValidateChildNodes(x));
             }
 
             return isValid;
