@@ -343,8 +343,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.AddEditFolder.MapUser
 			}
 			else if (numberOfCheckedItems != null && numberOfCheckedItems.Any(m => !m.IsEnabled))
 			{
-				var ownerId = numberOfCheckedItems.FirstOrDefault(u => !u.IsEnabled);
-				numberOfCheckedItems.Remove(ownerId);
+				numberOfCheckedItems.RemoveAll(u => !u.IsEnabled);
 			}
 
 			if (AvailabeUser != null)
