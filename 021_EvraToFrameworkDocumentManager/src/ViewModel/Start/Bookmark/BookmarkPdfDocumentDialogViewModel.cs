@@ -546,11 +546,10 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Bookmark
         {
             if (bookmarks != null && bookmarks.Any())
             {
-                // Matches the first bookmark whose title occurs within the stored path, then
+                // Tries each bookmark whose title occurs within the stored path in turn, then
                 // descends into its children until the full Path is equal. Example: stored "A/B"
                 // matches "A" first, then its child "B".
-                BookmarkItemViewModel matchedBookmark = bookmarks.Find(x => FileAttributeDetails.BookmarkedTitle.Contains(x.BookmarkItemModel.Title));
-                if (matchedBookmark != null)
+                foreach (BookmarkItemViewModel matchedBookmark in bookmarks.FindAll(x => FileAttributeDetails.BookmarkedTitle.Contains(x.BookmarkItemModel.Title)))
                 {
                     matchedBookmark.IsExpanded = true;
                     // Only an exact path match selects and navigates; partial matches are just
@@ -567,6 +566,10 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Bookmark
                         {
                             SelectBookmark(matchedBookmark.Children.ToList());
                         }
+                    }
+                    if (_isBookmarked)
+                    {
+                        break;
                     }
                 }
             }
@@ -731,6 +734,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Bookmark
             {
                 VMService.DialogService.Alert(AlertDialogParameters());
                 isConfirmRaised = true;
+                e.Handled = true;
                 RemovePdfViewerMemoryOutOfExceptionErrorHandler();
             }
         }
@@ -868,7 +872,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Bookmark
         {
             if (!string.IsNullOrWhiteSpace(_filePath))
             {
-                using (FileStream fileStream = new FileStream(_filePath, FileMode.Open))
+                using (FileStream fileStream = new FileStream(_filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     if (_pdfViewer != null)
                     {
