@@ -147,9 +147,9 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileProperty
 
             IWorkbookFormatProvider provider = new XlsxFormatProvider();
             System.Windows.Forms.SaveFileDialog saveDialog = new System.Windows.Forms.SaveFileDialog();
-            // The file name is concatenated first and then used as the format string. Time parts
-            // are not padded, so 09:05:03 becomes "9-5-3".
-            saveDialog.FileName = string.Format(SharedObject.DmfFileName + "(Read By Vessel) - View Logs_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+            // The file name is passed as a format argument, and slashes in the date are replaced
+            // with dashes. Time parts are not padded, so 09:05:03 becomes "9-5-3".
+            saveDialog.FileName = string.Format("{0}(Read By Vessel) - View Logs_{1} {2}-{3}-{4}", SharedObject.DmfFileName, DateTime.Now.ToShortDateString().Replace('/', '-').Replace('\\', '-'), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             // The null argument formats as an empty string, which gives a filter like " Excel
             // Files|*.xlsx".
             saveDialog.Filter = string.Format("{0} Excel Files|*{1}", null, provider.SupportedExtensions.First());
