@@ -120,7 +120,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileProperty
             var provider = new Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.XlsxFormatProvider();
             System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog
             {
-                FileName = string.Format(SharedObject.DmfFileName + "(File Versions) - View Logs_{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second),
+                FileName = string.Format("{0}(File Versions) - View Logs_{1} {2}-{3}-{4}", SharedObject.DmfFileName, DateTime.Now.ToShortDateString().Replace('/', '-'), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second),
                 Filter = string.Format("{0} Excel Files|*{1}", null, provider.SupportedExtensions.First())
             };
 
