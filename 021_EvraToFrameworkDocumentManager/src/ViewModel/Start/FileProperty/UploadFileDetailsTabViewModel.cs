@@ -477,7 +477,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileProperty
                         this._parameters.FileName = this.FilePathUrl;
                     }
 
-                    string isFileEmpty = this._parameters.IsFileinUse();
+                    string isFileEmpty = this._parameters != null ? this._parameters.IsFileinUse() : string.Empty;
                     return isFileEmpty;
                 }
                 else
@@ -723,7 +723,14 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileProperty
         {
             // The template's content is downloaded from cloud storage and written to a temporary
             // file. The upload path then handles it exactly like a file the user picked locally.
+            this._cloudFileDetails = null;
             await this.GetCloudDocumentData();
+
+            if (this._cloudFileDetails == null || this._cloudFileDetails.DocumentByteStream == null)
+            {
+                await this.OnDocumentUploadFailedAsync();
+                return;
+            }
 
             string tempPath = Path.GetTempPath();
             string tempFilePath = Path.Combine(tempPath, this._cloudFileDetails.FileName);
