@@ -520,6 +520,13 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileProperty
                 {
                     await SaveDocumentManagerCloudIdAsync();
                 }
+                else
+                {
+                    ClearIsBusy();
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "Unable to upload.");
+                    ClearDirty();
+                    CloseAfterSave();
+                }
             }
             else
             {
@@ -778,7 +785,10 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileProperty
             // The index is the number of name/pattern pairs. The dialog uses 1-based indexes, so
             // this selects the last entry, the combined "All Files" filter. In the example above,
             // six parts give index 3.
-            parameters.FilterIndex = parameters.Filter.Split('|').Length / 2;
+            if (parameters.Filter != null)
+            {
+                parameters.FilterIndex = parameters.Filter.Split('|').Length / 2;
+            }
             return parameters;
         }
 
