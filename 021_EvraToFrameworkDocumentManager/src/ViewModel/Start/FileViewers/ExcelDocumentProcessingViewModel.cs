@@ -163,9 +163,9 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileViewers
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    VMService.DialogService.AlertOnUI(MessageType.Error, ex.Message);
                 }
                 finally
                 {
