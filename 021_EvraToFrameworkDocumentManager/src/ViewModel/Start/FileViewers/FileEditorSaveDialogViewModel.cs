@@ -430,6 +430,11 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileViewers
 
         private void SaveDocumentManagerCloudId()
         {
+            if (_items != null)
+            {
+                _items.OnRefreshComplete -= SaveDocumentManagerCloudId;
+            }
+
             Task task = SaveDocumentManagerCloudIdAsync();
         }
 
@@ -485,6 +490,10 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileViewers
                     // page that registered for that id refreshes.
                     Messenger.Default.Send(true, $"{parentId}RefreshPage");
                     Close();
+                }
+                else
+                {
+                    ClearIsBusy();
                 }
             }
             else
