@@ -247,6 +247,8 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileViewers
 
                 Image img = new System.Windows.Controls.Image();
                 img.Source = printImage.Bitmap;
+                img.Measure(new Size(printImage.Width, printImage.Height));
+                img.Arrange(new Rect(new Size(printImage.Width, printImage.Height)));
                 dialog.PrintVisual(img, _fileName);
             }
         }
