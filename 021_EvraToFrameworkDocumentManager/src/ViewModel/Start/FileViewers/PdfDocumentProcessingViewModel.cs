@@ -460,7 +460,11 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileViewers
                 }
                 catch (Exception)
                 {
-
+                    if (isConfirmRaised == false && pdfViewer != null)
+                    {
+                        RaiseAlertAndClean();
+                    }
+                    RemovePdfViewerMemoryOutOfExceptionErrorHandler();
                 }
                 finally
                 {
