@@ -221,9 +221,8 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileViewers
                                 using (StreamReader readerText = new StreamReader(cloudFileMemoryStream))
                                 {
                                     TxtFormatProvider provider = new TxtFormatProvider();
-                                    // This throws if no box has been attached yet. The empty catch
-                                    // below swallows the exception, so the screen simply shows
-                                    // nothing.
+                                    // This throws if no box has been attached yet. The catch
+                                    // below reports the error, and the screen shows nothing.
                                     richTextBox.Document = provider.Import(cloudFileMemoryStream);
                                     _isFileAvailable = true;
                                 }
@@ -237,6 +236,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileViewers
                 }
                 catch (Exception)
                 {
+                    VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, "The document could not be loaded.");
                 }
                 finally
                 {
