@@ -308,6 +308,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileViewers
                 }
                 catch (Exception)
                 {
+                    VMService.DialogService.AlertOnUI(MessageType.Error, "The document could not be loaded.");
                 }
                 finally
                 {
