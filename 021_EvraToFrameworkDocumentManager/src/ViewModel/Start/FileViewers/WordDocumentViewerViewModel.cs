@@ -216,8 +216,9 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileViewers
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    VMService.DialogService.AlertOnUI(Common.Model.MessageType.Error, ex.Message);
                 }
                 finally
                 {
