@@ -889,7 +889,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Overview
                 _publishedDocumentItems.SetFolderName(folderName);
                 _publishedDocumentItems.SetDmLabelTypeId(dmLabelTypeId);
                 _publishedDocumentItems.AddAdditionalColumns(_additionalColumns);
-                _publishedDocumentItems.SetParentFolderMappings(selectedTreeNode.MappedRoles);
+                _publishedDocumentItems.SetParentFolderMappings(selectedTreeNode?.MappedRoles);
                 _publishedDocumentItems.SetLabelDetailsList(labelDetailsList);
                 _publishedDocumentItems.SetSelectedTreeFolderSecurity(loggedInUserHasFolderSecurity);
                 _publishedDocumentItems.SetBucketName(_bucketName);
@@ -903,7 +903,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Overview
                 _draftDocumentItems.SetFolderName(folderName);
                 _draftDocumentItems.SetDmLabelTypeId(dmLabelTypeId);
                 _draftDocumentItems.AddAdditionalColumns(_additionalColumns);
-                _draftDocumentItems.SetParentFolderMappings(selectedTreeNode.MappedRoles);
+                _draftDocumentItems.SetParentFolderMappings(selectedTreeNode?.MappedRoles);
                 _draftDocumentItems.SetLabelDetailsList(labelDetailsList);
                 _draftDocumentItems.SetSelectedTreeFolderSecurity(loggedInUserHasFolderSecurity);
                 _draftDocumentItems.SetBucketName(_bucketName);
