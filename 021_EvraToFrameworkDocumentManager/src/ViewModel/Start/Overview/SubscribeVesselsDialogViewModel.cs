@@ -225,10 +225,12 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Overview
             try
             {
                 var docManSubscription = await VMService.DataService.VesselServiceCoreAPI.GetDocManSubscription(_entity.DmId, token);
-                DocManSubscription = new DocManSubscriptionViewModel(docManSubscription, NavigationContext);
+                DocManSubscription = docManSubscription != null
+                    ? new DocManSubscriptionViewModel(docManSubscription, NavigationContext)
+                    : new DocManSubscriptionViewModel(NavigationContext) { Entity = { DmId = _entity.DmId, TreeNodeMappingList = new List<DocManTreeNodeMapping>() } };
                 List<Tuple<string, string>> parentChildIdPairs = new List<Tuple<string, string>>();
 
-                if (_docManSubscription != null)
+                if (docManSubscription != null)
                 {
                     // Each saved mapping becomes a (parent, child) pair of (CategoryId, Category),
                     // which later drives the restore of the expanded and checked state.
@@ -302,7 +304,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Overview
         /// Builds the vessel list from the saved group mappings, not from the check boxes. If All
         /// Vessels is mapped, or no fleet, office, flag or type is mapped, every vessel is
         /// returned. Fleets and offices are unioned. Flags and then vessel types each narrow that
-        /// result. When the union is empty, they narrow the full list instead.
+        /// result. When no fleet or office is mapped, they narrow the full list instead.
         /// </summary>
         private List<DocManVesselDetails> GetFilteredVesselList()
         {
@@ -318,7 +320,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Overview
                 List<string> vesselTypes = new List<string>();
 
                 var TreeNodeMappings = DocManSubscription.Entity.TreeNodeMappingList
-                    .Where(x => !string.IsNullOrWhiteSpace(x.Category) && !x.IsDeleted)
+                    .Where(x => !string.IsNullOrWhiteSpace(x.Category) && x.Category != x.CategoryId && !x.IsDeleted)
                     .GroupBy(x => x.CategoryId)
                     .ToList();
 
@@ -363,13 +365,13 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Overview
                         // For example, with only a flag mapped, the empty fleet/office union means
                         // the flag filter runs on every vessel. With fleet F1 and flag X, only F1
                         // vessels flying X are kept.
-                        List<DocManVesselDetails> vessels = response.Any() ? response : _allVessels;
+                        List<DocManVesselDetails> vessels = fleetIds.Any() || officeIds.Any() ? response : _allVessels;
                         response = vessels.Where(x => flags.Contains(x.Flag)).ToList();
                     }
 
                     if (vesselTypes.Any())
                     {
-                        List<DocManVesselDetails> vessels = response.Any() ? response : _allVessels;
+                        List<DocManVesselDetails> vessels = fleetIds.Any() || officeIds.Any() || flags.Any() ? response : _allVessels;
                         // A vessel type id may match either the vessel type or the general vessel
                         // type of a vessel.
                         response = vessels.Where(x => vesselTypes.Contains(x.VtyId) || vesselTypes.Contains(x.VesGenTypeId)).ToList();
@@ -421,8 +423,11 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Overview
             }));
 
             // The show/hide toggle rebuilds from this list, so it must follow the collection after
-            // every selection change.
-            _localVesselList = vesselList.Select(s => s.Entity).ToList();
+            // every selection change made in the full view.
+            if (!ShowSelectedVessel)
+            {
+                _localVesselList = vesselList.Select(s => s.Entity).ToList();
+            }
         }
 
         private async Task FetchDCTopLevelVesselNodeTreeAsync(List<Tuple<string, string>> parentChildIdPairs)
