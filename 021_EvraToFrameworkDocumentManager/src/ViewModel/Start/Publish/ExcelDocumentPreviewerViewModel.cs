@@ -84,9 +84,8 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                     var formatProvider = new CsvFormatProvider();
 #pragma warning restore CA1859
                     workbook = formatProvider.Import(memoryStream);
-                    // OpenOrCreate does not truncate. A shorter export over an older, larger temp
-                    // file leaves old bytes at the end of the file.
-                    using (var output = new FileStream(tempFilePath, FileMode.OpenOrCreate))
+                    // Create truncates an older temp file, so no old bytes remain after the export.
+                    using (var output = new FileStream(tempFilePath, FileMode.Create))
                     {
                         formatProvider.Export(workbook, output);
                     }
@@ -100,7 +99,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                     var formatProvider = new XlsxFormatProvider();
 #pragma warning restore CA1859
                     workbook = formatProvider.Import(memoryStream);
-                    using (var output = new FileStream(tempFilePath, FileMode.OpenOrCreate))
+                    using (var output = new FileStream(tempFilePath, FileMode.Create))
                     {
                         formatProvider.Export(workbook, output);
                     }
