@@ -67,7 +67,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
 
         /// <summary>
         /// Exports the bitmap that is shown, not the original bytes, using the format provider
-        /// chosen by the file extension. The path is returned even if the export failed.
+        /// chosen by the file extension. Null is returned if the export failed.
         /// </summary>
         public override string GetTempFileCreated()
         {
@@ -81,15 +81,15 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                 {
                     //document will be saved in extension of image
                     IImageFormatProvider provider = ImageFormatProviderManager.GetFormatProviderByExtension(Path.GetExtension(_cloudFileDetial.FileName).ToLower());
-                    // OpenOrCreate does not truncate, so a smaller image leaves trailing bytes
-                    // from an earlier, larger file at the same path.
-                    using var outputStream = new FileStream(tempFilePath, FileMode.OpenOrCreate);
+                    // Create truncates any earlier file at the same path.
+                    using var outputStream = new FileStream(tempFilePath, FileMode.Create);
                     // Image is null when ProcessDocument skipped the file. The resulting exception
-                    // is swallowed below and the path is still returned.
+                    // is caught below and null is returned.
                     provider.Export(Image, outputStream);
                 }
                 catch (Exception)
                 {
+                    tempFilePath = null;
                 }
                 finally
                 {
