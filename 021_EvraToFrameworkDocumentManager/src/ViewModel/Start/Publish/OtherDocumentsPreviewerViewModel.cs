@@ -48,9 +48,8 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
 
         public override string GetTempFileCreated()
         {
-            // Blocks on the async copy with .Result. _cloudFileDetial is used before the null
-            // check further down.
-            if (_cloudFileDetial.DocumentByteStream is not null)
+            // Blocks on the async copy with .Result.
+            if (_cloudFileDetial?.DocumentByteStream is not null)
             {
                 var task = GetTempFileCreatedAsync();
 
@@ -81,11 +80,11 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                 }
                 catch (Exception)
                 {
+                    tempFilePath = null;
                 }
                 finally
                 {
-                    // If the write failed, the path is still returned even though the file may be
-                    // missing or stale.
+                    // If the write failed, no path is returned.
                     RemoveIsBusy();
                 }
             }
