@@ -39,8 +39,8 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
 
         public override string GetTempFileCreated()
         {            
-                // Blocks on the async copy. If called on the UI thread, any continuation that
-                // needs that thread cannot run until the wait ends.
+                // Blocks on the async copy. The copy resumes off the calling thread, so a call
+                // on the UI thread does not wait on itself.
                 return GetTempFileCreatedAsync().Result;
         }
 
@@ -61,7 +61,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                 {
                     using (MemoryStream ms = new MemoryStream())
                     {
-                        await _cloudFileDetial.DocumentByteStream.CopyToAsync(ms);
+                        await _cloudFileDetial.DocumentByteStream.CopyToAsync(ms).ConfigureAwait(false);
                         ms.Position = 0;
 
                         //Create Temporary File
@@ -69,7 +69,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                     }
                 }
                 catch (Exception)
-                { }
+                { tempFilePath = null; }
                 finally
                 {
                     base.RemoveIsBusy();
