@@ -875,6 +875,11 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                     this.ClearIsBusy();
                 }
 
+                if (response == null || !(response.RecordsAffected > 0))
+                {
+                    base.VMService.DialogService.AlertOnUI(MessageType.Failed, $"Unable to save the document link.");
+                }
+
                 this.ClearDirty();
 
                 // Both messages are keyed by the parent's ID, so only the screen that opened this
