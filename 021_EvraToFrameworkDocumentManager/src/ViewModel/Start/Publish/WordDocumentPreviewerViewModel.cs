@@ -92,6 +92,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                 }
                 catch (Exception)
                 {
+                    path = null;
                 }
                 finally
                 {
