@@ -117,7 +117,8 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Search
                     // it.
                     if (!_isInitialLoad)
                     {
-                        InitialiseContextMenu();
+                        _contextMenu = InitialiseContextMenu();
+                        RaisePropertyChanged(() => ContextMenu);
                     }
 
                     _isInitialLoad = false;
@@ -156,7 +157,8 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Search
                     RaiseCommandChanges();
                     if (!_isInitialLoad)
                     {
-                        InitialiseContextMenu();
+                        _contextMenu = InitialiseContextMenu();
+                        RaisePropertyChanged(() => ContextMenu);
                     }
 
                     _isInitialLoad = false;
