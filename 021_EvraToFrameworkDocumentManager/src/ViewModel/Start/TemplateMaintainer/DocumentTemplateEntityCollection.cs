@@ -173,7 +173,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.TemplateMaintainer
                 {
                     this.RemoveIsBusy();
                 }
-                if (response.Result)
+                if (response != null && response.Result)
                 {
                     this.VMService.DialogService.AlertOnUI(MessageType.Success, isActivate ? "Template activated successfully." : "Template deactivated successfully.");
                     // Reloads the list so the changed IsDeleted state updates which of activate or
