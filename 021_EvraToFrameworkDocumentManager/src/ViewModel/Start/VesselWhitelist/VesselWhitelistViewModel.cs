@@ -82,6 +82,9 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.VesselWhitelist
         {
             await GetCurrentUser(GetCurrentCancellationToken());
 
+            if (_userDetail == null)
+                return;
+
             await LoadVessels();
 
             await LoadVesselWhitelist();
@@ -119,6 +122,10 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.VesselWhitelist
             try
             {
                 var vesselWhitelist = await VMService.DataService.VesselServiceCoreAPI.GetDocManVesselWhitelists(GetCurrentCancellationToken());
+                if (vesselWhitelist == null)
+                {
+                    return;
+                }
 
                 // Inner join on vessel id keeps only whitelist entries for vessels this user may
                 // see; entries without a match are dropped, and a vessel id duplicated in the
@@ -137,10 +144,11 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.VesselWhitelist
             catch (OperationCanceledException)
             {
             }
-
-            // Not in a finally block, so an exception other than cancellation leaves the busy
-            // count raised.
-            RemoveIsBusy();
+            finally
+            {
+                // In a finally block, so the busy count is always lowered.
+                RemoveIsBusy();
+            }
         }
 
         private async Task LoadVessels()
@@ -153,8 +161,8 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.VesselWhitelist
                     UserMenuItemType = DataServices.Shared.Enumerations.Common.UserMenuItemType.Vessel
                 };
                 
-                // Throws if the current user could not be loaded, since the user id is read
-                // without a null check.
+                // Refresh skips this when the current user could not be loaded, since the user
+                // id is read without a null check.
                 var vessels = await VMService.DataService.VesselServiceCoreAPI.GetVesselList(new SearchVesselRequest { MenuType = "O", UserId = _userDetail.UserId }, GetCurrentCancellationToken());
 
                 Vessels = new SpecialisedObservableCollection<SearchVessel>();
