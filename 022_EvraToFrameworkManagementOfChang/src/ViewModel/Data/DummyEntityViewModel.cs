@@ -13,29 +13,28 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
         #region Public Properties
         public int OpenCount
         {
-            // Reads come from Entity, while the setter only writes the backing field, so a set
-            // raises a change notice but the getter still returns the entity value. The same holds
-            // for the entity-backed properties below.
+            // Reads and writes both go through Entity, and a set raises a change notice only when
+            // the value differs. The same holds for the entity-backed properties below.
             get { return this.Entity.OpenCount; }
-            set { Set(() => OpenCount, ref _openCount, value); }
+            set { if (this.Entity.OpenCount != value) { this.Entity.OpenCount = value; RaisePropertyChanged(() => OpenCount); } }
         }
         private int _openCount;
         public int ClosedCount
         {
             get { return this.Entity.ClosedCount; }
-            set { Set(() => ClosedCount, ref _closedCount, value); }
+            set { if (this.Entity.ClosedCount != value) { this.Entity.ClosedCount = value; RaisePropertyChanged(() => ClosedCount); } }
         }
         private int _closedCount;
         public int RejectedCount
         {
             get { return this.Entity.RejectedCount; }
-            set { Set(() => RejectedCount, ref _rejectedCount, value); }
+            set { if (this.Entity.RejectedCount != value) { this.Entity.RejectedCount = value; RaisePropertyChanged(() => RejectedCount); } }
         }
         private int _rejectedCount;
         public string VesId
         {
             get { return this.Entity.VesId; }
-            set { Set(() => VesId, ref _vesId, value); }
+            set { if (this.Entity.VesId != value) { this.Entity.VesId = value; RaisePropertyChanged(() => VesId); } }
         }
         private string _vesId;
 
@@ -46,37 +45,37 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
         public new string VesselName
         {
             get { return this.Entity.VesselName; }
-            set { Set(() => VesselName, ref _vesselName, value); }
+            set { if (this.Entity.VesselName != value) { this.Entity.VesselName = value; RaisePropertyChanged(() => VesselName); } }
         }
         private string _vesselName;
         public string InitiatedBy
         {
             get { return this.Entity.InitiatedBy; }
-            set { Set(() => InitiatedBy, ref _initiatedBy, value); }
+            set { if (this.Entity.InitiatedBy != value) { this.Entity.InitiatedBy = value; RaisePropertyChanged(() => InitiatedBy); } }
         }
         private string _initiatedBy;
         public string ChangeNumber
         {
             get { return this.Entity.ChangeNumber; }
-            set { Set(() => ChangeNumber, ref _changeNumber, value); }
+            set { if (this.Entity.ChangeNumber != value) { this.Entity.ChangeNumber = value; RaisePropertyChanged(() => ChangeNumber); } }
         }
         private string _changeNumber;
         public string ChangeDescription
         {
             get { return this.Entity.ChangeDescription; }
-            set { Set(() => ChangeDescription, ref _changeDescription, value); }
+            set { if (this.Entity.ChangeDescription != value) { this.Entity.ChangeDescription = value; RaisePropertyChanged(() => ChangeDescription); } }
         }
         private string _changeDescription;
         public Enumeration.ChangeStatusEnum ChangeStatus
         {
             get { return this.Entity.ChangeStatus; }
-            set { Set(() => ChangeStatus, ref _changeStatus, value); }
+            set { if (this.Entity.ChangeStatus != value) { this.Entity.ChangeStatus = value; RaisePropertyChanged(() => ChangeStatus); } }
         }
         private Enumeration.ChangeStatusEnum _changeStatus;
         public DateTime RequestDate
         {
             get { return this.Entity.RequestDate; }
-            set { Set(() => RequestDate, ref _requestDate, value); }
+            set { if (this.Entity.RequestDate != value) { this.Entity.RequestDate = value; RaisePropertyChanged(() => RequestDate); } }
         }
         private DateTime _requestDate;
         /// <summary>
