@@ -31,8 +31,11 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // Returns the box's enum member whatever the bool is, so unchecking also writes that
-            // member back.
+            // Returns the box's enum member when the box is checked; unchecking writes nothing back.
+            if (value is bool && !(bool)value)
+            {
+                return Binding.DoNothing;
+            }
             return parameter;
         }
     }
