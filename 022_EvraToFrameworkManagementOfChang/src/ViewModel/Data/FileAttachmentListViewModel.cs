@@ -361,7 +361,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
                 {
                     if (canDelete.HasValue && canDelete.Value)
                     {
-                        SelectedItem.IsDeleted = true;
+                        this.Where(obj => obj.IsDeletedTemporary).ToList().ForEach(obj => obj.IsDeleted = true);
                         // Cancels any earlier delete run before starting a new one with a fresh
                         // token.
                         ReleaseCurrentCancelationToken();
