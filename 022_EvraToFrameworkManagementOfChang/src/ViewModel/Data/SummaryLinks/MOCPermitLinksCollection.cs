@@ -153,7 +153,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data.SummaryLinks
                 result = await VMService.DataService.VesselMOCServiceCoreAPI.GetLinkedPermits(request, token);
             }
             catch (OperationCanceledException) {
-
+                throw;
             }
             if (result != null && result.Any()) {
                 ProcessList(result, false);
@@ -177,6 +177,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data.SummaryLinks
                     result = await VMService.DataService.VesselMOCServiceCoreAPI.GetLinkedPermits(request, token);
                 }
                 catch (OperationCanceledException) {
+                    throw;
                 }
                 if (result != null && result.Any()) {
                     ProcessList(result, true);
