@@ -1793,7 +1793,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
                                     "ParentId", this.ID 
                                     },
                                     {
-                                      "SelectedTask", this._showGanttChart ? (this._selectedGanttChartItem != null ? this._selectedGanttChartItem.TaskBreakdownItem.Entity : null) : this._selectedTask.Entity
+                                      "SelectedTask", this._showGanttChart ? (this._selectedGanttChartItem != null ? this._selectedGanttChartItem.TaskBreakdownItem.Entity : null) : (this._selectedTask != null ? this._selectedTask.Entity : null)
                                     },
                                     {
                                       "VesselId", this._vesselId
@@ -1998,9 +1998,10 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Data
             if (subTasksToUpdate != null && subTasksToUpdate.Any())
             {
                 var counter = 0;
-                // Sub-tasks are numbered in the order of their current display number string. Each
-                // one gets a local TaskOrderSequence of 1 to n.
-                var orderedList = subTasksToUpdate.OrderBy(x => x.TaskSequenceNumber).ToList();
+                // Sub-tasks are numbered in the numeric order of their current display number,
+                // shorter numbers first under the shared parent prefix. Each one gets a local
+                // TaskOrderSequence of 1 to n.
+                var orderedList = subTasksToUpdate.OrderBy(x => x.TaskSequenceNumber == null ? 0 : x.TaskSequenceNumber.Length).ThenBy(x => x.TaskSequenceNumber).ToList();
                 foreach (var task in orderedList)
                 {
                     if (task != null)
