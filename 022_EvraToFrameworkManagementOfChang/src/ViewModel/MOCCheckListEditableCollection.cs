@@ -171,6 +171,12 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel
 
                 this.RaisePropertyChanged(() => TotalChecklistCount);
             }
+            else
+            {
+                _totalChecklistCount = 0;
+
+                this.RaisePropertyChanged(() => TotalChecklistCount);
+            }
             // External listeners are told on every call, including when there are no items.
             this.RaiseExternalChanges();
         }
