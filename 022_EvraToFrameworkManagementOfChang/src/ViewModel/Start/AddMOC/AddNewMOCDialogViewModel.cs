@@ -731,9 +731,9 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
             if (Validate())
             {
                 SetSave();
-                // Sets the CloseApproved status before saving; the save runs without being
+                // Sets the SendForReview status before saving; the save runs without being
                 // awaited.
-                _managementOfChangeDetail.StatusId = MOCStatus.CloseApproved.GetKeyValue();
+                _managementOfChangeDetail.StatusId = MOCStatus.SendForReview.GetKeyValue();
                 var task = SaveAsync();
             }
         }
