@@ -953,6 +953,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
             IsForenameSurnameVisible = false;
             Forename = null;
             Surname = null;
+            _roleId = null;
+            _usrId = null;
             CompanyName = null;
             SelectedRole = null;
             ThirdPartyPosition = null;
