@@ -236,13 +236,22 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                             }, NavigationContext));
                             _sharedObject.SetComponentListCount();
                         }
+                        else
+                        {
+                            var existingComponent = _sharedObject.ComponentList.FirstOrDefault(x => x.PtrId == selectedWorkOrder.ComponentId);
+                            if (existingComponent != null)
+                            {
+                                existingComponent.IsDeleted = false;
+                            }
+                        }
                     }
                 }
                 else
                 {
                     // Locked jobs never remove their component, even when their selection state
                     // changes.
-                    if (_sharedObject != null && _sharedObject.ComponentList != null && _sharedObject.ComponentList.Any(x => x.PtrId == selectedWorkOrder.ComponentId) && selectedWorkOrder.IsEnabledForSelection)
+                    if (_sharedObject != null && _sharedObject.ComponentList != null && _sharedObject.ComponentList.Any(x => x.PtrId == selectedWorkOrder.ComponentId) && selectedWorkOrder.IsEnabledForSelection
+                        && (AssociatedJobsToReschedule == null || !AssociatedJobsToReschedule.Any(x => x != selectedWorkOrder && x.IsSelected && x.ComponentId == selectedWorkOrder.ComponentId)))
                     {
                         var associatedComponent = _sharedObject.ComponentList.FirstOrDefault(x => x.PtrId == selectedWorkOrder.ComponentId);
                         if (associatedComponent != null)
