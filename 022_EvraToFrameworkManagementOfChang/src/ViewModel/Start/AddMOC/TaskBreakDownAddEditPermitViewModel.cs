@@ -424,10 +424,12 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                         {
                             if (!_isEditMode)
                             {
-                                // In edit mode the confirmed path closes without sending
-                                // "PermitChanged", unlike the path below. If the user declines,
-                                // the dialog stays open.
+                                // If the user declines, the dialog stays open.
                                 Messenger.Default.Send(_permitDetails, _parentId);
+                            }
+                            else
+                            {
+                                Messenger.Default.Send(true, "PermitChanged");
                             }
                             CloseAfterSave();
                         }
@@ -481,10 +483,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
             }
             if (lookup != null && lookup.Any())
             {
-                // A new list is assigned and then filled in place. AddRange raises no change
-                // notification, so bindings see only the assignment and not the added items.
-                PermitTypeList = new List<LookupViewModel>();
-                PermitTypeList.AddRange(lookup.Select(item =>
+                // The list is filled before it is assigned, so bindings see the complete list.
+                PermitTypeList = lookup.Select(item =>
                 new LookupViewModel(
                     new Lookup
                     {
@@ -492,7 +492,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                         Identifier = item.MoaId,
                         LongDescription = item.MoaDescription,
                         LookupCode = item.MoaLookupCode
-                    }, NavigationContext)));
+                    }, NavigationContext)).ToList();
             }
         }
 
