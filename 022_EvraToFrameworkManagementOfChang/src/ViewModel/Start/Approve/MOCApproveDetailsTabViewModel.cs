@@ -430,6 +430,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
 			ApproveChangeRequest.PropertyChanged += OnSharedObjectPropertyChanged;
             // Approve is the default decision, which also sets the budget-required flag on the
             // parent and the status id on the new request.
+            _approveStatus = false;
             ApproveStatus = true;
 			// Not awaited, so Refresh returns before the loads finish and
 			// SetApproveRejectVisibility runs on the current Parameter straight away.
@@ -654,13 +655,17 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
 			// string means valid.
 			AddPropertyValidation(() => ApproverComment, () => IsApproverCommentRequired && string.IsNullOrWhiteSpace(ApproverComment) ? "Reason Cannot be blank" : string.Empty);
 
-			// This check reads the flag when the constructor runs, so the due date rule is added
-			// only if the flag is already true then.
-			if (IsPostponeWorkOrderViaMoc)
+			// The due date rule reads the flag each time it runs, so it applies only while the
+			// flag is true.
 			{
 				AddPropertyValidation(() => NextDueDate,
 					() =>
 					{
+						if (!IsPostponeWorkOrderViaMoc)
+						{
+							return null;
+						}
+
 						if (!NextDueDate.HasValue)
 						{
 							return "Next Due Date cannot be blank.";
@@ -820,6 +825,10 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
 							// Keeps the parent's displayed count in step with the list.
 							Parameter.SetComponentListCount();
 						}
+						else
+						{
+							Parameter.ComponentList.Where(x => x.PtrId == selectedWorkOrder.ComponentId).ForEach(x => x.IsDeleted = false);
+						}
 					}
 
 					// A newly ticked job takes the current new due date; later date changes reach
@@ -890,13 +899,14 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
 			{
 				AssociatedJobsToReschedule.ForEach(x =>
 				{
+					// take the selected jobs or the jobs selected prior
+					if (x.IsSelected)
+					{
+						jobsList.Add(x.Entity);
+					}
+
 					if (this._selectedWorkOrderIds != null && this._selectedWorkOrderIds.Any())
 					{
-						// take the selected jobs or the jobs selected prior
-						if (x.IsSelected)
-						{
-							jobsList.Add(x.Entity);
-						}
 
 						// take all the prior selected jobs as deleted except the current work order
 						if (!x.IsSelected && this._selectedWorkOrderIds.Contains(x.WorkOrderId) && x.WorkOrderId != _workOrderId)
