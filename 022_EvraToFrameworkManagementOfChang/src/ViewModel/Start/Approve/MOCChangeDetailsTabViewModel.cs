@@ -112,8 +112,9 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
             }
 
             Attachments.Refresh();
-            // This subscribes again on every Refresh, so after several refreshes one collection
-            // change raises ExternalChanges several times.
+            // The handler is removed before it is added, so one collection change raises
+            // ExternalChanges once however often Refresh runs.
+            Attachments.OnDocumentCollectionChanged -= RaiseExternalChanges;
             Attachments.OnDocumentCollectionChanged += RaiseExternalChanges;
         }
 
