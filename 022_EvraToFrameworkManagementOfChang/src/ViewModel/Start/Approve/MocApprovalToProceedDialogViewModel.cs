@@ -641,12 +641,13 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
             // is cancelled once the approval starts.
             ReleaseCurrentCancelationToken();
             CancellationToken token = CreateCurrentCancelationToken();
+            UpdateResponse<bool> response = null;
 
             try
             {
                 if (approveChangeRequest != null)
                 {
-                    UpdateResponse<bool> response = await VMService.DataService.SSMarineAPI.SubmitApproverReview(approveChangeRequest.Entity, token);
+                    response = await VMService.DataService.SSMarineAPI.SubmitApproverReview(approveChangeRequest.Entity, token);
 
                     // Work orders are rescheduled only after a successful approver review, and
                     // only when the dialog was opened to postpone work orders. The status update
@@ -661,8 +662,14 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
             catch (OperationCanceledException) { }
             finally { RemoveIsBusy(); }
 
-            // These run even when the submit failed or was cancelled, so the dialog always closes
-            // once an approve attempt ends.
+            if (!token.IsCancellationRequested && (response == null || response.Result != true))
+            {
+                VMService.DialogService.AlertOnUI(MessageType.Error, "Approver review submission failed.");
+                return;
+            }
+
+            // These run even when the submit was cancelled, so the dialog closes once an approve
+            // attempt ends without a failed result.
             ClearIsDirty();
             ClearAllIsDirty();
             if (NavigationContext != null)
@@ -691,7 +698,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
 
             if (request != null && _managementOfChangeDetail != null)
             {
-                request.MocId = _managementOfChangeDetail.ModId;
+                request.MocId = string.IsNullOrWhiteSpace(_managementOfChangeDetail.ModId) && _parameter != null
+                    ? _parameter.ModId : _managementOfChangeDetail.ModId;
                 request.ReasonForChange = _managementOfChangeDetail.ReasonForChange;
             }
 
@@ -727,8 +735,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
             CancellationToken cancelToken = GetCurrentCancellationToken();
 
             // MocId comes from the opening parameter, not from the loaded detail.
-            // RescheduleWorkOrdersAsync uses the loaded detail's ModId, which GetMocDetailsAsync
-            // may have set to null.
+            // RescheduleWorkOrdersAsync uses the loaded detail's ModId, falling back to the
+            // parameter's when GetMocDetailsAsync has set it to null.
             UpdateWORescheduleViaMocStatusRequest request = new UpdateWORescheduleViaMocStatusRequest()
             {
                 MocId = _parameter == null ? null : _parameter.ModId,
