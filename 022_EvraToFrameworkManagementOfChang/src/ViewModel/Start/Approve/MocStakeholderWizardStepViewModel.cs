@@ -57,9 +57,9 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
             get { return _approveStatus; }
             set 
             {
-                // The status changes only when the flag actually changes. Setting ApproveStatus to
-                // false still stamps MOC_APPROVED, and whichever flag changed last wins.
-                if(Set(() => ApproveStatus, ref _approveStatus, value))
+                // The status changes only when the flag actually changes. Only setting ApproveStatus to
+                // true stamps MOC_APPROVED, and whichever flag was set last wins.
+                if(Set(() => ApproveStatus, ref _approveStatus, value) && value)
                 {
                     ApproveChangeRequest.StatusId = MOCStatus.MOC_APPROVED.GetKeyValue();
                 }
@@ -72,7 +72,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
             get { return _rejectStatus; }
             set
             {
-                if (Set(() => RejectStatus, ref _rejectStatus, value))
+                if (Set(() => RejectStatus, ref _rejectStatus, value) && value)
                 {
                     ApproveChangeRequest.StatusId = MOCStatus.MOC_REJECTED.GetKeyValue();
                 }
