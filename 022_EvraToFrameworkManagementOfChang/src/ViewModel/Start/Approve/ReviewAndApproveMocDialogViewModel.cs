@@ -309,7 +309,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
                     }
                 }
 
-                else
+                else if (response.ApproverStakeholderDetail != null)
                 {
                     if (IsInternalStakeholderReviewPending)
                     {
