@@ -409,6 +409,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Attachment
                 if (mocDetail != null && !string.IsNullOrWhiteSpace(mocDetail.MdtId))
                 {
                     mocDetail.Cleanup();
+                    IsDocumentUploaded = true;
+                    UploadState = UploadStates.Completed;
                     return new UpdateResponse<CloudDocumentEntity>() { Result = entity };
                 }
             }
