@@ -167,6 +167,10 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
                 // only when both uploads fail or are cancelled.
                 if (isManualDrawingDocsSuccessful || isTrainingDocsSuccessfull)
                 {
+                    if (isManualDrawingDocsSuccessful)
+                        ManualDrawingDocs.ToList().ForEach(x => x.ClearIsDirty());
+                    if (isTrainingDocsSuccessfull)
+                        TrainingDocs.ToList().ForEach(x => x.ClearIsDirty());
                     SetSuccessfulMessages();
                     VMService.DialogService.AlertOnUI(MessageType.Information, "Document(s) saved successfully.");
                 }
@@ -174,13 +178,14 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
                     VMService.DialogService.AlertOnUI(MessageType.Error, "Document save failure");
             }
 
-            // Reached on every path, including skipped or failed uploads, so dirty flags are
-            // cleared even if nothing was saved.
+            // Reached on every path, including skipped or failed uploads; dirty flags are
+            // cleared only when no new or modified document is left unsaved.
             if (SaveSuccessful != null)
             {
                 SaveSuccessful();
             }
-            ClearIsAllDirty();
+            if (!CanSaveAttachments())
+                ClearIsAllDirty();
 
             // Parameter is dereferenced without a null check here, unlike the guard above.
             GalaSoft.MvvmLight.Messaging.Messenger.Default.Send<string>(Parameter.ModId, "ModIdStatusUpdated");
