@@ -150,14 +150,17 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
                 if (StatusTrackerDetail != null && StatusTrackerDetail.Any())
                 {
                     // InitiatedDetail is rebuilt from the latest Submitted entry on each refresh.
-                    // LastOrDefault returns null when the tracker has no Submitted entry, and
-                    // reading Entity then throws.
+                    // It is left empty when the tracker has no Submitted entry.
                     InitiatedDetail = new Stats(NavigationContext);
-                    var state = new MocStatusDetailViewModel(StatusTrackerDetail.Where(x => x.MOCStatus == MOCStatus.Submitted).LastOrDefault().Entity, NavigationContext);
-                    InitiatedDetail.Description = state.StatusDescription;
-                    InitiatedDetail.ResponsiblePerson = state.UserDisplayName;
-                    InitiatedDetail.ResponsibleRole = state.Role;
-                    InitiatedDetail.StatusDate = state.UpdatedDate;
+                    var submitted = StatusTrackerDetail.Where(x => x.MOCStatus == MOCStatus.Submitted).LastOrDefault();
+                    if (submitted != null)
+                    {
+                        var state = new MocStatusDetailViewModel(submitted.Entity, NavigationContext);
+                        InitiatedDetail.Description = state.StatusDescription;
+                        InitiatedDetail.ResponsiblePerson = state.UserDisplayName;
+                        InitiatedDetail.ResponsibleRole = state.Role;
+                        InitiatedDetail.StatusDate = state.UpdatedDate;
+                    }
                     ChangeDetail = null;
                     MocStatusDetailViewModel changeState = null;
                     TrackerStatus trackerStatus = TrackerStatus.NotStarted;
@@ -166,7 +169,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.ChangeDetails
                     // not linger.
                     if (Parameter.MocStatusEnum == MOCStatus.Rejected)
                     {
-                        // As with Submitted, this needs at least one tracker entry with the same
+                        // This needs at least one tracker entry with the same
                         // status as the request, or Entity is read from null.
                         changeState = new MocStatusDetailViewModel(StatusTrackerDetail.Where(x => x.MOCStatus == MOCStatus.Rejected).LastOrDefault().Entity, NavigationContext);
                         trackerStatus = TrackerStatus.Rejected;
