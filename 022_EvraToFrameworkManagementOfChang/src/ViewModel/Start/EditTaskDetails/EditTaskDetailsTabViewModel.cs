@@ -672,17 +672,18 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.EditTaskDetails
                     selectedTask = new MOCTaskBreakDownDetailViewModel(NavigationContext, null, _taskFlatList.FirstOrDefault(x => x.MtdId == _selectedTask.MtdId).Entity, false);
                 }
 
-                await _selectedTask.GetMOCTaskBreakDownDetail();
+                var currentTask = _selectedTask;
+                await currentTask.GetMOCTaskBreakDownDetail();
 
-                if (_selectedTask != null && _selectedTask.CheckList.Any() && _typeList != null && _typeList.Any())
+                if (currentTask != null && currentTask.CheckList.Any() && _typeList != null && _typeList.Any())
                 {
-                    _selectedTask.CheckList.ForEach(x => x.SetSelectedType(_typeList.FirstOrDefault(type => x.MoaIdChecklist == type.MoaId)));
+                    currentTask.CheckList.ForEach(x => x.SetSelectedType(_typeList.FirstOrDefault(type => x.MoaIdChecklist == type.MoaId)));
                 }
 
                 if (selectedTask != null)
                 {
-                    _selectedTask.TaskOrderSequence = selectedTask.TaskOrderSequence;
-                    _selectedTask.TaskSequenceNumber = selectedTask.TaskSequenceNumber;
+                    currentTask.TaskOrderSequence = selectedTask.TaskOrderSequence;
+                    currentTask.TaskSequenceNumber = selectedTask.TaskSequenceNumber;
                 }
 
 
