@@ -261,9 +261,9 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.EditTaskDetails
             // open.
             if (result != null && result.OperationSuccess)
             {
-                // Permits are taken from the first returned item only; an empty result list would
-                // throw here.
-                await UploadAttachmentsAsync(result.Result, result.Result.FirstOrDefault().TaskPermits);
+                // Permits are taken from the first returned item only; an empty result list gives
+                // no permits.
+                await UploadAttachmentsAsync(result.Result, result.Result.FirstOrDefault()?.TaskPermits ?? new List<MOCTaskPermit>());
 
                 VMService.DialogService.AlertOnUI(MessageType.Information, "Task updated sucessfully");
 
