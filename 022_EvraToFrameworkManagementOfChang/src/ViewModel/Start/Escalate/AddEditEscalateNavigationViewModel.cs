@@ -162,6 +162,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
 
         private void InitialiseTabs()
         {
+            bool isTaskTabCreated = false;
+            bool isRiskAssessmentTabCreated = false;
             if (_detailsTab == null)
             {
                 // This dereferences the parameter and vessel without a null check, so a refresh
@@ -175,11 +177,13 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
                 _taskDetailsTab = new EscalateTaskDetailsTabViewModel(NavigationContext, _managementOfChangeDetail, _parameter.SelectedVessel.DisplayText);
                 // Changes made inside the tab re-evaluate whether Save can execute.
                 _taskDetailsTab.ExternalChanges = this.RaiseCommandChanges;
+                isTaskTabCreated = true;
             }
             if (_isNavigateRiskAssessment && _riskAssessmentTab == null && _parameter != null && _parameter.SelectedVessel != null)
             {
                 _riskAssessmentTab = new EscalateRiskAssessmentTabViewModel(NavigationContext, _managementOfChangeDetail, _selectedVessel,_modId);
                 _riskAssessmentTab.ExternalChange = this.RaiseCommandChanges;
+                isRiskAssessmentTabCreated = true;
             }
 
             if (_items == null)
@@ -190,13 +194,13 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
             }
             if (_items != null)
             {
-                if (_taskDetailsTab != null)
+                if (_taskDetailsTab != null && isTaskTabCreated)
                 {
                     // These tabs are only added when they were created in this refresh. The null
                     // checks on the tab fields keep a repeat refresh from building a second tab.
                     Items.Add(_taskDetailsTab);
                 }
-                if (_riskAssessmentTab != null)
+                if (_riskAssessmentTab != null && isRiskAssessmentTabCreated)
                 {
                     Items.Add(_riskAssessmentTab);
                 }
