@@ -176,6 +176,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
             // unknown counts as not applicable.
             if (availableRoleList != null && availableRoleList.Any(x => !x.IsApplicableForVessel.GetValueOrDefault()) && RoleList != null)
             {
+                RoleList.Clear();
                 RoleList.AddRange(availableRoleList.Where(y => !y.IsApplicableForVessel.GetValueOrDefault()).Select(x => new RoleDetailsViewModel(x, NavigationContext)));
                 // This reselects the role stored on the escalation, or leaves none when it is not
                 // among the offered roles. It reads the shared object without a null check.
