@@ -201,8 +201,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
                                 }
                             }
 
-                            // Create the list on demand so AddRange below has a target when the
-                            // entity arrived without one.
+                            // Create the list on demand so the entity carries a list even when
+                            // it arrived without one.
                             if (item.Entity.EscalateRiskAssessmentList == null)
                             {
                                 item.Entity.EscalateRiskAssessmentList = new List<MOCRiskAssessmentDetail>();
@@ -212,7 +212,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
                             {
                                 // Only the underlying entities are sent, not the view models
                                 // wrapping them.
-                                item.Entity.EscalateRiskAssessmentList.AddRange(item.RiskAssessmentList.Select(y => y.Entity).ToList());
+                                item.Entity.EscalateRiskAssessmentList = item.RiskAssessmentList.Select(y => y.Entity).ToList();
                             }
                         }
                         request.Add(item.Entity);
