@@ -165,6 +165,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
             {
              var taskList = result.Select(x => new MOCTaskBreakDownDetailViewModel(NavigationContext, SelectionChangeAction, x, false) { VesId = SharedObject.VesId });
 
+                TaskDetails.Clear();
                 foreach (var item in taskList)
                 {
                     // A task is pre-checked when its id already appears in the escalation's saved
@@ -346,9 +347,9 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
                 });
 
                 // Check for MOC tasks removed from the escalation
+                _allTaskIds = new List<string>();
                 if (source.TasksList != null && source.TasksList.Any())
                 {
-                    _allTaskIds = new List<string>();
                     source.TasksList.ForEach(tsk =>
                     {
                         GetChildIds(tsk);
@@ -381,6 +382,10 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
                                 };
                                 _sharedObject.SaveTaskList.Add(detailObj);
                             }
+                            else
+                            {
+                                _sharedObject.SaveTaskList.Where(e => e.MtdId == id).ToList().ForEach(e => e.IsDeleted = false);
+                            }
                         });
 
                         _sharedObject.SaveTaskList.ForEach(task =>
@@ -388,8 +393,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
                             if (_allTaskIds != null)
                             {
                                 // Removes saved tasks that are missing from the current tree.
-                                // Entries that were flagged earlier stay flagged even if they are
-                                // selected again.
+                                // Entries that were flagged earlier are restored above when they
+                                // are selected again.
                                 if (!_allTaskIds.Any(esc => esc == task.MtdId))
                                 {
                                     task.IsDeleted = true;
