@@ -85,8 +85,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
 
                 RiskAssessmentList.AddRange(response.Select(x => new MOCRiskAssessmentDetailViewModel(x, NavigationContext, false)));
             }
-            // Work activities are appended to the existing collection, not replaced, so running
-            // this after the constructor already filled it adds the same activities a second time.
+            // Work activities replace the contents of the existing collection, so running this
+            // after the constructor already filled it does not add the same activities again.
             if (_riskAssessmentList != null && _riskAssessmentList.Any())
             {
                 SetWorkActivityDetails(_riskAssessmentList);
@@ -187,6 +187,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
             {
                 WorkActivityList = new SpecialisedObservableCollection<MOCHazardDetailViewModel>(NavigationContext);
             }
+            WorkActivityList.Clear();
             WorkActivityList.AddRange(riskAssessmentList.Select(x => x.WorkActivity));
             SetHazardCount();
             setHazardsVisibility();
