@@ -150,8 +150,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
             {
                 // Each selected task is given this tab's vessel id and name before it is shown.
                 this.SharedObject.TasksList.ForEach(child => child.SetVesselId(this._vesselId, this._vesselName));
-                // Items are appended rather than replaced, so refreshing again adds the selected
-                // tasks a second time.
+                // Items are replaced, so refreshing again does not add the selected tasks twice.
+                this.TaskDetails.Clear();
                 this.TaskDetails.AddRange(new SpecialisedObservableCollection<MOCTaskBreakDownDetailViewModel>(this.NavigationContext, this.SharedObject.TasksList));
             }
 
@@ -191,6 +191,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate
                 // convert into viewmodel list
                 var taskList = result.Select(x => new MOCTaskBreakDownDetailViewModel(x, this.NavigationContext, false) { VesId = this.SharedObject.VesId });
 
+                this.AllTaskCollection.Clear();
                 foreach (var item in taskList)
                 {
                     // A task is marked selected when its MtdId matches one in the escalation's
