@@ -293,11 +293,15 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.EscalationAndAppro
 
         private void SetCheckList(List<MocCheckListDetail> listOfChecklist)
         {
-            // A null or empty checklist leaves CheckList unchanged rather than clearing it.
+            // A null or empty checklist replaces CheckList with an empty collection.
             if (listOfChecklist != null && listOfChecklist.Any())
             {
                 CheckList = new SpecialisedObservableCollection<MocCheckListDetailViewModel>(NavigationContext, listOfChecklist.Select(obj => new MocCheckListDetailViewModel(obj, NavigationContext)));
 
+            }
+            else
+            {
+                CheckList = new SpecialisedObservableCollection<MocCheckListDetailViewModel>(NavigationContext);
             }
         }
         #endregion
