@@ -199,13 +199,13 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 
 		private void SharedObject_SaveExecuted(object sender, EvraTo.Framework.Common.Events.EventArgs<bool> eventArgs)
 		{
-			// A postponed work order that saved successfully takes its attachments from the
-			// attachment tab; every other case uses the implementation tab. When that tab has
+			// After a successful save, a postponed work order takes its attachments from the
+			// attachment tab; every other change uses the implementation tab. When that tab has
 			// attachments pending, SaveAttachments finishes the save and closes the dialog.
 			// Otherwise the dialog closes here, but only on success.
-			if ((eventArgs.Data && _isPostponeWorkOrderViaMoc)
+			if (eventArgs.Data && (_isPostponeWorkOrderViaMoc
 				? ((_attachmentTab != null) && (_attachmentTab.CanSaveAttachments()))
-				: ((_implementationTab != null) && (_implementationTab.CanSaveAttachments())))
+				: ((_implementationTab != null) && (_implementationTab.CanSaveAttachments()))))
 			{
 				var x = SaveAttachments();
 			}
