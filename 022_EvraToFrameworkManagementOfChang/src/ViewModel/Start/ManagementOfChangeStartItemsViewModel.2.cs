@@ -63,12 +63,12 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
             catch (OperationCanceledException operationCanceledException) { }
 
             // FirstOrDefault on a class list gives null when a status is missing from the
-            // statistics, and reading Count from it then throws.
+            // statistics, and that status is then counted as zero.
             if (summary != null)
             {
-                OpenCount = summary.Where(x => x.StatStatus == MOCStatStatus.OPEN).FirstOrDefault().Count;
-                ClosedCount = summary.Where(x => x.StatStatus == MOCStatStatus.CLOSED).FirstOrDefault().Count;
-                RejectedCount = summary.Where(x => x.StatStatus == MOCStatStatus.REJECTED).FirstOrDefault().Count;
+                OpenCount = summary.Where(x => x.StatStatus == MOCStatStatus.OPEN).FirstOrDefault()?.Count ?? 0;
+                ClosedCount = summary.Where(x => x.StatStatus == MOCStatStatus.CLOSED).FirstOrDefault()?.Count ?? 0;
+                RejectedCount = summary.Where(x => x.StatStatus == MOCStatStatus.REJECTED).FirstOrDefault()?.Count ?? 0;
             }
 
 
