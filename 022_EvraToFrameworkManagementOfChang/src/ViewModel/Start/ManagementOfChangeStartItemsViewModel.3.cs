@@ -64,7 +64,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
                         // admin or root node) changes the selected vessel; group nodes fall
                         // through to the menu item branch.
                         if (SideView.Vessels != null && SideView.Vessels.SelectedItem != null && SideView.Vessels.SelectedItem.Entity != null
-                            && !SideView.Vessels.SelectedItem.Entity.UserMenuItemType.Equals(UserMenuItemType.Vessel)
+                            && SideView.Vessels.SelectedItem.Entity.UserMenuItemType.Equals(UserMenuItemType.Vessel)
                             && !SideView.Vessels.SelectedItem.Entity.UserMenuItemType.Equals(UserMenuItemType.FleetRoot)
                             && !SideView.Vessels.SelectedItem.Entity.UserMenuItemType.Equals(UserMenuItemType.VesselVirtualGroupAdmin)
                             && !SideView.Vessels.SelectedItem.Entity.UserMenuItemType.Equals(UserMenuItemType.Root))
