@@ -163,9 +163,12 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
                     }
                 }
 
-                // _parameter is dereferenced here without a null check, so this branch expects a
-                // navigation parameter to be present whenever rows come back.
-                _parameter.ModId = null;
+                // The navigation parameter's id, when a parameter is present, is cleared once rows
+                // come back.
+                if (_parameter != null)
+                {
+                    _parameter.ModId = null;
+                }
                 return new ScrollResult<List<ManagementOfChangeDetailResponseViewModel>>(Modlist, pResult.TotalPages, pResult.TotalRecords, pResult.PageSize, pResult.PageNumber);
             }
 
