@@ -464,6 +464,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.MapRA
                             MOCFurtherControlMeasure furtherControlMeasure = new MOCFurtherControlMeasure();
                             furtherControlMeasure.ActionDate = control.ActionDate;
                             furtherControlMeasure.AdditionalControlRARNumber = control.AdditionalControlRARNumber;
+                            furtherControlMeasure.MfmId = control.AdditionalControlMeasureId;
                             furtherControlMeasure.FurtherRisk = control.FurtherRisk;
                             furtherControlMeasure.MohId = SelectedWorkActivity.MohId;
                             furtherControlMeasure.ReviewDate = control.ReviewDate;
@@ -510,12 +511,10 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.MapRA
                 if (IsActivated)
                 {
                     // De-activation is refused when it would leave the selected assessment with no
-                    // active hazard. The first test lets it through whenever there is no
-                    // additional hazard entry and any assessment still has more than one active
-                    // hazard; the second checks the selected assessment's own active count.
+                    // active hazard; the test checks the selected assessment's own active count.
                     // FirstOrDefault returns null if no undeleted entry has this RagId, and
                     // ActiveHazards is read without a null check.
-                    if ((!WorkActivityList.Any(x => x.RiskArea == "AdditionalHazard") && WorkActivityList.Where(x => x.RiskArea != "AdditionalHazard" && !x.IsDeleted && x.ActiveHazards.Count > 1).Count() > 0) || (WorkActivityList.Where(x => x.RagId == SelectedWorkActivity.RagId && !x.IsDeleted).FirstOrDefault().ActiveHazards.Count > 1))
+                    if (WorkActivityList.Where(x => x.RagId == SelectedWorkActivity.RagId && !x.IsDeleted).FirstOrDefault().ActiveHazards.Count > 1)
                     {
                         VMService.DialogService.Confirm("Are you sure to de-activate the selected hazard ?", obj =>
                         {
@@ -1355,11 +1354,10 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.MapRA
                         {
                             HazardNum = HazardNum + 1;
                             hazard.HazardNumber = HazardNum;
-                            // A blank description adds 0 to the sum, but the comparison below
-                            // still reads its first character, so a blank description throws
-                            // there.
+                            // A blank description adds 0 to the sum and is skipped by the
+                            // comparison below.
                             Sum = Sum + ((!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) ? Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)) : 0));
-                            if (MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
+                            if (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) && MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
                             {
                                 MaxCount = Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                                 MaxCountDescription = hazard.RiskFactorDescription;
