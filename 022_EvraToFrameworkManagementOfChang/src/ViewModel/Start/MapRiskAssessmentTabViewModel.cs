@@ -454,7 +454,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
                         WorkActivityList.Add(AdditionalHazard);
                     }
                 }
-                setHazardCount();
+                SetHazardCount();
                 // If any mapped RA is listed, the first row is selected. Otherwise only the
                 // additional-hazard group exists, and its first hazard is selected instead of the
                 // group, so the detail pane opens on an actual hazard.
@@ -464,7 +464,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
                 }
                 else
                 {
-                    SelectedWorkActivity = WorkActivityList.Where(x => x.RiskArea == "AdditionalHazard").FirstOrDefault().Hazards.FirstOrDefault();
+                    SelectedWorkActivity = WorkActivityList.Where(x => x.RiskArea == "AdditionalHazard").FirstOrDefault()?.Hazards.FirstOrDefault();
                 }
                 GetMaxRiskDescription();
             }
