@@ -548,6 +548,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.RecordImplementati
             if (CheckDuplicateUserExists())
             {
                 var userToSend = CreateUserToSend();
+                if (userToSend == null) return;
                 Messenger.Default.Send(userToSend, this._parentId);
                 CloseAfterSave();
             }
