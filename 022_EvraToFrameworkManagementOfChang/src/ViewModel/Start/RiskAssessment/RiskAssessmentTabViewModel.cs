@@ -76,6 +76,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.RiskAssessment
 
         private RelayCommand _viewDetailsCommand;
 
+        private CancellationTokenSource _detailCancellation;
+
         #endregion Private Variables
 
         #region Public Properties
@@ -153,11 +155,12 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.RiskAssessment
                         {
                             IsShowDetails = true;
                             DetailsView.IsVisible = true;
-                            // The previous token is released before a new one is taken, so a
+                            // The previous detail token is cancelled before a new one is taken, so a
                             // detail request still running for an earlier selection is cancelled
                             // rather than overwriting SelectedHazard.
-                            ReleaseCurrentCancelationToken();
-                            var cancelTokenBatch = this.GetCurrentCancellationToken();
+                            _detailCancellation?.Cancel();
+                            _detailCancellation = new CancellationTokenSource();
+                            var cancelTokenBatch = _detailCancellation.Token;
                             if (SelectedWorkActivity.MohId != null)
                             {
                                 // The task is not awaited; SelectedHazard is set and the selection
@@ -389,6 +392,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.RiskAssessment
                     _refreshParameter = parameter;
                 }
                 ReleaseCurrentCancelationToken();
+                _detailCancellation?.Cancel();
 
                 // Every refresh returns the tab to the active-hazard view.
                 IsActivated = true;
@@ -1044,9 +1048,9 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.RiskAssessment
         }
         private bool CanRemovehazard()
         {
-            // A single additional hazard has no RiskArea of its own; the group row has RiskArea
-            // set and is therefore excluded.
-            return this.VMService.ModuleService.GetSecurityKey("ManagementOfChange", "D1465B90-D629-4741-8E6A-88132F6CA4E8").Permission && SelectedWorkActivity != null && string.IsNullOrWhiteSpace(SelectedWorkActivity.RiskArea) && SelectedWorkActivity.Hazards == null && SelectedWorkActivity.ParentId == "AdditionalHazard" && this.Parameter != null && this.Parameter.MocStatusEnum < MOCStatus.Completed;
+            // A single additional hazard is identified by ParentId; the group row holds Hazards
+            // and is therefore excluded.
+            return this.VMService.ModuleService.GetSecurityKey("ManagementOfChange", "D1465B90-D629-4741-8E6A-88132F6CA4E8").Permission && SelectedWorkActivity != null && (string.IsNullOrWhiteSpace(SelectedWorkActivity.RiskArea) || SelectedWorkActivity.RiskArea.Equals("AdditionalHazard")) && SelectedWorkActivity.Hazards == null && SelectedWorkActivity.ParentId == "AdditionalHazard" && this.Parameter != null && this.Parameter.MocStatusEnum < MOCStatus.Completed;
         }
 
         private void RemoveHazard()
@@ -1174,6 +1178,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.RiskAssessment
         #region cleanup
         public override void Cleanup()
         {
+            _detailCancellation?.Cancel();
             CleanupDetails();
             Messenger.Default.Unregister<Stats>(this, EnumsHelper.GetDescription(MOCStatus.Initiated), GetInitiatedDetails);
             Messenger.Default.Unregister<Stats>(this, Constant.ChangeApproved, GetChangeDetails);
