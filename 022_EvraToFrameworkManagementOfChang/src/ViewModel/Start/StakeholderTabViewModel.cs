@@ -72,13 +72,12 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
                 CancellationToken token = CreateCurrentCancelationToken();
                 if (ManagementOfChangeDetail == null)
                 {
-                    // Not awaited; the fetch fills the detail and list later, so code after this
-                    // line still sees the freshly emptied list.
+                    // The list is replaced only when details are fetched; loaded stakeholders are
+                    // kept otherwise.
+                    FinalStakeholderDetailList = new SpecialisedObservableCollection<MOCApproverStakeholderDetailViewModel>(NavigationContext);
+                    // Not awaited; the fetch fills the detail and list later.
                     Task task = GetMocDetailsAsync(token);
                 }
-                // The list is replaced on every refresh. When details were already loaded, no
-                // fetch runs, so the list stays empty until stakeholders are added again.
-                FinalStakeholderDetailList = new SpecialisedObservableCollection<MOCApproverStakeholderDetailViewModel>(NavigationContext);
             }
         }
 
