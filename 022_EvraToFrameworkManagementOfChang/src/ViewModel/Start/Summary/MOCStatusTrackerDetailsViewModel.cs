@@ -1235,7 +1235,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
         private void GetStatusTrackerForRequestForChange()
         {
             if (_trackerList == null || !_trackerList.Any(x => x.MOCStatus == MOCStatus.MOCsubmittedRFC)
-                || _statusTrackerList == null) { return; }
+                || _statusTrackerList == null || _statusTrackerList.Count <= GetIndexOf(MOCStatus.MOCsubmittedRFC) + 1) { return; }
 
             var requestforChange = _trackerList.Where(x => x.MOCStatus == MOCStatus.MOCsubmittedRFC).LastOrDefault();
             // GetIndexOf returns 0 when no slot has this status. The update would then land on the
