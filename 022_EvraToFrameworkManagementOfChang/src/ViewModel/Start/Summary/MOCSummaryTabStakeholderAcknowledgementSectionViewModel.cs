@@ -238,7 +238,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
         {
             // A stakeholder with an MsaId is already stored, so it is only flagged as deleted and
             // SetSave sends the flag. An unsaved external one is removed from the list by
-            // TextValue. An unsaved internal one is neither removed nor flagged.
+            // TextValue. Any other unsaved one is removed from the list as it is.
             if (!string.IsNullOrWhiteSpace(stakeholder.MsaId)) // DB saved MSA
             {
                 stakeholder.IsDeleted = true;
@@ -253,6 +253,10 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
                     {
                         ManagementOfChangeDetail.StakeholderList.Remove(deleteItem);
                     }
+                }
+                else
+                {
+                    ManagementOfChangeDetail.StakeholderList.Remove(stakeholder);
                 }
             }
 
