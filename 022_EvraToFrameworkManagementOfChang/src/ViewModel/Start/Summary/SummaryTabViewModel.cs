@@ -513,8 +513,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
         /// <returns>Task.</returns>
         private async Task GetMocDetailsAsync(string modId, CancellationToken token)
         {
-            // The response stays null when the call is cancelled, and then the empty view model
-            // below is used.
+            // The response stays null when the call is cancelled, and then the method stops
+            // without touching the current detail.
             ManagementOfChangeDetail response = null;
             // This nests inside RefreshAsync's busy count, so the indicator stays on until both
             // are removed.
@@ -530,6 +530,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Summary
             {
                 RemoveIsBusy();
             }
+
+            token.ThrowIfCancellationRequested();
 
             if (response != null)
             {
