@@ -658,7 +658,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.TaskDetails
 			ClearFilter();
 			if (localTaskList != null && localTaskList.Any())
 			{
-				if (taskDetailsList != null && taskDetailsList.Any())
+				if (taskDetailsList != null)
 				{
 					taskDetailsList.Clear();
 					taskDetailsList.AddRange(localTaskList);
@@ -685,8 +685,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.TaskDetails
 		{
 			if (localTaskList is not null && localTaskList.Any())
 			{
-				// When the displayed list is empty, nothing is replaced.
-				if (taskDetailsList != null && taskDetailsList.Any())
+				// The displayed list is replaced even when it is currently empty.
+				if (taskDetailsList != null)
 				{
 					taskDetailsList.Clear();
 					taskDetailsList.AddRange(GetFilteredTasks(localTaskList, checkIsPendingTask, checkIsPendingTaskWithPermit, checkIsPendingTaskWithRequisition));
