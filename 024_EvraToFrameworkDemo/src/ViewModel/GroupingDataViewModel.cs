@@ -17,7 +17,8 @@ namespace EvraTo.Framework.Demo.ViewModel
     public class GroupingDataViewModel : Common.Module.Patterns.Tabs.TabItemViewModel
     {
         private bool _valueFor = false;
-        public bool HasRights { set { HasRights = false; } }
+        private bool _hasRights;
+        public bool HasRights { set { _hasRights = false; } }
 
         /// <summary>
         /// General flag that is set to false on construction in both the runtime and the
@@ -188,10 +189,14 @@ namespace EvraTo.Framework.Demo.ViewModel
             // was another figure of the same vessel, it becomes true.
             detail.ArrowFlag = !arrowFlag;
 
-            // Turning a figure off leaves no vessel selected, but IsSelected on the entity is not
+            // Turning a figure off leaves no vessel selected, and IsSelected on the entity is
             // cleared here.
             if (detail.ArrowFlag == false)
+            {
+                if (SelectedItem != null)
+                    SelectedItem.IsSelected = false;
                 SelectedItem = null;
+            }
 
             // Only the clicked vessel's aggregate pie and doughnut flags are refreshed; other
             // vessels were already reset when selection moved away from them.
