@@ -94,9 +94,10 @@ namespace EvraTo.Contracts.Custom.EntityPurchasing
         [DataMember]
         public string Tax1Name { get; set; }
         /// <summary>
-        /// This member has no DataMember attribute, so DataContractSerializer neither writes nor
-        /// reads it; it never crosses the service boundary.
+        /// Non-nullable first tax amount that goes with IsTax1Applicable and Tax1Name; it defaults
+        /// to 0 when the tax does not apply.
         /// </summary>
+        [DataMember]
         public decimal Tax1 { get; set; }
         [DataMember]
         public decimal? InvoiceTaxAmount { get; set; }
