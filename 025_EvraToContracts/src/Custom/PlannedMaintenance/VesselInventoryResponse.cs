@@ -106,6 +106,7 @@ namespace EvraTo.Contracts.Custom.PlannedMaintenance
         [DataMember]
         public string OrderLineId { get; set; }
 
+        [DataMember]
         public string OrderNumber { get; set; }
 
         /// <summary>
