@@ -29,8 +29,13 @@ namespace EvraTo.Contracts.Custom.StoredProcedure
     {
         [DataMember]
         public string Name { get; set; }
-        [DataMember]
         public Type ParameterType { get; set; }
+        [DataMember(Name = "ParameterType")]
+        private string ParameterTypeName
+        {
+            get { return ParameterType == null ? null : ParameterType.AssemblyQualifiedName; }
+            set { ParameterType = value == null ? null : Type.GetType(value); }
+        }
         /// <summary>
         /// Each element's runtime type must be one the serializer knows, or sending the message
         /// fails.
