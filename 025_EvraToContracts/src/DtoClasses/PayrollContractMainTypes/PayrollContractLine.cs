@@ -52,6 +52,7 @@ namespace EvraTo.Contracts.DtoClasses.PayrollContractMainTypes
         /// Is Cancelled 
         /// </summary>
         [Required]
+        [DataMember(Order = 5)]
         public bool IsCancelled { get; set; }
         
         /// <summary>
