@@ -86,20 +86,24 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AddActivity
         
 
         /// <summary>
-        /// async void: exceptions from the fetch are not observed by the caller, and a failure
-        /// leaves the busy state raised.
+        /// async void: a cancelled fetch is handled here, and the busy state is cleared either
+        /// way.
         /// </summary>
         protected override async void Refresh(object parameter)
         {
-            // The parameter is indexed before the null check further down, so a null or
-            // non-dictionary parameter, or one without "SelectedItem", throws here.
+            // A null or non-dictionary parameter, or one without "SelectedItem", leaves
+            // SelectedItem null.
             Dictionary<string, object> param = parameter as Dictionary<string, object>;
-            this.SelectedItem = param["SelectedItem"] as BunkerDetail;
+            object selected = null;
+            param?.TryGetValue("SelectedItem", out selected);
+            this.SelectedItem = selected as BunkerDetail;
 
             // Busy is raised before the fetch and cleared after it, so the dialog shows busy for
             // the whole load.
             this.AddIsBusy();
 
+            try
+            {
             if (parameter != null)
             {
                 // Cancels any earlier load so a slower previous request cannot overwrite
@@ -118,9 +122,15 @@ namespace EvraTo.Framework.VoyageReporting.ViewModel.AddActivity
                 // null after a non-null parameter.
                 this.BunkerInfo = new BunkerDetailViewModel(data, this.NavigationContext);
             }
-
-
-            this.RemoveIsBusy();
+            }
+            catch (OperationCanceledException)
+            {
+                // The load was cancelled; BunkerInfo keeps its previous value.
+            }
+            finally
+            {
+                this.RemoveIsBusy();
+            }
 
             base.Refresh(parameter);
         }
