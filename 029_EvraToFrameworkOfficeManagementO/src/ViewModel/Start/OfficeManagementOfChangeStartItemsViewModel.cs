@@ -303,13 +303,11 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
             }
             if (summary != null)
             {
-                // Each count is read from the first statistics entry with that status. If the
-                // service leaves a status out, FirstOrDefault returns null and reading Count
-                // throws. So the summary must carry an Ongoing, a Closed and a Rejected entry
-                // whenever it is not null.
-                OpenCount = summary.Where(x => x.StatStatus == MOCStatStatus.Ongoing).FirstOrDefault().Count;
-                ClosedCount = summary.Where(x => x.StatStatus == MOCStatStatus.Closed).FirstOrDefault().Count;
-                RejectedCount = summary.Where(x => x.StatStatus == MOCStatStatus.Rejected).FirstOrDefault().Count;
+                // Each count is read from the first statistics entry with that status. A status
+                // that the service leaves out is counted as zero.
+                OpenCount = summary.Where(x => x.StatStatus == MOCStatStatus.Ongoing).FirstOrDefault()?.Count ?? 0;
+                ClosedCount = summary.Where(x => x.StatStatus == MOCStatStatus.Closed).FirstOrDefault()?.Count ?? 0;
+                RejectedCount = summary.Where(x => x.StatStatus == MOCStatStatus.Rejected).FirstOrDefault()?.Count ?? 0;
             }
             // An empty page returns EmptyResult and leaves SelectedItem untouched, so a selection
             // from an earlier load survives an empty one.
