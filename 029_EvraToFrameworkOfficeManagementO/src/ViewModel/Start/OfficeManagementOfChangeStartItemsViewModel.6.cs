@@ -146,9 +146,9 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start
                 // Each count comes from the statistics entry with the matching status. The counts
                 // are set only when the statistics call returned, so a skipped or cancelled call
                 // leaves the previous counts on screen.
-                OpenCount = budget.Where(x => x.StatStatus == MOCStatStatus.Open).FirstOrDefault().Count;
-                ClosedCount = budget.Where(x => x.StatStatus == MOCStatStatus.Closed).FirstOrDefault().Count;
-                RejectedCount = budget.Where(x => x.StatStatus == MOCStatStatus.Rejected).FirstOrDefault().Count;
+                OpenCount = budget.Where(x => x.StatStatus == MOCStatStatus.Open).FirstOrDefault()?.Count ?? 0;
+                ClosedCount = budget.Where(x => x.StatStatus == MOCStatStatus.Closed).FirstOrDefault()?.Count ?? 0;
+                RejectedCount = budget.Where(x => x.StatStatus == MOCStatStatus.Rejected).FirstOrDefault()?.Count ?? 0;
             }
 
             if (OfficeMOCDetailResponse != null && OfficeMOCDetailResponse.Result != null && OfficeMOCDetailResponse.Result.Any())
