@@ -1,11 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.ManagementOfChange;
+using EvraTo.DataServices.Shared.Contracts.Common;
+using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Module.ViewModelBase;
+using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.ManagementOfChange.ViewModel.Start.Escalate;
 using EvraTo.Tests.FrameworkCommon;
+using GalaSoft.MvvmLight.Messaging;
 using Xunit;
 
 namespace EvraTo.Tests.ManagementOfChange
@@ -38,6 +44,24 @@ namespace EvraTo.Tests.ManagementOfChange
                 tab.SelectedRole = tab.RoleList[0];
 
                 Assert.Equal("Base Director", escalation.RoleName);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
+        public async Task AnEditedRiskAssessmentEscalation_ShowsEachWorkActivityOnce_WhenItsStoredAssessmentsLoad()
+        {
+            const string stored = "[{\"MrkId\":\"MRK1\",\"WorkActivityDescription\":\"Hot work\"}]";
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselMOCAPI/GetEscalationRiskAssessmentSummary/MED1" ? Tuple.Create(200, stored) : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var edited = new MOCRiskAssessmentDetailViewModel(new MOCRiskAssessmentDetail { MrkId = "MRK1", WorkActivityDescription = "Hot work" }, context, false);
+                var details = new EscalationRiskAssessmentDetailsViewModel(context, new List<MOCRiskAssessmentDetailViewModel> { edited },
+                    new MOCTaskEscalationViewModel(new MOCTaskEscalation { MedId = "MED1" }, context));
+
+                Assert.True(await PartTestHost.Until(() => details.WorkActivityList.Any(w => w != edited.WorkActivity)));
+                Assert.Single(details.WorkActivityList);
                 await PartTestHost.Settle(api);
             }
         }
