@@ -65,5 +65,33 @@ namespace EvraTo.Tests.ManagementOfChange
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task EscalatingAnEditedRiskAssessmentEscalation_SendsEachAssessmentOnce()
+        {
+            const string savePath = "/api/v1/VesselMOCAPI/SaveMocTaskEscalation";
+            string escalations = "[{\"MedId\":\"MED1\",\"ModId\":\"MOD1\",\"EscalationTypeId\":\"" + EnumsHelper.GetKeyValue(EscalationType.RiskAssessment)
+                + "\",\"EscalateRiskAssessmentList\":[{\"MrkId\":\"MRK1\"}]}]";
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselMOCAPI/GetMocTaskEscalation/MOD1" ? Tuple.Create(200, escalations) : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var screen = new EscalateMOCNavigationViewModel();
+                screen.NavigateTo(new NavigationInfo(context, true), new ManagementOfChangeParameter { ModId = "MOD1", SelectedVessel = new UserMenuItem { Identifier = "V1", DisplayText = "Evra Star" } });
+                Assert.True(await PartTestHost.Until(() => screen.EscalateDetails?.SelectedEscalate != null));
+
+                var edited = new MOCTaskEscalationViewModel(new MOCTaskEscalation(), context)
+                {
+                    RiskAssessmentList = new List<MOCRiskAssessmentDetailViewModel> { new MOCRiskAssessmentDetailViewModel(new MOCRiskAssessmentDetail { MrkId = "MRK1" }, context, false) }
+                };
+                Messenger.Default.Send(edited, screen.EscalateDetails.ID + "Edit");
+                screen.EscalateCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path == savePath)));
+                var body = api.Requests.First(r => r.Path == savePath).Body;
+                Assert.Single(body.Split(new[] { "\"MrkId\":\"MRK1\"" }, StringSplitOptions.None).Skip(1));
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
