@@ -426,12 +426,13 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
                             // The first character of each RiskFactorDescription is read as the
                             // hazard's risk level, so a description such as "4 - Medium" counts as
                             // 4. The running Sum feeds the average, and the largest level seen
-                            // decides the group's colour and headline description.
-                            Sum += Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
+                            // decides the group's colour and headline description. A blank
+                            // description adds 0 and is skipped by the comparison.
+                            Sum += (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) ? Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)) : 0);
                             // Only a strictly greater level replaces the current maximum, so when
                             // two hazards share the top level, the first one keeps the
                             // description.
-                            if (MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
+                            if (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) && MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
                             {
                                 MaxCount = Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                                 MaxCountDescription = hazard.RiskFactorDescription;
