@@ -302,14 +302,14 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                             HazardNum++;
                             hazard.HazardNumber = HazardNum;
                             // The risk rating is the first character of RiskFactorDescription read
-                            // as a digit, so "4 - Medium" adds 4 to the sum. An empty description
-                            // makes Substring throw, and a non-digit first character makes
+                            // as a digit, so "4 - Medium" adds 4 to the sum. A blank description
+                            // adds 0 and is skipped below, and a non-digit first character makes
                             // Convert.ToInt32 throw.
-                            Sum += Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
+                            Sum += (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) ? Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)) : 0);
                             // The strict comparison keeps the first hazard that reaches the
                             // highest rating, so a later hazard with an equal rating does not
                             // replace the parent description or colour.
-                            if (MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
+                            if (!string.IsNullOrWhiteSpace(hazard.RiskFactorDescription) && MaxCount < Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1)))
                             {
                                 MaxCount = Convert.ToInt32(hazard.RiskFactorDescription.Substring(0, 1));
                                 MaxCountDescription = hazard.RiskFactorDescription;
