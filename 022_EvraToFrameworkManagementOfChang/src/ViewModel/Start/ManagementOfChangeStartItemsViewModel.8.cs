@@ -81,12 +81,11 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start
 
             if (results != null)
             {
-                // FirstOrDefault yields null when the statistics lack an OPEN entry, so reading
-                // Count assumes the service always returns one row per status; the same holds for
-                // CLOSE and REJECT below.
-                this.OpenCount = results.Where(x => x.StatStatus == MOCStatStatus.OPEN).FirstOrDefault().Count;
-                this.ClosedCount = results.Where(x => x.StatStatus == MOCStatStatus.CLOSE).FirstOrDefault().Count;
-                this.RejectedCount = results.Where(x => x.StatStatus == MOCStatStatus.REJECT).FirstOrDefault().Count;
+                // FirstOrDefault yields null when the statistics lack an OPEN entry, and that
+                // status is then counted as zero; the same holds for CLOSE and REJECT below.
+                this.OpenCount = results.Where(x => x.StatStatus == MOCStatStatus.OPEN).FirstOrDefault()?.Count ?? 0;
+                this.ClosedCount = results.Where(x => x.StatStatus == MOCStatStatus.CLOSE).FirstOrDefault()?.Count ?? 0;
+                this.RejectedCount = results.Where(x => x.StatStatus == MOCStatStatus.REJECT).FirstOrDefault()?.Count ?? 0;
             }
             if (pResult != null && pResult.Result != null && pResult.Result.Any())
             {
