@@ -55,5 +55,25 @@ namespace EvraTo.Tests.ManagementOfChange
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task AStatusMissingFromTheVesselsCounts_IsCountedAsZero_AndThePageIsListed()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselMOCAPI/GetMocStatistics" ? Tuple.Create(200, "[{\"StatStatus\":\"OPEN\",\"Count\":4},{\"StatStatus\":\"CLOSED\",\"Count\":2}]")
+                : r.Path == "/api/v1/VesselMOCAPI/GetMOCDetailsPaged" ? Tuple.Create(200, "{\"TotalRecords\":1,\"TotalPages\":1,\"PageNumber\":1,\"PageSize\":50,\"Result\":[{\"ModId\":\"MOD1\",\"ReferenceNumber\":121}]}")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var list = new ChangeList();
+                list.Refresh(new ManagementOfChangeStartParameter { SelectedVessel = new UserMenuItem { Identifier = "V1", DisplayText = "Evra Star" } });
+                await PartTestHost.Settle(api);
+
+                var page = await list.Page();
+
+                Assert.Equal(new[] { 121 }, page.Result.Select(c => c.ReferenceNumber));
+                Assert.Equal(new[] { 4, 2, 0 }, new[] { list.OpenCount, list.ClosedCount, list.RejectedCount });
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
