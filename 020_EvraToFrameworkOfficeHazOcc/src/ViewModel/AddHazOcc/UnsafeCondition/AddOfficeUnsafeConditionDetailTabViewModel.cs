@@ -207,8 +207,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.UnsafeCondition
             AddPropertyValidation(() => SelectedSeverity, () => SelectedSeverity == null ? "Potential severity cannot be blank." : string.Empty);
 
             // A vessel is required only when the lookup is shown. A tab opened with a vessel id
-            // already has one.
-            AddPropertyValidation(() => SelectedVessel, () => _isVesselLookupVisible && SelectedVessel == null ? "Vessel cannot be blank." : string.Empty);
+            // already has one. A picked vessel must be in management.
+            AddPropertyValidation(() => SelectedVessel, () => _isVesselLookupVisible && SelectedVessel == null ? "Vessel cannot be blank."
+                : SelectedVessel != null && !_vesselInManagement ? "Vessel management should be full management or technical management, and in active state." : string.Empty);
         }
 
         private void InitialiseVesselLookup()
@@ -229,8 +230,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.UnsafeCondition
             _vesselInManagement = vessel?.Entity != null && (vessel.Entity.ManagementEndDate < DateTime.Now || vessel.Entity.ManagementStartDate > DateTime.Now) ? false : true;
             if (!_vesselInManagement)
                 VMService.DialogService.Alert("To add Hazocc report, vessel management should be full management or technical management, and in active state.");
-            // The alert is only a warning. The vessel is still selected, and that sets the
-            // report's vessel id through OnSelectedVesselChanged.
+            // The vessel is still selected, and that sets the report's vessel id through
+            // OnSelectedVesselChanged; the vessel validation then rejects it.
             SelectedVessel = vessel;
         }
 
