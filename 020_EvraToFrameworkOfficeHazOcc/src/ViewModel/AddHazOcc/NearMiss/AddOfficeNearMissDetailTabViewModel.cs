@@ -203,8 +203,9 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.NearMiss
             AddPropertyValidation(() => SelectedClassification, () => SelectedClassification == null ? "Classification cannot be blank." : string.Empty);
             AddPropertyValidation(() => SelectedSeverity, () => SelectedSeverity == null ? "Potential severity cannot be blank." : string.Empty);
             // The vessel is required only when the lookup is shown. When the ID was passed in, a
-            // null SelectedVessel is accepted.
-            AddPropertyValidation(() => SelectedVessel, () => _isVesselLookupVisible && SelectedVessel == null ? "Vessel cannot be blank." : string.Empty);
+            // null SelectedVessel is accepted. A picked vessel must be in management.
+            AddPropertyValidation(() => SelectedVessel, () => _isVesselLookupVisible && SelectedVessel == null ? "Vessel cannot be blank."
+                : SelectedVessel != null && !_vesselInManagement ? "Vessel management should be full management or technical management, and in active state." : string.Empty);
 
         }
 
@@ -218,14 +219,16 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.NearMiss
         }
 
         /// <summary>
-        /// The alert is a warning only: the vessel is still selected afterwards, so the user can
-        /// carry on with an inactive vessel.
+        /// The vessel is still selected after the alert, and the vessel validation then rejects an
+        /// inactive vessel.
         /// </summary>
         void SelectedVesselChanged(BaseScrollItem<VesselLookupWrapper> vessel)
         {
+            _vesselInManagement = true;
             // Warn when the vessel's management has ended or has not started yet.
             if (vessel != null && vessel.Entity != null && ((vessel.Entity.ManagementEndDate != null && vessel.Entity.ManagementEndDate < DateTime.Now) || vessel.Entity.ManagementStartDate > DateTime.Now))
             {
+                _vesselInManagement = false;
                 VMService.DialogService.Alert("To add Hazocc report, vessel management should be full management or technical management, and in active state.");
             }
             SelectedVessel = vessel;
