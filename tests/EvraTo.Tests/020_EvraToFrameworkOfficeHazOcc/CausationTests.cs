@@ -35,7 +35,7 @@ namespace EvraTo.Tests.OfficeHazOcc
             Assert.Equal("Haste", haste.Title);
             Assert.Equal(1, haste.Value);
             Assert.Equal("Shortcut", haste.Items.Single().Title);
-            Assert.Same(root, haste.Items.Single().Parent);
+            Assert.Same(haste, haste.Items.Single().Parent);
         }
 
         [Fact]
