@@ -39,6 +39,16 @@ namespace EvraTo.Tests.OfficeHazOcc
         }
 
         [Fact]
+        public void AGroupWithNoStoredCausations_IsBuiltEmpty()
+        {
+            PartTestHost.Program();
+
+            var group = SharedFunctions.CreateCausations(0, "Human Factors", "", null, null, new List<IncidentDetConditions>(), CausationCategories.HumanFactors, true);
+
+            Assert.False(group.HasItems);
+        }
+
+        [Fact]
         public void AChangedGroup_PartlyAnswered_FailsTheCheck_WhileAWhollyAnsweredOnePasses()
         {
             PartTestHost.Program();
