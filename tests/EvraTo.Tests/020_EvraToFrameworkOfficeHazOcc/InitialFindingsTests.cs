@@ -66,5 +66,22 @@ namespace EvraTo.Tests.OfficeHazOcc
                 Assert.False(tab.EditReportCommand.CanExecute(null));
             }
         }
+
+        [Fact]
+        public async Task TheFindings_OfAVesselNoLongerInManagement_CannotBeOpenedForEditing()
+        {
+            using (new LocalApi(r => Tuple.Create(200, "{\"ImrId\":\"R1\"}")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var tab = new OfficeHazOccInitialFindingsViewModel(context, false);
+                tab.Initialise();
+                tab.IsSelected = true;
+                tab.NavigateRefresh(new OfficeHazOccPreviewResponseViewModel(new OfficeHazOccPreviewResponse { Identifier = "R1", VesselId = "V1", IncidentCommon = new IncidentCommon() }, context));
+                Assert.True(await PartTestHost.Until(() => tab.InitialFindings != null));
+
+                Assert.False(tab.EditReportCommand.CanExecute(null));
+            }
+        }
     }
 }
