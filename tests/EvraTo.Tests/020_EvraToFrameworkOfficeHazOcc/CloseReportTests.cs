@@ -51,5 +51,28 @@ namespace EvraTo.Tests.OfficeHazOcc
                 Assert.Contains("\"StatusId\":\"IssueRaisedAfterReview\"", body);
             }
         }
+
+        [Fact]
+        public async Task AnAccidentWithoutSeverity_ClosesInOneStep_AsItsScreenShows()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/V1/MarineOfficeHazOccAPI/GetOfficeIncidentById" ? Tuple.Create(200, "{\"VesselId\":\"V1\",\"ImrId\":\"R1\"}")
+                : r.Path == "/api/V1/MarineOfficeHazOccAPI/CompleteOfficeHazOccReport" ? Tuple.Create(200, "{\"OperationSuccess\":true}") : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                var session = new Mock<IUserSession>();
+                session.Setup(s => s.GetCurrentUser()).ReturnsAsync(new User { UserId = "U1" });
+                program.Container.RegisterInstance(session.Object);
+                var dialog = new CloseOfficeHazOccReportViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new OfficeHazOccNavigationParameter { ReportId = "R1", IncidentCommonDetail = new IncidentCommon { IsAccident = true } });
+
+                Assert.True(await PartTestHost.Until(() => dialog.CompleteRequest != null && dialog.IsFleetManager));
+                Assert.False(dialog.ShowMSQ || dialog.ShowFLM);
+                dialog.CompletionComments = "Reviewed";
+                dialog.SaveCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("CompleteOfficeHazOccReport"))));
+                Assert.Contains("\"StatusId\":\"Closed\"", api.Requests.Single(r => r.Path.EndsWith("CompleteOfficeHazOccReport")).Body);
+            }
+        }
     }
 }
