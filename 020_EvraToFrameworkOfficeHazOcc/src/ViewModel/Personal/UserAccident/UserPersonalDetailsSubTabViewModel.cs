@@ -393,7 +393,6 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal.UserAccident
                 // When a lookup refresh completes, the stored UserId is matched back to a lookup
                 // item. Cleanup detaches this handler.
                 UserLookup.OnRefreshComplete += SetDetailsOnRefresh;
-                base.RemoveIsBusy();
             }
         }
         /// <summary>
