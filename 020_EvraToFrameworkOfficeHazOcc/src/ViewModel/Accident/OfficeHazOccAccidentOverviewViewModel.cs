@@ -856,7 +856,6 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Accident
                         new UserDepartmentViewModel(Departments.AllDepartments, NavigationContext)}
                    , null, null, true);
                 UserLookup.OnRefreshComplete += SetDetailsOnRefresh;
-                RemoveIsBusy();
             }
         }
 
