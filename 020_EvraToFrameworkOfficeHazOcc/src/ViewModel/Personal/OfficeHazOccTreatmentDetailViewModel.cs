@@ -342,7 +342,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
             else
             {
 
-                return Incidentpax != null && (Incidentpax.IsDirty || VisitListCollection.Any(x => x.IsNew || x.IsDirty));
+                return Incidentpax != null && (Incidentpax.IsDirty || VisitListCollection.Any(x => x.IsNew || x.IsDirty) || !PortMatches(DisembarkPortLookupControl, Incidentpax.DisembarkPort));
             }
         }
         /// <summary>
@@ -358,7 +358,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
             else
             {
 
-                return Incidentpax != null && (Incidentpax.IsDirty || VisitListCollection.Any(x => x.IsNew || x.IsDirty));
+                return Incidentpax != null && (Incidentpax.IsDirty || VisitListCollection.Any(x => x.IsNew || x.IsDirty) || !PortMatches(DisembarkPortLookupControl, Incidentpax.DisembarkPort));
             }
         }
 
