@@ -474,6 +474,12 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
             catch (OperationCanceledException) { } // If Searching again, do not log
         }
 
+        private static bool PortMatches(PortLookupControlViewModel control, string portIdentifier)
+        {
+            var selected = control != null && control.SelectedItem != null && control.SelectedItem.Entity != null ? control.SelectedItem.Entity.PortIdentifier : null;
+            return string.IsNullOrEmpty(selected) ? string.IsNullOrEmpty(portIdentifier) : selected == portIdentifier;
+        }
+
         private void PortLookupControl_SelectedItemChanged(PortLookupWrapper selectedItem)
         {
             RaiseCommandChanges();
@@ -591,7 +597,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
             }
             else
             {
-                return IncidentPax != null && IncidentPax.IsDirty;
+                return IncidentPax != null && (IncidentPax.IsDirty || !PortMatches(EmbarkPortLookupControl, IncidentPax.EmbarkIn) || !PortMatches(DisembarkPortLookupControl, IncidentPax.DisembarkAt));
             }
             
         }
@@ -603,7 +609,7 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.Personal
             }
             else
             {
-                return IncidentPax != null && IncidentPax.IsDirty;
+                return IncidentPax != null && (IncidentPax.IsDirty || !PortMatches(EmbarkPortLookupControl, IncidentPax.EmbarkIn) || !PortMatches(DisembarkPortLookupControl, IncidentPax.DisembarkAt));
             }
         }
 
