@@ -77,5 +77,25 @@ namespace EvraTo.Tests.OfficeHazOcc
 
             Assert.Equal(new[] { "High", "Low" }, parameter.IncidentFilter.IncidentSeverity);
         }
+
+        [Fact]
+        public async Task ADashboardOpenedForAVessel_ListsTheStartDateTheUserPicksNext()
+        {
+            using (var api = new LocalApi(r => r.Path == DashboardPath ? Tuple.Create(200, "{\"HazOccDashboardList\":[]}") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var dashboard = new OfficeHazoccDashboardViewModel();
+                await dashboard.RefreshAsync(new System.Collections.Generic.Dictionary<string, object>
+                {
+                    { "FromDate", new DateTime(2026, 1, 1) }, { "ToDate", new DateTime(2026, 3, 31) }, { "VesselId", "V1" }, { "VesselName", "Evra Star" }
+                });
+
+                dashboard.FromDate = new DateTime(2026, 2, 1);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path == DashboardPath && r.Body.Contains("\"StartDate\":\"2026-02-01T00:00:00\""))));
+                Assert.Equal(new DateTime(2026, 2, 1), dashboard.FromDate);
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
