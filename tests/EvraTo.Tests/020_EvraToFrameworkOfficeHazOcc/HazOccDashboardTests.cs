@@ -97,5 +97,21 @@ namespace EvraTo.Tests.OfficeHazOcc
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task AListOpenedOnAnIncident_CoversTheIncidentsDate()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("GetHazOccNavigationParameterDetail")
+                ? Tuple.Create(200, "{\"ImrId\":\"I1\",\"VesselId\":\"V1\",\"IncidentDate\":\"2023-05-10T00:00:00\"}")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+
+                var parameter = await new ParameterTransform().Transform("{\"IncidentId\":\"I1\"}");
+
+                Assert.Equal("I1", parameter.SelectedIncidentId);
+                Assert.Equal(new DateTime(2023, 5, 10), parameter.IncidentFilter.StartDateTime);
+            }
+        }
     }
 }
