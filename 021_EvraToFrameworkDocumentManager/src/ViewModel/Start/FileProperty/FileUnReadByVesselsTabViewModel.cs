@@ -133,8 +133,8 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileProperty
             System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog();
             // The name is built after SetCulture, so the short date follows the export culture.
             // The result is the file name, the fixed suffix, the date, then hour-minute-second
-            // without zero padding, such as 9-5-3.
-            dialog.FileName = string.Format(this.SharedObject.DmfFileName + "(Unread By Vessel) - View Logs_"+"{0} {1}-{2}-{3}", DateTime.Now.ToShortDateString(), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+            // without zero padding, such as 9-5-3. Slashes in the date are replaced with dashes.
+            dialog.FileName = string.Format("{0}(Unread By Vessel) - View Logs_{1} {2}-{3}-{4}", this.SharedObject.DmfFileName, DateTime.Now.ToShortDateString().Replace('/', '-').Replace('\\', '-'), DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             // A null argument formats as empty text, so the filter reads " Excel Files|*" followed
             // by the provider's first extension.
             dialog.Filter = string.Format("{0} Excel Files|*{1}", (char?)null, provider.SupportedExtensions.First());
