@@ -509,6 +509,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.FileViewers
             {
                 VMService.DialogService.Alert(AlertDialogParameters());
                 isConfirmRaised = true;
+                e.Handled = true;
                 RemovePdfViewerMemoryOutOfExceptionErrorHandler();
             }
         }
