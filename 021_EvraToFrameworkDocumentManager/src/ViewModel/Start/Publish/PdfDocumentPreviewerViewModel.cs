@@ -223,6 +223,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
             if (e.Exception is OutOfMemoryException)
             {
                 IsPdfViewable = false;
+                e.Handled = true;
                 RemovePdfViewerMemoryOutOfExceptionErrorHandler(); // Desliga o tratamento de evento
             }
         }
