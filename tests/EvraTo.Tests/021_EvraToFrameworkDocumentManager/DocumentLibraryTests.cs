@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using EvraTo.Framework.Common.Model.DocumentAPI;
+using EvraTo.Framework.Common.Model.DocumentManager;
 using EvraTo.Framework.Common.Model.SharedAPI;
 using EvraTo.Framework.Common.ModuleNavigation.DocumentManager;
+using EvraTo.Framework.Common.Module.ViewModel.Data;
 using EvraTo.Framework.Common.Module.ViewModelBase.DocumentManager;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.Framework.Common.ViewModel.Menu;
@@ -86,6 +88,30 @@ namespace EvraTo.Tests.DocumentManager
                 await none.RefreshAsync(new DocumentManagerParameter());
                 Assert.Null(none.UnreadFiles);
                 Assert.Single(api.Requests);
+            }
+        }
+
+        [Fact]
+        public async Task TickingAPublishedFile_EnablesItsDownloadButton()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/V1/DocumentManager/GetPublishedFilesForOffice"
+                ? Tuple.Create(200, "{\"Result\":[{\"DmfId\":\"DMF1\",\"DmId\":\"F1\",\"FileName\":\"Bridge manual\",\"FileType\":\".pdf\"}],\"TotalPages\":1,\"TotalRecords\":1,\"PageSize\":500,\"PageNumber\":1}")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var files = new DocumentManagerOfficePublishedFileFolderCollection(NavigationContext.DesignContext(), "OVERVIEW1");
+                files.SetSearchRequest(new DocumentManagerDetailsSearchRequest { FolderId = "F1" });
+                var download = files.DownloadItemsCommand;
+                await files.RefreshAsync();
+                Assert.False(download.CanExecute(null));
+                var reevaluated = false;
+                download.CanExecuteChanged += (s, e) => reevaluated = true;
+
+                files.Single().IsSelected = true;
+
+                Assert.True(reevaluated);
+                Assert.True(download.CanExecute(null));
+                await PartTestHost.Settle(api);
             }
         }
     }
