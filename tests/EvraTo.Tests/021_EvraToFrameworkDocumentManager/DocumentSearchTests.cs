@@ -1,6 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.Replication;
 using EvraTo.Framework.Common.Model.Marine.NodeJs.DocumentManager;
 using EvraTo.Framework.Common.Services.Default;
+using EvraTo.Framework.DocumentManager.Data;
 using EvraTo.Framework.DocumentManager.ViewModel.Start.Search;
 using EvraTo.Tests.FrameworkCommon;
 using Xunit;
@@ -33,6 +38,26 @@ namespace EvraTo.Tests.DocumentManager
             box.RemoveTagCommand.Execute(pump);
             Assert.Empty(box.GetSelectedTags());
             Assert.Equal(2, changes);
+        }
+
+        [Fact]
+        public async Task AFileRequestedAfterASearch_ShowsAsRequested_WhenTheSearchRunsAgain()
+        {
+            using (var api = new LocalApi(r => r.Path.EndsWith("/GetBasicSearchedDocumentDetailsPaged")
+                ? Tuple.Create(200, "{\"Result\":[{\"EttId\":\"ETT1\"},{\"EttId\":\"ETT2\"}],\"TotalPages\":1,\"TotalRecords\":2,\"PageSize\":500,\"PageNumber\":1}")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var results = new VesselVDocSearchScrollCollection(NavigationContext.DesignContext(), "bucket", null, null);
+                await results.RefreshAsync();
+                Assert.Equal(2, results.Count);
+
+                results.SetUnprocessedDocuments(new List<DocumentRequestDetails> { new DocumentRequestDetails { DocumentId = "ETT2" } });
+                await results.RefreshAsync();
+
+                Assert.Equal(new[] { false, true }, results.Select(r => r.Entity.IsFileRequested));
+                await PartTestHost.Settle(api);
+            }
         }
     }
 }
