@@ -260,8 +260,9 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
                 }
             }            
             // Pushes the loaded date through the setter so the request's FinalizeDate and the
-            // validation state follow it. AgentAdvance must be non-null at this point.
-            TransactionDate = AgentAdvance.TransactionDate;            
+            // validation state follow it. The date is only taken when an advance has loaded.
+            if (AgentAdvance != null)
+                TransactionDate = AgentAdvance.TransactionDate;            
             base.Refresh(parameter);
         }
 
