@@ -293,7 +293,14 @@ namespace EvraTo.Framework.AccountsPayable.ViewModel.Start.PostFixtureAccounts.S
             // The service request always carries a charge value, with zero when none was entered.
             if (!_finaliseAdvanceRequest.BankCharges.HasValue) { _finaliseAdvanceRequest.BankCharges = decimal.Zero; }
             // The company is fetched on every save so the ledger cutoff date is current.
-            _accountingCompany = await VMService.DataService.AccountsServiceCoreAPI.GetAccountingCompanyById(BaseParameter.Entity.AccountingCompanyID, token);
+            try
+            {
+                _accountingCompany = await VMService.DataService.AccountsServiceCoreAPI.GetAccountingCompanyById(BaseParameter.Entity.AccountingCompanyID, token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
             if ( Validate() )
             {
                 if (AgentAdvance.TransactionDate.HasValue)
