@@ -48,5 +48,32 @@ namespace EvraTo.Tests.AccountsPayable
                 Assert.Equal(1, program.Dialogs.Invocations.Count);
             }
         }
+
+        [Fact]
+        public async Task ASecondOk_WhileTheCutOffIsStillRead_TransfersOnce_WithoutAnError()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/AccountsAPI/GetAccountingCompanyById/COY1"
+                ? Tuple.Create(200, "{\"CoyGeneralLedgerCutoffDate\":\"" + DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd") + "\"}")
+                : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var transferred = new List<DateTime>();
+                var invoice = new AvailableForPostingWrapper(new AccountsPayableInvoice { AccountingCompanyID = "COY1", RecordedDate = DateTime.Today }, NavigationContext.DesignContext(), null, new List<string>(), false);
+                var dialog = new PFAgentsBalanceDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new Dictionary<string, object>
+                {
+                    { "ParameterObject", invoice },
+                    { "PostingDateAction", (Action<DateTime>)(d => transferred.Add(d)) },
+                });
+
+                var errors = new DashboardSSTechnicalManager.AsyncVoidErrors();
+                errors.Run(() => { dialog.OkCommand.Execute(null); dialog.OkCommand.Execute(null); });
+
+                Assert.True(await PartTestHost.Until(() => transferred.Count == 1));
+                await PartTestHost.Settle(api);
+                Assert.Null(errors.Error);
+                Assert.Equal(new[] { DateTime.Today }, transferred);
+            }
+        }
     }
 }
