@@ -210,7 +210,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.SafeAct
             AddPropertyValidation(() => SelectedClassification, () => SelectedClassification == null ? "Classification cannot be blank." : string.Empty);
             // The vessel is required only when the lookup is shown, that is when no vessel id came
             // into the constructor.
-            AddPropertyValidation(() => SelectedVessel, () => _isVesselLookupVisible && _selectedVessel == null ? "Vessel cannot be blank." : string.Empty);
+            AddPropertyValidation(() => SelectedVessel, () => _isVesselLookupVisible && _selectedVessel == null ? "Vessel cannot be blank."
+                : _selectedVessel != null && !_vesselInManagement ? "Vessel management should be full management or technical management, and in active state." : string.Empty);
         }
 
         #endregion
@@ -225,8 +226,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.SafeAct
         }
         /// <summary>
         /// Callback from the lookup control. A vessel whose management ended before now or starts
-        /// after now is flagged and warned about but still selected; the warning does not block the
-        /// choice.
+        /// after now is flagged and warned about; it is still selected, and the vessel validation
+        /// then rejects it.
         /// </summary>
         private void SelectedVesselChanged(BaseScrollItem<Common.Module.ViewModel.Lookups.Data.VesselLookupWrapper> vessel)
         {
