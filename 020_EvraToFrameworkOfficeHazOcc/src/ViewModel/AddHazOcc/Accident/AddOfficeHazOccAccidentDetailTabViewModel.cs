@@ -122,6 +122,10 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.Accident
                 {
                     return "Vessel cannot be blank.";
                 }
+                if (SelectedVessel != null && !_vesselInManagement)
+                {
+                    return "Vessel management should be full management or technical management, and in active state.";
+                }
                 return String.Empty;
             });
         }
@@ -239,8 +243,8 @@ namespace EvraTo.Framework.OfficeHazOcc.ViewModel.AddHazOcc.Accident
         private void SelectedVesselChanged(BaseScrollItem<VesselLookupWrapper> vessel)
         {
             // A vessel counts as out of management when its management has already ended or has
-            // not yet started; a null end date means open-ended. The alert only warns, and the
-            // vessel is still selected below.
+            // not yet started; a null end date means open-ended. The vessel is still selected
+            // below, and the vessel validation then rejects it.
             if (vessel != null && vessel.Entity != null && ((vessel.Entity.ManagementEndDate != null && vessel.Entity.ManagementEndDate < DateTime.Now) ||
                 vessel.Entity.ManagementStartDate > DateTime.Now))
             {
