@@ -48,9 +48,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
         /// </summary>
         public override string GetTempFileCreated()
         {
-            // _cloudFileDetial is dereferenced without a null check, so this throws if no document
-            // data was loaded.
-            if (_cloudFileDetial.DocumentByteStream is not null)
+            if (_cloudFileDetial?.DocumentByteStream is not null)
             {
                 var task = GetTempFileCreatedAsync();
 
