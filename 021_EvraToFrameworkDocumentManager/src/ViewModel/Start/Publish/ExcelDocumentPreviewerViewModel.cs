@@ -72,7 +72,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                 // still returned.
                 workbook.Worksheets.Add();
 
-                await _cloudFileDetial.DocumentByteStream.CopyToAsync(memoryStream);
+                await _cloudFileDetial.DocumentByteStream.CopyToAsync(memoryStream).ConfigureAwait(false);
                 // The stream is rewound after the copy so Import reads from the start.
                 memoryStream.Position = 0;
                 // Extensions are compared lower-cased, so ".CSV" matches as well.
