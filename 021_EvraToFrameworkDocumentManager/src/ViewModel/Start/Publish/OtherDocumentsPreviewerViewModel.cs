@@ -73,7 +73,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                 {
                     using (var memoryStream = new MemoryStream())
                     {
-                        await _cloudFileDetial.DocumentByteStream.CopyToAsync(memoryStream);
+                        await _cloudFileDetial.DocumentByteStream.CopyToAsync(memoryStream).ConfigureAwait(false);
                         memoryStream.Position = 0;
                         File.WriteAllBytes(tempFilePath, memoryStream.ToArray());
                     }
