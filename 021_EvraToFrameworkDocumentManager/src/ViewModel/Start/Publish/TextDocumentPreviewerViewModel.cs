@@ -59,6 +59,7 @@ namespace EvraTo.Framework.DocumentManager.ViewModel.Start.Publish
                 }
                 catch (Exception)
                 {
+                    path = null;
                 }
                 finally
                 {
