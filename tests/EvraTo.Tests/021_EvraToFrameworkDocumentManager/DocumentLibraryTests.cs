@@ -114,5 +114,25 @@ namespace EvraTo.Tests.DocumentManager
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task WithNoFolderToSelect_TheOverviewStillListsThePublishedFiles()
+        {
+            const string listing = "/api/V1/DocumentManager/GetPublishedFilesForOffice";
+            using (var api = new LocalApi(r => r.Path == "/api/V3/DocumentManager/GetDocManFolderHierarchyForOffice" ? Tuple.Create(200, "[]")
+                : r.Path == listing ? Tuple.Create(200, "{\"Result\":[]}") : Tuple.Create(404, "")))
+            {
+                var program = PartTestHost.Program();
+                Microsoft.Practices.Unity.UnityContainerExtensions.RegisterInstance<Framework.Common.ModuleNavigation.IModuleNavigationService>(program.Container,
+                    new Framework.Common.ModuleNavigation.ModuleNavigationService(new Moq.Mock<Framework.Common.Services.INavigationService>().Object));
+                var overview = new DocumentOverviewTabViewModel(NavigationContext.DesignContext(), null);
+                overview.Initialise();
+
+                overview.Refresh(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path == listing)));
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
