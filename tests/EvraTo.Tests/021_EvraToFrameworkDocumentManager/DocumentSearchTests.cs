@@ -59,5 +59,23 @@ namespace EvraTo.Tests.DocumentManager
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async System.Threading.Tasks.Task TheVesselSearchsContextMenu_FollowsTheSelectedDocument()
+        {
+            using (var api = new LocalApi(r => System.Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var search = new SearchDocumentManagerVesselViewModel(context, null);
+                await PartTestHost.Settle(api);
+
+                search.SelectedDocument = new Framework.Common.Module.ViewModel.DocumentManager.DocumentManagerVesselSearchResponseViewModel(new Framework.Common.Model.DocumentManager.DocumentManagerVesselSearchResponse { IsFile = false }, context);
+                Assert.Empty(search.ContextMenu);
+
+                search.SelectedDocument = new Framework.Common.Module.ViewModel.DocumentManager.DocumentManagerVesselSearchResponseViewModel(new Framework.Common.Model.DocumentManager.DocumentManagerVesselSearchResponse { IsFile = true }, context);
+                Assert.Equal("Request File", Assert.Single(search.ContextMenu).Label);
+            }
+        }
     }
 }
