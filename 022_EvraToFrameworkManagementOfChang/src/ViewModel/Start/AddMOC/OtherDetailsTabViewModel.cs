@@ -296,7 +296,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                 SharedObject.ComponentList = null;
             }
             // Other items dropped by this replacement are simply gone, not flagged IsDeleted.
-            // SetSave therefore leaves their saved mappings as they were.
+            // SetSave therefore marks their saved mappings deleted by PtrId.
             SharedObject.ComponentList = new SpecialisedObservableCollection<HierarchyExplorerMappingDetailViewModel>(NavigationContext);
             SharedObject.ComponentList.AddRange(newComponentList);
             AddIsDirty();
@@ -306,7 +306,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
         /// <summary>
         /// Merges ComponentList into the entity's mappings, matched by PtrId. A PtrId that is
         /// already saved only copies its IsDeleted flag. A new PtrId adds the component's entity.
-        /// Nothing is ever removed from the entity list.
+        /// Nothing is ever removed from the entity list; a saved PtrId missing from ComponentList
+        /// is flagged IsDeleted.
         /// </summary>
         public void SetSave()
         {
@@ -316,7 +317,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
             {
                 SharedObject.Entity.HierarchyExplorerMapping = new List<Contracts.Custom.Common.HierarchyExplorerMappingDetail>();
             }
-            if (SharedObject != null && SharedObject.ComponentList != null && SharedObject.ComponentList.Any())
+            if (SharedObject != null && SharedObject.ComponentList != null)
             {
                 // A snapshot is taken so that mappings added in the loop are not matched again.
                 // Two components with the same new PtrId would both be added.
@@ -337,6 +338,13 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                         {
                             SharedObject.Entity.HierarchyExplorerMapping.Add(component.Entity);
                         }
+                    }
+                }
+                foreach (var savedComponent in savedComponents)
+                {
+                    if (!SharedObject.ComponentList.Any(component => component.PtrId == savedComponent.PtrId))
+                    {
+                        savedComponent.IsDeleted = true;
                     }
                 }
             }
