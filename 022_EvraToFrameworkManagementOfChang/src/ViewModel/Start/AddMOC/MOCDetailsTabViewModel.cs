@@ -1067,6 +1067,14 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                             }, NavigationContext));
                             ManagementOfChangeDetail.SetComponentListCount();
                         }
+                        else
+                        {
+                            var existingComponent = ManagementOfChangeDetail.ComponentList.FirstOrDefault(x => x.PtrId == selectedWorkOrder.ComponentId);
+                            if (existingComponent != null)
+                            {
+                                existingComponent.IsDeleted = false;
+                            }
+                        }
                     }
                  
                     // A newly ticked job takes the current NextDueDate, so all selected jobs share
@@ -1078,7 +1086,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                     // The component is only dropped for jobs the user may untick. Components that
                     // already have a HemId are soft-deleted so the save can remove the stored
                     // mapping. Unsaved ones are removed from the list outright.
-                    if (ManagementOfChangeDetail != null && ManagementOfChangeDetail.ComponentList != null && ManagementOfChangeDetail.ComponentList.Any(x=> x.PtrId == selectedWorkOrder.ComponentId) && selectedWorkOrder.IsEnabledForSelection)
+                    if (ManagementOfChangeDetail != null && ManagementOfChangeDetail.ComponentList != null && ManagementOfChangeDetail.ComponentList.Any(x=> x.PtrId == selectedWorkOrder.ComponentId) && selectedWorkOrder.IsEnabledForSelection
+                        && (AssociatedJobsToReschedule == null || !AssociatedJobsToReschedule.Any(x => x != selectedWorkOrder && x.IsSelected && x.ComponentId == selectedWorkOrder.ComponentId)))
                     {
                         var obj = ManagementOfChangeDetail.ComponentList.FirstOrDefault(x => x.PtrId == selectedWorkOrder.ComponentId);
                         if(obj != null)
