@@ -1142,7 +1142,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                             jobsList.Add(x.Entity);
                         }
                     }
-                    else if(_selectedWorkOrderIds != null && _selectedWorkOrderIds.Any())
+                    else
                     {
                         if(x.IsSelected)
                         {
@@ -1151,7 +1151,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                         // When an existing MOC is edited with a caller-supplied selection, jobs
                         // from that selection that are now unticked are sent with IsDeleted set.
                         // The originating work order is excluded and is never sent as deleted.
-                        if(!x.IsSelected && _selectedWorkOrderIds.Contains(x.WorkOrderId) && x.WorkOrderId != _workOrderId)
+                        if(!x.IsSelected && _selectedWorkOrderIds != null && _selectedWorkOrderIds.Contains(x.WorkOrderId) && x.WorkOrderId != _workOrderId)
                         {
                             x.IsDeleted = true;
                             jobsList.Add(x.Entity);
