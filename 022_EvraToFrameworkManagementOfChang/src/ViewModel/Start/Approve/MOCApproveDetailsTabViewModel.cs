@@ -839,7 +839,8 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.Approve
 				{
 					// older work order of deleting we will just delete the link
 					if (Parameter != null && Parameter.ComponentList != null && Parameter.ComponentList.Any(x => x.PtrId == selectedWorkOrder.ComponentId)
-						&& selectedWorkOrder.IsEnabledForSelection)
+						&& selectedWorkOrder.IsEnabledForSelection
+						&& (AssociatedJobsToReschedule == null || !AssociatedJobsToReschedule.Any(x => x != selectedWorkOrder && x.IsSelected && x.ComponentId == selectedWorkOrder.ComponentId)))
 					{
 						var component = Parameter.ComponentList.FirstOrDefault(x => x.PtrId == selectedWorkOrder.ComponentId);
 						if (component != null)
