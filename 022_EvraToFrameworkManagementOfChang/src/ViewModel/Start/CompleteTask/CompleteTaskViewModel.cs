@@ -1569,7 +1569,7 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.CompleteTask
                         PermitDescription = permit.Other,
                         PermitNumber = permit.PermitNumber,
                         PermitType = permit.AttributeName,
-                        RequestDate = permit.PermitRequestDateTime.Value,
+                        RequestDate = permit.PermitRequestDateTime.GetValueOrDefault(),
                         ValidFromDate = permit.ValidityFromDateTime,
                         ValidToDate = permit.ValidityToDateTime,
                         MtpId = permit.JslId,
