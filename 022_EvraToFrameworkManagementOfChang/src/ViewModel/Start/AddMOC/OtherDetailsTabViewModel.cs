@@ -175,9 +175,9 @@ namespace EvraTo.Framework.ManagementOfChange.ViewModel.Start.AddMOC
                 Attachments.Parameters.VesselId = SharedObject.VesselId;
             }
             Attachments.Refresh();
-            // Refresh runs this method each time, so the handler is added again on every refresh
-            // and a single collection change can raise ExternalChanges more than once. Cleanup
-            // removes only one subscription.
+            // Refresh runs this method each time, so the handler is removed before it is added and
+            // a single collection change raises ExternalChanges once.
+            Attachments.OnDocumentCollectionChanged -= RaiseExternalChanges;
             Attachments.OnDocumentCollectionChanged += RaiseExternalChanges;
         }
 
