@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using EvraTo.Contracts.Custom.Common;
+using EvraTo.Contracts.Custom.ManagementOfChange;
+using EvraTo.DataServices.Shared.Enumerations;
 using EvraTo.Framework.Common.Model;
+using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
 using EvraTo.Framework.Common.Services.Default;
 using EvraTo.DataServices.Shared.Contracts.Common;
@@ -52,5 +57,27 @@ namespace EvraTo.Tests.ManagementOfChange
                 await PartTestHost.Settle(api);
             }
         }
+
+        [Fact]
+        public async Task ASavedComponentDroppedInThePicker_IsSavedAsDeleted()
+        {
+            using (var api = new LocalApi(r => Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var context = NavigationContext.DesignContext();
+                var detail = new ManagementOfChangeDetailViewModel(new ManagementOfChangeDetail { ModId = "MOD1", VesselId = "V1", HierarchyExplorerMapping = new List<HierarchyExplorerMappingDetail>
+                    { new HierarchyExplorerMappingDetail { HemId = "HEM1", PtrId = "P1" }, new HierarchyExplorerMappingDetail { HemId = "HEM2", PtrId = "P2" } } }, context, false);
+                var tab = new OtherDetailsTabViewModel(context, detail, "V1", "NORDIC STAR");
+
+                Messenger.Default.Send<object>(new List<HierarchyExplorerMappingDetailViewModel> { new HierarchyExplorerMappingDetailViewModel(new HierarchyExplorerMappingDetail { PtrId = "P1" }, context) },
+                    tab.ID + EnumsHelper.GetDescription(HierarchySelection.MocAddComponent));
+                tab.SetSave();
+
+                Assert.True(detail.Entity.HierarchyExplorerMapping.Single(m => m.PtrId == "P2").IsDeleted);
+                Assert.False(detail.Entity.HierarchyExplorerMapping.Single(m => m.PtrId == "P1").IsDeleted);
+                await PartTestHost.Settle(api);
+            }
+        }
+
     }
 }
