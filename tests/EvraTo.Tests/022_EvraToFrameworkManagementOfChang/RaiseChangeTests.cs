@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using EvraTo.Contracts.Custom.Common;
 using EvraTo.Contracts.Custom.ManagementOfChange;
 using EvraTo.DataServices.Shared.Enumerations;
+using EvraTo.DataServices.Shared.Enumerations.Vessel;
 using EvraTo.Framework.Common.Model;
 using EvraTo.Framework.Common.Module.ViewModelBase;
 using EvraTo.Framework.Common.ModuleNavigation.ManagementOfChange;
@@ -79,5 +80,23 @@ namespace EvraTo.Tests.ManagementOfChange
             }
         }
 
+        [Fact]
+        public async Task SubmittingForMasterReview_SendsTheChangeForReview()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselMOCAPI/GetMocDetail/MOD1" ? Tuple.Create(200, "{\"ModId\":\"MOD1\",\"VesselId\":\"V1\",\"NameOfChange\":\"Gas oil return valve\"}")
+                : r.Path == SavePath ? Tuple.Create(200, "{\"OperationSuccess\":true,\"Result\":{\"ModId\":\"MOD1\",\"VesselId\":\"V1\"}}") : Tuple.Create(404, "")))
+            {
+                PartTestHost.Program();
+                var dialog = new AddNewMOCDialogViewModel();
+                dialog.NavigateTo(new NavigationInfo(NavigationContext.DesignContext(), true), new ManagementOfChangeParameter { ModId = "MOD1", IsInEditMode = true, SelectedVessel = new UserMenuItem { Identifier = "V1", DisplayText = "NORDIC STAR" } });
+                Assert.True(await PartTestHost.Until(() => dialog.MOCDetails != null));
+
+                dialog.SubmitMasterReviewCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path == SavePath)));
+                Assert.Contains("\"StatusId\":\"" + MOCStatus.SendForReview.GetKeyValue() + "\"", api.Requests.Single(r => r.Path == SavePath).Body);
+                await PartTestHost.Settle(api);
+            }
+        }
     }
 }
