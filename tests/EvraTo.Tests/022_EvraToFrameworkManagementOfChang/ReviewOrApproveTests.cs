@@ -61,6 +61,27 @@ namespace EvraTo.Tests.ManagementOfChange
         }
 
         [Fact]
+        public async Task SwitchingFromApproveToReject_SendsTheRejection()
+        {
+            using (var api = new LocalApi(r => r.Path == "/api/v1/VesselMOCAPI/GetMocDetail/MOD1" ? Tuple.Create(200, Detail)
+                : r.Path.EndsWith("SubmitApproverReview") ? Tuple.Create(200, "{\"OperationSuccess\":true,\"Result\":true}") : Tuple.Create(404, "")))
+            {
+                var wizard = await Open(api, false);
+                var step = (MocStakeholderWizardStepViewModel)wizard.CurrentStep;
+                step.ApproveStatus = true;
+                step.RejectStatus = true;
+                step.ApproveStatus = false;
+                step.ApproveChangeRequest.Comment = "Not safe";
+
+                wizard.FinishCommand.Execute(null);
+
+                Assert.True(await PartTestHost.Until(() => api.Requests.Any(r => r.Path.EndsWith("SubmitApproverReview"))));
+                Assert.Contains("\"StatusId\":\"" + MOCStatus.MOC_REJECTED.GetKeyValue() + "\"", api.Requests.Single(r => r.Path.EndsWith("SubmitApproverReview")).Body);
+                await PartTestHost.Settle(api);
+            }
+        }
+
+        [Fact]
         public async Task AStakeholdersReview_IsSentWithoutAsking()
         {
             using (var api = new LocalApi(r => r.Path == "/api/v1/VesselMOCAPI/GetMocDetail/MOD1" ? Tuple.Create(200, Detail)
