@@ -342,8 +342,9 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
         /// <summary>
         /// Merges ComponentList into the entity's mapping list by PtrId. Rows already in the entity
         /// only take the IsDeleted flag, and rows not found there are appended with their entity.
-        /// For example, saved rows A and B plus list items A (deleted) and C give A marked deleted,
-        /// B unchanged and C added.
+        /// A saved row missing from ComponentList, dropped in the picker, is marked deleted. For
+        /// example, saved rows A and B plus list items A (deleted) and C give A and B marked
+        /// deleted and C added.
         /// </summary>
         public void SetSave()
         {
@@ -352,7 +353,7 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
             {
                 SharedObject.Entity.HierarchyExplorerMapping = new List<HierarchyExplorerMappingDetail>();
             }
-            if (SharedObject != null && SharedObject.ComponentList != null && SharedObject.ComponentList.Any())
+            if (SharedObject != null && SharedObject.ComponentList != null)
             {
                 // The comparison runs against a snapshot of the saved rows taken before any
                 // additions. Components appended during this loop are not matched against each
@@ -372,6 +373,13 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.AddMOC
                         {
                             SharedObject.Entity.HierarchyExplorerMapping.Add(component.Entity);
                         }
+                    }
+                }
+                foreach (var savedComponent in savedComponents)
+                {
+                    if (!SharedObject.ComponentList.Any(component => component.PtrId == savedComponent.PtrId))
+                    {
+                        savedComponent.IsDeleted = true;
                     }
                 }
 
