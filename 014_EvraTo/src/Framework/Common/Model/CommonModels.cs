@@ -106,11 +106,11 @@ namespace EvraTo.Framework.Common.Model
         [DefaultValue(1)]
         public int FilterIndex { get; set; }
         /// <summary>
-        /// Recomputed from Filter on every read and throws if Filter is null. Example:
+        /// Recomputed from Filter on every read; a null Filter gives none. Example:
         /// "Text|*.txt|All|*.*" gives [".TXT", "."]. A pattern like "*.jpg;*.png" stays one entry,
         /// ".JPG;.PNG".
         /// </summary>
-        public string[] ApplicableFileExtensions { get { return this.Filter.Split('|').Where(x => x.StartsWith("*.")).Select(x => x.Replace("*", "").ToUpper().Trim()).ToArray(); } }
+        public string[] ApplicableFileExtensions { get { return (this.Filter ?? string.Empty).Split('|').Where(x => x.StartsWith("*.")).Select(x => x.Replace("*", "").ToUpper().Trim()).ToArray(); } }
         public bool Multiselect { get; set; }
         public string FileName { get; set; }
         public string[] FileNames { get; set; }
