@@ -17,7 +17,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Finance;
     using EntityPrepaymentLineDetailResponse = EvraTo.Framework.Common.Model.Accounts.EntityPrepaymentLineDetailResponse;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.10.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.SaveFixedInvoiceHeaderDetailToGetSeniorityMstrAssumData.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<BudgetResultSetDescription?> SaveFixedInvoiceHeaderDetail(BudgetMaintainerHeaderDetail budgetCrewFixedInvoiceHeaderDetail, CancellationToken token);
@@ -101,7 +101,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Finance;
     using PurchaseLedgerInvoiceRequest = EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts.PurchaseLedgerInvoiceRequest;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.11.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetEntityInvoiceMemoRecipientDetailToGetGroupInterCompanyTotalByCoy.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<UserSearchResponse> GetEntityInvoiceMemoRecipientDetail(InvoiceMemoRecipientRequest request, CancellationToken token);
@@ -176,7 +176,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.Budget;
     using EvraTo.Contracts.DtoClasses;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.12.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetInterCompanyARorAPInvoicesToUpdateChartOfAccountsParent.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<List<InvoiceHeaderDetailsResponse>> GetInterCompanyARorAPInvoices(GetInterCompanyARorAPInvoicesRequest request, CancellationToken token);
@@ -261,7 +261,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using BudgetReportRequest = EvraTo.Contracts.Custom.Budget.BudgetReportRequest;
     using UserAccountingCompanyMain = EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts.UserAccountingCompanyMain;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.13.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.UpdateMasterChartOfAccountsParentToSaveBudgetDistributionDetails.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<byte> UpdateMasterChartOfAccountsParent(UpdateMasterChartOfAccountsRequest request, CancellationToken token);
@@ -353,7 +353,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using System.Collections.Generic;
     using EvraTo.Contracts.Custom.Common;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.14.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.UpdateAllDistributionDetForBudgetToGetPFInvoicePayRunNoListPaged.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<UpdateResponse<bool>> UpdateAllDistributionDetForBudget(BudgetDistributionDetailRequest request, CancellationToken token);
@@ -431,7 +431,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Accounts;
     using EvraTo.DataServices.Shared.Contracts;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.15.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.PFPaidInvoicesByPayRunNoPagedToPendingErrorAndRevalidateVoucherCount.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<PagedResponse<List<PaymentRunDetail>>> GetPFPaidInvoicesByPayRunNoPaged(CorePagedRequest<PaidInvoicesByPayRunNoRequest> request, CancellationToken token);
@@ -514,7 +514,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using DC = EvraTo.Contracts;
     using EvraTo.DataServices.Shared.Contracts.Common;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.16.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetAccCompanyAdditionalInfoToDeleteBudgetDocumentDetail.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<AccountingCompanyDetail> GetAccCompanyAdditionalInfo(string coyId, CancellationToken token);
@@ -596,7 +596,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Finance;
     using EvraTo.Framework.Common.Model.SalesOrder;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.17.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.SaveCopyBudgetDetailToGetEntityHOBInvoiceGroupAuditLogs.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<bool> SaveCopyBudgetDetail(CopiedPostedBudgetHeader copiedPostedBudgetHeader, CancellationToken token);
@@ -679,7 +679,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Accounts;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Purchasing;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.18.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetInvoiceHeadersByCoyIdsToGetMultipleAuxByCodes.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<PagedResponse<List<InvoiceHeadersResponse>>> GetInvoiceHeadersByCoyIds(CorePagedRequest<InvoiceHeadersRequest> request, CancellationToken token);
@@ -758,7 +758,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.Common;
     using EvraTo.Contracts.Custom.EntityPurchasing;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.19.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetEntityMultiVesselAuxListToProcessEntityInvoiceFromComparator.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<List<AuxiliaryResponse>> GetEntityMultiVesselAuxList(MultiAuxiliarySearchReq request, CancellationToken token);
@@ -831,7 +831,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Contracts.Accounts;
     using EvraTo.Framework.Common.Model.Common;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.2.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetAssignedVesselsByCltChartIdToGetFixedAssetSubclass.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<List<Lookup>> GetAssignedVesselsByCltChartId(string clientChartId, CancellationToken token);
@@ -911,7 +911,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Services;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.20.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.UpdateComparatorInvoiceDetailToDownloadCashAccountDocByVoucherAndCoy.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<bool> UpdateComparatorInvoiceDetail(EditInvoiceDetail request, System.Threading.CancellationToken token);
@@ -954,7 +954,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.Accounts;
     using EvraTo.Contracts.Custom.Common;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.3.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetGlobalAssumptionValueByKeyToInvoicePosting.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<string> GetGlobalAssumptionValueByKey(GetGlobalAssumptionValueByKeyRequest request, CancellationToken token);
@@ -1043,7 +1043,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Finance;
     using VesselSearchItem = EvraTo.Framework.Common.DataServiceContracts.Custom.Crew.VesselSearchItem;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.4.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.UnlockHOBBillingInputBatchToValidatePrepaymentRollback.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<UpdateResponse<string>> UnlockHOBBillingInputBatch(UnlockHOBBillingInputBatchRequest request, CancellationToken token);
@@ -1121,7 +1121,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Contracts.Accounts;
     using EvraTo.Contracts.Custom.Budget;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.5.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetBudgetMasterDetailsByTypeToGetCrewComplementByBudgetId.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<List<MasterTableMappingResponse>> GetBudgetMasterDetailsByType(MasterTableMappingRequest request, System.Threading.CancellationToken token);
@@ -1198,7 +1198,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared;
     using EvraTo.DataServices.Shared.Contracts.Accounts;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.6.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetBudgetHeaderDetailToGetEntityCostApprovalSummary.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<BudgetHeaderDetail> GetBudgetHeaderDetail(string budgetId, CancellationToken token);
@@ -1275,7 +1275,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.Budget;
     using EvraTo.Contracts.DtoClasses;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.7.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetGLTextReportVesselListPagedToGetCompanyBankDetailsByBankID.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<PagedResponse<List<VesselChartInfo>>> GetGLTextReportVesselListPaged(CorePagedRequest<GetGLTextReportVesselListPagedRequest> request, CancellationToken token);
@@ -1345,7 +1345,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.Common;
     using AccountMasterRequest = EvraTo.Framework.Common.Model.Finance.AccountMasterRequest;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.8.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetComplementAssumptionDetailsToGetMtsInterfaceAccCompanyList.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<PagedResponse<List<ComplementAssumptionDetail>>> GetComplementAssumptionDetails(CorePagedRequest<MasterAssumptionRequest> request, CancellationToken token);
@@ -1415,7 +1415,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Contracts.Accounts;
     using BudgetDistributionDetailResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Budget.BudgetDistributionDetailResponse;
 
-    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.9.cs.
+    // The calls AccountsServiceCoreAPI answers in AccountsServiceCoreAPI.GetMtsInterfaceHistoryExclusionsListToSaveTravelPortAgencyCostList.cs.
     public partial interface IAccountsServiceCoreAPI
     {
         Task<PagedResponse<List<MtsInterfaceHistoryExclusions>>> GetMtsInterfaceHistoryExclusionsList(CorePagedRequest<GetMtsInterfaceHistoryExclusionsListRequest> request, CancellationToken token);
