@@ -26,7 +26,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.DataServices.WebApiServices;
     using VoyageReporting = EvraTo.Framework.Common.Model.Marine.VesselDashboard.VoyageReporting;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.11.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetReportedDefectWOForPreviewToSearchInspectionFindingDetail.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<PreviewReportedDefectWorkOrder> GetReportedDefectWOForPreview(EvraTo.Framework.Common.Model.VesselDetails.GetReportedDefectWOForPreviewRequest request, CancellationToken token);
@@ -115,7 +115,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.EnvironmentalManagement;
     using MaintenanceJob = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceJob;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.12.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetRequisitionToMapToGetGenericHazardAnswerTypes.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<List<DefectRequisition>> GetRequisitionToMap(GetRequisitionToMapRequest request, CancellationToken token);
@@ -197,7 +197,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.VesselDetails;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.13.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetCrewWorkHistoryDetailToGetDefectRescheduleDetail.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<PagedResponse<List<CrewWorkHistoryResponse>>> GetCrewWorkHistoryDetail(CorePagedRequest<CrewWorkHistoryResquest> pageRequest, CancellationToken token);
@@ -271,7 +271,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.Common;
     using EvraTo.Framework.Common.Model.VesselDetails;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.14.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetDefectIncludedInDamageFormToCloseDeleteWorkOrderRequest.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<List<DefectWorkBasketResponse>> GetDefectIncludedInDamageForm(GetDefectIncludedInDamageFormRequest request, CancellationToken token);
@@ -354,7 +354,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.WorkAndRest;
     using EvraTo.Contracts.Custom.VoyageReporting;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.15.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.SaveDeleteWorkOrderRequestToSaveProjectCharterCruiseDetails.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<UpdateResponse<bool>> SaveDeleteWorkOrderRequest(DeleteWorkOrderRequest request, CancellationToken token);
@@ -435,7 +435,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.VesselDetails;
     using DC = EvraTo.Contracts.DtoClasses;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.16.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.DeletePortEventToGetInspectionLandingPageSummariesForFleetsPaged.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<UpdateResponse<bool>> DeletePortEvent(DeletePortEventRequest request, System.Threading.CancellationToken token);
@@ -519,7 +519,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.InspectionComponent;
     using EvraTo.Contracts.Custom.PlannedMaintenance;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.17.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetInspectionLandingPageSummariesForVesselsPagedToRescheduleWorkOrder.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<PagedResponse<List<VesselInspectionSummaries>>> GetInspectionLandingPageSummariesForVesselsPaged(CorePagedRequest<GetInspectionLandingPageSummariesForVesselsPagedRequest> pageRequest, System.Threading.CancellationToken token);
@@ -605,7 +605,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EventVerificationTrackerDataResponse = EvraTo.Framework.Common.Model.Marine.VoyageReporting.EventVerificationTrackerDataResponse;
     using EvraTo.Framework.Common.Model.Marine.EngineLogBook;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.18.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.SaveRAGeneralDetailToGetGroupsVisibilityByTabId.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<UpdateResponse<RiskAssessmentGeneralDetail>> SaveRAGeneralDetail(RiskAssessmentGeneralDetail item, bool refetchAfterSave, CancellationToken token);
@@ -694,7 +694,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using VesselDetailsResponse = EvraTo.Framework.Common.DataServiceContracts.Custom.Vessel.VesselDetailsResponse;
     using EvraTo.Framework.Dashboard.SSTechnicalManager.Model;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.19.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.ELBConsumptionsByGroupIdToOffhireIncidentDetailForVoyageActivities.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<List<ELBFuelAttributeDetail>> GetELBConsumptionsByGroupId(GetELBParameterByGroupIdRequest request, CancellationToken token);
@@ -775,7 +775,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.DataServiceContracts.Custom.PlannedMaintenance;
     using EvraTo.Framework.Common.Model.Common;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.2.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetJobTypeToGetPortNoonAndConsumptionDetails.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<List<Lookup>> GetJobType(MaintenanceType? maintenanceType, CancellationToken token);
@@ -876,7 +876,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using LinkedModuleDetailRequest = EvraTo.Contracts.Custom.Common.LinkedModuleDetailRequest;
     using LinkedOrderRequisitionDetail = EvraTo.Framework.Common.Model.Marine.PMSOrders.LinkedOrderRequisitionDetail;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.20.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetPortAlertDetailsForActivityToGetAwaitingPortAlertDashboardDetails.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<List<ActivityPortAlertDetailResponse>> GetPortAlertDetailsForActivity(ActivityPortAlertDetailRequest request, System.Threading.CancellationToken token);
@@ -943,7 +943,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.DataServices.Shared.Enumerations.Vessel;
     using EvraTo.Framework.Common.DataServiceContracts.Custom.Risk_Assessment;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.3.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetPortRobSummaryDetailToGetSystemArea.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<PortRobDraftSummary> GetPortRobSummaryDetail(string posId, CancellationToken token);
@@ -1040,7 +1040,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.Risk_Assessment;
     using EvraTo.Contracts.Custom.WorkAndRest;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.4.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetSystemAreaDetailToGetVesselManagementDetailContract.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<List<Lookup>> GetSystemAreaDetail(string vesselId, CancellationToken token);
@@ -1131,7 +1131,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.WorkAndRest;
     using EvraTo.Contracts.Custom.Performance;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.5.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetVesselManagementDetailsToIsProjectCargoRequired.cs.
     public partial interface IVesselServiceCoreAPI
     {
         System.Threading.Tasks.Task<VesselManagementDetails> GetVesselManagementDetails(string managementId, CancellationToken token);
@@ -1221,7 +1221,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.Certificates;
     using EvraTo.Framework.Common.Model.VesselDetails;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.6.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.IsVoyageCodeAlreadyExistToSearchVesselSystemAreaTree.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<bool> IsVoyageCodeAlreadyExist(IsVoyageCodeAlreadyExistRequest request, CancellationToken token);
@@ -1297,7 +1297,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.VesselSharedService;
     using VesselAttributeDetail = EvraTo.Contracts.Custom.Maintainer.VesselAttributeDetail;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.7.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.SearchVoyageForLookupPagedToGetRequestedDocManFiles.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<PagedResponse<List<VoyageSearchResponse>>> SearchVoyageForLookupPaged(CorePagedRequest<VoyageSearchRequest> pageRequest, CancellationToken token);
@@ -1383,7 +1383,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.VesselSharedService;
     using UserDetails = EvraTo.Framework.Common.Model.Crew.UserDetails;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.8.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetFilesForFilterCriteriaPagedToGetVesResponsibilityByOffice.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<PagedResponse<List<DocManFileHeader>>> GetFilesForFilterCriteriaPaged(CorePagedRequest<GetFilesForFilterCriteriaPagedRequest> request, CancellationToken token);
@@ -1473,7 +1473,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using MaintenanceJob = EvraTo.Contracts.Custom.PlannedMaintenance.MaintenanceJob;
     using VesselSpecificAttribute = EvraTo.Contracts.Custom.Common.VesselSpecificAttribute;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.9.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetVesselTypesByGroupIdsToGetComponentDetailByPtrId.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<List<Lookup>> GetVesselTypesByGroupIds(List<string> vesselGroupTypeIds, CancellationToken token);
