@@ -1724,7 +1724,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Framework.Common.Model.VesselDetails;
     using ComponentMain = EvraTo.Contracts.Custom.PlannedMaintenance.ComponentMain;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreApi.10.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.FindSparePartPagedToGetInventoryLocationById.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<PagedResponse<List<FindSpareResponse>>> FindSparePartPaged(CorePagedRequest<SearchPartRequest> pageRequest, CancellationToken token);
