@@ -1630,7 +1630,7 @@ namespace EvraTo.Framework.Common.DataServices.CoreApiServices
     using EvraTo.Contracts.Custom.EnvironmentalManagement;
     using EvraTo.Contracts.Custom.EnvironmentalManagement.RENTEVIA;
 
-    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.cs.cs.
+    // The calls VesselServiceCoreAPI answers in VesselServiceCoreAPI.GetComponentHierarchyToGetJobIntervalTypes.cs.
     public partial interface IVesselServiceCoreAPI
     {
         Task<List<ComponentHierarchyResponse>> GetComponentHierarchy(GetComponentHierarchyRequest request, CancellationToken token);
