@@ -1,90 +1,52 @@
-///////////////////////////////////////////////////////////////
-// This is generated code. 
-//////////////////////////////////////////////////////////////
-// Code is generated using templates: SD.TemplateBindings.SharedTemplates
-// Templates vendor: Solutions Design.
-///////////////////////////////////////////////////////////////
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using EvraTo.DataServices.ShipSure.DAL;
-using EvraTo.DataServices.ShipSure.DAL.FactoryClasses;
 
 namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 {
-	/// <summary>Resultset fields for result set(s) returned by Stored Procedures</summary>
-	public class ProcSsftpGetCrewExperienceDetailsResultFields
+	/// <summary>Field container which is used to pass field information to the dynamic list routines</summary>
+	[Serializable]
+	public class ResultsetFields : EntityFields2, ISerializable
 	{
-		/// <summary>Gets an EntityField2 instance which has the name 'CrewExperienceType' and points to field index 0</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CrewExperienceType { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewExperienceDetailsResultFieldIndex.CrewExperienceType);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'FkmatchType' and points to field index 1</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 FkmatchType { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewExperienceDetailsResultFieldIndex.FkmatchType);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ExperienceRange' and points to field index 2</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExperienceRange { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewExperienceDetailsResultFieldIndex.ExperienceRange);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ExperienceInMonths' and points to field index 3</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExperienceInMonths { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewExperienceDetailsResultFieldIndex.ExperienceInMonths);}}
+		/// <summary>CTor</summary>
+		/// <param name="amountFields">The amount fields.</param>
+		public ResultsetFields(int amountFields) : base(amountFields, InheritanceInfoProviderSingleton.GetInstance(), null)
+		{
+		}
 
-	}
+		/// <summary>Protected CTor for deserialization</summary>
+		/// <param name="info">The SerializationInfo object to deserialize the instance data from</param>
+		/// <param name="context">Contextual information.</param>
+		protected ResultsetFields(SerializationInfo info, StreamingContext context) : 
+				base(info.GetInt32("_amountFields"), InheritanceInfoProviderSingleton.GetInstance(), null)
+		{
+			// The base constructor has already sized the container from _amountFields. The stored
+			// list must therefore hold no more fields than that count.
+			List<IEntityField2> fields = (List<IEntityField2>)info.GetValue("_fields", typeof(List<IEntityField2>));
+			for(int i = 0; i < fields.Count; i++)
+			{
+				// Fields are assigned back by position, so each field keeps the index it had when
+				// serialized.
+				this[i] = fields[i];
+			}
+		}
 
-	/// <summary>Resultset fields for result set(s) returned by Stored Procedures</summary>
-	public class ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFields
-	{
-		/// <summary>Gets an EntityField2 instance which has the name 'CrewId' and points to field index 0</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CrewId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.CrewId);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'CrewForename' and points to field index 1</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CrewForename { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.CrewForename);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'CrewSurname' and points to field index 2</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CrewSurname { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.CrewSurname);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'VesselName' and points to field index 3</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VesselName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.VesselName);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'RankDescription' and points to field index 4</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 RankDescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.RankDescription);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'CsaId' and points to field index 5</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CsaId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.CsaId);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'SetstartDate' and points to field index 6</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 SetstartDate { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.SetstartDate);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'CplDescription' and points to field index 7</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CplDescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.CplDescription);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'UserDisplayName' and points to field index 8</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 UserDisplayName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.UserDisplayName);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'CphCreatedOn' and points to field index 9</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CphCreatedOn { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.CphCreatedOn);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'LineupDescription' and points to field index 10</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 LineupDescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.LineupDescription);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ExtCrewReadyOn' and points to field index 11</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ExtCrewReadyOn { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.ExtCrewReadyOn);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'CrewCoordinator' and points to field index 12</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 CrewCoordinator { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.CrewCoordinator);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ServiceApprovedBy' and points to field index 13</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ServiceApprovedBy { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.ServiceApprovedBy);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ResponseDateUtc' and points to field index 14</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ResponseDateUtc { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.ResponseDateUtc);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'NanacceptedBy' and points to field index 15</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 NanacceptedBy { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewForMobilisationDetailsByCplIdresultFieldIndex.NanacceptedBy);}}
-
-	}
-
-	/// <summary>Resultset fields for result set(s) returned by Stored Procedures</summary>
-	public class ProcSsftpGetCrewHazOccDetailsResultFields
-	{
-		/// <summary>Gets an EntityField2 instance which has the name 'ImrId' and points to field index 0</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ImrId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewHazOccDetailsResultFieldIndex.ImrId);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ImrReportDate' and points to field index 1</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ImrReportDate { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewHazOccDetailsResultFieldIndex.ImrReportDate);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ImrIncidentDate' and points to field index 2</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ImrIncidentDate { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewHazOccDetailsResultFieldIndex.ImrIncidentDate);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ImvIdSeverity' and points to field index 3</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ImvIdSeverity { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewHazOccDetailsResultFieldIndex.ImvIdSeverity);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ImvSeverity' and points to field index 4</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ImvSeverity { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewHazOccDetailsResultFieldIndex.ImvSeverity);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ImrIncidentDescription' and points to field index 5</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ImrIncidentDescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewHazOccDetailsResultFieldIndex.ImrIncidentDescription);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'VesId' and points to field index 6</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VesId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewHazOccDetailsResultFieldIndex.VesId);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'VesselName' and points to field index 7</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VesselName { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewHazOccDetailsResultFieldIndex.VesselName);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ImcClassificationId' and points to field index 8</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ImcClassificationId { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewHazOccDetailsResultFieldIndex.ImcClassificationId);}}
-		/// <summary>Gets an EntityField2 instance which has the name 'ClassificationDescription' and points to field index 9</summary>
-		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ClassificationDescription { get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EntityFieldFactory.Create(ProcSsftpGetCrewHazOccDetailsResultFieldIndex.ClassificationDescription);}}
-
+		/// <summary>GetObjectData method for serializing dynamically build resultsets</summary>
+		/// <param name="info">serialization info</param>
+		/// <param name="context">context</param>
+		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			// The keys "_amountFields" and "_fields" must match the ones read in the
+			// deserialization constructor. Renaming either key breaks the round trip.
+			info.AddValue("_amountFields", this.Count);
+			// Fields are copied into a plain list so that they serialize as one value.
+			List<IEntityField2> fieldsForSerialization = new List<IEntityField2>(this.Count);
+			for(int i = 0; i < this.Count; i++)
+			{
+				fieldsForSerialization.Add(this[i]);
+			}
+			info.AddValue("_fields", fieldsForSerialization, typeof(List<IEntityField2>));
+		}
 	}
 }
