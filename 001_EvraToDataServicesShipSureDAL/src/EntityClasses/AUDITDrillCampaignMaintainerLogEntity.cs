@@ -886,7 +886,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// This type number must match the first number used in the prefetch paths above.
-			get	{ return 925; }
+			get	{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AUDITDrillCampaignMaintainerLogEntity; }
 		}
 
 		/// <summary>

@@ -136,7 +136,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Gets the entity type value of this entity.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 69; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity; } }
 		#region Custom Property Hashtable Setup
 		/// <summary> Registers the validation rules available for the entity. </summary>
 		private void CreateValidationRules()

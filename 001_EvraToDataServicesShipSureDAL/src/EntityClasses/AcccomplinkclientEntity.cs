@@ -702,7 +702,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)0; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccomplinkclientEntity; }
 		}
 		#endregion
 

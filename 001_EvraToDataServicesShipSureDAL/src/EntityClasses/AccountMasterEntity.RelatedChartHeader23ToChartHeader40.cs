@@ -940,7 +940,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Type value the framework uses to identify this entity; it must stay in step with the
 			// rest of the generated model.
-			get { return 80; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AccountMasterEntity; }
 		}
 
 		/// <summary>Required for data-binding</summary>

@@ -414,7 +414,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Gets the type of the entity.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 83; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AccountSourceTypeEntity; } }
 
 		/// <summary>Called at the end of the construction of this entity, after it's fields are set, the Validator object is set and all other entity subsystems are set up correctly. Is meant to tap into generated construction code when overriding is too cumbersome.</summary>
 		protected override void OnInitialized()

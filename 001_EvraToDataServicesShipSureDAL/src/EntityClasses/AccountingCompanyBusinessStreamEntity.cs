@@ -456,7 +456,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get{ return 76;}
+			get{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AccountingCompanyBusinessStreamEntity;}
 		}
 
 		/// <summary>Method which is called when the final entity constructor has run</summary>

@@ -327,7 +327,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>The numeric value of the entity's type which is set when the entity is created, based on the entity type in the database</summary>
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1513; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApiAuthorizationCodeEntity; } }
 
 		#endregion
 

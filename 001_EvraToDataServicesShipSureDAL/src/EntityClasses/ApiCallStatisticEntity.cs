@@ -540,7 +540,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return (int)4;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApiCallStatisticEntity;}
 		}
 
 		#endregion

@@ -422,7 +422,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get {	return 1512; }
+			get {	return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApiClientUserAccessRightEntity; }
 		}
 		
 		/// <summary>Uses reflection to perform dependency injection after some initialization method was called.</summary>

@@ -211,7 +211,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1518;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApiCredentialCacheEntity;}
 		}
 
 	

@@ -529,7 +529,7 @@ public class ApiErrorLogEntity : CommonEntityBase
     [Browsable(false), XmlIgnore()]
     protected override int LLBLGenProEntityTypeValue
 	{
-		get { return 5; }
+		get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApiErrorLogEntity; }
 	}
 
 #region Custom Entity Code

@@ -198,7 +198,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary> Returns the EntityType enum value for this entity.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 6;}}
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApplicationListEntity;}}
 
 		/// <summary> CTor</summary>
 		public ApplicationListEntity():base("ApplicationListEntity")

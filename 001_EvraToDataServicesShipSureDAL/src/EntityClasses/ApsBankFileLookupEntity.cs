@@ -231,7 +231,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Entity type value used by the runtime; it must equal the first type number passed in
 			// PrefetchPathApsExportFileMapping.
-			get	{ return 345;}
+			get	{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsBankFileLookupEntity;}
 		}
 
 		/// <summary>ISerializable member. Does custom serialization so event handlers do not get serialized. Serializes members of this entity class and uses the base class' implementation to serialize the rest.</summary>

@@ -636,7 +636,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// The entity type value of this class. The prefetch path uses the same number, so the
 			// two must change together.
-			get { return 347; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsContributionChangesLogEntity; }
 		}
 		#endregion
 		

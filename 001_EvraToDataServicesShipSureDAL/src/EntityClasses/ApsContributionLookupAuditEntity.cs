@@ -505,7 +505,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The type value identifies this entity type to the framework, so it must stay unique
 			// among the generated entities.
-			get { return 351;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsContributionLookupAuditEntity;}
 		}
 
 		/// <summary>

@@ -477,7 +477,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 361;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsExportFileTemplateEntity;}
 		}
 		
 		#region Class Property Declarations

@@ -653,7 +653,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 362; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsFailedBankTxEntity; }
 		}
 
 		protected override void OnInitialized()

@@ -198,7 +198,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The type value identifies this entity to the ORM. Changing it breaks mapping of
 			// stored entity types.
-			get { return 856; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity; }
 		}
 
 

@@ -994,7 +994,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This is the type code the framework uses to identify this entity; it has to match
 			// the generated EntityType value for ApsPayslipActivityLogEntity.
-			get { return 369;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsPayslipActivityLogEntity;}
 		}
 		#endregion
 

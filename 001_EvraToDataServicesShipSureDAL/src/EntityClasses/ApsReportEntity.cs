@@ -664,7 +664,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Represents the integer value for the entity type of this object. Used for comparisons in derived classes. </summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 372; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsReportEntity; } }
 
 		/// <summary>Executed when the object has finished initialization (after InitClassMembers and/or InitClassEmpty)</summary>
 		protected override void OnInitialized()

@@ -515,7 +515,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{
-			get { return 379; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsUserActionEntity; }
 		}
 
 		/// <summary>

@@ -459,7 +459,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Gets/Sets the value of the LLBLGenPro runtime library typed field. This is the integer equivalent of the field. Used for relation mapping</summary>
 		[global::System.ComponentModel.Browsable(false), global::System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 380; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsUserAuditEntity; } }
 
 		/// <summary>
 		/// Executes the code specified in OnInitialized()

@@ -400,7 +400,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 8; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AttributeDefinitionEntity; }
 		}
 		
 		protected override void OnInitialized()

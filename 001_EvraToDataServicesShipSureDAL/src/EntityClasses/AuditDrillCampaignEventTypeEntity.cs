@@ -437,7 +437,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override bool LLBLGenProIsSubType { get { return false;}}
 		/// <summary>The Entity Type this entity is mapped on, as a number</summary>
 		[Browsable(false), XmlIgnoreAttribute]
-		protected override int LLBLGenProEntityTypeValue { get { return 923; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AuditDrillCampaignEventTypeEntity; } }
 
 		/// <summary>Called when the entity object is initialized. For framework internal and generated entity initialization code.</summary>
 		protected override void OnInitialized()

@@ -370,7 +370,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns the type integer value for the entity. </summary>
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 84;} }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AuditEventEntity;} }
 		#endregion
 
 

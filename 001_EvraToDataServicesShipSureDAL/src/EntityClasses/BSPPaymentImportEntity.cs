@@ -404,7 +404,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 90; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BSPPaymentImportEntity; }
 		}
 
 		/// <summary>Initializing of a class containing client-side tyoed entity related logic has completed.</summary>

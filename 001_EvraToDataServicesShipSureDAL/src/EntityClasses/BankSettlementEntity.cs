@@ -433,7 +433,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         [XmlIgnore]
         protected override int LLBLGenProEntityTypeValue
         {
-            get { return 89; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BankSettlementEntity; }
         }
 
         /// <summary>Called when the entity has been initialized.</summary>

@@ -552,7 +552,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 388; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BireportConfigurationEntity; }
 		}
 
 		/// <summary>Called when initialization of the entity is completed.</summary>

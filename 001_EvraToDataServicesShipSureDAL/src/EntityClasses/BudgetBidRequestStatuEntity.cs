@@ -530,7 +530,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// Must match the entity type value used in PrefetchPathBudgetBidRequests.
-			get { return 397; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetBidRequestStatuEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

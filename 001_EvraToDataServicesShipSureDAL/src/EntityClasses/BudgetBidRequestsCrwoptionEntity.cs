@@ -813,7 +813,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 395;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetBidRequestsCrwoptionEntity;}
 		}
 
 		protected override void OnInitialized()

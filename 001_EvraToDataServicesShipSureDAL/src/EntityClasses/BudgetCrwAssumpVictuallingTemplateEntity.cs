@@ -488,7 +488,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Stored in serialized data to rebuild the right type, so changing it breaks reading
 			// data serialized earlier.
-			get { return 435; } 
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpVictuallingTemplateEntity; } 
 		}
 
 		#region Custom Entity code

@@ -551,7 +551,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// This type value is also passed to the prefetch path element above; the two must stay
 			// equal.
-			get { return 436; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpVictuallingTemplateRateEntity; }
 		}
 
 		#endregion

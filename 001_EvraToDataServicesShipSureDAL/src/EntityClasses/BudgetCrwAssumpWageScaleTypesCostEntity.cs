@@ -695,7 +695,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// This type value must agree with the first number passed in the prefetch path
 			// elements.
-			get { return 440; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpWageScaleTypesCostEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

@@ -605,7 +605,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// This type number is shared with the prefetch path above, and the two must agree.
-			get { return 442; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwcategoryMappingEntity; }
 		}
 
 		/// <summary>Represents the Foreign Key fields / properties in the entityClassFile with the name of the property linked to the Foreign Key</summary>

@@ -483,7 +483,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// A fixed type code for this entity; it has to stay unique among the entity types of
 			// this model.
-			get { return 452; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetGlobalConfigEntity; }
 		}
 		#endregion
 		

@@ -615,7 +615,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 467; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfDocumentUploadLogEntity; }
 		}
 
 		/// <summary>Will be called when all field values have been read for this entity when fetching in a projection, upon the entity being yielded.</summary>

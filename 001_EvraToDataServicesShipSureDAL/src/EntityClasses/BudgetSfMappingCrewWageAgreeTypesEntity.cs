@@ -664,7 +664,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 470; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfMappingCrewWageAgreeTypesEntity; }
 		}
 		#endregion
 

@@ -384,7 +384,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The same number appears in every prefetch path below. If it is changed here, those
 			// must change too.
-			get { return 488;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetTechnicalCostEntity;}
 		}
 
 

@@ -483,7 +483,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 880; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBAuditEventTypeEntity; }
 		}
 		#endregion
 

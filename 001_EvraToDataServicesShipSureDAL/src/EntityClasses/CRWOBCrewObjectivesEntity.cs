@@ -563,7 +563,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The type number used for this entity; it has to match the EntityType value the
 			// factories use.
-			get { return 882;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBCrewObjectivesEntity;}
 		}
 
 		

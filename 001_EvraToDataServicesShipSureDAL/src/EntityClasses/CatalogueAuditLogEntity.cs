@@ -347,7 +347,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 508; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogueAuditLogEntity; }
 		}
 
 		/// <summary>Initializes the class with empty data, as if it is a new Entity.</summary>

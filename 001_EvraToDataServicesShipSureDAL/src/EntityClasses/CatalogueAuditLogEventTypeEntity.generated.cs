@@ -237,7 +237,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{
-			get {return 509; }
+			get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogueAuditLogEventTypeEntity; }
 		}
 
 		#endregion

@@ -1042,7 +1042,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns true if this entity is a subtype, otherwise false. </summary>
 		protected override bool LLBLGenProIsSubType { get { return false; } }
 		/// <summary>Gets the value of the LLBLGenProEntityName field.</summary>
-		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore] protected override int LLBLGenProEntityTypeValue{ get { return 97; } }
+		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore] protected override int LLBLGenProEntityTypeValue{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ChartHeaderAuditLogEntity; } }
 
 		/// <summary>Called when the entity has been initialized.</summary>
 		protected override void OnInitialized()

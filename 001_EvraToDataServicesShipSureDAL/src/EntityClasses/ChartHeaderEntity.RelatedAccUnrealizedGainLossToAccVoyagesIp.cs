@@ -241,7 +241,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Returns the id of this entity as an integer value. Used by ObjectView(of T) components to avoid having to do expensive reflection.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 96; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ChartHeaderEntity; } }
 
 		#region Included Code
 

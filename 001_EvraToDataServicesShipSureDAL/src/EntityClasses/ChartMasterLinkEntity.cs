@@ -497,7 +497,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 
 		/// <summary>Gets the entity type value of this entity.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 101;} }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ChartMasterLinkEntity;} }
 
                                                                                                                 protected override void	OnInitialized()
                                                                                                         {

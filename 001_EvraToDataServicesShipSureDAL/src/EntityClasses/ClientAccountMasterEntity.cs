@@ -670,7 +670,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 103;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ClientAccountMasterEntity;}
 		}
 
 		#region Included Code

@@ -811,7 +811,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 538; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CmpGroupAssociateEntity; }
 		}
 
 		#endregion

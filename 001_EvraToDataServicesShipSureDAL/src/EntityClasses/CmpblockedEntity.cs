@@ -521,7 +521,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// This type value identifies the entity type to the ORM and must stay unique across
 			// the generated entities.
-			get { return 536; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CmpblockedEntity; }
 		}
 		
 		/// <summary> Initializes the hashtables for the entity type and entity field custom properties. </summary>

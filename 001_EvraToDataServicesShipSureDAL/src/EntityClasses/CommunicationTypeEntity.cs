@@ -546,7 +546,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 16; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CommunicationTypeEntity; }
 		}
 	
 

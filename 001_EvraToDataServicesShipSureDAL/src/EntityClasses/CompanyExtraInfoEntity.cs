@@ -297,7 +297,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// This type value must stay unique among the entity types of this model.
-			get { return 18; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyExtraInfoEntity; }
 		}
 
 

@@ -335,7 +335,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// This type value must agree with the entity type enumeration used by the factories
 			// and prefetch paths.
-			get { return 19; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyLogoEntity; }
 		}
 	
 		#endregion

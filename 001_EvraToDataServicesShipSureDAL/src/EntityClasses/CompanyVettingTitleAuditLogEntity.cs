@@ -794,7 +794,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 546; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyVettingTitleAuditLogEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

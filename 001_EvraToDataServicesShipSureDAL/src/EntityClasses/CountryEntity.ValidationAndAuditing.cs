@@ -291,7 +291,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// A fixed value identifying this entity type to the framework, the same for every
 			// instance.
-			get { return 22;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CountryEntity;}
 		}
 		
 

@@ -598,7 +598,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         [Browsable(false), XmlIgnore]
         protected override int LLBLGenProEntityTypeValue
         {
-            get { return 578; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CountrySubDivisionISOCodeEntity; }
         }
 
         #endregion

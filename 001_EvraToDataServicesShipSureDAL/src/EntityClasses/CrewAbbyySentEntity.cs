@@ -405,7 +405,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 581; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAbbyySentEntity; }
 		}
 
 		/// <summary>Checks if the relation mapped by the property with the name specified is a one way / single sided relation. If the passed in name is null, it checks if the relation is a single sided relation</summary>

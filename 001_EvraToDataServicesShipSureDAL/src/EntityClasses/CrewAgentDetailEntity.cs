@@ -307,7 +307,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 583;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAgentDetailEntity;}
 		}
 
 		/// <summary>Creates a new instance of the factory related to this entity</summary>

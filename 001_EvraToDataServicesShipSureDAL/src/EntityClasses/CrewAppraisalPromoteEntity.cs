@@ -262,7 +262,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 589; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalPromoteEntity; }
 		}
 		
 		#endregion

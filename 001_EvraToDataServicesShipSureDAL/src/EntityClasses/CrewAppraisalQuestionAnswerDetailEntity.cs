@@ -902,7 +902,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Returns the type of this entity as an enum value.</summary>
 		[System.ComponentModel.Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 864; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionAnswerDetailEntity; } }
 
 		/// <summary>Called when the entity has been initialized.</summary>
 		protected override void OnInitialized()

@@ -557,7 +557,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 590; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

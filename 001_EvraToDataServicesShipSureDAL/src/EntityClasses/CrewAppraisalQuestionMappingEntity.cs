@@ -839,7 +839,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override Int32 LLBLGenProEntityTypeValue
 		{
-			get { return 867;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionMappingEntity;}
 		}
 
 

@@ -491,7 +491,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 593; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTypeEntity; }
 		}
 
 		protected override void OnInitialized()

@@ -399,7 +399,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 599; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAssignmentStatusEntity; }
 		}
 		
 

@@ -538,7 +538,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
 			// The same value is passed to the CrewAttributes prefetch path.
-			get { return 603; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAttributeTypeEntity; }
 		}
 		#endregion
 		#endregion

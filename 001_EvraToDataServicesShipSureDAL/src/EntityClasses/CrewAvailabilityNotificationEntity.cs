@@ -821,7 +821,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		[Browsable(false)]
 		protected override int LLBLGenProEntityTypeValue 
 		{
-			get { return 606; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAvailabilityNotificationEntity; }
 		}
 		/// <summary>Called when initializing.</summary>
 		protected override void OnInitialized()

@@ -430,7 +430,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary> Gets the type of the hierarchy this entity is in.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue{ get { return 608; } }
+		protected override int LLBLGenProEntityTypeValue{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewBankValidationEntity; } }
 
 		/// <summary>Called when the entity is initialized.</summary>
 		protected override void OnInitialized()

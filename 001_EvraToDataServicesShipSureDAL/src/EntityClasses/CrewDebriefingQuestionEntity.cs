@@ -443,7 +443,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 643; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewDebriefingQuestionEntity; }
 		}
 
 

@@ -421,7 +421,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns the entity type value of this entity.</summary>
 		[System.ComponentModel.Browsable(false)]
 		[System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 657; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewFormFieldEntity; } }
 
 		/// <summary>Called when the entity has been initialized.</summary>
 		protected override void OnInitialized()

@@ -590,7 +590,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 658; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewFormFieldTemplateMappingEntity; }
 		}
 
 		/// <summary> The FftmId property of the Entity CrewFormFieldTemplateMapping, its primary key.</summary>

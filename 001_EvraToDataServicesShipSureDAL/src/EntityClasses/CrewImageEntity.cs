@@ -433,7 +433,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This value tags the entity type inside the ORM and must stay unique among the
 			// generated entity types.
-			get { return 666; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewImageEntity; }
 		}
 		#endregion
 

@@ -775,7 +775,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		 XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 671; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewIncompatibleVesselEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

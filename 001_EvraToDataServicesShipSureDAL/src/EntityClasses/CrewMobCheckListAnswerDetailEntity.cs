@@ -755,7 +755,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 690; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMobCheckListAnswerDetailEntity; }
 		}
 
 		#endregion

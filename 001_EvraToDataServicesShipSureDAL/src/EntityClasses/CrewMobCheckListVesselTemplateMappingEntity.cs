@@ -642,7 +642,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// Must match the first entity type number given in the PrefetchPath definitions above.
-			get { return 696; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMobCheckListVesselTemplateMappingEntity; }
 		}
 
 		#region Custom Entity code

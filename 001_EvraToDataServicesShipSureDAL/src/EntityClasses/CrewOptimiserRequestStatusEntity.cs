@@ -443,7 +443,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 709;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestStatusEntity;}
 		}
 
 		#endregion

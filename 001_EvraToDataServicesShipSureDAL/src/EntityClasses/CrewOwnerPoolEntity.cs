@@ -96,7 +96,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This numeric entity type value identifies the entity to the runtime and must stay
 			// unique among the entity types of this model.
-			get { return 714; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOwnerPoolEntity; }
 		}
 
 

@@ -422,7 +422,7 @@ public CrewPayAllotmentTypeEntity(System.String ptyId, IValidator validator):bas
 		/// <summary>Gets/sets the actual Entity type of this instance in the entity inheritance hierarchy.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue	{ get {return 716; } }
+		protected override int LLBLGenProEntityTypeValue	{ get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPayAllotmentTypeEntity; } }
 
 
 		/// <summary>

@@ -795,7 +795,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Must match the type value declared for this entity in the mapping metadata, or the
 			// runtime will resolve the wrong type.
-			get { return 715;}	// as declared in <EntityType Name="CrewPayAllotments2">
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPayAllotments2Entity;}	// as declared in <EntityType Name="CrewPayAllotments2">
 		}
 
 		#region Custom Entity code

@@ -428,7 +428,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             // The framework uses this number to identify the entity type; it must stay matched
             // with the type registrations the framework holds.
-            get { return 719; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity; }
         }
 
         /// <summary>

@@ -457,7 +457,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary> Returns the value of the entity's type value, for this specific entity type.</summary>
 		[System.ComponentModel.Browsable(false)]
 		[System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue{ get { return 1767; } }
+		protected override int LLBLGenProEntityTypeValue{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailsTempEntity; } }
 
 		/// <summary> Called when the entity has been initialized.</summary>
 		protected override void OnInitialized()

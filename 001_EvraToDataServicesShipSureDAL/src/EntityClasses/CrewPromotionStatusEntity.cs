@@ -550,7 +550,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Fixed type number this entity has in the generated metadata. Changing it breaks type
 			// lookups in the framework.
-			get { return 750; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPromotionStatusEntity; }
 		}
 		
 		#endregion

@@ -444,7 +444,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Returns the value of the 'TypeDiscriminatorValue' for this Entity Type (which could be an enum value casted to an integer)</summary>
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get {return 751; } }
+		protected override int LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity; } }
 
 		
 		

@@ -488,7 +488,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.ComponentModel.Browsable(false), global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 753; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankGroupEntity; }
 		}
 
 		#region Included code

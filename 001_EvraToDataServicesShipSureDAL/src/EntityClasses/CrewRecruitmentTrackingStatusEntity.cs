@@ -443,7 +443,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 
         /// <summary> Gets the configured EntityType instance for the entity type of this instance, or null if it isn't configured</summary>
         [Browsable(false), XmlIgnore]
-        protected override System.Int32 LLBLGenProEntityTypeValue { get {return 756; } }
+        protected override System.Int32 LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRecruitmentTrackingStatusEntity; } }
 
     #endregion
         

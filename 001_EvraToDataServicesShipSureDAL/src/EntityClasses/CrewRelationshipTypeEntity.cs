@@ -343,7 +343,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Returns the value object which represents the enum value for this entity. </summary>
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 757; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRelationshipTypeEntity; } }
 
 		#region Custom Property Hashtable Setup
         /// <summary> Initializes the hashtables for the entity type and entity field custom properties. </summary>

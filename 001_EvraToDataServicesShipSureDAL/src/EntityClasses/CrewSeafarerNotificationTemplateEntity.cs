@@ -402,7 +402,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Indicates the actual numeric Entity Type value for this instance. The numeric value belongs to the actual instance type, which is sometimes
 		/// a subtype of the one belonging to the declaring type. </summary>
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 765;}}
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewSeafarerNotificationTemplateEntity;}}
 
 		/// <summary>OnInitialized override</summary>
 		protected override void OnInitialized()

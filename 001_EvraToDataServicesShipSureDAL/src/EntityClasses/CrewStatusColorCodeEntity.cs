@@ -495,7 +495,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 774; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewStatusColorCodeEntity; }
 		}
 
 		/// <summary>Called at the end of the constructor after all members are set. This can be used for example to set some additional properties. For framework use</summary>

@@ -784,7 +784,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get{ return 571; }
+			get{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingMatrixItemFlagEntity; }
 		}
 
 	

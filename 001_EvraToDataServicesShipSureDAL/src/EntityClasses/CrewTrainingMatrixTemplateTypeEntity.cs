@@ -482,7 +482,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This type value identifies the entity to the framework and must stay unique among
 			// the entity types.
-			get { return 574; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingMatrixTemplateTypeEntity; }
 		}
 
 		#endregion

@@ -341,7 +341,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
 			// Must match the type value used in the prefetch paths above.
-			get { return 783; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTravelTrackerEntity; }
 		}
 
 		/// <summary> Setups the custom property hashtables.</summary>

@@ -526,7 +526,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
 			// Must agree with the type value used in PrefetchPathCrwntbrreasons.
-			get { return 810; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwNTBRReasonTypeEntity; }
 		}
 		#endregion
 

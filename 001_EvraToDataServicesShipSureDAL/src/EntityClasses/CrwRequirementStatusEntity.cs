@@ -486,7 +486,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 823; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwRequirementStatusEntity; }
 		}
 
 		#endregion

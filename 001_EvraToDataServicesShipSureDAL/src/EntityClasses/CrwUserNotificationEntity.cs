@@ -524,7 +524,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 834;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwUserNotificationEntity;}
 		}
 
 

@@ -473,7 +473,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This type value identifies the entity to the runtime and its factory. It must stay
 			// unique across all entities in this model.
-			get { return 813; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwproficiencyStatusRootGroupEntity; }
 		}
 		#endregion
 

@@ -624,7 +624,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 816;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwrankIndustryTypesMappingEntity;}
 		}
 
 		#endregion

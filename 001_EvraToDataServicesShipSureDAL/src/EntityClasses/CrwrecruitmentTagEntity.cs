@@ -382,7 +382,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 817; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwrecruitmentTagEntity; }
 		}
 
 

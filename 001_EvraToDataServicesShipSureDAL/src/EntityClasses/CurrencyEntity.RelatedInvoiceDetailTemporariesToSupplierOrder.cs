@@ -275,7 +275,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 23; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CurrencyEntity; }
 		}
 
 		/// <summary> Initializes the class members</summary>

@@ -460,7 +460,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This number identifies the entity type to the ORM and must stay in step with the
 			// generated type enumeration.
-			get { return 892; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DaughterCraftMovementDetailEntity; }
 		}
 		
 		/// <summary>Gets the related data for a *-1 or 1-1 related entity. If there is no entity obtainable, null value will be set in the dictionary</summary>

@@ -268,7 +268,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The framework uses this number to identify the entity type; it must stay unique
 			// among the entity types and must not change.
-			get { return 904; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DefectWorkOrderEntity; }
 		}
 		
 		// __LLBLGENPRO_USER_CODE_REGION_START CustomEntityCode

@@ -124,7 +124,7 @@ using EvraTo.DataServices.Shared.Interfaces;
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 25; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DepartmentEntity; }
 		}
 
 		/// <summary>

@@ -250,7 +250,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 917; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DocManCloudFileTagEntity; }
 		}
 
 		#endregion

@@ -1018,7 +1018,7 @@ public class DocManDetailEntity : CommonEntityBase
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
 			// Must match the 919 used as the source type in the prefetch paths above.
-			get { return 919; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DocManDetailEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

@@ -518,7 +518,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This number identifies the entity type to the framework and must stay unique among
 			// the generated entities.
-			get { return 934; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DrydockAttributeLookupEntity; }
 		}
 		#endregion
 

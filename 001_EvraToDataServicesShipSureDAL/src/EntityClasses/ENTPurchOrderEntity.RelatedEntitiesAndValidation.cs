@@ -153,7 +153,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>This property is used by the LLBLGen Framework and should not be used on its own. It returns the expected entitytype for this entity.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1393; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPurchOrderEntity; } }
 
 		/// <summary>Handles when this entity gets initialized (after the entity is constructed, for example fetched)</summary>
 		protected override void OnInitialized()

@@ -499,7 +499,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Fixed type value reported to LLBLGen for this entity; it must stay as generated to
 			// match the rest of the mapping.
-			get { return 936; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EfmeformHistoryEntity; }
 		}
 		#endregion
 

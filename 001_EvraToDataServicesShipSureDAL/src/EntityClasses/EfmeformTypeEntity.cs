@@ -391,7 +391,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 939;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EfmeformTypeEntity;}
 		}
 
 		#endregion

@@ -420,7 +420,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 954; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ElbTimeSlotEntity; }
 		}
 
 		protected override void OnInitialized()

@@ -473,7 +473,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 957; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ElbTypeOfOilEntity; }
 		}
 		#endregion
 

@@ -1063,7 +1063,7 @@ public void SetEntInvoiceComparatorProperties(EvraTo.Contracts.Custom.EntityPurc
         [Browsable(false), XmlIgnore]
         protected override int LLBLGenProEntityTypeValue
         {
-            get { return 1371; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntInvoiceComparatorEntity; }
         }
 
         protected override void OnInitialized()

@@ -456,7 +456,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{ 
-			get { return 1372; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntInvoiceOrderLineDetailEntity; }
 		}
 
 		/// <summary>Called by Initialize (any constructor).</summary>

@@ -322,7 +322,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         protected override int LLBLGenProEntityTypeValue
         {
             get
-            {return 1382; }
+            {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntOrderStageDocCategoryMappingEntity; }
         }
 
 

@@ -593,7 +593,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false)]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get	{ return 118; }
+			get	{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntityInvoiceAccrualHistoryEntity; }
 		}
 
 

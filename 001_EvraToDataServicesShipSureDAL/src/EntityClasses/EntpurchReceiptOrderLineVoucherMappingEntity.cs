@@ -527,7 +527,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Must match this entity's value in the EntityType enumeration used by the factories
 			// and field info provider.
-			get { return 1397; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntpurchReceiptOrderLineVoucherMappingEntity; }
 		}
 
 		#endregion

@@ -507,7 +507,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.ComponentModel.Browsable(false), global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 971; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvironmentManagerDocumentEntity; }
 		}
 
 		#region Included Code

@@ -222,7 +222,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override bool LLBLGenProIsSubType { get { return false;}}
 		/// <summary> Gets the type of this entity in the form of the ENTITY_TYPE enum value.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 977; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAttributeLookupEntity; } }
 
 		/// <summary>Called by OnInitialized of base.</summary>
 		protected override void OnInitialized()

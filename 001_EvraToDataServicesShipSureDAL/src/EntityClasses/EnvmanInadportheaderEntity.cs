@@ -1167,7 +1167,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Gets the LLBLGen Pro runtime EntityType value of this instance. Is in effect the value of a EntityType enum value.</summary>
 		/// <remarks>Used by typed and untyped views.</remarks>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 982; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanInadportheaderEntity; } }
 		
 		/// <summary>Called when all member entity collections are loaded and initialized, but before other members are initialized. Traps the event. </summary>
 		protected override void OnInitialized()

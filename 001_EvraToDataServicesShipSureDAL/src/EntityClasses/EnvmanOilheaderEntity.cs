@@ -1977,7 +1977,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// This value identifies the entity type and must match the first argument of every
 			// PrefetchPath property in this class.
-			get { return 988; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanOilheaderEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

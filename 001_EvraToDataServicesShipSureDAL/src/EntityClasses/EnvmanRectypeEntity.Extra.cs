@@ -18,6 +18,6 @@ public partial class EnvmanRectypeEntity
 	/// <summary>Gets the entity type value of this entity.</summary>
 	[Browsable(false)]
 	[XmlIgnore]
-	protected override int LLBLGenProEntityTypeValue { get { return 992; } }
+	protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanRectypeEntity; } }
     #endregion
 }

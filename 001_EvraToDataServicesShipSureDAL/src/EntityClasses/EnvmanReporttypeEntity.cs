@@ -454,7 +454,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 993; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanReporttypeEntity; }
 		}
 
 

@@ -451,7 +451,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Type number the framework uses to identify this entity; it has to stay in step with
 			// the matching entity type value used by the factories.
-			get { return 132; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNATCCodeEntity; }
 		}
 
 		/// <summary> Called when the entity has been initialized.</summary>

@@ -658,7 +658,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 156; } 
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNFleetMessageMappingEntity; } 
 		}
 		
 		#endregion

@@ -670,7 +670,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// This value identifies the entity type to the runtime and must stay unique across the
 		/// generated entity types.
 		/// </summary>
-		protected override int LLBLGenProEntityTypeValue { get { return 170; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNFundRequestAuditEventTypeEntity; } }
 
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.None; } }
 	

@@ -482,7 +482,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Fixed type number for this entity within the model; changing it breaks lookups keyed
 			// on entity type.
-			get { return 181; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNGLTextExtractMappingEntity; }
 		}
 
 		/// <summary>Called when initialization of the entity has been completed.</summary>

@@ -124,7 +124,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 123; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FixedAssetClassEntity; } }
 
 		protected override void OnInitialized()
 		{

@@ -547,7 +547,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get	{ return 127;}
+			get	{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FixedAssetHeaderEntity;}
 		}
 
 		/// <summary>Occurs when the entity has been initialized, either deserialized or initialized using the default construction method. </summary>

@@ -455,7 +455,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		{ 
 			// This is the type value this entity is registered under in the framework; it must
 			// stay unique among the entity types.
-			get { return 128;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FixedAssetProjectEntity;}
 		}
 		#endregion
 

@@ -453,7 +453,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Type value that LLBLGen uses for this entity. It must match the generated
 			// entity-type enum, so it should not be changed by hand.
-			get{ return 129; }
+			get{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FixedAssetStatuEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

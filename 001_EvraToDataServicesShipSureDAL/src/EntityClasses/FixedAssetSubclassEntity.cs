@@ -558,7 +558,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 130; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FixedAssetSubclassEntity; }
 		}
 
 		/// <summary>Implements the OnInitialized event.</summary>

@@ -385,7 +385,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			[Browsable(false), XmlIgnore]
 			protected override int LLBLGenProEntityTypeValue
 			{
-				get { return 1570;}
+				get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FleetTypeEntity;}
 			}
 
 

@@ -454,7 +454,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Type discriminator used by the framework to identify this entity. It must stay in
 			// step with the generated entity type enumeration.
-			get { return 131; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnAccCompanyInterfaceColumnEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

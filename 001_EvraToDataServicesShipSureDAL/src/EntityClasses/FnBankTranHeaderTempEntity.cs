@@ -508,7 +508,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override bool LLBLGenProIsSubType { get { return (bool)(false); } }
 		/// <summary>Returns the numeric value of the entity type of this object, which is a value of the enum EvraTo.DataServices.ShipSure.DAL.EntityType</summary>
 		[System.ComponentModel.Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return (int)144; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnBankTranHeaderTempEntity; } }
 
 		/// <summary>Occurs when the validity of this Entity has changed.</summary>
 		public event EventHandler ValidationChanged;

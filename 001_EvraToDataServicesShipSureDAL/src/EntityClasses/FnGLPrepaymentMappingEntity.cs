@@ -467,7 +467,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// the enum type</summary>
 		[System.ComponentModel.Browsable(false)]
 		[System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 177; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnGLPrepaymentMappingEntity; } }
 		#endregion
 
 

@@ -682,7 +682,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore()]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 182; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnGltransactionRecoveryTempEntity; }
 		}
 		#endregion
 		#region Included Code

@@ -967,7 +967,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Gets the type of this entity instance as a value of the FnGeneralLedgerTranTempEntityType enum.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get {return 176; } }
+		protected override int LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnGeneralLedgerTranTempEntity; } }
 		
 		/// <summary>Called when the entity is deserialized and when it is construed by the framework, all initialization routines have been called.</summary>
 		protected override void OnInitialized()

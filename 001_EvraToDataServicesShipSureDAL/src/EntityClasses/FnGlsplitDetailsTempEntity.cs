@@ -401,7 +401,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This number identifies the entity type to the runtime. It must stay unique among
 				// the entities of this model.
-				get {return 180;}
+				get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnGlsplitDetailsTempEntity;}
 			}
 
 

@@ -364,7 +364,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Fixed type number for this entity. It must stay unique among the entity types and
 			// must not be changed on its own.
-			get	{ return 184;}
+			get	{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnHfmAccountCodeEntity;}
 		}
 
 		#endregion

@@ -510,7 +510,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Returns the type value of this entity.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 194;}}
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnIncomeStatementReportAccountEntity;}}
 		#endregion
 
 		#region Custom Entity code

@@ -381,7 +381,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false)]
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
-		{ get { return 196;}}
+		{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnInvAccrualSpParamEntity;}}
 
 
 		#region Custom Entity code

@@ -492,7 +492,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This type value has to match the value the factory and the type enumeration use for
 			// this entity. It should not be changed on its own.
-			get { return 197; }			
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnInvPrepaymentEntity; }			
 		}
 		
 		/// <inheritdoc />

@@ -431,7 +431,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get	{return 158; }
+			get	{return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnfundReqBankMappingEntity; }
 		}
 
 		#endregion

@@ -428,7 +428,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The type value is fixed per entity type and must match what the rest of the
 			// generated model expects for this entity.
-			get { return 161; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnfundReqExclBdgAccEntity; }
 		}
 		#endregion
 		

@@ -777,7 +777,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This number identifies the entity type to the runtime, and it has to stay in line
 			// with the generated type enumeration.
-			get { return 162; }		
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnfundReqExtraInfoEntity; }		
 		}
 
 

@@ -425,7 +425,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Gets the type of this entity in integer value.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 163; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnfundReqExtraOrdItemEntity; } }
 
 		/// <summary>Called when the Entity is initialized. Is called from all constructors.</summary>
 		protected override void OnInitialized()

@@ -718,7 +718,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// 178 matches the entity type value used as the first number in both prefetch path
 			// elements.
-			get { return 178; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnglreportDefinitionAuditLogEntity; }
 		}
 		/// <summary>Initializes the object.</summary>
 		protected override void OnInitialized()

@@ -445,7 +445,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{ 
-			get{ return 1016; } 
+			get{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormCategoryEntity; } 
 		}
 		
 		

@@ -823,7 +823,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1024;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateControlEntity;}
 		}
 
 		/// <summary> RelatedData property for the XMLSerializer. </summary>

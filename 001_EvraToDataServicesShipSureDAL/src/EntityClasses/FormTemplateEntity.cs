@@ -543,7 +543,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
         [Browsable(false), XmlIgnore]
         protected override int LLBLGenProEntityTypeValue
         {
-            get { return 1022; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateEntity; }
         }
 
 		#region Custom Entity code

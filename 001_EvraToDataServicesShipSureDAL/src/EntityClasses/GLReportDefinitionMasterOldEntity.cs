@@ -628,7 +628,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 235; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.GLReportDefinitionMasterOldEntity; }
 		}
 		#region Custom Methods
 		protected override void OnInitialized()

@@ -521,7 +521,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Type value identifying this entity to the framework. It must stay unique across the
 			// generated entity types.
-			get	{ return 35; }
+			get	{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.GlobalSettingsEntity; }
 		}
 
 		#endregion

@@ -463,7 +463,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// Fixed type number the runtime uses to identify this entity type; it must stay unique
 			// among the generated entities.
-			get { return 1521; } 
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.GroupSecurityProfileEntity; } 
 		}
 
 

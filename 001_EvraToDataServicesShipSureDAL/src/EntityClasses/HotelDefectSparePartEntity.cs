@@ -688,7 +688,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false),XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1072; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectSparePartEntity; }
 		}
 
 		/// <summary>Called when a new entity is initialized in the constructor.</summary>

@@ -541,7 +541,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1074;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectWorkOrderEntity;}
 		}
 
 		/// <summary>Performs custom code needed after initialization.</summary>

@@ -410,7 +410,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// The type value identifies this entity to the framework. Changing it breaks the
 			// mapping to its factory and metadata.
-			get { return 551; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IBANRequestsHistoryEntity; }
 		}
 
 		#endregion

@@ -423,7 +423,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1028; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManAcvEntity; }
 		}
 
 

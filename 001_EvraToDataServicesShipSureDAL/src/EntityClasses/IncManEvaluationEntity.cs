@@ -760,7 +760,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
         [global::System.Xml.Serialization.XmlIgnore]
         protected override int LLBLGenProEntityTypeValue 
         { 
-            get { return 1038; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManEvaluationEntity; }
         }
 
         /// <summary> Called when the entity has been initialized.</summary>

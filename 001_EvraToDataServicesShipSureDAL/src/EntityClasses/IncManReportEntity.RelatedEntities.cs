@@ -595,7 +595,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// <summary>Returns the EntityType assigned to this Entity. Only used for TargetPerEntity Hierarchies</summary>
         [Browsable(false)]
         [XmlIgnore]
-        protected override int LLBLGenProEntityTypeValue { get {return 1041; } } 
+        protected override int LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportEntity; } } 
 
 		#endregion
 

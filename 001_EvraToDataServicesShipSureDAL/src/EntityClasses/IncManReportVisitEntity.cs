@@ -686,7 +686,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// This entity type value matches the first type number passed to the report prefetch
 			// path.
-			get { return 1046; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportVisitEntity; }
 		}
 
 

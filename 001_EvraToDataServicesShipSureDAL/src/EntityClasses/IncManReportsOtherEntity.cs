@@ -552,7 +552,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This fixed number identifies the entity type to the framework. It must not clash
 			// with the value used by any other entity.
-			get { return 1043; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportsOtherEntity; }
 		}
 
 

@@ -619,7 +619,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1050; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManStatusEntity; }
 		}
 	
 		/// <inheritdoc />

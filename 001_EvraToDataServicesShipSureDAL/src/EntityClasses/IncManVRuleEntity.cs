@@ -476,7 +476,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// Must match the entity type number used in PrefetchPathIncManReportRules.
-			get { return 1051; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManVRuleEntity; }
 		}
 
 

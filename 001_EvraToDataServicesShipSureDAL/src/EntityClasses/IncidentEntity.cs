@@ -460,7 +460,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary> Returns the value of the LLBLGen Pro runtime type value of this enum</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue{ get { return 1089; } }
+		protected override int LLBLGenProEntityTypeValue{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncidentEntity; } }
 
 	#endregion
 

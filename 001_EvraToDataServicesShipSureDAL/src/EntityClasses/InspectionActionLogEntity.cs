@@ -605,7 +605,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// <summary>Returns the value of the numeric index, stored during code generation, of the LLBLGenProRuntimeConfiguration.EntityTypeValue enumValue of this entity instance.</summary>
         /// <remarks>This value can be used for a particular implementation of persistence-ignorant entity framework related information retrieval, but should be avoided when a more robust solution is possible, because the stability of this value is not guaranteed when making changes in the LLBLGen Pro Project (renaming the entity or changing the inheritance structure could make this value change)</remarks>
         [System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
-        protected override int LLBLGenProEntityTypeValue { get { return 1574;}}
+        protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionActionLogEntity;}}
         #endregion
 
         /// <summary>Called after initialization of the entity is complete (so all default values are available).</summary>

@@ -540,7 +540,7 @@ private bool _isValid;
 		{
 			// This number must match the type value used as the first argument in both prefetch
 			// paths.
-			get { return 1583; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InsuranceClaimAuditLogTypeEntity; }
 		}
 
 		private void InitClassMembers()

@@ -315,7 +315,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// This number must match the 285 used in PrefetchPathAcccompany.
-			get { return 285;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvRateScheduleEntity;}
 		}
 		
 

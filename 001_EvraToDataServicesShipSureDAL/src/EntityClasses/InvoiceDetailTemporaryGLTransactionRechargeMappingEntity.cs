@@ -541,7 +541,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// method returns -1</summary>
 		[System.ComponentModel.Browsable(false)]
 		[System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 258; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceDetailTemporaryGLTransactionRechargeMappingEntity; } }
 
 
 

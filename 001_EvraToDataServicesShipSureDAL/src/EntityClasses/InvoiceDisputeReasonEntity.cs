@@ -452,7 +452,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Type identifier used by the ORM to tell entity types apart. It must stay unique
 			// among the generated entities.
-			get { return 260; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceDisputeReasonEntity; }
 		}
 
 

@@ -400,7 +400,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Gets the type of the hierarchy this entity is in. It will return the same value as LLBLGenProIsInHierarchyOfType if this entity
 		///	isn't in a hierarchy.</summary>
 		[System.ComponentModel.Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 265; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceHeaderTemporaryEntity; } }
 
 		/// <summary>Method which will be called when the entity is initialized as the result of a constructor call.</summary>
 		protected override void OnInitialized()

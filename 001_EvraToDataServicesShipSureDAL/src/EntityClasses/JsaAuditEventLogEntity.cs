@@ -780,7 +780,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1107; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAuditEventLogEntity; }
 		}
 
 		#endregion

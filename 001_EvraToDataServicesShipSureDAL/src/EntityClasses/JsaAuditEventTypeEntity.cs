@@ -470,7 +470,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 1108;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAuditEventTypeEntity;}
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

@@ -438,7 +438,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
 		protected override System.Int32 LLBLGenProEntityTypeValue
 		{
-			get { return 1119;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsalibraryAttributeDetailEntity;}
 		}
 
 

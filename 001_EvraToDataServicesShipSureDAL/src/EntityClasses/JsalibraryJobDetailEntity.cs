@@ -493,7 +493,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		/// <summary>This entity's type value. Defines which type of entity is stored in which entity. This is a default implementation and will only work for entities which have a physical database source, and are not in an inheritance tree or are at the root of the inheritance tree.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1120; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsalibraryJobDetailEntity; } }
 
 		#region Custom Code
 

@@ -431,7 +431,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             // The type value identifies this entity within the generated model. It must stay in
             // step with the matching enum value, so do not change it by hand.
-            get { return 1587; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.LatestVesselPositionEntity; }
         }
 
         #endregion

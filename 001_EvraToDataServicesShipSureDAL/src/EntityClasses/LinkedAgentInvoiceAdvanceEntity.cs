@@ -387,7 +387,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This value identifies this entity type to the runtime and must stay in step with the
 			// rest of the generated data-access layer.
-			get { return 293; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.LinkedAgentInvoiceAdvanceEntity; }
 		}
 		
 

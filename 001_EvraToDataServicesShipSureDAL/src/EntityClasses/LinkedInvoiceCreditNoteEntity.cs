@@ -520,7 +520,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Type number this entity is known by in the entity type enumeration; it must stay in
 			// step with that enumeration.
-			get { return 294; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.LinkedInvoiceCreditNoteEntity; }
 		}
 		
 	

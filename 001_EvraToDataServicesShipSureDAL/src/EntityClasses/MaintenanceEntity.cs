@@ -399,7 +399,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Gets the type of the hierarchy this entity is in.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get {return 1408; } }
+		protected override int LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MaintenanceEntity; } }
 
 		/// <summary>Event which is raised after the construction of this entity has completed.</summary>
 		protected override void OnInitialized()

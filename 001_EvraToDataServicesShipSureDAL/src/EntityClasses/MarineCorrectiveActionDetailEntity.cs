@@ -628,7 +628,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		/// <summary> Gets the entity type value of this entity. </summary>
 		[Browsable(false), System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1230; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MarineCorrectiveActionDetailEntity; } }
 
 		protected override void OnInitialized()
 		{

@@ -458,7 +458,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 498; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MasterTablesMappingEntity; }
 		}
 		#endregion
 		

@@ -1270,7 +1270,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// Must stay equal to the 1411 used in the prefetch paths above.
-			get { return 1411;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MeasurementunitEntity;}
 		}
 		#endregion
 

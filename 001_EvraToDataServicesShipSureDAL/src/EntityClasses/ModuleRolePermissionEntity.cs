@@ -630,7 +630,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1523; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ModuleRolePermissionEntity; }
 		}
 
 		#endregion

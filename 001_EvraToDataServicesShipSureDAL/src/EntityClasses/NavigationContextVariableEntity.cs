@@ -442,7 +442,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1467;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NavigationContextVariableEntity;}
 		}
 
 		#endregion

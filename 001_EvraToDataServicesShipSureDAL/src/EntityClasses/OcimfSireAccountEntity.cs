@@ -599,7 +599,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 1594; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OcimfSireAccountEntity; }
 		}
 
 		#endregion

@@ -521,7 +521,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// Fixed type value the framework uses to identify this entity type.
-			get { return 1412; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OcrDocumentTrackerEntity; }
 		}
 
 

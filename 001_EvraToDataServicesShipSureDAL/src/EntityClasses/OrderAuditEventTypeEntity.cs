@@ -364,7 +364,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             // Entity type number used by the ORM to identify this type, for example in
             // serialization and factories. It must stay unique among entities and must not change.
-            get { return 1413; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderAuditEventTypeEntity; }
         }
         /// <summary> Called at the end of the constructor, allows for post-initialization routines before the entity is deemed initialized. </summary>
         protected override void OnInitialized()

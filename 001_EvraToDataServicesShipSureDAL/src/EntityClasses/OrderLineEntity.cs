@@ -2069,7 +2069,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// This is the entity type value used as the source type in the prefetch paths.
-			get { return 1421;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity;}
 		}
 
 		#endregion

@@ -845,7 +845,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This entity type number must match the one passed as the first type value in the
 			// prefetch paths above.
-			get { return 1749; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSCargoDischargeLoadDetailEntity; }
 		}
 
 		/// <summary>A collection of the Name of all the Related Property/s or  Navigator/s.</summary>

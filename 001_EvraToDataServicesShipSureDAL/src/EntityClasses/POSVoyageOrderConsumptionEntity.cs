@@ -669,7 +669,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1763;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSVoyageOrderConsumptionEntity;}
 		}
 
 		/// <summary>The PlkIdFuelType property of the Entity POSVoyageOrderConsumption<br/><br/></summary>

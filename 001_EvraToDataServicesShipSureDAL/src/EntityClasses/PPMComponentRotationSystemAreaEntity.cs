@@ -539,7 +539,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Returns the EntityType value for this entity.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue{ get { return 1250; } }
+		protected override int LLBLGenProEntityTypeValue{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMComponentRotationSystemAreaEntity; } }
 		#endregion
 
 		/// <summary>Called when the entity has been initialized.</summary>

@@ -1410,7 +1410,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1290; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberDetailEntity; }
 		}
 
 

@@ -494,7 +494,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This number identifies the entity type to factories and lookups, so it must stay
 			// fixed across builds that share serialized data.
-			get { return 1156; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLAttributeDefEntity; }
 		}
 		#endregion
 

@@ -422,7 +422,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This number identifies the entity type to the LLBLGen Pro runtime and must stay
 			// unique among the generated entities.
-			get { return 1161; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLCalcGroupEntity; }
 		}
 
 		#endregion

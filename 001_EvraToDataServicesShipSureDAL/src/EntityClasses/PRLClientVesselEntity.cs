@@ -641,7 +641,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 
 		/// <summary>Gets the LLBLGenProEntityTypeValue value for this entity, it is used when serializing to XML and to work out the inheritance chain.</summary>
         [Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1170; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLClientVesselEntity; } }
 
 		/// <summary>Creates new EntityFactory object for producing proper class factory.</summary>
 		/// <returns> new EntityFactory2 implementation</returns>

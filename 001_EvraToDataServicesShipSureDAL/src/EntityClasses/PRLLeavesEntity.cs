@@ -997,7 +997,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 1182; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLLeavesEntity; }
 		}
 		#endregion
 

@@ -496,7 +496,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 1184; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLPayBasisEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

@@ -424,7 +424,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         [Browsable(false), XmlIgnore]
         protected override int LLBLGenProEntityTypeValue
         {
-            get { return 1207; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLPeriodStageEntity; }
         }
 
         /// <inheritdoc/>

@@ -339,7 +339,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1215; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLPortageTemplateEntity; }
 		}
 
 #endregion

@@ -513,7 +513,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1216;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLPortageTemplateItemEntity;}
 		}
 
 		#endregion

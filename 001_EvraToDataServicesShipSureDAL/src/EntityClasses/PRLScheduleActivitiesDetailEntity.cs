@@ -717,7 +717,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.ComponentModel.Browsable(false)]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1217;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLScheduleActivitiesDetailEntity;}
 		}
 
 

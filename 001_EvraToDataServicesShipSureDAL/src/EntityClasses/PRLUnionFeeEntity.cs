@@ -859,7 +859,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get	{ return 1222; }
+			get	{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLUnionFeeEntity; }
 		}
 
 		#region OnSave handling

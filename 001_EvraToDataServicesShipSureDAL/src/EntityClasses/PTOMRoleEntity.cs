@@ -500,7 +500,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         [Browsable(false), XmlIgnore()]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1360; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMRoleEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

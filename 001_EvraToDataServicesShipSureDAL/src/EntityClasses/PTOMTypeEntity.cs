@@ -550,7 +550,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1362; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMTypeEntity; }
 		}
 
 		#region Custom Entity code

@@ -444,7 +444,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Type value of this entity within the generated model. It must match what the factory
 			// and type lists expect.
-			get { return 1439; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHIncoTermEntity; }
 		}
 
 		#endregion

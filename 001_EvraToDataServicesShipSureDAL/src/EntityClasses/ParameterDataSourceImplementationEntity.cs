@@ -404,7 +404,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Gets the entity type value of this entity.</summary>
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1469;} }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ParameterDataSourceImplementationEntity;} }
 
 		/// <summary> Executes all action methods which have to be executed when the entity is fully initialized.</summary>
 		protected override void OnInitialized()

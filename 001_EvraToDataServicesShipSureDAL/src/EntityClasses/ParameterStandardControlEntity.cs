@@ -395,7 +395,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get{ return 1471; }
+			get{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ParameterStandardControlEntity; }
 		}
 		#endregion
 		

@@ -591,7 +591,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1428; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PartCostHistoryEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

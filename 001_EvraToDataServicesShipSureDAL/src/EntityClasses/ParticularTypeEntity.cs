@@ -661,7 +661,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		/// <summary>Gets the type of this entity in the form of the matching value in the enum InheritanceInfoProviderInheritedEntityType</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get {return 1599; } }
+		protected override int LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ParticularTypeEntity; } }
 
 
 

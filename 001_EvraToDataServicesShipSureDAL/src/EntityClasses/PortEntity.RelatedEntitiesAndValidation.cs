@@ -376,7 +376,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 						/// <summary>Gets a value indicating the LLBLGen Pro runtime library entity type value of this entity. Used by the factory to create a proper IEntity instance.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1601; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortEntity; } }
 
 		// __LLBLGENPRO_USER_CODE_REGION_START CustomEntityCode
 		partial void InitClassFields();

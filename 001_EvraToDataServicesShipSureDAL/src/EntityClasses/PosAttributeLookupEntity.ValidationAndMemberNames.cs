@@ -10,7 +10,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This is the type value for this entity. It must stay unique among the entity types
 			// and match the value the framework expects for it.
-			get { return 1605; } 
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity; } 
 		}
 
 

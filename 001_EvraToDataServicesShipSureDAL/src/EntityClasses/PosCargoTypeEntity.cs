@@ -410,7 +410,7 @@ private readonly System.Collections.Generic.Dictionary<string, System.Func<strin
 		protected override bool LLBLGenProIsSubType { get { return false;} }
 		/// <summary>Returns the EntityType value as enum</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1612; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosCargoTypeEntity; } }
 		
 		
 		#region Custom Entity code

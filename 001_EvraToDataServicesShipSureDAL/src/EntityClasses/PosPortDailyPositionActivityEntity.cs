@@ -517,7 +517,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// for this entity. Changing it alone breaks the mapping between the two.
 		/// </summary>
 		[Browsable(false), System.Xml.Serialization.XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get {return 1756; } }
+		protected override int LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosPortDailyPositionActivityEntity; } }
 
 		#region Included code
 

@@ -518,7 +518,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		/// <summary>Gets the type of the hierarchy this entity is in. </summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1608; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosbarmovementEntity; } }
 		#endregion
 		protected override void OnInitialized()
 		{

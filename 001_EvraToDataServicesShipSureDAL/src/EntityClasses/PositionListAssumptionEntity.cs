@@ -455,7 +455,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 840; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PositionListAssumptionEntity; }
 		}
 		#endregion
 	

@@ -113,7 +113,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1627; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosseapassageEntity; }
 		}
 
 		private void CreateValidationRules()

@@ -301,7 +301,7 @@ private static Dictionary<string, string> _customProperties;
 		{ 
 			// This is the type value the runtime uses to identify this entity type, and it must
 			// match the generated type enumeration.
-			get { return 1238; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmCategoryTypeEntity; }
 		}
 
 		/// <summary> Performs the actions required after the entity has been initialized.</summary>

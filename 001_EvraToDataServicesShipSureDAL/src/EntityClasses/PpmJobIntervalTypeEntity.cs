@@ -1203,7 +1203,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 1267; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity; }
 		}
 
 		#endregion

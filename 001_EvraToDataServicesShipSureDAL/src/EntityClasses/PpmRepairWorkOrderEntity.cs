@@ -662,7 +662,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// This type value must match the one used in the prefetch path element for this
 			// entity.
-			get { return 1277; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmRepairWorkOrderEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

@@ -397,7 +397,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This type value identifies the entity inside LLBLGen. It must match the value the
 			// rest of the generated code uses for this entity.
-			get { return 1278; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmRepairWorkOrderPriorityEntity; }
 			}
 
 		#endregion

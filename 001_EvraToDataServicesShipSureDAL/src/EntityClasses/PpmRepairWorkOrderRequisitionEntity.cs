@@ -470,7 +470,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This number identifies the entity type for graph operations, and it must match the
 			// value the framework holds for this entity.
-			get { return 1279; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmRepairWorkOrderRequisitionEntity; }
 		}
 
 		/// <summary>Called at the end of the construction of this instance, after all CTors had been executed.</summary>

@@ -417,7 +417,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1311; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmWorkOrderHistoryKeyParamEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

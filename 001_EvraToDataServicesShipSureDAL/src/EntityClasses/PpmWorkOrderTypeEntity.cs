@@ -564,7 +564,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Returns the value of the entity type. For subtypes, this value defines the actual subtype.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1321; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmWorkOrderTypeEntity; } }
 
 		/// <summary> Method called at the end of the initialization of the entity.</summary>
 		protected override void OnInitialized()

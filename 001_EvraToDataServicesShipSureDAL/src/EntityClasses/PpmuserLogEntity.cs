@@ -444,7 +444,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Type value used by the ORM to identify this entity type; it must stay in step with
 			// the generated entity type enumeration.
-			get { return 41; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmuserLogEntity; }
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

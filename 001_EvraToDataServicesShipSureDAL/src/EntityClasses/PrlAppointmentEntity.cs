@@ -669,7 +669,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Returns the value of the related entity hierarchy type field if this entity is in an entity hierarchy.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get {return 1155;}}
+		protected override int LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlAppointmentEntity;}}
 
 
 		/// <summary>Called when the entity is initialized/instantiated using one of the constructors. Custom base class code can be placed here.</summary>

@@ -828,7 +828,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary> Returns the type value of the entity PrlPayscaleNatMapEntity </summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1193; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlPayscaleNatMapEntity; } }
 		#endregion
 	}
 }

@@ -658,7 +658,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 1195; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlPayscaleWageGroupMapEntity; }
 		}
 
 		#endregion

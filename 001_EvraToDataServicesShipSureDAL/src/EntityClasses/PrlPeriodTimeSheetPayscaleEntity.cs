@@ -356,7 +356,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns hard-coded mapping informatio for this Entity.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue => 1209;
+		protected override int LLBLGenProEntityTypeValue => (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlPeriodTimeSheetPayscaleEntity;
 
 
 		/// <summary>Returns the static relations object of this entity.</summary>

@@ -982,7 +982,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override bool LLBLGenProIsSubType { get { return false; }}
 		/// <summary>Gets the type of the entity, expressed as a value of the enum EntityType.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1214; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlPersonalPayEntity; } }
 
 		#endregion
 		// __LLBLGENPRO_USER_CODE_REGION_START AdditionalClassProperties

@@ -1130,7 +1130,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// Must equal the first number given to every PrefetchPathElement2 above.
-			get { return 1432;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity;}
 		}
 
 		/// <summary>Called when the entity has been initialized.</summary>

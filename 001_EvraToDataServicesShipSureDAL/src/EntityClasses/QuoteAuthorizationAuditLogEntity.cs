@@ -454,7 +454,7 @@ using EvraTo.DataServices.ShipSure.DAL.RelationClasses;
 		protected override bool LLBLGenProIsSubType { get { return false; } }
 		/// <summary>Returns the entity type number for this entity</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue{ get { return 1453; } }
+		protected override int LLBLGenProEntityTypeValue{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.QuoteAuthorizationAuditLogEntity; } }
 		#endregion
 
 		#region Custom Entity code

@@ -450,7 +450,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue 
 		{
 			// Must match the type value used in the prefetch paths and the factory registration.
-			get { return 962; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RENTEVIAAuditLogEntity; }
 		}
 
         /// <summary>

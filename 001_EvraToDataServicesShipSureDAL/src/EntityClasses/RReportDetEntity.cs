@@ -753,7 +753,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// A fixed type value for this entity class that the framework uses to identify it. It
 			// is not meant for application logic.
-			get { return 304; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RReportDetEntity; }
 		}
 
 		/// <summary>Initializes the class members</summary>

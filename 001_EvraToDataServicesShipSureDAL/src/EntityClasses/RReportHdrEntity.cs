@@ -524,7 +524,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 305; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RReportHdrEntity; }
 		}
 
 		#region Custom Entity code

@@ -88,7 +88,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Gets the entity type value of this entity.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 46; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.Regs4ShipsFeedEntity; } }
 		
 		/// <summary>Initializes this instance, should be called always by derived entities</summary>
 		protected override void OnInitialized()

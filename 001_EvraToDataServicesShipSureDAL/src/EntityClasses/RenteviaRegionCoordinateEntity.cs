@@ -422,7 +422,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Gets the relevant EntityType number for this entity.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue => 968;
+		protected override int LLBLGenProEntityTypeValue => (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RenteviaRegionCoordinateEntity;
 
 		/// <summary>Called when the entity has been initialized.</summary>
 		protected override void OnInitialized()

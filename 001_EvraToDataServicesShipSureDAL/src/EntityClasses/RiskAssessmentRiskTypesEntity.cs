@@ -778,7 +778,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 1506; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RiskAssessmentRiskTypesEntity; }
 		}
 
 		/// <summary>Member names class which is used which can be used in Pocos and with Queries and ResultsetFields</summary>

@@ -479,7 +479,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This value identifies the entity type to the framework and must match the generated
 			// type enumeration.
-			get { return 1524;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RoleEntity;}
 		}
 		protected override void OnInitialized() { base.OnInitialized(); }
 

@@ -587,7 +587,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Returns the entity type value of this entity.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1008; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPVesselCategoryEntity; } }
 		
 		/// <summary>Called when this entity has been initialized. </summary>
 		protected override void OnInitialized()

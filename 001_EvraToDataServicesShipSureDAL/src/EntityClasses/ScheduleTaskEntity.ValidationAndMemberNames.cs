@@ -39,7 +39,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
         protected override bool LLBLGenProIsSubType { get {return false;} }
         /// <summary>Gets the entity type value of this entity instance.<br/><br/></summary>
         [Browsable(false), XmlIgnore]
-        protected override int LLBLGenProEntityTypeValue { get {return 1322;} }
+        protected override int LLBLGenProEntityTypeValue { get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ScheduleTaskEntity;} }
 
         partial void OnInitializedMutator();
 

@@ -146,7 +146,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         /// <summary> Gets the entity type value of this entity.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 306;}}
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ScheduleTimingEntity;}}
         /// <summary> Gets/sets a value indicating whether this entity is sucessfully validated.</summary>
 		public bool IsValidEntity { 
 		    get { 

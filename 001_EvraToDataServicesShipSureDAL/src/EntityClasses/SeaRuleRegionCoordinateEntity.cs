@@ -445,7 +445,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// This value must match the type value passed to PrefetchPathSeaRuleRegion.
-			get { return 997; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaRuleRegionCoordinateEntity; }
 		}
 
 

@@ -443,7 +443,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// Must match the type value used by the prefetch paths above.
-			get { return 998; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaRuleRegionWasteCategoryMappingEntity; }
 		}
 
 		#endregion

@@ -775,7 +775,7 @@ private readonly Dictionary<string, Func<string>> _validationRules=new Dictionar
 		[System.Diagnostics.DebuggerNonUserCode]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1530;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SecuredUserRoleEntity;}
 		}
 		#region Custom Entity event handler hooks
 		protected override void OnInitialized()

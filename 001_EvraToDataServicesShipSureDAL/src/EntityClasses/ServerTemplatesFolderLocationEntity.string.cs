@@ -213,7 +213,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The type identifier LLBLGen uses for this entity; it must stay the same as in the
 			// rest of the generated code.
-			get { return 846; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ServerTemplatesFolderLocationEntity; }
 		}
 
 		#endregion

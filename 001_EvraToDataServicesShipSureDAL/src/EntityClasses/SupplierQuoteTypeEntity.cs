@@ -387,7 +387,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 1461; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SupplierQuoteTypeEntity; }
 		}
 
 		#endregion

@@ -554,7 +554,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <remarks>This property is for example used by relations in hierarchies to find out which sub type to create 
 		/// when an object is to be made for the entity graph. The ActualType property returns the real object type.</remarks>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue{ get { return 335; } }
+		protected override int LLBLGenProEntityTypeValue{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.TelbelixBatchLogEntity; } }
 		#endregion
 
 		/// <summary> ISerializable member. Gets called when the entity class has to be serialized.</summary>

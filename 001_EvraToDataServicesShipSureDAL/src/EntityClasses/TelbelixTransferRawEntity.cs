@@ -708,7 +708,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns the LLBLGen Pro runtime's type value for this entity, which is 339.<br/><br/></summary>
 		[XmlIgnore]
 		[Browsable(false)]
-		protected override int LLBLGenProEntityTypeValue { get { return 339; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.TelbelixTransferRawEntity; } }
 
 		#endregion
 

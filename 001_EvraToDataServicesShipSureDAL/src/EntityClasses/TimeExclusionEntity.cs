@@ -421,7 +421,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The number identifying this entity type to the framework. It must match the factory
 			// and the field-info provider, so do not change it on its own.
-			get { return 312; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.TimeExclusionEntity; }
 		}
 		#endregion
 

@@ -484,7 +484,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This number identifies the entity type to the ORM and must stay the same as the
 			// value used in the generated factory and type enumeration.
-			get { return 57; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserDetailEntity; }
 		}
 		// __LLBLGENPRO_USER_CODE_REGION_START ORMEntityOverrides2
 		/// <summary>Will be raised when the entity is fully Initialized</summary>

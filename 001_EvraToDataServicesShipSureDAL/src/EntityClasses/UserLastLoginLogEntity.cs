@@ -449,7 +449,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This fixed number identifies the entity type within the generated model, so it has
 			// to stay unique and unchanged for this type.
-			get {return 1640; }
+			get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserLastLoginLogEntity; }
 		}
 
 		protected override void OnInitialized()

@@ -425,7 +425,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Fixed type value used during serialization; changing it breaks instances serialized
 			// under the old value.
-			get { return 849; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserProfileTypeEntity; }
 		}
 
 		#region Custom Entity code

@@ -378,7 +378,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <value></value>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1531;} }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserSecurityProfileEntity;} }
 
 		/// <summary>Called when construction of the entity has been finished. This is meant as a 'post-constructor' action so custom operations can occur which must occur after constructor
 		/// logic has completed but before the instance is passed back to the caller.</summary>

@@ -591,7 +591,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 1541; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserTaskTypeAdditionalDataEntity; }
 		}
 
 		#endregion

@@ -370,7 +370,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1494; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VAMQueueNotificationSentEntity; }
 		}
 
 

@@ -390,7 +390,7 @@ public class VatReportAccCompanyEntity : CommonEntityBase
 	/// <summary>Returns the value of the LLBLGenProEntityName property.</summary>
 	[System.ComponentModel.Browsable(false)]
 	[System.Xml.Serialization.XmlIgnore]
-	protected override int LLBLGenProEntityTypeValue{ get { return 318; } }
+	protected override int LLBLGenProEntityTypeValue{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VatReportAccCompanyEntity; } }
 
 	public event System.EventHandler ValidationChanged;
 

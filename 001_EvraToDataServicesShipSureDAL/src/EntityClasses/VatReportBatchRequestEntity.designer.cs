@@ -564,7 +564,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		[global::System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 320;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VatReportBatchRequestEntity;}
 		}
 		#endregion
 

@@ -1212,7 +1212,7 @@ internal static RelationCollection GetRelationsForField(string fieldName)
 	[System.Xml.Serialization.XmlIgnore]
 	protected override int LLBLGenProEntityTypeValue
 	{
-		get { return 1325; }
+		get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesInventoryExtraInfoEntity; }
 	}
 
 	/// <summary>Event which is raised after this instance is initialized.</summary>

@@ -742,7 +742,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary> Gets the pointer to the EntityType instance associated with this entity. </summary>
 		[XmlIgnore]
 		[Browsable(false)]
-		protected override int LLBLGenProEntityTypeValue { get{ return 1664; } }
+		protected override int LLBLGenProEntityTypeValue { get{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesparticularEntity; } }
 
 		#region Custom Entity code
 #pragma warning disable

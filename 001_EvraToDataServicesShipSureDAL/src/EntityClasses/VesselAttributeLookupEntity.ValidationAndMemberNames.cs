@@ -133,7 +133,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// it returns negative infinity. The column is defined by the inheritance info provided in the project.</summary>
 		[global::System.ComponentModel.Browsable(false)]
 		[global::System.Xml.Serialization.XmlIgnore()]		
-		protected override int LLBLGenProEntityTypeValue { get { return 1678; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselAttributeLookupEntity; } }
 
 		/// <summary>Called at the end of the constructor of this Entity Class. Use this to customize code and perform additional initialization. </summary>
 		protected override void OnInitialized()

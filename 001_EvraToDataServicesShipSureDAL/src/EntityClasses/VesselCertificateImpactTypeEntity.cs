@@ -413,7 +413,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1685; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCertificateImpactTypeEntity; }
 		}
 
 

@@ -466,7 +466,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// This value is persisted in the database if this entity is in a hierarchy and will be discriminated on when
 		/// it's fetched back into memory. Is without function for non-hierarchical types.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1690;}}
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCertificateRestrictionTypeEntity;}}
 
 		/// <summary>
 		/// Method which is called at the end of the constructor of this class. Override this method to add more initialization code for your entity. For example, you can put validator creation code in this method.

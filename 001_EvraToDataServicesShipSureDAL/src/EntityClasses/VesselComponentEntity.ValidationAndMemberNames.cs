@@ -113,7 +113,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1695; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselComponentEntity; }
 		}
 
 		/// <summary>

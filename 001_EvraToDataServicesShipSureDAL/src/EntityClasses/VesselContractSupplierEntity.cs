@@ -997,7 +997,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		#endif
 		protected override int LLBLGenProEntityTypeValue 
 		{ 
-			get { return 1697;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselContractSupplierEntity;}
 		}
 
 		#endregion

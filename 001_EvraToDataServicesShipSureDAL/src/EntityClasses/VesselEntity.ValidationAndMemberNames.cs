@@ -577,7 +577,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             // LLBLGen uses this number to identify the Vessel entity type. It must match the
             // generated entity-type enum value for Vessel.
-            get { return 1677; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity; }
         }
 
         #region Custom Entity Event/Validation related Code

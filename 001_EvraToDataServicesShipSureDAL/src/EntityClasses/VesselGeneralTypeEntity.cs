@@ -912,7 +912,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// Must match the first number passed in the PrefetchPath properties.
-			get { return 1702;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity;}
 		}
 
 		/// <summary> Called when the entity has been initialized.</summary>

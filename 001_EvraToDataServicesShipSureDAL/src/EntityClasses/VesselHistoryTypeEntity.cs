@@ -410,7 +410,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[System.ComponentModel.Browsable(false), System.Xml.Serialization.XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get { return 1705;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselHistoryTypeEntity;}
 		}
 		
 		

@@ -284,7 +284,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get{ return 326; }
+			get{ return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselInvBasicServiceItemEntity; }
 		}
 		
 		#endregion

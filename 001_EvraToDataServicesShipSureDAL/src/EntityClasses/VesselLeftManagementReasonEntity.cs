@@ -459,7 +459,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override int LLBLGenProEntityTypeValue
 		{
 			// This type value has to match the one the framework expects for this entity.
-			get { return 1706; } 
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselLeftManagementReasonEntity; } 
 		}
 		#endregion
 

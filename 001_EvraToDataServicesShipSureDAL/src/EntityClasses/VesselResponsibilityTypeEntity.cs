@@ -1000,7 +1000,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         [Browsable(false), XmlIgnore]
         protected override System.Int32 LLBLGenProEntityTypeValue
         {
-            get { return 1721; }
+            get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselResponsibilityTypeEntity; }
         }
         #endregion
 

@@ -825,7 +825,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		[Browsable(false), XmlIgnore]
 		protected override int LLBLGenProEntityTypeValue
 		{
-			get {return 328; }
+			get {return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselSalesInvoiceAuditLogEntity; }
 		}
 		/// <summary> Performs the Initialize() method.</summary>
 		protected override void OnInitialized()

@@ -40,7 +40,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		protected override bool LLBLGenProIsSubType { get { return false;}}
 		/// <summary>Returns the value of the ActualTypeName field, required by persistence DAO element to save the entities unambiguously in a hierarchy.</summary>
 		[global::System.ComponentModel.Browsable(false),global::System.Xml.Serialization.XmlIgnoreAttribute()]		
-		protected override int LLBLGenProEntityTypeValue { get { return 1733; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselUserEntity; } }
 
 
 

@@ -651,7 +651,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns the value of the  'ContainingEntityTypeValue' field for this entity.</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 1737; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesstatusEntity; } }
 
 		/// <summary>Called when the object is deserialized and performs fixup for object relationships.</summary>
 		protected override void OnInitialized()

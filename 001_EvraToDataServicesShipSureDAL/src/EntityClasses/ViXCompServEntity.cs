@@ -524,7 +524,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This number identifies this entity type to the runtime. It must stay unique among
 			// the generated entity types.
-			get { return 561;}
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ViXCompServEntity;}
 		}
 
 		/// <summary> Notifies the entity that initialization has completed successfully, all fields were able to be populated and interceptors are processed.</summary>

@@ -1153,7 +1153,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Must match this entity's value in the framework's entity type enum; changing it
 			// alone breaks factory and type lookups.
-			get { return 560; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ViXcompanyEntity; }
 		}
 
 		#endregion

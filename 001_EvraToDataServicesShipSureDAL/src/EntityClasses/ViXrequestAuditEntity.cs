@@ -520,7 +520,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		/// <summary>Gets the ObjectName of the entity this instance is mapped to in the .llblgenpro project file.</summary>
 		[Browsable(false), XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue { get { return 562; } }
+		protected override int LLBLGenProEntityTypeValue { get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ViXrequestAuditEntity; } }
 
 
 		/// <inheritdoc/>

@@ -386,7 +386,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			// This number identifies the entity type to the framework and must stay distinct from
 			// the value used by every other entity.
-			get { return 334; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VoyageCodeEntity; }
 		}
 
 		#endregion

@@ -770,7 +770,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The entity type value must match the value used in PrefetchPathCompany, where 1466
 			// is this type and 539 is the company type.
-			get { return 1466; }
+			get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WebUserIdEntity; }
 		}
 
 		#endregion

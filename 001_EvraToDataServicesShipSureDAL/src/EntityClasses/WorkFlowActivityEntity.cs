@@ -730,7 +730,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns the LLBLGenProEntityName value for the property LLBLGenProIsSubType</summary>
 		[Browsable(false)]
 		[XmlIgnore]
-		protected override int LLBLGenProEntityTypeValue{ get { return 1776; } }
+		protected override int LLBLGenProEntityTypeValue{ get { return (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WorkFlowActivityEntity; } }
 
 
 	    /// <summary>Executes all logic required after the entity is initialized. Fires the EntityInitialized event, and applies initial values</summary>
