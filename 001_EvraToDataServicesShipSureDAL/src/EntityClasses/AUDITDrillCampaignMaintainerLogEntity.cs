@@ -633,7 +633,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Entity type 925 is this entity and 923 is the target type; these numbers must
 				// match the LLBLGenProEntityTypeValue of each class.
 				return new RDBMS.PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(AuditDrillCampaignEventTypeEntityFactory))),
-					(IEntityRelation)GetRelationsForField("AuditDrillCampaignEventType")[0], 925, 923,
+					(IEntityRelation)GetRelationsForField("AuditDrillCampaignEventType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AUDITDrillCampaignMaintainerLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AuditDrillCampaignEventTypeEntity,
 					0, null, null, null, null, "AuditDrillCampaignEventType", RDBMS.RelationType.ManyToOne);
 			}
 		}
@@ -644,7 +644,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get
 			{
 				return new RDBMS.PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesDrillCampaignLookupEntityFactory))),
-					(IEntityRelation)GetRelationsForField("VesDrillCampaignLookup")[0], 925, 929,
+					(IEntityRelation)GetRelationsForField("VesDrillCampaignLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AUDITDrillCampaignMaintainerLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesDrillCampaignLookupEntity,
 					0, null, null, null, null, "VesDrillCampaignLookup", RDBMS.RelationType.ManyToOne);
 			}
 		}
@@ -655,7 +655,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get
 			{
 				return new RDBMS.PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesDrillCampaignMaintainerEntityFactory))),
-					(IEntityRelation)GetRelationsForField("VesDrillCampaignMaintainer")[0], 925, 930,
+					(IEntityRelation)GetRelationsForField("VesDrillCampaignMaintainer")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AUDITDrillCampaignMaintainerLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesDrillCampaignMaintainerEntity,
 					0, null, null, null, null, "VesDrillCampaignMaintainer", RDBMS.RelationType.ManyToOne);
 			}
 		}

@@ -361,7 +361,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		
 
 		/// <summary>Returns the PrefetchPathElement2 to use this object in a prefetch path. Used in prefetchPathCode type prefetches.</summary>
-		public static IPrefetchPathElement2 PrefetchPathAcccompanies { get { return new PrefetchPathElement2(new EntityCollection<AcccompanyEntity>(EntityFactoryCache2.GetEntityFactory(typeof(AcccompanyEntityFactory))), (IEntityRelation)AccountingCompanyBusinessStreamEntity.GetRelationsForField("Acccompanies")[0], 76, 69, 0, null, null, null, null, "Acccompanies", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}}
+		public static IPrefetchPathElement2 PrefetchPathAcccompanies { get { return new PrefetchPathElement2(new EntityCollection<AcccompanyEntity>(EntityFactoryCache2.GetEntityFactory(typeof(AcccompanyEntityFactory))), (IEntityRelation)AccountingCompanyBusinessStreamEntity.GetRelationsForField("Acccompanies")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AccountingCompanyBusinessStreamEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, 0, null, null, null, null, "Acccompanies", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}}
 
 		/// <summary>Custom properties which are available for the entity which represents this object</summary>
 		[Browsable(false), XmlIgnore]

@@ -55,31 +55,31 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'InstalledApplication' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathInstalledApplications
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<InstalledApplicationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InstalledApplicationEntityFactory))), (IEntityRelation)GetRelationsForField("InstalledApplications")[0], 6, 36, 0, null, null, null, null, "InstalledApplications", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<InstalledApplicationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InstalledApplicationEntityFactory))), (IEntityRelation)GetRelationsForField("InstalledApplications")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApplicationListEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InstalledApplicationEntity, 0, null, null, null, null, "InstalledApplications", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesAppUpdateRelease' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathVesAppUpdateReleases
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<VesAppUpdateReleaseEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesAppUpdateReleaseEntityFactory))), (IEntityRelation)GetRelationsForField("VesAppUpdateReleases")[0], 6, 63, 0, null, null, null, null, "VesAppUpdateReleases", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<VesAppUpdateReleaseEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesAppUpdateReleaseEntityFactory))), (IEntityRelation)GetRelationsForField("VesAppUpdateReleases")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApplicationListEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesAppUpdateReleaseEntity, 0, null, null, null, null, "VesAppUpdateReleases", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesClientUpdateRelease' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathVesClientUpdateReleases
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<VesClientUpdateReleaseEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesClientUpdateReleaseEntityFactory))), (IEntityRelation)GetRelationsForField("VesClientUpdateReleases")[0], 6, 64, 0, null, null, null, null, "VesClientUpdateReleases", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<VesClientUpdateReleaseEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesClientUpdateReleaseEntityFactory))), (IEntityRelation)GetRelationsForField("VesClientUpdateReleases")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApplicationListEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesClientUpdateReleaseEntity, 0, null, null, null, null, "VesClientUpdateReleases", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'WorkAndRestMasterList' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathWorkAndRestMasterLists
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<WorkAndRestMasterListEntity>(EntityFactoryCache2.GetEntityFactory(typeof(WorkAndRestMasterListEntityFactory))), (IEntityRelation)GetRelationsForField("WorkAndRestMasterLists")[0], 6, 1771, 0, null, null, null, null, "WorkAndRestMasterLists", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<WorkAndRestMasterListEntity>(EntityFactoryCache2.GetEntityFactory(typeof(WorkAndRestMasterListEntityFactory))), (IEntityRelation)GetRelationsForField("WorkAndRestMasterLists")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApplicationListEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WorkAndRestMasterListEntity, 0, null, null, null, null, "WorkAndRestMasterLists", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'WorkAndRestTransactions' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathWorkAndRestTransactions
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<WorkAndRestTransactionsEntity>(EntityFactoryCache2.GetEntityFactory(typeof(WorkAndRestTransactionsEntityFactory))), (IEntityRelation)GetRelationsForField("WorkAndRestTransactions")[0], 6, 1774, 0, null, null, null, null, "WorkAndRestTransactions", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<WorkAndRestTransactionsEntity>(EntityFactoryCache2.GetEntityFactory(typeof(WorkAndRestTransactionsEntityFactory))), (IEntityRelation)GetRelationsForField("WorkAndRestTransactions")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApplicationListEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WorkAndRestTransactionsEntity, 0, null, null, null, null, "WorkAndRestTransactions", RelationType.OneToMany); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>

@@ -421,13 +421,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Indexing [0] relies on GetRelationsForField returning one relation for this name; a
 			// renamed case would make it throw.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ApsContributionItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ApsContributionItemEntityFactory))), (IEntityRelation)GetRelationsForField("ApsContributionItems")[0], 352, 348, 0, null, null, null, null, "ApsContributionItems", RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ApsContributionItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ApsContributionItemEntityFactory))), (IEntityRelation)GetRelationsForField("ApsContributionItems")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsContributionsSetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsContributionItemEntity, 0, null, null, null, null, "ApsContributionItems", RelationType.OneToMany); }
 		}
 
 		/// <summary>Gets a PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'ApsVesselContributionSetEntity' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathApsVesselContributionSets
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ApsVesselContributionSetEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ApsVesselContributionSetEntityFactory))), (IEntityRelation)GetRelationsForField("ApsVesselContributionSets")[0], 352, 383, 0, null, null, null, null, "ApsVesselContributionSets", RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ApsVesselContributionSetEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ApsVesselContributionSetEntityFactory))), (IEntityRelation)GetRelationsForField("ApsVesselContributionSets")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsContributionsSetEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsVesselContributionSetEntity, 0, null, null, null, null, "ApsVesselContributionSets", RelationType.OneToMany); }
 		}
 
 

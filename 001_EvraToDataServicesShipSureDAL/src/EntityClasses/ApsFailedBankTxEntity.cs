@@ -453,7 +453,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// 362 is this entity's type value, matching LLBLGenProEntityTypeValue, and the
 				// second number is the related entity's type value.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ApsAdjustmentEntityFactory))), (IEntityRelation)GetRelationsForField("ApsAdjustment")[0], 362, 342, 0, null, null, null, null, "ApsAdjustment", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ApsAdjustmentEntityFactory))), (IEntityRelation)GetRelationsForField("ApsAdjustment")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsFailedBankTxEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsAdjustmentEntity, 0, null, null, null, null, "ApsAdjustment", RelationType.ManyToOne);
 			}
 		}
 
@@ -461,7 +461,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ApsBankFileEntityFactory))), (IEntityRelation)GetRelationsForField("ApsBankFile")[0], 362, 344, 0, null, null, null, null, "ApsBankFile", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ApsBankFileEntityFactory))), (IEntityRelation)GetRelationsForField("ApsBankFile")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsFailedBankTxEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsBankFileEntity, 0, null, null, null, null, "ApsBankFile", RelationType.ManyToOne);
 			}
 		}
 
@@ -469,7 +469,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ApsCrewAllotmentEntityFactory))), (IEntityRelation)GetRelationsForField("ApsCrewAllotment")[0], 362, 353, 0, null, null, null, null, "ApsCrewAllotment", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ApsCrewAllotmentEntityFactory))), (IEntityRelation)GetRelationsForField("ApsCrewAllotment")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsFailedBankTxEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsCrewAllotmentEntity, 0, null, null, null, null, "ApsCrewAllotment", RelationType.ManyToOne);
 			}
 		}
 

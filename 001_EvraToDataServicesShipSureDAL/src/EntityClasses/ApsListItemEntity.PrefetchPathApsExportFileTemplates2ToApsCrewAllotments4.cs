@@ -53,7 +53,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// is the same, as both template paths here show with 361. When copying an element
 				// for a new relation, keep that number, the collection type and the factory type
 				// in step. The trailing name string must also match the property name.
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsExportFileTemplateEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsExportFileTemplateEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsExportFileTemplates2")[0], 856, 361, 0, null, null, null, null, "ApsExportFileTemplates2", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsExportFileTemplateEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsExportFileTemplateEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsExportFileTemplates2")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsExportFileTemplateEntity, 0, null, null, null, null, "ApsExportFileTemplates2", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -66,7 +66,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsExportFileTemplateEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsExportFileTemplateEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsExportFileTemplates3")[0], 856, 361, 0, null, null, null, null, "ApsExportFileTemplates3", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsExportFileTemplateEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsExportFileTemplateEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsExportFileTemplates3")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsExportFileTemplateEntity, 0, null, null, null, null, "ApsExportFileTemplates3", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -74,7 +74,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsFundRequestVesselEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsFundRequestVesselEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsFundRequestVessels")[0], 856, 365, 0, null, null, null, null, "ApsFundRequestVessels", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsFundRequestVesselEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsFundRequestVesselEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsFundRequestVessels")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsFundRequestVesselEntity, 0, null, null, null, null, "ApsFundRequestVessels", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -82,7 +82,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsListEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsListEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsLists")[0], 856, 367, 0, null, null, null, null, "ApsLists", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsListEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsListEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsLists")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListEntity, 0, null, null, null, null, "ApsLists", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -90,7 +90,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsPayslipActivityLogEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsPayslipActivityLogEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsPayslipActivityLogs")[0], 856, 369, 0, null, null, null, null, "ApsPayslipActivityLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsPayslipActivityLogEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsPayslipActivityLogEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsPayslipActivityLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsPayslipActivityLogEntity, 0, null, null, null, null, "ApsPayslipActivityLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -102,7 +102,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsPayslipActivityLogEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsPayslipActivityLogEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsPayslipActivityLogs1")[0], 856, 369, 0, null, null, null, null, "ApsPayslipActivityLogs1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsPayslipActivityLogEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsPayslipActivityLogEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsPayslipActivityLogs1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsPayslipActivityLogEntity, 0, null, null, null, null, "ApsPayslipActivityLogs1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsPayslipBatchEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsPayslipBatchEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsPayslipBatches")[0], 856, 370, 0, null, null, null, null, "ApsPayslipBatches", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsPayslipBatchEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsPayslipBatchEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsPayslipBatches")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsPayslipBatchEntity, 0, null, null, null, null, "ApsPayslipBatches", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -118,7 +118,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsReportAttributeEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsReportAttributeEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsReportAttributes")[0], 856, 373, 0, null, null, null, null, "ApsReportAttributes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsReportAttributeEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsReportAttributeEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsReportAttributes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsReportAttributeEntity, 0, null, null, null, null, "ApsReportAttributes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -126,7 +126,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsReportDataSourceEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsReportDataSourceEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsReportDataSources")[0], 856, 374, 0, null, null, null, null, "ApsReportDataSources", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsReportDataSourceEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsReportDataSourceEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsReportDataSources")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsReportDataSourceEntity, 0, null, null, null, null, "ApsReportDataSources", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -138,7 +138,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsReportDataSourceEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsReportDataSourceEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsReportDataSources1")[0], 856, 374, 0, null, null, null, null, "ApsReportDataSources1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsReportDataSourceEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsReportDataSourceEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsReportDataSources1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsReportDataSourceEntity, 0, null, null, null, null, "ApsReportDataSources1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -146,7 +146,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsVesselBankFileEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsVesselBankFileEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsVesselBankFiles")[0], 856, 382, 0, null, null, null, null, "ApsVesselBankFiles", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsVesselBankFileEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsVesselBankFileEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsVesselBankFiles")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsVesselBankFileEntity, 0, null, null, null, null, "ApsVesselBankFiles", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -154,7 +154,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsVesselPeriodEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsVesselPeriodEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsVesselPeriods")[0], 856, 387, 0, null, null, null, null, "ApsVesselPeriods", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<ApsVesselPeriodEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(ApsVesselPeriodEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("ApsVesselPeriods")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsVesselPeriodEntity, 0, null, null, null, null, "ApsVesselPeriods", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -162,7 +162,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<CrewRankCategoryEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CrewRankCategoryEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRankCategories")[0], 856, 752, 0, null, null, null, null, "CrewRankCategories", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<CrewRankCategoryEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CrewRankCategoryEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRankCategories")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankCategoryEntity, 0, null, null, null, null, "CrewRankCategories", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<CRWOBAccountDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CRWOBAccountDetailEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CRWOBAccountDetails")[0], 856, 872, 0, null, null, null, null, "CRWOBAccountDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new HelperClasses.EntityCollection<CRWOBAccountDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(CRWOBAccountDetailEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CRWOBAccountDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsListItemEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBAccountDetailEntity, 0, null, null, null, null, "CRWOBAccountDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 		#endregion

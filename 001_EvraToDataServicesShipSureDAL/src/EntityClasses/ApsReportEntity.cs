@@ -567,11 +567,11 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Returns a new IPrefetchPathElement object which contains all information to prefetch the related entities of type 'ApsReportAttribute'</summary>
 		/// <returns>IPrefetchPathElement2 ready to be used.</returns>
-		public static IPrefetchPathElement2 PrefetchPathApsReportAttributes { get { return new PrefetchPathElement2(new EntityCollection<ApsReportAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ApsReportAttributeEntityFactory))), ((IEntityRelation)GetRelationsForField("ApsReportAttributes")[0]), 372, 373, 0, null, null, null, null, "ApsReportAttributes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
+		public static IPrefetchPathElement2 PrefetchPathApsReportAttributes { get { return new PrefetchPathElement2(new EntityCollection<ApsReportAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ApsReportAttributeEntityFactory))), ((IEntityRelation)GetRelationsForField("ApsReportAttributes")[0]), (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsReportEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsReportAttributeEntity, 0, null, null, null, null, "ApsReportAttributes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
 
 		/// <summary>Returns a new IPrefetchPathElement object which contains all information to prefetch the related entities of type 'ApsReportDataSource'</summary>
 		/// <returns>IPrefetchPathElement2 ready to be used.</returns>
-		public static IPrefetchPathElement2 PrefetchPathApsReportDataSources { get { return new PrefetchPathElement2(new EntityCollection<ApsReportDataSourceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ApsReportDataSourceEntityFactory))), ((IEntityRelation)GetRelationsForField("ApsReportDataSources")[0]), 372, 374, 0, null, null, null, null, "ApsReportDataSources", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
+		public static IPrefetchPathElement2 PrefetchPathApsReportDataSources { get { return new PrefetchPathElement2(new EntityCollection<ApsReportDataSourceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ApsReportDataSourceEntityFactory))), ((IEntityRelation)GetRelationsForField("ApsReportDataSources")[0]), (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsReportEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ApsReportDataSourceEntity, 0, null, null, null, null, "ApsReportDataSources", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
 
 		/// <summary>
 		/// Custom properties of the type's fields.

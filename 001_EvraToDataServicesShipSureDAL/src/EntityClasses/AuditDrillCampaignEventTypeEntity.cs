@@ -371,13 +371,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// LLBLGenProEntityTypeValue. The second identifies the related entity type. The
 			// relation is index 0 of the single relation GetRelationsForField returns for this
 			// name.
-			get { return new PrefetchPathElement2(new EntityCollection<AuditDrillCampaignLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(AuditDrillCampaignLogEntityFactory))), (IEntityRelation)GetRelationsForField("AuditDrillCampaignLogs")[0], 923, 924, 0, null, null, null, null, "AuditDrillCampaignLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<AuditDrillCampaignLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(AuditDrillCampaignLogEntityFactory))), (IEntityRelation)GetRelationsForField("AuditDrillCampaignLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AuditDrillCampaignEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AuditDrillCampaignLogEntity, 0, null, null, null, null, "AuditDrillCampaignLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Gets the related object collection of type AUDITDrillCampaignMaintainerLogs</summary>
 		public static IPrefetchPathElement2 PrefetchPathAUDITDrillCampaignMaintainerLogs
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<AUDITDrillCampaignMaintainerLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(AUDITDrillCampaignMaintainerLogEntityFactory))), (IEntityRelation)GetRelationsForField("AUDITDrillCampaignMaintainerLogs")[0], 923, 925, 0, null, null, null, null, "AUDITDrillCampaignMaintainerLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<AUDITDrillCampaignMaintainerLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(AUDITDrillCampaignMaintainerLogEntityFactory))), (IEntityRelation)GetRelationsForField("AUDITDrillCampaignMaintainerLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AuditDrillCampaignEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AUDITDrillCampaignMaintainerLogEntity, 0, null, null, null, null, "AUDITDrillCampaignMaintainerLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 

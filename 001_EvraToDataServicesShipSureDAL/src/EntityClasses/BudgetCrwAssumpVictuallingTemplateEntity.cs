@@ -393,7 +393,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The first argument pair is the entity type values of this entity and the rate
 			// entity; 435 must match LLBLGenProEntityTypeValue. The [0] index relies on
 			// GetRelationsForField returning exactly one relation for this name.
-			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection<BudgetCrwAssumpVictuallingTemplateRateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwAssumpVictuallingTemplateRateEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrwAssumpVictuallingTemplateRates")[0], 435, 436, 0, null, null, null, null, "BudgetCrwAssumpVictuallingTemplateRates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)new EntityCollection<BudgetCrwAssumpVictuallingTemplateRateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetCrwAssumpVictuallingTemplateRateEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrwAssumpVictuallingTemplateRates")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpVictuallingTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpVictuallingTemplateRateEntity, 0, null, null, null, null, "BudgetCrwAssumpVictuallingTemplateRates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>The BvcCreatedBy property of the Entity BudgetCrwAssumpVictuallingTemplate<br/><br/></summary>

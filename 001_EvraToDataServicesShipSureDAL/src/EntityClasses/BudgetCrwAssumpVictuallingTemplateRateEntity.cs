@@ -442,7 +442,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// Index 0 is safe here because GetRelationsForField always adds exactly one
 				// relation for this name. 436 matches LLBLGenProEntityTypeValue of this entity.
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.BudgetCrwAssumpVictuallingTemplateEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("BudgetCrwAssumpVictuallingTemplate")[0], 436, 435, 0, null, null, null, null, "BudgetCrwAssumpVictuallingTemplate", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.BudgetCrwAssumpVictuallingTemplateEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("BudgetCrwAssumpVictuallingTemplate")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpVictuallingTemplateRateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwAssumpVictuallingTemplateEntity, 0, null, null, null, null, "BudgetCrwAssumpVictuallingTemplate", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 

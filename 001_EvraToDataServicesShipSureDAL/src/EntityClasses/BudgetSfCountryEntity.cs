@@ -371,7 +371,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathBudgetSfMappingCountries
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<BudgetSfMappingCountryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetSfMappingCountryEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetSfMappingCountries")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfCountryEntity, 469, 0, null, null, null, null, "BudgetSfMappingCountries", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<BudgetSfMappingCountryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(BudgetSfMappingCountryEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetSfMappingCountries")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfCountryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfMappingCountryEntity, 0, null, null, null, null, "BudgetSfMappingCountries", RelationType.OneToMany); }
 		}
 
         /// <summary>Gets the custom properties for this entity type</summary>

@@ -522,14 +522,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// GetRelationsForField always returns one relation for this name, so index 0 is valid;
 			// it would throw for an unknown name.
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BudgetSfCrewWageAgreeTypesEntityFactory))), (IEntityRelation)GetRelationsForField("SfCrewWageAgreeType")[0], 470, 466, 0, null, null, null, null, "SfCrewWageAgreeType", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(BudgetSfCrewWageAgreeTypesEntityFactory))), (IEntityRelation)GetRelationsForField("SfCrewWageAgreeType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfMappingCrewWageAgreeTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfCrewWageAgreeTypesEntity, 0, null, null, null, null, "SfCrewWageAgreeType", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewWageAgreementType' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathCrewWageAgreementType
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewWageAgreementTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewWageAgreementType")[0], 470, 789, 0, null, null, null, null, "CrewWageAgreementType", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewWageAgreementTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewWageAgreementType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetSfMappingCrewWageAgreeTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewWageAgreementTypeEntity, 0, null, null, null, null, "CrewWageAgreementType", RelationType.ManyToOne); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>

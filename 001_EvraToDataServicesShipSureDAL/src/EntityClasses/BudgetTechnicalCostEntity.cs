@@ -824,35 +824,35 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// Reads the first relation returned for "AccountMaster". If the field name here stops
 			// matching a case in GetRelationsForField, the returned collection is empty and the
 			// index throws.
-			get { return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FactoryClasses.AccountMasterEntityFactory))), (IEntityRelation)GetRelationsForField("AccountMaster")[0], 488, 80, 0, null, null, null, null, "AccountMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FactoryClasses.AccountMasterEntityFactory))), (IEntityRelation)GetRelationsForField("AccountMaster")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetTechnicalCostEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AccountMasterEntity, 0, null, null, null, null, "AccountMaster", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>Returns prefetch path elements with an empty sort parameter.</summary>
 		/// <returns>IPrefetchPathElement instance. It's the root of a tree of PrefetchPathElement elements which define the related elements to prefetch</returns>
 		public static IPrefetchPathElement2 PrefetchPathChartHeader
 		{
-			get { return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FactoryClasses.ChartHeaderEntityFactory))), (IEntityRelation)GetRelationsForField("ChartHeader")[0], 488, 96, 0, null, null, null, null, "ChartHeader", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FactoryClasses.ChartHeaderEntityFactory))), (IEntityRelation)GetRelationsForField("ChartHeader")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetTechnicalCostEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ChartHeaderEntity, 0, null, null, null, null, "ChartHeader", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>Returns prefetch path elements with an empty sort parameter.</summary>
 		/// <returns>IPrefetchPathElement instance. It's the root of a tree of PrefetchPathElement elements which define the related elements to prefetch</returns>
 		public static IPrefetchPathElement2 PrefetchPathBudgetBudgetOption
 		{
-			get { return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FactoryClasses.BudgetBudgetOptionEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetBudgetOption")[0], 488, 399, 0, null, null, null, null, "BudgetBudgetOption", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FactoryClasses.BudgetBudgetOptionEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetBudgetOption")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetTechnicalCostEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetBudgetOptionEntity, 0, null, null, null, null, "BudgetBudgetOption", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>Returns prefetch path elements with an empty sort parameter.</summary>
 		/// <returns>IPrefetchPathElement instance. It's the root of a tree of PrefetchPathElement elements which define the related elements to prefetch</returns>
 		public static IPrefetchPathElement2 PrefetchPathBudgetChartTemplateCostSplitUp
 		{
-			get { return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FactoryClasses.BudgetChartTemplateCostSplitUpEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetChartTemplateCostSplitUp")[0], 488, 405, 0, null, null, null, null, "BudgetChartTemplateCostSplitUp", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FactoryClasses.BudgetChartTemplateCostSplitUpEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetChartTemplateCostSplitUp")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetTechnicalCostEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetChartTemplateCostSplitUpEntity, 0, null, null, null, null, "BudgetChartTemplateCostSplitUp", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>Returns prefetch path elements with an empty sort parameter.</summary>
 		/// <returns>IPrefetchPathElement instance. It's the root of a tree of PrefetchPathElement elements which define the related elements to prefetch</returns>
 		public static IPrefetchPathElement2 PrefetchPathBudgetTechnicalPartSize
 		{
-			get { return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FactoryClasses.BudgetTechnicalPartSizeEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetTechnicalPartSize")[0], 488, 490, 0, null, null, null, null, "BudgetTechnicalPartSize", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2(new HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FactoryClasses.BudgetTechnicalPartSizeEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetTechnicalPartSize")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetTechnicalCostEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetTechnicalPartSizeEntity, 0, null, null, null, null, "BudgetTechnicalPartSize", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>Gets the custom properties for this entity type</summary>

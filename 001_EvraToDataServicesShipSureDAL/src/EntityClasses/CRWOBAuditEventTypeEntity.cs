@@ -383,7 +383,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The first relation returned for CRWOBAuditEventLogs is used. GetRelationsForField
 			// always adds exactly one relation for that name, so index 0 is present.
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CRWOBAuditEventLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CRWOBAuditEventLogEntityFactory))), (IEntityRelation)GetRelationsForField("CRWOBAuditEventLogs")[0], 880, 879, 0, null, null, null, null, "CRWOBAuditEventLogs", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CRWOBAuditEventLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CRWOBAuditEventLogEntityFactory))), (IEntityRelation)GetRelationsForField("CRWOBAuditEventLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBAuditEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CRWOBAuditEventLogEntity, 0, null, null, null, null, "CRWOBAuditEventLogs", RelationType.OneToMany); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>

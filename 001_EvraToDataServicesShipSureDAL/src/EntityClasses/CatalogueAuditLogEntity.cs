@@ -152,8 +152,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// number is the related entity's type value.
 			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CatalogueAuditLogEventTypeEntityFactory))) 
 					, (IEntityRelation)Relations.CatalogueAuditLogEventTypeEntityUsingCaeId
-					, 508
-					, 509
+					, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogueAuditLogEntity
+					, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogueAuditLogEventTypeEntity
 					, 0, null, null, null, null, "CatalogueAuditLogEventType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
@@ -162,8 +162,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CatalogueHeaderEntityFactory))) 
 					, (IEntityRelation)Relations.CatalogueHeaderEntityUsingCatId
-					, 508
-					, 512
+					, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogueAuditLogEntity
+					, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogueHeaderEntity
 					, 0, null, null, null, null, "CatalogueHeader", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
@@ -172,8 +172,8 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RoleEntityFactory))) 
 					, (IEntityRelation)Relations.RoleEntityUsingCalRoleIdentifier
-					, 508
-					, 1524
+					, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogueAuditLogEntity
+					, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RoleEntity
 					, 0, null, null, null, null, "Role", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 

@@ -134,7 +134,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The numbers name the entity types on each side of the relation; 509 is this entity's
 			// own type value as returned by LLBLGenProEntityTypeValue.
-			get	{ return new PrefetchPathElement2(new EntityCollection<CatalogueAuditLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CatalogueAuditLogEntityFactory))), (IEntityRelation)GetRelationsForField("CatalogueAuditLogs")[0], 509, 508, 0, null, null, null, null, "CatalogueAuditLogs", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<CatalogueAuditLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CatalogueAuditLogEntityFactory))), (IEntityRelation)GetRelationsForField("CatalogueAuditLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogueAuditLogEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogueAuditLogEntity, 0, null, null, null, null, "CatalogueAuditLogs", RelationType.OneToMany); }
 		}
 
 		/// <summary> Gets the custom properties dictionary which was set up in SetupCustomPropertyHashtables().</summary>

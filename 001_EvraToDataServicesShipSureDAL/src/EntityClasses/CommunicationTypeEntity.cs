@@ -56,7 +56,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index [0] relies on GetRelationsForField returning exactly one relation for
 			// "VesselCommunications"; 16 matches LLBLGenProEntityTypeValue for this entity.
-			get { return new PrefetchPathElement2(new EntityCollection<VesselCommunicationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselCommunicationEntityFactory))), (IEntityRelation)GetRelationsForField("VesselCommunications")[0], 16, 1694, 0, null, null, null, null, "VesselCommunications", RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<VesselCommunicationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselCommunicationEntityFactory))), (IEntityRelation)GetRelationsForField("VesselCommunications")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CommunicationTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCommunicationEntity, 0, null, null, null, null, "VesselCommunications", RelationType.OneToMany); }
 		}
 
 		/// <summary>

@@ -241,7 +241,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static EvraTo.DataServices.ShipSure.DAL.RelationClasses.CompanyLogoRelations Relations { get { return new EvraTo.DataServices.ShipSure.DAL.RelationClasses.CompanyLogoRelations(); } }
 
 		/// <summary> Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Acccompany' for this entity.</summary>
-		public static IPrefetchPathElement2 PrefetchPathAcccompany { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(AcccompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Acccompany")[0], 19, 69, 0, null, null, null, null, "Acccompany", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathAcccompany { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(AcccompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Acccompany")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyLogoEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AcccompanyEntity, 0, null, null, null, null, "Acccompany", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); } }
 		
 		/// <summary> The custom properties for this entity type.</summary>
 		[Browsable(false), XmlIgnore]

@@ -467,13 +467,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             // Takes the first relation returned for the name. GetRelationsForField must keep
             // returning a relation for "AddressMasters", or indexing [0] throws.
-            get { return new PrefetchPathElement2(new EntityCollection<AddressMasterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(AddressMasterEntityFactory))), (IEntityRelation)GetRelationsForField("AddressMasters")[0], 578, 2, 0, null, null, null, null, "AddressMasters", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+            get { return new PrefetchPathElement2(new EntityCollection<AddressMasterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(AddressMasterEntityFactory))), (IEntityRelation)GetRelationsForField("AddressMasters")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CountrySubDivisionISOCodeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AddressMasterEntity, 0, null, null, null, null, "AddressMasters", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
         }
 
 		/// <summary> Represents the navigator which is mapped onto the association 'CountrySubDivisionISOCode.Country - Country.CountrySubDivisionISOCodes (n:1)'</summary>
         public static IPrefetchPathElement2 PrefetchPathCountry
         {
-            get { return new PrefetchPathElement2(new EntityCollection<CountryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CountryEntityFactory))), (IEntityRelation)GetRelationsForField("Country")[0], 578, 22, 0, null, null, null, null, "Country", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+            get { return new PrefetchPathElement2(new EntityCollection<CountryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CountryEntityFactory))), (IEntityRelation)GetRelationsForField("Country")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CountrySubDivisionISOCodeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CountryEntity, 0, null, null, null, null, "Country", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
         }
 
 		/// <summary>Gets the custom properties.</summary>

@@ -172,31 +172,31 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// LLBLGenProEntityTypeValue. The second is the type value of the related entity. These
 			// paths take the first relation for the field name, so the name must match a case in
 			// GetRelationsForField.
-			get { return new PrefetchPathElement2(new EntityCollection<CrewAbbyyResultEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAbbyyResultEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAbbyyResults")[0], 581, 580, 0, null, null, null, null, "CrewAbbyyResults", RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<CrewAbbyyResultEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAbbyyResultEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAbbyyResults")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAbbyySentEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAbbyyResultEntity, 0, null, null, null, null, "CrewAbbyyResults", RelationType.OneToMany); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewDocument' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCrewDocument
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewDocumentEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDocument")[0], 581, 646, 0, null, null, null, null, "CrewDocument", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewDocumentEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDocument")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAbbyySentEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewDocumentEntity, 0, null, null, null, null, "CrewDocument", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewDocumentType' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCrewDocumentType
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewDocumentTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDocumentType")[0], 581, 651, 0, null, null, null, null, "CrewDocumentType", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewDocumentTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDocumentType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAbbyySentEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewDocumentTypeEntity, 0, null, null, null, null, "CrewDocumentType", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewPersonalDetail' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCrewPersonalDetail
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewPersonalDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPersonalDetail")[0], 581, 719, 0, null, null, null, null, "CrewPersonalDetail", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewPersonalDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPersonalDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAbbyySentEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, 0, null, null, null, null, "CrewPersonalDetail", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'ScannedDocument' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathScannedDocument
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ScannedDocumentEntityFactory))), (IEntityRelation)GetRelationsForField("ScannedDocument")[0], 581, 843, 0, null, null, null, null, "ScannedDocument", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ScannedDocumentEntityFactory))), (IEntityRelation)GetRelationsForField("ScannedDocument")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAbbyySentEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ScannedDocumentEntity, 0, null, null, null, null, "ScannedDocument", RelationType.ManyToOne); }
 		}
 
 		/// <summary>The CasBatchId property of the Entity CrewAbbyySent</summary>

@@ -463,7 +463,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var relationsField = GetRelationsForField("Company");
 				// The two numbers are the entity type values of this entity (583, as returned by
 				// LLBLGenProEntityTypeValue) and of Company, and must stay equal to those values.
-				var retval = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)relationsField[0], 583, 539, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				var retval = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)relationsField[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAgentDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return retval;
 			}
 		}

@@ -542,7 +542,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// returned by LLBLGenProEntityTypeValue.
 				var pathToFetch = new PrefetchPathElement2(
 					new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewAppraisalQuestionAnswerListEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewAppraisalQuestionAnswerListEntityFactory))), // this path will fetch a collection
-				 (IEntityRelation)GetRelationsForField("CrewAppraisalQuestionAnswerLists")[0], 864, 865, 0, null, null, null, null, "CrewAppraisalQuestionAnswerLists", RelationType.OneToMany);
+				 (IEntityRelation)GetRelationsForField("CrewAppraisalQuestionAnswerLists")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionAnswerDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionAnswerListEntity, 0, null, null, null, null, "CrewAppraisalQuestionAnswerLists", RelationType.OneToMany);
 				return pathToFetch;
 			}
 		}
@@ -556,7 +556,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// assigned to the navigator.
 				var pathToFetch = new PrefetchPathElement2(
 					new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewAppraisalAttributeLookupEntityFactory))), // createan empty collection
-					(IEntityRelation)GetRelationsForField("CrewAppraisalAttributeLookup")[0], 864, 857, 0, null, null, null, null, "CrewAppraisalAttributeLookup", RelationType.OneToOne);
+					(IEntityRelation)GetRelationsForField("CrewAppraisalAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionAnswerDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalAttributeLookupEntity, 0, null, null, null, null, "CrewAppraisalAttributeLookup", RelationType.OneToOne);
 				return pathToFetch;
 			}
 		}
@@ -568,7 +568,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				var pathToFetch = new PrefetchPathElement2(
 					new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewAppraisalQuestionnaireLibraryEntityFactory))), // createan empty collection
-					(IEntityRelation)GetRelationsForField("CrewAppraisalQuestionnaireLibrary")[0], 864, 868, 0, null, null, null, null, "CrewAppraisalQuestionnaireLibrary", RelationType.OneToOne);
+					(IEntityRelation)GetRelationsForField("CrewAppraisalQuestionnaireLibrary")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionAnswerDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionnaireLibraryEntity, 0, null, null, null, null, "CrewAppraisalQuestionnaireLibrary", RelationType.OneToOne);
 				return pathToFetch;
 			}
 		}
@@ -580,7 +580,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				var pathToFetch = new PrefetchPathElement2(
 					new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesselEntityFactory))), // createan empty collection
-					(IEntityRelation)GetRelationsForField("Vessel")[0], 864, 1677, 0, null, null, null, null, "Vessel", RelationType.OneToOne);
+					(IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionAnswerDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", RelationType.OneToOne);
 				return pathToFetch;
 			}
 		}
@@ -592,7 +592,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				var pathToFetch = new PrefetchPathElement2(
 					new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesselAttributeLookupEntityFactory))), // createan empty collection
-					(IEntityRelation)GetRelationsForField("VesselAttributeLookup")[0], 864, 1678, 0, null, null, null, null, "VesselAttributeLookup", RelationType.OneToOne);
+					(IEntityRelation)GetRelationsForField("VesselAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionAnswerDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselAttributeLookupEntity, 0, null, null, null, null, "VesselAttributeLookup", RelationType.OneToOne);
 				return pathToFetch;
 			}
 		}

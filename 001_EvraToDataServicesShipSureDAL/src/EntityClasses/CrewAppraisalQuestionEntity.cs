@@ -455,7 +455,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The relation is taken from index 0 because GetRelationsForField returns exactly
 				// one relation for this name. The numbers 590 and 591 are entity type values; 590
 				// matches LLBLGenProEntityTypeValue.
-				return new PrefetchPathElement2(new EntityCollection<CrewAppraisalResultEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalResultEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalResults")[0], 590, 591, 0, null, null, null, null, "CrewAppraisalResults", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<CrewAppraisalResultEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalResultEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalResults")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalQuestionEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalResultEntity, 0, null, null, null, null, "CrewAppraisalResults", RelationType.OneToMany);
 			}
 		}
 

@@ -384,7 +384,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// Takes element [0] because GetRelationsForField adds exactly one relation for
 			// "CrewAppraisalTemplates". Renaming that case leaves the collection empty and this
 			// throws.
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewAppraisalTemplateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewAppraisalTemplateEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalTemplates")[0], 593, 592, 0, null, null, null, null, "CrewAppraisalTemplates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EvraTo.DataServices.ShipSure.DAL.EntityClasses.CrewAppraisalTemplateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewAppraisalTemplateEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalTemplates")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTemplateEntity, 0, null, null, null, null, "CrewAppraisalTemplates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 
 		/// <summary>Gets the custom properties hashtable of this entity instance. </summary>

@@ -303,10 +303,10 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 
 		/// <summary> Represents the navigator which is mapped onto the association 'CrewAssignmentStatus.CrewApprovalMemos - (CrewAssignmentStatus.CsaId - CrewApprovalMemo.CsaId)' </summary>
-		public static IPrefetchPathElement2 PrefetchPathCrewApprovalMemos { get { return new PrefetchPathElement2(new EntityCollection<CrewApprovalMemoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewApprovalMemoEntityFactory))), (IEntityRelation)GetRelationsForField("CrewApprovalMemos")[0], 599, 594, 0, null, null, null, null, "CrewApprovalMemos", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
+		public static IPrefetchPathElement2 PrefetchPathCrewApprovalMemos { get { return new PrefetchPathElement2(new EntityCollection<CrewApprovalMemoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewApprovalMemoEntityFactory))), (IEntityRelation)GetRelationsForField("CrewApprovalMemos")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAssignmentStatusEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewApprovalMemoEntity, 0, null, null, null, null, "CrewApprovalMemos", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
 
 		/// <summary> Represents the navigator which is mapped onto the association 'CrewAssignmentStatus.CrewAssignments - (CrewAssignmentStatus.CsaId - CrewAssignment.CsaId)' </summary>
-		public static IPrefetchPathElement2 PrefetchPathCrewAssignments { get { return new PrefetchPathElement2(new EntityCollection<CrewAssignmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAssignmentEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAssignments")[0], 599, 596, 0, null, null, null, null, "CrewAssignments", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
+		public static IPrefetchPathElement2 PrefetchPathCrewAssignments { get { return new PrefetchPathElement2(new EntityCollection<CrewAssignmentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAssignmentEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAssignments")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAssignmentStatusEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAssignmentEntity, 0, null, null, null, null, "CrewAssignments", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
 
 		/// <summary>The custom properties for this entity type.</summary>
 		[Browsable(false), XmlIgnore]

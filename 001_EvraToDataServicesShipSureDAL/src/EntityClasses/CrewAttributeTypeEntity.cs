@@ -399,7 +399,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The numbers 603 and 601 are entity type values; 603 is this entity's own value,
 				// as returned by LLBLGenProEntityTypeValue.
 				return new PrefetchPathElement2(new EntityCollection<CrewAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAttributeEntityFactory))),
-					(IEntityRelation)GetRelationsForField("CrewAttributes")[0], 603, 601, 0, null, null, null, null, "CrewAttributes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("CrewAttributes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAttributeTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAttributeEntity, 0, null, null, null, null, "CrewAttributes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 

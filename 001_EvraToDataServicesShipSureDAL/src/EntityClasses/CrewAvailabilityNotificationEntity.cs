@@ -586,14 +586,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 			// 606 is this entity's type value, as returned by LLBLGenProEntityTypeValue; the
 			// second number identifies the related entity type. The relation is taken as element
 			// [0] of GetRelationsForField, which returns exactly one relation for this name.
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewAvailabilityNotificationHistoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewAvailabilityNotificationHistoryEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAvailabilityNotificationHistories")[0], 606, 607, 0, null, null, null, null, "CrewAvailabilityNotificationHistories", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewAvailabilityNotificationHistoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewAvailabilityNotificationHistoryEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAvailabilityNotificationHistories")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAvailabilityNotificationEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAvailabilityNotificationHistoryEntity, 0, null, null, null, null, "CrewAvailabilityNotificationHistories", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new prefetch path element which contains all possible relations this entity has, which can be used in a fetch query.</summary>
 		/// <returns>A ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathCrewDebriefings
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewDebriefingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewDebriefingEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDebriefings")[0], 606, 640, 0, null, null, null, null, "CrewDebriefings", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewDebriefingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewDebriefingEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDebriefings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAvailabilityNotificationEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewDebriefingEntity, 0, null, null, null, null, "CrewDebriefings", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new prefetch path element which contains all possible relations this entity has, which can be used in a fetch query.</summary>
@@ -601,14 +601,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		public static IPrefetchPathElement2 PrefetchPathCrewPersonalDetail
 		{
 			// A many-to-one path still uses a non-generic collection as its container.
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPersonalDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPersonalDetail")[0], 606, 719, 0, null, null, null, null, "CrewPersonalDetail", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPersonalDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPersonalDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAvailabilityNotificationEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, 0, null, null, null, null, "CrewPersonalDetail", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new prefetch path element which contains all possible relations this entity has, which can be used in a fetch query.</summary>
 		/// <returns>A ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathUserDetails
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserDetails")[0], 606, 57, 0, null, null, null, null, "UserDetails", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.UserDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAvailabilityNotificationEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserDetailEntity, 0, null, null, null, null, "UserDetails", RelationType.ManyToOne); }
 		}
 
 	

@@ -423,7 +423,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<CrewDebriefingAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewDebriefingAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDebriefingAnswers")[0], 643, 642, 0, null, null, null, null, "CrewDebriefingAnswers", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<CrewDebriefingAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewDebriefingAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDebriefingAnswers")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewDebriefingQuestionEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewDebriefingAnswerEntity, 0, null, null, null, null, "CrewDebriefingAnswers", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 

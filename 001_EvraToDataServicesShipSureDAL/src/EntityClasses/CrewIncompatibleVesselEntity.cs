@@ -581,7 +581,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				IEntityRelation relation = (IEntityRelation)GetRelationsForField("CrewOptimiserResponseBerth")[0];
 				// 671 is this entity's type value, the same value LLBLGenProEntityTypeValue
 				// returns; the second number identifies the related entity type.
-				return new PrefetchPathElement2(bucket, relation, 671, 711, 0, null, null, null, null, "CrewOptimiserResponseBerth", RelationType.ManyToOne);
+				return new PrefetchPathElement2(bucket, relation, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewIncompatibleVesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserResponseBerthEntity, 0, null, null, null, null, "CrewOptimiserResponseBerth", RelationType.ManyToOne);
 			}
 		}
 		/// <summary>An instance of a 'PrefetchPathElement' object, which when used in a PrefetchPath object specifies to prefetch the related entities of type 'CrewPersonalDetailEntity' using the relation 'CrewPersonalDetailEntityUsingCrwId' for this entity. This 'PrefetchPathElement' can be reused and used multiple times in multiple 'PrefetchPath' instances.</summary>
@@ -592,7 +592,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				IEntityCollection2 bucket = new EntityCollection(
 					EntityFactoryCache2.GetEntityFactory(typeof(CrewPersonalDetailEntityFactory)));
 				IEntityRelation relation = (IEntityRelation)GetRelationsForField("CrewPersonalDetail")[0];
-				return new PrefetchPathElement2(bucket, relation, 671, 719, 0, null, null, null, null, "CrewPersonalDetail", RelationType.ManyToOne);
+				return new PrefetchPathElement2(bucket, relation, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewIncompatibleVesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, 0, null, null, null, null, "CrewPersonalDetail", RelationType.ManyToOne);
 			}
 		}
 		/// <summary>An instance of a 'PrefetchPathElement' object, which when used in a PrefetchPath object specifies to prefetch the related entities of type 'VesselEntity' using the relation 'VesselEntityUsingVesId' for this entity. This 'PrefetchPathElement' can be reused and used multiple times in multiple 'PrefetchPath' instances.</summary>
@@ -603,7 +603,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				IEntityCollection2 bucket = new EntityCollection(
 					EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory)));
 				IEntityRelation relation = (IEntityRelation)GetRelationsForField("Vessel")[0];
-				return new PrefetchPathElement2(bucket, relation, 671, 1677, 0, null, null, null, null, "Vessel", RelationType.ManyToOne);
+				return new PrefetchPathElement2(bucket, relation, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewIncompatibleVesselEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", RelationType.ManyToOne);
 			}
 		}
 

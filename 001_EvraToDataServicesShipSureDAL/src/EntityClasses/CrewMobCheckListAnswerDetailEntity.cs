@@ -557,14 +557,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The first number, 690, equals LLBLGenProEntityTypeValue for this entity. It must
 			// change together with that value.
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewMobCheckListHeaderTemplateMappingEntityFactory))), (IEntityRelation)GetRelationsForField("CrewMobCheckListHeaderTemplateMapping")[0], 690, 691, 0, null, null, null, null, "CrewMobCheckListHeaderTemplateMapping", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewMobCheckListHeaderTemplateMappingEntityFactory))), (IEntityRelation)GetRelationsForField("CrewMobCheckListHeaderTemplateMapping")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMobCheckListAnswerDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMobCheckListHeaderTemplateMappingEntity, 0, null, null, null, null, "CrewMobCheckListHeaderTemplateMapping", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewMobChecklistQuestion' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathCrewMobChecklistQuestion
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewMobChecklistQuestionEntityFactory))), (IEntityRelation)GetRelationsForField("CrewMobChecklistQuestion")[0], 690, 692, 0, null, null, null, null, "CrewMobChecklistQuestion", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewMobChecklistQuestionEntityFactory))), (IEntityRelation)GetRelationsForField("CrewMobChecklistQuestion")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMobCheckListAnswerDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMobChecklistQuestionEntity, 0, null, null, null, null, "CrewMobChecklistQuestion", RelationType.ManyToOne); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>

@@ -481,7 +481,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The index [0] relies on GetRelationsForField returning exactly one relation for
 			// "CrewMobChecklistTemplate".
 			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewMobChecklistTemplateEntityFactory))),
-				(IEntityRelation)GetRelationsForField("CrewMobChecklistTemplate")[0], 696, 693, 0, null, null, null, null, "CrewMobChecklistTemplate", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				(IEntityRelation)GetRelationsForField("CrewMobChecklistTemplate")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMobCheckListVesselTemplateMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMobChecklistTemplateEntity, 0, null, null, null, null, "CrewMobChecklistTemplate", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
@@ -493,7 +493,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The index [0] relies on GetRelationsForField returning exactly one relation for
 			// "Vessel".
 			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))),
-				(IEntityRelation)GetRelationsForField("Vessel")[0], 696, 1677, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				(IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMobCheckListVesselTemplateMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 

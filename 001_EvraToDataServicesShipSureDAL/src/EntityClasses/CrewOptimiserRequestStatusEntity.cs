@@ -342,7 +342,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// 709 matches LLBLGenProEntityTypeValue for this entity. Index 0 relies on
 			// GetRelationsForField returning exactly one relation for this name.
-			get	{ return new PrefetchPathElement2( new EntityCollection<CrewOptimiserRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewOptimiserRequestEntityFactory))), (IEntityRelation)GetRelationsForField("CrewOptimiserRequests")[0], 709, 707, 0, null, null, null, null, "CrewOptimiserRequests", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EntityCollection<CrewOptimiserRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewOptimiserRequestEntityFactory))), (IEntityRelation)GetRelationsForField("CrewOptimiserRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestStatusEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, 0, null, null, null, null, "CrewOptimiserRequests", RelationType.OneToMany); }
 		}
 
 		/// <summary>The custom properties for the type of this entity instance.</summary>

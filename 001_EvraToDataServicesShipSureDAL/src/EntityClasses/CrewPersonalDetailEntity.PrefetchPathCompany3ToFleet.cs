@@ -18,7 +18,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// A new element is built on every read, so a caller can add filters, sorting or
 				// sub-paths to the returned path without changing what any other caller gets from
 				// this property.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Company3")[0], 719, 539, 0, null, null, null, null, "Company3", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Company3")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company3", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -32,7 +32,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// This path targets the same company entity type as PrefetchPathCompany3 but goes
 				// through its own field and relation. Adding both paths to one fetch loads the two
 				// companies separately, and one does not fill the other's property.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CompanyCoordinatingOffice")[0], 719, 539, 0, null, null, null, null, "CompanyCoordinatingOffice", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CompanyCoordinatingOffice")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "CompanyCoordinatingOffice", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -46,7 +46,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// This path follows the "CompanyDirectEmployment" relation. The field name and the
 				// property name must stay identical for the fetched company to land in the
 				// matching property.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CompanyDirectEmployment")[0], 719, 539, 0, null, null, null, null, "CompanyDirectEmployment", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CompanyDirectEmployment")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "CompanyDirectEmployment", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -59,7 +59,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path follows the "CompanyThirdPartyAgent" relation and loads a company
 				// independently of the other three company paths.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CompanyThirdPartyAgent")[0], 719, 539, 0, null, null, null, null, "CompanyThirdPartyAgent", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CompanyThirdPartyAgent")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "CompanyThirdPartyAgent", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -73,7 +73,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// This is one of three paths to the country entity type. They differ only in the
 				// field and property name, so the correct one must be chosen by name. Swapping
 				// "Country" for "Country1" or "Country2" silently loads a different country.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CountryEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Country")[0], 719, 22, 0, null, null, null, null, "Country", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CountryEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Country")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CountryEntity, 0, null, null, null, null, "Country", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -86,7 +86,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path follows the "Country1" relation. The trailing digit belongs to the
 				// field name and must be kept exactly as written.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CountryEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Country1")[0], 719, 22, 0, null, null, null, null, "Country1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CountryEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Country1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CountryEntity, 0, null, null, null, null, "Country1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -99,7 +99,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path follows the "Country2" relation and loads its country separately from
 				// the other country paths.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CountryEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Country2")[0], 719, 22, 0, null, null, null, null, "Country2", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CountryEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Country2")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CountryEntity, 0, null, null, null, null, "Country2", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -113,7 +113,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The path loads the single training matrix template tied to the crew record. The
 				// second numeric value differs from the company and country paths because the
 				// target type differs.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewTrainingMatrixTemplateEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewTrainingMatrixTemplate")[0], 719, 573, 0, null, null, null, null, "CrewTrainingMatrixTemplate", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewTrainingMatrixTemplateEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewTrainingMatrixTemplate")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingMatrixTemplateEntity, 0, null, null, null, null, "CrewTrainingMatrixTemplate", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -127,7 +127,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The field name "CrwboilerSuit1", with its spelling and trailing digit, must
 				// match the field exactly. The path still targets the crew boiler suit entity
 				// type.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewBoilerSuitEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrwboilerSuit1")[0], 719, 609, 0, null, null, null, null, "CrwboilerSuit1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewBoilerSuitEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrwboilerSuit1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewBoilerSuitEntity, 0, null, null, null, null, "CrwboilerSuit1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -139,7 +139,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get
 			{
 				// This path loads the one communication type referenced by the crew record.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewCommunicationTypeEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewCommunicationType")[0], 719, 617, 0, null, null, null, null, "CrewCommunicationType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewCommunicationTypeEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewCommunicationType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewCommunicationTypeEntity, 0, null, null, null, null, "CrewCommunicationType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -152,7 +152,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path targets the planning pool entity type, which is separate from the four
 				// crew pool paths below.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPlanningPoolEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewPlanningPool")[0], 719, 725, 0, null, null, null, null, "CrewPlanningPool", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPlanningPoolEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewPlanningPool")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPlanningPoolEntity, 0, null, null, null, null, "CrewPlanningPool", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -167,7 +167,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// trailing underscores in the field name: "CrewPool_", "CrewPool__", "CrewPool___"
 				// and "CrewPool". Adding or dropping an underscore selects a different relation
 				// and property.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPoolEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewPool_")[0], 719, 742, 0, null, null, null, null, "CrewPool_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPoolEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewPool_")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPoolEntity, 0, null, null, null, null, "CrewPool_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -180,7 +180,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path uses the two-underscore field name and is distinct from the one- and
 				// three-underscore paths.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPoolEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewPool__")[0], 719, 742, 0, null, null, null, null, "CrewPool__", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPoolEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewPool__")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPoolEntity, 0, null, null, null, null, "CrewPool__", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -193,7 +193,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path uses the three-underscore field name and shares its target type and
 				// numeric values with the other crew pool paths.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPoolEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewPool___")[0], 719, 742, 0, null, null, null, null, "CrewPool___", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPoolEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewPool___")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPoolEntity, 0, null, null, null, null, "CrewPool___", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -206,7 +206,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path uses the crew pool field name without underscores. The name does not
 				// imply it is the main or default pool relation.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPoolEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewPool")[0], 719, 742, 0, null, null, null, null, "CrewPool", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewPoolEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewPool")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPoolEntity, 0, null, null, null, null, "CrewPool", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -220,7 +220,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Four paths target the crew rank entity type. "CrewRank", "CrewRank1",
 				// "CrewRank2" and "CrewRankForPromotion" each follow their own relation and fill
 				// their own property.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRank")[0], 719, 751, 0, null, null, null, null, "CrewRank", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRank")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRank", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -233,7 +233,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path follows the "CrewRank1" relation and loads separately from the other
 				// rank paths.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRank1")[0], 719, 751, 0, null, null, null, null, "CrewRank1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRank1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRank1", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -246,7 +246,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path follows the "CrewRank2" relation and loads separately from the other
 				// rank paths.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRank2")[0], 719, 751, 0, null, null, null, null, "CrewRank2", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRank2")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRank2", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -259,7 +259,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path follows the "CrewRankForPromotion" relation and fills only that
 				// property, even when the same rank is also reached through another rank path.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRankForPromotion")[0], 719, 751, 0, null, null, null, null, "CrewRankForPromotion", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRankForPromotion")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRankForPromotion", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -271,7 +271,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get
 			{
 				// This path loads the one gender record referenced by the crew record.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.GenderEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Gender")[0], 719, 33, 0, null, null, null, null, "Gender", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.GenderEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Gender")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.GenderEntity, 0, null, null, null, null, "Gender", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -284,7 +284,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// "MaritalStatu", without the final letter, is the field name as it stands. Both
 				// occurrences must keep that exact spelling to match the field.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.MaritalStatusEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("MaritalStatu")[0], 719, 37, 0, null, null, null, null, "MaritalStatu", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.MaritalStatusEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("MaritalStatu")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MaritalStatusEntity, 0, null, null, null, null, "MaritalStatu", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -297,7 +297,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path loads the one nationality referenced by the crew record. It is a
 				// different entity type from the country paths above.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.NationalityEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Nationality")[0], 719, 38, 0, null, null, null, null, "Nationality", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.NationalityEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Nationality")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NationalityEntity, 0, null, null, null, null, "Nationality", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -309,7 +309,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get
 			{
 				// This path loads the one title referenced by the crew record.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.TitleEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Title")[0], 719, 53, 0, null, null, null, null, "Title", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.TitleEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Title")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.TitleEntity, 0, null, null, null, null, "Title", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -321,7 +321,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get
 			{
 				// "CrwMergeStatu" must match the field name exactly, including its spelling.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrwMergeStatusEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrwMergeStatu")[0], 719, 1552, 0, null, null, null, null, "CrwMergeStatu", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrwMergeStatusEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrwMergeStatu")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwMergeStatusEntity, 0, null, null, null, null, "CrwMergeStatu", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -333,7 +333,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get
 			{
 				// "CrwReEmployStatu" must match the field name exactly, including its spelling.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrwReEmployStatusEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrwReEmployStatu")[0], 719, 1553, 0, null, null, null, null, "CrwReEmployStatu", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrwReEmployStatusEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrwReEmployStatu")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwReEmployStatusEntity, 0, null, null, null, null, "CrwReEmployStatu", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}
@@ -346,7 +346,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// This path loads the one fleet referenced by the crew record. Like every path
 				// here it is ManyToOne and is rebuilt on each read.
-				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.FleetEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Fleet")[0], 719, 1568, 0, null, null, null, null, "Fleet", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				SD.LLBLGen.Pro.ORMSupportClasses.IPrefetchPathElement2 toReturn = new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.FleetEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("Fleet")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPersonalDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FleetEntity, 0, null, null, null, null, "Fleet", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 				return toReturn;
 			}
 		}

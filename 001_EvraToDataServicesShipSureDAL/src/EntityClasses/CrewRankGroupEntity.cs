@@ -369,7 +369,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Uses the first relation registered for "CrewRankGroupRanks". GetRelationsForField
 			// must keep returning that relation, or indexing [0] throws.
-			get	{ return new global::SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewRankGroupRankEntity>(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankGroupRankEntityFactory))), (global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRankGroupRanks")[0], 753, 754, 0, null, null, null, null, "CrewRankGroupRanks", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);	}
+			get	{ return new global::SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2((global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewRankGroupRankEntity>(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankGroupRankEntityFactory))), (global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("CrewRankGroupRanks")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankGroupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankGroupRankEntity, 0, null, null, null, null, "CrewRankGroupRanks", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);	}
 		}
 		
 		/// <summary>Custom properties for this type. Overrides base field definitions.</summary>

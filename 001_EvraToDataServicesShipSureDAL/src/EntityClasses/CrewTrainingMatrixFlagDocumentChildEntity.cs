@@ -280,7 +280,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index [0] relies on GetRelationsForField returning exactly one relation for this
 			// name. A misspelled name would give an empty collection and throw here.
-			get	{ return new PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewTrainingMatrixFlagDocumentParentEntityFactory))), (IEntityRelation)GetRelationsForField("CrewTrainingMatrixFlagDocumentParent")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingMatrixFlagDocumentChildEntity, 567, 0, null, null, null, null, "CrewTrainingMatrixFlagDocumentParent", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewTrainingMatrixFlagDocumentParentEntityFactory))), (IEntityRelation)GetRelationsForField("CrewTrainingMatrixFlagDocumentParent")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingMatrixFlagDocumentChildEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingMatrixFlagDocumentParentEntity, 0, null, null, null, null, "CrewTrainingMatrixFlagDocumentParent", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewDocumentType' for this entity.</summary>
@@ -289,7 +289,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The document type is declared as one-to-one, which goes with the unique constraint
 			// on DocumentId (see ConstructFilterForUCDocumentId).
-			get	{ return new PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewDocumentTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDocumentType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingMatrixFlagDocumentChildEntity, 651, 0, null, null, null, null, "CrewDocumentType", RelationType.OneToOne); }
+			get	{ return new PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewDocumentTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewDocumentType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingMatrixFlagDocumentChildEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewDocumentTypeEntity, 0, null, null, null, null, "CrewDocumentType", RelationType.OneToOne); }
 		}
 
 

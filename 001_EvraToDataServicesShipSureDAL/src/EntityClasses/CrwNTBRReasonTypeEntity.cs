@@ -419,7 +419,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// 810 is this entity's type value and 809 the related one; the relation is taken from
 			// GetRelationsForField, whose first entry must be the reason relation.
-			get	{ return new PrefetchPathElement2( new EntityCollection<CrwNTBRReasonEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrwNTBRReasonEntityFactory))), (IEntityRelation)GetRelationsForField("Crwntbrreasons")[0], 810, 809, 0, null, null, null, null, "Crwntbrreasons", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EntityCollection<CrwNTBRReasonEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrwNTBRReasonEntityFactory))), (IEntityRelation)GetRelationsForField("Crwntbrreasons")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwNTBRReasonTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwNTBRReasonEntity, 0, null, null, null, null, "Crwntbrreasons", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>

@@ -402,7 +402,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// 823 is this entity's type value, matching LLBLGenProEntityTypeValue, and 821 the
 				// related candidate type; the relation is taken as the first one returned for this
 				// field name.
-				return new PrefetchPathElement2(new EntityCollection<CrwRequirementCandidateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrwRequirementCandidateEntityFactory))), (IEntityRelation)GetRelationsForField("CrwRequirementCandidates")[0], 823, 821, 0, null, null, null, null, "CrwRequirementCandidates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<CrwRequirementCandidateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrwRequirementCandidateEntityFactory))), (IEntityRelation)GetRelationsForField("CrwRequirementCandidates")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwRequirementStatusEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwRequirementCandidateEntity, 0, null, null, null, null, "CrwRequirementCandidates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 

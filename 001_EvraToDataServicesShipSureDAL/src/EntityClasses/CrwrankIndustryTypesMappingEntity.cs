@@ -462,7 +462,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Creates a PrefetchPath to use for fetching related entities with this entity. The path will contain 'this' as the root element, and will contain the related entity objects or related entity collection objects as sub-elements.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		/// <remarks>Example: Create a path to a 3-level deep collection. Suppose an OrderCollection has to be prefetched with path Customer - Customer.Orders:<br/>var path = OrderEntity.PrefetchPathCustomer;<br/>path.SubPath.Add(CustomerEntity.PrefetchPathOrders);</remarks>
-		public static IPrefetchPathElement2 PrefetchPathCrewRank { get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRank")[0], 816, 751, 0, null, null, null, null, "CrewRank", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathCrewRank { get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewRankEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRank")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrwrankIndustryTypesMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRank", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 		#endregion		
 

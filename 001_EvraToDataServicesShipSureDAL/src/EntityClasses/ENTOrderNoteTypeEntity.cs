@@ -403,7 +403,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// 1379 matches LLBLGenProEntityTypeValue of this entity. The other numbers must follow
 			// the related entity's own values.
-			get { return new PrefetchPathElement2((IEntityCollection2) new EntityCollection<ENTOrderNoteEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ENTOrderNoteEntityFactory))), Relations.ENTOrderNoteEntityUsingEnyId, 1379, 1378, 0, null, null, null, null, "ENTOrderNotes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2) new EntityCollection<ENTOrderNoteEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ENTOrderNoteEntityFactory))), Relations.ENTOrderNoteEntityUsingEnyId, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTOrderNoteTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTOrderNoteEntity, 0, null, null, null, null, "ENTOrderNotes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 

@@ -479,7 +479,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// GetRelationsForField always returns exactly one relation for "ENTPurchOrder", so
 			// index 0 is valid. The numeric arguments are entity-type values used by the
 			// framework.
-			get	{ return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ENTPurchOrderEntityFactory)))), (IEntityRelation)(GetRelationsForField("ENTPurchOrder")[0]), 1395, 1393, 0, null, null, null, null, "ENTPurchOrder", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ENTPurchOrderEntityFactory)))), (IEntityRelation)(GetRelationsForField("ENTPurchOrder")[0]), (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPurchOrderTrackingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPurchOrderEntity, 0, null, null, null, null, "ENTPurchOrder", RelationType.ManyToOne); }
 		}
 
 

@@ -326,7 +326,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// The numbers are the entity type values of this entity and of the related entity,
 				// matching LLBLGenProEntityTypeValue 954 here.
-				return new PrefetchPathElement2(new EntityCollection<ElbLogBookEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ElbLogBookEntityFactory))), (IEntityRelation)GetRelationsForField("ElbLogBooks")[0], 954, 943, 0, null, null, null, null, "ElbLogBooks", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<ElbLogBookEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ElbLogBookEntityFactory))), (IEntityRelation)GetRelationsForField("ElbLogBooks")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ElbTimeSlotEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ElbLogBookEntity, 0, null, null, null, null, "ElbLogBooks", RelationType.OneToMany);
 			}
 		}
 
@@ -334,7 +334,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<ElbTimeSlotTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ElbTimeSlotTypeMappingEntityFactory))), (IEntityRelation)GetRelationsForField("ElbTimeSlotTypeMappings")[0], 954, 956, 0, null, null, null, null, "ElbTimeSlotTypeMappings", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<ElbTimeSlotTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ElbTimeSlotTypeMappingEntityFactory))), (IEntityRelation)GetRelationsForField("ElbTimeSlotTypeMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ElbTimeSlotEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ElbTimeSlotTypeMappingEntity, 0, null, null, null, null, "ElbTimeSlotTypeMappings", RelationType.OneToMany);
 			}
 		}
 

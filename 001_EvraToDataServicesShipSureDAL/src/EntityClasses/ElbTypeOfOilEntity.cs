@@ -384,7 +384,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The relation is taken from index 0 of GetRelationsForField, which holds it only for
 			// the name "ElbVesselParameters"; 957 is this entity's type value, matching
 			// LLBLGenProEntityTypeValue.
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ElbVesselParameterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ElbVesselParameterEntityFactory))), (IEntityRelation)GetRelationsForField("ElbVesselParameters")[0], 957, 959, 0, null, null, null, null, "ElbVesselParameters", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ElbVesselParameterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.ElbVesselParameterEntityFactory))), (IEntityRelation)GetRelationsForField("ElbVesselParameters")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ElbTypeOfOilEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ElbVesselParameterEntity, 0, null, null, null, null, "ElbVesselParameters", RelationType.OneToMany); }
 		}
 		#endregion
 

@@ -770,7 +770,7 @@ public void SetEntInvoiceComparatorProperties(EvraTo.Contracts.Custom.EntityPurc
             {
                 // The numbers are the entity type values of this entity and the related one. This
                 // type is 1371, as LLBLGenProEntityTypeValue returns.
-                return new PrefetchPathElement2(new EntityCollection<EntInvComparatorDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EntInvComparatorDetailEntityFactory))), (IEntityRelation)GetRelationsForField("EntInvComparatorDetails")[0], 1371, 1369, 0, null, null, null, null, "EntInvComparatorDetails", RelationType.OneToMany);
+                return new PrefetchPathElement2(new EntityCollection<EntInvComparatorDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EntInvComparatorDetailEntityFactory))), (IEntityRelation)GetRelationsForField("EntInvComparatorDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntInvoiceComparatorEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntInvComparatorDetailEntity, 0, null, null, null, null, "EntInvComparatorDetails", RelationType.OneToMany);
             }
         }
 
@@ -778,7 +778,7 @@ public void SetEntInvoiceComparatorProperties(EvraTo.Contracts.Custom.EntityPurc
         {
             get
             {
-                return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ENTPurchOrderEntityFactory))), (IEntityRelation)GetRelationsForField("ENTPurchOrder")[0], 1371, 1393, 0, null, null, null, null, "ENTPurchOrder", RelationType.ManyToOne);
+                return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ENTPurchOrderEntityFactory))), (IEntityRelation)GetRelationsForField("ENTPurchOrder")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntInvoiceComparatorEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPurchOrderEntity, 0, null, null, null, null, "ENTPurchOrder", RelationType.ManyToOne);
             }
         }
 
@@ -786,7 +786,7 @@ public void SetEntInvoiceComparatorProperties(EvraTo.Contracts.Custom.EntityPurc
         {
             get
             {
-                return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PURCHDisputeInvoiceReasonEntityFactory))), (IEntityRelation)GetRelationsForField("PURCHDisputeInvoiceReason")[0], 1371, 1438, 0, null, null, null, null, "PURCHDisputeInvoiceReason", RelationType.ManyToOne);
+                return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PURCHDisputeInvoiceReasonEntityFactory))), (IEntityRelation)GetRelationsForField("PURCHDisputeInvoiceReason")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntInvoiceComparatorEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHDisputeInvoiceReasonEntity, 0, null, null, null, null, "PURCHDisputeInvoiceReason", RelationType.ManyToOne);
             }
         }
 

@@ -22,7 +22,7 @@ public partial class EnvmanRectypeEntity
 		{
 			// 992 is this entity's type value, matching LLBLGenProEntityTypeValue, and 988 is the
 			// oil header's; both must match the factory type values.
-			return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EnvmanOilheaderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanOilheaderEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanOilheaders")[0], 992, 988, 0, null, null, null, null, "EnvmanOilheaders", RelationType.OneToMany);
+			return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<EnvmanOilheaderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanOilheaderEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanOilheaders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanRectypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanOilheaderEntity, 0, null, null, null, null, "EnvmanOilheaders", RelationType.OneToMany);
 		}
 	}
 
@@ -34,7 +34,7 @@ public partial class EnvmanRectypeEntity
 		{
 			// Fetches into a non-generic collection; the second type value is shared with the
 			// annexure path because both fetch the same lookup type.
-			return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanAttributeLookup")[0], 992, 977, 0, null, null, null, null, "EnvmanAttributeLookup", RelationType.OneToOne);
+			return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanRectypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAttributeLookupEntity, 0, null, null, null, null, "EnvmanAttributeLookup", RelationType.OneToOne);
 		}
 	}
 
@@ -44,7 +44,7 @@ public partial class EnvmanRectypeEntity
 	{
 		get
 		{
-			return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanAttributeLookupAnnexure")[0], 992, 977, 0, null, null, null, null, "EnvmanAttributeLookupAnnexure", RelationType.OneToOne);
+			return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EnvmanAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("EnvmanAttributeLookupAnnexure")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanRectypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAttributeLookupEntity, 0, null, null, null, null, "EnvmanAttributeLookupAnnexure", RelationType.OneToOne);
 		}
 	}
 
@@ -56,7 +56,7 @@ public partial class EnvmanRectypeEntity
 		{
 			// GetRelationsForField must return exactly one relation for this name, or the [0]
 			// index fails.
-			return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(WorkflowAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("WorkflowAttributeLookup")[0], 992, 1777, 0, null, null, null, null, "WorkflowAttributeLookup", RelationType.OneToOne);
+			return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(WorkflowAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("WorkflowAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanRectypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WorkflowAttributeLookupEntity, 0, null, null, null, null, "WorkflowAttributeLookup", RelationType.OneToOne);
 		}
 	}
 }

@@ -252,7 +252,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// 170 matches LLBLGenProEntityTypeValue below, and 171 is the type value used here for
 			// the related audit log entity. These must agree with the other generated types.
-			get { return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<FNFundRequestAuditLogEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.FNFundRequestAuditLogEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("FNFundRequestAuditLogs")[0], 170, 171, 0, null, null, null, null, "FNFundRequestAuditLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<FNFundRequestAuditLogEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.FNFundRequestAuditLogEntityFactory))), (SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("FNFundRequestAuditLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNFundRequestAuditEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNFundRequestAuditLogEntity, 0, null, null, null, null, "FNFundRequestAuditLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>

@@ -567,12 +567,12 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns a prefetch path element object which will load the entities specified in the complete path to the entity to fetch. It will navigate from
 		/// this entity to the entity specified supplied by property. </summary>
 		/// <remarks>Only available at runtime</remarks>
-		public static IPrefetchPathElement2 PrefetchPathFnglreportDefinitionEventType { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FnglreportDefinitionEventTypeEntityFactory))), (IEntityRelation)GetRelationsForField("FnglreportDefinitionEventType")[0], 178, 179, 0, null, null, null, null, "FnglreportDefinitionEventType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathFnglreportDefinitionEventType { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FnglreportDefinitionEventTypeEntityFactory))), (IEntityRelation)GetRelationsForField("FnglreportDefinitionEventType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnglreportDefinitionAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnglreportDefinitionEventTypeEntity, 0, null, null, null, null, "FnglreportDefinitionEventType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 		
 		/// <summary>Returns a prefetch path element object which will load the entities specified in the complete path to the entity to fetch. It will navigate from
 		/// this entity to the entity specified supplied by property. </summary>
 		/// <remarks>Only available at runtime</remarks>
-		public static IPrefetchPathElement2 PrefetchPathRole { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(RoleEntityFactory))), (IEntityRelation)GetRelationsForField("Role")[0], 178, 1524, 0, null, null, null, null, "Role", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathRole { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(RoleEntityFactory))), (IEntityRelation)GetRelationsForField("Role")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnglreportDefinitionAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RoleEntity, 0, null, null, null, null, "Role", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 		
 		/// <summary>Gets the custom properties for this entity type.</summary>
 		/// <remarks>Only available at runtime!<br/><br/>

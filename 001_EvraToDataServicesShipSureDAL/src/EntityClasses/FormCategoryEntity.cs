@@ -358,7 +358,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				IEntityRelation relationToFetch = GetRelationsForField("FormCategorisations")[0];
  
                 var path = new PrefetchPathElement2(
-                    new EntityCollection<FormCategorisationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FormCategorisationEntityFactory))), relationToFetch, 1016, 1015, 0, null, null, null, null, "FormCategorisations", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+                    new EntityCollection<FormCategorisationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FormCategorisationEntityFactory))), relationToFetch, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormCategorisationEntity, 0, null, null, null, null, "FormCategorisations", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
                 return path;
 			}
 		}

@@ -401,7 +401,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
             // 1022 is this entity's type value, the same as LLBLGenProEntityTypeValue, and 1023 is
             // the related type. The [0] index relies on GetRelationsForField returning exactly one
             // relation for this name.
-            get { return new PrefetchPathElement2(new EntityCollection<FormTemplateArrangementEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FormTemplateArrangementEntityFactory))), (IEntityRelation)GetRelationsForField("FormTemplateArrangements")[0], 1022, 1023, 0, null, null, null, null, "FormTemplateArrangements", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+            get { return new PrefetchPathElement2(new EntityCollection<FormTemplateArrangementEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FormTemplateArrangementEntityFactory))), (IEntityRelation)GetRelationsForField("FormTemplateArrangements")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateArrangementEntity, 0, null, null, null, null, "FormTemplateArrangements", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
         }
 
         /// <summary> Gets the prefetchPathElement function list for the related entities for this entity type (lazy prefetch)</summary>
@@ -409,7 +409,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
         {
             // 1024 is the control entity's type value. The [0] index relies on the single relation
             // added for FormTemplateControls.
-            get { return new PrefetchPathElement2(new EntityCollection<FormTemplateControlEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FormTemplateControlEntityFactory))), (IEntityRelation)GetRelationsForField("FormTemplateControls")[0], 1022, 1024, 0, null, null, null, null, "FormTemplateControls", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+            get { return new PrefetchPathElement2(new EntityCollection<FormTemplateControlEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FormTemplateControlEntityFactory))), (IEntityRelation)GetRelationsForField("FormTemplateControls")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateControlEntity, 0, null, null, null, null, "FormTemplateControls", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
         }
 
 		/// <summary> Custom Properties (hashtable of [string, string]) for this entity instance. May not be used in databound UI! Use the ReadOnlyCustomPropertiesOfType property for read-only usage</summary>

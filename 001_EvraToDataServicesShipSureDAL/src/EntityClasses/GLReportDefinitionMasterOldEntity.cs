@@ -468,14 +468,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 is used safely because GetRelationsForField always adds exactly one relation
 			// for this name.
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<GLReportDefinitionHeaderOldEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.GLReportDefinitionHeaderOldEntityFactory))), (IEntityRelation)GetRelationsForField("GLReportDefinitionHeaderOlds")[0], 235, 234, 0, null, null, null, null, "GLReportDefinitionHeaderOlds", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<GLReportDefinitionHeaderOldEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.GLReportDefinitionHeaderOldEntityFactory))), (IEntityRelation)GetRelationsForField("GLReportDefinitionHeaderOlds")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.GLReportDefinitionMasterOldEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.GLReportDefinitionHeaderOldEntity, 0, null, null, null, null, "GLReportDefinitionHeaderOlds", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'GeneralLedgerReportType' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathGeneralLedgerReportType
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.GeneralLedgerReportTypeEntityFactory))), (IEntityRelation)GetRelationsForField("GeneralLedgerReportType")[0], 235, 229, 0, null, null, null, null, "GeneralLedgerReportType", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.GeneralLedgerReportTypeEntityFactory))), (IEntityRelation)GetRelationsForField("GeneralLedgerReportType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.GLReportDefinitionMasterOldEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.GeneralLedgerReportTypeEntity, 0, null, null, null, null, "GeneralLedgerReportType", RelationType.ManyToOne); }
 		}
 		
 		/// <summary> The custom properties for the type of this entity instance.</summary>

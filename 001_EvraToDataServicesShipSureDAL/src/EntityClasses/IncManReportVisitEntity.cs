@@ -570,7 +570,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <remarks>Unlike the fields' custom properties, these are PER entity, not per entity-field. No static fields are available. Usable via <see cref="P:Entity.CustomProperties"/> </remarks>
 		public static Dictionary<string, string> CustomProperties {get { return _customProperties;}}
 		/// <summary> The prefetch path to prefetch the related entity 'IncManReport' for this entity.</summary>
-		public static IPrefetchPathElement2 PrefetchPathIncManReport { get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.IncManReportEntityFactory))), (IEntityRelation)GetRelationsForField("IncManReport")[0], 1046, 1041, 0, null, null, null, null, "IncManReport", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathIncManReport { get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.IncManReportEntityFactory))), (IEntityRelation)GetRelationsForField("IncManReport")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportVisitEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportEntity, 0, null, null, null, null, "IncManReport", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 
 		/// <summary> The custom properties for this entity type.</summary>

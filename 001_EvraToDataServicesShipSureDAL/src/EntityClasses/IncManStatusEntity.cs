@@ -389,14 +389,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathIncManReportTypeStatusExclusions
 		{
 			// The first type number matches LLBLGenProEntityTypeValue, which is 1050.
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<IncManReportTypeStatusExclusionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(IncManReportTypeStatusExclusionEntityFactory))), (IEntityRelation)GetRelationsForField("IncManReportTypeStatusExclusions")[0], 1050, 1045, 0, null, null, null, null, "IncManReportTypeStatusExclusions", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<IncManReportTypeStatusExclusionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(IncManReportTypeStatusExclusionEntityFactory))), (IEntityRelation)GetRelationsForField("IncManReportTypeStatusExclusions")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManStatusEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportTypeStatusExclusionEntity, 0, null, null, null, null, "IncManReportTypeStatusExclusions", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'IncManReport' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathIncManReport
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(IncManReportEntityFactory))), (IEntityRelation)GetRelationsForField("IncManReport")[0], 1050, 1041, 0, null, null, null, null, "IncManReport", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(IncManReportEntityFactory))), (IEntityRelation)GetRelationsForField("IncManReport")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManStatusEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportEntity, 0, null, null, null, null, "IncManReport", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> The custom properties for the fields of this entity type. The returned Hashtable contains per fieldname a hashtable of name-value pairs. </summary>

@@ -348,7 +348,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'IncManReportRule'</summary>
 		/// <returns></returns>
-		public static IPrefetchPathElement2 PrefetchPathIncManReportRules { get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<IncManReportRuleEntity>(EntityFactoryCache2.GetEntityFactory(typeof(IncManReportRuleEntityFactory))), (IEntityRelation)GetRelationsForField("IncManReportRules")[0], 1051, 1042, 0, null, null, null, null, "IncManReportRules", RelationType.OneToMany); } }
+		public static IPrefetchPathElement2 PrefetchPathIncManReportRules { get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<IncManReportRuleEntity>(EntityFactoryCache2.GetEntityFactory(typeof(IncManReportRuleEntityFactory))), (IEntityRelation)GetRelationsForField("IncManReportRules")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManVRuleEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.IncManReportRuleEntity, 0, null, null, null, null, "IncManReportRules", RelationType.OneToMany); } }
 		/// <summary>The custom properties for the type of this entity instance.</summary>
 		/// <remarks>The returned Hashtable contains custom property values specific for the type of this entity instance. 
 		/// The hashtable should be used for filtering entity instances on custom property values.</remarks>

@@ -455,7 +455,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             // The related collection is fetched through the relation on DwoId and joins as
             // many-to-one, so each entry gets at most one work order.
-            get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DefectWorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("DefectWorkOrder")[0], 1574, 904, 0, null, null, null, null, "DefectWorkOrder", RelationType.ManyToOne);}
+            get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DefectWorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("DefectWorkOrder")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionActionLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DefectWorkOrderEntity, 0, null, null, null, null, "DefectWorkOrder", RelationType.ManyToOne);}
         }
 
         /// <summary>Gets the custom properties for the type of this entity instance</summary>

@@ -428,7 +428,7 @@ private bool _isValid;
 			// returning exactly one relation for this name.
 			return new PrefetchPathElement2(entityCollection,
 				GetRelationsForField("InsuranceClaimActionAuditLogs")[0],
-				1583, 1580, 0, null, null, null, null, "InsuranceClaimActionAuditLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				(int)EvraTo.DataServices.ShipSure.DAL.EntityType.InsuranceClaimAuditLogTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InsuranceClaimActionAuditLogEntity, 0, null, null, null, null, "InsuranceClaimActionAuditLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 		
@@ -444,7 +444,7 @@ private bool _isValid;
 			// as the second number.
 			return new PrefetchPathElement2(entityCollection,
 				GetRelationsForField("InsuranceClaimAuditLogs")[0],
-				1583, 1582, 0, null, null, null, null, "InsuranceClaimAuditLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				(int)EvraTo.DataServices.ShipSure.DAL.EntityType.InsuranceClaimAuditLogTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InsuranceClaimAuditLogEntity, 0, null, null, null, null, "InsuranceClaimAuditLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 		

@@ -54,25 +54,25 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathAccountMaster
 		{
 			// Fetches this line's account master, a many-to-one relation based on AccId.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(AccountMasterEntityFactory))), (IEntityRelation)GetRelationsForField("AccountMaster")[0], 257, 80, 0, null, null, null, null, "AccountMaster", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(AccountMasterEntityFactory))), (IEntityRelation)GetRelationsForField("AccountMaster")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceDetailTemporaryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AccountMasterEntity, 0, null, null, null, null, "AccountMaster", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'InvoiceHeaderTemporary' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathInvoiceHeaderTemporary
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceHeaderTemporaryEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceHeaderTemporary")[0], 257, 265, 0, null, null, null, null, "InvoiceHeaderTemporary", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceHeaderTemporaryEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceHeaderTemporary")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceDetailTemporaryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceHeaderTemporaryEntity, 0, null, null, null, null, "InvoiceHeaderTemporary", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'TaxCode' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathTaxCode1
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(TaxCodeEntityFactory))), (IEntityRelation)GetRelationsForField("TaxCode1")[0], 257, 309, 0, null, null, null, null, "TaxCode1", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(TaxCodeEntityFactory))), (IEntityRelation)GetRelationsForField("TaxCode1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceDetailTemporaryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.TaxCodeEntity, 0, null, null, null, null, "TaxCode1", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Currency' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCurrency
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CurrencyEntityFactory))), (IEntityRelation)GetRelationsForField("Currency")[0], 257, 23, 0, null, null, null, null, "Currency", RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CurrencyEntityFactory))), (IEntityRelation)GetRelationsForField("Currency")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceDetailTemporaryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CurrencyEntity, 0, null, null, null, null, "Currency", RelationType.ManyToOne); }
 		}
 
 		/// <summary>Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'InvoiceDetailAuxiliary' for this entity.</summary>
@@ -80,7 +80,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The auxiliary record is the only one-to-one relation. It is joined through this
 			// line's Rowguid.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceDetailAuxiliaryEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceDetailAuxiliary")[0], 257, 255, 0, null, null, null, null, "InvoiceDetailAuxiliary", RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceDetailAuxiliaryEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceDetailAuxiliary")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceDetailTemporaryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceDetailAuxiliaryEntity, 0, null, null, null, null, "InvoiceDetailAuxiliary", RelationType.OneToOne); }
 		}
 
 		/// <summary>The custom properties for the type of this entity instance.</summary>

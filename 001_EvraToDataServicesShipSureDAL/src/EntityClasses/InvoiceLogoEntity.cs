@@ -392,7 +392,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// 267 is this entity's type value (see LLBLGenProEntityTypeValue); the relation is
 				// the only one GetRelationsForField returns for InvoiceCompanyLogos.
-				return new PrefetchPathElement2(new EntityCollection<InvoiceCompanyLogoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceCompanyLogoEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceCompanyLogos")[0], 267, 251, 0, null, null, null, null, "InvoiceCompanyLogos", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<InvoiceCompanyLogoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceCompanyLogoEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceCompanyLogos")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceLogoEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceCompanyLogoEntity, 0, null, null, null, null, "InvoiceCompanyLogos", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 

@@ -406,7 +406,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		public static Dictionary<string, string> CustomProperties {get { return _customProperties;}}
 		/// <summary> The PathInfo object to traverse the graph of relations referenced by this entity class</summary>
 		public static IPrefetchPathElement2 PrefetchPathInvoiceHeaderTemporary { get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InvoiceHeaderTemporaryEntityFactory))),
-					(IEntityRelation)GetRelationsForField("InvoiceHeaderTemporary")[0], 284, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceHeaderTemporaryEntity, 0, null, null, null, null, "InvoiceHeaderTemporary", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }}		
+					(IEntityRelation)GetRelationsForField("InvoiceHeaderTemporary")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceTemporaryVoidReasonEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceHeaderTemporaryEntity, 0, null, null, null, null, "InvoiceHeaderTemporary", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }}		
 		#endregion
 		
 		#region Custom Entity properties code

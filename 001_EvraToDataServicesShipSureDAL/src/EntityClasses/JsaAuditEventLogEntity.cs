@@ -585,13 +585,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// 1107 is this entity's type value, as returned by LLBLGenProEntityTypeValue; the
 			// second number is the related entity's type.
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(JsaAuditEventTypeEntityFactory))),	(IEntityRelation)GetRelationsForField("JsaAuditEventType")[0], 1107, 1108, 0, null, null, null, null, "JsaAuditEventType", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(JsaAuditEventTypeEntityFactory))),	(IEntityRelation)GetRelationsForField("JsaAuditEventType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAuditEventLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAuditEventTypeEntity, 0, null, null, null, null, "JsaAuditEventType", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'JsaJobDetail' for this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathJsaJobDetail
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(JsaJobDetailEntityFactory))),	(IEntityRelation)GetRelationsForField("JsaJobDetail")[0], 1107, 1117, 0, null, null, null, null, "JsaJobDetail", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(JsaJobDetailEntityFactory))),	(IEntityRelation)GetRelationsForField("JsaJobDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAuditEventLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaJobDetailEntity, 0, null, null, null, null, "JsaJobDetail", RelationType.ManyToOne); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>

@@ -365,7 +365,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// 1108 and 1107 are the entity type values of this entity and the related one; 1108
 			// equals LLBLGenProEntityTypeValue. They must stay in step with the generated type
 			// enumeration.
-			get { return new global::SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<JsaAuditEventLogEntity>(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.JsaAuditEventLogEntityFactory))), (global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("JsaAuditEventLogs")[0], 1108, 1107, 0, null, null, null, null, "JsaAuditEventLogs", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new global::SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<JsaAuditEventLogEntity>(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.JsaAuditEventLogEntityFactory))), (global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("JsaAuditEventLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAuditEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaAuditEventLogEntity, 0, null, null, null, null, "JsaAuditEventLogs", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 
 		#endregion

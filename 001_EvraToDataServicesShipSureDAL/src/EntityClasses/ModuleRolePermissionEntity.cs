@@ -419,7 +419,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 			get
 			{
 				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ModuleEntityFactory))),
-					(IEntityRelation)GetRelationsForField("Module")[0], 1523, 1522, 0, null, null, null, null, "Module", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) 2);
+					(IEntityRelation)GetRelationsForField("Module")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ModuleRolePermissionEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ModuleEntity, 0, null, null, null, null, "Module", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) 2);
 			}
 		}
 		
@@ -430,7 +430,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 			get
 			{
 				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(RoleEntityFactory))),
-					(IEntityRelation)GetRelationsForField("Role")[0], 1523, 1524, 0, null, null, null, null, "Role", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) 2);
+					(IEntityRelation)GetRelationsForField("Role")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ModuleRolePermissionEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RoleEntity, 0, null, null, null, null, "Role", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) 2);
 			}
 		}
 		

@@ -335,7 +335,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The numbers must match LLBLGenProEntityTypeValue (1467) for this side of the
 			// relation. Index 0 is safe because GetRelationsForField always adds exactly one
 			// relation for "ReportParameters".
-			get	{ return new PrefetchPathElement2( new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ReportParameterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ReportParameterEntityFactory))), (IEntityRelation)GetRelationsForField("ReportParameters")[0], 1467, 1480, 0, null, null, null, null, "ReportParameters", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ReportParameterEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ReportParameterEntityFactory))), (IEntityRelation)GetRelationsForField("ReportParameters")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NavigationContextVariableEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ReportParameterEntity, 0, null, null, null, null, "ReportParameters", RelationType.OneToMany); }
 		}
 
 		/// <summary>The custom properties for the type of this entity instance.</summary>

@@ -460,7 +460,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// 1594 is this entity's type value, the same as LLBLGenProEntityTypeValue; the
 				// prefetch is many-to-one, so at most one office record per account.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserOfficeDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserOfficeDetail")[0], 1594, 60, 0, null, null, null, null, "UserOfficeDetail", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserOfficeDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserOfficeDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OcimfSireAccountEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserOfficeDetailEntity, 0, null, null, null, null, "UserOfficeDetail", RelationType.ManyToOne);
 			}
 		}
 

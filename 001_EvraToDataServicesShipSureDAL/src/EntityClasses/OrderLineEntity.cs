@@ -1419,84 +1419,84 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		{
 			// 1421 is this entity's own type value, as returned by LLBLGenProEntityTypeValue. The
 			// second number is the type value of the related entity.
-			get	{ return new PrefetchPathElement2( new EntityCollection<PPMLandingFormItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PPMLandingFormItemEntityFactory))), (IEntityRelation)GetRelationsForField("PPMLandingFormItems")[0], 1421, 1274, 0, null, null, null, null, "PPMLandingFormItems", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EntityCollection<PPMLandingFormItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PPMLandingFormItemEntityFactory))), (IEntityRelation)GetRelationsForField("PPMLandingFormItems")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMLandingFormItemEntity, 0, null, null, null, null, "PPMLandingFormItems", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'SupOrderLine' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathSupOrderLines
 		{
-			get	{ return new PrefetchPathElement2( new EntityCollection<SupOrderLineEntity>(EntityFactoryCache2.GetEntityFactory(typeof(SupOrderLineEntityFactory))), (IEntityRelation)GetRelationsForField("SupOrderLines")[0], 1421, 1455, 0, null, null, null, null, "SupOrderLines", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EntityCollection<SupOrderLineEntity>(EntityFactoryCache2.GetEntityFactory(typeof(SupOrderLineEntityFactory))), (IEntityRelation)GetRelationsForField("SupOrderLines")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SupOrderLineEntity, 0, null, null, null, null, "SupOrderLines", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'AccountMaster' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathAccountMaster
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(AccountMasterEntityFactory))), (IEntityRelation)GetRelationsForField("AccountMaster")[0], 1421, 80, 0, null, null, null, null, "AccountMaster", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(AccountMasterEntityFactory))), (IEntityRelation)GetRelationsForField("AccountMaster")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.AccountMasterEntity, 0, null, null, null, null, "AccountMaster", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PpmAttributeLookup' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmAttributeLookupDamagedGoodRejectReason
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PpmAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PpmAttributeLookupDamagedGoodRejectReason")[0], 1421, 1235, 0, null, null, null, null, "PpmAttributeLookupDamagedGoodRejectReason", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PpmAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PpmAttributeLookupDamagedGoodRejectReason")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmAttributeLookupEntity, 0, null, null, null, null, "PpmAttributeLookupDamagedGoodRejectReason", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PpmAttributeLookup' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmAttributeLookupIncorrectItemRejectReason
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PpmAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PpmAttributeLookupIncorrectItemRejectReason")[0], 1421, 1235, 0, null, null, null, null, "PpmAttributeLookupIncorrectItemRejectReason", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PpmAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PpmAttributeLookupIncorrectItemRejectReason")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmAttributeLookupEntity, 0, null, null, null, null, "PpmAttributeLookupIncorrectItemRejectReason", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PPMLandingFormDetail' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmlandingFormDetailDamagedGoodLandingItem
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PPMLandingFormDetailEntityFactory))), (IEntityRelation)GetRelationsForField("PpmlandingFormDetailDamagedGoodLandingItem")[0], 1421, 1273, 0, null, null, null, null, "PpmlandingFormDetailDamagedGoodLandingItem", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PPMLandingFormDetailEntityFactory))), (IEntityRelation)GetRelationsForField("PpmlandingFormDetailDamagedGoodLandingItem")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMLandingFormDetailEntity, 0, null, null, null, null, "PpmlandingFormDetailDamagedGoodLandingItem", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PPMLandingFormDetail' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmlandingFormDetailIncorrectLandingItem
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PPMLandingFormDetailEntityFactory))), (IEntityRelation)GetRelationsForField("PpmlandingFormDetailIncorrectLandingItem")[0], 1421, 1273, 0, null, null, null, null, "PpmlandingFormDetailIncorrectLandingItem", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PPMLandingFormDetailEntityFactory))), (IEntityRelation)GetRelationsForField("PpmlandingFormDetailIncorrectLandingItem")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMLandingFormDetailEntity, 0, null, null, null, null, "PpmlandingFormDetailIncorrectLandingItem", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'OrderDelivery' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathOrderDelivery
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(OrderDeliveryEntityFactory))), (IEntityRelation)GetRelationsForField("OrderDelivery")[0], 1421, 1416, 0, null, null, null, null, "OrderDelivery", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(OrderDeliveryEntityFactory))), (IEntityRelation)GetRelationsForField("OrderDelivery")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderDeliveryEntity, 0, null, null, null, null, "OrderDelivery", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Purchorder' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPurchorder
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PurchorderEntityFactory))), (IEntityRelation)GetRelationsForField("Purchorder")[0], 1421, 1442, 0, null, null, null, null, "Purchorder", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PurchorderEntityFactory))), (IEntityRelation)GetRelationsForField("Purchorder")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchorderEntity, 0, null, null, null, null, "Purchorder", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesInventory' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesInventory
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesInventoryEntityFactory))), (IEntityRelation)GetRelationsForField("VesInventory")[0], 1421, 1655, 0, null, null, null, null, "VesInventory", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesInventoryEntityFactory))), (IEntityRelation)GetRelationsForField("VesInventory")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesInventoryEntity, 0, null, null, null, null, "VesInventory", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Vesparticular' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesparticular
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesparticularEntityFactory))), (IEntityRelation)GetRelationsForField("Vesparticular")[0], 1421, 1664, 0, null, null, null, null, "Vesparticular", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesparticularEntityFactory))), (IEntityRelation)GetRelationsForField("Vesparticular")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesparticularEntity, 0, null, null, null, null, "Vesparticular", RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'OrderLineSplitInfo' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathOrderLineSplitInfo
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(OrderLineSplitInfoEntityFactory))), (IEntityRelation)GetRelationsForField("OrderLineSplitInfo")[0], 1421, 1422, 0, null, null, null, null, "OrderLineSplitInfo", RelationType.OneToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(OrderLineSplitInfoEntityFactory))), (IEntityRelation)GetRelationsForField("OrderLineSplitInfo")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderLineSplitInfoEntity, 0, null, null, null, null, "OrderLineSplitInfo", RelationType.OneToOne); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>

@@ -614,17 +614,17 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The relation is taken as element 0 of GetRelationsForField, so the field name passed
 			// in must match a case there. An unmatched name returns an empty collection, and the
 			// indexer would then throw.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PosAttributeLookupEntityFactory))),	(IEntityRelation)GetRelationsForField("PosAttributeLookup")[0], 1749, 1605, 0, null, null, null, null, "PosAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PosAttributeLookupEntityFactory))),	(IEntityRelation)GetRelationsForField("PosAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSCargoDischargeLoadDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, 0, null, null, null, null, "PosAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 		/// <summary> Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Vessel' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVessel
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], 1749, 1677, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSCargoDischargeLoadDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 		/// <summary> Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesselCargoHold' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselCargoHold
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselCargoHoldEntityFactory))),	(IEntityRelation)GetRelationsForField("VesselCargoHold")[0], 1749, 1681, 0, null, null, null, null, "VesselCargoHold", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselCargoHoldEntityFactory))),	(IEntityRelation)GetRelationsForField("VesselCargoHold")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSCargoDischargeLoadDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCargoHoldEntity, 0, null, null, null, null, "VesselCargoHold", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 		/// <summary>The custom properties for this entity type.</summary>
 		[Browsable(false), XmlIgnore]
 		protected override Dictionary<string, string> CustomPropertiesOfType

@@ -421,7 +421,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// 1250 is this entity's type value (see LLBLGenProEntityTypeValue); 1695 is the type
 			// value of the related entity. The element takes the first relation returned for
 			// "VesselComponent".
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselComponentEntityFactory))), (IEntityRelation)GetRelationsForField("VesselComponent")[0], 1250, 1695, 0, null, null, null, null, "VesselComponent", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselComponentEntityFactory))), (IEntityRelation)GetRelationsForField("VesselComponent")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMComponentRotationSystemAreaEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselComponentEntity, 0, null, null, null, null, "VesselComponent", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		
 		/// <summary>Gets a dictionary containing the names and values of custom properties which are specific for the fields of this type.</summary>

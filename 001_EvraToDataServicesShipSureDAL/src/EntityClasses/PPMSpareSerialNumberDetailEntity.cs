@@ -1016,63 +1016,63 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// GetRelationsForField gives exactly one relation for this name, so index 0 is safe.
 			// 1290 is this entity's type value, the same one returned by
 			// LLBLGenProEntityTypeValue.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PPMInventoryBarcodeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PPMInventoryBarcodeEntityFactory))), (IEntityRelation)GetRelationsForField("PPMInventoryBarcodes")[0], 1290, 1259, 0, null, null, null, null, "PPMInventoryBarcodes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PPMInventoryBarcodeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PPMInventoryBarcodeEntityFactory))), (IEntityRelation)GetRelationsForField("PPMInventoryBarcodes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMInventoryBarcodeEntity, 0, null, null, null, null, "PPMInventoryBarcodes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
 
 
 		/// <summary>Gets a PrefetchPathElement2 object which contains all information and subpaths to related Entities of type 'PPMSpareSerialNumberHistory', using a relation of type '1:n'.</summary>
 		/// <returns>Prefetch Path Element, used in a EntityQuery or EntityCollection for prefetching PPMSpareSerialNumberHistoryEntity objects.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPPMSpareSerialNumberHistories
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PPMSpareSerialNumberHistoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PPMSpareSerialNumberHistoryEntityFactory))), (IEntityRelation)GetRelationsForField("PPMSpareSerialNumberHistories")[0], 1290, 1291, 0, null, null, null, null, "PPMSpareSerialNumberHistories", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PPMSpareSerialNumberHistoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PPMSpareSerialNumberHistoryEntityFactory))), (IEntityRelation)GetRelationsForField("PPMSpareSerialNumberHistories")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberHistoryEntity, 0, null, null, null, null, "PPMSpareSerialNumberHistories", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); } }
 
 
 		/// <summary>Gets a PrefetchPathElement2 object which contains all information and subpaths to related Entities of type 'Company', using a relation of type 'n:1'.</summary>
 		/// <returns>Prefetch Path Element, used in a EntityQuery or EntityCollection for prefetching CompanyEntity objects.</returns>
 		public static IPrefetchPathElement2 PrefetchPathCompany
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CompanyEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], 1290, 539, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CompanyEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 
 		/// <summary>Gets a PrefetchPathElement2 object which contains all information and subpaths to related Entities of type 'PpmAttributeLookup', using a relation of type 'n:1'.</summary>
 		/// <returns>Prefetch Path Element, used in a EntityQuery or EntityCollection for prefetching PpmAttributeLookupEntity objects.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmAttributeLookupSource
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PpmAttributeLookupEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PpmAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PpmAttributeLookupSource")[0], 1290, 1235, 0, null, null, null, null, "PpmAttributeLookupSource", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PpmAttributeLookupEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PpmAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PpmAttributeLookupSource")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmAttributeLookupEntity, 0, null, null, null, null, "PpmAttributeLookupSource", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 
 		/// <summary>Gets a PrefetchPathElement2 object which contains all information and subpaths to related Entities of type 'PpmAttributeLookup', using a relation of type 'n:1'.</summary>
 		/// <returns>Prefetch Path Element, used in a EntityQuery or EntityCollection for prefetching PpmAttributeLookupEntity objects.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmAttributeLookupStatus
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PpmAttributeLookupEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PpmAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PpmAttributeLookupStatus")[0], 1290, 1235, 0, null, null, null, null, "PpmAttributeLookupStatus", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PpmAttributeLookupEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PpmAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PpmAttributeLookupStatus")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmAttributeLookupEntity, 0, null, null, null, null, "PpmAttributeLookupStatus", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 
 		/// <summary>Gets a PrefetchPathElement2 object which contains all information and subpaths to related Entities of type 'PpmInventoryLocation', using a relation of type 'n:1'.</summary>
 		/// <returns>Prefetch Path Element, used in a EntityQuery or EntityCollection for prefetching PpmInventoryLocationEntity objects.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmInventoryLocation
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PpmInventoryLocationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PpmInventoryLocationEntityFactory))), (IEntityRelation)GetRelationsForField("PpmInventoryLocation")[0], 1290, 1260, 0, null, null, null, null, "PpmInventoryLocation", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PpmInventoryLocationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PpmInventoryLocationEntityFactory))), (IEntityRelation)GetRelationsForField("PpmInventoryLocation")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmInventoryLocationEntity, 0, null, null, null, null, "PpmInventoryLocation", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 
 		/// <summary>Gets a PrefetchPathElement2 object which contains all information and subpaths to related Entities of type 'Measurementunit', using a relation of type 'n:1'.</summary>
 		/// <returns>Prefetch Path Element, used in a EntityQuery or EntityCollection for prefetching MeasurementunitEntity objects.</returns>
 		public static IPrefetchPathElement2 PrefetchPathMeasurementunit
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MeasurementunitEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.MeasurementunitEntityFactory))), (IEntityRelation)GetRelationsForField("Measurementunit")[0], 1290, 1411, 0, null, null, null, null, "Measurementunit", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MeasurementunitEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.MeasurementunitEntityFactory))), (IEntityRelation)GetRelationsForField("Measurementunit")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MeasurementunitEntity, 0, null, null, null, null, "Measurementunit", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 
 		/// <summary>Gets a PrefetchPathElement2 object which contains all information and subpaths to related Entities of type 'VesInventory', using a relation of type 'n:1'.</summary>
 		/// <returns>Prefetch Path Element, used in a EntityQuery or EntityCollection for prefetching VesInventoryEntity objects.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesInventory
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesInventoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesInventoryEntityFactory))), (IEntityRelation)GetRelationsForField("VesInventory")[0], 1290, 1655, 0, null, null, null, null, "VesInventory", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesInventoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesInventoryEntityFactory))), (IEntityRelation)GetRelationsForField("VesInventory")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesInventoryEntity, 0, null, null, null, null, "VesInventory", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 
 		/// <summary>Gets a PrefetchPathElement2 object which contains all information and subpaths to related Entities of type 'Vessel', using a relation of type 'n:1'.</summary>
 		/// <returns>Prefetch Path Element, used in a EntityQuery or EntityCollection for prefetching VesselEntity objects.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVessel
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], 1290, 1677, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PPMSpareSerialNumberDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); } }
 
 
 

@@ -412,7 +412,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Uses the first relation for CrewContractDetails, which GetRelationsForField always
 			// returns for that name; 1184 matches LLBLGenProEntityTypeValue.
-			get	{ return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewContractDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewContractDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewContractDetails")[0], 1184, 625, 0, null, null, null, null, "CrewContractDetails", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany));	}
+			get	{ return new PrefetchPathElement2((IEntityCollection2)new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CrewContractDetailEntity>(SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CrewContractDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewContractDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLPayBasisEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractDetailEntity, 0, null, null, null, null, "CrewContractDetails", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany));	}
 		}
 
 		/// <summary>Creates a new PRLPayBasisEntity.MemberNames instance</summary>

@@ -534,7 +534,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// returns. The second number must match the related entity's type value. The
 				// relation comes from index 0, which exists because GetRelationsForField always
 				// adds exactly one relation for this name.
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PRLAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PRLAttributeLookup")[0], 1217, 1157, 0, null, null, null, null, "PRLAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PRLAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PRLAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLScheduleActivitiesDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLAttributeLookupEntity, 0, null, null, null, null, "PRLAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
@@ -544,7 +544,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PRLScheduleActivitiesTemplateEntityFactory))), (IEntityRelation)GetRelationsForField("PRLScheduleActivitiesTemplate")[0], 1217, 1218, 0, null, null, null, null, "PRLScheduleActivitiesTemplate", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PRLScheduleActivitiesTemplateEntityFactory))), (IEntityRelation)GetRelationsForField("PRLScheduleActivitiesTemplate")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLScheduleActivitiesDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLScheduleActivitiesTemplateEntity, 0, null, null, null, null, "PRLScheduleActivitiesTemplate", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 

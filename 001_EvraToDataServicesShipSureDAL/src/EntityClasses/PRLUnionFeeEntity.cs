@@ -605,19 +605,19 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Prefetches a list of related entities using this field, using relations present in this entity's class hierarchy.</summary>
 		/// <returns>prefetch path element object which can be used with linq queries. </returns>
-		public static IPrefetchPathElement2 PrefetchPathCrewRankCategory { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRankCategoryEntityFactory)))), (IEntityRelation)GetRelationsForField("CrewRankCategory")[0], 1222, 752, 0, null, null, null, null, "CrewRankCategory", RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathCrewRankCategory { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRankCategoryEntityFactory)))), (IEntityRelation)GetRelationsForField("CrewRankCategory")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLUnionFeeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankCategoryEntity, 0, null, null, null, null, "CrewRankCategory", RelationType.ManyToOne); } }
 			
 		/// <summary>Prefetches a list of related entities using this field, using relations present in this entity's class hierarchy.</summary>
 		/// <returns>prefetch path element object which can be used with linq queries. </returns>
-		public static IPrefetchPathElement2 PrefetchPathCurrency { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CurrencyEntityFactory)))), (IEntityRelation)GetRelationsForField("Currency")[0], 1222, 23, 0, null, null, null, null, "Currency", RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathCurrency { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CurrencyEntityFactory)))), (IEntityRelation)GetRelationsForField("Currency")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLUnionFeeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CurrencyEntity, 0, null, null, null, null, "Currency", RelationType.ManyToOne); } }
 			
 		/// <summary>Prefetches a list of related entities using this field, using relations present in this entity's class hierarchy.</summary>
 		/// <returns>prefetch path element object which can be used with linq queries. </returns>
-		public static IPrefetchPathElement2 PrefetchPathNationality { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(NationalityEntityFactory)))), (IEntityRelation)GetRelationsForField("Nationality")[0], 1222, 38, 0, null, null, null, null, "Nationality", RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathNationality { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(NationalityEntityFactory)))), (IEntityRelation)GetRelationsForField("Nationality")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLUnionFeeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NationalityEntity, 0, null, null, null, null, "Nationality", RelationType.ManyToOne); } }
 			
 		/// <summary>Prefetches a list of related entities using this field, using relations present in this entity's class hierarchy.</summary>
 		/// <returns>prefetch path element object which can be used with linq queries. </returns>
-		public static IPrefetchPathElement2 PrefetchPathPRLAttributeLookup { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PRLAttributeLookupEntityFactory)))), (IEntityRelation)GetRelationsForField("PRLAttributeLookup")[0], 1222, 1157, 0, null, null, null, null, "PRLAttributeLookup", RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathPRLAttributeLookup { get { return new PrefetchPathElement2((IEntityCollection2)(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PRLAttributeLookupEntityFactory)))), (IEntityRelation)GetRelationsForField("PRLAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLUnionFeeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLAttributeLookupEntity, 0, null, null, null, null, "PRLAttributeLookup", RelationType.ManyToOne); } }
 
 		/// <summary>The custom properties for this entity type.</summary>
 		/// <remarks>CustomProperty instances are per type and not contained by the entity object instances.<br/><br/>key=Name (readonly)<br/>value=Value (read/write)</remarks>

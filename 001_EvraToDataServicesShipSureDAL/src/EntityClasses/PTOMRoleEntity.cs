@@ -383,7 +383,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
 			get
             {
-                return new PrefetchPathElement2(new EntityCollection<PTOMCategoryRoleEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PTOMCategoryRoleEntityFactory))), (IEntityRelation)GetRelationsForField("PTOMCategoryRoles")[0], 1360, 1357, 0, null, null, null, null, "PTOMCategoryRoles", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+                return new PrefetchPathElement2(new EntityCollection<PTOMCategoryRoleEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PTOMCategoryRoleEntityFactory))), (IEntityRelation)GetRelationsForField("PTOMCategoryRoles")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMRoleEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryRoleEntity, 0, null, null, null, null, "PTOMCategoryRoles", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
             }
         }
 		/// <summary>Retrieves the related entity(ies) of type 'PTOMRoleUserEntity' using the relation the related entity. </summary>
@@ -392,7 +392,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
 			get
             {
-                return new PrefetchPathElement2(new EntityCollection<PTOMRoleUserEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PTOMRoleUserEntityFactory))), (IEntityRelation)GetRelationsForField("PTOMRoleUsers")[0], 1360, 1361, 0, null, null, null, null, "PTOMRoleUsers", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+                return new PrefetchPathElement2(new EntityCollection<PTOMRoleUserEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PTOMRoleUserEntityFactory))), (IEntityRelation)GetRelationsForField("PTOMRoleUsers")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMRoleEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMRoleUserEntity, 0, null, null, null, null, "PTOMRoleUsers", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
             }
         }
 

@@ -30,7 +30,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// get. The name passed near the end must stay identical to the one used in the
 				// lookup above.
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<SeaPassageNoonSynopsisEntity>(EntityFactoryCache2.GetEntityFactory(typeof(SeaPassageNoonSynopsisEntityFactory))), intermediateRelation,
-					1605, 1632, 0, null, null, null, null, "SeaPassageNoonSynopses", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaPassageNoonSynopsisEntity, 0, null, null, null, null, "SeaPassageNoonSynopses", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -47,7 +47,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The two paths differ only in the relation found by name and the property they
 				// fill.
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<SeaPassageNoonSynopsisEntity>(EntityFactoryCache2.GetEntityFactory(typeof(SeaPassageNoonSynopsisEntityFactory))), intermediateRelation,
-					1605, 1632, 0, null, null, null, null, "SeaPassageNoonSynopses_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaPassageNoonSynopsisEntity, 0, null, null, null, null, "SeaPassageNoonSynopses_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -60,7 +60,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// lookup to resolve.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("VesselPerformanceTrials_")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<VesselPerformanceTrialEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEntityFactory))), intermediateRelation,
-					1605, 1714, 0, null, null, null, null, "VesselPerformanceTrials_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialEntity, 0, null, null, null, null, "VesselPerformanceTrials_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -73,7 +73,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// keyed by the single relation registered under this name.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("POSCargoDischargeLoadDetails")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSCargoDischargeLoadDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSCargoDischargeLoadDetailEntityFactory))), intermediateRelation,
-					1605, 1749, 0, null, null, null, null, "POSCargoDischargeLoadDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSCargoDischargeLoadDetailEntity, 0, null, null, null, null, "POSCargoDischargeLoadDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -86,7 +86,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// the collection empty rather than null.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("POSCharterConsumptionHistories")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSCharterConsumptionHistoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSCharterConsumptionHistoryEntityFactory))), intermediateRelation,
-					1605, 1750, 0, null, null, null, null, "POSCharterConsumptionHistories", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSCharterConsumptionHistoryEntity, 0, null, null, null, null, "POSCharterConsumptionHistories", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -100,7 +100,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// both paths with different lookup values.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("PoscorrectionCargoDischargeSetupCategory")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSCorrectionCargoDischargeSetupEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSCorrectionCargoDischargeSetupEntityFactory))), intermediateRelation,
-					1605, 1751, 0, null, null, null, null, "PoscorrectionCargoDischargeSetupCategory", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSCorrectionCargoDischargeSetupEntity, 0, null, null, null, null, "PoscorrectionCargoDischargeSetupCategory", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -113,7 +113,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// name alone decides which foreign key links the rows to this lookup.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("PoscorrectionCargoDischargeSetupType")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSCorrectionCargoDischargeSetupEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSCorrectionCargoDischargeSetupEntityFactory))), intermediateRelation,
-					1605, 1751, 0, null, null, null, null, "PoscorrectionCargoDischargeSetupType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSCorrectionCargoDischargeSetupEntity, 0, null, null, null, null, "PoscorrectionCargoDischargeSetupType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -126,7 +126,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// paths above, even though the names are close.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("POSCorrectionCargoDischargeSetupAttributes")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSCorrectionCargoDischargeSetupAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSCorrectionCargoDischargeSetupAttributeEntityFactory))), intermediateRelation,
-					1605, 1752, 0, null, null, null, null, "POSCorrectionCargoDischargeSetupAttributes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSCorrectionCargoDischargeSetupAttributeEntity, 0, null, null, null, null, "POSCorrectionCargoDischargeSetupAttributes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -139,7 +139,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// whole lookup key.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("POSDigitalNoonVerificationResponses")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSDigitalNoonVerificationResponseEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSDigitalNoonVerificationResponseEntityFactory))), intermediateRelation,
-					1605, 1753, 0, null, null, null, null, "POSDigitalNoonVerificationResponses", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSDigitalNoonVerificationResponseEntity, 0, null, null, null, null, "POSDigitalNoonVerificationResponses", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -153,7 +153,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// silently loads rows linked through another column instead of failing.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("PoseventFuelCorrectionAttributeCategory")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSEventFuelCorrectionAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSEventFuelCorrectionAttributeEntityFactory))), intermediateRelation,
-					1605, 1754, 0, null, null, null, null, "PoseventFuelCorrectionAttributeCategory", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSEventFuelCorrectionAttributeEntity, 0, null, null, null, null, "PoseventFuelCorrectionAttributeCategory", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -166,7 +166,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Category and Unit paths. Names must be copied exactly, not normalised.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("PoseventFuelCorrectionAttributesContainerConsumptionType")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSEventFuelCorrectionAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSEventFuelCorrectionAttributeEntityFactory))), intermediateRelation,
-					1605, 1754, 0, null, null, null, null, "PoseventFuelCorrectionAttributesContainerConsumptionType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSEventFuelCorrectionAttributeEntity, 0, null, null, null, null, "PoseventFuelCorrectionAttributesContainerConsumptionType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -179,7 +179,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// so the relation name is the only thing telling these paths apart.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("PoseventFuelCorrectionAttributesCorrectionType")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSEventFuelCorrectionAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSEventFuelCorrectionAttributeEntityFactory))), intermediateRelation,
-					1605, 1754, 0, null, null, null, null, "PoseventFuelCorrectionAttributesCorrectionType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSEventFuelCorrectionAttributeEntity, 0, null, null, null, null, "PoseventFuelCorrectionAttributesCorrectionType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -190,7 +190,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("PoseventFuelCorrectionAttributesFuelType")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSEventFuelCorrectionAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSEventFuelCorrectionAttributeEntityFactory))), intermediateRelation,
-					1605, 1754, 0, null, null, null, null, "PoseventFuelCorrectionAttributesFuelType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSEventFuelCorrectionAttributeEntity, 0, null, null, null, null, "PoseventFuelCorrectionAttributesFuelType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -203,7 +203,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The name is singular "Attribute" although the sibling FuelType path uses
 				// "Attributes"; keep it as written.
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSEventFuelCorrectionAttributeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSEventFuelCorrectionAttributeEntityFactory))), intermediateRelation,
-					1605, 1754, 0, null, null, null, null, "PoseventFuelCorrectionAttributeUnit", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSEventFuelCorrectionAttributeEntity, 0, null, null, null, null, "PoseventFuelCorrectionAttributeUnit", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -216,7 +216,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// POSEventFuelCorrectionData, each through its own foreign key to this lookup.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("PoseventFuelCorrectionDataCorrectionType")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSEventFuelCorrectionDataEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSEventFuelCorrectionDataEntityFactory))), intermediateRelation,
-					1605, 1755, 0, null, null, null, null, "PoseventFuelCorrectionDataCorrectionType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSEventFuelCorrectionDataEntity, 0, null, null, null, null, "PoseventFuelCorrectionDataCorrectionType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -227,7 +227,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("PoseventFuelCorrectionDataFuelType")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSEventFuelCorrectionDataEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSEventFuelCorrectionDataEntityFactory))), intermediateRelation,
-					1605, 1755, 0, null, null, null, null, "PoseventFuelCorrectionDataFuelType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSEventFuelCorrectionDataEntity, 0, null, null, null, null, "PoseventFuelCorrectionDataFuelType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -240,7 +240,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Reason exists only on the correction data paths. There is no attribute path with
 				// this name, so it cannot be copied across.
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSEventFuelCorrectionDataEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSEventFuelCorrectionDataEntityFactory))), intermediateRelation,
-					1605, 1755, 0, null, null, null, null, "PoseventFuelCorrectionDataReason", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSEventFuelCorrectionDataEntity, 0, null, null, null, null, "PoseventFuelCorrectionDataReason", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -253,7 +253,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The constructor arguments are shared with the other correction data paths; only
 				// the field name differs.
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSEventFuelCorrectionDataEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSEventFuelCorrectionDataEntityFactory))), intermediateRelation,
-					1605, 1755, 0, null, null, null, null, "PoseventFuelCorrectionDataUnit", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSEventFuelCorrectionDataEntity, 0, null, null, null, null, "PoseventFuelCorrectionDataUnit", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -265,7 +265,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The "Datas" plural is part of the registered field name and must match exactly.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("POSSeaBreakAttributeDatas")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSSeaBreakAttributeDataEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSSeaBreakAttributeDataEntityFactory))), intermediateRelation,
-					1605, 1758, 0, null, null, null, null, "POSSeaBreakAttributeDatas", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSSeaBreakAttributeDataEntity, 0, null, null, null, null, "POSSeaBreakAttributeDatas", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -277,7 +277,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The same first-entry lookup applies; an unknown name throws at access time.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("POSSeaPassageExtraInfos")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSSeaPassageExtraInfoEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSSeaPassageExtraInfoEntityFactory))), intermediateRelation,
-					1605, 1759, 0, null, null, null, null, "POSSeaPassageExtraInfos", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSSeaPassageExtraInfoEntity, 0, null, null, null, null, "POSSeaPassageExtraInfos", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -289,7 +289,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Correction type mappings load as a collection on the lookup row.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("POSVesselFuelCorrectionTypeMappings")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSVesselFuelCorrectionTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSVesselFuelCorrectionTypeMappingEntityFactory))), intermediateRelation,
-					1605, 1760, 0, null, null, null, null, "POSVesselFuelCorrectionTypeMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSVesselFuelCorrectionTypeMappingEntity, 0, null, null, null, null, "POSVesselFuelCorrectionTypeMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -302,7 +302,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// name.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("POSVesselPrimaryCharterDetails")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSVesselPrimaryCharterDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSVesselPrimaryCharterDetailEntityFactory))), intermediateRelation,
-					1605, 1761, 0, null, null, null, null, "POSVesselPrimaryCharterDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSVesselPrimaryCharterDetailEntity, 0, null, null, null, null, "POSVesselPrimaryCharterDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -315,7 +315,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// lookup and in the constructor must stay in step.
 				IEntityRelation intermediateRelation = (IEntityRelation)GetRelationsForField("POSVoyageOrderConsumptions")[0];
 				return new PrefetchPathElement2(new HelperClasses.EntityCollection<POSVoyageOrderConsumptionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(POSVoyageOrderConsumptionEntityFactory))), intermediateRelation,
-					1605, 1763, 0, null, null, null, null, "POSVoyageOrderConsumptions", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+					(int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.POSVoyageOrderConsumptionEntity, 0, null, null, null, null, "POSVoyageOrderConsumptions", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 

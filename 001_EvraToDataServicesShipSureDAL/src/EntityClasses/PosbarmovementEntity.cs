@@ -376,7 +376,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			get 
 			{ 
-				return new PrefetchPathElement2(new EntityCollection<PosporteventEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PosporteventEntityFactory))),				(IEntityRelation)GetRelationsForField("Posportevents")[0], 1608, 1618, 0, null, null, null, null, "Posportevents", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);		} 
+				return new PrefetchPathElement2(new EntityCollection<PosporteventEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PosporteventEntityFactory))),				(IEntityRelation)GetRelationsForField("Posportevents")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosbarmovementEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosporteventEntity, 0, null, null, null, null, "Posportevents", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);		} 
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of 'OneToMany' type, for this entity.</summary>
@@ -387,7 +387,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			get 
 			{ 
-				return new PrefetchPathElement2(new EntityCollection<PosseapassageEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PosseapassageEntityFactory))),				(IEntityRelation)GetRelationsForField("Posseapassages")[0], 1608, 1627, 0, null, null, null, null, "Posseapassages", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);		} 
+				return new PrefetchPathElement2(new EntityCollection<PosseapassageEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PosseapassageEntityFactory))),				(IEntityRelation)GetRelationsForField("Posseapassages")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosbarmovementEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosseapassageEntity, 0, null, null, null, null, "Posseapassages", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);		} 
 		}
 
 		/// <summary>Gets the custom properties for this entity type</summary>

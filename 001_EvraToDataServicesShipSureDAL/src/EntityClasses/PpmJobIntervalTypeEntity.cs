@@ -81,112 +81,112 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// 1267 is this entity's type value, the same as LLBLGenProEntityTypeValue; the second
 			// number is the related entity's type value. Both must stay in step with the generated
 			// type enumeration.
-			get	{ return new PrefetchPathElement2(new EntityCollection<VesDrillCampaignDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesDrillCampaignDetailEntityFactory))), (IEntityRelation)GetRelationsForField("VesDrillCampaignDetails")[0], 1267, 927, 0, null, null, null, null, "VesDrillCampaignDetails", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<VesDrillCampaignDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesDrillCampaignDetailEntityFactory))), (IEntityRelation)GetRelationsForField("VesDrillCampaignDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesDrillCampaignDetailEntity, 0, null, null, null, null, "VesDrillCampaignDetails", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesDrillCampaignHistory' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesDrillCampaignHistories
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<VesDrillCampaignHistoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesDrillCampaignHistoryEntityFactory))), (IEntityRelation)GetRelationsForField("VesDrillCampaignHistories")[0], 1267, 928, 0, null, null, null, null, "VesDrillCampaignHistories", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<VesDrillCampaignHistoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesDrillCampaignHistoryEntityFactory))), (IEntityRelation)GetRelationsForField("VesDrillCampaignHistories")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesDrillCampaignHistoryEntity, 0, null, null, null, null, "VesDrillCampaignHistories", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesDrillCampaignMaintainer' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesDrillCampaignMaintainers
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<VesDrillCampaignMaintainerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesDrillCampaignMaintainerEntityFactory))), (IEntityRelation)GetRelationsForField("VesDrillCampaignMaintainers")[0], 1267, 930, 0, null, null, null, null, "VesDrillCampaignMaintainers", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<VesDrillCampaignMaintainerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesDrillCampaignMaintainerEntityFactory))), (IEntityRelation)GetRelationsForField("VesDrillCampaignMaintainers")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesDrillCampaignMaintainerEntity, 0, null, null, null, null, "VesDrillCampaignMaintainers", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'HotelDefectIntervalValue' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathHotelDefectIntervalValues
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<HotelDefectIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("HotelDefectIntervalValues")[0], 1267, 1064, 0, null, null, null, null, "HotelDefectIntervalValues", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<HotelDefectIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("HotelDefectIntervalValues")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectIntervalValueEntity, 0, null, null, null, null, "HotelDefectIntervalValues", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'HotelDefectJobIntervalValue' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathHotelDefectJobIntervalValues
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<HotelDefectJobIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectJobIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("HotelDefectJobIntervalValues")[0], 1267, 1066, 0, null, null, null, null, "HotelDefectJobIntervalValues", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<HotelDefectJobIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectJobIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("HotelDefectJobIntervalValues")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectJobIntervalValueEntity, 0, null, null, null, null, "HotelDefectJobIntervalValues", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'HotelDefectReportWorkOrder' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathHotelDefectReportWorkOrders
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<HotelDefectReportWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectReportWorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("HotelDefectReportWorkOrders")[0], 1267, 1068, 0, null, null, null, null, "HotelDefectReportWorkOrders", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<HotelDefectReportWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectReportWorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("HotelDefectReportWorkOrders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectReportWorkOrderEntity, 0, null, null, null, null, "HotelDefectReportWorkOrders", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'HotelDefectWorkOrder' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathHotelDefectWorkOrders
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<HotelDefectWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectWorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("HotelDefectWorkOrders")[0], 1267, 1074, 0, null, null, null, null, "HotelDefectWorkOrders", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<HotelDefectWorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(HotelDefectWorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("HotelDefectWorkOrders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.HotelDefectWorkOrderEntity, 0, null, null, null, null, "HotelDefectWorkOrders", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PpmJobIntervalValue' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmJobIntervalValues
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PpmJobIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmJobIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("PpmJobIntervalValues")[0], 1267, 1268, 0, null, null, null, null, "PpmJobIntervalValues", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PpmJobIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmJobIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("PpmJobIntervalValues")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalValueEntity, 0, null, null, null, null, "PpmJobIntervalValues", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PpmTaskIntervalValue' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmTaskIntervalValues
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PpmTaskIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmTaskIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("PpmTaskIntervalValues")[0], 1267, 1295, 0, null, null, null, null, "PpmTaskIntervalValues", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PpmTaskIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmTaskIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("PpmTaskIntervalValues")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmTaskIntervalValueEntity, 0, null, null, null, null, "PpmTaskIntervalValues", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PpmVesParticRunTime' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmVesParticRunTimes
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PpmVesParticRunTimeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmVesParticRunTimeEntityFactory))), (IEntityRelation)GetRelationsForField("PpmVesParticRunTimes")[0], 1267, 1298, 0, null, null, null, null, "PpmVesParticRunTimes", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PpmVesParticRunTimeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmVesParticRunTimeEntityFactory))), (IEntityRelation)GetRelationsForField("PpmVesParticRunTimes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmVesParticRunTimeEntity, 0, null, null, null, null, "PpmVesParticRunTimes", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PpmWorkOrderRescheduled' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPpmWorkOrderRescheduleds
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PpmWorkOrderRescheduledEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmWorkOrderRescheduledEntityFactory))), (IEntityRelation)GetRelationsForField("PpmWorkOrderRescheduleds")[0], 1267, 1319, 0, null, null, null, null, "PpmWorkOrderRescheduleds", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PpmWorkOrderRescheduledEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PpmWorkOrderRescheduledEntityFactory))), (IEntityRelation)GetRelationsForField("PpmWorkOrderRescheduleds")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmWorkOrderRescheduledEntity, 0, null, null, null, null, "PpmWorkOrderRescheduleds", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'ScheduleTask' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathScheduleTasks
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<ScheduleTaskEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ScheduleTaskEntityFactory))), (IEntityRelation)GetRelationsForField("ScheduleTasks")[0], 1267, 1322, 0, null, null, null, null, "ScheduleTasks", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<ScheduleTaskEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ScheduleTaskEntityFactory))), (IEntityRelation)GetRelationsForField("ScheduleTasks")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ScheduleTaskEntity, 0, null, null, null, null, "ScheduleTasks", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'WorkOrder' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathWorkOrders
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<WorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(WorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("WorkOrders")[0], 1267, 1332, 0, null, null, null, null, "WorkOrders", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<WorkOrderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(WorkOrderEntityFactory))), (IEntityRelation)GetRelationsForField("WorkOrders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WorkOrderEntity, 0, null, null, null, null, "WorkOrders", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PMSLibraryJobIntervalValue' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPMSLibraryJobIntervalValues
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PMSLibraryJobIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PMSLibraryJobIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("PMSLibraryJobIntervalValues")[0], 1267, 1339, 0, null, null, null, null, "PMSLibraryJobIntervalValues", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PMSLibraryJobIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PMSLibraryJobIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("PMSLibraryJobIntervalValues")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PMSLibraryJobIntervalValueEntity, 0, null, null, null, null, "PMSLibraryJobIntervalValues", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PMSLibraryScheduleTask' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPMSLibraryScheduleTasks
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PMSLibraryScheduleTaskEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PMSLibraryScheduleTaskEntityFactory))), (IEntityRelation)GetRelationsForField("PMSLibraryScheduleTasks")[0], 1267, 1349, 0, null, null, null, null, "PMSLibraryScheduleTasks", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PMSLibraryScheduleTaskEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PMSLibraryScheduleTaskEntityFactory))), (IEntityRelation)GetRelationsForField("PMSLibraryScheduleTasks")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PMSLibraryScheduleTaskEntity, 0, null, null, null, null, "PMSLibraryScheduleTasks", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PMSLibraryScheduleTaskIntervalValue' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPMSLibraryScheduleTaskIntervalValues
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<PMSLibraryScheduleTaskIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PMSLibraryScheduleTaskIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("PMSLibraryScheduleTaskIntervalValues")[0], 1267, 1350, 0, null, null, null, null, "PMSLibraryScheduleTaskIntervalValues", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<PMSLibraryScheduleTaskIntervalValueEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PMSLibraryScheduleTaskIntervalValueEntityFactory))), (IEntityRelation)GetRelationsForField("PMSLibraryScheduleTaskIntervalValues")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PpmJobIntervalTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PMSLibraryScheduleTaskIntervalValueEntity, 0, null, null, null, null, "PMSLibraryScheduleTaskIntervalValues", RelationType.OneToMany); }
 		}
 
 		#region Custom Property Hashtable Setup

@@ -376,7 +376,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The relation is taken from GetRelationsForField, so the field name here must
 				// match a case in that switch, or the indexer fails on an empty collection. 1209
 				// is this entity's type value, as in LLBLGenProEntityTypeValue.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewPayScaleItemNameEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPayScaleItemName")[0], 1209, 718, 0, null, null, null, null, "CrewPayScaleItemName", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewPayScaleItemNameEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPayScaleItemName")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlPeriodTimeSheetPayscaleEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPayScaleItemNameEntity, 0, null, null, null, null, "CrewPayScaleItemName", RelationType.ManyToOne);
 			}
 		}
 
@@ -387,7 +387,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// The field name here must match a case in GetRelationsForField, or the indexer
 				// fails on an empty collection.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PrlPeriodTimeSheetEntityFactory))), (IEntityRelation)GetRelationsForField("PrlPeriodTimeSheet")[0], 1209, 1208, 0, null, null, null, null, "PrlPeriodTimeSheet", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(PrlPeriodTimeSheetEntityFactory))), (IEntityRelation)GetRelationsForField("PrlPeriodTimeSheet")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlPeriodTimeSheetPayscaleEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlPeriodTimeSheetEntity, 0, null, null, null, null, "PrlPeriodTimeSheet", RelationType.ManyToOne);
 			}
 		}
 

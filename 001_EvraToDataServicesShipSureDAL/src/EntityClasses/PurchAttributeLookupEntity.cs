@@ -792,7 +792,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// second number is the related entity's type value; these must agree with the
 				// generated entity type enum.
 				return new PrefetchPathElement2(new EntityCollection<CatalogSupplierEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(CatalogSupplierEntityFactory))),
-					(IEntityRelation)GetRelationsForField("CatalogSuppliers")[0], 1432, 507, 0, null, null, null, null, "CatalogSuppliers", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("CatalogSuppliers")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogSupplierEntity, 0, null, null, null, null, "CatalogSuppliers", RelationType.OneToMany);
 			}
 		}
 		
@@ -803,7 +803,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	
 			{ 
 				return new PrefetchPathElement2(new EntityCollection<EntCatalogSupplierEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(EntCatalogSupplierEntityFactory))),
-					(IEntityRelation)GetRelationsForField("EntcatalogSuppliers")[0], 1432, 526, 0, null, null, null, null, "EntcatalogSuppliers", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("EntcatalogSuppliers")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntCatalogSupplierEntity, 0, null, null, null, null, "EntcatalogSuppliers", RelationType.OneToMany);
 			}
 		}
 		
@@ -814,7 +814,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	
 			{ 
 				return new PrefetchPathElement2(new EntityCollection<CompanyPaymentEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(CompanyPaymentEntityFactory))),
-					(IEntityRelation)GetRelationsForField("CompanyPayments")[0], 1432, 543, 0, null, null, null, null, "CompanyPayments", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("CompanyPayments")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyPaymentEntity, 0, null, null, null, null, "CompanyPayments", RelationType.OneToMany);
 			}
 		}
 		
@@ -825,7 +825,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	
 			{ 
 				return new PrefetchPathElement2(new EntityCollection<ENTPURCHINVENTORYEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(ENTPURCHINVENTORYEntityFactory))),
-					(IEntityRelation)GetRelationsForField("ENTPURCHINVENTORies")[0], 1432, 1385, 0, null, null, null, null, "ENTPURCHINVENTORies", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("ENTPURCHINVENTORies")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPURCHINVENTORYEntity, 0, null, null, null, null, "ENTPURCHINVENTORies", RelationType.OneToMany);
 			}
 		}
 		
@@ -836,7 +836,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	
 			{ 
 				return new PrefetchPathElement2(new EntityCollection<EntPurchInventoryPartsUsedEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(EntPurchInventoryPartsUsedEntityFactory))),
-					(IEntityRelation)GetRelationsForField("EntPurchInventoryPartsUseds")[0], 1432, 1390, 0, null, null, null, null, "EntPurchInventoryPartsUseds", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("EntPurchInventoryPartsUseds")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntPurchInventoryPartsUsedEntity, 0, null, null, null, null, "EntPurchInventoryPartsUseds", RelationType.OneToMany);
 			}
 		}
 		
@@ -847,7 +847,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	
 			{ 
 				return new PrefetchPathElement2(new EntityCollection<EntPurchInventoryValueEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(EntPurchInventoryValueEntityFactory))),
-					(IEntityRelation)GetRelationsForField("EntPurchInventoryValues")[0], 1432, 1391, 0, null, null, null, null, "EntPurchInventoryValues", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("EntPurchInventoryValues")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntPurchInventoryValueEntity, 0, null, null, null, null, "EntPurchInventoryValues", RelationType.OneToMany);
 			}
 		}
 		
@@ -860,7 +860,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Shares type 1391 with PrefetchPathEntPurchInventoryValues and differs only by
 				// relation and property name.
 				return new PrefetchPathElement2(new EntityCollection<EntPurchInventoryValueEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(EntPurchInventoryValueEntityFactory))),
-					(IEntityRelation)GetRelationsForField("EntPurchInventoryValues_")[0], 1432, 1391, 0, null, null, null, null, "EntPurchInventoryValues_", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("EntPurchInventoryValues_")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntPurchInventoryValueEntity, 0, null, null, null, null, "EntPurchInventoryValues_", RelationType.OneToMany);
 			}
 		}
 		
@@ -871,7 +871,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	
 			{ 
 				return new PrefetchPathElement2(new EntityCollection<ENTPurchOrderEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(ENTPurchOrderEntityFactory))),
-					(IEntityRelation)GetRelationsForField("ENTPurchOrders")[0], 1432, 1393, 0, null, null, null, null, "ENTPurchOrders", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("ENTPurchOrders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPurchOrderEntity, 0, null, null, null, null, "ENTPurchOrders", RelationType.OneToMany);
 			}
 		}
 		
@@ -884,7 +884,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Shares type 1393 with PrefetchPathENTPurchOrders; the relation picked by field
 				// name keeps them apart.
 				return new PrefetchPathElement2(new EntityCollection<ENTPurchOrderEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(ENTPurchOrderEntityFactory))),
-					(IEntityRelation)GetRelationsForField("EntpurchOrders1")[0], 1432, 1393, 0, null, null, null, null, "EntpurchOrders1", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("EntpurchOrders1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPurchOrderEntity, 0, null, null, null, null, "EntpurchOrders1", RelationType.OneToMany);
 			}
 		}
 		
@@ -895,7 +895,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	
 			{ 
 				return new PrefetchPathElement2(new EntityCollection<EntPurchOrderReceiptFeedbackEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(EntPurchOrderReceiptFeedbackEntityFactory))),
-					(IEntityRelation)GetRelationsForField("EntPurchOrderReceiptFeedbacks")[0], 1432, 1394, 0, null, null, null, null, "EntPurchOrderReceiptFeedbacks", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("EntPurchOrderReceiptFeedbacks")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntPurchOrderReceiptFeedbackEntity, 0, null, null, null, null, "EntPurchOrderReceiptFeedbacks", RelationType.OneToMany);
 			}
 		}
 		
@@ -906,7 +906,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	
 			{ 
 				return new PrefetchPathElement2(new EntityCollection<PurchorderEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(PurchorderEntityFactory))),
-					(IEntityRelation)GetRelationsForField("Purchorders")[0], 1432, 1442, 0, null, null, null, null, "Purchorders", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("Purchorders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchorderEntity, 0, null, null, null, null, "Purchorders", RelationType.OneToMany);
 			}
 		}
 		
@@ -917,7 +917,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	
 			{ 
 				return new PrefetchPathElement2(new EntityCollection<PurchTypeComplianceQuestionsMappingEntity>((IEntityFactory2)EntityFactoryCache2.GetEntityFactory(typeof(PurchTypeComplianceQuestionsMappingEntityFactory))),
-					(IEntityRelation)GetRelationsForField("PurchTypeComplianceQuestionsMappings")[0], 1432, 1449, 0, null, null, null, null, "PurchTypeComplianceQuestionsMappings", RelationType.OneToMany);
+					(IEntityRelation)GetRelationsForField("PurchTypeComplianceQuestionsMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchAttributeLookupEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PurchTypeComplianceQuestionsMappingEntity, 0, null, null, null, null, "PurchTypeComplianceQuestionsMappings", RelationType.OneToMany);
 			}
 		}
 		/// <summary>Gets the custom properties for this entity type</summary>

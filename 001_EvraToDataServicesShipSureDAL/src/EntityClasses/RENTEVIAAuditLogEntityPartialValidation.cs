@@ -175,25 +175,25 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             // 962 is this entity's type value, the same as LLBLGenProEntityTypeValue; the second
             // number is the related entity's type value.
-            get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RENTEVIAAuditLogEventTypeEntityFactory))),(IEntityRelation)GetRelationsForField("RENTEVIAAuditLogEventType")[0], 962, 963, 0, null, null, null, null, "RENTEVIAAuditLogEventType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+            get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RENTEVIAAuditLogEventTypeEntityFactory))),(IEntityRelation)GetRelationsForField("RENTEVIAAuditLogEventType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RENTEVIAAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RENTEVIAAuditLogEventTypeEntity, 0, null, null, null, null, "RENTEVIAAuditLogEventType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
         }
 		
 		/// <summary>Returns a prefetch path element which can be used for eager loading of the related entity, applying the sorting specified.</summary>
         public static IPrefetchPathElement2 PrefetchPathRenteviaDetail
         {
-            get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RenteviaDetailEntityFactory))),(IEntityRelation)GetRelationsForField("RenteviaDetail")[0], 962, 965, 0, null, null, null, null, "RenteviaDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+            get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RenteviaDetailEntityFactory))),(IEntityRelation)GetRelationsForField("RenteviaDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RENTEVIAAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RenteviaDetailEntity, 0, null, null, null, null, "RenteviaDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
         }
 		
 		/// <summary>Returns a prefetch path element which can be used for eager loading of the related entity, applying the sorting specified.</summary>
         public static IPrefetchPathElement2 PrefetchPathEnvmanAttributeLookup
         {
-            get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EnvmanAttributeLookupEntityFactory))),(IEntityRelation)GetRelationsForField("EnvmanAttributeLookup")[0], 962, 977, 0, null, null, null, null, "EnvmanAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+            get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EnvmanAttributeLookupEntityFactory))),(IEntityRelation)GetRelationsForField("EnvmanAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RENTEVIAAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EnvmanAttributeLookupEntity, 0, null, null, null, null, "EnvmanAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
         }
 		
 		/// <summary>Returns a prefetch path element which can be used for eager loading of the related entity, applying the sorting specified.</summary>
         public static IPrefetchPathElement2 PrefetchPathVessel
         {
-            get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesselEntityFactory))),(IEntityRelation)GetRelationsForField("Vessel")[0], 962, 1677, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+            get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesselEntityFactory))),(IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RENTEVIAAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
         }
 
 		/// <summary>The custom properties for the type of this entity instance.</summary>

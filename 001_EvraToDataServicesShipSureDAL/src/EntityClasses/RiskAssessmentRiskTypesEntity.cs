@@ -556,7 +556,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// The value 1506 is this entity's type value, matching LLBLGenProEntityTypeValue.
 				// The second number is the related entity's type value and is shared by both paths
 				// to the same child type.
-				return new PrefetchPathElement2(new EntityCollection<JSAAdditionalHazardAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JSAAdditionalHazardAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("JSAAdditionalHazardAnswers")[0], 1506, 837, 0, null, null, null, null, "JSAAdditionalHazardAnswers", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<JSAAdditionalHazardAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JSAAdditionalHazardAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("JSAAdditionalHazardAnswers")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RiskAssessmentRiskTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JSAAdditionalHazardAnswerEntity, 0, null, null, null, null, "JSAAdditionalHazardAnswers", RelationType.OneToMany);
 			}
 		}
 
@@ -565,7 +565,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<JSAAdditionalHazardAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JSAAdditionalHazardAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("JsaadditionalHazardAnswers1")[0], 1506, 837, 0, null, null, null, null, "JsaadditionalHazardAnswers1", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<JSAAdditionalHazardAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JSAAdditionalHazardAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("JsaadditionalHazardAnswers1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RiskAssessmentRiskTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JSAAdditionalHazardAnswerEntity, 0, null, null, null, null, "JsaadditionalHazardAnswers1", RelationType.OneToMany);
 			}
 		}
 
@@ -574,7 +574,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<JsaCrewHazardEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JsaCrewHazardEntityFactory))), (IEntityRelation)GetRelationsForField("JsaCrewHazards")[0], 1506, 1111, 0, null, null, null, null, "JsaCrewHazards", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<JsaCrewHazardEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JsaCrewHazardEntityFactory))), (IEntityRelation)GetRelationsForField("JsaCrewHazards")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RiskAssessmentRiskTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaCrewHazardEntity, 0, null, null, null, null, "JsaCrewHazards", RelationType.OneToMany);
 			}
 		}
 
@@ -583,7 +583,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<JsaCrewHazardEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JsaCrewHazardEntityFactory))), (IEntityRelation)GetRelationsForField("JsaCrewHazards1")[0], 1506, 1111, 0, null, null, null, null, "JsaCrewHazards1", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<JsaCrewHazardEntity>(EntityFactoryCache2.GetEntityFactory(typeof(JsaCrewHazardEntityFactory))), (IEntityRelation)GetRelationsForField("JsaCrewHazards1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RiskAssessmentRiskTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.JsaCrewHazardEntity, 0, null, null, null, null, "JsaCrewHazards1", RelationType.OneToMany);
 			}
 		}
 
@@ -592,7 +592,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<RAGenHazardRiskFactorAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(RAGenHazardRiskFactorAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("RAGenHazardRiskFactorAnswers")[0], 1506, 1498, 0, null, null, null, null, "RAGenHazardRiskFactorAnswers", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<RAGenHazardRiskFactorAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(RAGenHazardRiskFactorAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("RAGenHazardRiskFactorAnswers")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RiskAssessmentRiskTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RAGenHazardRiskFactorAnswerEntity, 0, null, null, null, null, "RAGenHazardRiskFactorAnswers", RelationType.OneToMany);
 			}
 		}
 
@@ -601,7 +601,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<RAGenHazardRiskFactorAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(RAGenHazardRiskFactorAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("RagenHazardRiskFactorAnswers1")[0], 1506, 1498, 0, null, null, null, null, "RagenHazardRiskFactorAnswers1", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<RAGenHazardRiskFactorAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(RAGenHazardRiskFactorAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("RagenHazardRiskFactorAnswers1")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RiskAssessmentRiskTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RAGenHazardRiskFactorAnswerEntity, 0, null, null, null, null, "RagenHazardRiskFactorAnswers1", RelationType.OneToMany);
 			}
 		}
 
@@ -610,7 +610,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<RAGenHazardRiskFactorAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(RAGenHazardRiskFactorAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("RagenHazardRiskFactorAnswers2")[0], 1506, 1498, 0, null, null, null, null, "RagenHazardRiskFactorAnswers2", RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<RAGenHazardRiskFactorAnswerEntity>(EntityFactoryCache2.GetEntityFactory(typeof(RAGenHazardRiskFactorAnswerEntityFactory))), (IEntityRelation)GetRelationsForField("RagenHazardRiskFactorAnswers2")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RiskAssessmentRiskTypesEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RAGenHazardRiskFactorAnswerEntity, 0, null, null, null, null, "RagenHazardRiskFactorAnswers2", RelationType.OneToMany);
 			}
 		}
 

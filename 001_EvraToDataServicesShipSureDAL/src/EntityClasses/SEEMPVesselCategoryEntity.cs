@@ -476,7 +476,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SEEMPCategoryEntityFactory))), (IEntityRelation)GetRelationsForField("SEEMPCategory")[0], 1008, 1004, 0, null, null, null, null, "SEEMPCategory", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SEEMPCategoryEntityFactory))), (IEntityRelation)GetRelationsForField("SEEMPCategory")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPVesselCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPCategoryEntity, 0, null, null, null, null, "SEEMPCategory", RelationType.ManyToOne);
 			}
 		}
 		/// <summary>Returns a new IPrefetchPathElement prefilled with a EntityCollection of type 'VesselEntity' which is related to this entity.</summary>
@@ -484,7 +484,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], 1008, 1677, 0, null, null, null, null, "Vessel", RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPVesselCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", RelationType.ManyToOne);
 			}
 		}
 

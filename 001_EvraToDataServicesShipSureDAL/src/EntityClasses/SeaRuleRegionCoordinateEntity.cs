@@ -141,7 +141,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// 997 matches LLBLGenProEntityTypeValue for this entity. The relation comes from
 			// GetRelationsForField("SeaRuleRegion")[0], so that case must keep its single relation
 			// at index 0.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SeaRuleRegionEntityFactory))), (IEntityRelation)GetRelationsForField("SeaRuleRegion")[0], 997, 995, 0, null, null, null, null, "SeaRuleRegion", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SeaRuleRegionEntityFactory))), (IEntityRelation)GetRelationsForField("SeaRuleRegion")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaRuleRegionCoordinateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaRuleRegionEntity, 0, null, null, null, null, "SeaRuleRegion", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>The custom properties for this entity type.</summary>

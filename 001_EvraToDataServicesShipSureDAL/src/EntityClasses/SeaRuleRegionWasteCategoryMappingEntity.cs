@@ -394,13 +394,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The first number is this entity's type value, 998, matching
 			// LLBLGenProEntityTypeValue; the second identifies the related entity type.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SeaRuleRegionEntityFactory))), (IEntityRelation)GetRelationsForField("SeaRuleRegion")[0], 998, 995, 0, null, null, null, null, "SeaRuleRegion", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SeaRuleRegionEntityFactory))), (IEntityRelation)GetRelationsForField("SeaRuleRegion")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaRuleRegionWasteCategoryMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaRuleRegionEntity, 0, null, null, null, null, "SeaRuleRegion", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Gets a prefetch path element structure for SeaRuleRegionWasteCategoryMappingEntity instances required to use the prefetch path for sub entities of this enitities type, which sub-entities are named 'SeaWasteCategoryRegion'.<br/><br/> </summary>
 		public static IPrefetchPathElement2 PrefetchPathSeaWasteCategoryRegion
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SeaWasteCategoryRegionEntityFactory))), (IEntityRelation)GetRelationsForField("SeaWasteCategoryRegion")[0], 998, 1001, 0, null, null, null, null, "SeaWasteCategoryRegion", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(SeaWasteCategoryRegionEntityFactory))), (IEntityRelation)GetRelationsForField("SeaWasteCategoryRegion")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaRuleRegionWasteCategoryMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeaWasteCategoryRegionEntity, 0, null, null, null, null, "SeaWasteCategoryRegion", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>The custom properties for this entity type.</summary>

@@ -26,7 +26,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// Builds a one-to-many path from this type to its log entries using the first relation
 			// for SeempauditEventLogs; the name must stay in step with GetRelationsForField or
 			// indexing [0] fails on an empty collection.
-			get { return new global::SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SEEMPAuditEventLogEntity>(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.SEEMPAuditEventLogEntityFactory))), (global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("SeempauditEventLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeempAuditEventTypeEntity, 1633, 0, null, null, null, null, "SeempauditEventLogs", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new global::SD.LLBLGen.Pro.ORMSupportClasses.PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<SEEMPAuditEventLogEntity>(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.SEEMPAuditEventLogEntityFactory))), (global::SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation)GetRelationsForField("SeempauditEventLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SeempAuditEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.SEEMPAuditEventLogEntity, 0, null, null, null, null, "SeempauditEventLogs", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> The custom properties for this entity type.</summary>

@@ -453,7 +453,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// LLBLGenProEntityTypeValue and the UserTaskType entity's value. The relation is taken
 			// from index 0, so GetRelationsForField must return exactly one relation for
 			// "UserTaskType".
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserTaskTypeEntityFactory))), (IEntityRelation)GetRelationsForField("UserTaskType")[0], 1541, 1540, 0, null, null, null, null, "UserTaskType", RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserTaskTypeEntityFactory))), (IEntityRelation)GetRelationsForField("UserTaskType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserTaskTypeAdditionalDataEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserTaskTypeEntity, 0, null, null, null, null, "UserTaskType", RelationType.ManyToOne); }
 		}
 
 		/// <summary> The custom properties for the type of this entity instance.</summary>

@@ -391,7 +391,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 
 		/// <summary> Returns prefetch path elements (<see cref="IPrefetchPathElement2"/> objects) which will eager fetch this entity.</summary>
 		/// <returns>IPrefetchPathElement2 instance which will instruct a fetch to eager fetch this entity.</returns>
-		public static IPrefetchPathElement2 PrefetchPathFNAttributeLookup { get	{ return new PrefetchPathElement2((IEntityCollection2) new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FNAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("FNAttributeLookup")[0], 320, 133, 0, null, null, null, null, "FNAttributeLookup", RelationType.ManyToOne); } }
+		public static IPrefetchPathElement2 PrefetchPathFNAttributeLookup { get	{ return new PrefetchPathElement2((IEntityCollection2) new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FNAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("FNAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VatReportBatchRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNAttributeLookupEntity, 0, null, null, null, null, "FNAttributeLookup", RelationType.ManyToOne); } }
 		#endregion
 
 		#region Custom Properties

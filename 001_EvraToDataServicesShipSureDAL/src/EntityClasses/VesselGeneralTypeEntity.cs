@@ -676,63 +676,63 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// 1702 is this entity's type value, the same number LLBLGenProEntityTypeValue returns.
 			// Each read builds a new element and collection, so changes to one path do not leak
 			// into another.
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesDrillCampaignVesTypeFleetMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesDrillCampaignVesTypeFleetMappingEntityFactory))), (IEntityRelation)GetRelationsForField("VesDrillCampaignVesTypeFleetMappings")[0], 1702, 933, 0, null, null, null, null, "VesDrillCampaignVesTypeFleetMappings", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesDrillCampaignVesTypeFleetMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesDrillCampaignVesTypeFleetMappingEntityFactory))), (IEntityRelation)GetRelationsForField("VesDrillCampaignVesTypeFleetMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesDrillCampaignVesTypeFleetMappingEntity, 0, null, null, null, null, "VesDrillCampaignVesTypeFleetMappings", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'InspectionTypeVesselTypeMapping' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathInspectionTypeVesselTypeMappings
 		{
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InspectionTypeVesselTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTypeVesselTypeMappingEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTypeVesselTypeMappings")[0], 1702, 1084, 0, null, null, null, null, "InspectionTypeVesselTypeMappings", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InspectionTypeVesselTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTypeVesselTypeMappingEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTypeVesselTypeMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeVesselTypeMappingEntity, 0, null, null, null, null, "InspectionTypeVesselTypeMappings", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'QuestionVesTypeMapping' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathQuestionVesTypeMappings
 		{
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<QuestionVesTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(QuestionVesTypeMappingEntityFactory))), (IEntityRelation)GetRelationsForField("QuestionVesTypeMappings")[0], 1702, 1087, 0, null, null, null, null, "QuestionVesTypeMappings", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<QuestionVesTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(QuestionVesTypeMappingEntityFactory))), (IEntityRelation)GetRelationsForField("QuestionVesTypeMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.QuestionVesTypeMappingEntity, 0, null, null, null, null, "QuestionVesTypeMappings", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VESInspectionTypeRestriction' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVESInspectionTypeRestrictions
 		{
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VESInspectionTypeRestrictionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VESInspectionTypeRestrictionEntityFactory))), (IEntityRelation)GetRelationsForField("VESInspectionTypeRestrictions")[0], 1702, 1099, 0, null, null, null, null, "VESInspectionTypeRestrictions", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VESInspectionTypeRestrictionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VESInspectionTypeRestrictionEntityFactory))), (IEntityRelation)GetRelationsForField("VESInspectionTypeRestrictions")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VESInspectionTypeRestrictionEntity, 0, null, null, null, null, "VESInspectionTypeRestrictions", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VPQVesTypeQuestionMapping' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVPQVesTypeQuestionMappings
 		{
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VPQVesTypeQuestionMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VPQVesTypeQuestionMappingEntityFactory))), (IEntityRelation)GetRelationsForField("VPQVesTypeQuestionMappings")[0], 1702, 1104, 0, null, null, null, null, "VPQVesTypeQuestionMappings", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VPQVesTypeQuestionMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VPQVesTypeQuestionMappingEntityFactory))), (IEntityRelation)GetRelationsForField("VPQVesTypeQuestionMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VPQVesTypeQuestionMappingEntity, 0, null, null, null, null, "VPQVesTypeQuestionMappings", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesselCertificateMasterTypeRelation' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselCertificateMasterTypeRelations
 		{
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselCertificateMasterTypeRelationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselCertificateMasterTypeRelationEntityFactory))), (IEntityRelation)GetRelationsForField("VesselCertificateMasterTypeRelations")[0], 1702, 1687, 0, null, null, null, null, "VesselCertificateMasterTypeRelations", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselCertificateMasterTypeRelationEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselCertificateMasterTypeRelationEntityFactory))), (IEntityRelation)GetRelationsForField("VesselCertificateMasterTypeRelations")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCertificateMasterTypeRelationEntity, 0, null, null, null, null, "VesselCertificateMasterTypeRelations", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesselCertificateRestriction' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselCertificateRestrictions
 		{
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselCertificateRestrictionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselCertificateRestrictionEntityFactory))), (IEntityRelation)GetRelationsForField("VesselCertificateRestrictions")[0], 1702, 1689, 0, null, null, null, null, "VesselCertificateRestrictions", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselCertificateRestrictionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselCertificateRestrictionEntityFactory))), (IEntityRelation)GetRelationsForField("VesselCertificateRestrictions")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCertificateRestrictionEntity, 0, null, null, null, null, "VesselCertificateRestrictions", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesselGenTypeCargoMapping' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselGenTypeCargoMappings
 		{
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselGenTypeCargoMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselGenTypeCargoMappingEntityFactory))), (IEntityRelation)GetRelationsForField("VesselGenTypeCargoMappings")[0], 1702, 1703, 0, null, null, null, null, "VesselGenTypeCargoMappings", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselGenTypeCargoMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselGenTypeCargoMappingEntityFactory))), (IEntityRelation)GetRelationsForField("VesselGenTypeCargoMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGenTypeCargoMappingEntity, 0, null, null, null, null, "VesselGenTypeCargoMappings", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'VesselTypeComponentMapping' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselTypeComponentMappings
 		{
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselTypeComponentMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselTypeComponentMappingEntityFactory))), (IEntityRelation)GetRelationsForField("VesselTypeComponentMappings")[0], 1702, 1730, 0, null, null, null, null, "VesselTypeComponentMappings", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselTypeComponentMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselTypeComponentMappingEntityFactory))), (IEntityRelation)GetRelationsForField("VesselTypeComponentMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselTypeComponentMappingEntity, 0, null, null, null, null, "VesselTypeComponentMappings", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'Vestype' for this entity.</summary>
@@ -740,14 +740,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathVestypes
 		{
 			// Uses the VtyGenType relation returned by GetRelationsForField for Vestypes.
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VestypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VestypeEntityFactory))), (IEntityRelation)GetRelationsForField("Vestypes")[0], 1702, 1738, 0, null, null, null, null, "Vestypes", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VestypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VestypeEntityFactory))), (IEntityRelation)GetRelationsForField("Vestypes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VestypeEntity, 0, null, null, null, null, "Vestypes", RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'MarineVesselTypeMapping' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathMarineVesselTypeMappings
 		{
-			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MarineVesselTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MarineVesselTypeMappingEntityFactory))), (IEntityRelation)GetRelationsForField("MarineVesselTypeMappings")[0], 1702, 1745, 0, null, null, null, null, "MarineVesselTypeMappings", RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2( new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<MarineVesselTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(MarineVesselTypeMappingEntityFactory))), (IEntityRelation)GetRelationsForField("MarineVesselTypeMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselGeneralTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.MarineVesselTypeMappingEntity, 0, null, null, null, null, "MarineVesselTypeMappings", RelationType.OneToMany); }
 		}
 		#endregion
 

@@ -390,7 +390,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// The two type numbers are this entity's type value and the related entity's; the
 				// relation is the first and only one returned for this field.
-				return new PrefetchPathElement2(new DAL.HelperClasses.EntityCollection<VesselHistoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselHistoryEntityFactory))), (IEntityRelation)GetRelationsForField("VesselHistory")[0], 1705, 1704, 0, null, null, null, null, "VesselHistory", RelationType.OneToMany);
+				return new PrefetchPathElement2(new DAL.HelperClasses.EntityCollection<VesselHistoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselHistoryEntityFactory))), (IEntityRelation)GetRelationsForField("VesselHistory")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselHistoryTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselHistoryEntity, 0, null, null, null, null, "VesselHistory", RelationType.OneToMany);
 			}
 		}
 

@@ -625,7 +625,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The numeric arguments are the entity type values of this entity and the related
 			// entity. 328 matches LLBLGenProEntityTypeValue.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesselSalesInvoiceEventTypeEntityFactory))), (IEntityRelation)GetRelationsForField("VesselSalesInvoiceEventType")[0], 328, 329, 0, null, null, null, null, "VesselSalesInvoiceEventType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VesselSalesInvoiceEventTypeEntityFactory))), (IEntityRelation)GetRelationsForField("VesselSalesInvoiceEventType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselSalesInvoiceAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselSalesInvoiceEventTypeEntity, 0, null, null, null, null, "VesselSalesInvoiceEventType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of the type specified, for
@@ -634,7 +634,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// which are likely to be used in prefetch paths</remarks>
 		public static IPrefetchPathElement2 PrefetchPathVessInvoiceHeaderTemporary
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VessInvoiceHeaderTemporaryEntityFactory))), (IEntityRelation)GetRelationsForField("VessInvoiceHeaderTemporary")[0], 328, 331, 0, null, null, null, null, "VessInvoiceHeaderTemporary", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.VessInvoiceHeaderTemporaryEntityFactory))), (IEntityRelation)GetRelationsForField("VessInvoiceHeaderTemporary")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselSalesInvoiceAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VessInvoiceHeaderTemporaryEntity, 0, null, null, null, null, "VessInvoiceHeaderTemporary", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of the type specified, for
@@ -643,7 +643,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// which are likely to be used in prefetch paths</remarks>
 		public static IPrefetchPathElement2 PrefetchPathRole
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RoleEntityFactory))), (IEntityRelation)GetRelationsForField("Role")[0], 328, 1524, 0, null, null, null, null, "Role", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.RoleEntityFactory))), (IEntityRelation)GetRelationsForField("Role")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselSalesInvoiceAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.RoleEntity, 0, null, null, null, null, "Role", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 				
 		/// <summary> Gets or sets custom data.</summary>

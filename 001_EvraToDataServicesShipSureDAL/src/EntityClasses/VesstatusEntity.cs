@@ -548,7 +548,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Built fresh on each access so prefetch paths never share a collection instance. The
 			// two numbers are the entity type values of this entity and of the vessel entity.
-			get { return new PrefetchPathElement2(new EntityCollection<VesselEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], 1737, 1677, 0, null, null, null, null, "Vessel", RelationType.OneToMany ); }
+			get { return new PrefetchPathElement2(new EntityCollection<VesselEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesstatusEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", RelationType.OneToMany ); }
 		}
 		/// <summary>Returns the custom properties hashtable of this instance.</summary>
 		[Browsable(false)]

@@ -805,7 +805,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>
 		/// Gets the many-to-one relationship's prefetch path to the peer entity.
 		/// </summary>
-		public static IPrefetchPathElement2 PrefetchPathCompany => new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), GetRelationsForField("Company")[0], 1466, 539, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+		public static IPrefetchPathElement2 PrefetchPathCompany => new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WebUserIdEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 
 		#endregion
 		#endregion

@@ -538,7 +538,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// name passed here must be one of the handled cases. Any other name returns an
 				// empty collection and the index fails.
 				return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(WorkflowAttributeLookupEntityFactory))),
-					(IEntityRelation)GetRelationsForField("WorkflowAttributeLookup")[0], 1776, 1777, 0, null, null, null, null, "WorkflowAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+					(IEntityRelation)GetRelationsForField("WorkflowAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WorkFlowActivityEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WorkflowAttributeLookupEntity, 0, null, null, null, null, "WorkflowAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 		#endregion
@@ -550,7 +550,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get	
 			{ 
 				return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(WorkFlowDetailEntityFactory))),
-					(IEntityRelation)GetRelationsForField("WorkFlowDetail")[0], 1776, 1778, 0, null, null, null, null, "WorkFlowDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+					(IEntityRelation)GetRelationsForField("WorkFlowDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WorkFlowActivityEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.WorkFlowDetailEntity, 0, null, null, null, null, "WorkFlowDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 		
