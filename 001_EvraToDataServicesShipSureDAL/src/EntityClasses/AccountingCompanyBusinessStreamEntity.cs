@@ -444,7 +444,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		/// <summary>Gets the inheritance hierarchy type of this entity.</summary>
 		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return (InheritanceHierarchyType)InheritanceHierarchyType.None;}
+			get { return InheritanceHierarchyType.None;}
 		}
 		/// <summary>Gets a value indicating if this instance is a subtype (not root type) of an inheritance hierarchy.</summary>
 		protected override bool LLBLGenProIsSubType 

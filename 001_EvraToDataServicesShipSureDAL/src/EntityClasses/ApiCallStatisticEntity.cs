@@ -527,7 +527,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Gets the inheritance hierarchy type for the class represented by this entity.</summary>
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType)InheritanceHierarchyType.None;}
+			get { return InheritanceHierarchyType.None;}
 		}
 
 		/// <summary>Gets a value indicating whether the entity is a subtype</summary>

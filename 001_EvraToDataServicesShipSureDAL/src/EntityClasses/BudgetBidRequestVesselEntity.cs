@@ -569,7 +569,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Gets the type indication of this entity in the inheritance hierarchy, according to the logic implemented in ActivateDeferredInheritance().
 		/// Should be implemented in all concrete subclasses to speed up entity type discovery by overriding this property in subclasses.
 		/// instead of performing a discovery by inspecting which subtable is filled with data for the entity instance.</summary>
-		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return (InheritanceHierarchyType)InheritanceHierarchyType.None;} }
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.None;} }
 
 		/// <summary>Checks if the current instance is a subtype or a supertype. Is used by the deserialization logic of this instance.</summary>
 		protected override bool LLBLGenProIsSubType { get { return false;} }

@@ -530,7 +530,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <seealso cref="InheritanceHierarchyType"/>
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType)InheritanceHierarchyType.None;}
+			get { return InheritanceHierarchyType.None;}
 		}
 
 		/// <summary>Determines if this entity is a subtype in the entity inheritance chain</summary>

@@ -320,7 +320,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Takes the first relation for the field; this relies on GetRelationsForField always
 			// returning the OhrId relation for this name.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetCrwOtherCrewCostDetEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.BudgetCrwOtherCrewCostDetEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrwOtherCrewCostDets")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwOtherCrewCostHdrEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwOtherCrewCostDetEntity, 0, null, null, null, null, "BudgetCrwOtherCrewCostDets", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<BudgetCrwOtherCrewCostDetEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.BudgetCrwOtherCrewCostDetEntityFactory))), (IEntityRelation)GetRelationsForField("BudgetCrwOtherCrewCostDets")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwOtherCrewCostHdrEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.BudgetCrwOtherCrewCostDetEntity, 0, null, null, null, null, "BudgetCrwOtherCrewCostDets", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>The custom properties for the type of this entity instance.</summary>

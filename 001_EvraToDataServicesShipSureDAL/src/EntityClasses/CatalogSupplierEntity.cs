@@ -99,7 +99,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// Takes element [0] of GetRelationsForField, which is safe only while that name maps
 			// to exactly one relation. Renaming the case label there would make an empty
 			// collection and break this indexer.
-			get { return new PrefetchPathElement2(new EntityCollection<CatalogSupItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CatalogSupItemEntityFactory))), (IEntityRelation)GetRelationsForField("CatalogSupItems")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogSupplierEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogSupItemEntity, 0, null, null, null, null, "CatalogSupItems", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<CatalogSupItemEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CatalogSupItemEntityFactory))), (IEntityRelation)GetRelationsForField("CatalogSupItems")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogSupplierEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogSupItemEntity, 0, null, null, null, null, "CatalogSupItems", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 		
         /// <summary>Returns the prefetch path to prefetch entities of type 'EvraTo.DataServices.ShipSure.DAL.EntityClasses.CatalogHeaderEntity' using a relation of type 'n:1'</summary>

@@ -566,28 +566,28 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 relies on GetRelationsForField returning exactly one relation for this name.
 			// An unknown name gives an empty collection and this would throw.
-			get { return new PrefetchPathElement2(new EntityCollection<CrewAppraisalEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisals")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalEntity, 0, null, null, null, null, "CrewAppraisals", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<CrewAppraisalEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisals")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalEntity, 0, null, null, null, null, "CrewAppraisals", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewAppraisalResultEntity' which are related 
 		/// to this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCrewAppraisalResults
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<CrewAppraisalResultEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalResultEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalResults")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalResultEntity, 0, null, null, null, null,  "CrewAppraisalResults", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<CrewAppraisalResultEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalResultEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalResults")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalResultEntity, 0, null, null, null, null,  "CrewAppraisalResults", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewAppraisalTypeEntity' which are related 
 		/// to this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCrewAppraisalType
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTypeEntity, 0, null, null, null, null, "CrewAppraisalType", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewAppraisalTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewAppraisalType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTypeEntity, 0, null, null, null, null, "CrewAppraisalType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> Creates a new PrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CrewRankEntity' which are related 
 		/// to this entity.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCrewRank
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRankEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRank")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRank", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRankEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRank")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewAppraisalTemplateEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRankEntity, 0, null, null, null, null, "CrewRank", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		
 		/// <summary>The custom properties for the type of this entity instance.</summary>

@@ -721,7 +721,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 
 		/// <summary>Gets a value indicating which hierarchy type this entity uses. Useful for Unit testing.</summary>
-		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return (InheritanceHierarchyType)InheritanceHierarchyType.None;} }
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.None;} }
 		/// <summary>Gets a value indicating whether this entity is a subtype</summary>
 		protected override bool LLBLGenProIsSubType { get { return false;}	}
 		/// <summary>Gets the type of the hierarchy this entity is in.</summary>

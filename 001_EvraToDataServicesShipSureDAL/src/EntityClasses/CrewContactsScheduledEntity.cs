@@ -1202,14 +1202,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This rule reads CckDate but always returns an empty message, so it never produces an
 			// error.
-			_validationRules[((CrewContactsScheduledFieldIndex)CrewContactsScheduledFieldIndex.CckDate).ToString()] = () =>
+			_validationRules[CrewContactsScheduledFieldIndex.CckDate.ToString()] = () =>
 			{
 				var message = string.Empty;
 				var data = CckDate;
 				return message;
 			};
 
-			_validationRules[((CrewContactsScheduledFieldIndex)CrewContactsScheduledFieldIndex.CcrId).ToString()] = () =>
+			_validationRules[CrewContactsScheduledFieldIndex.CcrId.ToString()] = () =>
 			{
 				var message = string.Empty;
 				// A null, empty or whitespace-only reason id fails. For example, "   " is
@@ -1222,7 +1222,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				return message;
 			};
 
-			_validationRules[((CrewContactsScheduledFieldIndex)CrewContactsScheduledFieldIndex.CckNotes).ToString()] = () =>
+			_validationRules[CrewContactsScheduledFieldIndex.CckNotes.ToString()] = () =>
 			{
 				var message = string.Empty;
 				// Null or whitespace notes pass. The 500 limit matches the length of the CCK_Notes

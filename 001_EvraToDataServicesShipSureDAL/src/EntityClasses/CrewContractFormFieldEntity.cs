@@ -639,7 +639,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         public virtual EntityCollection<CrewFormFieldTemplateMappingEntity> CrewFormFieldTemplateMappings { get { return GetOrCreateEntityCollection<CrewFormFieldTemplateMappingEntity, CrewFormFieldTemplateMappingEntityFactory>("CrewContractFormField", true, false, ref _crewFormFieldTemplateMappings); } }
 
 		/// <summary>Gets hte inheritance hierarchy type value for this object which indicates whether or not this instance is part of an inheritance hierarchy or not</summary>
-		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return (InheritanceHierarchyType)InheritanceHierarchyType.None;} }
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.None;} }
 		
 		/// <summary>Gets a value indicating whether this instance is subtype.</summary>
 		protected override bool LLBLGenProIsSubType { get { return false; }  }

@@ -398,7 +398,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				// Index [0] relies on GetRelationsForField returning exactly one relation for
 				// "CrewContractTemplate". A second relation added there would not be used by this
 				// prefetch path.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewContractTemplateEntityFactory))), (IEntityRelation)GetRelationsForField("CrewContractTemplate")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractTemplateSignatureMapEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractTemplateEntity, 0, null, null, null, null, "CrewContractTemplate", (RelationType)RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewContractTemplateEntityFactory))), (IEntityRelation)GetRelationsForField("CrewContractTemplate")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractTemplateSignatureMapEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractTemplateEntity, 0, null, null, null, null, "CrewContractTemplate", RelationType.ManyToOne);
 			}
 		}
 

@@ -542,7 +542,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				return new PrefetchPathElement2(
 					new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewContractFormFieldEntityFactory))), 
-					(IEntityRelation)GetRelationsForField("CrewContractFormField")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewFormFieldTemplateMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractFormFieldEntity, 0, null, null, null, null, "CrewContractFormField", (RelationType) RelationType.ManyToOne);
+					(IEntityRelation)GetRelationsForField("CrewContractFormField")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewFormFieldTemplateMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractFormFieldEntity, 0, null, null, null, null, "CrewContractFormField", RelationType.ManyToOne);
 			}
 		}
 
@@ -554,7 +554,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				return new PrefetchPathElement2(
 					new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewContractTemplateEntityFactory))), 
-					(IEntityRelation)GetRelationsForField("CrewContractTemplate")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewFormFieldTemplateMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractTemplateEntity, 0, null, null, null, null, "CrewContractTemplate", (RelationType) RelationType.ManyToOne);
+					(IEntityRelation)GetRelationsForField("CrewContractTemplate")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewFormFieldTemplateMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewContractTemplateEntity, 0, null, null, null, null, "CrewContractTemplate", RelationType.ManyToOne);
 			}
 		}
 		

@@ -538,7 +538,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 
 		/// <summary>Gets the type of the hierarchy this entity is in. </summary>
-		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return (InheritanceHierarchyType)InheritanceHierarchyType.None;} }
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.None;} }
 		
 		/// <summary>Gets a value indicating whether this entity is a subtype</summary>
 		protected override bool LLBLGenProIsSubType { get { return false;} }

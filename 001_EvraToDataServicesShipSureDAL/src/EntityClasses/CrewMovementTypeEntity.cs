@@ -686,49 +686,49 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The [0] index depends on GetRelationsForField returning exactly one relation for
 			// this name.
-			get { return new PrefetchPathElement2(new EntityCollection<FnOcrRecoveryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FnOcrRecoveryEntityFactory))), (IEntityRelation)GetRelationsForField("FnOcrRecoveries")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnOcrRecoveryEntity, 0, null, null, null, null, "FnOcrRecoveries", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
+			get { return new PrefetchPathElement2(new EntityCollection<FnOcrRecoveryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FnOcrRecoveryEntityFactory))), (IEntityRelation)GetRelationsForField("FnOcrRecoveries")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FnOcrRecoveryEntity, 0, null, null, null, null, "FnOcrRecoveries", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
 
 		/// <summary>The provider used as the prefetch path element in a Prefetch Path for a related entity.</summary>
 		/// <remarks>It's the end of the prefetch path</remarks>
 		public static IPrefetchPathElement2 PrefetchPathCrewMovementSubTypes
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<CrewMovementSubTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewMovementSubTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewMovementSubTypes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementSubTypeEntity, 0, null, null, null, null, "CrewMovementSubTypes", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
+			get { return new PrefetchPathElement2(new EntityCollection<CrewMovementSubTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewMovementSubTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CrewMovementSubTypes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementSubTypeEntity, 0, null, null, null, null, "CrewMovementSubTypes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
 
 		/// <summary>The provider used as the prefetch path element in a Prefetch Path for a related entity.</summary>
 		/// <remarks>It's the end of the prefetch path</remarks>
 		public static IPrefetchPathElement2 PrefetchPathCrewPreviousExperiences
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<CrewPreviousExperienceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewPreviousExperienceEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPreviousExperiences")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPreviousExperienceEntity, 0, null, null, null, null, "CrewPreviousExperiences", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
+			get { return new PrefetchPathElement2(new EntityCollection<CrewPreviousExperienceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewPreviousExperienceEntityFactory))), (IEntityRelation)GetRelationsForField("CrewPreviousExperiences")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewPreviousExperienceEntity, 0, null, null, null, null, "CrewPreviousExperiences", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
 
 		/// <summary>The provider used as the prefetch path element in a Prefetch Path for a related entity.</summary>
 		/// <remarks>It's the end of the prefetch path</remarks>
 		public static IPrefetchPathElement2 PrefetchPathCrewProcesseds
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<CrewProcessedEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewProcessedEntityFactory))), (IEntityRelation)GetRelationsForField("CrewProcesseds")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewProcessedEntity, 0, null, null, null, null, "CrewProcesseds", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
+			get { return new PrefetchPathElement2(new EntityCollection<CrewProcessedEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewProcessedEntityFactory))), (IEntityRelation)GetRelationsForField("CrewProcesseds")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewProcessedEntity, 0, null, null, null, null, "CrewProcesseds", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
 
 		/// <summary>The provider used as the prefetch path element in a Prefetch Path for a related entity.</summary>
 		/// <remarks>It's the end of the prefetch path</remarks>
 		public static IPrefetchPathElement2 PrefetchPathCrewServiceDetails
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<CrewServiceDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewServiceDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewServiceDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewServiceDetailEntity, 0, null, null, null, null, "CrewServiceDetails", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
+			get { return new PrefetchPathElement2(new EntityCollection<CrewServiceDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewServiceDetailEntityFactory))), (IEntityRelation)GetRelationsForField("CrewServiceDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewServiceDetailEntity, 0, null, null, null, null, "CrewServiceDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
 
 		/// <summary>The provider used as the prefetch path element in a Prefetch Path for a related entity.</summary>
 		/// <remarks>It's the end of the prefetch path</remarks>
 		public static IPrefetchPathElement2 PrefetchPathCrewServiceEvents
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<CrewServiceEventEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewServiceEventEntityFactory))), (IEntityRelation)GetRelationsForField("CrewServiceEvents")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewServiceEventEntity, 0, null, null, null, null, "CrewServiceEvents", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
+			get { return new PrefetchPathElement2(new EntityCollection<CrewServiceEventEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewServiceEventEntityFactory))), (IEntityRelation)GetRelationsForField("CrewServiceEvents")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewServiceEventEntity, 0, null, null, null, null, "CrewServiceEvents", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
 
 		/// <summary>The provider used as the prefetch path element in a Prefetch Path for a related entity.</summary>
 		/// <remarks>It's the end of the prefetch path</remarks>
 		public static IPrefetchPathElement2 PrefetchPathPRLClientMovements
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<PRLClientMovementEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PRLClientMovementEntityFactory))), (IEntityRelation)GetRelationsForField("PRLClientMovements")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLClientMovementEntity, 0, null, null, null, null, "PRLClientMovements", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
+			get { return new PrefetchPathElement2(new EntityCollection<PRLClientMovementEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PRLClientMovementEntityFactory))), (IEntityRelation)GetRelationsForField("PRLClientMovements")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PRLClientMovementEntity, 0, null, null, null, null, "PRLClientMovements", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
 
 		/// <summary>The provider used as the prefetch path element in a Prefetch Path for a related entity.</summary>
 		/// <remarks>It's the end of the prefetch path</remarks>
 		public static IPrefetchPathElement2 PrefetchPathPrlContractItemNames
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<PrlContractItemNameEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PrlContractItemNameEntityFactory))), (IEntityRelation)GetRelationsForField("PrlContractItemNames")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlContractItemNameEntity, 0, null, null, null, null, "PrlContractItemNames", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
+			get { return new PrefetchPathElement2(new EntityCollection<PrlContractItemNameEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PrlContractItemNameEntityFactory))), (IEntityRelation)GetRelationsForField("PrlContractItemNames")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewMovementTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PrlContractItemNameEntity, 0, null, null, null, null, "PrlContractItemNames", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }	}
 
 		/// <summary>Gets the custom properties for this entity type</summary>
 		/// <remarks>The data returned will contain the custom properties defined in the project file</remarks>

@@ -779,7 +779,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// Index 0 relies on GetRelationsForField returning exactly one relation for this
 				// name. An unknown name returns an empty collection, and indexing it would throw.
-				return new PrefetchPathElement2(new EntityCollection<CrewOptimiserLockedObjectEntity>((IEntityFactory2) EntityFactoryCache2.GetEntityFactory(typeof(CrewOptimiserLockedObjectEntityFactory))), (IEntityRelation)GetRelationsForField("CrewOptimiserLockedObjects")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserLockedObjectEntity, 0, null, null, null, null, "CrewOptimiserLockedObjects", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<CrewOptimiserLockedObjectEntity>((IEntityFactory2) EntityFactoryCache2.GetEntityFactory(typeof(CrewOptimiserLockedObjectEntityFactory))), (IEntityRelation)GetRelationsForField("CrewOptimiserLockedObjects")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserLockedObjectEntity, 0, null, null, null, null, "CrewOptimiserLockedObjects", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -788,7 +788,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<CrewOptimiserRequestLogEntity>((IEntityFactory2) EntityFactoryCache2.GetEntityFactory(typeof(CrewOptimiserRequestLogEntityFactory))), (IEntityRelation)GetRelationsForField("CrewOptimiserRequestLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestLogEntity, 0, null, null, null, null, "CrewOptimiserRequestLogs", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<CrewOptimiserRequestLogEntity>((IEntityFactory2) EntityFactoryCache2.GetEntityFactory(typeof(CrewOptimiserRequestLogEntityFactory))), (IEntityRelation)GetRelationsForField("CrewOptimiserRequestLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestLogEntity, 0, null, null, null, null, "CrewOptimiserRequestLogs", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -797,7 +797,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<CrewOptimiserResponseEntity>((IEntityFactory2) EntityFactoryCache2.GetEntityFactory(typeof(CrewOptimiserResponseEntityFactory))), (IEntityRelation)GetRelationsForField("CrewOptimiserResponses")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserResponseEntity, 0, null, null, null, null, "CrewOptimiserResponses", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<CrewOptimiserResponseEntity>((IEntityFactory2) EntityFactoryCache2.GetEntityFactory(typeof(CrewOptimiserResponseEntityFactory))), (IEntityRelation)GetRelationsForField("CrewOptimiserResponses")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserResponseEntity, 0, null, null, null, null, "CrewOptimiserResponses", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -808,7 +808,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// The m:1 path is loaded into an untyped collection; the ManyToOne type tells the
 				// fetcher to attach one entity, not a list.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewOptimiserRequestStatusEntityFactory))), (IEntityRelation)GetRelationsForField("CrewOptimiserRequestStatu")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestStatusEntity, 0, null, null, null, null, "CrewOptimiserRequestStatu", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewOptimiserRequestStatusEntityFactory))), (IEntityRelation)GetRelationsForField("CrewOptimiserRequestStatu")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestStatusEntity, 0, null, null, null, null, "CrewOptimiserRequestStatu", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
@@ -817,7 +817,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserDetailEntity, 0, null, null, null, null, "UserDetail", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserDetailEntity, 0, null, null, null, null, "UserDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
@@ -826,7 +826,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{ 
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselUserEntityFactory))), (IEntityRelation)GetRelationsForField("VesselUser")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselUserEntity, 0, null, null, null, null, "VesselUser", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselUserEntityFactory))), (IEntityRelation)GetRelationsForField("VesselUser")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewOptimiserRequestEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselUserEntity, 0, null, null, null, null, "VesselUser", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 

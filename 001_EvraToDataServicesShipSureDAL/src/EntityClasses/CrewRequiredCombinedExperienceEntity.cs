@@ -839,7 +839,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns the value of the HierarchyType property of the entity's Fields, ergo the real type inheritance hierarchy class for the entity instance in DB.</summary>
 		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return (InheritanceHierarchyType)InheritanceHierarchyType.None; }
+			get { return InheritanceHierarchyType.None; }
 		}
 		
 		/// <summary>Gets a value indicating whether this instance is subtype.</summary>

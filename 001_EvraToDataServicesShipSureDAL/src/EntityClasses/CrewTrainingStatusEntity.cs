@@ -315,7 +315,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathCrewTrainingNeeds		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<CrewTrainingNeedEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewTrainingNeedEntityFactory))), (IEntityRelation)GetRelationsForField("CrewTrainingNeeds")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingStatusEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingNeedEntity, 0, null, null, null, null, "CrewTrainingNeeds", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<CrewTrainingNeedEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CrewTrainingNeedEntityFactory))), (IEntityRelation)GetRelationsForField("CrewTrainingNeeds")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingStatusEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewTrainingNeedEntity, 0, null, null, null, null, "CrewTrainingNeeds", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 

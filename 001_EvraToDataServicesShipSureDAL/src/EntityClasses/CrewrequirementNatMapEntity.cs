@@ -524,14 +524,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Indexes element 0, so it needs GetRelationsForField to return the single
 			// CrewRequirement relation; renaming that case string would break this property.
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRequirementEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRequirement")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewrequirementNatMapEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRequirementEntity, 0, null, null, null, null, "CrewRequirement", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CrewRequirementEntityFactory))), (IEntityRelation)GetRelationsForField("CrewRequirement")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewrequirementNatMapEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewRequirementEntity, 0, null, null, null, null, "CrewRequirement", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 		
 		/// <summary>Returns prefetch path element which fetches all related entities of type 'NationalityEntity' using relation CrewrequirementNatMap.NationalityEntityUsingNatId</summary>
 		public static IPrefetchPathElement2 PrefetchPathNationality
 		{
 			// Likewise needs exactly one relation for "Nationality".
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(NationalityEntityFactory))), (IEntityRelation)GetRelationsForField("Nationality")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewrequirementNatMapEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NationalityEntity, 0, null, null, null, null, "Nationality", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(NationalityEntityFactory))), (IEntityRelation)GetRelationsForField("Nationality")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CrewrequirementNatMapEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NationalityEntity, 0, null, null, null, null, "Nationality", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 		/// <summary>Custom properties (hashtable) for this entity instance. Only names/values which were set are present. Hashtable is 
 		/// empty if no custom properties are set.</summary>

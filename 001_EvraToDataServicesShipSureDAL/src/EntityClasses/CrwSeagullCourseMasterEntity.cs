@@ -519,7 +519,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 		/// <summary>Checks if this entity is a subtype of another entity. If so, it returns true.</summary>
 		/// <remarks>Inheritance informaton is defined in the designer in the Inheritance Info Tree.</remarks>
-		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return (SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType)InheritanceHierarchyType.None;} }
+		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.None;} }
 
 		/// <summary>Returns the compatible LLBLGenProIsInHierarchyOfType boolean</summary>
 		protected override bool LLBLGenProIsSubType { get { return (false);} }

@@ -632,7 +632,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<EntOrderDeliveryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EntOrderDeliveryEntityFactory))), (IEntityRelation)GetRelationsForField("EntOrderDeliveries")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DeliveryAddressEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntOrderDeliveryEntity, 0, null, null, null, null, "EntOrderDeliveries", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<EntOrderDeliveryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EntOrderDeliveryEntityFactory))), (IEntityRelation)GetRelationsForField("EntOrderDeliveries")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DeliveryAddressEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.EntOrderDeliveryEntity, 0, null, null, null, null, "EntOrderDeliveries", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 		
@@ -641,7 +641,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection<OrderDeliveryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(OrderDeliveryEntityFactory))), (IEntityRelation)GetRelationsForField("OrderDeliveries")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DeliveryAddressEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderDeliveryEntity, 0, null, null, null, null, "OrderDeliveries", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+				return new PrefetchPathElement2(new EntityCollection<OrderDeliveryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(OrderDeliveryEntityFactory))), (IEntityRelation)GetRelationsForField("OrderDeliveries")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DeliveryAddressEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.OrderDeliveryEntity, 0, null, null, null, null, "OrderDeliveries", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 
@@ -650,7 +650,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DeliveryAddressEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DeliveryAddressEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 		/// <summary>Returns a prefetch path element which can be used to eagerly fetch the related entities of type 'Country' </summary>
@@ -658,7 +658,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			get
 			{
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CountryEntityFactory))), (IEntityRelation)GetRelationsForField("Country")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DeliveryAddressEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CountryEntity, 0, null, null, null, null, "Country", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CountryEntityFactory))), (IEntityRelation)GetRelationsForField("Country")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DeliveryAddressEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CountryEntity, 0, null, null, null, null, "Country", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 

@@ -396,7 +396,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         {
             // The element is built from the first relation for DocCategory. That index exists only
             // while GetRelationsForField returns that relation.
-            get { return new PrefetchPathElement2((IEntityCollection2)(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DocCategoryEntityFactory)))), (IEntityRelation)ENTTechDocumentEntity.GetRelationsForField("DocCategory")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTTechDocumentEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DocCategoryEntity, 0, null, null, null, null, "DocCategory", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+            get { return new PrefetchPathElement2((IEntityCollection2)(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(DocCategoryEntityFactory)))), (IEntityRelation)ENTTechDocumentEntity.GetRelationsForField("DocCategory")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTTechDocumentEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.DocCategoryEntity, 0, null, null, null, null, "DocCategory", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
         }
 
         /// <summary> Creates a new PrefetchPathElement object which contains all the information to prefetch the related entities of type 'ENTPurchOrder' for this entity.</summary>
@@ -404,7 +404,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
         public static IPrefetchPathElement2 PrefetchPathENTPurchOrder
         {
             // Same as for the category, but the relation used joins on both CoyId and EpoOrderNo.
-            get { return new PrefetchPathElement2((IEntityCollection2)(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ENTPurchOrderEntityFactory)))), (IEntityRelation)ENTTechDocumentEntity.GetRelationsForField("ENTPurchOrder")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTTechDocumentEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPurchOrderEntity, 0, null, null, null, null, "ENTPurchOrder", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+            get { return new PrefetchPathElement2((IEntityCollection2)(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(ENTPurchOrderEntityFactory)))), (IEntityRelation)ENTTechDocumentEntity.GetRelationsForField("ENTPurchOrder")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTTechDocumentEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ENTPurchOrderEntity, 0, null, null, null, null, "ENTPurchOrder", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
         }
         /// <summary>Gets/sets the custom properties hashtable for the entity type. The hashtable contains per fieldname a hashtable of name-value pairs.</summary>
         [Browsable(false), XmlIgnore]

@@ -669,7 +669,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 
 
 		/// <summary>Returns the hierarchy type of the entity.</summary>
-		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return (SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType)InheritanceHierarchyType.None;} }
+		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.None;} }
 		
 		/// <summary>Returns if this entity is a subtype. </summary>
 		protected override bool LLBLGenProIsSubType { get { return false;} }

@@ -668,7 +668,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 
 		/// <summary>Gets the inheritance hierarchy type of this entity, ie which entity is the root type of the entity hierarchy of which this entity is a part.</summary>
-		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return (InheritanceHierarchyType)InheritanceHierarchyType.None;}}
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.None;}}
 		
 		/// <summary>Indicates whether this entity is a subtype</summary>
 		protected override bool LLBLGenProIsSubType { get {return false;}}

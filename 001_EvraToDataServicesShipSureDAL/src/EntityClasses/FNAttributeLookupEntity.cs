@@ -1143,7 +1143,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 		/// <summary>Returns the InheritanceHierarchyType value which indicates the type of hierachy for this entity.</summary>
 		/// <remarks>If the return value is CustomInheritance, the construction of the entities is not by factory but by static methodcalls on the IInheritanceInfoProvider object stored in the EntityFieldsFactories of this entity.</remarks>
-		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return (InheritanceHierarchyType)InheritanceHierarchyType.None;}}
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.None;}}
 		/// <summary>Returns true if this entity is a subtype, so it has a SuperType. </summary>
 		/// <remarks>Is only valid for entities in a hierarchy. If the IsInHierarchy property of the factory of this entity returned false, this property is useless and always returns false.</remarks>
 		protected override bool LLBLGenProIsSubType { get { return false;}}

@@ -512,14 +512,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 is valid because GetRelationsForField always adds exactly one relation for
 			// this name.
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FNFleetMessageMaintainerEntityFactory))), (IEntityRelation)GetRelationsForField("FNFleetMessageMaintainer")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNFleetMessageMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNFleetMessageMaintainerEntity, 0, null, null, null, null, "FNFleetMessageMaintainer", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FNFleetMessageMaintainerEntityFactory))), (IEntityRelation)GetRelationsForField("FNFleetMessageMaintainer")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNFleetMessageMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNFleetMessageMaintainerEntity, 0, null, null, null, null, "FNFleetMessageMaintainer", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Retrieves all related entities of type 'FleetEntity' using a relation of type 'm:1'</summary>
 		/// <returns>A new <see cref="IPrefetchPathElement2"/> object which contains all the information to prefetch the related entities of type 'FleetEntity'</returns>
 		public static IPrefetchPathElement2 PrefetchPathFleet
 		{
-			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FleetEntityFactory))), (IEntityRelation)GetRelationsForField("Fleet")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNFleetMessageMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FleetEntity, 0, null, null, null, null, "Fleet", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(FleetEntityFactory))), (IEntityRelation)GetRelationsForField("Fleet")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNFleetMessageMappingEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FleetEntity, 0, null, null, null, null, "Fleet", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		
 

@@ -915,7 +915,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns the InheritanceHierarchyType value for this Entity.</summary>
 		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return (InheritanceHierarchyType)InheritanceHierarchyType.None; }
+			get { return InheritanceHierarchyType.None; }
 		}
 
 		/// <summary>Returns if this Entity is in a type hierarchy and is a subtype.</summary>

@@ -673,7 +673,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var entityFactoryToUse = (FormTemplateControlsContentEntityFactory)EntityFactoryCache2.GetEntityFactory(typeof(FormTemplateControlsContentEntityFactory));
                 // 1024 matches LLBLGenProEntityTypeValue of this entity; the path fetches the
                 // one-to-many content rows through the first relation for that field.
-                return new PrefetchPathElement2((IEntityCollection2)new EntityCollection<FormTemplateControlsContentEntity>(entityFactoryToUse), (IEntityRelation)GetRelationsForField("FormTemplateControlsContents")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateControlEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateControlsContentEntity, 0, null, null, null, null, "FormTemplateControlsContents", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
+                return new PrefetchPathElement2((IEntityCollection2)new EntityCollection<FormTemplateControlsContentEntity>(entityFactoryToUse), (IEntityRelation)GetRelationsForField("FormTemplateControlsContents")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateControlEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateControlsContentEntity, 0, null, null, null, null, "FormTemplateControlsContents", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);
 			}
 		}
 		
@@ -685,7 +685,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 				var entityFactoryToUse = (FormTemplateEntityFactory)EntityFactoryCache2.GetEntityFactory(typeof(FormTemplateEntityFactory));
                 // Uses the first relation registered for "FormTemplate", the FK relation on
                 // FormTemplateId.
-                return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(entityFactoryToUse), (IEntityRelation)GetRelationsForField("FormTemplate")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateControlEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateEntity, 0, null, null, null, null, "FormTemplate", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+                return new PrefetchPathElement2((IEntityCollection2)new EntityCollection(entityFactoryToUse), (IEntityRelation)GetRelationsForField("FormTemplate")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateControlEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FormTemplateEntity, 0, null, null, null, null, "FormTemplate", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 

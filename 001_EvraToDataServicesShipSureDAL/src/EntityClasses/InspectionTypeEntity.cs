@@ -755,59 +755,59 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary> Gets a IPrefetchPathElement2 object which represents the 1:n related entities of this entity. </summary>
 		public static IPrefetchPathElement2 PrefetchPathInspectionTemplates
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionTemplateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTemplateEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTemplates")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateEntity, 0, null, null, null, null, "InspectionTemplates", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionTemplateEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTemplateEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTemplates")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTemplateEntity, 0, null, null, null, null, "InspectionTemplates", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Gets a IPrefetchPathElement2 object which represents the 1:n related entities of this entity. </summary>
 		public static IPrefetchPathElement2 PrefetchPathInspectionTypeComponentMappings
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionTypeComponentMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTypeComponentMappingEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTypeComponentMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeComponentMappingEntity, 0, null, null, null, null, "InspectionTypeComponentMappings", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionTypeComponentMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTypeComponentMappingEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTypeComponentMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeComponentMappingEntity, 0, null, null, null, null, "InspectionTypeComponentMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Gets a IPrefetchPathElement2 object which represents the 1:n related entities of this entity. </summary>
 		public static IPrefetchPathElement2 PrefetchPathInspectionTypeQuestionMappings
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionTypeQuestionMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTypeQuestionMappingEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTypeQuestionMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeQuestionMappingEntity, 0, null, null, null, null, "InspectionTypeQuestionMappings", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionTypeQuestionMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTypeQuestionMappingEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTypeQuestionMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeQuestionMappingEntity, 0, null, null, null, null, "InspectionTypeQuestionMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Gets a IPrefetchPathElement2 object which represents the 1:n related entities of this entity. </summary>
 		public static IPrefetchPathElement2 PrefetchPathInspectionTypeVesselTypeMappings
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionTypeVesselTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTypeVesselTypeMappingEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTypeVesselTypeMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeVesselTypeMappingEntity, 0, null, null, null, null, "InspectionTypeVesselTypeMappings", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionTypeVesselTypeMappingEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionTypeVesselTypeMappingEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionTypeVesselTypeMappings")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeVesselTypeMappingEntity, 0, null, null, null, null, "InspectionTypeVesselTypeMappings", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Gets a IPrefetchPathElement2 object which represents the 1:n related entities of this entity. </summary>
 		public static IPrefetchPathElement2 PrefetchPathInspectionChapterReferences
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionChapterReferenceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionChapterReferenceEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionChapterReferences")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionChapterReferenceEntity, 0, null, null, null, null, "InspectionChapterReferences", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionChapterReferenceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionChapterReferenceEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionChapterReferences")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionChapterReferenceEntity, 0, null, null, null, null, "InspectionChapterReferences", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Gets a IPrefetchPathElement2 object which represents the 1:n related entities of this entity. </summary>
 		public static IPrefetchPathElement2 PrefetchPathVESInspectionTypeRestrictions
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<VESInspectionTypeRestrictionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VESInspectionTypeRestrictionEntityFactory))), (IEntityRelation)GetRelationsForField("VESInspectionTypeRestrictions")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VESInspectionTypeRestrictionEntity, 0, null, null, null, null, "VESInspectionTypeRestrictions", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<VESInspectionTypeRestrictionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VESInspectionTypeRestrictionEntityFactory))), (IEntityRelation)GetRelationsForField("VESInspectionTypeRestrictions")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VESInspectionTypeRestrictionEntity, 0, null, null, null, null, "VESInspectionTypeRestrictions", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Gets a IPrefetchPathElement2 object which represents the 1:n related entities of this entity. </summary>
 		public static IPrefetchPathElement2 PrefetchPathInspections
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionEntityFactory))), (IEntityRelation)GetRelationsForField("Inspections")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionEntity, 0, null, null, null, null, "Inspections", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EntityCollection<InspectionEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InspectionEntityFactory))), (IEntityRelation)GetRelationsForField("Inspections")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionEntity, 0, null, null, null, null, "Inspections", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary> Gets a IPrefetchPathElement2 object which represents the n:1 related entity of this entity. </summary>
 		public static IPrefetchPathElement2 PrefetchPathInspectionAttributeLookup
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InspectionAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionAttributeLookupEntity, 0, null, null, null, null, "InspectionAttributeLookup", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InspectionAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionAttributeLookupEntity, 0, null, null, null, null, "InspectionAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		/// <summary> Gets a IPrefetchPathElement2 object which represents the n:1 related entity of this entity. </summary>
 		public static IPrefetchPathElement2 PrefetchPathInspectionAttributeLookup_
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InspectionAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionAttributeLookup_")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionAttributeLookupEntity, 0, null, null, null, null, "InspectionAttributeLookup_", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InspectionAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionAttributeLookup_")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionAttributeLookupEntity, 0, null, null, null, null, "InspectionAttributeLookup_", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		/// <summary> Gets a IPrefetchPathElement2 object which represents the n:1 related entity of this entity. </summary>
 		public static IPrefetchPathElement2 PrefetchPathInspectionAttributeLookup__
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InspectionAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionAttributeLookup__")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionAttributeLookupEntity, 0, null, null, null, null, "InspectionAttributeLookup__", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(InspectionAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("InspectionAttributeLookup__")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InspectionAttributeLookupEntity, 0, null, null, null, null, "InspectionAttributeLookup__", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>CustomProperties for this type</summary>

@@ -509,7 +509,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
             // Index 0 is valid because GetRelationsForField always adds exactly one relation for
             // this name.
-            get	{ return new PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.InvbatchVesSalesIssueRequestEntityFactory))), (IEntityRelation)GetRelationsForField("InvbatchVesSalesIssueRequest")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueRequestEntity, 0, null, null, null, null, "InvbatchVesSalesIssueRequest", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+            get	{ return new PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.InvbatchVesSalesIssueRequestEntityFactory))), (IEntityRelation)GetRelationsForField("InvbatchVesSalesIssueRequest")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueRequestEntity, 0, null, null, null, null, "InvbatchVesSalesIssueRequest", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> Returns a new IPrefetchPathElement object which contains an element which will retrieve the entity of this instance and the specified related entity.</summary>
@@ -518,7 +518,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
             // Index 0 is valid for the same reason: exactly one relation is returned for
             // InvoiceBatchStatusMaster.
-            get	{ return new PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.InvoiceBatchStatusMasterEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceBatchStatusMaster")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, 0, null, null, null, null, "InvoiceBatchStatusMaster", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+            get	{ return new PrefetchPathElement2(new global::EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(global::SD.LLBLGen.Pro.ORMSupportClasses.EntityFactoryCache2.GetEntityFactory(typeof(global::EvraTo.DataServices.ShipSure.DAL.FactoryClasses.InvoiceBatchStatusMasterEntityFactory))), (IEntityRelation)GetRelationsForField("InvoiceBatchStatusMaster")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, 0, null, null, null, null, "InvoiceBatchStatusMaster", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> The custom properties for this entity type.</summary>

@@ -658,56 +658,56 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Each access builds a new path element with a fresh collection. Index 0 is valid only
 			// because the field name maps to exactly one relation.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ExchangeRevalBatchDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ExchangeRevalBatchDetailEntityFactory))), (IEntityRelation)GetRelationsForField("ExchangeRevalBatchDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ExchangeRevalBatchDetailEntity, 0, null, null, null, null, "ExchangeRevalBatchDetails", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ExchangeRevalBatchDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ExchangeRevalBatchDetailEntityFactory))), (IEntityRelation)GetRelationsForField("ExchangeRevalBatchDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ExchangeRevalBatchDetailEntity, 0, null, null, null, null, "ExchangeRevalBatchDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 			
 		/// <summary>Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'ExchangeRevalBatchRequestEntity' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready to be used.</returns>
 		public static IPrefetchPathElement2 PrefetchPathExchangeRevalBatchRequests
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ExchangeRevalBatchRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ExchangeRevalBatchRequestEntityFactory))), (IEntityRelation)GetRelationsForField("ExchangeRevalBatchRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ExchangeRevalBatchRequestEntity, 0, null, null, null, null, "ExchangeRevalBatchRequests", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<ExchangeRevalBatchRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(ExchangeRevalBatchRequestEntityFactory))), (IEntityRelation)GetRelationsForField("ExchangeRevalBatchRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.ExchangeRevalBatchRequestEntity, 0, null, null, null, null, "ExchangeRevalBatchRequests", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 			
 		/// <summary>Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'FNEPaymentBatchProcessRequestEntity' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready to be used.</returns>
 		public static IPrefetchPathElement2 PrefetchPathFNEPaymentBatchProcessRequests
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<FNEPaymentBatchProcessRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FNEPaymentBatchProcessRequestEntityFactory))), (IEntityRelation)GetRelationsForField("FNEPaymentBatchProcessRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNEPaymentBatchProcessRequestEntity, 0, null, null, null, null, "FNEPaymentBatchProcessRequests", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<FNEPaymentBatchProcessRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(FNEPaymentBatchProcessRequestEntityFactory))), (IEntityRelation)GetRelationsForField("FNEPaymentBatchProcessRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.FNEPaymentBatchProcessRequestEntity, 0, null, null, null, null, "FNEPaymentBatchProcessRequests", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 			
 		/// <summary>Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'InterCompanySettlementRequestEntity' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready to be used.</returns>
 		public static IPrefetchPathElement2 PrefetchPathInterCompanySettlementRequests
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InterCompanySettlementRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InterCompanySettlementRequestEntityFactory))), (IEntityRelation)GetRelationsForField("InterCompanySettlementRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InterCompanySettlementRequestEntity, 0, null, null, null, null, "InterCompanySettlementRequests", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InterCompanySettlementRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InterCompanySettlementRequestEntityFactory))), (IEntityRelation)GetRelationsForField("InterCompanySettlementRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InterCompanySettlementRequestEntity, 0, null, null, null, null, "InterCompanySettlementRequests", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 			
 		/// <summary>Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'INVBatchSalesInvoiceIssueDetailsEntity' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready to be used.</returns>
 		public static IPrefetchPathElement2 PrefetchPathINVBatchSalesInvoiceIssueDetails
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<INVBatchSalesInvoiceIssueDetailsEntity>(EntityFactoryCache2.GetEntityFactory(typeof(INVBatchSalesInvoiceIssueDetailsEntityFactory))), (IEntityRelation)GetRelationsForField("INVBatchSalesInvoiceIssueDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.INVBatchSalesInvoiceIssueDetailsEntity, 0, null, null, null, null, "INVBatchSalesInvoiceIssueDetails", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<INVBatchSalesInvoiceIssueDetailsEntity>(EntityFactoryCache2.GetEntityFactory(typeof(INVBatchSalesInvoiceIssueDetailsEntityFactory))), (IEntityRelation)GetRelationsForField("INVBatchSalesInvoiceIssueDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.INVBatchSalesInvoiceIssueDetailsEntity, 0, null, null, null, null, "INVBatchSalesInvoiceIssueDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 			
 		/// <summary>Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'InvbatchVesSalesIssueDetailEntity' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready to be used.</returns>
 		public static IPrefetchPathElement2 PrefetchPathInvbatchVesSalesIssueDetails
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvbatchVesSalesIssueDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InvbatchVesSalesIssueDetailEntityFactory))), (IEntityRelation)GetRelationsForField("InvbatchVesSalesIssueDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueDetailEntity, 0, null, null, null, null, "InvbatchVesSalesIssueDetails", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvbatchVesSalesIssueDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InvbatchVesSalesIssueDetailEntityFactory))), (IEntityRelation)GetRelationsForField("InvbatchVesSalesIssueDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueDetailEntity, 0, null, null, null, null, "InvbatchVesSalesIssueDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 			
 		/// <summary>Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'InvbatchVesSalesIssueRequestEntity' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready to be used.</returns>
 		public static IPrefetchPathElement2 PrefetchPathInvbatchVesSalesIssueRequests
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvbatchVesSalesIssueRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InvbatchVesSalesIssueRequestEntityFactory))), (IEntityRelation)GetRelationsForField("InvbatchVesSalesIssueRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueRequestEntity, 0, null, null, null, null, "InvbatchVesSalesIssueRequests", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<InvbatchVesSalesIssueRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(InvbatchVesSalesIssueRequestEntityFactory))), (IEntityRelation)GetRelationsForField("InvbatchVesSalesIssueRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvbatchVesSalesIssueRequestEntity, 0, null, null, null, null, "InvbatchVesSalesIssueRequests", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 			
 		/// <summary>Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'INVTaskBatchRequestEntity' for this entity.</summary>
 		/// <returns>IPrefetchPathElement2 ready to be used.</returns>
 		public static IPrefetchPathElement2 PrefetchPathINVTaskBatchRequests
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<INVTaskBatchRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(INVTaskBatchRequestEntityFactory))), (IEntityRelation)GetRelationsForField("INVTaskBatchRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.INVTaskBatchRequestEntity, 0, null, null, null, null, "INVTaskBatchRequests", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<INVTaskBatchRequestEntity>(EntityFactoryCache2.GetEntityFactory(typeof(INVTaskBatchRequestEntityFactory))), (IEntityRelation)GetRelationsForField("INVTaskBatchRequests")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.InvoiceBatchStatusMasterEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.INVTaskBatchRequestEntity, 0, null, null, null, null, "INVTaskBatchRequests", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 		
 		/// <summary>Returns the custom properties hashtable for this specific entity object instance. By default this method

@@ -667,7 +667,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary> The HierarchyType property (read-only) returns the hierarchy type of this entity. Could be 'None', 'TargetType' or 'RelatedType'</summary>
 		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return (InheritanceHierarchyType)InheritanceHierarchyType.None;}
+			get { return InheritanceHierarchyType.None;}
 		}
 
 		/// <summary> Returns true if this entity is a subtype in a hierarchy. If so, the hierarchy type is set as well.</summary>

@@ -497,14 +497,14 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The element is built from the first relation returned for "NoonComments". If that
 			// relation name stops matching, indexing the empty list throws.
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<NoonCommentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.NoonCommentEntityFactory))), (IEntityRelation)GetRelationsForField("NoonComments")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NoonCommentCategoryReasonsEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NoonCommentEntity, 0, null, null, null, null, "NoonComments", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<NoonCommentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.NoonCommentEntityFactory))), (IEntityRelation)GetRelationsForField("NoonComments")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NoonCommentCategoryReasonsEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NoonCommentEntity, 0, null, null, null, null, "NoonComments", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 		
 
 		/// <summary>Returns a prefetch path element which contains the relations to this entity type</summary>
 		public static IPrefetchPathElement2 PrefetchPathPosAttributeLookup
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosAttributeLookupEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PosAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PosAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NoonCommentCategoryReasonsEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, 0, null, null, null, null, "PosAttributeLookup", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PosAttributeLookupEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PosAttributeLookupEntityFactory))), (IEntityRelation)GetRelationsForField("PosAttributeLookup")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.NoonCommentCategoryReasonsEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PosAttributeLookupEntity, 0, null, null, null, null, "PosAttributeLookup", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>CustomProperties of this entity type. This is a hardcoded snapshot of all custom properties elements from the Solution/VSEditor of this project. It is not recommended to manipulate this retrieved

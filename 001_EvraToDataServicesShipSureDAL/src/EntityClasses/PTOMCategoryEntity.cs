@@ -588,31 +588,31 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			// The relation is taken at index 0 of GetRelationsForField, so every name used here
 			// must appear in that switch. An unknown name returns an empty collection and indexing
 			// it throws.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CatalogHeaderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CatalogHeaderEntityFactory))), (IEntityRelation)GetRelationsForField("CatalogHeaders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogHeaderEntity, 0, null, null, null, null, "CatalogHeaders", (global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType) global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<CatalogHeaderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.CatalogHeaderEntityFactory))), (IEntityRelation)GetRelationsForField("CatalogHeaders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CatalogHeaderEntity, 0, null, null, null, null, "CatalogHeaders", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 
 		/// <summary> Prefetch Path Element, used to specify a path of related entities to prefetch</summary>
 		public static IPrefetchPathElement2 PrefetchPathPTOMCategories
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PTOMCategoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PTOMCategoryEntityFactory))), (IEntityRelation)GetRelationsForField("PTOMCategories")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, 0, null, null, null, null, "PTOMCategories", (global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType) global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PTOMCategoryEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PTOMCategoryEntityFactory))), (IEntityRelation)GetRelationsForField("PTOMCategories")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, 0, null, null, null, null, "PTOMCategories", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 
 		/// <summary> Prefetch Path Element, used to specify a path of related entities to prefetch</summary>
 		public static IPrefetchPathElement2 PrefetchPathPTOMCategoryRoles
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PTOMCategoryRoleEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PTOMCategoryRoleEntityFactory))), (IEntityRelation)GetRelationsForField("PTOMCategoryRoles")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryRoleEntity, 0, null, null, null, null, "PTOMCategoryRoles", (global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType) global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PTOMCategoryRoleEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PTOMCategoryRoleEntityFactory))), (IEntityRelation)GetRelationsForField("PTOMCategoryRoles")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryRoleEntity, 0, null, null, null, null, "PTOMCategoryRoles", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 
 		/// <summary> Prefetch Path Element, used to specify a path of related entities to prefetch</summary>
 		public static IPrefetchPathElement2 PrefetchPathPtomCategoryTypeToPpmvesComponents
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PTOMCategoryTypeToPpmvesComponentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PTOMCategoryTypeToPpmvesComponentEntityFactory))), (IEntityRelation)GetRelationsForField("PtomCategoryTypeToPpmvesComponents")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryTypeToPpmvesComponentEntity, 0, null, null, null, null, "PtomCategoryTypeToPpmvesComponents", (global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType) global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PTOMCategoryTypeToPpmvesComponentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PTOMCategoryTypeToPpmvesComponentEntityFactory))), (IEntityRelation)GetRelationsForField("PtomCategoryTypeToPpmvesComponents")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryTypeToPpmvesComponentEntity, 0, null, null, null, null, "PtomCategoryTypeToPpmvesComponents", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 
 		/// <summary> Prefetch Path Element, used to specify a path of related entities to prefetch</summary>
 		public static IPrefetchPathElement2 PrefetchPathPtomCategoryTypeToVesInventoryEquips
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PTOMCategoryTypeToVesInventoryEquipEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PTOMCategoryTypeToVesInventoryEquipEntityFactory))), (IEntityRelation)GetRelationsForField("PtomCategoryTypeToVesInventoryEquips")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryTypeToVesInventoryEquipEntity, 0, null, null, null, null, "PtomCategoryTypeToVesInventoryEquips", (global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType) global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PTOMCategoryTypeToVesInventoryEquipEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PTOMCategoryTypeToVesInventoryEquipEntityFactory))), (IEntityRelation)GetRelationsForField("PtomCategoryTypeToVesInventoryEquips")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryTypeToVesInventoryEquipEntity, 0, null, null, null, null, "PtomCategoryTypeToVesInventoryEquips", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany);}
 		}
 
 		/// <summary> Prefetch Path Element, used to specify a path of related entities to prefetch</summary>
@@ -620,7 +620,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This path loads a single parent, ManyToOne, so it uses the non-generic collection
 			// rather than a typed list of children.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PTOMCategoryEntityFactory))), (IEntityRelation)GetRelationsForField("PTOMCategory")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, 0, null, null, null, null, "PTOMCategory", (global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType) global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(EvraTo.DataServices.ShipSure.DAL.FactoryClasses.PTOMCategoryEntityFactory))), (IEntityRelation)GetRelationsForField("PTOMCategory")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PTOMCategoryEntity, 0, null, null, null, null, "PTOMCategory", global::SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);}
 		}
 
 		/// <summary>Returns custom property hashtable for this object instance, with custom properties for this specific instance</summary>

@@ -477,13 +477,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Indexing [0] relies on GetRelationsForField returning exactly one relation for this
 			// name, and a name that is not known would throw here.
-			get { return new PrefetchPathElement2(new EntityCollection<PURCHCompanyDiscountOfficeLinkEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PURCHCompanyDiscountOfficeLinkEntityFactory))), (IEntityRelation)GetRelationsForField("PURCHCompanyDiscountOfficeLinks")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyCreditDaysDiscountEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyDiscountOfficeLinkEntity, 0, null, null, null, null, "PURCHCompanyDiscountOfficeLinks", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EntityCollection<PURCHCompanyDiscountOfficeLinkEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PURCHCompanyDiscountOfficeLinkEntityFactory))), (IEntityRelation)GetRelationsForField("PURCHCompanyDiscountOfficeLinks")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyCreditDaysDiscountEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyDiscountOfficeLinkEntity, 0, null, null, null, null, "PURCHCompanyDiscountOfficeLinks", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 		
 		/// <summary>Returns a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'CompanyEntity' over the m:1 relation they're related to, which are related by a relation over the foreign key fields present in this (the referencing) entity</summary>
 		public static IPrefetchPathElement2 PrefetchPathCompany
 		{
-			get { return new PrefetchPathElement2(new EntityCollection<CompanyEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyCreditDaysDiscountEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection<CompanyEntity>(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PURCHCompanyCreditDaysDiscountEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		
 		/// <summary>The custom properties for this entity type.</summary>

@@ -608,21 +608,21 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPortServices
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PortServiceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PortServiceEntityFactory))),	(IEntityRelation)GetRelationsForField("PortServices")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceEntity, 0, null, null, null, null, "PortServices", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PortServiceEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PortServiceEntityFactory))),	(IEntityRelation)GetRelationsForField("PortServices")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceEntity, 0, null, null, null, null, "PortServices", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entities of type 'PortServiceTypeEntity' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPortServiceTypes
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PortServiceTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PortServiceTypeEntityFactory))),	(IEntityRelation)GetRelationsForField("PortServiceTypes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceTypeEntity, 0, null, null, null, null, "PortServiceTypes", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PortServiceTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PortServiceTypeEntityFactory))),	(IEntityRelation)GetRelationsForField("PortServiceTypes")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceTypeEntity, 0, null, null, null, null, "PortServiceTypes", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Creates a new IPrefetchPathElement2 object which contains all the information to prefetch the related entity of type 'PortServiceTypeEntity' for this entity.</summary>
 		/// <returns>Ready to use IPrefetchPathElement2 implementation.</returns>
 		public static IPrefetchPathElement2 PrefetchPathPortServiceType
 		{
-			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PortServiceTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PortServiceTypeEntityFactory))),	(IEntityRelation)GetRelationsForField("PortServiceType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceTypeEntity, 0, null, null, null, null, "PortServiceType", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<PortServiceTypeEntity>(EntityFactoryCache2.GetEntityFactory(typeof(PortServiceTypeEntityFactory))),	(IEntityRelation)GetRelationsForField("PortServiceType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.PortServiceTypeEntity, 0, null, null, null, null, "PortServiceType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		/// <summary> The custom properties for this entity type.</summary>
 		[Browsable(false), XmlIgnore]

@@ -1022,7 +1022,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		
 
 		/// <summary>Gets the type of the hierarchy this entity is in. </summary>
-		protected override global::SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return (global::SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType)InheritanceHierarchyType.None;} }
+		protected override global::SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.None;} }
 
 		/// <summary>Gets a value indicating if this entity is a subtype</summary>
 		protected override bool LLBLGenProIsSubType { get { return false;} }

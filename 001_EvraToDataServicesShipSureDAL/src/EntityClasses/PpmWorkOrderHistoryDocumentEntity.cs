@@ -675,7 +675,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Gets the inheritance hierarchy type for this entity, which will be either a value of TargetPerEntity or TargetPerEntityHierarchy. If an entity is in a hierarchy of type TargetPerEntity, it will return InheritanceHierarchyType.TargetPerEntity and LLBLGenProIsSubType will be false.</summary>
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType)SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.None;}
+			get { return SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.None;}
 		}
 		/// <summary>Gets a value indicating whether this entity is a subtype</summary>
 		protected override bool LLBLGenProIsSubType

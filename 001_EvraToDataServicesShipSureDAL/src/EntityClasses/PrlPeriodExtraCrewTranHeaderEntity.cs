@@ -978,7 +978,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Gets the type of the hierarchy this entity is in. </summary>
 		protected override SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return ((SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType)(SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.None)); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType.None); }
 		}
 
 		/// <summary>Indicates whether this entity is a subtype</summary>

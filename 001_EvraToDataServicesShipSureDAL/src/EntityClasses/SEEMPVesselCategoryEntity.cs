@@ -580,7 +580,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		}
 
 		/// <summary>The LLBLGenProIsInHierarchyOfType property returns which type this entity is in the inheritance hierarchy. It will return a value of type InheritanceHierarchyType</summary>
-		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return (InheritanceHierarchyType)InheritanceHierarchyType.None; } }
+		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType { get { return InheritanceHierarchyType.None; } }
 				
 		/// <summary>Returns true if this entity is a subtype in an inheritance structure.</summary>
 		protected override bool LLBLGenProIsSubType { get { return (bool)false; } }

@@ -431,7 +431,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns the value of the RelationType property. This property is used internally for generalization sync.</summary>
 		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return (InheritanceHierarchyType)InheritanceHierarchyType.None;}
+			get { return InheritanceHierarchyType.None;}
 		}
 
 		/// <summary>Returns true if this object is an entity which represents a subtype in an inheritance structure.</summary>

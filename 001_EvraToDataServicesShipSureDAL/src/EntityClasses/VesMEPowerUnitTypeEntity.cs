@@ -319,7 +319,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary> Gets a predefined prefetch path defined for this entity in the schema, for the field 'VesselCharacteristics', which goes to the related entities of type 'VesselCharacteristics'. This related entity contains a collection which has to be filled by in a second query.</summary>
 		public static IPrefetchPathElement2 PrefetchPathVesselCharacteristics
 		{
-			get { return new PrefetchPathElement2((IEntityCollection2)(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselCharacteristicsEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselCharacteristicsEntityFactory)))), (IEntityRelation)GetRelationsForField("VesselCharacteristics")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesMEPowerUnitTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCharacteristicsEntity, 0, null, null, null, null, "VesselCharacteristics", (RelationType) RelationType.OneToMany); }
+			get { return new PrefetchPathElement2((IEntityCollection2)(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselCharacteristicsEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselCharacteristicsEntityFactory)))), (IEntityRelation)GetRelationsForField("VesselCharacteristics")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesMEPowerUnitTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCharacteristicsEntity, 0, null, null, null, null, "VesselCharacteristics", RelationType.OneToMany); }
 		}
 		#endregion
 

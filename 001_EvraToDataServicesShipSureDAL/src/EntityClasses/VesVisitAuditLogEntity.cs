@@ -573,7 +573,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			{
 				// The [0] index relies on GetRelationsForField returning exactly one relation for
 				// this name. An unknown name would throw.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesVisitAuditEventTypeEntityFactory))), (IEntityRelation)GetRelationsForField("VesVisitAuditEventType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesVisitAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesVisitAuditEventTypeEntity, 0, null, null, null, null, "VesVisitAuditEventType", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesVisitAuditEventTypeEntityFactory))), (IEntityRelation)GetRelationsForField("VesVisitAuditEventType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesVisitAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesVisitAuditEventTypeEntity, 0, null, null, null, null, "VesVisitAuditEventType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne);
 			}
 		}
 
@@ -583,7 +583,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 			get
 			{
 				// This path is declared OneToOne, unlike the ManyToOne path for the event type.
-				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesVisitAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserDetailEntity, 0, null, null, null, null, "UserDetail", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne);
+				return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(UserDetailEntityFactory))), (IEntityRelation)GetRelationsForField("UserDetail")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesVisitAuditLogEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.UserDetailEntity, 0, null, null, null, null, "UserDetail", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne);
 			}
 		}
 

@@ -758,7 +758,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses {
 		/// <summary>Determines whether this entity is a subtype</summary>
 		protected override  SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.InheritanceHierarchyType)InheritanceHierarchyType.None;}
+			get { return InheritanceHierarchyType.None;}
 		}
 
 		/// <summary>Determines whether this entity is a subtype</summary>

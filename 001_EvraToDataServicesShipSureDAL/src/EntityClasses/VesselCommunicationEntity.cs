@@ -614,19 +614,19 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// The index [0] relies on GetRelationsForField returning exactly one relation for
 			// "CommunicationType".
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CommunicationTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CommunicationType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCommunicationEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CommunicationTypeEntity, 0, null, null, null, null, "CommunicationType", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CommunicationTypeEntityFactory))), (IEntityRelation)GetRelationsForField("CommunicationType")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCommunicationEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CommunicationTypeEntity, 0, null, null, null, null, "CommunicationType", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> Gets the prefetch path element which will load related entities of type 'CompanyEntity'. Object will be of type 'Company'.</summary>
 		public static IPrefetchPathElement2 PrefetchPathCompany
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCommunicationEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(CompanyEntityFactory))), (IEntityRelation)GetRelationsForField("Company")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCommunicationEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.CompanyEntity, 0, null, null, null, null, "Company", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary> Gets the prefetch path element which will load related entities of type 'VesselEntity'. Object will be of type 'Vessel'.</summary>
 		public static IPrefetchPathElement2 PrefetchPathVessel
 		{
-			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCommunicationEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get	{ return new PrefetchPathElement2(new EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselEntityFactory))), (IEntityRelation)GetRelationsForField("Vessel")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselCommunicationEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselEntity, 0, null, null, null, null, "Vessel", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Gets the custom properties for this entity type</summary>

@@ -672,7 +672,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// Index 0 relies on GetRelationsForField returning exactly one relation for this name.
 			// Renaming a case there would break this path.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesPerformanceTrialCylinderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesPerformanceTrialCylinderEntityFactory))), (IEntityRelation)GetRelationsForField("VesPerformanceTrialCylinders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialLoadPointDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesPerformanceTrialCylinderEntity, 0, null, null, null, null, "VesPerformanceTrialCylinders", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesPerformanceTrialCylinderEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesPerformanceTrialCylinderEntityFactory))), (IEntityRelation)GetRelationsForField("VesPerformanceTrialCylinders")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialLoadPointDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesPerformanceTrialCylinderEntity, 0, null, null, null, null, "VesPerformanceTrialCylinders", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns a new, empty prefetch path element which can be used to add 1:n or m:n related entities for prefetching.</summary>
@@ -680,7 +680,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// entity, the entities related with the relation the path is created for, are eagerly fetched, otherwise prefetched.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselPerformanceTrialEngineParameterDetails
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselPerformanceTrialEngineParameterDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEngineParameterDetailEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrialEngineParameterDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialLoadPointDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialEngineParameterDetailEntity, 0, null, null, null, null, "VesselPerformanceTrialEngineParameterDetails", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselPerformanceTrialEngineParameterDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEngineParameterDetailEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrialEngineParameterDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialLoadPointDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialEngineParameterDetailEntity, 0, null, null, null, null, "VesselPerformanceTrialEngineParameterDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns a new, empty prefetch path element which can be used to add 1:n or m:n related entities for prefetching.</summary>
@@ -688,7 +688,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// entity, the entities related with the relation the path is created for, are eagerly fetched, otherwise prefetched.</returns>
 		public static IPrefetchPathElement2 PrefetchPathVesselPerformanceTrialSeaConditionDetails
 		{
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselPerformanceTrialSeaConditionDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialSeaConditionDetailEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrialSeaConditionDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialLoadPointDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialSeaConditionDetailEntity, 0, null, null, null, null, "VesselPerformanceTrialSeaConditionDetails", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection<VesselPerformanceTrialSeaConditionDetailEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialSeaConditionDetailEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrialSeaConditionDetails")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialLoadPointDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialSeaConditionDetailEntity, 0, null, null, null, null, "VesselPerformanceTrialSeaConditionDetails", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany); }
 		}
 
 		/// <summary>Returns a new, empty prefetch path element which can be used to add 1:1 or m:1 related entities for prefetching</summary>
@@ -699,7 +699,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		{
 			// This is a many-to-one path, so the target collection holds trial entities for the
 			// parents of the fetched details.
-			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrial")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialLoadPointDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialEntity, 0, null, null, null, null, "VesselPerformanceTrial", (SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
+			get { return new PrefetchPathElement2(new EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntityCollection(EntityFactoryCache2.GetEntityFactory(typeof(VesselPerformanceTrialEntityFactory))), (IEntityRelation)GetRelationsForField("VesselPerformanceTrial")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialLoadPointDetailEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselPerformanceTrialEntity, 0, null, null, null, null, "VesselPerformanceTrial", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 		
 

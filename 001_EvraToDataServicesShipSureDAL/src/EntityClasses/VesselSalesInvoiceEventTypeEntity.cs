@@ -386,7 +386,7 @@ public class VesselSalesInvoiceEventTypeEntity : CommonEntityBase
 		{
 			// Index 0 is safe because GetRelationsForField always adds exactly one relation for
 			// this name. A new instance is built on each get, so callers may change it freely.
-			return new PrefetchPathElement2(new EntityCollection<VesselSalesInvoiceAuditLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselSalesInvoiceAuditLogEntityFactory))), (IEntityRelation)GetRelationsForField("VesselSalesInvoiceAuditLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselSalesInvoiceEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselSalesInvoiceAuditLogEntity, 0, null, null, null, null, "VesselSalesInvoiceAuditLogs", (RelationType) RelationType.OneToMany);
+			return new PrefetchPathElement2(new EntityCollection<VesselSalesInvoiceAuditLogEntity>(EntityFactoryCache2.GetEntityFactory(typeof(VesselSalesInvoiceAuditLogEntityFactory))), (IEntityRelation)GetRelationsForField("VesselSalesInvoiceAuditLogs")[0], (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselSalesInvoiceEventTypeEntity, (int)EvraTo.DataServices.ShipSure.DAL.EntityType.VesselSalesInvoiceAuditLogEntity, 0, null, null, null, null, "VesselSalesInvoiceAuditLogs", RelationType.OneToMany);
 		}
 	}
 	

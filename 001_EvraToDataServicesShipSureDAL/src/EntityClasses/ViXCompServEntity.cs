@@ -510,7 +510,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
 		/// <summary>Returns the InheritanceHierarchyType value of this entity, which indicates whether this entity is in a inheritance hierarchy and if it is, which part of the hierarchy it is. </summary>
 		protected override InheritanceHierarchyType LLBLGenProIsInHierarchyOfType
 		{
-			get { return (InheritanceHierarchyType)InheritanceHierarchyType.None;}
+			get { return InheritanceHierarchyType.None;}
 		}
 		/// <summary>Returns whether or not this entity is a subtype in a inheritance hierarchy.</summary>
 		protected override bool LLBLGenProIsSubType

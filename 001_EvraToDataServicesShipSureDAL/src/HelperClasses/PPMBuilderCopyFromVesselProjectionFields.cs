@@ -8,7 +8,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// Success and ResponseMessage are the only fields here, so this result reports the
 			// outcome of the copy rather than the copied rows.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderCopyFromVesselProjectionFieldIndex)PPMBuilderCopyFromVesselProjectionFieldIndex.Success); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderCopyFromVesselProjectionFieldIndex.Success); }
 		}
 
 		/// <summary>Creates a new PPMBuilderCopyFromVesselProjectionEntity.ResponseMessage field instance</summary>
@@ -16,7 +16,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// A caller should read ResponseMessage together with Success, since the message alone
 			// does not say whether the copy worked.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderCopyFromVesselProjectionFieldIndex)PPMBuilderCopyFromVesselProjectionFieldIndex.ResponseMessage); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderCopyFromVesselProjectionFieldIndex.ResponseMessage); }
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// This mirrors the copy-from-vessel result field for field but uses its own index
 			// enum, so the two classes cannot share field objects.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderCopyFromVesselToAnotherVesselProjectionFieldIndex)PPMBuilderCopyFromVesselToAnotherVesselProjectionFieldIndex.Success); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderCopyFromVesselToAnotherVesselProjectionFieldIndex.Success); }
 		}
 
 		/// <summary>Creates a new PPMBuilderCopyFromVesselToAnotherVesselProjectionEntity.ResponseMessage field instance</summary>
@@ -16,7 +16,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// Built from the index enum of this entity alone; a field from the other copy result
 			// cannot stand in for it in a query.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderCopyFromVesselToAnotherVesselProjectionFieldIndex)PPMBuilderCopyFromVesselToAnotherVesselProjectionFieldIndex.ResponseMessage); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderCopyFromVesselToAnotherVesselProjectionFieldIndex.ResponseMessage); }
 		}
 	}
 }

@@ -8,32 +8,32 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// Vessel is given as both id and name, so a result can be displayed without a second
 			// lookup.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.VesselId); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.VesselId); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.VesselName field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VesselName
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.VesselName); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.VesselName); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.VivId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VivId
 		{
 			// VivId and VivName come as an id and name pair, like the vessel fields.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.VivId); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.VivId); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.VivName field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VivName
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.VivName); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.VivName); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.PartId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 PartId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.PartId); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.PartId); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.IsConsumable field instance</summary>
@@ -41,25 +41,25 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// IsConsumable, IsDangerousGoods, IsSharedSpare and IsCertificateRequired are separate
 			// flags, so each can be filtered on alone in a predicate.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.IsConsumable); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.IsConsumable); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.IsDangerousGoods field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsDangerousGoods
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.IsDangerousGoods); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.IsDangerousGoods); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.IsSharedSpare field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsSharedSpare
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.IsSharedSpare); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.IsSharedSpare); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.IsCertificateRequired field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 IsCertificateRequired
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.IsCertificateRequired); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.IsCertificateRequired); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.MakerReference field instance</summary>
@@ -67,25 +67,25 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// MakerReference, DrawingPosition and PlateSheetNumber are kept as separate fields, so
 			// each can be searched or sorted on its own.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.MakerReference); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.MakerReference); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.DrawingPosition field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 DrawingPosition
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.DrawingPosition); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.DrawingPosition); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.PlateSheetNumber field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 PlateSheetNumber
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.PlateSheetNumber); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.PlateSheetNumber); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.MeasurementUnitId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 MeasurementUnitId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.MeasurementUnitId); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.MeasurementUnitId); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.MinimumStock field instance</summary>
@@ -93,13 +93,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// MinimumStock and OperationalMinStock are two distinct fields; code filtering on
 			// stock must choose which one it means.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.MinimumStock); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.MinimumStock); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.OperationalMinStock field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 OperationalMinStock
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.OperationalMinStock); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.OperationalMinStock); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.IsCritical field instance</summary>
@@ -107,19 +107,19 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// This IsCritical belongs to the spare search result and is a different field object
 			// from IsCritical in the component search result.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.IsCritical); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.IsCritical); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.PtrId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 PtrId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.PtrId); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.PtrId); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.ComponentName field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 ComponentName
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.ComponentName); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.ComponentName); }
 		}
 
 		/// <summary>Creates a new PPMBuilderSpareExplorerSearchProjectionEntity.TotalRecords field instance</summary>
@@ -127,7 +127,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// As in the component search, TotalRecords rides on each row, giving the full count
 			// while the rows come one page at a time.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((PPMBuilderSpareExplorerSearchProjectionFieldIndex)PPMBuilderSpareExplorerSearchProjectionFieldIndex.TotalRecords); }
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(PPMBuilderSpareExplorerSearchProjectionFieldIndex.TotalRecords); }
 		}
 	}
 }

@@ -8,49 +8,49 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// All getters here pass VESMaintainerAuditEventLogFieldIndex members; the enum and
 			// this class must stay in step or the factory builds a different field.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.RecId));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.RecId);}
 		}
 		
 		/// <summary>Creates a new RoleIdentifier field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 RoleIdentifier
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.RoleIdentifier));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.RoleIdentifier);}
 		}
 		
 		/// <summary>Creates a new Rowguid field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 Rowguid
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.Rowguid));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.Rowguid);}
 		}
 		
 		/// <summary>Creates a new VatId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VatId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VatId));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VatId);}
 		}
 		
 		/// <summary>Creates a new VlkId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VlkId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VlkId));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VlkId);}
 		}
 		
 		/// <summary>Creates a new VmlCreatedBy field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VmlCreatedBy
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlCreatedBy));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlCreatedBy);}
 		}
 		
 		/// <summary>Creates a new VmlCreatedOn field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VmlCreatedOn
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlCreatedOn));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlCreatedOn);}
 		}
 		
 		/// <summary>Creates a new VmlEvent field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VmlEvent
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlEvent));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlEvent);}
 		}
 		
 		/// <summary>Creates a new VmlId field instance</summary>
@@ -58,13 +58,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// VmlId, VmlNewId and VmlOldId are three separate indexes; choosing the wrong one
 			// filters on another column without any compile error.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlId));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlId);}
 		}
 		
 		/// <summary>Creates a new VmlNewId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VmlNewId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlNewId));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlNewId);}
 		}
 		
 		/// <summary>Creates a new VmlNewValue field instance</summary>
@@ -72,25 +72,25 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// VmlNewValue and VmlOldValue are separate fields; swapping them in a predicate still
 			// compiles and gives the wrong result.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlNewValue));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlNewValue);}
 		}
 		
 		/// <summary>Creates a new VmlOldId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VmlOldId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlOldId));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlOldId);}
 		}
 		
 		/// <summary>Creates a new VmlOldValue field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VmlOldValue
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlOldValue));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlOldValue);}
 		}
 		
 		/// <summary>Creates a new VmlUpdatedBy field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VmlUpdatedBy
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlUpdatedBy));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlUpdatedBy);}
 		}
 		
 		/// <summary>Creates a new VmlUpdatedOn field instance</summary>
@@ -98,7 +98,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// VmlUpdatedOn and VmlUpdatedUtc are two separate fields; sorting or comparing mixes
 			// values if one is used in place of the other.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlUpdatedOn));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlUpdatedOn);}
 		}
 		
 		/// <summary>Creates a new VmlUpdatedUtc field instance</summary>
@@ -106,7 +106,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// Each read creates a new field object, so settings made on the returned instance do
 			// not carry over to later reads.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlUpdatedUtc));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VESMaintainerAuditEventLogFieldIndex.VmlUpdatedUtc);}
 		}
 	}
 

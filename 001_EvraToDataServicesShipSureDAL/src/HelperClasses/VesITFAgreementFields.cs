@@ -8,13 +8,13 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// Fields here come from VesITFAgreementFieldIndex; the same names in other classes,
 			// such as Rowguid and VesId, belong to other entities.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.Rowguid));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.Rowguid);}
 		}
 		
 		/// <summary>Creates a new VesId field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VesId
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VesId));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VesId);}
 		}
 
 		/// <summary>Creates a new VitBlueCardEndDate field instance</summary>
@@ -22,19 +22,19 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// VitBlueCardEndDate and VitBlueCardStartDate are two separate fields; nothing in this
 			// class ties the end date to the start date.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitBlueCardEndDate));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitBlueCardEndDate);}
 		}
 
 		/// <summary>Creates a new VitBlueCardNo field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VitBlueCardNo
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitBlueCardNo));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitBlueCardNo);}
 		}
 
 		/// <summary>Creates a new VitBlueCardStartDate field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VitBlueCardStartDate
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitBlueCardStartDate));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitBlueCardStartDate);}
 		}
 
 		/// <summary>Creates a new VitId field instance</summary>
@@ -42,19 +42,19 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// Each read creates a new field object, so caching one in a static field means every
 			// query that uses it shares the same instance.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitId));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitId);}
 		}
 
 		/// <summary>Creates a new VitUpdatedBy field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VitUpdatedBy
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitUpdatedBy));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitUpdatedBy);}
 		}
 
 		/// <summary>Creates a new VitUpdatedOn field instance</summary>
 		public static SD.LLBLGen.Pro.ORMSupportClasses.EntityField2 VitUpdatedOn
 		{
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitUpdatedOn));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.VitUpdatedOn);}
 		}
 		
 		/// <summary>Creates a new WatId field instance</summary>
@@ -62,7 +62,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.HelperClasses
 		{
 			// The last property in this class; a member added to VesITFAgreementFieldIndex needs a
 			// matching property written here.
-			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create((global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex)(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.WatId));}
+			get { return (SD.LLBLGen.Pro.ORMSupportClasses.EntityField2)EvraTo.DataServices.ShipSure.DAL.FactoryClasses.EntityFieldFactory.Create(global::EvraTo.DataServices.ShipSure.DAL.VesITFAgreementFieldIndex.WatId);}
 		}
 	}
 

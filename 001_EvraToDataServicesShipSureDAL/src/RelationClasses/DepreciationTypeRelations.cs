@@ -37,7 +37,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				// OneToMany with DepreciationType on the primary-key side; "ChartDetails" is the
 				// navigator name on this entity, and the final true marks the PK side as the start
 				// entity of the relation.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ChartDetails", true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ChartDetails", true);
 				// Pairs DprId with ChdDeprecType; the PK field must be passed first, matching the
 				// OneToMany direction given above.
 				relation.AddEntityFieldPair(DepreciationTypeFields.DprId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.ChartDetailFields.ChdDeprecType);
@@ -59,7 +59,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// Same shape as the ChartDetail relation but through CmdDeprecType, giving the
 				// "ChartMasterDetails" navigator; both relations share DprId as the PK field.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ChartMasterDetails", true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ChartMasterDetails", true);
 				relation.AddEntityFieldPair(DepreciationTypeFields.DprId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.ChartMasterDetailFields.CmdDeprecType);
 
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DepreciationTypeEntity", true);

@@ -32,7 +32,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// ManyToOne seen from Discount, so "SupplierOrder" is a single-entity navigator;
 				// false marks that the start entity, SupplierOrder, is not the FK side.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "SupplierOrder", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "SupplierOrder", false);
 				// SupplierOrder.RspId is the PK side and must come first even though Discount
 				// holds the FK, which is the reverse of the owning entity's position.
 				relation.AddEntityFieldPair(SupplierOrderFields.RspId, DiscountFields.RspId);

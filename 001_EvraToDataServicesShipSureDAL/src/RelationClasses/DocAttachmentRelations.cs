@@ -36,7 +36,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				// Declared OneToOne even though DocCategoryRelations maps the reverse direction as
 				// OneToMany on the same DctId pair; a change to either side must keep the field
 				// pair identical.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "DocCategory", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "DocCategory", false);
 				// DocCategory.DctId is the PK field and goes first; DocAttachment supplies the FK,
 				// so the false in the constructor means the start entity is not the FK side.
 				relation.AddEntityFieldPair(DocCategoryFields.DctId, DocAttachmentFields.DctId);
@@ -58,7 +58,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// OneToOne to SecSubModule through SsmId, with the same side layout as the
 				// DocCategory relation: SecSubModule holds the PK and DocAttachment holds the FK.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "SecSubModule", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "SecSubModule", false);
 				relation.AddEntityFieldPair(SecSubModuleFields.SsmId, DocAttachmentFields.SsmId);
 
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("SecSubModuleEntity", false);
@@ -76,7 +76,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// OneToOne to Vessel through VesId; "Vessel" is the single-entity navigator on
 				// DocAttachment and Vessel holds the PK.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "Vessel", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "Vessel", false);
 				// VesselFields.VesId must stay first as the PK side; swapping the pair would
 				// invert the join direction.
 				relation.AddEntityFieldPair(VesselFields.VesId, DocAttachmentFields.VesId);

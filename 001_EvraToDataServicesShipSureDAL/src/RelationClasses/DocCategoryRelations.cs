@@ -42,7 +42,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// OneToMany, so "CompanyCertificates" is a collection navigator on DocCategory;
 				// true marks DocCategory as the PK start side.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "CompanyCertificates", true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "CompanyCertificates", true);
 				relation.AddEntityFieldPair(DocCategoryFields.DctId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.CompanyCertificateFields.DctId);
 
 				// true for DocCategory and false for the child below; the same flag pattern
@@ -62,7 +62,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// The DocAttachment end of this relation is OneToOne with the sides reversed; both
 				// ends must keep the DctId pairing in step.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "DocAttachments", true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "DocAttachments", true);
 				relation.AddEntityFieldPair(DocCategoryFields.DctId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.DocAttachmentFields.DctId);
 
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DocCategoryEntity", true);
@@ -81,7 +81,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				// Links to the mapping entity between categories and sub-modules; the
 				// "DocCategorySecSubModuleMappings" navigator name must match the entity's
 				// collection property.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "DocCategorySecSubModuleMappings", true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "DocCategorySecSubModuleMappings", true);
 				relation.AddEntityFieldPair(DocCategoryFields.DctId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.DocCategorySecSubModuleMappingFields.DctId);
 
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DocCategoryEntity", true);
@@ -99,7 +99,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// Same DctId join toward the order-stage mapping entity; only the navigator name
 				// and FK entity differ from the other relations.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "EntOrderStageDocCategoryMappings", true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "EntOrderStageDocCategoryMappings", true);
 				relation.AddEntityFieldPair(DocCategoryFields.DctId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.EntOrderStageDocCategoryMappingFields.DctId);
 
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DocCategoryEntity", true);
@@ -117,7 +117,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// The navigator "ENTTechDocuments" keeps the upper-case prefix of the entity name
 				// and must match it exactly, because navigators are matched by name.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ENTTechDocuments", true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ENTTechDocuments", true);
 				relation.AddEntityFieldPair(DocCategoryFields.DctId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.ENTTechDocumentFields.DctId);
 
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DocCategoryEntity", true);
@@ -135,7 +135,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// TechnicalDocument is a separate entity from ENTTechDocument, each with its own
 				// relation on the same DctId key.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "TechnicalDocuments", true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "TechnicalDocuments", true);
 				relation.AddEntityFieldPair(DocCategoryFields.DctId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.TechnicalDocumentFields.DctId);
 
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("DocCategoryEntity", true);

@@ -28,7 +28,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// The third argument is false because the PK side is InvoiceHeaderTemporary, so
 				// this entity holds the foreign key InvId that points at the header.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "InvoiceHeaderTemporary", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "InvoiceHeaderTemporary", false);
 				// The first field in each pair is always the PK-side field and the second the
 				// FK-side field; swapping them would reverse the join direction.
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceHeaderTemporaryFields.InvId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceAddressPreambleFields.InvId);

@@ -28,7 +28,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// The third argument is true because this entity is the PK side;
 				// "InvoiceAuditLogs" is the plural name used for the related collection.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "InvoiceAuditLogs", true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "InvoiceAuditLogs", true);
 				// IatId is the PK here and the FK in InvoiceAuditLog; the m:1 relation in
 				// InvoiceAuditLogRelations uses the same pair in the same order.
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceAuditEventTypeFields.IatId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceAuditLogFields.IatId);

@@ -29,7 +29,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// The third argument is false because this entity holds the foreign key IatId;
 				// this mirrors the 1:n relation defined from the event-type side.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "InvoiceAuditEventType", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "InvoiceAuditEventType", false);
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceAuditEventTypeFields.IatId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceAuditLogFields.IatId);
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("InvoiceAuditEventTypeEntity", false);
 				relation.InheritanceInfoFkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("InvoiceAuditLogEntity", true);
@@ -47,7 +47,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// This is a composite key: both field pairs must match for a log row to join to a
 				// purchase order.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType) SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Purchorder", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Purchorder", false);
 				// The first field of each pair is the PK side, Purchorder, and the second is the
 				// FK side, this log.
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.PurchorderFields.CoyId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceAuditLogFields.CoyId);

@@ -27,7 +27,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// False marks the mapping as the FK side of this 1:1;
 				// GeneralLedgerTransaction.GltId is the primary key it points at.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "GeneralLedgerTransaction", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "GeneralLedgerTransaction", false);
 				// Pair order is PK first, GeneralLedgerTransaction.GltId then the mapping's GltId.
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.GeneralLedgerTransactionFields.GltId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceDetailTemporaryGLTransactionRechargeMappingFields.GltId);
 				relation.InheritanceInfoPkSideEntity = EvraTo.DataServices.ShipSure.DAL.HelperClasses.InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("GeneralLedgerTransactionEntity", false);

@@ -26,7 +26,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				// This is the FK side of the 1:1 whose PK side is
 				// InvoiceDetailTemporaryRechargeMappingEntityUsingIdrId in
 				// InvoiceDetailRechargeRelations, so the flag is false here.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "InvoiceDetailRecharge", false);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne, "InvoiceDetailRecharge", false);
 				// Both ends use IdrId; the PK side field InvoiceDetailRecharge.IdrId still has to
 				// come first.
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceDetailRechargeFields.IdrId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.InvoiceDetailTemporaryRechargeMappingFields.IdrId);

@@ -42,7 +42,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 				// The getter creates a new EntityRelation on every read, so two reads never return
 				// the same object; code that needs one shared instance must use the Static class
 				// below.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "PpmDesigners" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "PpmDesigners" , true);
 relation.AddEntityFieldPair(VesselPartDesignTypeFields.EdtId, PpmDesignerFields.EdtId);
 // The primary-key side is always VesselPartDesignType, passed with true, and the foreign-key side
 // is passed with false; swapping the flags would describe the join in the wrong direction.
@@ -62,7 +62,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 			{
 				// Same pattern as above: EdtId on the design type is the key, and many
 				// PMSLibraryComponent rows may point at one design type through their own EdtId.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "PMSLibraryComponents" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "PMSLibraryComponents" , true);
 relation.AddEntityFieldPair(VesselPartDesignTypeFields.EdtId, PMSLibraryComponentFields.EdtId);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPartDesignTypeEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("PMSLibraryComponentEntity", false);
@@ -80,7 +80,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 			{
 				// Each relation in this class joins on the same EdtId field, so a design type with
 				// no matching rows simply yields an empty side in the join, not an error.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ENTPURCHPARTICULARs" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "ENTPURCHPARTICULARs" , true);
 relation.AddEntityFieldPair(VesselPartDesignTypeFields.EdtId, ENTPURCHPARTICULARFields.EdtId);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPartDesignTypeEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("ENTPURCHPARTICULAREntity", false);
@@ -98,7 +98,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 			{
 				// MstMainEngine rows link to a design type only through EdtId; a null EdtId on the
 				// engine side matches no design type.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "MstMainEngines" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "MstMainEngines" , true);
 relation.AddEntityFieldPair(VesselPartDesignTypeFields.EdtId, MstMainEngineFields.EdtId);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPartDesignTypeEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("MstMainEngineEntity", false);
@@ -116,7 +116,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 			{
 				// Vesparticular and VesparticularTemplate use separate relations with separate
 				// navigator names even though both join on EdtId.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "Vesparticulars" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "Vesparticulars" , true);
 relation.AddEntityFieldPair(VesselPartDesignTypeFields.EdtId, VesparticularFields.EdtId);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPartDesignTypeEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesparticularEntity", false);
@@ -132,7 +132,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 		{
 			get
 			{
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesparticularTemplates" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesparticularTemplates" , true);
 relation.AddEntityFieldPair(VesselPartDesignTypeFields.EdtId, VesparticularTemplateFields.EdtId);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPartDesignTypeEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesparticularTemplateEntity", false);
@@ -150,7 +150,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 			{
 				// VesselTankCargoCrane is the last relation added in GetAllRelations, matching its
 				// position in this region.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselTankCargoCranes" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselTankCargoCranes" , true);
 relation.AddEntityFieldPair(VesselPartDesignTypeFields.EdtId, VesselTankCargoCraneFields.EdtId);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPartDesignTypeEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselTankCargoCraneEntity", false);

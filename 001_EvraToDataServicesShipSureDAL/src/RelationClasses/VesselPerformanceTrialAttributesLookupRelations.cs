@@ -44,7 +44,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			{
 				// The lookup's TalId is the key side for all eight relations; each relation
 				// differs only in which foreign-key column on the other entity holds that TalId.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesPerformances" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesPerformances" , true);
 relation.AddEntityFieldPair(VesselPerformanceTrialAttributesLookupFields.TalId, VesPerformanceFields.TalIdCargoDetail);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialAttributesLookupEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesPerformanceEntity", false);
@@ -63,7 +63,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 				// The trailing underscore keeps this navigator name distinct from
 				// "VesPerformances" above, since both relations point at VesPerformanceEntity;
 				// removing it would give two navigators the same name.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesPerformances_" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesPerformances_" , true);
 // One VesPerformance row can reference two different lookup rows at once, one through
 // TalIdCargoDetail and one through TalIdUnderwaterCurrent.
 relation.AddEntityFieldPair(VesselPerformanceTrialAttributesLookupFields.TalId, VesPerformanceFields.TalIdUnderwaterCurrent);
@@ -84,7 +84,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 				// Both engine-reading relations join the same lookup table, one through the
 				// parameter column and one through the parameter-value column, so a reading can
 				// link to two lookup rows.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesPerformanceEngineReadings" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesPerformanceEngineReadings" , true);
 relation.AddEntityFieldPair(VesselPerformanceTrialAttributesLookupFields.TalId, VesPerformanceEngineReadingFields.TalIdEngineParameter);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialAttributesLookupEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesPerformanceEngineReadingEntity", false);
@@ -103,7 +103,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 				// The underscore suffix separates this navigator from
 				// "VesPerformanceEngineReadings"; both relations target
 				// VesPerformanceEngineReadingEntity and need unique names.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesPerformanceEngineReadings_" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesPerformanceEngineReadings_" , true);
 relation.AddEntityFieldPair(VesselPerformanceTrialAttributesLookupFields.TalId, VesPerformanceEngineReadingFields.TalIdEngineParameterValue);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialAttributesLookupEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesPerformanceEngineReadingEntity", false);
@@ -121,7 +121,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 			{
 				// "VesselPerformanceTrials" is used for the cargo-detail link; the trial-type link
 				// below to the same entity uses the suffix 1 instead.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrials" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrials" , true);
 relation.AddEntityFieldPair(VesselPerformanceTrialAttributesLookupFields.TalId, VesselPerformanceTrialFields.TalIdCargoDetail);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialAttributesLookupEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialEntity", false);
@@ -139,7 +139,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 			{
 				// The suffix 1 keeps this navigator distinct from "VesselPerformanceTrials"; two
 				// relations from one lookup entity to VesselPerformanceTrial cannot share a name.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrials1" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrials1" , true);
 relation.AddEntityFieldPair(VesselPerformanceTrialAttributesLookupFields.TalId, VesselPerformanceTrialFields.TalIdTrialType);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialAttributesLookupEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialEntity", false);
@@ -157,7 +157,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 			{
 				// This is the only relation here to VesselPerformanceTrialEngineParameterDetail,
 				// and it joins on TalIdEngineParameter.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrialEngineParameterDetails" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrialEngineParameterDetails" , true);
 relation.AddEntityFieldPair(VesselPerformanceTrialAttributesLookupFields.TalId, VesselPerformanceTrialEngineParameterDetailFields.TalIdEngineParameter);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialAttributesLookupEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialEngineParameterDetailEntity", false);
@@ -176,7 +176,7 @@ relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInsta
 				// The navigator name ends in 1 even though this class declares only one relation
 				// to VesselPerformanceTrialSeaConditionDetail; changing it breaks code that
 				// fetches the collection by this exact name.
-				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrialSeaConditionDetails1" , true);
+				SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrialSeaConditionDetails1" , true);
 relation.AddEntityFieldPair(VesselPerformanceTrialAttributesLookupFields.TalId, VesselPerformanceTrialSeaConditionDetailFields.TalIdSeaConditionName);
 relation.InheritanceInfoPkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialAttributesLookupEntity", true);
 relation.InheritanceInfoFkSideEntity = InheritanceInfoProviderSingleton.GetInstance().GetInheritanceInfo("VesselPerformanceTrialSeaConditionDetailEntity", false);

@@ -32,7 +32,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			// ManyToOne from this detail row to its Vesparticular. The name "Vesparticular" must
 			// match the navigator name the entity uses for this relation. A new object is created
 			// on every get, so callers may change it without affecting other queries.
-			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Vesparticular", false);	
+			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "Vesparticular", false);	
 				// Field pairs are always given as primary-key side first, then foreign-key side.
 				// Here Vesparticular.PtrId is the key and this entity's PtrId refers to it.
 				// Swapping them would reverse the join direction.
@@ -47,7 +47,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		/// <summary>Returns the relation object with for the 'VesselPerformanceTrial' entity. </summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation VesselPerformanceTrialEntityUsingVptId
 		{
-			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "VesselPerformanceTrial", false);	
+			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "VesselPerformanceTrial", false);	
 				// This pair is the mirror of
 				// VesselPerformanceTrialRelations.VesselPerformanceTrialEngineParameterDetailEntityUsingVptId,
 				// which uses the same two VptId fields from the trial side. Changing one side
@@ -61,7 +61,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		/// <summary>Returns the relation object with for the 'VesselPerformanceTrialAttributesLookup' entity. </summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation VesselPerformanceTrialAttributesLookupEntityUsingTalIdEngineParameter
 		{
-			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "VesselPerformanceTrialAttributesLookup", false);	
+			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "VesselPerformanceTrialAttributesLookup", false);	
 				// The lookup key TalId is matched to TalIdEngineParameter, not to a field named
 				// TalId. The trial entity joins the same lookup table through two other columns.
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.VesselPerformanceTrialAttributesLookupFields.TalId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.VesselPerformanceTrialEngineParameterDetailFields.TalIdEngineParameter);
@@ -73,7 +73,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		/// <summary>Returns the relation object with for the 'VesselPerformanceTrialLoadPointDetail' entity. </summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation VesselPerformanceTrialLoadPointDetailEntityUsingLpdId
 		{
-			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "VesselPerformanceTrialLoadPointDetail", false);	
+			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "VesselPerformanceTrialLoadPointDetail", false);	
 				// This pair mirrors
 				// VesselPerformanceTrialLoadPointDetailRelations.VesselPerformanceTrialEngineParameterDetailEntityUsingLpdId,
 				// which joins the same LpdId fields from the load-point side.

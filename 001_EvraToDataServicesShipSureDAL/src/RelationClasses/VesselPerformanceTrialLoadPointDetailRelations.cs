@@ -32,7 +32,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 			// "VesPerformanceTrialCylinders" must match the collection navigator. The third
 			// constructor argument is true for the OneToMany relations here and false for the
 			// ManyToOne ones.
-			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesPerformanceTrialCylinders", true);	
+			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesPerformanceTrialCylinders", true);	
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.VesselPerformanceTrialLoadPointDetailFields.LpdId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.VesPerformanceTrialCylinderFields.LpdId);
 				// On this OneToMany relation the owning entity is the primary-key side, so true
 				// goes on the PK side here, unlike in the ManyToOne getters.
@@ -44,7 +44,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		/// <summary>Returns the relation object with for the 'VesselPerformanceTrialEngineParameterDetail' entity. </summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation VesselPerformanceTrialEngineParameterDetailEntityUsingLpdId
 		{
-			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrialEngineParameterDetails", true);	
+			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrialEngineParameterDetails", true);	
 				// This is the same LpdId pair that
 				// VesselPerformanceTrialEngineParameterDetailRelations uses from the child side,
 				// so the two definitions describe one foreign key.
@@ -57,7 +57,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		/// <summary>Returns the relation object with for the 'VesselPerformanceTrialSeaConditionDetail' entity. </summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation VesselPerformanceTrialSeaConditionDetailEntityUsingLpdId
 		{
-			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrialSeaConditionDetails", true);	
+			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToMany, "VesselPerformanceTrialSeaConditionDetails", true);	
 				// Sea-condition rows hang off a load point through the same LpdId key as cylinders
 				// and engine parameters.
 				relation.AddEntityFieldPair(EvraTo.DataServices.ShipSure.DAL.HelperClasses.VesselPerformanceTrialLoadPointDetailFields.LpdId, EvraTo.DataServices.ShipSure.DAL.HelperClasses.VesselPerformanceTrialSeaConditionDetailFields.LpdId);
@@ -69,7 +69,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.RelationClasses
 		/// <summary>Returns the relation object with for the 'VesselPerformanceTrial' entity. </summary>
 		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation VesselPerformanceTrialEntityUsingVptId
 		{
-			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation((SD.LLBLGen.Pro.ORMSupportClasses.RelationType)SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "VesselPerformanceTrial", false);	
+			get	{ SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation relation = new SD.LLBLGen.Pro.ORMSupportClasses.EntityRelation(SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne, "VesselPerformanceTrial", false);	
 				// A load point refers to its trial through VptId. Engine-parameter details also
 				// carry their own VptId, so they reach the trial both directly and through their
 				// load point.

@@ -64,8 +64,8 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
             // Drag needs planning-cell access, a planning record with a non-blank status other
             // than Replaced or Rejoin, and edit rights; optimised records and slots never move.
             return state.Appointment is CrewPlanningGanttDetailViewModel appointment && appointment.Entity != null && appointment.Entity.IsUserHavePlanningCellAccess && appointment.IsPlanningRecord
-                && !string.IsNullOrWhiteSpace(appointment.Entity.PlanningStatusId) && !appointment.Entity.PlanningStatusId.Equals(((CrewPlanningStatus)CrewPlanningStatus.Replaced).GetCachedKey())
-                && !appointment.Entity.PlanningStatusId.Equals(((CrewPlanningStatus)CrewPlanningStatus.Rejoin).GetCachedKey())
+                && !string.IsNullOrWhiteSpace(appointment.Entity.PlanningStatusId) && !appointment.Entity.PlanningStatusId.Equals(CrewPlanningStatus.Replaced.GetCachedKey())
+                && !appointment.Entity.PlanningStatusId.Equals(CrewPlanningStatus.Rejoin.GetCachedKey())
                 && appointment.IsOptimisedRecord == false && appointment.IsSlot == false && appointment.CanEditServiceRecord;
         }
 
@@ -119,7 +119,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                             || string.Equals(destinationBerthResource.RankDepartmentId, draggedItem.Entity.RankDepartmentId) == false ||
                             !string.IsNullOrWhiteSpace(destinationBerthResource.CrewRequirementId)
                             || (!string.Equals(destinationBerthResource.VesselId, draggedItem.Entity.VesselId)
-                                && draggedItem.Entity.PlanningStatusId != ((CrewPlanningStatus)CrewPlanningStatus.Pending).GetCachedKey()))
+                                && draggedItem.Entity.PlanningStatusId != CrewPlanningStatus.Pending.GetCachedKey()))
                             {
                                 return false;
                             }
@@ -133,7 +133,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                             || string.Equals(destinationVesselResource.RankDepartmentId, draggedItem.Entity.RankDepartmentId) == false ||
                             !string.IsNullOrWhiteSpace(destinationVesselResource.CrewRequirementId)
                             || (!string.Equals(destinationVesselResource.VesselId, draggedItem.Entity.VesselId)
-                                && draggedItem.Entity.PlanningStatusId != ((CrewPlanningStatus)CrewPlanningStatus.Pending).GetCachedKey()))
+                                && draggedItem.Entity.PlanningStatusId != CrewPlanningStatus.Pending.GetCachedKey()))
                             {
                                 return false;
                             }
@@ -373,24 +373,24 @@ namespace EvraTo.Framework.Crew.ViewModel.Data
                         if (isVesselChanged)
                         {
                             draggedItem.IsVesselChanged = isVesselChanged;
-                            draggedItem.SelectedPlanningStatusId = ((CrewPlanningStatus)CrewPlanningStatus.ShipPlanned).GetCachedKey();
+                            draggedItem.SelectedPlanningStatusId = CrewPlanningStatus.ShipPlanned.GetCachedKey();
 
                             // A move to another vessel creates a manual, Pending, temporary-relief
                             // planned service that keeps the existing sign-on, due-relief and
                             // contract length.
                             servicePlanned = new CrewServicePlanned
                             {
-                                PlanningSearchType = ((PlanningSearchType)PlanningSearchType.Manual).GetCachedKeyInt(),
+                                PlanningSearchType = PlanningSearchType.Manual.GetCachedKeyInt(),
                                 VesselId = vesselId,
                                 SignOnDate = draggedItem.Entity.CrewSignOn,
                                 SignOffDate = draggedItem.Entity.CrewDueRelief,
-                                ServiceActiveStatusId = ((CrewServiceActiveStatus)CrewServiceActiveStatus.Unreleasable).GetCachedKeyInt(),
+                                ServiceActiveStatusId = CrewServiceActiveStatus.Unreleasable.GetCachedKeyInt(),
                                 RankId = draggedItem.RankId,
-                                PlanningStatusId = ((CrewPlanningStatus)CrewPlanningStatus.Pending).GetCachedKey(),
+                                PlanningStatusId = CrewPlanningStatus.Pending.GetCachedKey(),
                                 InitialContractLength = draggedItem.Entity.ContractDays,
                                 InitialContractLengthUnit = draggedItem.Entity.ContractLengthUnits,
                                 CrewId = draggedItem.Entity.CrewId,
-                                ContractType = ((CrewEmploymentType)CrewEmploymentType.TempRelief).GetCachedKey(),
+                                ContractType = CrewEmploymentType.TempRelief.GetCachedKey(),
                                 BerthRankId = berthRankId,
                                 BerthId = svlId
                             };

@@ -551,12 +551,12 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO
                 GroupDefinitions.Add(new GroupDefinition("Entity Name", "CoyCmpName", "Acccompany"));
                 // The Supplier grouping appears only for the PendingDelivery and ApprovedOrders
                 // stages. Warehouse appears only for PendingDelivery.
-                if (SideListFilter.Filter.Filter.EosId == ((EntityPurchaseOrderStage)EntityPurchaseOrderStage.PendingDelivery).GetKeyValue() ||
-                   SideListFilter.Filter.Filter.EosId == ((EntityPurchaseOrderStage)EntityPurchaseOrderStage.ApprovedOrders).GetKeyValue())
+                if (SideListFilter.Filter.Filter.EosId == EntityPurchaseOrderStage.PendingDelivery.GetKeyValue() ||
+                   SideListFilter.Filter.Filter.EosId == EntityPurchaseOrderStage.ApprovedOrders.GetKeyValue())
                 {
                     GroupDefinitions.Add(new GroupDefinition("Supplier", "CmpName", "Company", "Supplier"));
                 }
-                if (SideListFilter.Filter.Filter.EosId == ((EntityPurchaseOrderStage)EntityPurchaseOrderStage.PendingDelivery).GetKeyValue())
+                if (SideListFilter.Filter.Filter.EosId == EntityPurchaseOrderStage.PendingDelivery.GetKeyValue())
                 {
                     GroupDefinitions.Add(new GroupDefinition("Warehouse", "CmpName", "Company", "Delivery"));
                 }
@@ -592,13 +592,13 @@ namespace EvraTo.Framework.Purchasing.ViewModel.EntityPO
                 }
 
                 //Order Date sorting
-                if (SideListFilter.Filter.Filter.EosId == ((EntityPurchaseOrderStage)EntityPurchaseOrderStage.PendingDelivery).GetKeyValue())
+                if (SideListFilter.Filter.Filter.EosId == EntityPurchaseOrderStage.PendingDelivery.GetKeyValue())
                 {
                     if (SortDefinitions.Where(sort => sort.DisplayName == "Order Date").FirstOrDefault() == null)
                     {
                         // Inside this branch the condition is always true, so Order Date is always
                         // inserted at index 3, after Requisition Date.
-                        SortDefinitions.Insert(SideListFilter.Filter.Filter.EosId == ((EntityPurchaseOrderStage)EntityPurchaseOrderStage.PendingDelivery).GetKeyValue() ? 3 : 2, new SortDefinition("Order Date", "EpoOrderDate", "ENTPurchOrder"));
+                        SortDefinitions.Insert(SideListFilter.Filter.Filter.EosId == EntityPurchaseOrderStage.PendingDelivery.GetKeyValue() ? 3 : 2, new SortDefinition("Order Date", "EpoOrderDate", "ENTPurchOrder"));
                     }
                 }
                 else

@@ -110,15 +110,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
                 // service list is now active, then reloads.
                 if (Set(() => SelectedWorkingListTypeId, ref _selectedWorkingListTypeId, value))
                 {
-                    if (SelectedWorkingListTypeId == ((CrewWorkingListType)CrewWorkingListType.MobilisationList).GetKeyValue()
+                    if (SelectedWorkingListTypeId == CrewWorkingListType.MobilisationList.GetKeyValue()
                         && NavigationContext != null)
                     {
-                        MessengerInstance.Send(NavigationContext.ID, ((CrewWorkingListType)CrewWorkingListType.MobilisationList).GetDescription().ToString());
+                        MessengerInstance.Send(NavigationContext.ID, CrewWorkingListType.MobilisationList.GetDescription().ToString());
                     }
-                    if (SelectedWorkingListTypeId == ((CrewWorkingListType)CrewWorkingListType.StandardList).GetKeyValue()
+                    if (SelectedWorkingListTypeId == CrewWorkingListType.StandardList.GetKeyValue()
                         && NavigationContext != null)
                     {
-                        MessengerInstance.Send(NavigationContext.ID, ((CrewWorkingListType)CrewWorkingListType.StandardList).GetDescription().ToString());
+                        MessengerInstance.Send(NavigationContext.ID, CrewWorkingListType.StandardList.GetDescription().ToString());
                     }
                     Refresh();
                 }
@@ -320,13 +320,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             // Is...Selected flags that pick the data source.
             InitialiseTabs(parameter);
 
-            if (isWorkingListExisting && _selectedWorkingListTypeId == ((CrewWorkingListType)CrewWorkingListType.MobilisationList).GetKeyValue() && NavigationContext != null)
+            if (isWorkingListExisting && _selectedWorkingListTypeId == CrewWorkingListType.MobilisationList.GetKeyValue() && NavigationContext != null)
             {
-                Messenger.Default.Send(NavigationContext.ID, ((CrewWorkingListType)CrewWorkingListType.MobilisationList).GetDescription());
+                Messenger.Default.Send(NavigationContext.ID, CrewWorkingListType.MobilisationList.GetDescription());
             }
-            if (isWorkingListExisting && _selectedWorkingListTypeId == ((CrewWorkingListType)CrewWorkingListType.StandardList).GetKeyValue() && NavigationContext != null)
+            if (isWorkingListExisting && _selectedWorkingListTypeId == CrewWorkingListType.StandardList.GetKeyValue() && NavigationContext != null)
             {
-                Messenger.Default.Send(NavigationContext.ID, ((CrewWorkingListType)CrewWorkingListType.StandardList).GetDescription());
+                Messenger.Default.Send(NavigationContext.ID, CrewWorkingListType.StandardList.GetDescription());
             }
             RaisePropertyChanged(() => SelectedWorkingListType);
 
@@ -478,13 +478,11 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             IsOperationalWorkingListSelected = activeWorkingListType == null && crewNavParam != null &&
                                                !string.IsNullOrWhiteSpace(crewNavParam.OperationalWorkingListFileName);
             var userSelectedWLTypeDesc = IsRecentWorkingListSelected
-                                             ? ((CrewingWorkingListType)CrewingWorkingListType.RecentWorkingList).GetDescription()
+                                             ? CrewingWorkingListType.RecentWorkingList.GetDescription()
                                              : IsStandardWorkingListSelected
-                                                 ? ((CrewingWorkingListType)
-                                                   CrewingWorkingListType.StandardWorkingList).GetDescription()
+                                                 ? CrewingWorkingListType.StandardWorkingList.GetDescription()
                                                  : IsMobilisationWorkingListSelected
-                                                       ? ((CrewingWorkingListType)
-                                                         CrewingWorkingListType.MobilisationWorkingList).GetDescription()
+                                                       ? CrewingWorkingListType.MobilisationWorkingList.GetDescription()
                                                        : IsOperationalWorkingListSelected
                                                              ? crewNavParam.OperationalWorkingListFileName
                                                              : null;
@@ -552,13 +550,13 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.BioData
             if (UserSelectedWorkingListType != null)
             {
                 IsRecentWorkingListSelected = UserSelectedWorkingListType.LongDescription
-                                              == ((CrewingWorkingListType)CrewingWorkingListType.RecentWorkingList).GetDescription();
+                                              == CrewingWorkingListType.RecentWorkingList.GetDescription();
                 IsStandardWorkingListSelected = UserSelectedWorkingListType.LongDescription
-                                                == ((CrewingWorkingListType)CrewingWorkingListType.StandardWorkingList)
+                                                == CrewingWorkingListType.StandardWorkingList
                                                     .GetDescription();
                 IsMobilisationWorkingListSelected = UserSelectedWorkingListType.LongDescription
                                                     ==
-                                                    ((CrewingWorkingListType)CrewingWorkingListType.MobilisationWorkingList)
+                                                    CrewingWorkingListType.MobilisationWorkingList
                                                         .GetDescription();
                 // Operational entries are built with no LongDescription. They can never match a
                 // built-in description, so anything that is not Recent, Standard or Mobilisation

@@ -224,7 +224,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                         // Unticking sign-off clears IsCompleted only when the stored header is not
                         // already Complete. A checklist that was saved as complete stays completed
                         // when just the sign-off is withdrawn.
-                        if (NextAssignment == null || NextAssignment.SelectedAssignment == null || NextAssignment.SelectedAssignment.HeaderStatusId != EnumsHelper.GetKeyValue((MobilisationChecklistStatus)MobilisationChecklistStatus.Complete))
+                        if (NextAssignment == null || NextAssignment.SelectedAssignment == null || NextAssignment.SelectedAssignment.HeaderStatusId != EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Complete))
                         {
                             IsCompleted = false;
                         }
@@ -335,15 +335,15 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
         /// </summary>
         public bool IsCompleteCheckboxEnabled =>
             !isCompleted && (NextAssignment == null || NextAssignment.SelectedAssignment == null
-            || (NextAssignment.SelectedAssignment.HeaderStatusId != EnumsHelper.GetKeyValue((MobilisationChecklistStatus)MobilisationChecklistStatus.Complete)
-                && NextAssignment.SelectedAssignment.HeaderStatusId != EnumsHelper.GetKeyValue((MobilisationChecklistStatus)MobilisationChecklistStatus.Signed)))
+            || (NextAssignment.SelectedAssignment.HeaderStatusId != EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Complete)
+                && NextAssignment.SelectedAssignment.HeaderStatusId != EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Signed)))
             && VMService.ModuleService.GetSecurityKey("Crew", "3E3CECFA-1E35-4CB4-81D8-C5D160C11526").Permission;
 
         /// <summary>
         /// Sign-off can be ticked only while not signed locally, the header is not Signed, and the
         /// user holds the sign-off permission key.
         /// </summary>
-        public bool IsSignedOffCheckboxEnabled => !IsSignedOff && (NextAssignment == null || NextAssignment.SelectedAssignment == null || (NextAssignment.SelectedAssignment.HeaderStatusId != EnumsHelper.GetKeyValue((MobilisationChecklistStatus)(MobilisationChecklistStatus.Signed))))
+        public bool IsSignedOffCheckboxEnabled => !IsSignedOff && (NextAssignment == null || NextAssignment.SelectedAssignment == null || (NextAssignment.SelectedAssignment.HeaderStatusId != EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Signed)))
             && VMService.ModuleService.GetSecurityKey("Crew", "2E3FE2BA-1C5D-4C10-A97E-D26422DF02F8").Permission;
 
         private bool _canShowReopenButton = false;
@@ -585,7 +585,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
                 {
                     // Reopen is offered only for Complete or Signed checklists, and only with the
                     // reopen permission key.
-                    CanShowReopenButton = (NextAssignment.SelectedAssignment.HeaderStatusId == EnumsHelper.GetKeyValue((MobilisationChecklistStatus)(MobilisationChecklistStatus.Complete)) || NextAssignment.SelectedAssignment.HeaderStatusId == EnumsHelper.GetKeyValue((MobilisationChecklistStatus)(MobilisationChecklistStatus.Signed))) && VMService.ModuleService.GetSecurityKey("Crew", "2B98F966-FC47-432C-8571-94BDB637492F").Permission;
+                    CanShowReopenButton = (NextAssignment.SelectedAssignment.HeaderStatusId == EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Complete) || NextAssignment.SelectedAssignment.HeaderStatusId == EnumsHelper.GetKeyValue(MobilisationChecklistStatus.Signed)) && VMService.ModuleService.GetSecurityKey("Crew", "2B98F966-FC47-432C-8571-94BDB637492F").Permission;
 
                     IsSignoffVisible = !IsCompleteCheckboxEnabled || VMService.ModuleService.GetSecurityKey("Crew", "10110CA2-0327-4441-B2C6-A52940A07B5D").Permission;
 
@@ -699,7 +699,7 @@ namespace EvraTo.Framework.Crew.ViewModel.Start.Mobilisation
         {
             // Returns the first checklist row whose type is the runway gangway type, or null when
             // there is none or the list is null.
-            return CheckListItems?.FirstOrDefault(x => x != null && x.Item.ChecklistTypeId == EnumsHelper.GetKeyValue((MobilisationChecklistType)MobilisationChecklistType.RunwayGangway))?.Item;
+            return CheckListItems?.FirstOrDefault(x => x != null && x.Item.ChecklistTypeId == EnumsHelper.GetKeyValue(MobilisationChecklistType.RunwayGangway))?.Item;
         }
     }
 }
