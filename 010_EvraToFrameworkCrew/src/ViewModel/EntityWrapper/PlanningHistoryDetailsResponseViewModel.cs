@@ -33,7 +33,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
                 {
                     // object.Equals avoids a null dereference when either side is null, and equal
                     // values leave the dirty state untouched.
-                    if (!object.Equals((object)Entity.CrewId, (object)value))
+                    if (!object.Equals(Entity.CrewId, value))
                     {
                         Entity.CrewId = value;
                         this.AddConditionalIsDirty();
@@ -55,7 +55,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.CrewPCN, (object)value))
+                    if (!object.Equals(Entity.CrewPCN, value))
                     {
                         Entity.CrewPCN = value;
                         this.AddConditionalIsDirty();
@@ -75,7 +75,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.ServiceId, (object)value))
+                    if (!object.Equals(Entity.ServiceId, value))
                     {
                         Entity.ServiceId = value;
                         this.AddConditionalIsDirty();
@@ -95,7 +95,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.CrewFirstName, (object)value))
+                    if (!object.Equals(Entity.CrewFirstName, value))
                     {
                         Entity.CrewFirstName = value;
                         this.AddConditionalIsDirty();
@@ -115,7 +115,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.CrewLastName, (object)value))
+                    if (!object.Equals(Entity.CrewLastName, value))
                     {
                         Entity.CrewLastName = value;
                         this.AddConditionalIsDirty();
@@ -135,7 +135,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.Nationality, (object)value))
+                    if (!object.Equals(Entity.Nationality, value))
                     {
                         Entity.Nationality = value;
                         this.AddConditionalIsDirty();
@@ -154,7 +154,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.Rank, (object)value))
+                    if (!object.Equals(Entity.Rank, value))
                     {
                         Entity.Rank = value;
                         this.AddConditionalIsDirty();
@@ -173,7 +173,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.CrewOffice, (object)value))
+                    if (!object.Equals(Entity.CrewOffice, value))
                     {
                         Entity.CrewOffice = value;
                         this.AddConditionalIsDirty();
@@ -197,7 +197,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
                 {
                     // Boxing a nullable with no value yields null, so clearing an already empty
                     // date counts as no change.
-                    if (!object.Equals((object)Entity.StartDate, (object)value))
+                    if (!object.Equals(Entity.StartDate, value))
                     {
                         Entity.StartDate = value;
                         this.AddConditionalIsDirty();
@@ -221,7 +221,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
                 {
                     // Boxed ints compare by value, so the same number does not mark the record
                     // dirty.
-                    if (!object.Equals((object)Entity.ContractLength, (object)value))
+                    if (!object.Equals(Entity.ContractLength, value))
                     {
                         Entity.ContractLength = value;
                         this.AddConditionalIsDirty();
@@ -240,7 +240,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.ContractLengthUnits, (object)value))
+                    if (!object.Equals(Entity.ContractLengthUnits, value))
                     {
                         Entity.ContractLengthUnits = value;
                         this.AddConditionalIsDirty();
@@ -259,7 +259,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.PlannedBy, (object)value))
+                    if (!object.Equals(Entity.PlannedBy, value))
                     {
                         Entity.PlannedBy = value;
                         this.AddConditionalIsDirty();
@@ -282,7 +282,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.PlannedOn, (object)value))
+                    if (!object.Equals(Entity.PlannedOn, value))
                     {
                         Entity.PlannedOn = value;
                         this.AddConditionalIsDirty();
@@ -301,7 +301,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.Notes, (object)value))
+                    if (!object.Equals(Entity.Notes, value))
                     {
                         Entity.Notes = value;
                         this.AddConditionalIsDirty();
@@ -324,7 +324,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.PlanningStatusId, (object)value))
+                    if (!object.Equals(Entity.PlanningStatusId, value))
                     {
                         Entity.PlanningStatusId = value;
                         this.AddConditionalIsDirty();
@@ -347,7 +347,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.PlanningStatus, (object)value))
+                    if (!object.Equals(Entity.PlanningStatus, value))
                     {
                         Entity.PlanningStatus = value;
                         this.AddConditionalIsDirty();
@@ -366,7 +366,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.CrewOwnerPoolId, (object)value))
+                    if (!object.Equals(Entity.CrewOwnerPoolId, value))
                     {
                         Entity.CrewOwnerPoolId = value;
                         this.AddConditionalIsDirty();
@@ -385,7 +385,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.CrewEmploymentType, (object)value))
+                    if (!object.Equals(Entity.CrewEmploymentType, value))
                     {
                         Entity.CrewEmploymentType = value;
                         this.AddConditionalIsDirty();
@@ -404,7 +404,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.CrewEmploymentEntity, (object)value))
+                    if (!object.Equals(Entity.CrewEmploymentEntity, value))
                     {
                         Entity.CrewEmploymentEntity = value;
                         this.AddConditionalIsDirty();
@@ -426,7 +426,7 @@ namespace EvraTo.Framework.Crew.ViewModel.EntityWrapper
             {
                 if (Entity != null)
                 {
-                    if (!object.Equals((object)Entity.IsCrewOnboardLockVisible, (object)value))
+                    if (!object.Equals(Entity.IsCrewOnboardLockVisible, value))
                     {
                         Entity.IsCrewOnboardLockVisible = value;
                         this.AddConditionalIsDirty();

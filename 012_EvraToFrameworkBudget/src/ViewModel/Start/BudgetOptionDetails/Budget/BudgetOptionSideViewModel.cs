@@ -104,7 +104,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
         /// <summary>
         /// The budget is locked in any of these header statuses. No header means not locked.
         /// </summary>
-        public bool IsBudgetLock => this.BudgetHeaderDet != null && (Equals((object)this.BudgetHeaderDet.BudgetStatus, (object)EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.CloseOfBooks)) || Equals((object)this.BudgetHeaderDet.BudgetStatus, (object)EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.CancellationApproved)) || Equals((object)this.BudgetHeaderDet.BudgetStatus, (object)EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.Authorized)) || Equals((object)this.BudgetHeaderDet.BudgetStatus, (object)EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.Approved)) || Equals((object)this.BudgetHeaderDet.BudgetStatus, (object)EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.Unlock)));
+        public bool IsBudgetLock => this.BudgetHeaderDet != null && (Equals(this.BudgetHeaderDet.BudgetStatus, EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.CloseOfBooks)) || Equals(this.BudgetHeaderDet.BudgetStatus, EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.CancellationApproved)) || Equals(this.BudgetHeaderDet.BudgetStatus, EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.Authorized)) || Equals(this.BudgetHeaderDet.BudgetStatus, EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.Approved)) || Equals(this.BudgetHeaderDet.BudgetStatus, EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.Unlock)));
 
         public bool ShowActionActions
         {
@@ -900,7 +900,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
         /// <summary>
         /// Only Completed can trigger the correction. SignedOff never triggers it.
         /// </summary>
-        private bool IsBudgetStatusIsNotProper(BudgetCompletionStatus budgetCompletionStatus) => this.BudgetHeaderDet != null && !string.IsNullOrWhiteSpace(this.BudgetHeaderDet.BudgetStatus) && budgetCompletionStatus == BudgetCompletionStatus.Completed && !Equals((object)this.BudgetHeaderDet.BudgetStatus, (object)EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.PendingApproval));
+        private bool IsBudgetStatusIsNotProper(BudgetCompletionStatus budgetCompletionStatus) => this.BudgetHeaderDet != null && !string.IsNullOrWhiteSpace(this.BudgetHeaderDet.BudgetStatus) && budgetCompletionStatus == BudgetCompletionStatus.Completed && !Equals(this.BudgetHeaderDet.BudgetStatus, EnumsHelper.GetDescription<BudgetOptionStatus>(BudgetOptionStatus.PendingApproval));
 
         /// <summary>
         /// Completed is tested before SignedOff, so Completed is reported first when both could
@@ -1015,7 +1015,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
         {
             if (first == null || second == null)
                 return false;
-            return Equals((object)first.HeaderId, (object)second.HeaderId) && Equals((object)first.Identifier, (object)second.Identifier) && Equals((object)first.IsApproved, (object)second.IsApproved) && Equals((object)first.IsLuboil, (object)second.IsLuboil) && Equals((object)first.IsPosting, (object)second.IsPosting) && Equals((object)first.IsSplitup, (object)second.IsSplitup) && Equals((object)first.Level, (object)second.Level) && Equals((object)first.NodeType, (object)second.NodeType) && Equals((object)first.ParentId, (object)second.ParentId) && Equals((object)first.Posting, (object)second.Posting) && Equals((object)first.TopMostParentId, (object)second.TopMostParentId) && Equals((object)first.AccountId, (object)second.AccountId);
+            return Equals(first.HeaderId, second.HeaderId) && Equals(first.Identifier, second.Identifier) && Equals(first.IsApproved, second.IsApproved) && Equals(first.IsLuboil, second.IsLuboil) && Equals(first.IsPosting, second.IsPosting) && Equals(first.IsSplitup, second.IsSplitup) && Equals(first.Level, second.Level) && Equals(first.NodeType, second.NodeType) && Equals(first.ParentId, second.ParentId) && Equals(first.Posting, second.Posting) && Equals(first.TopMostParentId, second.TopMostParentId) && Equals(first.AccountId, second.AccountId);
         }
 
         /// <summary>
@@ -1169,7 +1169,7 @@ namespace EvraTo.Framework.Budget.ViewModel.Start.BudgetOptionDetails.Budget
                 Task task = this.UpdateBudgetCompletionStatusAsync(new BudgetCompletionStatusResquest()
                 {
                     BudgetId = this.BudgetHeaderDet.BudgetId,
-                    NodeType = Equals((object)((BudgetMenuItem)this.SelectedBudgetRequest.Entity).NodeType, (object)EnumsHelper.GetDescription<BudgetNodeType>(BudgetNodeType.Account)) ? BudgetNodeType.Account : BudgetNodeType.Object,
+                    NodeType = Equals(((BudgetMenuItem)this.SelectedBudgetRequest.Entity).NodeType, EnumsHelper.GetDescription<BudgetNodeType>(BudgetNodeType.Account)) ? BudgetNodeType.Account : BudgetNodeType.Object,
                     TopMostParentId = ((BudgetMenuItem)this.SelectedBudgetRequest.Entity).TopMostParentId,
                     BdgCompletionStatus = entity == BudgetCompletionStatus.SignedOffClear ? BudgetCompletionStatus.Completed : entity,
                     PreviousBdgCompletionStatus = ((BudgetMenuItem)this.SelectedBudgetRequest.Entity).CompletionStatus.Value,

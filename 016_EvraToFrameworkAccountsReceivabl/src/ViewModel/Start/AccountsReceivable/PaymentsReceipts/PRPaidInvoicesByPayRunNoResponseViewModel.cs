@@ -37,7 +37,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.DocumentId, (object)value))
+                if (!object.Equals(this.Entity.DocumentId, value))
                 {
                     this.Entity.DocumentId = value;
                     this.AddConditionalIsDirty();
@@ -56,7 +56,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.CoyId, (object)value))
+                if (!object.Equals(this.Entity.CoyId, value))
                 {
                     this.Entity.CoyId = value;
                     this.AddConditionalIsDirty();
@@ -75,7 +75,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.CustomerId, (object)value))
+                if (!object.Equals(this.Entity.CustomerId, value))
                 {
                     this.Entity.CustomerId = value;
                     this.AddConditionalIsDirty();
@@ -94,7 +94,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.Customer, (object)value))
+                if (!object.Equals(this.Entity.Customer, value))
                 {
                     this.Entity.Customer = value;
                     this.AddConditionalIsDirty();
@@ -113,7 +113,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.CustomerCoyId, (object)value))
+                if (!object.Equals(this.Entity.CustomerCoyId, value))
                 {
                     this.Entity.CustomerCoyId = value;
                     this.AddConditionalIsDirty();
@@ -132,7 +132,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.Type, (object)value))
+                if (!object.Equals(this.Entity.Type, value))
                 {
                     this.Entity.Type = value;
                     this.AddConditionalIsDirty();
@@ -151,7 +151,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.TravelDate, (object)value))
+                if (!object.Equals(this.Entity.TravelDate, value))
                 {
                     this.Entity.TravelDate = value;
                     this.AddConditionalIsDirty();
@@ -170,7 +170,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.Currency, (object)value))
+                if (!object.Equals(this.Entity.Currency, value))
                 {
                     this.Entity.Currency = value;
                     this.AddConditionalIsDirty();
@@ -189,7 +189,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.InvoiceAmount, (object)value))
+                if (!object.Equals(this.Entity.InvoiceAmount, value))
                 {
                     this.Entity.InvoiceAmount = value;
                     this.AddConditionalIsDirty();
@@ -208,7 +208,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.FunctionalAmount, (object)value))
+                if (!object.Equals(this.Entity.FunctionalAmount, value))
                 {
                     this.Entity.FunctionalAmount = value;
                     this.AddConditionalIsDirty();
@@ -227,7 +227,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.PaidAmount, (object)value))
+                if (!object.Equals(this.Entity.PaidAmount, value))
                 {
                     this.Entity.PaidAmount = value;
                     this.AddConditionalIsDirty();
@@ -246,7 +246,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.PaidFunctionalAmount, (object)value))
+                if (!object.Equals(this.Entity.PaidFunctionalAmount, value))
                 {
                     this.Entity.PaidFunctionalAmount = value;
                     this.AddConditionalIsDirty();
@@ -265,7 +265,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.AirCoy, (object)value))
+                if (!object.Equals(this.Entity.AirCoy, value))
                 {
                     this.Entity.AirCoy = value;
                     this.AddConditionalIsDirty();
@@ -284,7 +284,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.ARVoucherNumber, (object)value))
+                if (!object.Equals(this.Entity.ARVoucherNumber, value))
                 {
                     this.Entity.ARVoucherNumber = value;
                     this.AddConditionalIsDirty();
@@ -303,7 +303,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.InvoiceNumber, (object)value))
+                if (!object.Equals(this.Entity.InvoiceNumber, value))
                 {
                     this.Entity.InvoiceNumber = value;
                     this.AddConditionalIsDirty();
@@ -322,7 +322,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.PoNumber, (object)value))
+                if (!object.Equals(this.Entity.PoNumber, value))
                 {
                     this.Entity.PoNumber = value;
                     this.AddConditionalIsDirty();
@@ -341,7 +341,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.InvoiceDate, (object)value))
+                if (!object.Equals(this.Entity.InvoiceDate, value))
                 {
                     this.Entity.InvoiceDate = value;
                     this.AddConditionalIsDirty();
@@ -360,7 +360,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.DueDate, (object)value))
+                if (!object.Equals(this.Entity.DueDate, value))
                 {
                     this.Entity.DueDate = value;
                     this.AddConditionalIsDirty();
@@ -379,7 +379,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.PostedDate, (object)value))
+                if (!object.Equals(this.Entity.PostedDate, value))
                 {
                     this.Entity.PostedDate = value;
                     this.AddConditionalIsDirty();
@@ -398,7 +398,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.PaymentDate, (object)value))
+                if (!object.Equals(this.Entity.PaymentDate, value))
                 {
                     this.Entity.PaymentDate = value;
                     this.AddConditionalIsDirty();
@@ -417,7 +417,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.PayRunNumber, (object)value))
+                if (!object.Equals(this.Entity.PayRunNumber, value))
                 {
                     this.Entity.PayRunNumber = value;
                     this.AddConditionalIsDirty();
@@ -440,7 +440,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.ARInvStatus, (object)value))
+                if (!object.Equals(this.Entity.ARInvStatus, value))
                 {
                     this.Entity.ARInvStatus = value;
                     this.AddConditionalIsDirty();
@@ -459,7 +459,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.APVoucherNo, (object)value))
+                if (!object.Equals(this.Entity.APVoucherNo, value))
                 {
                     this.Entity.APVoucherNo = value;
                     this.AddConditionalIsDirty();
@@ -478,7 +478,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.ApInvStatus, (object)value))
+                if (!object.Equals(this.Entity.ApInvStatus, value))
                 {
                     this.Entity.ApInvStatus = value;
                     this.AddConditionalIsDirty();
@@ -497,7 +497,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.CmpIdCode, (object)value))
+                if (!object.Equals(this.Entity.CmpIdCode, value))
                 {
                     this.Entity.CmpIdCode = value;
                     this.AddConditionalIsDirty();

@@ -24,7 +24,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.CoyId, (object)value))
+                if (!object.Equals(this.Entity.CoyId, value))
                 {
                     this.Entity.CoyId = value;
                     this.AddConditionalIsDirty();
@@ -43,7 +43,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.PayRunNo, (object)value))
+                if (!object.Equals(this.Entity.PayRunNo, value))
                 {
                     this.Entity.PayRunNo = value;
                     this.AddConditionalIsDirty();
@@ -62,7 +62,7 @@ namespace EvraTo.Framework.AccountsReceivable.ViewModel.Start.AccountsReceivable
             {
                 if (this.Entity == null)
                     return;
-                if (!object.Equals((object)this.Entity.PaymentDate, (object)value))
+                if (!object.Equals(this.Entity.PaymentDate, value))
                 {
                     this.Entity.PaymentDate = value;
                     this.AddConditionalIsDirty();

@@ -369,14 +369,14 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
             {
                 foreach (MarineTreeNodeMappingResponse treeNodeMappingResponse1 in list1)
                 {
-                    MarineTreeNodeMappingResponse treeNodeMappingResponse = list2.FirstOrDefault<MarineTreeNodeMappingResponse>((Func<MarineTreeNodeMappingResponse, bool>)(entity => object.Equals((object)entity.MtnSubCategory, (object)treeNodeMappingResponse1.MtnSubCategory)));
+                    MarineTreeNodeMappingResponse treeNodeMappingResponse = list2.FirstOrDefault<MarineTreeNodeMappingResponse>((Func<MarineTreeNodeMappingResponse, bool>)(entity => object.Equals(entity.MtnSubCategory, treeNodeMappingResponse1.MtnSubCategory)));
                     if (treeNodeMappingResponse == null)
                         treeNodeMappingResponse1.MtnIsDeleted = true;
                 }
             }
             foreach (MarineTreeNodeMappingResponse treeNodeMappingResponse2 in list2)
             {
-                MarineTreeNodeMappingResponse treeNodeMappingResponse = list1.FirstOrDefault<MarineTreeNodeMappingResponse>((Func<MarineTreeNodeMappingResponse, bool>)(entity => object.Equals((object)entity.MtnSubCategory, (object)treeNodeMappingResponse2.MtnSubCategory)));
+                MarineTreeNodeMappingResponse treeNodeMappingResponse = list1.FirstOrDefault<MarineTreeNodeMappingResponse>((Func<MarineTreeNodeMappingResponse, bool>)(entity => object.Equals(entity.MtnSubCategory, treeNodeMappingResponse2.MtnSubCategory)));
                 if (treeNodeMappingResponse != null)
                     treeNodeMappingResponse.MtnIsDeleted = false;
                 if (treeNodeMappingResponse == null)
@@ -400,7 +400,7 @@ namespace EvraTo.Framework.MarineMaintenance.ViewModel.Start.ManagementOfChangeL
             })).ToList<MarineVesselMappingResponse>();
             foreach (MarineVesselMappingResponse mappingResponse1 in genericList)
             {
-                MarineVesselMappingResponse mappingResponse = list.FirstOrDefault<MarineVesselMappingResponse>((Func<MarineVesselMappingResponse, bool>)(entity => object.Equals((object)entity.VesId, (object)mappingResponse1.VesId)));
+                MarineVesselMappingResponse mappingResponse = list.FirstOrDefault<MarineVesselMappingResponse>((Func<MarineVesselMappingResponse, bool>)(entity => object.Equals(entity.VesId, mappingResponse1.VesId)));
                 if (mappingResponse == null)
                     mappingResponse1.MfmDeleted = true;
                 else if (mappingResponse != null && !string.IsNullOrWhiteSpace(mappingResponse1.MfmId))
