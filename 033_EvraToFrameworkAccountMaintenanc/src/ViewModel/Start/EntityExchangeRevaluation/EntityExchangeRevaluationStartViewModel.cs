@@ -383,8 +383,8 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityExchangeReva
         }
 
         /// <summary>
-        /// Returns true on every path, so the command is never disabled whatever the permission
-        /// keys say.
+        /// A dry run is always allowed; a commit needs the run revaluation key or rerun
+        /// permission.
         /// </summary>
         private bool CanDryRun(bool isCommit)
         {
@@ -394,7 +394,7 @@ namespace EvraTo.Framework.AccountMaintenance.ViewModel.Start.EntityExchangeReva
                 return true;
             }
 
-            return true;
+            return !isCommit;
         }
 
         private void AddValidationRules()
