@@ -414,11 +414,13 @@ namespace EvraTo.Framework.OfficeManagementOfChange.ViewModel.Start.Implementati
         }
 
         /// <summary>
-        /// Editing the implementation is allowed only while closure is reopened.
+        /// Editing the implementation is allowed only while closure is reopened and the loaded
+        /// rights hold MOCClosureReopened or MocClosed; it stays disabled until the rights arrive.
         /// </summary>
         private bool CanEditimplementation()
         {
-            return Parameter != null && Parameter.MocStatusEnum == MOCStatus.MOCClosureReopened;
+            return Parameter != null && Parameter.MocStatusEnum == MOCStatus.MOCClosureReopened
+                && _availableActionRights != null && _availableActionRights.Any(x => x == MOCStatus.MOCClosureReopened.GetKeyValue() || x == MOCStatus.MocClosed.GetKeyValue());
         }
 
         private void Editimplementation()
