@@ -21,6 +21,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		private IValidator _validator;
 		[NonSerialized]
 		private bool _isDeserializing;
+		/// <summary>Set while a collection on the related side takes this entity out on this entity's own request, so that the collection does not signal it back.</summary>
+		[NonSerialized]
+		private bool _isRemovedOnOwnRequest;
 		private Dictionary<string, string> _errorsPerField;
 		private string _entityError;
 		private object _tag;
@@ -770,7 +773,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		void IEntityCore.UnsetRelatedEntity(IEntityCore relatedEntity, string fieldName)
 		{
-			UnsetRelatedEntity(relatedEntity, fieldName, false);
+			if(!_isRemovedOnOwnRequest)
+			{
+				UnsetRelatedEntity(relatedEntity, fieldName, false);
+			}
 		}
 
 		/// <summary>Sets a single related entity through its navigator name alone.</summary>
@@ -889,7 +895,23 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			int index = collectionToRemoveFrom.IndexOf(entityToRemove);
 			if(index >= 0)
 			{
-				collectionToRemoveFrom.RemoveAt(index);
+				// Without the many-to-one signal the removed entity started this removal and unlinks its own navigator.
+				EntityBase2 removed = entityToRemove as EntityBase2;
+				if(removed != null)
+				{
+					removed._isRemovedOnOwnRequest = !signalRelatedEntityManyToOne;
+				}
+				try
+				{
+					collectionToRemoveFrom.RemoveAt(index);
+				}
+				finally
+				{
+					if(removed != null)
+					{
+						removed._isRemovedOnOwnRequest = false;
+					}
+				}
 			}
 		}
 

@@ -189,7 +189,7 @@ namespace EvraTo.DataServices.ShipSure.DAL.EntityClasses
             // __LLBLGENPRO_USER_CODE_REGION_END
             switch((CurrencyFieldIndex)fieldIndex)
 			{
-				case CurrencyFieldIndex.CurId:
+				case CurrencyFieldIndex.CntId:
 					DesetupSyncCountry(true, false);
 					break;
 				default:

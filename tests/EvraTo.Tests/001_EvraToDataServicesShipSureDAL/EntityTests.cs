@@ -42,6 +42,19 @@ namespace EvraTo.Tests.DataServices.ShipSure.DAL
 		}
 
 		[Fact]
+		public void CurrencyGivenAnotherCountryKeyLetsGoOfTheLoadedCountry()
+		{
+			var currency = new CurrencyEntity("NOK");
+			currency.Country = new CountryEntity("NOR");
+			Assert.Equal("NOR", currency.CntId);
+
+			currency.CntId = "SWE";
+
+			Assert.Null(currency.Country);
+			Assert.Equal("SWE", currency.CntId);
+		}
+
+		[Fact]
 		public void EntityGraphWithARelatedCollectionSurvivesSerialization()
 		{
 			var country = new CountryEntity("NOR");
